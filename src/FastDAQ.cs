@@ -1,0 +1,3 @@
+using Newtonsoft.Json;
+using VFP.Lib;
+using VFP.Tools;

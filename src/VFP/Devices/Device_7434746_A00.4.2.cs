@@ -1,0 +1,47 @@
+using AECommLibrary;
+
+namespace VFP.Devices
+{
+	internal partial class Device_7434746_A00 : AEDevice, Forms.Configuration.Watchdog.IWatchdog, Forms.Configuration.Limits.IPowerLimitsCorrectionCoeff,
+	Forms.Configuration.Limits.IPowerLimits, Forms.Configuration.Network.INetwork, Forms.Configuration.Frequency.IFrequencyBasicMemoryAndRampingMultiLevelPulsing,
+	Forms.Configuration.Frequency.IFrequencyBasicAndMemoryModeMultiLevelPulsing, Forms.Configuration.Frequency.IFrequencyBasicMultiLevelPulsing,
+	Forms.Configuration.Frequency.IFrequencyBasic, Forms.Configuration.Frequency.IFrequencyBasicMemoryAndRampTime, Forms.Configuration.Frequency.IFrequencyBasicAndMemoryMode,
+	Forms.Configuration.Frequency.ITuningParametersDualLevelPulsing, Forms.Configuration.Frequency.IGammaThresholdMultiLevelPulsing, Forms.Configuration.Frequency.IIgnitionMode,
+	Forms.Configuration.Frequency.IFrequencyStepMultiLevelPulsing, Forms.Configuration.Frequency.IFrequencyStep, Forms.Configuration.Frequency.IFrequencyStepGain,
+	Forms.Configuration.Frequency.IFrequencyTuningMode, Forms.Configuration.Frequency.IFrequencyTuningMaskTimeMultiLevelPulsing,
+	Forms.Configuration.Frequency.ISweepParametersMultiLevelPulsing, Forms.Configuration.Frequency.IFrequencySkip,
+	Forms.Configuration.Frequency.IConfigurableIgnitionTuneDelayModeMultiLevelPulsing,
+	Forms.Configuration.Frequency.IConfigurableIgnitionMultiLevelPulsing, Forms.Configuration.Frequency.IContinuousSweep,
+	Forms.Configuration.Frequency.IFastIgnitionEnableModeTuningStepBoundsMultiLevelPulsingStateStartDelayStepTime,
+	Forms.Configuration.Frequency.IFastIgnitionEnableModeTuningStepBoundsMultiLevelPulsing, Forms.Configuration.Frequency.IFastIgnitionTuningStepBoundsMultiLevelPulsing,
+	Forms.Configuration.Frequency.IFastIgnitionTuningStepBounds, Forms.Configuration.Frequency.IFastIgnitionTuning, Forms.Configuration.Frequency.IFastIgnition,
+	Forms.Configuration.Frequency.IModelBasedMultiLevelPulsingSteadyStateThreshold,
+	Forms.Configuration.Frequency.IModelBasedMultiLevelPulsing, Forms.Configuration.Frequency.IModelBasedMultiLevelPulsingAE,
+	Forms.Configuration.Pulsing.IPulsingMode, Forms.Configuration.Pulsing.IPulsingParametersTenthsSimultaneousSend,
+	Forms.Configuration.Pulsing.ISyncDelayDualPulsing, Forms.Configuration.Pulsing.ISlaveDualPulsing, Forms.Configuration.Pulsing.IPulsingOutput,
+	Forms.Configuration.Pulsing.IPulseSyncOutputDelay3, Forms.Configuration.Pulsing.IPulseSyncOutputDelay1,
+	Forms.Configuration.Pulsing.IPulsingRamp, Forms.Configuration.Pulsing.IPulseWarningErrorThresholdPSyncBurst, Forms.Configuration.Pulsing.IPulseWarningErrorThreshold,
+	Forms.Configuration.Pulsing.IPulseWarningFaultStatus, Forms.Configuration.Pulsing.IMeasuredPulsingParametersPsyncBurstOutputDelaysFormat2,
+	Forms.Configuration.Pulsing.IMeasuredPulsingParameters,
+	Forms.Configuration.Pulsing.IPulseWarningFaultStatusPsyncBurst, Forms.Configuration.Pulsing.IPulseMeasurementDelaysFreqMode, Forms.Configuration.Pulsing.IPulsingCapabilities,
+	Forms.Configuration.Pulsing.IPSyncExpectedParameters, Forms.Configuration.Pulsing.IPowerEdgeRampingDualPulsing, Forms.Configuration.Pulsing.IFrequencyEdgeRampingDualPulsing,
+	Forms.Configuration.Pulsing.IPulseModulation, Forms.Configuration.Pulsing.IPulseBoost,
+	Forms.Configuration.PIN.IPINReadOnly, Forms.Configuration.PIN.IExtendedPINReadOnly,
+	Forms.Configuration.SetpointRamping.ISetPointRampingMultiLevelPulsing, Forms.Configuration.SetpointRamping.IRampingMemoryConfigurationMode,
+	Forms.Configuration.SetpointRamping.IRampingMemoryMode, Forms.Configuration.SerialPort.ISerialPort,
+	Forms.Configuration.AutoStability.IAutoStabilityExtendedMinusDAC, Forms.Configuration.AutoStability.IAutoStability,
+	Forms.Configuration.Recipe.IRecipe, Forms.Configuration.IEditRecipeDualPulsingFinalOutput, Forms.Configuration.IEditRecipeDualPulsing, Forms.Configuration.IEditRecipe,
+	Forms.Configuration.IMD.IIMDControl,
+	Forms.Configuration.ArcManagement.IArcConfigurationReflectedPowerThreshold, Forms.Configuration.ArcManagement.IArcConfiguration,
+	Forms.Configuration.ArcManagement.IArcStatus, Forms.Configuration.ArcManagement.IArcConfigurationCustomExtendedBeforeFault,
+	Forms.Configuration.ArcManagement.IArcConfigurationCustomExtended, Forms.Configuration.ArcManagement.IArcConfigurationCustom,
+	Forms.Configuration.ArcManagement.IArcStatusCumulativeBeforeFault,
+	Forms.Configuration.ArcManagement.IArcStatusCumulativeOnly, Forms.Configuration.RTC.IRealTimeClock, Forms.Configuration.UserCard.IUserReadbackFilterConfig,
+	Forms.Configuration.UserCard.IUserCardLowScale, Forms.Configuration.ReflectedPower.IReflectedPowerTimer,
+	Forms.Configuration.CEX.ICexControl, Forms.Configuration.ConfigFile.IDeviceConfig, Forms.Configuration.General.IUnlockedFaultLatchState,
+	Forms.Configuration.General.ISetpointConfigDualPulsingControl, Forms.Configuration.General.IStateControlMethodOverride,
+	Forms.Configuration.DualPulsing.IDualPulsingParamConsolidatedState0MaxOnTime,
+	Forms.Configuration.ReflectionCoefficient.IReflectionCoefficient, Forms.Configuration.SyncTech.ISyncTech
+	{
+	}
+}

@@ -1,0 +1,11 @@
+using RegisterHelpers;
+
+namespace VFP.Driver
+{
+    /// <summary>
+    /// Stores device-spceific commands.
+    /// </summary>
+    public abstract partial class AEDevice
+    {
+    }
+}

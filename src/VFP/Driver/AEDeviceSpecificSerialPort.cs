@@ -1,0 +1,10 @@
+namespace VFP.Driver
+{
+    /// <summary>
+    /// Partial class defining all commands and functionalities that are device-specific.
+    /// </summary>
+    public abstract partial class AEDevice
+    {
+        
+    }
+}

@@ -1,0 +1,9 @@
+namespace VFP.Driver
+{
+    /// <summary>
+    /// Stores all device-specific commands.
+    /// </summary>
+    public abstract partial class AEDevice
+    {
+    }
+}

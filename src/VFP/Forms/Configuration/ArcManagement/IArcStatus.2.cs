@@ -1,0 +1,9 @@
+namespace VFP.Forms.Configuration.ArcManagement
+{
+    /// <summary>
+    /// Interface representing the Arc Configuration interface
+    /// </summary>
+    public interface IArcStatus : IArcManagement
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace VFP.Forms.Configuration.Frequency
+{
+	/// <summary>
+	/// Has no members. Implementing it is the device's whole contract with this screen.
+	/// </summary>
+	public interface IFrequencyStep
+	{
+	}
+}

@@ -1,0 +1,9 @@
+namespace VFP.Forms.Configuration.Frequency
+{
+	/// <summary>
+	/// Has no members. It works only as a tag in a device's interface list.
+	/// </summary>
+	public interface IFrequencyTuningModeVarToFixedSolo
+	{
+	}
+}

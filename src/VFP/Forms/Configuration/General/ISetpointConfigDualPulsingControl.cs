@@ -1,0 +1,9 @@
+namespace VFP.Forms.Configuration.General
+{
+    /// <summary>
+    /// Interface representing the Setpoint Configuration for Dual Level Pulsing Setpoint Control
+    /// </summary>
+    public interface ISetpointConfigDualPulsingControl : ISetpointConfig
+    {
+    }
+}

@@ -1,0 +1,10 @@
+namespace VFP.Forms.Configuration.Match
+{
+	public interface IMatchFactoryRestoreControl
+	{
+		/// <summary>
+		/// Takes no arguments and returns only the status code.
+		/// </summary>
+		int RestoreMatchFactoryDefaults();
+	}
+}

@@ -1,0 +1,9 @@
+namespace VFP.Forms.Configuration.Pulsing
+{
+    /// <summary>
+    /// Interface representing the Frequency Edge Ramping option
+    /// </summary>
+    public interface IFrequencyEdgeRampingDualPulsing
+    {
+    }
+}

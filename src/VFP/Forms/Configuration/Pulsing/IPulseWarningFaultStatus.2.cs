@@ -1,0 +1,23 @@
+using VFP.Forms.Main.Readout;
+
+namespace VFP.Forms.Configuration.Pulsing
+{
+    /// <summary>
+    /// Interface representing the Pulse Warning and Pulse Error status bits.
+    /// </summary>
+    public interface IPulseWarningFaultStatus : IBase, IPowerReadoutSingleDualPulsing
+    {
+        /// <summary>
+        /// Gets the state of the Pulse Warning warning status bit.
+        /// </summary>
+        /// <param name="warning">warning status; 1 or 0</param>
+        /// <returns>0 if successful; -1 otherwise</returns>
+        int GetPulseWarning(ref byte warning);
+        /// <summary>
+        /// Gets the state of the Pulse Error warning status bit.
+        /// </summary>
+        /// <param name="fault">fault status; 1 or 0</param>
+        /// <returns>0 if successful; -1 otherwise</returns>
+        int GetPulseFault(ref byte fault);
+    }
+}

@@ -1,0 +1,9 @@
+namespace VFP.Forms.Configuration.Pulsing
+{
+	/// <summary>
+	/// Has no members. A device declares support for this screen by implementing it.
+	/// </summary>
+	public interface ISlaveDualPulsing
+	{
+	}
+}

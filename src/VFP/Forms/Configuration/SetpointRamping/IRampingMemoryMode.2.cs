@@ -1,0 +1,11 @@
+using VFP.Forms.Configuration.Watchdog;
+
+namespace VFP.Forms.Configuration.SetpointRamping
+{
+    /// <summary>
+    /// Interface representing the Ramping Mode
+    /// </summary>
+    public interface IRampingMemoryMode : IRampingMode
+    {
+    }
+}

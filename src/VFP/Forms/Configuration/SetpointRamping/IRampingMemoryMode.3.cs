@@ -1,0 +1,14 @@
+using System;
+using System.Windows.Forms;
+
+namespace VFP.Forms.Configuration.SetpointRamping
+{
+    /// <summary>
+    /// Ramp memory mode.
+    /// </summary>
+    public interface IRampingMemoryMode
+    {
+        int SetRampMemoryMode(UInt16 mode);
+        int GetRampMemoryMode(out UInt16 mode);
+    }
+}

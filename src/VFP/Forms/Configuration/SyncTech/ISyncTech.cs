@@ -1,0 +1,9 @@
+namespace VFP.Forms.Configuration.SyncTech
+{
+    /// <summary>
+    /// Interface representing the Sync Tech configure
+    /// </summary>
+    public interface ISyncTech
+    {
+    }
+}

@@ -1,0 +1,12 @@
+using System.Windows.Forms;
+
+namespace VFP.Forms.EasyButton
+{
+    /// <summary>
+    /// Marker interface with no members.
+    /// </summary>
+    interface IEasyButton
+    {
+
+    }
+}

@@ -1,0 +1,13 @@
+using System.Windows.Forms;
+using System.Windows.Forms.DataVisualization.Charting;
+using VFP.Lib;
+
+namespace VFP.Forms.FastDAQ
+{
+    /// <summary>
+    /// Interface representing the FastDAQ UI and functionality for a VFP device
+    /// </summary>
+    public interface IFastDAQThresholdTriggers
+    {
+    }
+}

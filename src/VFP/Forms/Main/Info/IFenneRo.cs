@@ -1,0 +1,9 @@
+namespace VFP.Forms.Main.Info
+{
+	/// <summary>
+	/// Has no members. Implementing it is the device's whole contract with this view.
+	/// </summary>
+	public interface IFenneRo
+	{
+	}
+}

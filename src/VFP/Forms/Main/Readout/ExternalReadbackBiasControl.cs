@@ -1,0 +1,72 @@
+using System;
+using System.Windows.Forms;
+using VFP.Forms.Common;
+
+namespace VFP.Forms.Main.Readout
+{
+    public partial class ExternalReadbackBiasControl : UserControl, ITimedUpdateControl
+    {
+        public int State { get; set; } = -1;
+
+        IExternalReadbackBias device;
+
+        public ExternalReadbackBiasControl()
+        {
+            InitializeComponent();
+        }
+
+        public ExternalReadbackBiasControl(IExternalReadbackBias _device)
+        {
+            InitializeComponent();
+            device = _device;
+            // Starts hidden; only a regulation mode change event can show it, so it stays hidden
+            // until the device raises one.
+            Visible = false;
+            device.RegulationModeChanged += Device_RegulationModeChanged;
+        }
+
+        public virtual void UpdateControl()
+        {
+            // Skipping while hidden avoids polling the device for a readback that only applies in
+            // the external bias fixed mode.
+            if (!Visible)
+            {
+                return;
+            }
+            ushort vbiasExtVal = 0;
+            // A nonzero return means the read failed, so the last shown value is kept.
+            if (device.GetExternalFeedback(ref vbiasExtVal) != 0)
+            {
+                // Device communications error
+                return;
+            }
+            ExternalReadbackValueLabel.Text = vbiasExtVal.ToString();
+        }
+
+        protected virtual void Device_RegulationModeChanged(object sender, EventArgs e)
+        {
+            // The event may be raised off the UI thread; Visible must be set on the thread that
+            // owns the handle.
+            if (InvokeRequired)
+            {
+                BeginInvoke((MethodInvoker)(() =>
+                {
+                    Visible = device.RegulationMode == (int)Devices.RegulationModes.VBiasExtFixed;
+                }));
+                return;
+            }
+            Visible = device.RegulationMode == (int)Devices.RegulationModes.VBiasExtFixed;
+        }
+
+        protected override void OnHandleDestroyed(EventArgs e)
+        {
+            if (device != null)
+            {
+                // Unsubscribing here stops the device from keeping this control alive or calling
+                // into a destroyed handle.
+                device.RegulationModeChanged -= Device_RegulationModeChanged;
+            }
+            base.OnHandleDestroyed(e);
+        }
+    }
+}

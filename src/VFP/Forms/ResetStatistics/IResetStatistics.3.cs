@@ -1,0 +1,9 @@
+namespace VFP.Forms.ResetStatistics
+{
+    /// <summary>
+    /// Interface representing the Reset Statistics Form
+    /// </summary>
+    public interface IResetStatistics
+    {
+    }
+}

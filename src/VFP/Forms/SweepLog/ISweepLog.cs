@@ -1,0 +1,10 @@
+namespace VFP.Forms.SweepLog
+{
+    /// <summary>
+    /// Declares no members; implementing it marks sweep log support.
+    /// </summary>
+    interface ISweepLog
+    {
+        
+    }
+}

@@ -1,0 +1,9 @@
+namespace VFP.Forms.Technical.DCFaultLog
+{
+	/// <summary>
+	/// Has no members. A device opts into this log by listing it among its interfaces.
+	/// </summary>
+	public interface IDCFaultLog
+	{
+	}
+}

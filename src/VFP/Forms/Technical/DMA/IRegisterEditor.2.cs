@@ -1,0 +1,39 @@
+using VFP.Devices;
+using System;
+using System.Collections.Generic;
+
+namespace VFP.Forms.Technical.DMA
+{
+    public interface IRegisterEditor
+    {
+        /// <summary>
+        /// Gets a map of address (offset) and description registers.
+        /// </summary>
+        /// <value>
+        /// The logic registers.
+        /// </value>
+        Dictionary<UInt32, string> LogicRegisters
+        {
+            // Keys are register addresses and values their descriptions, for the register picker.
+            get;
+        }
+
+        /// <summary>
+        /// Sets the memory address value.
+        /// </summary>
+        /// <param name="address">The address.</param>
+        /// <param name="offset">The offset.</param>
+        /// <param name="value">The value.</param>
+        /// <returns>The comm status</returns>
+        int SetMemoryAddressValue(UInt32 address, UInt16 offset, UInt16 value);
+
+        /// <summary>
+        /// Gets the memory address value.
+        /// </summary>
+        /// <param name="address">The address.</param>
+        /// <param name="offset">The offset.</param>
+        /// <param name="value">The value.</param>
+        /// <returns>The comm status</returns>
+        int GetMemoryAddressValue(UInt32 address, UInt16 offset, ref UInt16 value);
+    }
+}

@@ -1,0 +1,39 @@
+using VFP.Devices;
+using System;
+using System.Collections.Generic;
+using System.Management.Instrumentation;
+
+namespace VFP.Forms.Technical.DMA
+{
+    /// <summary>
+    /// Each tuple is (description, address, is-standard flag); entries are 32-bit registers.
+    /// </summary>
+    public interface IRegisterEditor32Bit
+    {
+        /// <summary>
+        /// Gets a map of address (offset) and description registers.
+        /// </summary>
+        /// <value>
+        /// The logic registers.
+        /// </value>
+        List<Tuple<string, uint, bool>> LogicRegisters { get; }
+
+        /// <summary>
+        /// Sets the memory address value.
+        /// </summary>
+        /// <param name="address">The address.</param>
+        /// <param name="offset">The offset.</param>
+        /// <param name="value">The value.</param>
+        /// <returns>The comm status</returns>
+        int SetMemoryAddressValue(UInt32 address, UInt16 offset, UInt32 value);
+
+        /// <summary>
+        /// Gets the memory address value.
+        /// </summary>
+        /// <param name="address">The address.</param>
+        /// <param name="offset">The offset.</param>
+        /// <param name="value">The value.</param>
+        /// <returns>The comm status</returns>
+        int GetMemoryAddressValue(UInt32 address, UInt16 offset, ref UInt32 value);
+    }
+}

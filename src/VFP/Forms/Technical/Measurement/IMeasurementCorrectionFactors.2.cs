@@ -1,0 +1,9 @@
+namespace VFP.Forms.Technical.Measurement
+{
+    /// <summary>
+    /// Interface representing the Measurement Correction Factors
+    /// </summary>
+    public interface IMeasurementCorrectionFactors : VFP.Forms.Technical.IBase
+    {
+    }
+}

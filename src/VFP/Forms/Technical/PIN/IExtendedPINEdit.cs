@@ -1,0 +1,9 @@
+namespace VFP.Forms.Technical.PIN
+{
+    /// <summary>
+    /// Interface representing the PIN Access Technical input controls
+    /// </summary>
+    public interface IExtendedPINEdit : Configuration.PIN.IExtendedPINReadOnly
+    {
+    }
+}

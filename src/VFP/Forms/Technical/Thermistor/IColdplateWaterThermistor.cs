@@ -1,0 +1,9 @@
+namespace VFP.Forms.Technical.Thermistor
+{
+	/// <summary>
+	/// Has no members. A device opts into this screen by listing it among its interfaces.
+	/// </summary>
+	public interface IColdplateWaterThermistor
+	{
+	}
+}

@@ -1,0 +1,4 @@
+namespace VFP.Lib
+{
+    public delegate void FileEventHandler(object sender, FileEventArgs e);
+}

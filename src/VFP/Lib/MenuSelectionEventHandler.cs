@@ -1,0 +1,4 @@
+namespace VFP.Lib
+{
+    public delegate void MenuSelectionEventHandler(object sender, MenuSelectionEventArgs e);
+}

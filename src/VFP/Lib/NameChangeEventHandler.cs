@@ -1,0 +1,4 @@
+namespace VFP.Lib
+{
+    public delegate void NameChangeEventHandler(object sender, NameChangeEventArgs e);
+}

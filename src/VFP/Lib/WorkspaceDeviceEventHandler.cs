@@ -1,0 +1,4 @@
+namespace VFP.Lib
+{
+    public delegate void WorkspaceDeviceEventHandler(object sender, WorkspaceDeviceEventArgs e);
+}

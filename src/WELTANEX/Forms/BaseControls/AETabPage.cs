@@ -1,0 +1,20 @@
+using WELTANEX.Lib;
+
+namespace WELTANEX.Forms.BaseControls
+{
+    /// <summary>
+    /// Tab page that always starts with the theme background colour.
+    /// </summary>
+    public class AETabPage : System.Windows.Forms.TabPage
+    {
+        public AETabPage() : base()
+        {
+            BackColor = AppConstants.WELTANEX_BACKGROUND_COLOR;
+        }
+
+        public AETabPage(string text) : base(text)
+        {
+            BackColor = AppConstants.WELTANEX_BACKGROUND_COLOR;
+        }
+    }
+}

@@ -1,0 +1,108 @@
+namespace WELTANEX.Forms.Configuration.Frequency {
+    partial class FrequencyTuningModeControl {
+        /// <summary> 
+        /// Required designer variable.
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        #region Component Designer generated code
+
+        /// <summary> 
+        /// Required method for Designer support - do not modify 
+        /// the contents of this method with the code editor.
+        /// </summary>
+        private void InitializeComponent() {
+            this.FrequencyTuningModeGroupBox = new WELTANEX.Forms.BaseControls.AEGroupBox();
+            this.FixedToVariableComboBox = new WELTANEX.Forms.BaseControls.AEComboBox();
+            this.FixedToVariableLabel = new WELTANEX.Forms.BaseControls.AELabel();
+            this.VariableToFixedComboBox = new WELTANEX.Forms.BaseControls.AEComboBox();
+            this.VariableToFixedLabel = new WELTANEX.Forms.BaseControls.AELabel();
+            this.FrequencyTuningModeGroupBox.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // FrequencyTuningModeGroupBox
+            // 
+            this.FrequencyTuningModeGroupBox.BorderWidth = 1F;
+            this.FrequencyTuningModeGroupBox.Controls.Add(this.FixedToVariableComboBox);
+            this.FrequencyTuningModeGroupBox.Controls.Add(this.FixedToVariableLabel);
+            this.FrequencyTuningModeGroupBox.Controls.Add(this.VariableToFixedComboBox);
+            this.FrequencyTuningModeGroupBox.Controls.Add(this.VariableToFixedLabel);
+            this.FrequencyTuningModeGroupBox.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.FrequencyTuningModeGroupBox.Location = new System.Drawing.Point(0, 0);
+            this.FrequencyTuningModeGroupBox.Name = "FrequencyTuningModeGroupBox";
+            this.FrequencyTuningModeGroupBox.RightToLeft = System.Windows.Forms.RightToLeft.No;
+            this.FrequencyTuningModeGroupBox.Size = new System.Drawing.Size(325, 71);
+            this.FrequencyTuningModeGroupBox.TabIndex = 0;
+            this.FrequencyTuningModeGroupBox.TabStop = false;
+            this.FrequencyTuningModeGroupBox.Text = "Frequency Tuning Mode";
+            // 
+            // FixedToVariableComboBox
+            // 
+            this.FixedToVariableComboBox.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.FixedToVariableComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.FixedToVariableComboBox.FormattingEnabled = true;
+            this.FixedToVariableComboBox.Items.AddRange(new object[] {
+            "Continuous",
+            "Specified"});
+            this.FixedToVariableComboBox.Location = new System.Drawing.Point(222, 43);
+            this.FixedToVariableComboBox.MonitorModeDependent = true;
+            this.FixedToVariableComboBox.Name = "FixedToVariableComboBox";
+            this.FixedToVariableComboBox.Size = new System.Drawing.Size(97, 21);
+            this.FixedToVariableComboBox.TabIndex = 6;
+            this.FixedToVariableComboBox.SelectedIndexChanged += new System.EventHandler(this.FixedToVariableComboBox_SelectedIndexChanged);
+            // 
+            // FixedToVariableLabel
+            // 
+            this.FixedToVariableLabel.AutoSize = true;
+            this.FixedToVariableLabel.Font = new System.Drawing.Font("Microsoft Sans Serif", 7.8F);
+            this.FixedToVariableLabel.Location = new System.Drawing.Point(15, 46);
+            this.FixedToVariableLabel.Name = "FixedToVariableLabel";
+            this.FixedToVariableLabel.Size = new System.Drawing.Size(89, 13);
+            this.FixedToVariableLabel.TabIndex = 5;
+            this.FixedToVariableLabel.Text = "Fixed To Variable";
+            // 
+            // VariableToFixedComboBox
+            // 
+            this.VariableToFixedComboBox.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.VariableToFixedComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.VariableToFixedComboBox.FormattingEnabled = true;
+            this.VariableToFixedComboBox.Items.AddRange(new object[] {
+            "Continuous",
+            "Specified"});
+            this.VariableToFixedComboBox.Location = new System.Drawing.Point(222, 17);
+            this.VariableToFixedComboBox.MonitorModeDependent = true;
+            this.VariableToFixedComboBox.Name = "VariableToFixedComboBox";
+            this.VariableToFixedComboBox.Size = new System.Drawing.Size(97, 21);
+            this.VariableToFixedComboBox.TabIndex = 2;
+            this.VariableToFixedComboBox.SelectedIndexChanged += new System.EventHandler(this.VariableToFixedComboBox_SelectedIndexChanged);
+            // 
+            // VariableToFixedLabel
+            // 
+            this.VariableToFixedLabel.AutoSize = true;
+            this.VariableToFixedLabel.Font = new System.Drawing.Font("Microsoft Sans Serif", 7.8F);
+            this.VariableToFixedLabel.Location = new System.Drawing.Point(15, 20);
+            this.VariableToFixedLabel.Name = "VariableToFixedLabel";
+            this.VariableToFixedLabel.Size = new System.Drawing.Size(89, 13);
+            this.VariableToFixedLabel.TabIndex = 1;
+            this.VariableToFixedLabel.Text = "Variable To Fixed";
+            // 
+            // FrequencyTuningModeControl
+            // 
+            this.Controls.Add(this.FrequencyTuningModeGroupBox);
+            this.Name = "FrequencyTuningModeControl";
+            this.Size = new System.Drawing.Size(325, 71);
+            this.FrequencyTuningModeGroupBox.ResumeLayout(false);
+            this.FrequencyTuningModeGroupBox.PerformLayout();
+            this.ResumeLayout(false);
+
+		}
+
+        #endregion
+
+        protected BaseControls.AEGroupBox FrequencyTuningModeGroupBox;
+        protected BaseControls.AELabel VariableToFixedLabel;
+        protected BaseControls.AELabel FixedToVariableLabel;
+        protected BaseControls.AEComboBox VariableToFixedComboBox;
+        protected BaseControls.AEComboBox FixedToVariableComboBox;
+    }
+}

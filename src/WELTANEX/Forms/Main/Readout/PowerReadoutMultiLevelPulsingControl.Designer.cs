@@ -1,0 +1,257 @@
+namespace WELTANEX.Forms.Main.Readout
+{
+    public partial class PowerReadoutMultiLevelPulsingControl
+    {
+        /// <summary> 
+        /// Required designer variable.
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary> 
+        /// Clean up any resources being used.
+        /// </summary>
+        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Component Designer generated code
+
+        /// <summary> 
+        /// Required method for Designer support - do not modify 
+        /// the contents of this method with the code editor.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.MainGroupBox = new WELTANEX.Forms.BaseControls.AEGroupBox();
+            this.StateLabel = new WELTANEX.Forms.BaseControls.AELabel();
+            this.StateComboBox = new WELTANEX.Forms.BaseControls.AEComboBox();
+            this.DeliveredPowerTextBox = new WELTANEX.Forms.BaseControls.AELabel();
+            this.ReflectedPowerTextBox = new WELTANEX.Forms.BaseControls.AELabel();
+            this.ForwardPowerTextBox = new WELTANEX.Forms.BaseControls.AELabel();
+            this.ForwardPowerProgressBar = new WELTANEX.Forms.BaseControls.AEProgressBar();
+            this.ForwardPowerLabel = new WELTANEX.Forms.BaseControls.AELabel();
+            this.ForwardPowerUnitLabel = new WELTANEX.Forms.BaseControls.AELabel();
+            this.ReflectedPowerLabel = new WELTANEX.Forms.BaseControls.AELabel();
+            this.ReflectedPowerProgressBar = new WELTANEX.Forms.BaseControls.AEProgressBar();
+            this.ReflectedPowerUnitLabel = new WELTANEX.Forms.BaseControls.AELabel();
+            this.DeliveredPowerLabel = new WELTANEX.Forms.BaseControls.AELabel();
+            this.DeliveredPowerProgressBar = new WELTANEX.Forms.BaseControls.AEProgressBar();
+            this.DeliveredPowerUnitLabel = new WELTANEX.Forms.BaseControls.AELabel();
+            this.MainGroupBox.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // MainGroupBox
+            // 
+            this.MainGroupBox.BorderWidth = 1F;
+            this.MainGroupBox.Controls.Add(this.StateLabel);
+            this.MainGroupBox.Controls.Add(this.StateComboBox);
+            this.MainGroupBox.Controls.Add(this.DeliveredPowerTextBox);
+            this.MainGroupBox.Controls.Add(this.ReflectedPowerTextBox);
+            this.MainGroupBox.Controls.Add(this.ForwardPowerTextBox);
+            this.MainGroupBox.Controls.Add(this.ForwardPowerProgressBar);
+            this.MainGroupBox.Controls.Add(this.ForwardPowerLabel);
+            this.MainGroupBox.Controls.Add(this.ForwardPowerUnitLabel);
+            this.MainGroupBox.Controls.Add(this.ReflectedPowerLabel);
+            this.MainGroupBox.Controls.Add(this.ReflectedPowerProgressBar);
+            this.MainGroupBox.Controls.Add(this.ReflectedPowerUnitLabel);
+            this.MainGroupBox.Controls.Add(this.DeliveredPowerLabel);
+            this.MainGroupBox.Controls.Add(this.DeliveredPowerProgressBar);
+            this.MainGroupBox.Controls.Add(this.DeliveredPowerUnitLabel);
+            this.MainGroupBox.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.MainGroupBox.Font = new System.Drawing.Font("Microsoft Sans Serif", 7.8F);
+            this.MainGroupBox.Location = new System.Drawing.Point(0, 0);
+            this.MainGroupBox.Name = "MainGroupBox";
+            this.MainGroupBox.Padding = new System.Windows.Forms.Padding(3, 16, 3, 3);
+            this.MainGroupBox.Size = new System.Drawing.Size(370, 194);
+            this.MainGroupBox.TabIndex = 0;
+            this.MainGroupBox.TabStop = false;
+            // 
+            // StateLabel
+            // 
+            this.StateLabel.AutoSize = true;
+            this.StateLabel.Font = new System.Drawing.Font("Microsoft Sans Serif", 7.8F);
+            this.StateLabel.Location = new System.Drawing.Point(6, 13);
+            this.StateLabel.Name = "StateLabel";
+            this.StateLabel.Size = new System.Drawing.Size(32, 13);
+            this.StateLabel.TabIndex = 62;
+            this.StateLabel.Text = "State";
+            // 
+            // StateComboBox
+            // 
+            this.StateComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.StateComboBox.FormattingEnabled = true;
+            this.StateComboBox.Location = new System.Drawing.Point(44, 10);
+            this.StateComboBox.Name = "StateComboBox";
+            this.StateComboBox.Size = new System.Drawing.Size(67, 20);
+            this.StateComboBox.TabIndex = 61;
+            this.StateComboBox.SelectedIndexChanged += new System.EventHandler(this.StateComboBox_SelectedIndexChanged);
+            // 
+            // DeliveredPowerTextBox
+            // 
+            this.DeliveredPowerTextBox.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.DeliveredPowerTextBox.BackColor = System.Drawing.Color.White;
+            this.DeliveredPowerTextBox.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
+            this.DeliveredPowerTextBox.Font = new System.Drawing.Font("Microsoft Sans Serif", 7.8F);
+            this.DeliveredPowerTextBox.Location = new System.Drawing.Point(237, 163);
+            this.DeliveredPowerTextBox.Name = "DeliveredPowerTextBox";
+            this.DeliveredPowerTextBox.Size = new System.Drawing.Size(72, 23);
+            this.DeliveredPowerTextBox.TabIndex = 59;
+            this.DeliveredPowerTextBox.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            // 
+            // ReflectedPowerTextBox
+            // 
+            this.ReflectedPowerTextBox.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.ReflectedPowerTextBox.BackColor = System.Drawing.Color.White;
+            this.ReflectedPowerTextBox.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
+            this.ReflectedPowerTextBox.Font = new System.Drawing.Font("Microsoft Sans Serif", 7.8F);
+            this.ReflectedPowerTextBox.Location = new System.Drawing.Point(237, 108);
+            this.ReflectedPowerTextBox.Name = "ReflectedPowerTextBox";
+            this.ReflectedPowerTextBox.Size = new System.Drawing.Size(72, 23);
+            this.ReflectedPowerTextBox.TabIndex = 58;
+            this.ReflectedPowerTextBox.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            // 
+            // ForwardPowerTextBox
+            // 
+            this.ForwardPowerTextBox.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.ForwardPowerTextBox.BackColor = System.Drawing.Color.White;
+            this.ForwardPowerTextBox.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
+            this.ForwardPowerTextBox.Font = new System.Drawing.Font("Microsoft Sans Serif", 7.8F);
+            this.ForwardPowerTextBox.Location = new System.Drawing.Point(237, 53);
+            this.ForwardPowerTextBox.Name = "ForwardPowerTextBox";
+            this.ForwardPowerTextBox.Size = new System.Drawing.Size(72, 23);
+            this.ForwardPowerTextBox.TabIndex = 57;
+            this.ForwardPowerTextBox.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            // 
+            // ForwardPowerProgressBar
+            // 
+            this.ForwardPowerProgressBar.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
+            | System.Windows.Forms.AnchorStyles.Right)));
+            this.ForwardPowerProgressBar.Location = new System.Drawing.Point(4, 53);
+            this.ForwardPowerProgressBar.MarqueeAnimationSpeed = 0;
+            this.ForwardPowerProgressBar.Name = "ForwardPowerProgressBar";
+            this.ForwardPowerProgressBar.RightToLeft = System.Windows.Forms.RightToLeft.No;
+            this.ForwardPowerProgressBar.Size = new System.Drawing.Size(227, 23);
+            this.ForwardPowerProgressBar.Style = System.Windows.Forms.ProgressBarStyle.Continuous;
+            this.ForwardPowerProgressBar.TabIndex = 46;
+            // 
+            // ForwardPowerLabel
+            // 
+            this.ForwardPowerLabel.AutoSize = true;
+            this.ForwardPowerLabel.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.ForwardPowerLabel.Location = new System.Drawing.Point(3, 33);
+            this.ForwardPowerLabel.Name = "ForwardPowerLabel";
+            this.ForwardPowerLabel.Size = new System.Drawing.Size(90, 15);
+            this.ForwardPowerLabel.TabIndex = 45;
+            this.ForwardPowerLabel.Text = "Forward Power";
+            // 
+            // ForwardPowerUnitLabel
+            // 
+            this.ForwardPowerUnitLabel.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.ForwardPowerUnitLabel.AutoSize = true;
+            this.ForwardPowerUnitLabel.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.ForwardPowerUnitLabel.Location = new System.Drawing.Point(315, 56);
+            this.ForwardPowerUnitLabel.Name = "ForwardPowerUnitLabel";
+            this.ForwardPowerUnitLabel.Size = new System.Drawing.Size(37, 15);
+            this.ForwardPowerUnitLabel.TabIndex = 47;
+            this.ForwardPowerUnitLabel.Text = "Watts";
+            // 
+            // ReflectedPowerLabel
+            // 
+            this.ReflectedPowerLabel.AutoSize = true;
+            this.ReflectedPowerLabel.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.ReflectedPowerLabel.Location = new System.Drawing.Point(3, 88);
+            this.ReflectedPowerLabel.Name = "ReflectedPowerLabel";
+            this.ReflectedPowerLabel.Size = new System.Drawing.Size(97, 15);
+            this.ReflectedPowerLabel.TabIndex = 48;
+            this.ReflectedPowerLabel.Text = "Reflected Power";
+            // 
+            // ReflectedPowerProgressBar
+            // 
+            this.ReflectedPowerProgressBar.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
+            | System.Windows.Forms.AnchorStyles.Right)));
+            this.ReflectedPowerProgressBar.Location = new System.Drawing.Point(4, 108);
+            this.ReflectedPowerProgressBar.MarqueeAnimationSpeed = 0;
+            this.ReflectedPowerProgressBar.Name = "ReflectedPowerProgressBar";
+            this.ReflectedPowerProgressBar.Size = new System.Drawing.Size(227, 23);
+            this.ReflectedPowerProgressBar.Style = System.Windows.Forms.ProgressBarStyle.Continuous;
+            this.ReflectedPowerProgressBar.TabIndex = 49;
+            // 
+            // ReflectedPowerUnitLabel
+            // 
+            this.ReflectedPowerUnitLabel.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.ReflectedPowerUnitLabel.AutoSize = true;
+            this.ReflectedPowerUnitLabel.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.ReflectedPowerUnitLabel.Location = new System.Drawing.Point(315, 111);
+            this.ReflectedPowerUnitLabel.Name = "ReflectedPowerUnitLabel";
+            this.ReflectedPowerUnitLabel.Size = new System.Drawing.Size(37, 15);
+            this.ReflectedPowerUnitLabel.TabIndex = 50;
+            this.ReflectedPowerUnitLabel.Text = "Watts";
+            // 
+            // DeliveredPowerLabel
+            // 
+            this.DeliveredPowerLabel.AutoSize = true;
+            this.DeliveredPowerLabel.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.DeliveredPowerLabel.Location = new System.Drawing.Point(3, 143);
+            this.DeliveredPowerLabel.Name = "DeliveredPowerLabel";
+            this.DeliveredPowerLabel.Size = new System.Drawing.Size(97, 15);
+            this.DeliveredPowerLabel.TabIndex = 51;
+            this.DeliveredPowerLabel.Text = "Delivered Power";
+            // 
+            // DeliveredPowerProgressBar
+            // 
+            this.DeliveredPowerProgressBar.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
+            | System.Windows.Forms.AnchorStyles.Right)));
+            this.DeliveredPowerProgressBar.Location = new System.Drawing.Point(4, 163);
+            this.DeliveredPowerProgressBar.MarqueeAnimationSpeed = 0;
+            this.DeliveredPowerProgressBar.Name = "DeliveredPowerProgressBar";
+            this.DeliveredPowerProgressBar.Size = new System.Drawing.Size(227, 23);
+            this.DeliveredPowerProgressBar.Style = System.Windows.Forms.ProgressBarStyle.Continuous;
+            this.DeliveredPowerProgressBar.TabIndex = 52;
+            // 
+            // DeliveredPowerUnitLabel
+            // 
+            this.DeliveredPowerUnitLabel.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.DeliveredPowerUnitLabel.AutoSize = true;
+            this.DeliveredPowerUnitLabel.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.DeliveredPowerUnitLabel.Location = new System.Drawing.Point(315, 166);
+            this.DeliveredPowerUnitLabel.Name = "DeliveredPowerUnitLabel";
+            this.DeliveredPowerUnitLabel.Size = new System.Drawing.Size(37, 15);
+            this.DeliveredPowerUnitLabel.TabIndex = 53;
+            this.DeliveredPowerUnitLabel.Text = "Watts";
+            // 
+            // PowerReadoutMultiLevelPulsingControl
+            // 
+            this.Controls.Add(this.MainGroupBox);
+            this.Name = "PowerReadoutMultiLevelPulsingControl";
+            this.Size = new System.Drawing.Size(370, 194);
+            this.MainGroupBox.ResumeLayout(false);
+            this.MainGroupBox.PerformLayout();
+            this.ResumeLayout(false);
+
+        }
+
+        #endregion
+
+        protected Forms.BaseControls.AEGroupBox MainGroupBox;
+        protected Forms.BaseControls.AELabel DeliveredPowerTextBox;
+        protected Forms.BaseControls.AELabel ReflectedPowerTextBox;
+        protected Forms.BaseControls.AELabel ForwardPowerTextBox;
+        protected Forms.BaseControls.AEProgressBar ForwardPowerProgressBar;
+        protected Forms.BaseControls.AELabel ForwardPowerLabel;
+        protected Forms.BaseControls.AELabel ForwardPowerUnitLabel;
+        protected Forms.BaseControls.AELabel ReflectedPowerLabel;
+        protected Forms.BaseControls.AEProgressBar ReflectedPowerProgressBar;
+        protected Forms.BaseControls.AELabel ReflectedPowerUnitLabel;
+        protected Forms.BaseControls.AELabel DeliveredPowerLabel;
+        protected Forms.BaseControls.AEProgressBar DeliveredPowerProgressBar;
+        protected Forms.BaseControls.AELabel DeliveredPowerUnitLabel;
+        private BaseControls.AELabel StateLabel;
+        private BaseControls.AEComboBox StateComboBox;
+    }
+}
