@@ -30,7 +30,6 @@ using VFP.Forms.ConfigFileEditor;
 using VFP.Forms.DataLogging;
 using VFP.Forms.EasyButton;
 using VFP.Forms.EEPROM;
-using VFP.Forms.EEPROM.DualPulsingExt;
 using VFP.Forms.FastDAQ;
 using VFP.Forms.Logging;
 using VFP.Forms.Main;

@@ -7,7 +7,6 @@ using VFP.Forms;
 using VFP.Forms.Workspace;
 using VFP.Workspace;
 using VFP.Lib;
-using VFP.Lib.Extensions;
 using VFP.Properties;
 
 namespace VFP

@@ -5,8 +5,6 @@ using System.Collections.Generic;
 using AECommLibrary;
 using VFP.Tools;
 using VFP.Lib;
-using VFP.Lib.XMLUtils;
-using VFP.Main;
 using VFP.Forms.Main;
 using VFP.Forms.Main.Input;
 using VFP.Forms.Main.Readout;

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using VFP.Combinations;
 using VFP.Forms.Logging;
 using VFP.Lib;
 using static VFP.Lib.Comm.Modbus;

@@ -2,7 +2,6 @@ using AECommLibrary;
 using System;
 using VFP.Forms;
 using VFP.Forms.Configuration;
-using VFP.MessageBoxes;
 
 namespace VFP.Devices
 {

@@ -1,7 +1,6 @@
 using AECommLibrary;
 using System;
 using System.Collections.Generic;
-using System.Ex;
 using VFP.Lib;
 
 namespace VFP.Devices {

@@ -22,14 +22,9 @@ using VFP.Forms.Configuration.PIN;
 using VFP.Forms.AutoRun;
 using VFP.Forms.Main;
 using VFP.Forms.Configuration.SetpointRamping;
-using VFP.Forms.Configuration.Pulsing.MinimalInterfaces;
-using VFP.Forms.Configuration.Frequency.MinimalInterfaces;
-using VFP.Forms.Configuration.ArcManagement.MinimalInterfaces;
-using VFP.Forms.Configuration.Frequency.MemoryModeInterfaces;
 using VFP.Forms.Configuration.RTC;
 using VFP.Forms.EEPROM;
 using VFP.Forms.Configuration.SerialPort;
-using VFP.Forms.Main.Protection;
 using VFP.Forms.Technical.DMA;
 using VFP.Forms.Technical.Measurement;
 using VFP.Forms.Technical.UserCard;
@@ -40,7 +35,6 @@ using VFP.Forms.SweepLog;
 using VFP.Forms.TuningLog;
 using VFP.Forms.Configuration;
 using VFP.Forms.EasyButton;
-using FileComparer;
 
 namespace VFP.Devices
 {

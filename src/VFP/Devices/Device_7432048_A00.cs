@@ -1,6 +1,5 @@
 using AECommLibrary;
 using System;
-using System.Ex;
 using System.Windows.Forms;
 using VFP;
 

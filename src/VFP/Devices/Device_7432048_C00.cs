@@ -1,7 +1,6 @@
 using System;
 using WinForms = System.Windows.Forms;
 using AECommLibrary;
-using AECommLibrary.Align;
 using VFP.Communication;
 using VFP.Forms.Configuration;
 using VFP.Forms.Configuration.Frequency;

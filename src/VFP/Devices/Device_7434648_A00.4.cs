@@ -47,7 +47,6 @@ using VFP.Forms.ResetStatistics;
 using VFP.Forms.EasyButton;
 
 using VFP.Tools;
-using VFP.Devices.Configuration;
 using VFP.Lib;
 
 

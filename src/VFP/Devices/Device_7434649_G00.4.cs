@@ -31,7 +31,6 @@ using VFP.Forms.Technical.CEX;
 using VFP.Forms.Technical.ControlLoop;
 using VFP.Forms.Technical.DMA;
 using VFP.Forms.Technical.Fan;
-using VFP.Forms.Technical.Leakage;
 using VFP.Forms.Technical.LEDPanel;
 using VFP.Forms.Technical.Measurement;
 using VFP.Forms.Technical.PerformanceMonitor;

@@ -18,7 +18,6 @@ using VFP.Forms.Configuration.PIN;
 using VFP.Forms.Configuration.CEX;
 using VFP.Forms.Configuration.SerialPort;
 using VFP.Forms.Configuration.RTC;
-using VFP.Forms.Configuration.PowerOutOfRange;
 using VFP.Forms.AutoRun;
 using VFP.Forms.Technical.PIN;
 using VFP.Forms.Technical.PerformanceMonitor;
@@ -41,7 +40,6 @@ using VFP.Forms.TuningLog;
 using VFP.Forms.ResetStatistics;
 using VFP.Forms.EasyButton;
 using AECommLibrary;
-using VFP.Terminals;
 
 namespace VFP.Devices
 {

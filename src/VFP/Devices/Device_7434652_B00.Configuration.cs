@@ -1,6 +1,4 @@
-using VFP.Devices.Components.Common;
 using VFP.Forms.Common;
-using VFP.Forms.Common.DataPresenter;
 using VFP.Forms.DataLogging;
 using VFP.Forms.EEPROM;
 using VFP.Forms.Logging;

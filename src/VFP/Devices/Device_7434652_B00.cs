@@ -14,7 +14,6 @@ using VFP.Forms.Configuration.Recipe;
 using VFP.Forms.Configuration.RTC;
 using VFP.Forms.Configuration.SerialPort;
 using VFP.Forms.Configuration.SetpointRamping;
-using VFP.Forms.Configuration.SysMonitor;
 using VFP.Forms.Configuration.Watchdog;
 using VFP.Forms.DataLogging;
 using VFP.Forms.EasyButton;

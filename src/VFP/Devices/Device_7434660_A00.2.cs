@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 
-using VFP.Hal;
 using VFP.Forms;
 using VFP.Forms.Common;
 using VFP.Forms.Main;
@@ -24,7 +23,6 @@ using VFP.Forms.Configuration.ArcManagement;
 using VFP.Forms.Technical.DMA;
 using VFP.Forms.Technical.MaskedFaults;
 using VFP.Forms.Configuration.SerialPort;
-using VFP.Forms.Technical.DCSection.DualInverterCode;
 using VFP.Forms.Technical.CEX;
 using VFP.Forms.Configuration.Recipe;
 using VFP.Forms.AutoRun;

@@ -8,7 +8,6 @@ using System.Numerics;
 
 using AECommLibrary;
 
-using VFP.Framework;
 using VFP.Lib;
 using VFP.Forms.Configuration.AutoStability;
 using VFP.Forms.Configuration.CEX;
@@ -23,7 +22,6 @@ using VFP.Forms.Configuration.SerialPort;
 using VFP.Forms.Configuration.SetpointRamping;
 using VFP.Forms.Configuration.Watchdog;
 using VFP.Forms.Configuration.ArcManagement;
-using VFP.Forms.Configuration.Faults;
 using VFP.Forms.Configuration.UserCard;
 using VFP.Forms.Configuration.PIN;
 using VFP.Forms.Main.Info;

@@ -6,13 +6,10 @@ using System.Text;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 
-using AEUtilsLibrary;
 using AECommLibrary;
 
 using VFP.Properties;
-using VFP.Forms.ConfigFile;
 using VFP.Forms.ResetStatistics;
-using VFP.Forms.DigitalSignature;
 using VFP.Forms.AutoRun;
 
 using VFP.Forms.Main.Input;

@@ -11,7 +11,6 @@ using VFP.Forms.Main.Readout;
 using VFP.Forms.Main.Info;
 using VFP.Forms.Configuration;
 using VFP.Forms.Configuration.Frequency;
-using VFP.Forms.Configuration.MatchNetworkOscillation;
 using VFP.Forms.Configuration.Pulsing;
 using VFP.Forms.Configuration.Limits;
 using VFP.Forms.Configuration.SetpointRamping;
@@ -30,7 +29,6 @@ using VFP.Forms.Technical.CEX;
 using VFP.Forms.Technical.ControlLoop;
 using VFP.Forms.Technical.SPIBusADCData;
 using VFP.Forms.Technical.Measurement;
-using VFP.Forms.Technical.VersionInfo;
 using VFP.Forms.Technical.MaskedFaults;
 using VFP.Forms.Technical.Thermistor;
 using VFP.Forms.Configuration.SerialPort;
@@ -50,9 +48,7 @@ using VFP.Forms.SweepLog;
 using VFP.Forms.ResetStatistics;
 using VFP.Forms.TuningLog;
 using VFP.Forms.EasyButton;
-using VFP.Tools.LogEvent;
 using System.Linq;
-using AECommLibrary.Tools;
 using System.Windows.Forms.DataVisualization.Charting;
 
 namespace VFP.Devices

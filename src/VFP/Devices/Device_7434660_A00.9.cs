@@ -9,7 +9,6 @@ using VFP.Tools;
 using VFP.Forms.Main.Readout;
 using VFP.Forms.Main.Input;
 using VFP.Forms.Main.Info;
-using VFP.Forms.Main.Selections;
 using VFP.Forms.Configuration;
 using VFP.Forms.Configuration.Pulsing;
 using VFP.Forms.Configuration.SetpointRamping;
@@ -19,7 +18,6 @@ using VFP.Forms.Configuration.RTC;
 using VFP.Forms.Configuration.IMD;
 using VFP.Forms.Configuration.Network;
 using VFP.Forms.Configuration.ArcManagement;
-using VFP.Forms.Configuration.ConfigureOutput;
 using VFP.Forms.Configuration.AutoStability;
 using VFP.Forms.Configuration.PIN;
 using VFP.Forms.AutoRun;
@@ -39,7 +37,6 @@ using VFP.Forms.Technical.LEDPanel;
 using VFP.Forms.Technical.ControlLoop;
 using VFP.Forms.Technical.MaskedFaults;
 using VFP.Forms.SmithChart;
-using VFP.Forms.Technical.SerialPort;
 using VFP.Forms.Technical.SPIBusADCData;
 using VFP.Forms.Technical.UserCard;
 using VFP.Forms.Technical.Thermistor;
@@ -52,10 +49,6 @@ using VFP.Forms.TuningLog;
 using VFP.Forms.SweepLog;
 using VFP.Forms.Logging;
 using VFP.Forms.Main;
-using VFP.Forms.ManualTuning.ToleranceEditor;
-using VFP.Forms.ManualTuning.StatesPositionsEditor;
-using VFP.Forms.ManualTuning.TuningAlgorithm;
-using VFP.Forms.ManualTuning.SpecialSteps;
 
 namespace VFP.Devices
 {

@@ -26,15 +26,11 @@ using VFP.Forms.Configuration.Watchdog;
 using VFP.Forms.DataLogging;
 using VFP.Forms.EasyButton;
 using VFP.Forms.EEPROM;
-using VFP.Forms.ErrorWarning;
-using VFP.Forms.EventLogger;
 using VFP.Forms.Logging;
-using VFP.Forms.LogViewer;
 using VFP.Forms.Main;
 using VFP.Forms.Main.Info;
 using VFP.Forms.Main.Input;
 using VFP.Forms.Main.Readout;
-using VFP.Forms.Memory;
 using VFP.Forms.Monitor;
 using VFP.Forms.ResetStatistics;
 using VFP.Forms.SmithChart;
@@ -52,7 +48,6 @@ using VFP.Forms.Technical.PIN;
 using VFP.Forms.Technical.SPIBusADCData;
 using VFP.Forms.Technical.Thermistor;
 using VFP.Forms.TuningLog;
-using VFP.Forms.UserCard;
 using VFP.Lib;
 
 namespace VFP.Devices

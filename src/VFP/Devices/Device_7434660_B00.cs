@@ -13,7 +13,6 @@ using VFP.Forms.Configuration.PIN;
 using VFP.Forms.Configuration.Pulsing;
 using VFP.Forms.Configuration.UserCard;
 using VFP.Forms.Configuration.SerialPort;
-using VFP.Forms.Configuration.RealTimeClock;
 using VFP.Forms.Configuration.SetpointRamping;
 using VFP.Forms.Monitor;
 

@@ -8,7 +8,6 @@ using VFP.Forms;
 using VFP.Forms.Common;
 using VFP.Forms.BaseControls;
 using VFP.Forms.Configuration;
-using VFP.Forms.Configuration.Interfaces;
 using VFP.Forms.Configuration.AutoStability;
 using VFP.Forms.Configuration.Frequency;
 using VFP.Forms.Configuration.ReflectedPower;

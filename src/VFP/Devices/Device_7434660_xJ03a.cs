@@ -1,7 +1,6 @@
 using System;
 using VFP.Forms.Configuration;
 using VFP.Forms.Configuration.Frequency;
-using VFP.Forms.Configuration.Pins;
 using VFP.Forms.Configuration.Test;
 using AECommLibrary;
 using WinForms = System.Windows.Forms;

@@ -9,7 +9,6 @@ using VFP.Forms.Configuration.ArcManagement;
 using VFP.Forms.Configuration.CEX;
 using VFP.Forms.Configuration.Frequency;
 using VFP.Forms.Configuration.Limits;
-using VFP.Forms.Configuration.Monitor;
 using VFP.Forms.Configuration.Network;
 using VFP.Forms.Configuration.Pulsing;
 using VFP.Forms.Configuration.Recipe;
@@ -20,7 +19,6 @@ using VFP.Forms.Configuration.UserCard;
 using VFP.Forms.Configuration.Watchdog;
 using VFP.Forms.Configuration.PIN;
 using VFP.Forms.Configuration.DualPulsing;
-using VFP.Forms.Configuration.PowerMeter;
 using VFP.Forms.DataLogging;
 using VFP.Forms.EasyButton;
 using VFP.Forms.EEPROM;
@@ -52,11 +50,8 @@ using VFP.Devices;
 using VFP.Forms.FastDAQ;
 using VFP.Forms.ResetStatistics;
 using VFP.Forms.AutoRun;
-using VFP.Forms.Technical.SerialPortWindows;
 using VFP.Forms.Technical.PIN;
 using VFP.Forms.Monitor;
-using VFP.Forms.Technical.DMA.RegisterInformation;
-using VFP.Forms.Technical.DMA.Descriptions;
 
 namespace VFP.Devices
 {

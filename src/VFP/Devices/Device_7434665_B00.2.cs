@@ -48,12 +48,10 @@ using VFP.Forms.Technical.MaskedFaults;
 using VFP.Forms.Technical.PerformanceMonitor;
 using VFP.Forms.Technical.PIN;
 using VFP.Forms.Technical.SPIBusADCData;
-using VFP.Forms.Technical.SPIBusADCData.BuckADC;
 using VFP.Forms.Technical.Thermistor;
 using VFP.Forms.Technical.UserCard;
 using VFP.Forms.TuningLog;
 using VFP.Lib;
-using VFP.Lib.AEBus;
 using VFP.Properties;
 
 namespace VFP.Devices

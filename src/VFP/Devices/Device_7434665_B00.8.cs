@@ -2,7 +2,6 @@ using System;
 using System.Runtime.InteropServices;
 using System.Threading;
 using System.Text;
-using AEBusCoreLibrary;
 using AECommLibrary;
 using VFP.Forms.Configuration.Watchdog;
 using VFP.Forms.Configuration.Limits;

@@ -19,8 +19,6 @@ using VFP.Forms.Main;
 using VFP.Forms.Main.Info;
 using VFP.Forms.Main.Input;
 using VFP.Forms.Main.Readout;
-using VFP.Forms.Main.Settings;
-using VFP.Forms.Positions;
 using VFP.Forms.Technical;
 using VFP.Forms.TuningLog;
 using VFP.Forms.SmithChart;
@@ -45,8 +43,6 @@ using VFP.Forms.Configuration.SetpointRamping;
 using VFP.Forms.Configuration.Watchdog;
 using VFP.Forms.Configuration.Limits;
 using VFP.Forms.Configuration.ArcManagement;
-using VFP.Forms.TechSupport;
-using VFP.Forms.Configuration.Communication;
 using VFP.Forms.Technical.DCFaultLog;
 using VFP.Forms.ResetStatistics;
 using VFP.Forms.Technical.ControlLoop;
@@ -54,7 +50,6 @@ using VFP.Forms.Configuration.RTC;
 using VFP.Forms.EasyButton;
 using VFP.Forms.Monitor;
 using VFP.Forms.Configuration.DualPulsing;
-using VFP.Forms.Technical.Monitor;
 
 namespace VFP.Devices
 {

@@ -4,7 +4,6 @@ using System.Numerics;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 using AECommLibrary;
-using AEDevice;
 using VFP.Forms.Main.Input;
 using VFP.Forms.Main.Readout;
 using VFP.Forms.Main.Info;

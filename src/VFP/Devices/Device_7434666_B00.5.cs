@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 
-using VFP.Comm;
 using VFP.Forms.Configuration;
 using VFP.Forms.Configuration.ArcManagement;
 using VFP.Forms.Configuration.CEX;

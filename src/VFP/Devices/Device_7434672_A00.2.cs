@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 using System.Numerics;
 using VFP.Lib;
-using VFP.Procedures;
 using VFP.Forms;
 using VFP.Forms.AutoRun;
 using VFP.Forms.AEBusCmd;

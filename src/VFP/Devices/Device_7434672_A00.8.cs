@@ -5,11 +5,9 @@ using System;
 using VFP.Forms.SweepLog;
 using VFP.Forms.DataLogging;
 using VFP.Forms.TuningLog;
-using VFP.Forms.CommandErrorLog;
 using VFP.Forms.AutoRun;
 using VFP.Forms.EasyButton;
 using VFP.Forms.Main;
-using VFP.Forms.Main.SidePanel;
 
 namespace VFP.Devices
 {

@@ -2,7 +2,6 @@ namespace VFP.Devices
 {
     using System;
     using AECommLibrary;
-    using VFP.Configuration;
     using VFP.Lib;
 
     internal partial class Device_7434672_A00

@@ -3,7 +3,6 @@ namespace VFP.Devices
   using System.Collections.Generic;
   using System;
   using AECommLibrary;
-  using VFP.Forms.Communication.ConsoleWindow;
   using VFP.Forms.Main;
   using VFP.Forms.Main.Input;
   using VFP.Forms.Main.Readout;
@@ -53,7 +52,6 @@ namespace VFP.Devices
   using VFP.Forms.EasyButton;
   using VFP.Tools;
   using VFP.Lib;
-  using VFP.Tools.Settings;
   using System.Numerics;
   using System.Drawing;
 

@@ -1,10 +1,6 @@
 #region Using Directives
 
 using System;
-using VFP.CEX;
-using VFP.Device;
-using VFP.Fans;
-using VFP.Thermistors.ColdplateWater;
 using VFP.Forms.Main.Input;
 using VFP.Forms.Main.Readout;
 using VFP.Forms.Main.Info;
@@ -18,11 +14,9 @@ using VFP.Forms.Configuration.SerialPort;
 using VFP.Forms.Configuration.RTC;
 using VFP.Forms.Configuration.SetpointRamping;
 using VFP.Forms.Configuration.ArcManagement;
-using VFP.Forms.Configuration.Reflect;
 using VFP.Forms.Configuration.Watchdog;
 using VFP.Forms.Configuration.CEX;
 using VFP.Forms.Configuration.PIN;
-using VFP.Forms.Configuration.Delay;
 using VFP.Forms.Configuration;
 using VFP.Forms.Technical.PIN;
 using VFP.Forms.Technical.LEDPanel;

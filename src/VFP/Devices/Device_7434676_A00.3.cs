@@ -46,7 +46,6 @@ using VFP.Forms.DataLogging;
 using VFP.Forms.EEPROM;
 using VFP.Forms.SweepLog;
 using VFP.Forms.Statistics;
-using VFP.Forms.GeneratorHoursUsed;
 using VFP.Forms.TuningLog;
 using VFP.Forms.EasyButton;
 

@@ -15,8 +15,6 @@ using VFP.Forms.Main.Readout;
 using VFP.Forms.ResetStatistics;
 using VFP.Forms.Statistics;
 using VFP.Forms.Monitor;
-using VFP.Forms.Sweep;
-using VFP.Forms.Tuning;
 using VFP.Forms.Configuration;
 using VFP.Forms.Configuration.Limits;
 using VFP.Forms.Configuration.Watchdog;

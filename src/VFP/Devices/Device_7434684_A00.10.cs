@@ -1,9 +1,7 @@
 using System;
 using System.Windows.Forms;
 using VFP.Lib;
-using VFP.Exceptions;
 using VFP.Tools;
-using VFP.ErrorManagement;
 using AECommLibrary;
 using VFP.Forms;
 using VFP.Forms.Main;
@@ -27,8 +25,6 @@ using VFP.Forms.Configuration.ReflectedPower;
 using VFP.Forms.Configuration.RTC;
 using VFP.Forms.Configuration.CEX;
 using VFP.Forms.Configuration.IMD;
-using VFP.Forms.Configuration.DataObjects;
-using VFP.Forms.Configuration.DataContexts;
 using VFP.Forms.Configuration.PIN;
 using VFP.Forms.Technical.PIN;
 using VFP.Forms.Technical.PerformanceMonitor;

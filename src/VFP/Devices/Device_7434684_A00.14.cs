@@ -1,4 +1,3 @@
-using VFP.AEConfiguration;
 using AECommLibrary;
 using System;
 using System.Collections.Generic;

@@ -1,21 +1,6 @@
 using System;
 using System.Windows.Forms;
 using AECommLibrary;
-using VFP.Logs.DeviceLog;
-using VFP.EquipmentProxy;
-using VFP.Logs;
-using VFP.Logs.CommunicationLog;
-using VFP.DataLogging.CustomLogData;
-using VFP.DataLogging;
-using VFP.Readout.PowerModulationType;
-using VFP.Readout.FrequencyControlType;
-using VFP.Readout.Feedback;
-using VFP.Rf;
-using VFP.DataBuffers;
-using VFP.Rf.SweepingMethod;
-using VFP.Hmi;
-using VFP.Rf.Tune;
-using VFP.EasyButtons;
 namespace VFP.Devices
 {
     internal partial class Device_7434684_A00 : AEDevice

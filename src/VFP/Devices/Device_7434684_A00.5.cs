@@ -50,9 +50,7 @@ using VFP.Forms.Configuration.Watchdog;
 using VFP.Forms.Configuration.ReflectedPower;
 using VFP.Forms.Configuration.DualPulsing;
 using System.Windows.Forms;
-using VFP.Hal;
 using VFP.Tools;
-using VFP.Forms.DataLogging.CsvLogs;
 
 
 // Represents a device with power on/off control and various readouts and information panels for monitoring and configuring RF generator

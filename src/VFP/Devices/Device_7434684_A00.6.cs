@@ -29,11 +29,9 @@ using VFP.Forms.Technical.Measurement;
 using VFP.Forms.Technical.MaskedFaults;
 using VFP.Forms.Technical.PerformanceMonitor;
 using VFP.Forms.Technical.PIN;
-using VFP.Forms.Technical.MP178;
 using VFP.Forms.Technical.SPIBusADCData;
 using VFP.Forms.Technical.Thermistor;
 using VFP.Forms.Technical.UserCard;
-using VFP.Forms.Technical.ADC;
 using VFP.Forms.Monitor;
 using VFP.Forms.Logging;
 using VFP.Forms.DataLogging;
@@ -43,11 +41,9 @@ using VFP.Forms.Statistics;
 using VFP.Forms.SmithChart;
 using VFP.Forms.ResetStatistics;
 using System.Windows.Forms;
-using VFP.Forms.Technical.Status;
 using VFP.Forms.FastDAQ;
 using VFP.Lib;
 using VFP.Forms;
-using VFP.Lib.Input;
 
 // CB 7434684
 

@@ -4,8 +4,6 @@ using VFP.Communication;
 using VFP.Forms.Configuration;
 using VFP.Forms.Configuration.Frequency;
 using VFP.Forms.Common;
-using VFP.Forms.Configuration.FrequencySkip;
-using VFP.Forms.Configuration.MaskTimeFrequency;
 
 namespace VFP.Devices
 {

@@ -7,7 +7,6 @@ using System.Collections.Generic;
 using System;
 using VFP.Communication;
 using AECommLibrary;
-using VFP.Forms.Configuration.Amplitude;
 using System.Windows.Forms;
 
 

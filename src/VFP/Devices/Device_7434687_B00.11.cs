@@ -3,11 +3,8 @@ using System.Linq;
 using System.Net.NetworkInformation;
 using System.Text;
 using System.Xml.Serialization;
-using VFP.ControlLoop;
 using VFP.Forms.AutoRun;
-using VFP.Forms.Configuration.Repository;
 using VFP.Forms.DataLogging;
-using VFP.Units;
 
 using Timer = System.Windows.Forms.Timer;
 

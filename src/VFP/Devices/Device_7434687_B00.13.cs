@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using AECommLibrary;
-using AECommLibrary.Common;
 using VFP.Forms.AutoRun;
 using VFP.Forms.Configuration;
 using VFP.Forms.Configuration.PIN;

@@ -54,7 +54,6 @@ using VFP.Forms.Configuration.Frequency;
 using VFP.Forms.Configuration.DualPulsing;
 using VFP.Forms.Main.Input;
 using VFP.Forms.Main.Readout;
-using VFP.Forms.Main.Status;
 
 namespace VFP.Devices
 {

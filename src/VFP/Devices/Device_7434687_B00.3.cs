@@ -1,5 +1,4 @@
 using VFP.Forms.Configuration.SetpointRamping;
-using VFP.Serial;
 using System.Windows.Forms;
 using VFP.Forms;
 using VFP.Forms.Common;
@@ -35,38 +34,24 @@ using VFP.Forms.Technical.PerformanceMonitor;
 using VFP.Forms.TuningLog;
 using VFP.Forms.Configuration.Frequency;
 using VFP.Forms.Configuration.IMD;
-using VFP.Forms.Matchbox.MTX;
 using VFP.Forms.DataLogging;
-using VFP.Forms.Matchbox.MC;
 using VFP.Forms.EEPROM;
 using VFP.Forms.ResetStatistics;
-using VFP.Forms.DualPulsing.AutoRun;
 using VFP.Forms.Configuration.Pulsing;
-using VFP.Forms.DualPulsing;
-using VFP.Forms.DataLogging.Tabs;
 using VFP.Forms.Configuration.Test;
-using VFP.Forms.Test;
-using VFP.Forms.Configuration.RfLimits;
 using VFP.Forms.Configuration.SetpointRamping;
 using VFP.Forms.Technical.CEX;
 using VFP.Forms.Technical.ControlLoop;
 using VFP.Forms.Technical.DCSection;
 using VFP.Forms.Technical.DMA;
 using VFP.Forms.Technical.Fan;
-using VFP.Forms.Technical.IMD;
 using VFP.Forms.Technical.LEDPanel;
 using VFP.Forms.Technical.MaskedFaults;
 using VFP.Forms.Technical.Measurement;
-using VFP.Forms.Technical.RfLimits;
 using VFP.Forms.Technical.SPIBusADCData;
-using VFP.Forms.Technical.TuneModes;
 using VFP.Forms.Technical.UserCard;
-using VFP.Forms.Technical.UserMenu;
 using VFP.Forms.AutoRun;
-using VFP.Forms.Technical.DCBusRFPowerCalibration;
-using VFP.Forms.Technical.Harmonics;
 using VFP.Forms.Technical.Thermistor;
-using VFP.Forms.Technical.ConfigurationEEP;
 
 namespace VFP.Devices
 {

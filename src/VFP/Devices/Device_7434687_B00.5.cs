@@ -1,13 +1,9 @@
 using System.Collections.Generic;
 using System.Windows.Forms;
-using VFP.Gui;
 using VFP.Forms;
 using System.IO.Ports;
 using System.Resources;
-using VFP.Calibrations;
-using VFP.Calibrations.Forms;
 using VFP.Communication;
-using VFP.Extensions;
 using VFP.Forms.AutoRun;
 using VFP.Forms.Configuration;
 using VFP.Forms.Configuration.ArcManagement;
@@ -30,9 +26,6 @@ using VFP.Forms.EEPROM;
 using VFP.Forms.FastDAQ;
 using VFP.Forms.Logging;
 using VFP.Forms.Main;
-using VFP.Forms.Main.Alarms;
-using VFP.Forms.Main.Audit;
-using VFP.Forms.Main.Help;
 using VFP.Forms.Main.Info;
 using VFP.Forms.Main.Input;
 using VFP.Forms.Main.Readout;
@@ -56,13 +49,7 @@ using VFP.Forms.Technical.SPIBusADCData;
 using VFP.Forms.Technical.Thermistor;
 using VFP.Forms.Technical.UserCard;
 using VFP.Forms.TuningLog;
-using VFP.Hardware;
 using VFP.Lib;
-using VFP.Other;
-using VFP.Software.Crash;
-using VFP.Software.RegistryAccess;
-using VFP.Graphs;
-using  VFP.Channel;
 namespace VFP.Devices
 {
     partial class Device_7434687_B00: AEDevice,

@@ -6,7 +6,6 @@ using System.Text;
 using VFP.Forms;
 using VFP.Forms.AutoRun;
 using VFP.Forms.Configuration;
-using VFP.Forms.Configuration.AESN;
 using VFP.Forms.Configuration.ArcManagement;
 using VFP.Forms.Configuration.CEX;
 using VFP.Forms.Configuration.DualPulsing;
@@ -50,13 +49,10 @@ using VFP.Forms.Technical.SPIBusADCData;
 using VFP.Forms.Technical.Thermistor;
 using VFP.Forms.Technical.UserCard;
 using VFP.Forms.TuningLog;
-using VFP.Forms.TwinCAT;
-using VFP.ISFSMath;
 using VFP.Lib;
 using VFP.Tools;
 using static VFP.Forms.DataLogging.DataLoggingItem;
 using static VFP.Forms.Logging.LoggingConversions;
-using sc = VFP.Forms.Configuration.Network.SettingsConstants;
 
 namespace VFP.Devices
 {

@@ -56,7 +56,6 @@ using VFP.Forms.SweepLog;
 using VFP.Forms.ResetStatistics;
 using VFP.Forms.AutoRun;
 using VFP.Forms.EasyButton;
-using VFP.SmartPlot;
 using VFP.Forms.Configuration;
 using VFP.Forms.Configuration.General;
 

@@ -2,13 +2,7 @@ using System;
 using System.Windows.Forms;
 
 using AECommLibrary;
-using VFP.UI;
-using VFP.Controls.Status;
-using VFP.Language;
 using System.Threading;
-using VFP.Helpers;
-using VFP.Helpers.Processing;
-using DordeVo;
 
 using VFP.Forms.Main.Info;
 using VFP.Forms.Configuration.General;
@@ -21,8 +15,6 @@ using VFP.Forms.SweepLog;
 using VFP.Forms.DataLogging;
 using VFP.Forms.AutoRun;
 using VFP.Forms.EasyButton;
-using VFP.Forms.EasyRecipe;
-using VFP.Forms.RampingConfiguration;
 using static VFP.StaticDeviceFunctions;
 
 namespace VFP.Devices

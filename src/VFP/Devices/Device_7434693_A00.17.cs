@@ -59,7 +59,6 @@ using VFP.Forms.ResetStatistics;
 using VFP.Forms.AutoRun;
 using VFP.Forms.EasyButton;
 using VFP.Tools;
-using AEDeviceLib;
 
 #endregion
 

@@ -44,7 +44,6 @@ namespace VFP.Devices
     using Forms.AutoRun;
     using Forms.ConfigFileEditor;
     using Forms.ResetStatistics;
-    using Forms.SmithChart.SinglePlotStandard;
     using Forms.SweepLog;
     using Forms.Technical.CEX;
     using Forms.Technical.ControlLoop;
@@ -54,7 +53,6 @@ namespace VFP.Devices
     using Forms.Technical.LEDPanel;
     using Forms.Technical.Measurement;
     using Forms.Technical.MaskedFaults;
-    using Forms.Technical.Matcher;
     using Forms.Technical.PerformanceMonitor;
     using Forms.Technical.PIN;
     using Forms.Technical.Pulsing;

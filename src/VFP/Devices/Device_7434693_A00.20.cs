@@ -1,7 +1,6 @@
 using AECommLibrary;
 using System;
 using System.Linq;
-using VFP.Log;
 
 namespace VFP.Devices
 {

@@ -35,7 +35,6 @@ using VFP.Forms.Main.Input;
 using VFP.Forms.Main.Readout;
 using VFP.Forms.Monitor;
 using VFP.Forms.ResetStatistics;
-using VFP.Forms.Runtime;
 using VFP.Forms.SmithChart;
 using VFP.Forms.Statistics;
 using VFP.Forms.SweepLog;

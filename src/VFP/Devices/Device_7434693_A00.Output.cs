@@ -13,12 +13,10 @@ using VFP.Forms.Main.Info;
 using VFP.Forms.Main.Input;
 using VFP.Forms.Configuration;
 using VFP.Forms.Technical.Measurement;
-using VFP.Forms.Technical.Instrument;
 using VFP.Forms.Technical.DCSection;
 using VFP.Forms.Technical.PerformanceMonitor;
 using VFP.Forms.Main;
 using VFP.Forms.Configuration.IMD;
-using ArcSense_CoreSystemV22.cls;
 using AECommLibrary;
 
 namespace VFP.Devices

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using VFP.Forms.Configuration.Limits;
-using VFP.Forms.Input;
 using VFP.Forms.Main;
 using VFP.Forms.Main.Info;
 using VFP.Forms.Main.Input;
@@ -49,7 +48,6 @@ using VFP.Forms.EasyButton;
 using System.Windows.Forms;
 
 using VFP.Forms;
-using VFP.Classes;
 using VFP.Lib;
 using VFP.Tools;
 
@@ -58,7 +56,6 @@ using Microsoft.VisualBasic;
 using AECommLibrary;
 
 
-using DevCap = VFP.Forms.Main.GeneratorCaps.DeviceCapabilities;
 
 namespace VFP.Devices
 {

@@ -2,10 +2,7 @@ using System;
 using System.Collections.Generic;
 
 using AECommLibrary;
-using AEDialogLibrary;
 
-using VFP.Forms.Main.CW;
-using VFP.Forms.Main.Pulsing;
 using VFP.Forms.DataLogging;
 
 namespace VFP.Devices

@@ -1,7 +1,6 @@
 using System.Windows.Forms;
 using VFP.Forms;
 using VFP.Forms.AutoRun;
-using VFP.Forms.CEX;
 using VFP.Forms.Common;
 using VFP.Forms.Configuration;
 using VFP.Forms.Configuration.ArcManagement;

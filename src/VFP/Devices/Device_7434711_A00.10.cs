@@ -55,11 +55,6 @@ using VFP.Forms.TuningLog;
 using VFP.Forms.Configuration.ConfigFile;
 using VFP.Forms.AutoRun;
 using VFP.Forms.EasyButton;
-using VFP.Forms.Technical.LogAndCommEvents;
-using VFP.Forms.Configuration.Frequency.FastIgnition;
-using VFP.Forms.Configuration.Frequency.SamplingTime;
-using VFP.Forms.Configuration.Frequency.ModelBased;
-using VFP.Forms.Info;
 
 namespace VFP.Devices
 {

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using Microsoft.Win32;
 
 using VFP.Forms;
-using VFP.Forms.ArcManagement;
 using VFP.Forms.AutoRun;
 using VFP.Forms.Configuration;
 using VFP.Forms.Configuration.ArcManagement;
@@ -15,23 +14,18 @@ using VFP.Forms.Configuration.General;
 using VFP.Forms.Configuration.Network;
 using VFP.Forms.Configuration.Pulsing;
 using VFP.Forms.Configuration.Recipe;
-using VFP.Forms.Configuration.Serial;
 using VFP.Forms.Configuration.SerialPort;
 using VFP.Forms.Configuration.ReflectionCoefficient;
 using VFP.Forms.Configuration.RTC;
-using VFP.Forms.Configuration.StaticMatch;
 using VFP.Forms.Configuration.Watchdog;
 using VFP.Forms.Configuration.IMD;
 using VFP.Forms.Configuration.ReflectedPower;
 using VFP.Forms.Configuration.SetpointRamping;
 using VFP.Forms.Configuration.Limits;
-using VFP.Forms.Configuration.General.Input;
-using VFP.Forms.Configuration.General.Interlock;
 using VFP.Forms.ConfigFileEditor;
 using VFP.Forms.DataLogging;
 using VFP.Forms.EasyButton;
 using VFP.Forms.EEPROM;
-using VFP.Forms.EEPROM.EEPROMMenu;
 using VFP.Forms.FastDAQ;
 using VFP.Forms.Logging;
 using VFP.Forms.Main;
@@ -59,20 +53,14 @@ using VFP.Forms.Technical.SPIBusADCData;
 using VFP.Forms.Technical.Thermistor;
 using VFP.Forms.Technical.UserCard;
 using VFP.Forms.Technical.PIN;
-using VFP.Forms.Theme;
 using VFP.Forms.TuningLog;
-using VFP.Forms.Configuration.Table;
 using VFP.Forms.Configuration.DualPulsing;
-using VFP.Forms.Configuration.SetpointIntegralTerm;
-using VFP.Forms.Configuration.AccessSwitch;
 using VFP.Forms.Configuration.SyncTech;
 using VFP.Forms.Configuration.PIN;
 using VFP.Forms.Configuration.UserCard;
 using VFP.Forms.Configuration.CEX;
 
 
-using VFP.Memory;
-using VFP.Res;
 
 namespace VFP.Devices
 {

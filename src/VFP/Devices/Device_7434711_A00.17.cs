@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using ControlLibrary;
 using VFP.Forms.Main.Input;
 using VFP.Forms.Main.Readout;
 using VFP.Forms.Main.Info;
@@ -54,12 +53,10 @@ using VFP.Forms.TuningLog;
 using VFP.Forms.Configuration.ConfigFile;
 using VFP.Forms.AutoRun;
 using VFP.Forms.EasyButton;
-using NationalInstruments.VisaNS;
 using System.Xml.XPath;
 using System.Numerics;
 using System.ComponentModel.Design.Serialization;
 using AECommLibrary;
-using LogWrite;
 
 namespace VFP.Devices
 {

@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using VFP.Renderer.OpenGL;
-using VFP.Renderer.SmithPlot;
 
 using AECommLibrary;
 using VFP;
@@ -45,7 +43,6 @@ using VFP.Forms.TuningLog;
 using VFP.Forms.Configuration.ConfigFile;
 using VFP.Forms.ConfigFileEditor;
 using VFP.Forms.Logging;
-using VFP.Forms.Controls;
 using VFP.Forms.AutoRun;
 using VFP.Forms.EEPROM;
 using VFP.Forms.Monitor;
@@ -54,7 +51,6 @@ using VFP.Forms.FastDAQ;
 using VFP.Forms.ResetStatistics;
 using VFP.Forms.SmithChart;
 using VFP.Forms.DataLogging;
-using VFP.Forms.Service;
 
 namespace VFP.Devices
 {

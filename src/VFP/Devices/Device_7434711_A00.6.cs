@@ -4,15 +4,12 @@ using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 using System.Security.Cryptography;
 
-using VFP.Classes;
 using VFP.Lib;
 using VFP.Forms;
 using System.CodeDom.Compiler;
 using System.Windows.Forms.VisualStyles;
-using VFP.HPEXTLib;
 using System.Drawing.Drawing2D;
 using System.Security.AccessControl;
-using VFP.Resources;
 using VFP.Forms.Main;
 using VFP.Forms.Main.Input;
 using VFP.Forms.Main.Readout;

@@ -18,7 +18,6 @@ using VFP.Forms.Statistics;
 using VFP.Forms.SweepLog;
 using VFP.Forms.TuningLog;
 using VFP.Lib;
-using VFP.Lib.Graphics;
 
 namespace VFP.Devices
 {

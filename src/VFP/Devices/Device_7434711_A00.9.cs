@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using AECommLibrary;
-using LibVFP;
 using VFP.Forms;
 using VFP.Forms.AutoRun;
 using VFP.Forms.ConfigFileEditor;
@@ -56,7 +55,6 @@ using VFP.Forms.Technical.SPIBusADCData;
 using VFP.Forms.Technical.Thermistor;
 using VFP.Forms.Technical.UserCard;
 using VFP.Forms.TuningLog;
-using VFP.Helper;
 
 namespace VFP.Devices
 {

@@ -27,7 +27,6 @@ using VFP.Forms.Configuration.General;
 using VFP.Forms.Configuration.IMD;
 using VFP.Forms.Configuration.ConfigFile;
 using VFP.Forms.Configuration.SyncTech;
-using VFP.Forms.Configuration.SmithChart;
 
 using VFP.Forms.SmithChart;
 using VFP.Forms.Logging;

@@ -2,17 +2,12 @@ using System.Net.Sockets;
 using System.Threading;
 using System.Windows.Forms;
 using AECommLibrary;
-using VFP.Data;
 using VFP.Forms.Technical.SPIBusADCData;
-using VFP.Util;
 using VFP.Forms.SmithChart;
 using VFP.Forms.EasyButton;
-using VFP.Forms.Configuration.OperatingMode;
 using VFP.Forms.Configuration;
 using VFP.Forms.Configuration.ConfigFile;
 using VFP.Forms.EEPROM;
-using VFP.LogFP;
-using VFP.WO;
 
 namespace VFP.Devices
 {

@@ -2,11 +2,8 @@ using System;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 using VFP.Properties;
-using VFP.Utility;
 using AECommLibrary;
 using VFP.Devices;
-using RFGLibrary.Utility;
-using VFP.Comm;
 
 namespace VFP.Devices
 {

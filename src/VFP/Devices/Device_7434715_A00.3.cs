@@ -8,7 +8,6 @@ using VFP.Properties;
 using VFP.Forms.Common;
 using VFP.Forms.Main;
 using VFP.Forms.Main.Info;
-using HelperLib;
 using VFP.Forms.Main.Input;
 using VFP.Forms.Main.Readout;
 using VFP.Forms.AEBusLog;

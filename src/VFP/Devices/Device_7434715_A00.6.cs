@@ -52,7 +52,6 @@ using VFP.Forms.Technical.Thermistor;
 using VFP.Forms.Technical.UserCard;
 using VFP.Forms.TuningLog;
 using VFP.Lib;
-using VFP.Lib.Threading;
 
 namespace VFP.Devices
 {

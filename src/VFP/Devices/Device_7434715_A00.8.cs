@@ -3,15 +3,8 @@ using System.IO.Ports;
 using AECommLibrary;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using VFP.Annotations;
 using VFP.Devices;
-using VFP.Devices.Configurations.Features;
 using VFP.Lib;
-using VFP.Readers.Config;
-using VFP.Readers.CSV.Generator;
-using VFP.Readers.CSV.Log;
-using VFP.Readers.MSG;
-using VFP.Serials.Comm;
 using VFP.Tools;
 
 namespace VFP.Devices

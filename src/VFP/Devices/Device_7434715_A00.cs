@@ -12,8 +12,6 @@ using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 
 using VFP;
-using VFP.CommonControls;
-using VFP.Controls;
 using VFP.Forms;
 using VFP.Forms.Configuration;
 using VFP.Forms.DataLogging;

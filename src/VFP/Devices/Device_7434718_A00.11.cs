@@ -51,7 +51,6 @@ using VFP.Forms.Configuration.ArcManagement;
 using VFP.Forms.Configuration.CEX;
 using VFP.Forms.Configuration.IMD;
 using VFP.Forms.Configuration.PIN;
-using VFP.Forms.Configuration.PhaseAmplitudeCorrection;
 
 
 

@@ -1,7 +1,5 @@
 using System.Windows.Forms;
-using VFP.Comm;
 using VFP.Lib;
-using VFP.Forms.ASCIIComm;
 using VFP.Forms.Common;
 using VFP.Forms.Configuration;
 using VFP.Forms.Configuration.ArcManagement;
@@ -19,7 +17,6 @@ using VFP.Forms.Configuration.SerialPort;
 using VFP.Forms.Configuration.SetpointRamping;
 using VFP.Forms.Configuration.UserCard;
 using VFP.Forms.Configuration.Watchdog;
-using VFP.Forms.Logging.Window;
 using VFP.Forms.Main;
 using VFP.Forms.Main.Info;
 using VFP.Forms.Main.Input;
@@ -32,14 +29,10 @@ using VFP.Forms.Technical.ControlLoop;
 using VFP.Forms.Technical.DCFaultLog;
 using VFP.Forms.Technical.DCSection;
 using VFP.Forms.Technical.DMA;
-using VFP.Forms.Technical.Faults;
 using VFP.Forms.Technical.Measurement;
 using VFP.Forms.Technical.PIN;
-using VFP.Forms.Technical.PIN.Type1;
-using VFP.Forms.Technical.Register;
 using VFP.Forms.Technical.SPIBusADCData;
 using VFP.Forms.Technical.Thermistor;
-using VFP.Forms.Technical.ThermistorCalibration;
 using VFP.Forms.Technical.UserCard;
 
 namespace VFP.Devices {

@@ -1,6 +1,4 @@
 using System.Windows.Forms;
-using Monitor;
-using Utilities;
 using VFP.Forms;
 using VFP.Forms.AutoRun;
 using VFP.Forms.Common;

@@ -59,7 +59,6 @@ using VFP.Lib;
 
 using Metric = VFP.Lib.AppStatus.Metric;
 
-using BasicSerial;
 
 namespace VFP.Devices
 {

@@ -6,7 +6,6 @@ using System.Drawing;
 using System.Xml.Serialization;
 using VFP.Forms.Main.Info;
 using VFP.Forms.SmithChart;
-using ELREVANCommLibrary;
 using VFP.Forms.Monitor;
 using VFP.Forms.Configuration.SetpointRamping;
 using VFP.Forms.Configuration.Pulsing;
@@ -21,7 +20,6 @@ using VFP.Forms.Technical.Fan;
 using VFP.Forms.Configuration.SerialPort;
 using VFP.Forms.Configuration.Network;
 using VFP.Forms.Technical.ControlLoop;
-using VFP.Forms.Technical.DmaBusFpga;
 using VFP.Forms.Technical.Measurement;
 using VFP.Forms.FastDAQ;
 using VFP.Forms.Technical.SPIBusADCData;
@@ -42,19 +40,16 @@ using VFP.Forms.ResetStatistics;
 using VFP.Forms.Configuration.ArcManagement;
 using VFP.Forms.Technical.PIN;
 using VFP.Forms.EEPROM;
-using VFP.Forms.Technical.DemandLog;
 using VFP.Forms.Configuration.SyncTech;
 using VFP.Forms.TuningLog;
 using VFP.Forms.SweepLog;
 using VFP.Forms.Technical.PerformanceMonitor;
-using ELREVANCommLibrary.Entities;
 using VFP.Forms.Technical.MaskedFaults;
 using VFP.Forms.Technical.CEX;
 using VFP.Forms.Technical.DCFaultLog;
 using System.Threading;
 using VFP.Forms.EasyButton;
 using VFP.Forms.Configuration.CEX;
-using VFP.Forms.PriorityControl;
 
 namespace VFP.Devices
 {

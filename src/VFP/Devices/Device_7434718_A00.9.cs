@@ -1,9 +1,7 @@
 using System;
 using System.Threading;
 using AECommLibrary;
-using VFP.Devices.Interfaces;
 using VFP.Lib;
-using VFP.RFPowerLib;
 
 namespace VFP.Devices
 {

@@ -7,7 +7,6 @@ using System.Configuration;
 using VFP.Forms.Main;
 using VFP.Forms.Main.Input;
 using VFP.Forms.Main.Readout;
-using VFP.Common.AEMessageBoxes;
 using VFP.Forms.Main.Info;
 using VFP.Forms.Configuration;
 using VFP.Forms.Configuration.SerialPort;

@@ -22,7 +22,6 @@ using VFP.Forms.Configuration.DualPulsing;
 using VFP.Forms.DataLogging;
 using VFP.Forms.EasyButton;
 using VFP.Forms.EEPROM;
-using VFP.Forms.EnhancedDiagnostics;
 using VFP.Forms.FastDAQ;
 using VFP.Forms.Logging;
 using VFP.Forms.Main.Info;

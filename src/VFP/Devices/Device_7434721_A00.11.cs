@@ -48,24 +48,10 @@ using VFP.Forms.TuningLog;
 using VFP.Forms.FastDAQ;
 using VFP.Forms.ResetStatistics;
 using VFP.Forms.EasyButton;
-using VFP.Devices.Commands;
 using VFP.Communication;
-using VFP.InternalMemory;
-using VFP.InternalMemory.Panes;
-using VFP.InternalMemory.Panes.Status;
-using VFP.InternalLog;
-using VFP.InternalLog.LogEvents;
-using VFP.UserSettings;
-using VFP.Monitor;
-using VFP.InternalMemory.Panes.Faults;
-using VFP.Forms.Statistics.Panes;
 using VFP.Tools;
-using VFP.Forms.Statistics.Displays;
-using VFP.InternalMemory.Panes.Statistics;
 using VFP.Lib;
-using VFP.RecipeManager;
 
-using VFP.Common_Code.CommonDefs;
 using AECommLibrary;
 
 namespace VFP.Devices

@@ -53,8 +53,6 @@ using VFP.Forms.FastDAQ;
 using VFP.Forms.ResetStatistics;
 using VFP.Forms.EasyButton;
 using AECommLibrary;
-using HipCore;
-using HipCore.Utility;
 
 namespace VFP.Devices
 {

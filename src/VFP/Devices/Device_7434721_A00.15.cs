@@ -54,10 +54,6 @@ using VFP.Forms.Technical.Measurement;
 using VFP.Forms.Technical.MaskedFaults;
 using VFP.Forms.Technical.UserCard;
 using VFP.Forms.Technical.Thermistor;
-using VFP.Forms.DataLogging.Custom.Integrated;
-using VFP.Forms.DataLogging.Custom.LoopControl;
-using VFP.Forms.DataLogging.Custom.Debug;
-using VFP.Forms.Configuration.Frequency.UserInput;
 
 namespace VFP.Devices
 {

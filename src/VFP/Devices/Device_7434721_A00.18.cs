@@ -1,6 +1,5 @@
 #region Namespaces
 using AECommLibrary;
-using AECommLibrary.CRC;
 using System;
 using System.Collections.Generic;
 #endregion

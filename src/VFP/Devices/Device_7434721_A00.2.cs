@@ -3,7 +3,6 @@ using System;
 using System.Collections.Generic;
 using System.Xml.Serialization;
 using VFP.Communication;
-using VFP.Errors;
 using VFP.Forms;
 using VFP.Forms.Configuration;
 using VFP.Forms.Configuration.ArcManagement;
@@ -52,7 +51,6 @@ using VFP.Forms.Technical.PIN;
 using VFP.Forms.Technical.SPIBusADCData;
 using VFP.Forms.Technical.Thermistor;
 using VFP.Forms.Technical.UserCard;
-using VFP.Language;
 
 namespace VFP.Devices
 {

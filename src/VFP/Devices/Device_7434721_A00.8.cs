@@ -1,13 +1,6 @@
 using System;
 using System.Drawing;
 using System.Threading;
-using VFP.Devices.Configuration;
-using VFP.Devices.Configuration.Limits;
-using VFP.Devices.Configuration.Recipe;
-using VFP.Devices.Configuration.SetpointRamping;
-using VFP.Devices.Configuration.UserCard;
-using VFP.Devices.Configuration.Frequency;
-using VFP.Devices.Configuration.Pulsing;
 using VFP.Forms.Configuration;
 using VFP.Forms.Configuration.CEX;
 using VFP.Forms.Configuration.DualPulsing;
@@ -42,7 +35,6 @@ using VFP.Forms.DataLogging;
 using VFP.Forms.SweepLog;
 using VFP.Forms.TuningLog;
 using System.Windows.Forms;
-using VFP.Forms.Technical.Watchdog;
 using VFP.Forms.FastDAQ;
 using VFP.Forms.Main;
 using VFP.Forms.Main.Info;
@@ -52,21 +44,12 @@ using VFP.Forms.EEPROM;
 using VFP.Forms.ResetStatistics;
 using VFP.Forms.Technical.MaskedFaults;
 using VFP.Forms.Monitor;
-using VFP.Forms.Technical.BIST;
 using VFP.Forms.EasyButton;
 using VFP.Forms.SmithChart;
 using VFP.Forms.Technical.PIN;
 using VFP.Forms.Configuration.Watchdog;
 using VFP.Forms.Statistics;
 using VFP.Forms.Configuration.PIN;
-using VFP.Forms.Configuration.MXP;
-using VFP.Forms.Technical.Schedule;
-using VFP.Forms.MXP_1.Programmer.Copy;
-using VFP.Forms.MXP_1.Programmer.Script;
-using VFP.Forms.MXP_1.Programmer.Step;
-using VFP.Forms.MXP_1.Programmer.Test;
-using VFP.Utilities.MXPUtilities;
-using VFP.Devices.RF_CustomerDevices.RFGenerator_VFP.HsmInterface;
 
 namespace VFP.Devices
 {

@@ -13,7 +13,6 @@ using VFP.Forms.Configuration.Network;
 using VFP.Forms.Configuration.Watchdog;
 using VFP.Forms.Configuration.IMD;
 using VFP.Forms.Configuration.SetpointRamping;
-using VFP.Forms.Configuration.SyncPulse;
 using VFP.Forms.Configuration.SerialPort;
 using VFP.Forms.Configuration.Recipe;
 using VFP.Forms.Configuration.ArcManagement;

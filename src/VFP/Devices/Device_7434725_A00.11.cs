@@ -44,7 +44,6 @@ namespace VFP.Devices
     using VFP.Forms.Technical.UserCard;
     using VFP.Forms.EEPROM;
     using VFP.Forms.ResetStatistics;
-    using VFP.Forms.DataLogging.Internal;
     using VFP.Forms.Statistics;
     using VFP.Forms.FastDAQ;
     using VFP.Forms.SmithChart;

@@ -55,7 +55,6 @@ using VFP.Forms.Technical.PIN;
 using VFP.Forms.Technical.Pulsing;
 using VFP.Forms.Technical.SPIBusADCData;
 using VFP.Forms.Technical.Thermistor;
-using VFP.Forms.Technical.Tuning;
 using VFP.Forms.Technical.UserCard;
 using VFP.Forms.TuningLog;
 

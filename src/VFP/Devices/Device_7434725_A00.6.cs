@@ -36,7 +36,6 @@ namespace VFP.Devices
   using VFP.Forms.Main.Input;
   using VFP.Forms.Main.Readout;
   using VFP.Forms.Monitor;
-  using VFP.Forms.Options;
   using VFP.Forms.ResetStatistics;
   using VFP.Forms.SmithChart;
   using VFP.Forms.Statistics;

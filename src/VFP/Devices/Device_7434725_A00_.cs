@@ -1,10 +1,7 @@
 using System;
 using System.Windows.Forms;
 
-using AttachECommLibrary;
 using AECommLibrary;
-using Phydgets;
-using ZedGraph;
 using VFP.Forms.Configuration;
 using VFP.Forms.Technical;
 using VFP.Forms.Statistics;

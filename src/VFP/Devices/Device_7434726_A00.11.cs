@@ -1,7 +1,6 @@
 using System;
 using VFP.Forms.Configuration.Frequency;
 using VFP.Forms.DataLogging;
-using VFP.Util;
 using AECommLibrary;
 
 namespace VFP.Devices

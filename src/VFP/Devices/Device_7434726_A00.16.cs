@@ -4,7 +4,6 @@ namespace VFP.Devices
     using System.Threading;
 
     using AECommLibrary;
-    using AERegulations.Simulation;
     using VFP.Forms.Main.Info;
     using VFP.Forms.Technical.ControlLoop;
     using VFP.Forms.Main.Readout;
@@ -29,18 +28,14 @@ namespace VFP.Devices
     using VFP.Forms.FastDAQ;
     using VFP.Forms.Technical.SPIBusADCData;
     using VFP.Forms.Technical.Thermistor;
-    using VFP.Forms.DMA;
     using VFP.Forms.Technical.LEDPanel;
-    using VFP.Forms.Task_Scheduler;
     using VFP.Forms.SweepLog;
-    using VFP.Forms.Migration;
     using VFP.Forms.Technical.MaskedFaults;
     using VFP.Forms.Technical.DCSection;
     using VFP.Forms.ConfigFileEditor;
     using VFP.Forms.EasyButton;
     using VFP.Forms.Configuration.General;
     using VFP.Forms.Technical.DCFaultLog;
-    using VFP.ClassHelperClasses;
     using VFP.Forms.Configuration.DualPulsing;
     using VFP.Forms.AutoRun;
     using VFP.Forms.ResetStatistics;
@@ -49,17 +44,11 @@ namespace VFP.Devices
     using VFP.Forms.Statistics;
     using VFP.Forms.Configuration.Network;
     using VFP.Forms.SmithChart;
-    using VFP.Forms.Selection_Dialogs;
     using VFP.Forms.Technical.DMA;
     using VFP.Forms.Technical.Pulsing;
     using VFP.Forms.Monitor;
     using VFP.Forms.Technical.PerformanceMonitor;
     using VFP.Forms.Configuration.RTC;
-    using VFP.Forms.Configuration.Frequency.ModelBased;
-    using VFP.Forms.Technical.CEX.Measurements;
-    using VFP.Forms.Technical.Thermistor.BoostIPEM;
-    using VFP.Forms.Technical.CEX.Calibration;
-    using VFP.Forms.Configuration.Pulsing.Save_Restore;
     using VFP.Forms.Configuration.PIN;
     using VFP.Forms.Configuration.SerialPort;
 

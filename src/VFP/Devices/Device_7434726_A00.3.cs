@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using VFP.Devices.Common;
 using VFP.Forms;
 using VFP.Forms.Common;
 using VFP.Forms.Configuration;

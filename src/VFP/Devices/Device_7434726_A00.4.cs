@@ -43,7 +43,6 @@ using VFP.Forms.EEPROM;
 using VFP.Forms.Main;
 using VFP.Forms.Main.Input;
 using VFP.Forms.Main.Readout;
-using VFP.Forms.SpellingChecker;
 using VFP.Forms.Main.Info;
 using VFP.Forms.SmithChart;
 using VFP.Forms.ResetStatistics;

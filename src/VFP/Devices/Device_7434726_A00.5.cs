@@ -2,11 +2,9 @@
 
 using System.Windows.Forms;
 using System.Xml.Schema;
-using RemoteProcConnect;
 using VFP;
 using VFP.Forms;
 using VFP.Forms.Main;
-using RFGenerator;
 using VFP.Forms.Main.Input;
 using VFP.Forms.Main.Readout;
 using VFP.Forms.Main.Info;
@@ -28,14 +26,11 @@ using VFP.Forms.Configuration.Pulsing;
 using VFP.Forms.Configuration.CEX;
 using VFP.Forms.Configuration.DualPulsing;
 
-using VFP.Forms.AFM;
 using VFP.Forms.SmithChart;
 using VFP.Forms.Monitor;
 using VFP.Forms.Logging;
 using VFP.Forms.Statistics;
 using VFP.Forms.ResetStatistics;
-using VFP.Forms.SDM;
-using VFP.Forms.Testing;
 using VFP.Forms.SweepLog;
 using VFP.Forms.DataLogging;
 using VFP.Forms.EasyButton;
@@ -56,12 +51,10 @@ using VFP.Forms.Technical.DCSection;
 using VFP.Forms.Technical.CEX;
 using VFP.Forms.Technical.Pulsing;
 using VFP.Forms.Technical.DCFaultLog;
-using VFP.Forms.Factory;
 using VFP.Forms.Common;
 using VFP.Forms.EEPROM;
 using VFP.Forms.AutoRun;
 using VFP.Forms.Technical.PIN;
-using VFP.Software;
 using VFP.Properties;
 
 #endregion

@@ -1,8 +1,6 @@
 using System;
 using System.Text;
-using VFP.Forms.SQLite;
 using AECommLibrary;
-using VFP.Report.UI;
 using VFP.Forms.Main.Input;
 using VFP.Forms.Main.Readout;
 using VFP.Forms.Main.Info;

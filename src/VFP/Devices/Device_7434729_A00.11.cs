@@ -24,7 +24,6 @@ using VFP.Forms.Configuration.Watchdog;
 using VFP.Forms.Configuration.ArcManagement;
 using VFP.Forms.Configuration.SetpointRamping;
 using VFP.Forms.Configuration.SerialPort;
-using VFP.Forms.Configuration.SetpointLimits;
 using VFP.Forms.Configuration.UserCard;
 using VFP.Forms.Technical.DCSection;
 using VFP.Forms.Technical.CEX;
@@ -37,7 +36,6 @@ using VFP.Forms.Configuration.Limits;
 using VFP.Forms.Technical.MaskedFaults;
 using VFP.Forms.Technical.DMA;
 using VFP.Forms.EasyButton;
-using VFP.Forms.DataLogging.Custom;
 using VFP.Forms.Configuration.ReflectedPower;
 using VFP.Forms.Configuration.Recipe;
 using VFP.Forms.Configuration.AutoStability;
@@ -50,7 +48,6 @@ using VFP.Forms.Configuration.DualPulsing;
 using VFP.Forms.SweepLog;
 using VFP.Forms.TuningLog;
 using VFP.Forms.AutoRun;
-using VFP.Forms.Configuration.UnitStatus;
 
 namespace VFP.Devices
 {

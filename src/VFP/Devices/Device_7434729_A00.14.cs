@@ -1,5 +1,4 @@
 using AECommLibrary;
-using Keysight.CommandExpert.VFP;
 using System;
 using System.Collections.Generic;
 using System.Numerics;
@@ -53,7 +52,6 @@ using VFP.Forms.ResetStatistics;
 using VFP.Forms.AutoRun;
 using VFP.Forms.EasyButton;
 using VFP.Forms.Technical.PerformanceMonitor;
-using Keysight.CommandExpert.VFP.Types;
 
 namespace VFP.Devices
 {

@@ -4,7 +4,6 @@ using System.Text;
 using System.Windows.Forms;
 
 using AECommLibrary;
-using VFP.Common;
 using VFP.Forms.DataLogging;
 using VFP.Forms.Main.Input;
 using VFP.Forms.Main.Readout;

@@ -9,7 +9,6 @@ using VFP.Forms.Configuration.AutoStability;
 using VFP.Forms.Configuration.CEX;
 using VFP.Forms.Configuration.ControlLoopGain;
 using VFP.Forms.Configuration.DualPulsing;
-using VFP.Forms.Configuration.EasyButton;
 using VFP.Forms.Configuration.Frequency;
 using VFP.Forms.Configuration.IMD;
 using VFP.Forms.Configuration.Limits;

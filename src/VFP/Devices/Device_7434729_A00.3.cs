@@ -3,16 +3,10 @@
 using System.Windows.Forms;
 
 using VFP;
-using VFP.Logging;
 using VFP.Forms;
 
-using VFP.Common;
 using VFP.Forms.Common;
 
-using VFP.Devices.GeneratorControlModes;
-using VFP.Devices.GeneratorIgnitionModes;
-using VFP.Devices.Latches;
-using VFP.Devices.LogicRegisters;
 
 using VFP.Forms.AutoRun;
 using VFP.Forms.EasyButton;

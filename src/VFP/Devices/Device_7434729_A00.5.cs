@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using VFP;
 using VFP.Lib;
-using VFP.Core;
 using VFP.Forms;
 using VFP.Forms.Main.Input;
 using VFP.Forms.Main.Readout;
@@ -52,9 +51,6 @@ using VFP.Forms.ResetStatistics;
 using VFP.Forms.AutoRun;
 using VFP.Forms.EasyButton;
 using VFP.Devices;			
-using VFP.ServiceAccess;
-using VFP.Comm;
-using VFP.Comm.USB;
 
 namespace VFP.Devices
 {

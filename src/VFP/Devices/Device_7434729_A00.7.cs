@@ -11,11 +11,9 @@ namespace VFP.Devices
 	using VFP.Forms.Configuration.CEX;
 	using VFP.Forms.Configuration.ControlLoopGain;
 	using VFP.Forms.Configuration.DualPulsing;
-	using VFP.Forms.Configuration.EEPROM;
 	using VFP.Forms.Configuration.Frequency;
 	using VFP.Forms.Configuration.IMD;
 	using VFP.Forms.Configuration.Limits;
-	using VFP.Forms.Configuration.Logging;
 	using VFP.Forms.Configuration.Network;
 	using VFP.Forms.Configuration.PIN;
 	using VFP.Forms.Configuration.Pulsing;
@@ -27,7 +25,6 @@ namespace VFP.Devices
 	using VFP.Forms.Configuration.UserCard;
 	using VFP.Forms.Configuration.Watchdog;
 	using VFP.Forms.DataLogging;
-	using VFP.Forms.Defaults;
 	using VFP.Forms.EasyButton;
 	using VFP.Forms.EEPROM;
 	using VFP.Forms.FastDAQ;

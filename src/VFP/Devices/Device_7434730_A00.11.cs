@@ -1,6 +1,5 @@
 using System;
 
-using Exceptions = VFP.Util.Exceptions;
 
 namespace VFP.Devices
 {

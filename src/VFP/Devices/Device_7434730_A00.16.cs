@@ -1,9 +1,6 @@
 using System;
 using AECommLibrary;
 using System.Threading;
-using VFP.Common.GlobalVariables;
-using VFP.Common.GlobalFunctions;
-using VFP.Common.GeneralMessage;
 
 namespace VFP.Devices
 {

@@ -5,7 +5,6 @@ using VFP.Forms.AutoRun;
 using VFP.Forms.Common;
 using VFP.Forms.Configuration;
 using VFP.Forms.Configuration.ArcManagement;
-using VFP.Forms.Configuration.BinPower;
 using VFP.Forms.Configuration.CEX;
 using VFP.Forms.Configuration.ConfigFile;
 using VFP.Forms.Configuration.DualPulsing;

@@ -5,7 +5,6 @@ using VFP.Forms.Configuration.PIN;
 using VFP.Forms.Configuration.RTC;
 using VFP.Forms.ConfigFileEditor;
 using VFP.Forms.DataLogging;
-using VFP.Forms.DMA;
 using VFP.Forms.SweepLog;
 using VFP.Forms.TuningLog;
 

@@ -20,7 +20,6 @@ using VFP.Forms.Configuration.PIN;
 using VFP.Forms.Configuration.ArcManagement;
 using VFP.Forms.Configuration.CEX;
 using VFP.Forms.Configuration.IMD;
-using VFP.Forms.Configuration.Tuning;
 using VFP.Forms.Configuration.CurrentRegulationMode;
 using VFP.Forms.Configuration.SpecialAlgorithms;
 using VFP.Forms.Configuration.Pulsing;
@@ -59,16 +58,7 @@ using VFP.Forms.ConfigFileEditor;
 using VFP.Forms.EasyButton;
 using VFP.Forms.AutoRun;
 using VFP.Forms.AEBusLog;
-using VFP.Forms.Setup;
 using VFP.Lib;
-using VFP.Lib.AEBus;
-using VFP.Lib.AEBus.Control;
-using VFP.Lib.Helpers;
-using VFP.Lib.Subsystems;
-using VFP.Lib.AEBus.ConfigSubsystem;
-using VFP.Lib.AEBus.Power;
-using VFP.Lib.Subsystems.DataLogging;
-using VFP.Lib.Subsystems.Device;
 
 namespace VFP.Devices
 {

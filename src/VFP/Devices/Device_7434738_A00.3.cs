@@ -56,56 +56,17 @@ using VFP.Forms.AEBusCmd;
 using VFP.Forms.Main.Input;
 using VFP.Forms.Main.Readout;
 using VFP.Forms.Technical.MaskedFaults;
-using VFP.Native.PostmarkMAXn5k;
 using VFP.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 using System.Numerics;
 using System.Threading;
-using VFP.Profiling;
-using VFP.NDTE.Base;
-using VFP.NDTE.Concrete;
-using VFP.NDTE.Result;
-using VFP.Native.PostmarkMAXn5k.Native;
-using VFP.Profiling.Profiles.AE;
-using VFP.Profiling.Steps;
-using VFP.Profiling.Steps.AE;
-using VFP.Profiling.Steps.Common;
-using VFP.Dev;
 using VFP.Forms.Main.Readout;
-using VFP.Forms.Plot;
 using VFP.Forms.Main;
-using VFP.Profiling.Steps.Advanced;
 using VFP.Forms.Technical.UserCard;
-using VFP.Forms.Configuration.Watchdog.Native;
-using VFP.Read;
 
-using HeaderMaskedFaultsArray = VFP.Dev.MaskedFaults.MaskedFaultsArray;
-using VFP.Forms.Configuration.Frequency.Native;
-using VFP.Write;
 using System.Windows.Forms.DataVisualization.Charting.Utilities;
 
-using VFP.NDTE;
-using VFP.NDTE.Utilities;
-using NonlinearFit;
-using VFP.App;
-using MathExtention;
-using VFP.Forms.Read;
-using VFP.Forms.Configuration.Pulsing.Native;
-using VFP.Dev.PwrOnOff;
 using System.IO.Compression;
-using VFP.Utility;
-using VFP.Dev.Types.Config;
-using VFP.Dev.Types.Headers;
-using VFP.Dev.Status;
-using VFP.Dev.Control;
-using VFP.Dev.Limits;
-using VFP.Dev.Types.Log;
-using VFP.Dev.Tuning;
-using VFP.Dev.DataAcquisition;
-using VFP.Dev.ES;
-using VFP.Forms.Config;
-using VFP.Forms.Test;
-using VFP.Forms.SG;
 
 namespace VFP.Devices
 {

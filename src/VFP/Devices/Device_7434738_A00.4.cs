@@ -1,7 +1,6 @@
 using System.Windows.Forms;
 using VFP.Forms;
 using VFP.Forms.Common;
-using VFP.Forms.LogControl;
 using VFP.Forms.Configuration;
 using VFP.Forms.Configuration.CurrentRegulationMode;
 using VFP.Forms.Configuration.DualPulsing;
@@ -28,7 +27,6 @@ using VFP.Forms.Logging;
 using VFP.Forms.EasyButton;
 using VFP.Forms.AutoRun;
 using VFP.Forms.ConfigFileEditor;
-using VFP.Forms.DataAnalysis;
 using VFP.Forms.Monitor;
 using VFP.Forms.FastDAQ;
 using VFP.Forms.ResetStatistics;
@@ -52,17 +50,11 @@ using VFP.Forms.Technical.SPIBusADCData;
 using VFP.Forms.Technical.PIN;
 using VFP.Forms.Technical.UserCard;
 using VFP.Forms.EEPROM;
-using VFP.Forms.TabbedConfigEditor;
 using VFP.Forms.Main;
 using VFP.Forms.Main.Info;
 using VFP.Forms.Main.Input;
 using VFP.Forms.Main.Readout;
 using VFP.Lib;
-using VFP.Lib.DataConversion;
-using VFP.Lib.LoadPowerControl;
-using VFP.Models;
-using VFP.Tasks;
-using VFP.Devices.Device_DigitalSignature;
 namespace VFP.Devices
 {
     partial class Device_7434738_A00 : AEDevice, IPowerOnOff,

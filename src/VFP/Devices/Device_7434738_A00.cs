@@ -51,7 +51,6 @@ using VFP.Forms.ConfigFileEditor;
 using VFP.Forms.EasyButton;
 using VFP.Forms.AutoRun;
 using VFP.Communication;
-using VFP.Classes;
 using VFP.Forms.Logging;
 using VFP.Forms.SmithChart;
 using VFP.Forms.Monitor;

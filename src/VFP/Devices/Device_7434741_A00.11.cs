@@ -1,13 +1,10 @@
 using System;
-using ModelAE;
-using Equin.ApplicationFramework;
 using System.Reflection;
 using VFP.Forms.Main.Input;
 using VFP.Forms.Main.Readout;
 using VFP.Forms.Main.Info;
 using VFP.Forms.Main;
 using VFP.Forms.Configuration.Limits;
-using VFP.Forms.Main.Policy;
 using VFP.Forms.Configuration.Frequency;
 using VFP.Forms.Configuration.Pulsing;
 using VFP.Forms.Configuration.ControlLoopGain;
@@ -41,10 +38,6 @@ using VFP.Forms.Technical.Thermistor;
 using VFP.Forms.EEPROM;
 using VFP.Forms.Technical.UserCard;
 using VFP.Forms.Technical.DMA;
-using VFP.Forms.Technical.Didet;
-using VFP.Forms.Technical.MultiDB;
-using VFP.Forms.Technical.MotherboardAnalog;
-using VFP.Forms.Faults;
 using VFP.Forms.Logging;
 using VFP.Forms.Monitor;
 using VFP.Forms.ConfigFileEditor;
@@ -58,9 +51,7 @@ using VFP.Forms.Statistics;
 using VFP.Forms.SmithChart;
 using VFP.Forms.AutoRun;
 using VFP.Lib;
-using VFP.Devices.Enums;
 using AECommLibrary;
-using AEPoll;
 
 namespace VFP.Devices
 {

@@ -3,7 +3,6 @@ using System;
 using System.Collections.Generic;
 using VFP.Forms.DataLogging;
 using VFP.Forms.SweepLog;
-using VFP.HardwareCommInterface;
 using VFP.Tools;
 
 namespace VFP.Devices

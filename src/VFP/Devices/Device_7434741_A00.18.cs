@@ -11,7 +11,6 @@ using System.Diagnostics.Eventing.Reader;
 using AECommLibrary;
 
 using VFP.Forms.Main;
-using VFP.Forms.Technical.Base_Database;
 using VFP.Tools;
 
 using System.Threading;

@@ -5,8 +5,6 @@ using System.Xml.Serialization;
 using System.Resources;
 
 using VFP.Lib;
-using VFP.Services.Logging;
-using VFP.Services.Communication;
 using VFP.Forms.Main;
 using VFP.Forms.Main.Input;
 using VFP.Forms.Main.Readout;
@@ -57,9 +55,6 @@ using VFP.Forms.Monitor;
 using VFP.Forms.ResetStatistics;
 using VFP.Forms.EEPROM;
 using VFP.Forms.EasyButton;
-using VFP.Services.Device;
-using VFP.Services.FilterSet;
-using VFP.Protocol;
 
 namespace VFP.Devices
 {

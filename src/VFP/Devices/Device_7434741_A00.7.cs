@@ -29,7 +29,6 @@ using VFP.Forms.DataLogging;
 using VFP.Forms.EasyButton;
 using VFP.Forms.EEPROM;
 using VFP.Forms.FastDAQ;
-using VFP.Forms.FaultsAndWarnings;
 using VFP.Forms.Logging;
 using VFP.Forms.Main;
 using VFP.Forms.Main.Info;

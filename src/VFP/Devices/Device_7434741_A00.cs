@@ -65,8 +65,6 @@ using VFP.Forms.Technical.ControlLoop;
 using VFP.Forms.Technical.DMA;
 using VFP.Forms.Technical.SPIBusADCData;
 using VFP.Forms.Technical.Thermistor;
-using PinRange = VFP.Forms.Technical.PIN.Range;
-using RTCRange = VFP.Forms.Configuration.RTC.Range;
 using System.Collections.Generic;
 namespace VFP.Devices
 {

@@ -52,11 +52,7 @@ using VFP.Forms.DataLogging;
 using VFP.Forms.ConfigFileEditor;
 using VFP.Forms.EasyButton;
 using VFP.Forms.AutoRun;
-using VFP.MCMS;
-using VFP.RFG;
-using VFP.NET.Dynamic;
 using VFP.Communication;
-using VFP.Graphing;
 using AECommLibrary;
 
 namespace VFP.Devices

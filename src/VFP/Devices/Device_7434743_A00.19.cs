@@ -1,8 +1,5 @@
 using System;
-using VFP.Services;
-using VFP.Services.Logging;
 using AECommLibrary;
-using VFP.CoreLibrary;
 using VFP.Properties;
 
 namespace VFP.Devices

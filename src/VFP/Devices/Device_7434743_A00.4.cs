@@ -45,8 +45,6 @@ using VFP.Forms.Technical.LEDPanel;
 using VFP.Forms.Technical.DCSection;
 using VFP.Forms.Technical.CEX;
 using VFP.Forms.Technical.DCFaultLog;
-using VFP.Forms.Technical.DcmRegisters;
-using VFP.Forms.Technical.HardwareLog;
 using VFP.Forms.EEPROM;
 using VFP.Forms.TuningLog;
 using VFP.Forms.SweepLog;
@@ -55,7 +53,6 @@ using VFP.Forms.DataLogging;
 using VFP.Forms.ConfigFileEditor;
 using VFP.Forms.EasyButton;
 using VFP.Forms.AutoRun;
-using VFP.Forms.Configuration.Utilities;
 
 namespace VFP.Devices
 {

@@ -36,7 +36,6 @@ using VFP.Forms.Main.Input;
 using VFP.Forms.Main.Info;
 using VFP.Forms.Main.Readout;
 using VFP.Forms.Monitor;
-using VFP.Forms.Resources;
 using VFP.Forms.ResetStatistics;
 using VFP.Forms.Statistics;
 using VFP.Forms.SmithChart;
@@ -58,8 +57,6 @@ using VFP.Forms.Technical.Thermistor;
 using VFP.Forms.Technical.UserCard;
 using VFP.Forms.TuningLog;
 using VFP.Lib;
-using VFP.Lib.MDILib;
-using VFP.Lib.SyncTechBlockLib;
 using VFP.Tools;
 using VFP.Forms.Configuration.SyncTech;
 

@@ -1,7 +1,6 @@
 using System;
 using AECommLibrary;
 using VFP.Forms;
-using VFP.Definitions;
 
 namespace VFP.Devices
 {

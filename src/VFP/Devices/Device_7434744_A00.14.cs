@@ -1,4 +1,3 @@
-using ArrayOperations;
 using AECommLibrary;
 using System;
 using System.IO.Ports;

@@ -5,8 +5,6 @@ using AECommLibrary;
 using System.Windows.Forms;
 using System.Dynamic;
 using System.Text;
-using VFP.Tools.DynamicControlGeneration;
-using VFP.Devices.Galdazo;
 using VFP.Lib;
 using VFP.Forms.Main.Input;
 using VFP.Forms.Main.Readout;

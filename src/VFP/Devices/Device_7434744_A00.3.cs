@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using KWCoreLib;
 
 using VFP;
 using VFP.Forms;
@@ -12,7 +11,6 @@ using VFP.Forms.Common;
 using VFP.Forms.Main.Readout;
 using VFP.Forms.Main.Input;
 using VFP.Forms.Main.Info;
-using VFP.Forms.LeftFormControl.ConsolidatedDisplayControl;
 using VFP.Forms.Configuration;
 using VFP.Forms.Configuration.SerialPort;
 using VFP.Forms.Configuration.Limits;
@@ -41,10 +39,6 @@ using VFP.Forms.FastDAQ;
 using VFP.Forms.Technical;
 using VFP.Forms.Technical.PIN;
 using VFP.Forms.Technical.ControlLoop;
-using VFP.Forms.Technical.ControlLoop.BiasVoltage;
-using VFP.Forms.Technical.ControlLoop.Current;
-using VFP.Forms.Technical.ControlLoop.RFPower;
-using VFP.Forms.Technical.ControlLoop.RFPowerMF;
 using VFP.Forms.Technical.SPIBusADCData;
 using VFP.Forms.Technical.Measurement;
 using VFP.Forms.Technical.UserCard;
@@ -64,8 +58,6 @@ using VFP.Forms.DataLogging;
 using VFP.Forms.ConfigFileEditor;
 using VFP.Forms.EasyButton;
 using VFP.Forms.AutoRun;
-using VFP.Forms.AutoRun.AutoRunCommands;
-using VFP.Forms.AutoRun.QuickEditor.Adding;
 
 namespace VFP.Devices
 {

@@ -5,7 +5,6 @@ using System.Diagnostics;
 using VFP.Forms.Main.Input;
 using VFP.Forms.Main.Readout;
 using VFP.Lib;
-using VFP.Lib.Converters;
 using VFP.Forms.Main.Info;
 using VFP.Forms.Configuration.PIN;
 using VFP.Forms.Configuration.ArcManagement;

@@ -1,7 +1,6 @@
 using AECommLibrary;
 using System;
 using VFP;
-using VFP.LanguageSupport;
 using System.Windows.Forms;
 
 using VFP.Forms;
@@ -32,7 +31,6 @@ using VFP.Forms.Main.Readout;
 using VFP.Forms.Monitor;
 using VFP.Forms.SmithChart;
 using VFP.Forms.SweepLog;
-using VFP.Forms.SweepLog.Table;
 using VFP.Forms.Technical.ControlLoop;
 using VFP.Forms.Technical.DCFaultLog;
 using VFP.Forms.Technical.DMA;
@@ -45,10 +43,8 @@ using VFP.Forms.Technical.PIN;
 using VFP.Forms.Technical.SPIBusADCData;
 using VFP.Forms.Technical.Thermistor;
 using VFP.Forms.Technical.UserCard;
-using AECommLibrary.Groups;
 using System.Numerics;
 using VFP.Forms.DataLogging;
-using VFP.Forms.DataLogging.FileEntry;
 using VFP.Forms.Configuration;
 using VFP.Forms.Configuration.SetpointRamping;
 using VFP.Forms.FastDAQ;
@@ -57,9 +53,6 @@ using VFP.Forms.Statistics;
 using VFP.Forms.ResetStatistics;
 using VFP.Forms.Technical.CEX;
 using VFP.Forms.Technical.DCSection;
-using VFP.Forms.Configuration.Frequency.DualLevelPulsing;
-using VFP.Forms.Configuration.Frequency.MultiLevelPulsing;
-using VFP.Forms.Configuration.Pulsing.DualPulsing;
 using VFP.Forms.ConfigFileEditor;
 
 namespace VFP.Devices

@@ -7,7 +7,6 @@ using VFP.Forms.Configuration;
 using VFP.Forms.Configuration.SerialPort;
 using VFP.Forms.Configuration.Network;
 using VFP.Forms.Configuration.Watchdog;
-using VFP.Forms.Connections;
 using VFP.Forms;
 using VFP.Forms.Monitor;
 using VFP.Forms.Statistics;

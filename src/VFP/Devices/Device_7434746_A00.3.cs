@@ -11,7 +11,6 @@ using VFP.Forms.Main;
 using VFP.Forms.Main.Input;
 using VFP.Forms.Main.Readout;
 using VFP.Lib;
-using VFP.Lib.Tools;
 
 namespace VFP.Devices
 {

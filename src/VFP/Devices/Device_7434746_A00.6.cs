@@ -62,8 +62,6 @@ using VFP.Forms.Technical.Pulsing;
 using VFP.Forms.Technical.SPIBusADCData;
 using VFP.Forms.Technical.Thermistor;
 using VFP.Forms.Technical.UserCard;
-using VFP.Logic;
-using VFP.Reports;
 using VFP.Lib;
 namespace VFP.Devices
 {

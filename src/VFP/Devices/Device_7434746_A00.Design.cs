@@ -12,7 +12,6 @@ using VFP.Forms.Configuration.Pulsing;
 using VFP.Forms.Configuration.PIN;
 using VFP.Forms.Configuration.SetpointRamping;
 using VFP.Forms.Configuration.SerialPort;
-using VFP.Forms.Configuration.RS485;
 using VFP.Forms.Configuration.AutoStability;
 using VFP.Forms.Configuration.Recipe;
 using VFP.Forms.Configuration.IMD;

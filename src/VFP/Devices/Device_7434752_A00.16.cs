@@ -4,13 +4,10 @@ namespace VFP.Devices
     using System;
     using VFP.Forms.AutoRun;
     using VFP.Forms.Configuration.ConfigFile;
-    using VFP.Forms.Configuration.DCFaultLogging;
     using VFP.Forms.Configuration.DualPulsing;
-    using VFP.Forms.Configuration.EEPROM;
     using VFP.Forms.Configuration.Frequency;
     using VFP.Forms.Configuration.General;
     using VFP.Forms.Configuration.Limits;
-    using VFP.Forms.Configuration.LowerFrequencyTolerance;
     using VFP.Forms.Configuration.Network;
     using VFP.Forms.Configuration.PIN;
     using VFP.Forms.Configuration.Pulsing;
@@ -24,7 +21,6 @@ namespace VFP.Devices
     using VFP.Forms.Configuration.ArcManagement;
     using VFP.Forms.Configuration.CEX;
     using VFP.Forms.Configuration.IMD;
-    using VFP.Forms.Configuration.Pulsing.MappingModes;
     using VFP.Forms.DataLogging;
     using VFP.Forms.EasyButton;
     using VFP.Forms.EEPROM;
@@ -53,14 +49,8 @@ namespace VFP.Devices
     using VFP.Forms.Technical.UserCard;
     using VFP.Forms.TuningLog;
     using VFP.Forms.Main;
-    using VFP.Forms.Mapping;
     using VFP.Forms.Technical;
-    using VFP.Forms.CEX;
-    using VFP.Forms.Configuration.Recipes;
-    using VFP.Forms.Technical.AETune;
-    using VFP.Forms.Other;
     using VFP.Forms.Configuration.IMD;
-    using VFP.Forms.Configuration.Pulsing.MappingModeConfig;
 
     /// <summary>
     /// Parent device supporting the functionality for:

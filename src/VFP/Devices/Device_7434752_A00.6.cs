@@ -16,7 +16,6 @@ using VFP.Forms.EasyButton;
 using VFP.Forms.AutoRun;
 using VFP.Forms.Technical.ControlLoop;
 using VFP.Lib;
-using VFP.Logging;
 using VFP.Forms.Main.Info;
 using VFP.Forms.SmithChart;
 using VFP.Forms.FastDAQ;

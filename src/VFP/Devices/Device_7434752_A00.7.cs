@@ -2,11 +2,6 @@ namespace VFP.Devices
 {
 	using global::System.Collections.ObjectModel;
 	using global::System.Collections.Generic;
-	using global::VFP.Types;
-	using global::ALTEVEL.Services;
-	using global::VFP.Services;
-	using global::ALTEVEL.Types;
-	using global::VFP.Extensions;
 	using global::VFP.Forms;
 	using System;
 	using System.Windows.Forms;

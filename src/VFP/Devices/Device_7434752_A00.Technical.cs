@@ -53,10 +53,7 @@ using VFP.Forms.Main;
 using VFP.Forms.Main.Input;
 using VFP.Forms.Main.Readout;
 using VFP.Forms.Main.Info;
-using VFP.Forms.SMNP;
-using VFP.Hardware.Communication.OneWire.DS2431;
 
-using VFP.Hardware;
 
 namespace VFP.Devices
 {

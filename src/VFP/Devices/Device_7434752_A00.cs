@@ -44,20 +44,14 @@ using VFP.Forms.Technical.DCFaultLog;
 using VFP.Forms.Technical.DCSection;
 using VFP.Forms.Technical.DMA;
 using VFP.Forms.Technical.Fan;
-using VFP.Forms.Technical.FastDAQ;
-using VFP.Forms.Technical.FaultHistory;
-using VFP.Forms.Technical.FreqThrottle;
-using VFP.Forms.Technical.GeneratorsInterlocks;
 using VFP.Forms.Technical.LEDPanel;
 using VFP.Forms.Technical.MaskedFaults;
 using VFP.Forms.Technical.Measurement;
 using VFP.Forms.Technical.PerformanceMonitor;
 using VFP.Forms.Technical.PIN;
-using VFP.Forms.Technical.PulsingFaults;
 using VFP.Forms.Technical.Thermistor;
 using VFP.Forms.Technical.UserCard;
 using VFP.Forms.Technical.SPIBusADCData;
-using VFP.Forms.Technical.WarningsLog;
 using VFP.Forms.TuningLog;
 
 namespace VFP.Devices

@@ -7,7 +7,6 @@ using System.Diagnostics;
 using AECommLibrary;
 
 using VFP.Devices;
-using VFP.Macros;
 using VFP.Forms.SweepLog;
 using VFP.Forms.DataLogging;
 using VFP.Properties;

@@ -1,6 +1,5 @@
 using System;
 using AECommLibrary;
-using VFP.Recipes;
 
 namespace VFP.Devices
 {

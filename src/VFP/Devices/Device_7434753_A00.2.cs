@@ -19,7 +19,6 @@ using VFP.Forms.Configuration.IMD;
 using VFP.Forms.Configuration.ControlLoopGain;
 using VFP.Forms.Configuration;
 using VFP.Forms.Configuration.AutoStability;
-using VFP.Forms.Configuration.Common;
 using VFP.Forms.Common;
 using VFP.Forms.EasyButton;
 using VFP.Forms.EEPROM;

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Diagnostics;
 
 using VFP.Lib;
-using VFP.IO;
 using VFP.Forms.Common;
 using VFP.Forms.Logging;
 using VFP.Forms.Main;

@@ -1,5 +1,4 @@
 using AECommLibrary;
-using PowerESW;
 using System;
 using System.Collections.Generic;
 using System.Text;
@@ -15,7 +14,6 @@ using VFP.Forms.Configuration.Recipe;
 using VFP.Forms.Configuration.PIN;
 using VFP.Forms.Configuration.ArcManagement;
 using VFP.Forms.Configuration.CEX;
-using VFP.Forms.Configuration.CEX.Param;
 using VFP.Forms.Configuration.IMD;
 using VFP.Forms.Configuration.Pulsing;
 using VFP.Forms.Configuration.Frequency;

@@ -4,7 +4,6 @@ using System.Collections.Concurrent;
 using System.Threading;
 using System.Windows.Forms;
 using VFP.Tools;
-using VFP.Animations;
 using AECommLibrary;
 using VFP.Lib;
 

@@ -1,6 +1,5 @@
 using System;
 using AECommLibrary;
-using VFP.Asynchronous;
 using VFP.Forms.Technical.PerformanceMonitor;
 using VFP.Forms.Configuration.ArcManagement;
 

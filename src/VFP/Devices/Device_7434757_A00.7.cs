@@ -39,7 +39,6 @@ namespace VFP.Devices
     using VFP.Forms.ResetStatistics;
     using VFP.Forms.SmithChart;
     using VFP.Forms.Statistics;
-    using VFP.Forms.Sweeping;
     using VFP.Forms.SweepLog;
     using VFP.Forms.Technical.CEX;
     using VFP.Forms.Technical.ControlLoop;
@@ -57,7 +56,6 @@ namespace VFP.Devices
     using VFP.Forms.Technical.UserCard;
     using VFP.Forms.TuningLog;
     using VFP.Lib;
-    using VFPCustom;
 
     partial class Device_7434757_A00 : AEDevice,
         IPowerOnOff, IFrequencyReadoutSingleDualPulsing, IPowerReadoutSingleDualPulsing,

@@ -1,5 +1,4 @@
 using AECommLibrary;
-using AEConfigView.Code;
 using VFP.Forms;
 using VFP.Forms.Main;
 using VFP.Forms.Main.Info;

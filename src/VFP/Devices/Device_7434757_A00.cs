@@ -6,7 +6,6 @@ using System.Threading;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 using AECommLibrary;
-using RFGeneratorVFP;
 using VFP.Communication;
 using VFP.Forms;
 using VFP.Forms.AutoRun;
@@ -59,8 +58,6 @@ using VFP.Forms.Technical.SPIBusADCData;
 using VFP.Forms.Technical.Thermistor;
 using VFP.Forms.Technical.UserCard;
 using VFP.Forms.TuningLog;
-using VFP.Services;
-using VFP.Services.Configuration;
 
 namespace VFP.Devices
 {

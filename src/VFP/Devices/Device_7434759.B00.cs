@@ -1,6 +1,5 @@
 using System;
 using VFP.Forms;
-using VFP.Commands;
 using AECommLibrary;
 using VFP.Lib;
 using VFP.Forms.FastDAQ;

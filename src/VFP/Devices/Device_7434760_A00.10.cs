@@ -18,7 +18,6 @@ namespace VFP.Devices
     using VFP.Forms.Technical.SPIBusADCData;
     using VFP.Forms.Configuration.IMD;
     using VFP.Forms.Configuration.ArcManagement;
-    using VFP.Forms.Technical.DCSection.ACLine;
     using VFP.Forms.ResetStatistics;
     using VFP.Forms.SmithChart;
     using VFP.Forms.Configuration.Pulsing;

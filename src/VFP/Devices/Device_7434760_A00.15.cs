@@ -3,7 +3,6 @@ using AECommLibrary;
 using VFP.Forms.Main;
 using VFP.Forms.Main.Info;
 using VFP.Forms.Main.Readout;
-using VFP.Interfaces;
 using VFP.Forms.Main.Input;
 using VFP.Forms.Configuration;
 using VFP.Forms.Configuration.SerialPort;
@@ -50,7 +49,6 @@ using VFP.Forms.ConfigFileEditor;
 using VFP.Forms.AutoRun;
 using VFP.Forms.Technical.Pulsing;
 using VFP.Forms.EasyButton;
-using VFP.Mediators.EasyButton;
 using VFP.Forms.DataLogging;
 using VFP.Forms.Configuration.Recipe;
 

@@ -4,9 +4,6 @@ using System.Windows.Forms;
 using System.Collections.Generic;
 
 using VFP.Lib;
-using VFP.Lib.IGeneratorIO;
-using VFP.Lib.IGeneratorInfo;
-using VFP.Lib.Configuration.ArcManagement;
 using VFP.Forms;
 
 using VFP.Forms.Main;
@@ -14,8 +11,6 @@ using VFP.Forms.Main.Input;
 using VFP.Forms.Main.Readout;
 using VFP.Forms.Main.Info;
 
-using VFP.Forms.Technical.Calibration.Value;
-using VFP.Forms.Technical.Calibration.Offset;
 
 using VFP.Forms.Configuration.Frequency;
 using VFP.Forms.Configuration.Limits;
@@ -56,8 +51,6 @@ using VFP.Forms.Technical.MaskedFaults;
 using VFP.Forms.Technical.PerformanceMonitor;
 using VFP.Forms.Technical.Fan;
 using VFP.Forms.Technical.LEDPanel;
-using VFP.Forms.Technical.ManualTuning;
-using VFP.Forms.Technical.AutoTune;
 using VFP.Forms.Technical.DCSection;
 using VFP.Forms.Technical.Pulsing;
 using VFP.Forms.Technical.CEX;
@@ -73,11 +66,6 @@ using VFP.Forms.DataLogging;
 using VFP.Forms.ConfigFileEditor;
 using VFP.Forms.EasyButton;
 using VFP.Forms.AutoRun;
-using VFP.Forms.Supervisory;
-using VFP.Forms.ProcessSequence;
-using VFP.Forms.AutoTune;
-using VFP.Forms.TargetTrack;
-using VFP.Forms.OutputPower;
 
 using VFP.Properties;
 

@@ -4,8 +4,6 @@ using VFP.Forms.EEPROM;
 using VFP.Forms.Logging;
 using VFP.Forms.Main.Info;
 using VFP.Lib;
-using VFP.Forms.RecipeConstants.ConstantsDataSetTableAdapters;
-using VFP.Models;
 using VFP.Forms.AutoRun;
 using VFP.Forms.Monitor;
 using System.Net.NetworkInformation;

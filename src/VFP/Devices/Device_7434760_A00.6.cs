@@ -34,7 +34,6 @@ using VFP.Forms.SmithChart;
 using VFP.Forms.Logging;
 using VFP.Forms.Monitor;
 using VFP.Forms.Statistics;
-using VFP.Forms.RecipeEditor;
 using VFP.Forms.FastDAQ;
 using VFP.Forms.Technical.PIN;
 using VFP.Forms.Technical.ControlLoop;
@@ -59,7 +58,6 @@ using VFP.Forms.DataLogging;
 using VFP.Forms.ConfigFileEditor;
 using VFP.Forms.EasyButton;
 using VFP.Forms.AutoRun;
-using VFP.Forms.SettingsConfigurator;
 using VFP.Tools;
 
 namespace VFP.Devices

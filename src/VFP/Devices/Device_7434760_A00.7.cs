@@ -1,9 +1,6 @@
 using System;
-using VFP.Forms.Main.Enums;
-using VFP.Forms.Main.Statistics;
 using VFP.Forms.Statistics;
 using VFP.Lib;
-using VFP.Lib.DAQ;
 using VFP.Forms.AutoRun;
 using VFP.Forms.ConfigFileEditor;
 using VFP.Forms.Configuration;

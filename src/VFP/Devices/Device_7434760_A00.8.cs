@@ -3,7 +3,6 @@ using System.Windows.Forms.DataVisualization.Charting;
 using System.Xml.Serialization;
 using VFP.Forms.FastDAQ;
 using VFP.Forms.Technical.PerformanceMonitor;
-using VFP.Forms.Recipe;
 
 using AECommLibrary;
 using VFP.Forms.Main;

@@ -8,10 +8,6 @@ using System.Security.Cryptography;
 using System.Text;
 using System.Threading;
 using AECommLibrary;
-using DeviceLayer.CustomTypeDescriptors;
-using DeviceLayer.NVR;
-using NetworkLib;
-using RTC;
 using VFP.Forms.Configuration.Frequency;
 using VFP.Forms.Configuration.SerialPort;
 using VFP.Forms.Configuration.Watchdog;
@@ -19,7 +15,6 @@ using VFP.Forms.Configuration.Limits;
 using VFP.Forms.Configuration.SetpointRamping;
 using VFP.Forms.Configuration.RTC;
 using VFP.Forms.Configuration.Recipe;
-using VFP.Forms.Configuration.IGN;
 using VFP.Forms.Configuration.PIN;
 using VFP.Forms.Configuration.General;
 using VFP.Forms.Configuration.ArcManagement;
@@ -63,7 +58,6 @@ using VFP.Forms.DataLogging;
 using VFP.Forms.ConfigFileEditor;
 using VFP.Forms.EasyButton;
 using VFP.Forms.AutoRun;
-using VFPException;
 
 namespace VFP.Devices
 {

@@ -3,11 +3,9 @@ namespace VFP.Devices
     using System;
     using System.Threading;
 
-    using com.AE.SCPI;
     using System.ComponentModel;
     using System.Windows.Forms;
     using VFP.Forms;
-    using VFP.Forms.DataVisualisation.Generic;
 
     internal partial class Device_7434760_A00 : AEDevice,
         VFP.Forms.Main.Input.IPowerOnOff,

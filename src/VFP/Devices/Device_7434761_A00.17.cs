@@ -1,13 +1,10 @@
 using System;
-using AESerialPortLibrary;
 using AECommLibrary;
-using AEControlsLibrary;
 using VFP.Forms.Main;
 using VFP.Forms.Main.Readout;
 using VFP.Forms.Main.Input;
 using VFP.Forms.Main.Info;
 using VFP.Forms.Configuration;
-using VFP.Forms.Configuration.Menu;
 using VFP.Forms.Configuration.SerialPort;
 using VFP.Forms.Configuration.Network;
 using VFP.Forms.Configuration.Watchdog;

@@ -1,6 +1,5 @@
 using System;
 using AECommLibrary;
-using AEErrors;
 using System.Xml.Serialization;
 
 namespace VFP.Devices

@@ -6,7 +6,6 @@ using VFP.Forms;
 using VFP.Forms.SweepLog;
 using VFP.Forms.DataLogging;
 using AECommLibrary;
-using AECommLibrary.DataTypes;
 using VFP.Tools;
 
 namespace VFP.Devices

@@ -6,7 +6,6 @@ using VFP.Forms.Main.Readout;
 using VFP.Forms.EasyButton;
 using VFP.Forms.Configuration;
 using VFP.Forms.Configuration.Frequency;
-using VFP.Enums;
 using VFP.Forms.Configuration.Pulsing;
 using VFP.Forms.Main.Info;
 using VFP.Forms.Configuration.PIN;

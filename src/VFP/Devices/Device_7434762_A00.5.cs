@@ -54,7 +54,6 @@ using VFP.Forms.Technical.SPIBusADCData;
 using VFP.Forms.Technical.Thermistor;
 using VFP.Forms.Technical.UserCard;
 using VFP.Forms.TuningLog;
-using VFP.HAL;
 using System;
 using System.Windows.Forms;
 

@@ -5,7 +5,6 @@ using System.Diagnostics;
 
 using VFP.Lib;
 using VFP.Forms;
-using VFP.Forms.Basic;
 using VFP.Forms.Configuration;
 using VFP.Forms.Configuration.ArcManagement;
 using VFP.Forms.Configuration.Pulsing;
@@ -18,7 +17,6 @@ using VFP.Forms.Logging;
 using VFP.Forms.Main;
 using VFP.Forms.Main.Input;
 using VFP.Forms.Main.Readout;
-using VFP.Forms.Readout;
 using VFP.Forms.Statistics;
 using VFP.Forms.Technical;
 using VFP.Forms.Technical.PerformanceMonitor;
@@ -63,11 +61,8 @@ using VFP.Forms.Configuration.SerialPort;
 
 using System.IO.Ports;
 using System.Threading;
-using VFP.Lib.SerialComm;
 using System.Windows.Forms.DataVisualization.Charting;
-using VFP.Forms.Logging.EventLogging;
 using VFP.Forms.Configuration.DualPulsing;
-using VFP.Forms.Statistics.PulsingStatistics;
 
 namespace VFP.Devices
 {

@@ -2,17 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using AECommLibrary;
-using VFP.Service;
 using System.Windows.Forms;
-using VFP.Forms.Parameter;
-using VFP.Forms.Recipe;
-using VFP.Service.UserCard;
 using System.Drawing;
-using VFP.Parameter;
-using VFP.Service.Software;
-using RFGeneratorParam7434762_A00;
-using VFP.Service.EEPROM;
-using VFP.Readout;
 using VFP.Lib;
 using System.Threading;
 

@@ -52,7 +52,6 @@ using VFP.Forms.Technical.MaskedFaults;
 using VFP.Forms.Technical.Measurement;
 using VFP.Forms.Technical.PerformanceMonitor;
 using VFP.Forms.Technical.PIN;
-using VFP.Forms.Technical.RFSupplyOperation;
 using VFP.Forms.Technical.SPIBusADCData;
 using VFP.Forms.Technical.Thermistor;
 using VFP.Forms.Technical.UserCard;

@@ -1,10 +1,5 @@
 using System.Windows.Forms;
 using System.Threading;
-using VFP.Forms.Service.Common;
-using VFP.Forms.Service.Common.Log;
-using VFP.Forms.Service.Common.Log.DataLog;
-using VFP.Interfaces;
-using VFP.Connectivity;
 
 namespace VFP.Devices
 {

@@ -1,7 +1,6 @@
 using System.Windows.Forms;
 
 using VFP.Lib;
-using VFP.Lib.Device;
 
 using VFP.Forms;
 using VFP.Forms.Common;

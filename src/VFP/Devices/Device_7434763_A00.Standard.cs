@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using VFP.Lib;
 using VFP.Forms;
 using VFP.Forms.Common;
-using VFP.Comm;
 using VFP.Forms.Main;
 using VFP.Forms.Main.Input;
 using VFP.Forms.Main.Readout;

@@ -1,9 +1,6 @@
 using System;
 using AECommLibrary;
-using VFP.Devices.FaultWarning;
-using VFP.Delegates;
 using VFP.Lib;
-using VFP.Lib.LooperData;
 
 namespace VFP.Devices
 {

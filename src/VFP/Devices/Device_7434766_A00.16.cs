@@ -7,9 +7,7 @@ using System.Threading;
 using System.Net.NetworkInformation;
 using System.Windows.Forms.DataVisualization.Charting;
 using System.Numerics;
-using VFP.Model;
 using VFP.Forms;
-using VFP.HAL;
 
 namespace VFP.Devices
 {

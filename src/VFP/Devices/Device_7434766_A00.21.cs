@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Text;
-using VFP.Terminal;
 using AECommLibrary;
 using System.Net.Sockets;
 using System.Windows.Forms;
@@ -9,7 +8,6 @@ using System.Timers;
 using VFP.Tools;
 using System.Threading;
 using VFP.Forms.Configuration;
-using VFP.Configuration;
 using VFP.Forms;
 using VFP.Forms.EEPROM;
 using VFP.Forms.Monitor;

@@ -13,7 +13,6 @@ using VFP.Forms.Configuration.Limits;
 using VFP.Forms.Configuration.Network;
 using VFP.Forms.Configuration.PIN;
 using VFP.Forms.Configuration.Pulsing;
-using VFP.Forms.Configuration.RC;
 using VFP.Forms.Configuration.ReflectedPower;
 using VFP.Forms.Configuration.ReflectionCoefficient;
 using VFP.Forms.Configuration.RTC;

@@ -3,19 +3,14 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using AECommLibrary;
 using VFP.Forms.Main;
-using AESystemConfiguration;
-using VFP.Forms.DualPulsingStateChangeMethod;
-using VFP.Forms.ChangingPackage;
 using VFP.Forms.Configuration.Frequency;
 using VFP.Forms.DataLogging;
 using VFP.Forms.FastDAQ;
-using VFP.Forms.Main.HeaderMessage;
 using VFP.Forms.Configuration.Watchdog;
 using VFP.Forms.Configuration.Network;
 using VFP.Forms.Technical.Pulsing;
 using VFP.Forms.Technical.MaskedFaults;
 using VFP.Forms.Configuration.Limits;
-using VFP.Forms.Technical.PowerMap;
 
 namespace VFP.Devices
 {

@@ -51,7 +51,6 @@ using VFP.Forms.Monitor;
 using VFP.Forms.Logging;
 using VFP.Forms.Configuration.Watchdog;
 using VFP.Forms.Configuration.IMD;
-using VFP.Forms.Configuration.Capabilities;
 using VFP.Forms.Configuration.General;
 using VFP.Forms.Configuration.ConfigFile;
 

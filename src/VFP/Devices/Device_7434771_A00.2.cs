@@ -50,7 +50,6 @@ using VFP.Forms.TuningLog;
 using VFP.Forms.SweepLog;
 using VFP.Forms.ResetStatistics;
 using VFP.Forms.DataLogging;
-using VFP.Forms.Technical.MinMaxAdjustAndReset;
 using VFP.Forms.ConfigFileEditor;
 using VFP.Forms.EasyButton;
 using VFP.Forms.AutoRun;

@@ -1,8 +1,6 @@
 using System.Windows.Forms;
 using System.IO.Ports;
-using EVETCP;
 
-using VFP.Hal;
 using VFP.Forms;
 using VFP.Forms.Main;
 using VFP.Forms.Common;
@@ -57,7 +55,6 @@ using VFP.Forms.ConfigFileEditor;
 using VFP.Forms.EasyButton;
 using VFP.Forms.AutoRun;
 using VFP.Lib;
-using RTD;
 
 namespace VFP.Devices
 {

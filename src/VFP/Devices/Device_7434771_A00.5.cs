@@ -1,9 +1,5 @@
 using System.Threading;
 using System.Windows.Forms;
-using VFP.Communication.IP;
-using VFP.Communication.Serial;
-using VFP.Data.Advantage.ADODB;
-using VFP.Diagnostics;
 using VFP.Forms;
 using VFP.Forms.AutoRun;
 using VFP.Forms.Configuration;
@@ -56,7 +52,6 @@ using VFP.Forms.Technical.SPIBusADCData;
 using VFP.Forms.Technical.Thermistor;
 using VFP.Forms.Technical.UserCard;
 using VFP.Forms.TuningLog;
-using VFP.Utilities;
 
 namespace VFP.Devices
 {

@@ -45,22 +45,12 @@ using VFP.Forms.Technical.MaskedFaults;
 using VFP.Forms.Technical.PerformanceMonitor;
 using VFP.Forms.FastDAQ;
 using VFP.Forms.Technical.DCSection;
-using VFP.Forms.TuningLog.Properties;
-using VFP.Forms.SweepLog.Properties;
 using VFP.Forms.Technical.CEX;
-using VFP.Forms.Technical.UserCard.Properties;
-using VFP.Forms.Technical.SPIBusADCData.Properties;
 using VFP.Forms.Technical.DCFaultLog;
-using VFP.Forms.Technical.Thermistor.Properties;
 using VFP.Forms.EEPROM;
 using VFP.Forms.ResetStatistics;
-using VFP.Forms.Technical.Fan.Properties;
-using VFP.Forms.Technical.LEDPanel.Properties;
-using VFP.Forms.Technical.ControlLoop.Properties;
-using VFP.Forms.Technical.PerformanceMonitor.Properties;
 
 using VFP.Devices;
-using VFP.Devices.Commands;
 using VFP.Forms.DataLogging;
 using VFP.Forms.AutoRun;
 using VFP.Forms.EasyButton;
@@ -69,7 +59,6 @@ using VFP.Lib;
 using AECommLibrary;
 using System.Xml.Serialization;
 using VFP.Forms.Logging;
-using RFGeneratorVFP.PrecisionPowerRF;
 
 namespace VFP.Devices
 {

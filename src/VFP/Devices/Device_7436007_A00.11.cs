@@ -4,7 +4,6 @@ using System.Drawing.Design;
 using System.Linq;
 using System.Windows.Forms;
 
-using Communication;
 using AECommLibrary;
 using VFP.Forms.Main;
 using VFP.Forms.Main.Input;

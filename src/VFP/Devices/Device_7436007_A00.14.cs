@@ -1,10 +1,8 @@
 using System;
-using VFP.Services.LogException;
 
 using VFP.Forms.Main;
 using AECommLibrary;
 using VFP.Forms;
-using VFP.Misc;
 using System.Windows.Forms;
 
 namespace VFP.Devices

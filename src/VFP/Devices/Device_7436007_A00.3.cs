@@ -1,6 +1,4 @@
 using System.Windows.Forms;
-using VFP.CIMCommunication;
-using VFP.InterfaceCommunication;
 using VFP.Forms;
 using VFP.Forms.Common;
 using VFP.Forms.Configuration;
@@ -15,7 +13,6 @@ using VFP.Forms.Configuration.AutoStability;
 using VFP.Forms.Configuration.Frequency;
 using VFP.Forms.Configuration.Pulsing;
 using VFP.Forms.Configuration.SerialPort;
-using VFP.Forms.Configuration.Fault;
 using VFP.Forms.Configuration.UserCard;
 using VFP.Forms.Configuration.ReflectedPower;
 using VFP.Forms.Configuration.ControlLoopGain;
@@ -51,7 +48,6 @@ using VFP.Forms.DataLogging;
 using VFP.Forms.Monitor;
 using VFP.Forms.SweepLog;
 using VFP.Forms.EasyButton;
-using VFP.Forms.DeviceSelection;
 using VFP.Forms.AutoRun;
 
 namespace VFP.Devices

@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using VFP.Config;
-using VFP.Devices.VFPX00;
 using VFP.Forms;
 using VFP.Forms.AutoRun;
 using VFP.Forms.ConfigFileEditor;

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using AECommLibrary;
-using VFP.Common;
 using VFP.Forms;
 
 namespace VFP.Devices

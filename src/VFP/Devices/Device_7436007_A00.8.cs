@@ -1,13 +1,7 @@
 using System;
-using VFP.Devices.GammaMeasurementBuffer;
 using AECommLibrary;
 using VFP.Lib;
-using VFP.HAL;
-using VFP.Resources;
-using VFP.Devices.PulseMeasurementBuffer;
 using VFP.Properties;
-using VFP.Devices.Monitors.Data;
-using VFP.Devices.Monitors;
 using System.Collections.Concurrent;
 using System.Threading;
 

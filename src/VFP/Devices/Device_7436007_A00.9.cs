@@ -1,7 +1,6 @@
 using AECommLibrary;
 using System;
 using VFP.Forms.Communication;
-using VFP.Forms.Utilities;
 
 namespace VFP.Devices
 {

@@ -15,7 +15,6 @@ using VFP.Forms.Configuration.UserCard;
 using VFP.Forms.Configuration.CEX;
 using VFP.Forms.Configuration.RTC;
 using VFP.Forms.Configuration.ReflectedPower;
-using VFP.Forms.Configuration.MatchControl;
 using VFP.Forms.Configuration.ControlLoopGain;
 using VFP.Forms.Configuration.SetpointRamping;
 using VFP.Forms.Configuration.AutoStability;

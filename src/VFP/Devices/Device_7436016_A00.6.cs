@@ -28,7 +28,6 @@ using VFP.Forms.Configuration.Watchdog;
 using VFP.Forms.Configuration.IMD;
 using VFP.Forms.Configuration.PIN;
 using VFP.Forms.Configuration.ControlLoopGain;
-using VFP.Forms.Configuration.DataLogging;
 using VFP.Forms.Technical.PIN;
 using VFP.Forms.Technical.PerformanceMonitor;
 using VFP.Forms.Technical.Fan;

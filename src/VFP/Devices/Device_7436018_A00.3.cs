@@ -1,7 +1,5 @@
 using System;
 using System.Collections.Generic;
-using VFP.HAL;
-using VFP.Forms.Terminal;
 using System.Windows.Forms;
 using VFP.Lib;
 using VFP.Forms.Main;

@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using AECommLibrary;
 using VFP;
-using VFP.Hardware;
-using VFP.Settings;
 using VFP.Forms;
 using VFP.Forms.Main;
 using VFP.Forms.Main.Input;
@@ -47,8 +45,6 @@ using VFP.Forms.ConfigFileEditor;
 using VFP.Forms.Configuration.Frequency;
 using VFP.Forms.Configuration.Pulsing;
 using VFP.Forms.Configuration.Limits;
-using VFP.Hardware.IO;
-using VFP.Statistics;
 using static System.BitConverter;
 using static System.DateTime;
 

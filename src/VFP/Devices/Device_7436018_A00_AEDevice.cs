@@ -7,11 +7,6 @@ using System.Windows.Forms;
 using System.Drawing;
 
 using VFP.Lib;
-using VFP.Lib.Devices;
-using VFP.Lib.Comm;
-using VFP.Lib.Config;
-using VFP.Lib.Measurement;
-using VFP.Lib.Files;
 using VFP.Forms;
 using VFP.Forms.Monitor;
 using VFP.Forms.FastDAQ;

@@ -1,7 +1,6 @@
 using System;
 using System.Text;
 using AECommLibrary;
-using SystemLogging;
 
 namespace VFP.Devices
 {

@@ -11,9 +11,7 @@ using VFP.Forms.Technical.PIN;
 using VFP.Forms.Statistics;
 using VFP.Forms;
 
-using VFP.Forms.Main.Display;
 
-using VFP.Forms.Setup;
 using VFP.Forms.Configuration.RTC;
 
 using VFP.Forms.DataLogging;
@@ -32,7 +30,6 @@ using VFP.Forms.Configuration.General;
 using VFP.Forms.Configuration.IMD;
 using VFP.Forms.Configuration.Limits;
 using VFP.Forms.Configuration.Network;
-using VFP.Forms.Configuration.Pin;
 using VFP.Forms.Configuration.Pulsing;
 using VFP.Forms.Configuration.PIN;
 using VFP.Forms.Configuration.ReflectedPower;
@@ -41,7 +38,6 @@ using VFP.Forms.Configuration.Watchdog;
 using VFP.Forms.Configuration.ArcManagement;
 using VFP.Forms.Configuration.Recipe;
 using VFP.Forms.Configuration.SetpointRamping;
-using VFP.Forms.Configuration.Thermistor;
 using VFP.Forms.Configuration.UserCard;
 using VFP.Forms.Technical.ControlLoop;
 using VFP.Forms.Technical.CEX;

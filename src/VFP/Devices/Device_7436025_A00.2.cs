@@ -25,7 +25,6 @@ using VFP.Forms.Configuration.IMD;
 using VFP.Forms.Configuration.ReflectedPower;
 using VFP.Forms.Configuration.SerialPort;
 using VFP.Forms.ResetStatistics;
-using VFP.Forms.Technical.Common;
 using VFP.Forms.Technical.CEX;
 using VFP.Forms.Technical.ControlLoop;
 using VFP.Forms.Technical.SPIBusADCData;

@@ -1,7 +1,5 @@
 using System;
 
-using VFP.ViewModels;
-using VFP.Forms.Main.BasicView;
 
 namespace VFP.Devices
 {

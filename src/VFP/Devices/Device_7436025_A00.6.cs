@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using VFP.Forms;
 using VFP.Forms.Statistics;
 using VFP.Forms.Main;
-using VFP.Forms.Main.Base;
 using VFP.Forms.Main.Input;
 using VFP.Forms.Main.Readout;
 using VFP.Forms.Main.Info;
@@ -46,7 +45,6 @@ using VFP.Forms.Technical.CEX;
 using VFP.Forms.Technical.PerformanceMonitor;
 using VFP.Forms.Configuration.UserCard;
 using VFP.Forms.Technical.UserCard;
-using VFPData;
 using VFP.Lib;
 using VFP.Forms.DataLogging;
 using VFP.Forms.SweepLog;
@@ -56,7 +54,6 @@ using AECommLibrary;
 using VFP.Forms.Technical.MaskedFaults;
 using VFP.Forms.EasyButton;
 using VFP.Forms.Technical.DCSection;
-using VFP.Lib.Extensions;
 
 namespace VFP.Devices
 {

@@ -46,7 +46,6 @@ using VFP.Forms.ResetStatistics;
 
 using VFP.Lib;
 using VFP.Tools;
-using VFP.Hardware;
 using AECommLibrary;
 
 namespace VFP.Devices

@@ -1,5 +1,4 @@
 using VFP.Forms;
-using CM.Runtime.Graphics;
 using System.Windows.Forms;
 using AECommLibrary;
 

@@ -1,10 +1,8 @@
 using System;
 using System.Collections.Generic;
 using VFP.Forms;
-using CM.Runtime.Graphics;
 using System.Windows.Forms;
 using AECommLibrary;
-using GeneralUtils;
 using System.Net.Sockets;
 
 

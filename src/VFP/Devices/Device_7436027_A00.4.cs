@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using VFP.Console;
-using VFP.Debug;
 using VFP.Forms;
 using VFP.Forms.Common;
 using VFP.Forms.Configuration;
@@ -40,7 +38,6 @@ using VFP.Forms.Technical.ControlLoop;
 using VFP.Forms.Technical.DCSection;
 using VFP.Forms.Technical.DMA;
 using VFP.Forms.Technical.Fan;
-using VFP.Forms.Technical.Log;
 using VFP.Forms.Technical.MaskedFaults;
 using VFP.Forms.Technical.Measurement;
 using VFP.Forms.Technical.PIN;
@@ -48,8 +45,6 @@ using VFP.Forms.Technical.PerformanceMonitor;
 using VFP.Forms.Technical.SPIBusADCData;
 using VFP.Forms.Technical.Thermistor;
 using VFP.Lib;
-using VFP.Lib.Com;
-using VFP.Lib.Com.SerialPort;
 using static VFP.GlobalStrings;
 
 namespace VFP.Devices

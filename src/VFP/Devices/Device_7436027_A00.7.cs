@@ -3,16 +3,12 @@ using System.Linq.Expressions;
 using System.Windows.Forms;
 using System.Threading;
 using Microsoft.Win32.SafeHandles;
-using VFP.Controls.DataLog;
 using VFP.Forms;
 using VFP.Forms.Configuration;
 using VFP.Forms.Configuration.RTC;
-using VFP.Forms.DAQLog;
 using VFP.Forms.Technical;
-using VFP.Resources;
 using VFP.Tools;
 using AECommLibrary;
-using VFP.Forms.EthernetMonitor;
 
 namespace VFP.Devices
 {

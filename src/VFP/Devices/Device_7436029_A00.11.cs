@@ -1,12 +1,9 @@
 using System;
 
 using AECommLibrary;
-using AEObjectLibrary;
 
-using HDAQ;
 
 using VFP;
-using VFP.Util;
 
 using VFP.Forms.Configuration;
 using VFP.Forms.Configuration.General;
@@ -31,7 +28,6 @@ using VFP.Forms.Technical.DMA;
 using VFP.Forms.Technical.MaskedFaults;
 using VFP.Forms.Technical.Fan;
 using VFP.Forms.Technical.PIN;
-using VFP.Forms.Technical.DataLoggingSingleEvent;
 using VFP.Forms.Technical.Thermistor;
 using VFP.Forms.Technical.ControlLoop;
 using VFP.Forms.Technical.SPIBusADCData;

@@ -2,7 +2,6 @@ using AECommLibrary;
 using System;
 using System.Text;
 using System.Windows.Forms;
-using VFP.Configuration;
 using VFP.Forms;
 
 namespace VFP.Devices

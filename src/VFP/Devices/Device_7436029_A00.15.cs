@@ -3,12 +3,8 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using AECommLibrary;
-using VFP.Resources;
-using VFP.Logging;
 using VFP.Forms.DataLogging;
 using VFP.Forms.SweepLog;
-using VFP.Forms.SyncTech;
-using AEDeviceRegistration;
 
 namespace VFP.Devices
 {

@@ -10,7 +10,6 @@ using VFP.Forms.Configuration.General;
 using VFP.Forms.Configuration.Limits;
 using VFP.Forms.Configuration.Pulsing;
 using VFP.Forms.Configuration.Recipe;
-using VFP.Forms.Configuration.Recipe.ScorpiusTable;
 using VFP.Forms.Configuration.SerialPort;
 using VFP.Forms.Configuration.SetpointRamping;
 using VFP.Forms.Configuration.Watchdog;
@@ -42,26 +41,19 @@ using VFP.Forms.Technical.Thermistor;
 using VFP.Forms.Technical.DMA;
 using VFP.Forms.Technical.MaskedFaults;
 using VFP.Forms.Technical.PerformanceMonitor;
-using VFP.Forms.Technical.CCBootloader;
 using VFP.Forms.Technical.Fan;
 using VFP.Forms.Technical.LEDPanel;
 using VFP.Forms.Technical.DCSection;
-using VFP.Forms.Technical.BoardRevisions;
-using VFP.Forms.Technical.BoardPartNumber;
 using VFP.Forms.Technical.CEX;
 using VFP.Forms.Technical.DCFaultLog;
 using VFP.Forms.ConfigFileEditor;
 using VFP.Forms.EasyButton;
 using VFP.Forms.AutoRun;
 using VFP.Forms.Technical.UserCard;
-using VFP.Forms.Technical.SpiritPCB;
 using VFP.Forms.EEPROM;
 using VFP.Forms.SweepLog;
 using VFP.Forms.ResetStatistics;
-using SentinelEventHandler = VFP.Forms.DataLogging.SentinelEventHandler;
 using VFP.Forms.Configuration.DualPulsing;
-using VFP.Forms.Statistics.Maxims;
-using DualPulsingEventHandler = VFP.Forms.DataLogging.DualPulsingEventHandler;
 
 namespace VFP.Devices
 {

@@ -54,7 +54,6 @@ using VFP.Forms.Technical.PIN;
 using VFP.Forms.Technical.SPIBusADCData;
 using VFP.Forms.Technical.Thermistor;
 using VFP.Forms.Technical.UserCard;
-using VFP.Generator.AE;
 
 namespace VFP.Devices
 {

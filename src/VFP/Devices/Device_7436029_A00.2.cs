@@ -45,7 +45,6 @@ using VFP.Forms.Technical.DCSection;
 using VFP.Forms.Technical.CEX;
 using VFP.Forms.Technical.DCFaultLog;
 using VFP.Forms.Main;
-using VFP.Forms.Main.MiscControls;
 using VFP.Lib;
 using System.Windows.Forms;
 using VFP.Forms.Common;

@@ -1,8 +1,6 @@
 using System.Threading;
 using System.Windows.Forms;
 
-using VFP.Devices.HAL;
-using VFP.Devices.EEPROMDefs;
 using VFP.Forms;
 using VFP.Forms.AutoRun;
 using VFP.Forms.ConfigFileEditor;
@@ -10,18 +8,15 @@ using VFP.Forms.Configuration;
 using VFP.Forms.Configuration.ArcManagement;
 using VFP.Forms.Configuration.ConfigFile;
 using VFP.Forms.Configuration.CurrentRegulationMode;
-using VFP.Forms.Configuration.DataAcquisition;
 using VFP.Forms.Configuration.DualPulsing;
 using VFP.Forms.Configuration.Frequency;
 using VFP.Forms.Configuration.General;
 using VFP.Forms.Configuration.IMD;
 using VFP.Forms.Configuration.Limits;
-using VFP.Forms.Configuration.Logging;
 using VFP.Forms.Configuration.Network;
 using VFP.Forms.Configuration.PIN;
 using VFP.Forms.Configuration.Pulsing;
 using VFP.Forms.Configuration.Recipe;
-using VFP.Forms.Configuration.RFLevelingSolo;
 using VFP.Forms.Configuration.RTC;
 using VFP.Forms.Configuration.SerialPort;
 using VFP.Forms.Configuration.SetpointRamping;
@@ -29,7 +24,6 @@ using VFP.Forms.Configuration.SpecialAlgorithms;
 using VFP.Forms.Configuration.SyncTech;
 using VFP.Forms.Configuration.Test;
 using VFP.Forms.Configuration.UserCard;
-using VFP.Forms.Configuration.RFLevelingDS;
 using VFP.Forms.Configuration.Watchdog;
 using VFP.Forms.Common;
 using VFP.Forms.DataLogging;
@@ -48,43 +42,26 @@ using VFP.Forms.Statistics;
 using VFP.Forms.Technical;
 using VFP.Forms.Technical.ControlLoop;
 using VFP.Forms.Technical.CEX;
-using VFP.Forms.Technical.DC;
 using VFP.Forms.Technical.DCFaultLog;
-using VFP.Forms.Technical.LoopControlFSM;
 using VFP.Forms.Technical.DCSection;
 using VFP.Forms.Technical.Fan;
-using VFP.Forms.Technical.Interlocks;
 using VFP.Forms.Technical.LEDPanel;
 using VFP.Forms.Technical.Measurement;
 using VFP.Forms.Technical.MaskedFaults;
 using VFP.Forms.Technical.PerformanceMonitor;
 using VFP.Forms.Technical.PIN;
-using VFP.Forms.Technical.Reset;
-using VFP.Forms.Technical.Shutdown;
 using VFP.Forms.Technical.SPIBusADCData;
-using VFP.Forms.Technical.Thermal;
 using VFP.Forms.Technical.Thermistor;
-using VFP.Forms.Technical.Versions;
 using VFP.Forms.Technical.DMA;
 using VFP.Forms.SmithChart;
 using VFP.Lib;
 
-using VFP.Lib.VFPCustomFunctions;
-using VFP.Lib.VFPCustomFunctionDefs;
-using VFP.Lib.EEPROMFormat;
 
-using VFP.Support.EEPROMFormatDescription;
 
-using ZedGraph;
 
 using static VFP.Devices.ConfigEntry;
 using static VFP.Devices.HAL.DevConfig;
 using static VFP.Devices.LatchEntry;
-using VFP.Devices.HistoryLogDefs;
-using VFP.Devices.FaultWarningsDefs;
-using VFP.Devices.StatusDefs;
-using VFP.Devices.StateDescriptionDefs;
-using VFP.Forms.Technical.DAC;
 using VFP.Forms.Technical.UserCard;
 
 namespace VFP.Devices

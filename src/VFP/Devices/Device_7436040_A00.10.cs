@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Text;
-using GenericUtilities;
 using AECommLibrary;
 using VFP.Tools;
 using VFP.Forms.Main;

@@ -18,7 +18,6 @@ using VFP.Forms.Configuration.Watchdog;
 using VFP.Forms.Configuration.IMD;
 using VFP.Forms.Configuration.PIN;
 using VFP.Forms.Configuration.Frequency;
-using VFP.Forms.Configuration.Ethernet;
 using VFP.Forms.Technical.PIN;
 using VFP.Forms.Technical.PerformanceMonitor;
 using VFP.Forms.Technical.Fan;
@@ -40,14 +39,9 @@ using VFP.Forms.SweepLog;
 using VFP.Forms.FastDAQ;
 using VFP.Forms.ResetStatistics;
 using VFP.Forms.ConfigFileEditor;
-using VFP.Forms.IMDMatching;
 using VFP.Forms.Main.Input;
 using VFP.Forms.Main.Readout;
 using VFP.Forms.Main.Info;
-using VFP.Forms.Apex;
-using VFP.Hardware;
-using VFP.Service;
-using VFP.Licensing;
 
 namespace VFP.Devices
 {

@@ -43,8 +43,6 @@ using VFP.Forms.SweepLog;
 using VFP.Forms.FastDAQ;
 using VFP.Forms.ResetStatistics;
 using VFP.Forms.ConfigFileEditor;
-using RFGeneratorVFP.Resources;
-using RFGeneratorVFP;
 
 namespace VFP.Devices
 {

@@ -1,7 +1,5 @@
 using System;
 
-using RegisterHelpers;
-using LogicRegisterHelpers;
 
 namespace VFP.Driver
 {

@@ -1,7 +1,5 @@
 using System;
 
-using LogicRegisterHelpers;
-using RegisterHelpers;
 
 using VFP;
 

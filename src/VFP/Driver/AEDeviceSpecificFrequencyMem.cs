@@ -1,5 +1,3 @@
-using LogicRegisterHelpers;
-using RegisterHelpers;
 
 using VFP;
 

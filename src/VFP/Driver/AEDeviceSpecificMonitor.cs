@@ -1,4 +1,3 @@
-using RegisterHelpers;
 
 namespace VFP.Driver
 {

@@ -11,7 +11,6 @@ using VFP.Lib;
 using System.ComponentModel;
 using System.Diagnostics;
 using System.Windows.Forms;
-using VFP.Lib.Extensions;
 
 namespace VFP.Workspace
 {

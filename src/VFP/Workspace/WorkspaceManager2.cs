@@ -7,10 +7,8 @@ using System.Windows.Forms;
 using System.Xml;
 using System.Text.RegularExpressions;
 
-using AEBus;
 using VFP.Lib;
 using VFP.Devices;
-using VFP.Fixture;
 
 namespace VFP.Workspace
 {

@@ -1,47 +1,47 @@
 using System.Collections.Generic;
 using System.Xml.Linq;
-using WELTANEX.Forms.AutoRun;
-using WELTANEX.Forms.Configuration.Frequency;
-using WELTANEX.Forms.Configuration.Limits;
-using WELTANEX.Forms.Configuration.Network;
-using WELTANEX.Forms.Configuration.PIN;
-using WELTANEX.Forms.Configuration.Pulsing;
-using WELTANEX.Forms.Configuration.RTC;
-using WELTANEX.Forms.Configuration.SerialPort;
-using WELTANEX.Forms.Configuration.SetpointRamping;
-using WELTANEX.Forms.Configuration.Watchdog;
-using WELTANEX.Forms.DataLogging;
-using WELTANEX.Forms.EasyButton;
-using WELTANEX.Forms.EEPROM;
-using WELTANEX.Forms.Logging;
-using WELTANEX.Forms.Main;
-using WELTANEX.Forms.Main.Input;
-using WELTANEX.Forms.Main.Info;
-using WELTANEX.Forms.Main.Readout;
-using WELTANEX.Forms.Monitor;
-using WELTANEX.Forms.SmithChart;
-using WELTANEX.Forms.SweepLog;
-using WELTANEX.Forms.Technical.ControlLoop;
-using WELTANEX.Forms.Technical.DCSection;
-using WELTANEX.Forms.Technical.DMA;
-using WELTANEX.Forms.Technical.LEDPanel;
-using WELTANEX.Forms.Technical.Measurement;
-using WELTANEX.Forms.Technical.PerformanceMonitor;
-using WELTANEX.Forms.Technical.PIN;
-using WELTANEX.Forms.Technical.SPIBusADCData;
-using WELTANEX.Forms.Technical.Thermistor;
-using WELTANEX.Forms.Technical.UserCard;
-using WELTANEX.Forms.TuningLog;
-using WELTANEX.Lib;
+using VFP.Forms.AutoRun;
+using VFP.Forms.Configuration.Frequency;
+using VFP.Forms.Configuration.Limits;
+using VFP.Forms.Configuration.Network;
+using VFP.Forms.Configuration.PIN;
+using VFP.Forms.Configuration.Pulsing;
+using VFP.Forms.Configuration.RTC;
+using VFP.Forms.Configuration.SerialPort;
+using VFP.Forms.Configuration.SetpointRamping;
+using VFP.Forms.Configuration.Watchdog;
+using VFP.Forms.DataLogging;
+using VFP.Forms.EasyButton;
+using VFP.Forms.EEPROM;
+using VFP.Forms.Logging;
+using VFP.Forms.Main;
+using VFP.Forms.Main.Input;
+using VFP.Forms.Main.Info;
+using VFP.Forms.Main.Readout;
+using VFP.Forms.Monitor;
+using VFP.Forms.SmithChart;
+using VFP.Forms.SweepLog;
+using VFP.Forms.Technical.ControlLoop;
+using VFP.Forms.Technical.DCSection;
+using VFP.Forms.Technical.DMA;
+using VFP.Forms.Technical.LEDPanel;
+using VFP.Forms.Technical.Measurement;
+using VFP.Forms.Technical.PerformanceMonitor;
+using VFP.Forms.Technical.PIN;
+using VFP.Forms.Technical.SPIBusADCData;
+using VFP.Forms.Technical.Thermistor;
+using VFP.Forms.Technical.UserCard;
+using VFP.Forms.TuningLog;
+using VFP.Lib;
 
 
-namespace WELTANEX.Devices
+namespace VFP.Devices
 {
     partial class Device_7432038_A00: AEDevice, IPowerOnOff, IControlMode, IRegulationMode, ISetpoint, IPowerReadoutSingleDualPulsing, IFrequencyReadoutSingleDualPulsing, IExternalReadbackBias, IUnitInfo, IFenneRo, IProcessStatus, IGeneratorReadings, IFaultsWarningsNoClear, IBasicViewStandard, IFrequencyBasic, ITuningParameters, IGammaThreshold, IFrequencyStep, IFrequencyStepGain, ITuningStep, IPulsingModeMinimal, IPulsingParametersMinimal, IPulsingOutputMinimal, IPowerLimits, ISetPointRamping, IWatchdog, INetworkBasic, IPINReadOnly, IAutoRun, IPINEdit, IPerformanceMonitorStatistics, ILEDPanelMinusCalibration, IDCVoltageOffsetCalibration, IDCCurrentOffsetCalibration, ILoopOperationSendOnlyRFBiasDrive, IDACSlider, IMotherboardOnboardADC, IUserCardADC, IDCSectionADC2, IDCSectionADC1, IMeasurementOnboardADC, IMeasurementData, IMeasurementCorrectionFactors, IRegisterEditor, IThermistorDCRFColdplateHeatedAmbient, IThermistorDeltaTemperature, IThermistorResistanceCorrection, IOutputLatchData, IInputLatchData, IUserCardSetpointInput, IUserCardDCBiasInput, IForwardPowerDAC, IReflectedPowerDAC, IDeliveredPowerDAC, ISerialPort, IRealTimeClock, IEEPROMDigitalSignature, IEEPROM, ILogging, ISmithChart, IMonitor, IDataLogging, IInternalLogging, ILoggingEvent, ICommunicationLogging, ISweepLog, ITuningLog, IEasyButton
     {
         /// <summary>
         /// This method builds the set of readings logged for this generator model. It picks one of
-        /// two fixed lists according to AppStatus.WELTANEX_MODE when it runs, so a later mode
+        /// two fixed lists according to AppStatus.VFP_MODE when it runs, so a later mode
         /// change has no effect until it is called again. Each entry pairs a display name and a
         /// source label with a delegate that fetches raw data and another that parses one value
         /// from it at a fixed byte offset and type. Many entries share one fetch delegate and
@@ -60,7 +60,7 @@ namespace WELTANEX.Devices
             // one.
             LoggingEntries.Clear();
             
-            if (AppStatus.WELTANEX_MODE == WELTANEXMode.AE)
+            if (AppStatus.VFP_MODE == VFPMode.AE)
                 LoggingEntries = new List<LoggingEntry>
                 {
                     new LoggingVariable("Forward Power", "222",

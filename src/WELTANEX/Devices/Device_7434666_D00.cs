@@ -3,17 +3,17 @@ using System;
 using System.Collections.Generic;
 using System.Dynamic;
 using System.Windows.Forms;
-using WELTANEX.Communication;
-using WELTANEX.Forms;
-using WELTANEX.Forms.Common;
-using WELTANEX.Forms.Configuration;
-using WELTANEX.Forms.Configuration.Frequency;
-using WELTANEX.Forms.Configuration.Limits;
-using WELTANEX.Forms.Configuration.Pulsing;
-using WELTANEX.Forms.Configuration.UserCard;
-using WELTANEX.Forms.Statistics;
+using VFP.Communication;
+using VFP.Forms;
+using VFP.Forms.Common;
+using VFP.Forms.Configuration;
+using VFP.Forms.Configuration.Frequency;
+using VFP.Forms.Configuration.Limits;
+using VFP.Forms.Configuration.Pulsing;
+using VFP.Forms.Configuration.UserCard;
+using VFP.Forms.Statistics;
 
-namespace WELTANEX.Devices
+namespace VFP.Devices
 {
     internal class Device_7434666_D00 : Device_7434666_B00,
                                 IFrequencyBasicAndMemoryModeMultiLevelPulsing,

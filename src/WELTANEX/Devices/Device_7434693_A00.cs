@@ -1,64 +1,63 @@
-using WELTANEX.Forms.Main.Readout;
-using WELTANEX.Forms.Main.Info;
-
-using WELTANEX.Utilities;
+using VFP.Forms.Main.Readout;
+using VFP.Forms.Main.Info;
 
 
-using WELTANEX.Forms;
-using WELTANEX.Communication;
-using WELTANEX.Forms.Main.Input;
-using WELTANEX.Forms.Main;
-using WELTANEX.Forms.Configuration;
-using WELTANEX.Forms.Configuration.Watchdog;
-using WELTANEX.Forms.Configuration.Limits;
-using WELTANEX.Forms.Configuration.Network;
-using WELTANEX.Forms.Configuration.Frequency;
-using WELTANEX.Forms.Configuration.Pulsing;
-using WELTANEX.Forms.Configuration.PIN;
-using WELTANEX.Forms.Configuration.SetpointRamping;
-using WELTANEX.Forms.Configuration.SerialPort;
-using WELTANEX.Forms.Configuration.AutoStability;
-using WELTANEX.Forms.Configuration.Recipe;
-using WELTANEX.Forms.Configuration.IMD;
-using WELTANEX.Forms.Configuration.ArcManagement;
-using WELTANEX.Forms.Configuration.RTC;
-using WELTANEX.Forms.Configuration.UserCard;
-using WELTANEX.Forms.Configuration.ReflectedPower;
-using WELTANEX.Forms.Configuration.CEX;
-using WELTANEX.Forms.Configuration.ConfigFile;
-using WELTANEX.Forms.Configuration.General;
-using WELTANEX.Forms.Configuration.DualPulsing;
-using WELTANEX.Forms.Configuration.ReflectionCoefficient;
-using WELTANEX.Forms.Configuration.SyncTech;
-using WELTANEX.Forms.Logging;
-using WELTANEX.Forms.SmithChart;
-using WELTANEX.Forms.Monitor;
-using WELTANEX.Forms.DataLogging;
-using WELTANEX.Forms.Statistics;
-using WELTANEX.Forms.FastDAQ;
-using WELTANEX.Forms.Technical.PIN;
-using WELTANEX.Forms.Technical.ControlLoop;
-using WELTANEX.Forms.Technical.SPIBusADCData;
-using WELTANEX.Forms.Technical.Measurement;
-using WELTANEX.Forms.Technical.MaskedFaults;
-using WELTANEX.Forms.Technical.DMA;
-using WELTANEX.Forms.Technical.UserCard;
-using WELTANEX.Forms.Technical.Thermistor;
-using WELTANEX.Forms.Technical.PerformanceMonitor;
-using WELTANEX.Forms.Technical.Fan;
-using WELTANEX.Forms.Technical.LEDPanel;
-using WELTANEX.Forms.Technical.DCSection;
-using WELTANEX.Forms.Technical.CEX;
-using WELTANEX.Forms.Technical.Pulsing;
-using WELTANEX.Forms.EEPROM;
-using WELTANEX.Forms.ConfigFileEditor;
-using WELTANEX.Forms.TuningLog;
-using WELTANEX.Forms.SweepLog;
-using WELTANEX.Forms.ResetStatistics;
-using WELTANEX.Forms.AutoRun;
-using WELTANEX.Forms.EasyButton;
 
-namespace WELTANEX.Devices
+using VFP.Forms;
+using VFP.Communication;
+using VFP.Forms.Main.Input;
+using VFP.Forms.Main;
+using VFP.Forms.Configuration;
+using VFP.Forms.Configuration.Watchdog;
+using VFP.Forms.Configuration.Limits;
+using VFP.Forms.Configuration.Network;
+using VFP.Forms.Configuration.Frequency;
+using VFP.Forms.Configuration.Pulsing;
+using VFP.Forms.Configuration.PIN;
+using VFP.Forms.Configuration.SetpointRamping;
+using VFP.Forms.Configuration.SerialPort;
+using VFP.Forms.Configuration.AutoStability;
+using VFP.Forms.Configuration.Recipe;
+using VFP.Forms.Configuration.IMD;
+using VFP.Forms.Configuration.ArcManagement;
+using VFP.Forms.Configuration.RTC;
+using VFP.Forms.Configuration.UserCard;
+using VFP.Forms.Configuration.ReflectedPower;
+using VFP.Forms.Configuration.CEX;
+using VFP.Forms.Configuration.ConfigFile;
+using VFP.Forms.Configuration.General;
+using VFP.Forms.Configuration.DualPulsing;
+using VFP.Forms.Configuration.ReflectionCoefficient;
+using VFP.Forms.Configuration.SyncTech;
+using VFP.Forms.Logging;
+using VFP.Forms.SmithChart;
+using VFP.Forms.Monitor;
+using VFP.Forms.DataLogging;
+using VFP.Forms.Statistics;
+using VFP.Forms.FastDAQ;
+using VFP.Forms.Technical.PIN;
+using VFP.Forms.Technical.ControlLoop;
+using VFP.Forms.Technical.SPIBusADCData;
+using VFP.Forms.Technical.Measurement;
+using VFP.Forms.Technical.MaskedFaults;
+using VFP.Forms.Technical.DMA;
+using VFP.Forms.Technical.UserCard;
+using VFP.Forms.Technical.Thermistor;
+using VFP.Forms.Technical.PerformanceMonitor;
+using VFP.Forms.Technical.Fan;
+using VFP.Forms.Technical.LEDPanel;
+using VFP.Forms.Technical.DCSection;
+using VFP.Forms.Technical.CEX;
+using VFP.Forms.Technical.Pulsing;
+using VFP.Forms.EEPROM;
+using VFP.Forms.ConfigFileEditor;
+using VFP.Forms.TuningLog;
+using VFP.Forms.SweepLog;
+using VFP.Forms.ResetStatistics;
+using VFP.Forms.AutoRun;
+using VFP.Forms.EasyButton;
+
+namespace VFP.Devices
 {
     partial class Device_7434693_A00 : AEDevice, IPowerOnOff, IControlMode, ISetpointDualLevelPulsing, ISetpoint, IRegulationModeMultiLevelPulsing, IRegulationMode,
         IFrequencyReadoutSingleDualPulsing, IPowerReadoutSingleDualPulsing, IExternalReadbackBias,
@@ -89,7 +88,7 @@ namespace WELTANEX.Devices
         IStatisticsDisplay, IStatisticsParametersDualPulsingAcquisitionPercentMode,
         IFastDAQThresholdTriggersDebug, IFastDAQThresholdTriggers, IFastDAQ,
         IPINEdit, IExtendedPINEdit,
-        ILoopOperationRFBiasSecondary, ILoopOperationRFBiasDrive, WELTANEX.Forms.Technical.ControlLoop.IDACSlider,
+        ILoopOperationRFBiasSecondary, ILoopOperationRFBiasDrive, VFP.Forms.Technical.ControlLoop.IDACSlider,
         IMotherboardOnboardADC, IUserCardADC, IDCSectionADC2, IDCSectionADC1, IRFCBoardADCControl,
         IMeasurementData, IMeasurementCorrectionFactors,
         IMaskedFaultsNVSetState, IMaskedFaultsNV,

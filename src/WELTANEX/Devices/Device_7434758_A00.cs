@@ -1,17 +1,12 @@
 using AECommLibrary;
 using System;
-using WELTANEX.Communication;
+using VFP.Communication;
 using System.Windows.Forms;
-using WELTANEX.Forms.Common;
-using WELTANEX.Forms.Configuration;
-using WELTANEX.Forms.Configuration.Temperature;
-using WELTANEX.Forms.Configuration.Temperature.SetBounds;
-using WELTANEX.Forms.Configuration.Temperature.Offset;
-using WELTANEX.Forms.Configuration.Sensors;
-using WELTANEX.Forms.Configuration.PeakPower;
-using WELTANEX.Forms.Configuration.SetpointRamping;
+using VFP.Forms.Common;
+using VFP.Forms.Configuration;
+using VFP.Forms.Configuration.SetpointRamping;
 
-namespace WELTANEX.Devices
+namespace VFP.Devices
 {
     class Device_7434758_A00 : Device_7434660_E00, ISetPointRampingTurnOff
     {

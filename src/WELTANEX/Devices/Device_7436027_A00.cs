@@ -2,131 +2,131 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using AECommLibrary;
-using WELTANEX.Tools;
-using WELTANEX.Forms.DataLogging;
-using WELTANEX.Forms.Configuration.RTC;
-using WELTANEX.Forms.Technical.Fan;
-using WELTANEX.Forms.SweepLog;
+using VFP.Tools;
+using VFP.Forms.DataLogging;
+using VFP.Forms.Configuration.RTC;
+using VFP.Forms.Technical.Fan;
+using VFP.Forms.SweepLog;
 
-namespace WELTANEX.Devices
+namespace VFP.Devices
 {
     /// <summary>
     /// 7436027_Axx device class for RF Generator.
     /// </summary>
     internal partial class Device_7436027_A00 : AEDevice,
         //This device has the following input controls:
-        WELTANEX.Forms.Main.IMLPMainControlGroup,        //AE Multi-Level-Pulsing Main I/O
-        WELTANEX.Forms.Main.Input.IMLPStateCount,        //State Count
-        WELTANEX.Forms.Main.Input.IPowerOnOff,           //RF Power On/Off
-        WELTANEX.Forms.Main.Input.IControlMode,          //Control Mode
-        WELTANEX.Forms.Main.Input.IRegulationModeMLP,    //Regulation Mode
-        WELTANEX.Forms.Main.Input.ISetpointMLP,          //Multi-Level-Pulsing Power Setpoint
+        VFP.Forms.Main.IMLPMainControlGroup,        //AE Multi-Level-Pulsing Main I/O
+        VFP.Forms.Main.Input.IMLPStateCount,        //State Count
+        VFP.Forms.Main.Input.IPowerOnOff,           //RF Power On/Off
+        VFP.Forms.Main.Input.IControlMode,          //Control Mode
+        VFP.Forms.Main.Input.IRegulationModeMLP,    //Regulation Mode
+        VFP.Forms.Main.Input.ISetpointMLP,          //Multi-Level-Pulsing Power Setpoint
 
         //This device has the following readout controls:
-        WELTANEX.Forms.Main.Readout.IPowerReadoutMLP,            //Multi-Level-Pulsing Power Readout
-        WELTANEX.Forms.Main.Readout.IFrequencyReadoutMLP,        //Multi-Level-Pulsing Frequency Readout
-        WELTANEX.Forms.Main.Readout.IExternalReadbackBias,       //External Result and Bias Readbacks
+        VFP.Forms.Main.Readout.IPowerReadoutMLP,            //Multi-Level-Pulsing Power Readout
+        VFP.Forms.Main.Readout.IFrequencyReadoutMLP,        //Multi-Level-Pulsing Frequency Readout
+        VFP.Forms.Main.Readout.IExternalReadbackBias,       //External Result and Bias Readbacks
 
         //This device has the following information, statistics, statistical and fault boxes
-        WELTANEX.Forms.Main.Info.IUnitInfo,                      //Unit Information Box
-        WELTANEX.Forms.Main.Info.IFenneRo,              //AE Mode Statistics
-        WELTANEX.Forms.Main.Info.IProcessStatus,                 //Process Status Box
-        WELTANEX.Forms.Main.Info.IGeneratorReadings,             //Generator Readings Box
-        WELTANEX.Forms.Main.Info.IFaultsWarnings,                //Faults and Warnings
+        VFP.Forms.Main.Info.IUnitInfo,                      //Unit Information Box
+        VFP.Forms.Main.Info.IFenneRo,              //AE Mode Statistics
+        VFP.Forms.Main.Info.IProcessStatus,                 //Process Status Box
+        VFP.Forms.Main.Info.IGeneratorReadings,             //Generator Readings Box
+        VFP.Forms.Main.Info.IFaultsWarnings,                //Faults and Warnings
 
         //This device has the following configuration properties and methods:
-        WELTANEX.Forms.Configuration.IMLPDevice,                                         //MLP Device Changes
-        WELTANEX.Forms.Configuration.Frequency.IFrequencyBasicMLP,                       //Basic MLP Frequency Control
-        WELTANEX.Forms.Configuration.Frequency.ITuningParametersMLP,                     //Tuning Parameters
-        WELTANEX.Forms.Configuration.Frequency.ITuningStartModeMLP,                      //Start Mode
-        WELTANEX.Forms.Configuration.Frequency.IFrequencySkipMLP,                        //Frequency Skip
-        WELTANEX.Forms.Configuration.Frequency.IFrequencyTuningMaskTimeMultiLevelPulsing,//Tuning Mask Time
-        WELTANEX.Forms.Configuration.Frequency.IModelBasedMLPDirection,                  //Model-Based MLP
-        WELTANEX.Forms.Configuration.Frequency.IModelBasedMLP,                           //Model-Based MLP
-        WELTANEX.Forms.Configuration.Frequency.IModelBasedMultiLevelPulsingAE,           //Chamber Impedance Memory
-        WELTANEX.Forms.Configuration.Pulsing.IPulsingParametersMLP,                      //Multi-Level-Pulsing Parameters
-        WELTANEX.Forms.Configuration.Pulsing.IMeasuredPulseStateDurationControl,         //Measured Pulse State Duration
-        WELTANEX.Forms.Configuration.Pulsing.IPowerEdgeRampingMLP,                       //Power Edge Ramping
-        WELTANEX.Forms.Configuration.Pulsing.IFrequencyEdgeRampingMLP,                   //Frequency Edge Ramping
-        WELTANEX.Forms.Configuration.Limits.IPowerLimitsCorrectionCoeff,                 //Limits Dialog
-        WELTANEX.Forms.Configuration.Limits.IPowerLimits,                                //Limits Dialog
-        WELTANEX.Forms.Configuration.Limits.IPowerLimitsMinusExternal,                   //Limits Dialog
-        WELTANEX.Forms.Configuration.SetpointRamping.ISetPointRampingMultiLevelPulsing,  //Setpoint-Ramping
-        WELTANEX.Forms.Configuration.ArcManagement.IArcStatus,                           //Arc Status
-        WELTANEX.Forms.Configuration.SerialPort.ISerialPort,                             //Serial Ports Configuration
-        WELTANEX.Forms.Configuration.Network.INetwork,                                   //Ethernet TCP/IP Configuration
-        WELTANEX.Forms.Configuration.UserCard.IUserReadbackFilterConfig,                 //User Readback Filter Configure/Verify Method 
-        WELTANEX.Forms.Configuration.UserCard.IUserCardLowScale,                         //User Readback Low Scale Configure/Verify Method
-        WELTANEX.Forms.Configuration.UserCard.IUserCardConfiguration,                    //User Readback Configuration
-        WELTANEX.Forms.Configuration.CEX.ICexControl,                                    //CEX Control
-        WELTANEX.Forms.Configuration.RTC.IRealTimeClock,                                 //Generator Real Time Clock
-        WELTANEX.Forms.Configuration.ReflectedPower.IReflectedPowerTimer,                //Reflected Power Shut Down Timer
-        WELTANEX.Forms.Configuration.Watchdog.IWatchdog,                                 //Watchdog
-        WELTANEX.Forms.Configuration.IMD.IIMDControl,                                    //IMD Control
-        WELTANEX.Forms.Configuration.PIN.IPINReadOnly,                                   //PIN and Interlocks View Dialog
-        WELTANEX.Forms.Configuration.PIN.IExtendedPINReadOnly,                           //PIN and Interlocks View Dialog
-        WELTANEX.Forms.Technical.PIN.ITemporaryPINEdit,                                  //PIN and Interlocks Edit Dialog
-        WELTANEX.Forms.Technical.PIN.IPINEdit,                                           //PIN and Interlocks Edit Dialog
-        WELTANEX.Forms.Technical.PIN.IExtendedTemporaryPINEdit,                          //PIN and Interlocks Edit Dialog
-        WELTANEX.Forms.Technical.PIN.IExtendedPINEdit,                                   //PIN and Interlocks Edit Dialog
-        WELTANEX.Forms.Technical.PerformanceMonitor.IPerformanceMonitorStatistics,       //Performance Monitor
-        WELTANEX.Forms.Technical.Fan.IFanOperation4,                                     //Fan Operation and Temperature Alarm Thresholds
-        WELTANEX.Forms.Technical.Fan.IFanSpeed4SingleCommand,                            //Fan Operation and Temperature Alarm Thresholds and Main I/O
-        WELTANEX.Forms.Technical.Fan.IFanSmokeDetector2,                                 //Fan Operation and Temperature Alarm Thresholds and Main I/O
-        WELTANEX.Forms.Technical.DCSection.IACLine3Phase,                                //AC-Line Calibration (3 Phase)
-        WELTANEX.Forms.Technical.DCSection.IDCVoltageOffsetCalibration,                  //DC-Section Voltage Offset Calibration
-        WELTANEX.Forms.Technical.DCSection.IDCCurrentOffsetCalibration,                  //DC-Section Current Offset Calibration
-        WELTANEX.Forms.Technical.CEX.IPhaseOffsetCalibration,                            //CEX Offset Calibration
-        WELTANEX.Forms.Technical.CEX.IOutputAmplitudeScaleFactor,                        //CEX Calibration
-        WELTANEX.Forms.Technical.CEX.IOutputPhaseCalibrationValue,                       //CEX Calibration
-        WELTANEX.Forms.Technical.ControlLoop.ILoopOperationRFBiasSecondary,              //RF Bias Drive Loop Transfer Function
-        WELTANEX.Forms.Technical.ControlLoop.ILoopOperationRFBiasDrive,                  //RF Bias Drive Loop Transfer Function
-        WELTANEX.Forms.Technical.ControlLoop.IDACSlider,                                 //DAC Slider
-        WELTANEX.Forms.Technical.SPIBusADCData.IMotherboardOnboardADC,                   //Motherboard Onboard ADC Readbacks
-        WELTANEX.Forms.Technical.SPIBusADCData.IUserCardADC,                             //User Card ADC Readbacks
-        WELTANEX.Forms.Technical.SPIBusADCData.IDCSectionADC2,                           //DC-Section ADC 2
-        WELTANEX.Forms.Technical.SPIBusADCData.IDCSectionADC1,                           //DC-Section ADC 1
-        WELTANEX.Forms.Technical.SPIBusADCData.IRFCBoardADCControl,                      //RF-Control ADC Readbacks
-        WELTANEX.Forms.Technical.Measurement.IMeasurementData,                           //Measurement Data
-        WELTANEX.Forms.Technical.Measurement.IMeasurementCorrectionFactors,              //Measurement Data
-        WELTANEX.Forms.Technical.MaskedFaults.IMaskedFaultsNVSetState,                   //Masked Faults
-        WELTANEX.Forms.Technical.MaskedFaults.IMaskedFaultsNV,                           //Masked Faults
-        WELTANEX.Forms.Technical.DMA.IRegisterEditor32BitMLP,                            //1 Phase DMA Register Editor
-        WELTANEX.Forms.Technical.DMA.IZynqRegisterSection,                               //Zynq FPGA Register Section
-        WELTANEX.Forms.Technical.Thermistor.IThermistorDCRFColdplateHeatedAmbientDualInverter,   //Dual Inverter 3 Module Thermistor Resistance Correction Values
-        WELTANEX.Forms.Technical.Thermistor.IThermistorDCRFColdplateHeatedAmbient,       //Thermistor Resistance Correction Values
-        WELTANEX.Forms.Technical.Thermistor.IAirFlowCFM,                                 //Air Flow (CFM)
-        WELTANEX.Forms.Technical.Thermistor.IThermistorDeltaTemperature,                 //DC Coldplate Temperature Delta
-        WELTANEX.Forms.Technical.Thermistor.IThermistorResistanceCorrection,             //DC Section Cold Plate Thermistors
-        WELTANEX.Forms.EEPROM.IEEPROMDigitalSignature,                    //EEPROM Editor
-        WELTANEX.Forms.EEPROM.IEEPROM,                                    //EEPROM Editor
+        VFP.Forms.Configuration.IMLPDevice,                                         //MLP Device Changes
+        VFP.Forms.Configuration.Frequency.IFrequencyBasicMLP,                       //Basic MLP Frequency Control
+        VFP.Forms.Configuration.Frequency.ITuningParametersMLP,                     //Tuning Parameters
+        VFP.Forms.Configuration.Frequency.ITuningStartModeMLP,                      //Start Mode
+        VFP.Forms.Configuration.Frequency.IFrequencySkipMLP,                        //Frequency Skip
+        VFP.Forms.Configuration.Frequency.IFrequencyTuningMaskTimeMultiLevelPulsing,//Tuning Mask Time
+        VFP.Forms.Configuration.Frequency.IModelBasedMLPDirection,                  //Model-Based MLP
+        VFP.Forms.Configuration.Frequency.IModelBasedMLP,                           //Model-Based MLP
+        VFP.Forms.Configuration.Frequency.IModelBasedMultiLevelPulsingAE,           //Chamber Impedance Memory
+        VFP.Forms.Configuration.Pulsing.IPulsingParametersMLP,                      //Multi-Level-Pulsing Parameters
+        VFP.Forms.Configuration.Pulsing.IMeasuredPulseStateDurationControl,         //Measured Pulse State Duration
+        VFP.Forms.Configuration.Pulsing.IPowerEdgeRampingMLP,                       //Power Edge Ramping
+        VFP.Forms.Configuration.Pulsing.IFrequencyEdgeRampingMLP,                   //Frequency Edge Ramping
+        VFP.Forms.Configuration.Limits.IPowerLimitsCorrectionCoeff,                 //Limits Dialog
+        VFP.Forms.Configuration.Limits.IPowerLimits,                                //Limits Dialog
+        VFP.Forms.Configuration.Limits.IPowerLimitsMinusExternal,                   //Limits Dialog
+        VFP.Forms.Configuration.SetpointRamping.ISetPointRampingMultiLevelPulsing,  //Setpoint-Ramping
+        VFP.Forms.Configuration.ArcManagement.IArcStatus,                           //Arc Status
+        VFP.Forms.Configuration.SerialPort.ISerialPort,                             //Serial Ports Configuration
+        VFP.Forms.Configuration.Network.INetwork,                                   //Ethernet TCP/IP Configuration
+        VFP.Forms.Configuration.UserCard.IUserReadbackFilterConfig,                 //User Readback Filter Configure/Verify Method 
+        VFP.Forms.Configuration.UserCard.IUserCardLowScale,                         //User Readback Low Scale Configure/Verify Method
+        VFP.Forms.Configuration.UserCard.IUserCardConfiguration,                    //User Readback Configuration
+        VFP.Forms.Configuration.CEX.ICexControl,                                    //CEX Control
+        VFP.Forms.Configuration.RTC.IRealTimeClock,                                 //Generator Real Time Clock
+        VFP.Forms.Configuration.ReflectedPower.IReflectedPowerTimer,                //Reflected Power Shut Down Timer
+        VFP.Forms.Configuration.Watchdog.IWatchdog,                                 //Watchdog
+        VFP.Forms.Configuration.IMD.IIMDControl,                                    //IMD Control
+        VFP.Forms.Configuration.PIN.IPINReadOnly,                                   //PIN and Interlocks View Dialog
+        VFP.Forms.Configuration.PIN.IExtendedPINReadOnly,                           //PIN and Interlocks View Dialog
+        VFP.Forms.Technical.PIN.ITemporaryPINEdit,                                  //PIN and Interlocks Edit Dialog
+        VFP.Forms.Technical.PIN.IPINEdit,                                           //PIN and Interlocks Edit Dialog
+        VFP.Forms.Technical.PIN.IExtendedTemporaryPINEdit,                          //PIN and Interlocks Edit Dialog
+        VFP.Forms.Technical.PIN.IExtendedPINEdit,                                   //PIN and Interlocks Edit Dialog
+        VFP.Forms.Technical.PerformanceMonitor.IPerformanceMonitorStatistics,       //Performance Monitor
+        VFP.Forms.Technical.Fan.IFanOperation4,                                     //Fan Operation and Temperature Alarm Thresholds
+        VFP.Forms.Technical.Fan.IFanSpeed4SingleCommand,                            //Fan Operation and Temperature Alarm Thresholds and Main I/O
+        VFP.Forms.Technical.Fan.IFanSmokeDetector2,                                 //Fan Operation and Temperature Alarm Thresholds and Main I/O
+        VFP.Forms.Technical.DCSection.IACLine3Phase,                                //AC-Line Calibration (3 Phase)
+        VFP.Forms.Technical.DCSection.IDCVoltageOffsetCalibration,                  //DC-Section Voltage Offset Calibration
+        VFP.Forms.Technical.DCSection.IDCCurrentOffsetCalibration,                  //DC-Section Current Offset Calibration
+        VFP.Forms.Technical.CEX.IPhaseOffsetCalibration,                            //CEX Offset Calibration
+        VFP.Forms.Technical.CEX.IOutputAmplitudeScaleFactor,                        //CEX Calibration
+        VFP.Forms.Technical.CEX.IOutputPhaseCalibrationValue,                       //CEX Calibration
+        VFP.Forms.Technical.ControlLoop.ILoopOperationRFBiasSecondary,              //RF Bias Drive Loop Transfer Function
+        VFP.Forms.Technical.ControlLoop.ILoopOperationRFBiasDrive,                  //RF Bias Drive Loop Transfer Function
+        VFP.Forms.Technical.ControlLoop.IDACSlider,                                 //DAC Slider
+        VFP.Forms.Technical.SPIBusADCData.IMotherboardOnboardADC,                   //Motherboard Onboard ADC Readbacks
+        VFP.Forms.Technical.SPIBusADCData.IUserCardADC,                             //User Card ADC Readbacks
+        VFP.Forms.Technical.SPIBusADCData.IDCSectionADC2,                           //DC-Section ADC 2
+        VFP.Forms.Technical.SPIBusADCData.IDCSectionADC1,                           //DC-Section ADC 1
+        VFP.Forms.Technical.SPIBusADCData.IRFCBoardADCControl,                      //RF-Control ADC Readbacks
+        VFP.Forms.Technical.Measurement.IMeasurementData,                           //Measurement Data
+        VFP.Forms.Technical.Measurement.IMeasurementCorrectionFactors,              //Measurement Data
+        VFP.Forms.Technical.MaskedFaults.IMaskedFaultsNVSetState,                   //Masked Faults
+        VFP.Forms.Technical.MaskedFaults.IMaskedFaultsNV,                           //Masked Faults
+        VFP.Forms.Technical.DMA.IRegisterEditor32BitMLP,                            //1 Phase DMA Register Editor
+        VFP.Forms.Technical.DMA.IZynqRegisterSection,                               //Zynq FPGA Register Section
+        VFP.Forms.Technical.Thermistor.IThermistorDCRFColdplateHeatedAmbientDualInverter,   //Dual Inverter 3 Module Thermistor Resistance Correction Values
+        VFP.Forms.Technical.Thermistor.IThermistorDCRFColdplateHeatedAmbient,       //Thermistor Resistance Correction Values
+        VFP.Forms.Technical.Thermistor.IAirFlowCFM,                                 //Air Flow (CFM)
+        VFP.Forms.Technical.Thermistor.IThermistorDeltaTemperature,                 //DC Coldplate Temperature Delta
+        VFP.Forms.Technical.Thermistor.IThermistorResistanceCorrection,             //DC Section Cold Plate Thermistors
+        VFP.Forms.EEPROM.IEEPROMDigitalSignature,                    //EEPROM Editor
+        VFP.Forms.EEPROM.IEEPROM,                                    //EEPROM Editor
 
         //This device has the following logging capabilitiies:
-        WELTANEX.Forms.Logging.IMLPLogging,              //Customer Logging
-        WELTANEX.Forms.Logging.ILogging,                 //Customer Logging
-        WELTANEX.Forms.SmithChart.ISmithChartMLP,        //Smith Chart Dialog
-        WELTANEX.Forms.Statistics.IStatisticsDisplay,    //Statistics
-        WELTANEX.Forms.Monitor.IMonitorMLP,              //Monitor
-        WELTANEX.Forms.Monitor.IMonitor,                 //Monitor
-        WELTANEX.Forms.DataLogging.IDataLogging,                         //Data Logging
-        WELTANEX.Forms.DataLogging.IInternalLoggingWithStatus,           //Data Logging
-        WELTANEX.Forms.DataLogging.IInternalLogging,                     //Data Logging
-        WELTANEX.Forms.DataLogging.ILoggingEvent,                        //Data Logging
-        WELTANEX.Forms.DataLogging.ICommunicationLogging,                //Data Logging
-        WELTANEX.Forms.DataLogging.ICustomerInternalDataLogging,         //Data Logging
-        WELTANEX.Forms.SweepLog.ISweepLogWithPSync,                      //Sweep Log Dialog
-        WELTANEX.Forms.SweepLog.ISweepLog,                               //Sweep Log Dialog
-        WELTANEX.Forms.FastDAQ.IFastDAQThresholdStateTriggersDebug,      //Fast DAQ Dialog
-        WELTANEX.Forms.FastDAQ.IFastDAQThresholdTriggersDebug,           //Fast DAQ Dialog
-        WELTANEX.Forms.FastDAQ.IFastDAQThresholdTriggers,                //Fast DAQ Dialog
-        WELTANEX.Forms.FastDAQ.IFastDAQ,                                 //Fast DAQ Dialog
-        WELTANEX.Forms.FastDAQ.IFastDAQThresholdStateTriggers,           //Fast DAQ Dialog
+        VFP.Forms.Logging.IMLPLogging,              //Customer Logging
+        VFP.Forms.Logging.ILogging,                 //Customer Logging
+        VFP.Forms.SmithChart.ISmithChartMLP,        //Smith Chart Dialog
+        VFP.Forms.Statistics.IStatisticsDisplay,    //Statistics
+        VFP.Forms.Monitor.IMonitorMLP,              //Monitor
+        VFP.Forms.Monitor.IMonitor,                 //Monitor
+        VFP.Forms.DataLogging.IDataLogging,                         //Data Logging
+        VFP.Forms.DataLogging.IInternalLoggingWithStatus,           //Data Logging
+        VFP.Forms.DataLogging.IInternalLogging,                     //Data Logging
+        VFP.Forms.DataLogging.ILoggingEvent,                        //Data Logging
+        VFP.Forms.DataLogging.ICommunicationLogging,                //Data Logging
+        VFP.Forms.DataLogging.ICustomerInternalDataLogging,         //Data Logging
+        VFP.Forms.SweepLog.ISweepLogWithPSync,                      //Sweep Log Dialog
+        VFP.Forms.SweepLog.ISweepLog,                               //Sweep Log Dialog
+        VFP.Forms.FastDAQ.IFastDAQThresholdStateTriggersDebug,      //Fast DAQ Dialog
+        VFP.Forms.FastDAQ.IFastDAQThresholdTriggersDebug,           //Fast DAQ Dialog
+        VFP.Forms.FastDAQ.IFastDAQThresholdTriggers,                //Fast DAQ Dialog
+        VFP.Forms.FastDAQ.IFastDAQ,                                 //Fast DAQ Dialog
+        VFP.Forms.FastDAQ.IFastDAQThresholdStateTriggers,           //Fast DAQ Dialog
 
         //This device has the following technical controls:
-        WELTANEX.Forms.ResetStatistics.IResetStatistics,     //Reset Statistics and Active Hours
+        VFP.Forms.ResetStatistics.IResetStatistics,     //Reset Statistics and Active Hours
 
         //This device has the config file editor
-        WELTANEX.Forms.ConfigFileEditor.IConfigFile
+        VFP.Forms.ConfigFileEditor.IConfigFile
     {
         /// <summary>
         /// Gets the buffer mode of communication logging memory.

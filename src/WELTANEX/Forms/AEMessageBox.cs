@@ -1,9 +1,9 @@
 using System;
 using System.Windows.Forms;
 using System.Drawing;
-using WELTANEX.Lib;
+using VFP.Lib;
 
-namespace WELTANEX.Forms
+namespace VFP.Forms
 {
     /// <summary>
     /// Styled message box.
@@ -38,7 +38,7 @@ namespace WELTANEX.Forms
             // every button panel. All panels start hidden, so the SetButtons call below decides
             // which one appears.
             this.InitializeComponent();
-            this.BorderColor = AppConstants.WELTANEX_TRIM_COLOR;
+            this.BorderColor = AppConstants.VFP_TRIM_COLOR;
             this.MessageLabel.Text = message;
             // CenterParent applies to the owner that ShowDialog picks up, so the box opens over
             // the calling window.
@@ -337,28 +337,28 @@ namespace WELTANEX.Forms
         private void InitializeComponent()
         {
             this.MainFlowLayoutPanel = new System.Windows.Forms.FlowLayoutPanel();
-            this.MessageLabel = new WELTANEX.Forms.BaseControls.AELabel();
+            this.MessageLabel = new VFP.Forms.BaseControls.AELabel();
             this.OKButtonPanel = new System.Windows.Forms.Panel();
-            this.OkButton1 = new WELTANEX.Forms.BaseControls.AEButton();
+            this.OkButton1 = new VFP.Forms.BaseControls.AEButton();
             this.OKCancelButtonPanel = new System.Windows.Forms.Panel();
-            this.CancelButton1 = new WELTANEX.Forms.BaseControls.AEButton();
-            this.OkButton2 = new WELTANEX.Forms.BaseControls.AEButton();
+            this.CancelButton1 = new VFP.Forms.BaseControls.AEButton();
+            this.OkButton2 = new VFP.Forms.BaseControls.AEButton();
             this.CancelButtonPanel = new System.Windows.Forms.Panel();
-            this.CancelButton4 = new WELTANEX.Forms.BaseControls.AEButton();
+            this.CancelButton4 = new VFP.Forms.BaseControls.AEButton();
             this.YesNoButtonPanel = new System.Windows.Forms.Panel();
-            this.NoButton2 = new WELTANEX.Forms.BaseControls.AEButton();
-            this.YesButton2 = new WELTANEX.Forms.BaseControls.AEButton();
+            this.NoButton2 = new VFP.Forms.BaseControls.AEButton();
+            this.YesButton2 = new VFP.Forms.BaseControls.AEButton();
             this.YesNoCancelButtonPanel = new System.Windows.Forms.Panel();
-            this.NoButton1 = new WELTANEX.Forms.BaseControls.AEButton();
-            this.CancelButton2 = new WELTANEX.Forms.BaseControls.AEButton();
-            this.YesButton1 = new WELTANEX.Forms.BaseControls.AEButton();
+            this.NoButton1 = new VFP.Forms.BaseControls.AEButton();
+            this.CancelButton2 = new VFP.Forms.BaseControls.AEButton();
+            this.YesButton1 = new VFP.Forms.BaseControls.AEButton();
             this.RetryCancelButtonPanel = new System.Windows.Forms.Panel();
-            this.CancelButton3 = new WELTANEX.Forms.BaseControls.AEButton();
-            this.RetryButton1 = new WELTANEX.Forms.BaseControls.AEButton();
+            this.CancelButton3 = new VFP.Forms.BaseControls.AEButton();
+            this.RetryButton1 = new VFP.Forms.BaseControls.AEButton();
             this.AbortRetryIgnoreButtonPanel = new System.Windows.Forms.Panel();
-            this.RetryButton2 = new WELTANEX.Forms.BaseControls.AEButton();
-            this.IgnoreButton2 = new WELTANEX.Forms.BaseControls.AEButton();
-            this.AbortButton1 = new WELTANEX.Forms.BaseControls.AEButton();
+            this.RetryButton2 = new VFP.Forms.BaseControls.AEButton();
+            this.IgnoreButton2 = new VFP.Forms.BaseControls.AEButton();
+            this.AbortButton1 = new VFP.Forms.BaseControls.AEButton();
             this.IconPictureBox = new System.Windows.Forms.PictureBox();
             this.MainFlowLayoutPanel.SuspendLayout();
             this.OKButtonPanel.SuspendLayout();

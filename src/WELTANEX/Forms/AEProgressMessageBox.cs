@@ -1,9 +1,9 @@
 using System;
 using System.Threading;
 using System.Windows.Forms;
-using WELTANEX.Forms.BaseControls;
+using VFP.Forms.BaseControls;
 
-namespace WELTANEX.Forms
+namespace VFP.Forms
 {
     /// <summary>
     /// Styled progress message box.
@@ -164,8 +164,8 @@ namespace WELTANEX.Forms
         /// </summary>
         private void InitializeComponent()
         {
-            this.progressBar1 = new WELTANEX.Forms.BaseControls.AEProgressBar();
-            this.MessageLabel = new WELTANEX.Forms.BaseControls.AELabel();
+            this.progressBar1 = new VFP.Forms.BaseControls.AEProgressBar();
+            this.MessageLabel = new VFP.Forms.BaseControls.AELabel();
             this.SuspendLayout();
             // 
             // progressBar1

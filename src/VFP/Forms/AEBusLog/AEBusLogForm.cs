@@ -9,7 +9,6 @@ using System.Threading;
 using VFP.Forms.BaseControls;
 using VFP.Properties;
 using VFP.Forms.Common;
-using VFP.Utilities;
 using AECommLibrary;
 
 namespace VFP.Forms.AEBusLog

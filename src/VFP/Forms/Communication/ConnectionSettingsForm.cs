@@ -7,7 +7,6 @@ using VFP.Forms.BaseControls;
 using VFP.Forms.Common;
 using VFP.Lib;
 using VFP.Workspace;
-using VFP.Workspace.Controls;
 
 namespace VFP.Forms.Communication
 {

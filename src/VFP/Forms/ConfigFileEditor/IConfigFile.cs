@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 using VFP.Lib;
-using VFP.Resources;
 
 namespace VFP.Forms.ConfigFileEditor
 {

@@ -1,8 +1,6 @@
 using VFP.Forms.BaseControls;
 using VFP.Forms.Common;
-using VFP.Forms.Configuration.Graph;
 using VFP.Lib;
-using VFP.Lib.MessageStructs;
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;

@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using VFP.Forms.BaseControls;
-using VFP.Forms.Controllers;
 
 namespace VFP.Forms.Configuration
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
-using VFP.Utilities;
 using VFP.Forms.BaseControls;
 
 namespace VFP.Forms.DataLogging

@@ -2,9 +2,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using VFP.Forms.BaseControls;
-using VFP.Utilities;
 using VFP.Workspace;
-using VFP.Windows;
 
 namespace VFP.Forms.DataLogging
 {

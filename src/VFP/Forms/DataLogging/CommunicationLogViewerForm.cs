@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using VFP.Utilities;
 
 namespace VFP.Forms.DataLogging
 {

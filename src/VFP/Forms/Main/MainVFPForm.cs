@@ -7,7 +7,6 @@ namespace VFP.Forms.Main
     using System.Drawing;
     using System.Threading;
     using System.Windows.Forms;
-    using VFP.Forms.Advanced.ModeProgramming;
     using VFP.Forms.Common;
     using VFP.Lib;
     using VFP.Properties;

@@ -1,4 +1,3 @@
-using VFP.ErrorInfo;
 using VFP.Devices;
 using System.Drawing.Text;
 using System.Windows.Forms.DataVisualization.Charting;

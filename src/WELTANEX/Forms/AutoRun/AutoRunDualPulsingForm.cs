@@ -4,7 +4,7 @@ using System.Threading;
 using System.ComponentModel;
 using System.Drawing;
 
-namespace WELTANEX.Forms.AutoRun
+namespace VFP.Forms.AutoRun
 {
     /// <summary>
     /// Inherits the main AutoRunForms class and extends it to define specific IAutoRunDualPulsing functionality

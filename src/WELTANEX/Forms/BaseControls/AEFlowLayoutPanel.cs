@@ -4,10 +4,10 @@ using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
 using System.Drawing;
-using WELTANEX.Forms.Common;
-using WELTANEX.Forms;
+using VFP.Forms.Common;
+using VFP.Forms;
 
-namespace WELTANEX.Forms.BaseControls
+namespace VFP.Forms.BaseControls
 {
     /// <summary>
     /// Hosts an auto-sizing FlowLayoutPanel inside a docked OuterPanel and scrolls it by moving its

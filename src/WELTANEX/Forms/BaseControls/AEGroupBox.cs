@@ -2,10 +2,10 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
-using WELTANEX.Lib;
-using WELTANEX.Tools;
+using VFP.Lib;
+using VFP.Tools;
 
-namespace WELTANEX.Forms.BaseControls
+namespace VFP.Forms.BaseControls
 {
     /// <summary>
     /// GroupBox whose frame and caption are drawn by AECustomBorder with BorderWidth; BorderColor
@@ -14,7 +14,7 @@ namespace WELTANEX.Forms.BaseControls
     public class AEGroupBox : GroupBox
     {
         [Category("Appearance"), Description("Specifies the color of the border drawn around the panel"), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-        public Color BorderColor { get; set; } = AppConstants.WELTANEX_ACCENT_COLOR;
+        public Color BorderColor { get; set; } = AppConstants.VFP_ACCENT_COLOR;
         private float borderWidth = 1.0f;
         public AEGroupBox() : base()
         {

@@ -2,11 +2,11 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using WELTANEX.Forms.Common;
+using VFP.Forms.Common;
 using System.Timers;
-using WELTANEX.Properties;
+using VFP.Properties;
 
-namespace WELTANEX.Forms.BaseControls
+namespace VFP.Forms.BaseControls
 {
     /// <summary>
     /// Status light with a label; shows an off, green or orange image and can blink on a

@@ -1,7 +1,7 @@
 using System.Drawing;
 using System.Windows.Forms;
 
-namespace WELTANEX.Forms.BaseControls
+namespace VFP.Forms.BaseControls
 {
     public class AELabel : Label
     {

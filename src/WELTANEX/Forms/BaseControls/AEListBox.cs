@@ -1,6 +1,6 @@
 using System.Windows.Forms;
 
-namespace WELTANEX.Forms.BaseControls
+namespace VFP.Forms.BaseControls
 {
     /// <summary>
     /// Plain ListBox subclass with no added behaviour.

@@ -2,9 +2,9 @@ using System;
 using System.Drawing;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
-using WELTANEX.Lib;
+using VFP.Lib;
 
-namespace WELTANEX.Forms.BaseControls {
+namespace VFP.Forms.BaseControls {
 	public class AERichTextBox : UserControl {
 		private System.ComponentModel.IContainer components;
 		protected RichTextBox RichTextBox;

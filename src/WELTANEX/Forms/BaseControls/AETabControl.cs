@@ -1,9 +1,9 @@
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using WELTANEX.Lib;
+using VFP.Lib;
 
-namespace WELTANEX.Forms.BaseControls
+namespace VFP.Forms.BaseControls
 {
     /// <summary>
     /// Tab control whose pages can hold a control kept centred while the tab control or the control

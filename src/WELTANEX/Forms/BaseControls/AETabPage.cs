@@ -1,6 +1,6 @@
-using WELTANEX.Lib;
+using VFP.Lib;
 
-namespace WELTANEX.Forms.BaseControls
+namespace VFP.Forms.BaseControls
 {
     /// <summary>
     /// Tab page that always starts with the theme background colour.
@@ -9,12 +9,12 @@ namespace WELTANEX.Forms.BaseControls
     {
         public AETabPage() : base()
         {
-            BackColor = AppConstants.WELTANEX_BACKGROUND_COLOR;
+            BackColor = AppConstants.VFP_BACKGROUND_COLOR;
         }
 
         public AETabPage(string text) : base(text)
         {
-            BackColor = AppConstants.WELTANEX_BACKGROUND_COLOR;
+            BackColor = AppConstants.VFP_BACKGROUND_COLOR;
         }
     }
 }

@@ -3,9 +3,9 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Diagnostics.Contracts;
 using System.Windows.Forms;
-using WELTANEX.Lib;
+using VFP.Lib;
 
-namespace WELTANEX.Forms.BaseControls
+namespace VFP.Forms.BaseControls
 {
     /// <summary>
     /// TextBox that is forced read-only in Monitor mode when MonitorModeDependent is set. It shows
@@ -26,7 +26,7 @@ namespace WELTANEX.Forms.BaseControls
                 monitorModeDependent = value;
                 // The mode is checked only when the flag is set. Clearing the flag never clears
                 // ReadOnly.
-                if (monitorModeDependent && AppStatus.WELTANEX_MODE == WELTANEXMode.Monitor)
+                if (monitorModeDependent && AppStatus.VFP_MODE == VFPMode.Monitor)
                 {
                     ReadOnly = true;
                 }
@@ -80,7 +80,7 @@ namespace WELTANEX.Forms.BaseControls
             base.OnReadOnlyChanged(e);
             // In Monitor mode, clearing ReadOnly is undone here. The nested change event then
             // repaints the background.
-            if (monitorModeDependent && AppStatus.WELTANEX_MODE == WELTANEXMode.Monitor)
+            if (monitorModeDependent && AppStatus.VFP_MODE == VFPMode.Monitor)
             {
                 ReadOnly = true;
             }
@@ -97,7 +97,7 @@ namespace WELTANEX.Forms.BaseControls
         protected override void OnPaint(System.Windows.Forms.PaintEventArgs e)
         {
             base.OnPaint(e);
-            Pen pen = new Pen(AppConstants.WELTANEX_ACCENT_COLOR, 1f);
+            Pen pen = new Pen(AppConstants.VFP_ACCENT_COLOR, 1f);
             // Width - 1 and Height - 1 keep the right and bottom border lines inside the control.
             e.Graphics.DrawRectangle(pen, new Rectangle(0, 0, Width - 1, Height - 1));
         }
@@ -111,7 +111,7 @@ namespace WELTANEX.Forms.BaseControls
     }
 }
 
-namespace WELTANEX.Forms.BaseControls
+namespace VFP.Forms.BaseControls
 {
     public class AETreeView : TreeView
     {
@@ -142,7 +142,7 @@ namespace WELTANEX.Forms.BaseControls
     }
 }
 
-namespace WELTANEX.Forms.BaseControls
+namespace VFP.Forms.BaseControls
 {
     /// <summary>
     /// Shows WatermarkText in gray while the box is empty and unfocused. WatermarkActive tells

@@ -1,9 +1,9 @@
 using System;
 using System.Drawing;
 using System.Drawing.Drawing2D;
-using WELTANEX.Lib;
+using VFP.Lib;
 
-namespace WELTANEX.Forms.BaseControls
+namespace VFP.Forms.BaseControls
 {
     /// <summary>
     /// Static painter for the flat scroll bar. Every public method needs a non-null Graphics and
@@ -25,41 +25,41 @@ namespace WELTANEX.Forms.BaseControls
             arrowBorderColors = new Color[4];
             backgroundColors = new Color[5];
             trackColors = new Color[2];
-            arrowColors[0, 0] = AppConstants.WELTANEX_ACCENT_DOWN_COLOR;
-            arrowColors[0, 1] = AppConstants.WELTANEX_ACCENT_DOWN_COLOR;
-            arrowColors[0, 2] = AppConstants.WELTANEX_ACCENT_DOWN_COLOR;
-            arrowColors[0, 3] = AppConstants.WELTANEX_ACCENT_DOWN_COLOR;
-            arrowColors[0, 4] = AppConstants.WELTANEX_ACCENT_DOWN_COLOR;
-            arrowColors[0, 5] = AppConstants.WELTANEX_ACCENT_DOWN_COLOR;
-            arrowColors[0, 6] = AppConstants.WELTANEX_ACCENT_DOWN_COLOR;
-            arrowColors[0, 7] = AppConstants.WELTANEX_ACCENT_DOWN_COLOR;
-            arrowColors[1, 0] = AppConstants.WELTANEX_MOUSE_OVER_COLOR;
-            arrowColors[1, 1] = AppConstants.WELTANEX_MOUSE_OVER_COLOR;
-            arrowColors[1, 2] = AppConstants.WELTANEX_MOUSE_OVER_COLOR;
-            arrowColors[1, 3] = AppConstants.WELTANEX_MOUSE_OVER_COLOR;
-            arrowColors[1, 4] = AppConstants.WELTANEX_MOUSE_OVER_COLOR;
-            arrowColors[1, 5] = AppConstants.WELTANEX_MOUSE_OVER_COLOR;
-            arrowColors[1, 6] = AppConstants.WELTANEX_MOUSE_OVER_COLOR;
-            arrowColors[1, 7] = AppConstants.WELTANEX_MOUSE_OVER_COLOR;
-            arrowColors[2, 0] = AppConstants.WELTANEX_ACCENT_HILIGHT_COLOR;
-            arrowColors[2, 1] = AppConstants.WELTANEX_ACCENT_HILIGHT_COLOR;
-            arrowColors[2, 2] = AppConstants.WELTANEX_ACCENT_HILIGHT_COLOR;
-            arrowColors[2, 3] = AppConstants.WELTANEX_ACCENT_HILIGHT_COLOR;
-            arrowColors[2, 4] = AppConstants.WELTANEX_ACCENT_HILIGHT_COLOR;
-            arrowColors[2, 5] = AppConstants.WELTANEX_ACCENT_HILIGHT_COLOR;
-            arrowColors[2, 6] = AppConstants.WELTANEX_ACCENT_HILIGHT_COLOR;
-            arrowColors[2, 7] = AppConstants.WELTANEX_ACCENT_HILIGHT_COLOR;
-            backgroundColors[0] = AppConstants.WELTANEX_BACKGROUND_COLOR;
-            backgroundColors[1] = AppConstants.WELTANEX_BACKGROUND_COLOR;
-            backgroundColors[2] = AppConstants.WELTANEX_BACKGROUND_COLOR;
-            backgroundColors[3] = AppConstants.WELTANEX_BACKGROUND_COLOR;
-            backgroundColors[4] = AppConstants.WELTANEX_BACKGROUND_COLOR;
+            arrowColors[0, 0] = AppConstants.VFP_ACCENT_DOWN_COLOR;
+            arrowColors[0, 1] = AppConstants.VFP_ACCENT_DOWN_COLOR;
+            arrowColors[0, 2] = AppConstants.VFP_ACCENT_DOWN_COLOR;
+            arrowColors[0, 3] = AppConstants.VFP_ACCENT_DOWN_COLOR;
+            arrowColors[0, 4] = AppConstants.VFP_ACCENT_DOWN_COLOR;
+            arrowColors[0, 5] = AppConstants.VFP_ACCENT_DOWN_COLOR;
+            arrowColors[0, 6] = AppConstants.VFP_ACCENT_DOWN_COLOR;
+            arrowColors[0, 7] = AppConstants.VFP_ACCENT_DOWN_COLOR;
+            arrowColors[1, 0] = AppConstants.VFP_MOUSE_OVER_COLOR;
+            arrowColors[1, 1] = AppConstants.VFP_MOUSE_OVER_COLOR;
+            arrowColors[1, 2] = AppConstants.VFP_MOUSE_OVER_COLOR;
+            arrowColors[1, 3] = AppConstants.VFP_MOUSE_OVER_COLOR;
+            arrowColors[1, 4] = AppConstants.VFP_MOUSE_OVER_COLOR;
+            arrowColors[1, 5] = AppConstants.VFP_MOUSE_OVER_COLOR;
+            arrowColors[1, 6] = AppConstants.VFP_MOUSE_OVER_COLOR;
+            arrowColors[1, 7] = AppConstants.VFP_MOUSE_OVER_COLOR;
+            arrowColors[2, 0] = AppConstants.VFP_ACCENT_HILIGHT_COLOR;
+            arrowColors[2, 1] = AppConstants.VFP_ACCENT_HILIGHT_COLOR;
+            arrowColors[2, 2] = AppConstants.VFP_ACCENT_HILIGHT_COLOR;
+            arrowColors[2, 3] = AppConstants.VFP_ACCENT_HILIGHT_COLOR;
+            arrowColors[2, 4] = AppConstants.VFP_ACCENT_HILIGHT_COLOR;
+            arrowColors[2, 5] = AppConstants.VFP_ACCENT_HILIGHT_COLOR;
+            arrowColors[2, 6] = AppConstants.VFP_ACCENT_HILIGHT_COLOR;
+            arrowColors[2, 7] = AppConstants.VFP_ACCENT_HILIGHT_COLOR;
+            backgroundColors[0] = AppConstants.VFP_BACKGROUND_COLOR;
+            backgroundColors[1] = AppConstants.VFP_BACKGROUND_COLOR;
+            backgroundColors[2] = AppConstants.VFP_BACKGROUND_COLOR;
+            backgroundColors[3] = AppConstants.VFP_BACKGROUND_COLOR;
+            backgroundColors[4] = AppConstants.VFP_BACKGROUND_COLOR;
             trackColors[0] = Color.Black;
             trackColors[1] = Color.Black;
-            arrowBorderColors[0] = AppConstants.WELTANEX_ACCENT_COLOR;
-            arrowBorderColors[1] = AppConstants.WELTANEX_ACCENT_COLOR;
-            arrowBorderColors[2] = AppConstants.WELTANEX_ACCENT_COLOR;
-            arrowBorderColors[3] = AppConstants.WELTANEX_ACCENT_COLOR;
+            arrowBorderColors[0] = AppConstants.VFP_ACCENT_COLOR;
+            arrowBorderColors[1] = AppConstants.VFP_ACCENT_COLOR;
+            arrowBorderColors[2] = AppConstants.VFP_ACCENT_COLOR;
+            arrowBorderColors[3] = AppConstants.VFP_ACCENT_COLOR;
         }
 
         /// <summary>
@@ -86,12 +86,12 @@ namespace WELTANEX.Forms.BaseControls
 
         private static void DrawBackgroundHorizontal(Graphics g, Rectangle rect)
         {
-            g.FillRectangle(new SolidBrush(AppConstants.WELTANEX_BACKGROUND_COLOR), rect);
+            g.FillRectangle(new SolidBrush(AppConstants.VFP_BACKGROUND_COLOR), rect);
         }
 
         private static void DrawBackgroundVertical(Graphics g, Rectangle rect)
         {
-            g.FillRectangle(new SolidBrush(AppConstants.WELTANEX_BACKGROUND_COLOR), rect);
+            g.FillRectangle(new SolidBrush(AppConstants.VFP_BACKGROUND_COLOR), rect);
         }
 
         /// <summary>
@@ -193,12 +193,12 @@ namespace WELTANEX.Forms.BaseControls
         {
             if (state == ScrollBarState.Hot || state == ScrollBarState.Pressed)
             {
-                g.FillRectangle(new SolidBrush(AppConstants.WELTANEX_ACCENT_HILIGHT_COLOR), rect);
+                g.FillRectangle(new SolidBrush(AppConstants.VFP_ACCENT_HILIGHT_COLOR), rect);
             }
             else
             {
-                g.FillRectangle(new SolidBrush(AppConstants.WELTANEX_ACCENT_COLOR), rect);
-                g.DrawRectangle(new Pen(AppConstants.WELTANEX_ACCENT_HILIGHT_COLOR), rect);
+                g.FillRectangle(new SolidBrush(AppConstants.VFP_ACCENT_COLOR), rect);
+                g.DrawRectangle(new Pen(AppConstants.VFP_ACCENT_HILIGHT_COLOR), rect);
             }
             g.SmoothingMode = SmoothingMode.None;
         }
@@ -207,12 +207,12 @@ namespace WELTANEX.Forms.BaseControls
         {
             if (state == ScrollBarState.Hot || state == ScrollBarState.Pressed)
             {
-                g.FillRectangle(new SolidBrush(AppConstants.WELTANEX_ACCENT_HILIGHT_COLOR), rect);
+                g.FillRectangle(new SolidBrush(AppConstants.VFP_ACCENT_HILIGHT_COLOR), rect);
             }
             else
             {
-                g.FillRectangle(new SolidBrush(AppConstants.WELTANEX_ACCENT_COLOR), rect);
-                g.DrawRectangle(new Pen(AppConstants.WELTANEX_ACCENT_HILIGHT_COLOR), rect);
+                g.FillRectangle(new SolidBrush(AppConstants.VFP_ACCENT_COLOR), rect);
+                g.DrawRectangle(new Pen(AppConstants.VFP_ACCENT_HILIGHT_COLOR), rect);
             }
             g.SmoothingMode = SmoothingMode.None;
         }
@@ -292,15 +292,15 @@ namespace WELTANEX.Forms.BaseControls
                 graphic.InterpolationMode = InterpolationMode.Low;
                 if (state == ScrollBarArrowButtonState.UpHot || state == ScrollBarArrowButtonState.DownHot)
                 {
-                    graphic.FillRectangle(new SolidBrush(AppConstants.WELTANEX_ACCENT_HILIGHT_COLOR), rectangle);
+                    graphic.FillRectangle(new SolidBrush(AppConstants.VFP_ACCENT_HILIGHT_COLOR), rectangle);
                 }
                 else if (state == ScrollBarArrowButtonState.UpActive || state == ScrollBarArrowButtonState.DownActive)
                 {
-                    graphic.FillRectangle(new SolidBrush(AppConstants.WELTANEX_ACCENT_COLOR), rectangle);
+                    graphic.FillRectangle(new SolidBrush(AppConstants.VFP_ACCENT_COLOR), rectangle);
                 }
                 else if (state == ScrollBarArrowButtonState.UpPressed || state == ScrollBarArrowButtonState.DownPressed)
                 {
-                    graphic.FillRectangle(new SolidBrush(AppConstants.WELTANEX_ACCENT_DOWN_COLOR), rectangle);
+                    graphic.FillRectangle(new SolidBrush(AppConstants.VFP_ACCENT_DOWN_COLOR), rectangle);
                 }
                 GraphicsPath graphicsPath = new GraphicsPath();
                 // The top edge runs from x 3 to x 12, and the apex sits 5 px lower at x 7, the
@@ -321,15 +321,15 @@ namespace WELTANEX.Forms.BaseControls
                 {
                     if (state == ScrollBarArrowButtonState.UpHot || state == ScrollBarArrowButtonState.DownHot)
                     {
-                        graphic.FillRectangle(new SolidBrush(AppConstants.WELTANEX_ACCENT_HILIGHT_COLOR), rectangle);
+                        graphic.FillRectangle(new SolidBrush(AppConstants.VFP_ACCENT_HILIGHT_COLOR), rectangle);
                     }
                     else if (state == ScrollBarArrowButtonState.UpActive || state == ScrollBarArrowButtonState.DownActive)
                     {
-                        graphic.FillRectangle(new SolidBrush(AppConstants.WELTANEX_ACCENT_COLOR), rectangle);
+                        graphic.FillRectangle(new SolidBrush(AppConstants.VFP_ACCENT_COLOR), rectangle);
                     }
                     else if (state == ScrollBarArrowButtonState.UpPressed || state == ScrollBarArrowButtonState.DownPressed)
                     {
-                        graphic.FillRectangle(new SolidBrush(AppConstants.WELTANEX_ACCENT_DOWN_COLOR), rectangle);
+                        graphic.FillRectangle(new SolidBrush(AppConstants.VFP_ACCENT_DOWN_COLOR), rectangle);
                     }
                     graphic.FillPath(new SolidBrush(Color.Black), graphicsPath);
                 }

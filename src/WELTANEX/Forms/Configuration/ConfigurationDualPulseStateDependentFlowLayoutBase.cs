@@ -4,11 +4,11 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using WELTANEX.Forms.Common;
-using WELTANEX.Lib;
-using WELTANEX.Workspace;
+using VFP.Forms.Common;
+using VFP.Lib;
+using VFP.Workspace;
 
-namespace WELTANEX.Forms.Configuration
+namespace VFP.Forms.Configuration
 {
     #region Flow Layout
     /// <summary>
@@ -296,12 +296,12 @@ namespace WELTANEX.Forms.Configuration
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            this.StateButton = new WELTANEX.Forms.BaseControls.AEButton();
+            this.StateButton = new VFP.Forms.BaseControls.AEButton();
             this.StateContextMenuStrip = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.cWToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.state1ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.state0ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.ConfigControlsFlowLayoutPanel = new WELTANEX.Forms.BaseControls.AEFlowLayoutPanel();
+            this.ConfigControlsFlowLayoutPanel = new VFP.Forms.BaseControls.AEFlowLayoutPanel();
             this.StateContextMenuStrip.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -350,7 +350,7 @@ namespace WELTANEX.Forms.Configuration
             // 
             // ConfigControlsFlowLayoutPanel
             // 
-            this.ConfigControlsFlowLayoutPanel.Alignment = WELTANEX.Forms.Common.PanelAlignment.Center;
+            this.ConfigControlsFlowLayoutPanel.Alignment = VFP.Forms.Common.PanelAlignment.Center;
             this.ConfigControlsFlowLayoutPanel.AutoSize = true;
             this.ConfigControlsFlowLayoutPanel.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.ConfigControlsFlowLayoutPanel.FlowDirection = System.Windows.Forms.FlowDirection.TopDown;

@@ -1,8 +1,8 @@
-using WELTANEX.Forms.BaseControls;
-using WELTANEX.Properties;
+using VFP.Forms.BaseControls;
+using VFP.Properties;
 using System.Windows.Forms;
 
-namespace WELTANEX.Forms.Configuration
+namespace VFP.Forms.Configuration
 {
     partial class ConfigurationForm
     {
@@ -37,9 +37,9 @@ namespace WELTANEX.Forms.Configuration
         /// </summary>
         private void InitializeComponent()
         {
-            this.ConfigurationTabControl = new WELTANEX.Forms.BaseControls.AETabControl();
-            this.ReadButton = new WELTANEX.Forms.BaseControls.AEButton();
-            this.SendButton = new WELTANEX.Forms.BaseControls.AEButton();
+            this.ConfigurationTabControl = new VFP.Forms.BaseControls.AETabControl();
+            this.ReadButton = new VFP.Forms.BaseControls.AEButton();
+            this.SendButton = new VFP.Forms.BaseControls.AEButton();
             this.ButtonPanel = new System.Windows.Forms.Panel();
             this.ButtonPanel.SuspendLayout();
             this.SuspendLayout();
@@ -111,9 +111,9 @@ namespace WELTANEX.Forms.Configuration
             this.Controls.Add(this.ConfigurationTabControl);
             this.Controls.Add(this.ButtonPanel);
             this.Cursor = System.Windows.Forms.Cursors.Default;
-            this.DisabledIconImage = global::WELTANEX.Properties.Resources.Configuration_Disabled;
+            this.DisabledIconImage = global::VFP.Properties.Resources.Configuration_Disabled;
             this.FormName = "Configuration";
-            this.IconImage = global::WELTANEX.Properties.Resources.Configuration;
+            this.IconImage = global::VFP.Properties.Resources.Configuration;
             this.Margin = new System.Windows.Forms.Padding(9, 7, 9, 7);
             this.MaximizeBox = false;
             this.Name = "ConfigurationForm";

@@ -1,12 +1,12 @@
 using System;
 using System.Windows.Forms;
-using WELTANEX.Forms;
-using WELTANEX.Forms.BaseControls;
-using WELTANEX.Lib;
-using WELTANEX.Workspace;
-using WELTANEX.Forms.Common;
+using VFP.Forms;
+using VFP.Forms.BaseControls;
+using VFP.Lib;
+using VFP.Workspace;
+using VFP.Forms.Common;
 
-namespace WELTANEX.Forms.Configuration
+namespace VFP.Forms.Configuration
 {
     public partial class ConfigurationForm : DeviceBaseForm
     {

@@ -1,9 +1,9 @@
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using WELTANEX.Forms.Common;
+using VFP.Forms.Common;
 
-namespace WELTANEX.Forms.Configuration
+namespace VFP.Forms.Configuration
 {
     #region Flow Layout
     /// <summary>

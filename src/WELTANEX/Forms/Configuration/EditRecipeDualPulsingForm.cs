@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 
-namespace WELTANEX.Forms.Configuration
+namespace VFP.Forms.Configuration
 {
 	/// <summary>
 	/// Recipe editor for devices with two pulsing states.
@@ -15,8 +15,8 @@ namespace WELTANEX.Forms.Configuration
 		private IEditRecipeDualPulsing device;
 
 		private System.ComponentModel.IContainer components;
-		protected WELTANEX.Forms.BaseControls.AERadioButton State1RadioButton;
-		protected WELTANEX.Forms.BaseControls.AERadioButton State0RadioButton;
+		protected VFP.Forms.BaseControls.AERadioButton State1RadioButton;
+		protected VFP.Forms.BaseControls.AERadioButton State0RadioButton;
 
 		public EditRecipeDualPulsingForm()
 		{
@@ -217,8 +217,8 @@ namespace WELTANEX.Forms.Configuration
 		/// the contents of this method with the code editor.
 		/// </summary>
 		private void InitializeComponent() {
-            this.State1RadioButton = new WELTANEX.Forms.BaseControls.AERadioButton();
-            this.State0RadioButton = new WELTANEX.Forms.BaseControls.AERadioButton();
+            this.State1RadioButton = new VFP.Forms.BaseControls.AERadioButton();
+            this.State0RadioButton = new VFP.Forms.BaseControls.AERadioButton();
             ((System.ComponentModel.ISupportInitialize)(this.NumIterationsUpDown)).BeginInit();
             this.SuspendLayout();
             // 

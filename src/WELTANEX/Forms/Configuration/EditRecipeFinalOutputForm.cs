@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 using System.Drawing;
 
-namespace WELTANEX.Forms.Configuration
+namespace VFP.Forms.Configuration
 {
 	/// <summary>
 	/// Recipe editor with a final output state setting.
@@ -16,8 +16,8 @@ namespace WELTANEX.Forms.Configuration
 		private IEditRecipeFinalOutput device;
 
 		private System.ComponentModel.IContainer components;
-        protected WELTANEX.Forms.BaseControls.AELabel FinalOutputStateLabel;
-        protected WELTANEX.Forms.BaseControls.AEComboBox FinalOutputStateComboBox;
+        protected VFP.Forms.BaseControls.AELabel FinalOutputStateLabel;
+        protected VFP.Forms.BaseControls.AEComboBox FinalOutputStateComboBox;
         protected int currentFinalOutputState {get;set;}
 
 		public EditRecipeFinalOutputForm()
@@ -107,8 +107,8 @@ namespace WELTANEX.Forms.Configuration
 		/// the contents of this method with the code editor.
 		/// </summary>
         private void InitializeComponent() {
-            this.FinalOutputStateLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.FinalOutputStateComboBox = new WELTANEX.Forms.BaseControls.AEComboBox();
+            this.FinalOutputStateLabel = new VFP.Forms.BaseControls.AELabel();
+            this.FinalOutputStateComboBox = new VFP.Forms.BaseControls.AEComboBox();
             ((System.ComponentModel.ISupportInitialize)(this.NumIterationsUpDown)).BeginInit();
             this.SuspendLayout();
             // 

@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 using System.Drawing;
 
-namespace WELTANEX.Forms.Configuration
+namespace VFP.Forms.Configuration
 {
 	/// <summary>
 	/// Recipe editor with final output state and frequency ramping settings.

@@ -1,8 +1,8 @@
-namespace WELTANEX.Forms.DataLogging
+namespace VFP.Forms.DataLogging
 {
     using System.ComponentModel;
     using System.Windows.Forms;
-    using WELTANEX.Forms.BaseControls;
+    using VFP.Forms.BaseControls;
 
     public partial class CustomerInternalDataLoggingForm
     {
@@ -40,26 +40,26 @@ namespace WELTANEX.Forms.DataLogging
 
         private void InitializeComponent()
         {
-            this.InternalDataLogGroupBox = new WELTANEX.Forms.BaseControls.AEGroupBox();
-            this.ReadButton = new WELTANEX.Forms.BaseControls.AEButton();
-            this.LogDataGroupBox = new WELTANEX.Forms.BaseControls.AEGroupBox();
-            this.ResetDataLogButton = new WELTANEX.Forms.BaseControls.AEButton();
-            this.SaveDataLogButton = new WELTANEX.Forms.BaseControls.AEButton();
-            this.TimeBaseGroupBox = new WELTANEX.Forms.BaseControls.AEGroupBox();
-            this.TimeBaseComboBox = new WELTANEX.Forms.BaseControls.AEComboBox();
-            this.CaptureModeGroupBox = new WELTANEX.Forms.BaseControls.AEGroupBox();
-            this.SingleEventCaptureRadioButton = new WELTANEX.Forms.BaseControls.AERadioButton();
-            this.AutoLoggingCaptureRadioButton = new WELTANEX.Forms.BaseControls.AERadioButton();
-            this.StandardCaptureRadioButton = new WELTANEX.Forms.BaseControls.AERadioButton();
-            this.LoggingOffRadioButton = new WELTANEX.Forms.BaseControls.AERadioButton();
-            this.DataLogStatusGroupBox = new WELTANEX.Forms.BaseControls.AEGroupBox();
-            this.DataAvailableLED = new WELTANEX.Forms.BaseControls.AELED();
-            this.LogTriggeredLED = new WELTANEX.Forms.BaseControls.AELED();
-            this.LogArmedLED = new WELTANEX.Forms.BaseControls.AELED();
-            this.LogEnabledLED = new WELTANEX.Forms.BaseControls.AELED();
-            this.FaultLogGroupBox = new WELTANEX.Forms.BaseControls.AEGroupBox();
-            this.ResetFaultLogButton = new WELTANEX.Forms.BaseControls.AEButton();
-            this.SaveFaultLogButton = new WELTANEX.Forms.BaseControls.AEButton();
+            this.InternalDataLogGroupBox = new VFP.Forms.BaseControls.AEGroupBox();
+            this.ReadButton = new VFP.Forms.BaseControls.AEButton();
+            this.LogDataGroupBox = new VFP.Forms.BaseControls.AEGroupBox();
+            this.ResetDataLogButton = new VFP.Forms.BaseControls.AEButton();
+            this.SaveDataLogButton = new VFP.Forms.BaseControls.AEButton();
+            this.TimeBaseGroupBox = new VFP.Forms.BaseControls.AEGroupBox();
+            this.TimeBaseComboBox = new VFP.Forms.BaseControls.AEComboBox();
+            this.CaptureModeGroupBox = new VFP.Forms.BaseControls.AEGroupBox();
+            this.SingleEventCaptureRadioButton = new VFP.Forms.BaseControls.AERadioButton();
+            this.AutoLoggingCaptureRadioButton = new VFP.Forms.BaseControls.AERadioButton();
+            this.StandardCaptureRadioButton = new VFP.Forms.BaseControls.AERadioButton();
+            this.LoggingOffRadioButton = new VFP.Forms.BaseControls.AERadioButton();
+            this.DataLogStatusGroupBox = new VFP.Forms.BaseControls.AEGroupBox();
+            this.DataAvailableLED = new VFP.Forms.BaseControls.AELED();
+            this.LogTriggeredLED = new VFP.Forms.BaseControls.AELED();
+            this.LogArmedLED = new VFP.Forms.BaseControls.AELED();
+            this.LogEnabledLED = new VFP.Forms.BaseControls.AELED();
+            this.FaultLogGroupBox = new VFP.Forms.BaseControls.AEGroupBox();
+            this.ResetFaultLogButton = new VFP.Forms.BaseControls.AEButton();
+            this.SaveFaultLogButton = new VFP.Forms.BaseControls.AEButton();
             this.SaveLogFileDialog = new System.Windows.Forms.SaveFileDialog();
             this.InternalDataLogGroupBox.SuspendLayout();
             this.LogDataGroupBox.SuspendLayout();

@@ -1,12 +1,12 @@
-namespace WELTANEX.Forms.DataLogging
+namespace VFP.Forms.DataLogging
 {
     using System;
     using System.Collections.Generic;
     using System.IO;
     using System.Linq;
     using System.Windows.Forms;
-    using WELTANEX.Forms.BaseControls;
-    using WELTANEX.Tools;
+    using VFP.Forms.BaseControls;
+    using VFP.Tools;
 
 
     public partial class CustomerInternalDataLoggingForm : ElvoZo, ITimedUpdateForm

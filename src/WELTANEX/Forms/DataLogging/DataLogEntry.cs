@@ -1,8 +1,8 @@
-namespace WELTANEX.Forms.DataLogging
+namespace VFP.Forms.DataLogging
 {
     using System;
     using System.Collections.Generic;
-    using WELTANEX.Tools;
+    using VFP.Tools;
 
     public class DataLogEntry
     {

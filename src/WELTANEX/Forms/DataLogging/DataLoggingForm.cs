@@ -2,12 +2,12 @@ using System;
 using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
-using WELTANEX.Forms.BaseControls;
-using WELTANEX.Forms.Common;
-using WELTANEX.Tools;
-using WELTANEX.Workspace;
+using VFP.Forms.BaseControls;
+using VFP.Forms.Common;
+using VFP.Tools;
+using VFP.Workspace;
 
-namespace WELTANEX.Forms.DataLogging
+namespace VFP.Forms.DataLogging
 {
     public class DataLoggingForm : DeviceBaseForm
     {
@@ -207,8 +207,8 @@ namespace WELTANEX.Forms.DataLogging
 
         private void InitializeComponent()
         {
-            this.InternalDataLoggingTabControl = new WELTANEX.Forms.BaseControls.AETabControl();
-            this.RestoreDefaultConfigButton = new WELTANEX.Forms.BaseControls.AEButton();
+            this.InternalDataLoggingTabControl = new VFP.Forms.BaseControls.AETabControl();
+            this.RestoreDefaultConfigButton = new VFP.Forms.BaseControls.AEButton();
             this.SuspendLayout();
             // 
             // InternalDataLoggingTabControl
@@ -245,9 +245,9 @@ namespace WELTANEX.Forms.DataLogging
             this.ClientSize = new System.Drawing.Size(577, 604);
             this.Controls.Add(this.RestoreDefaultConfigButton);
             this.Controls.Add(this.InternalDataLoggingTabControl);
-            this.DisabledIconImage = global::WELTANEX.Properties.Resources.DataLogging_Disabled;
+            this.DisabledIconImage = global::VFP.Properties.Resources.DataLogging_Disabled;
             this.FormName = "Data Logging";
-            this.IconImage = global::WELTANEX.Properties.Resources.DataLogging;
+            this.IconImage = global::VFP.Properties.Resources.DataLogging;
             this.Name = "DataLoggingForm";
             this.Text = "InternalDataLoggingForm";
             this.Load += new System.EventHandler(this.DataLoggingForm_Load);

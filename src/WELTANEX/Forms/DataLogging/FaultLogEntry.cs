@@ -1,8 +1,8 @@
 using System;
 using System.Collections.Generic;
-using WELTANEX.Tools;
+using VFP.Tools;
 
-namespace WELTANEX.Forms.DataLogging
+namespace VFP.Forms.DataLogging
 {
     public class FaultLogEntry
     {

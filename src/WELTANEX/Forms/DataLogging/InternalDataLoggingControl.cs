@@ -5,12 +5,10 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 
-using WELTANEX.Forms.BaseControls;
-using WELTANEX.Forms.Utility;
-using WELTANEX.Messages.DataLogging;
-using WELTANEX.Workspace;
+using VFP.Forms.BaseControls;
+using VFP.Workspace;
 
-namespace WELTANEX.Forms.DataLogging
+namespace VFP.Forms.DataLogging
 {
     public class InternalDataLoggingControl : AECustomSettingsBaseUserControl, IDataLoggingControl
     {

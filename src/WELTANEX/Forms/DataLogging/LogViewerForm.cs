@@ -3,11 +3,11 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Linq;
 using System.IO;
-using WELTANEX.Lib;
-using WELTANEX.Forms.BaseControls;
-using WELTANEX.Workspace;
+using VFP.Lib;
+using VFP.Forms.BaseControls;
+using VFP.Workspace;
 
-namespace WELTANEX.Forms.DataLogging
+namespace VFP.Forms.DataLogging
 {
     /// <summary>
     /// Log viewer whose subclasses fill logEntries in Read; the list box and both save formats are
@@ -200,26 +200,26 @@ namespace WELTANEX.Forms.DataLogging
         
         private void InitializeComponent()
         {
-            this.RawLogListBox = new WELTANEX.Forms.BaseControls.AEListBox();
-            this.LogEntryGroupBox = new WELTANEX.Forms.BaseControls.AEGroupBox();
+            this.RawLogListBox = new VFP.Forms.BaseControls.AEListBox();
+            this.LogEntryGroupBox = new VFP.Forms.BaseControls.AEGroupBox();
             this.CommandDataTableLayoutPanel = new System.Windows.Forms.TableLayoutPanel();
             this.RxDataPanel = new System.Windows.Forms.Panel();
-            this.RxDataTextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-            this.RxDataLabel = new WELTANEX.Forms.BaseControls.AELabel();
+            this.RxDataTextBox = new VFP.Forms.BaseControls.AETextBox();
+            this.RxDataLabel = new VFP.Forms.BaseControls.AELabel();
             this.TxDataPanel = new System.Windows.Forms.Panel();
-            this.TxDataTextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-            this.TxDataLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.EventControlSourceTextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-            this.EventControlSourceLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.CommandTextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-            this.CommandLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.TimestampTextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-            this.TimeStampLabel = new WELTANEX.Forms.BaseControls.AELabel();
+            this.TxDataTextBox = new VFP.Forms.BaseControls.AETextBox();
+            this.TxDataLabel = new VFP.Forms.BaseControls.AELabel();
+            this.EventControlSourceTextBox = new VFP.Forms.BaseControls.AETextBox();
+            this.EventControlSourceLabel = new VFP.Forms.BaseControls.AELabel();
+            this.CommandTextBox = new VFP.Forms.BaseControls.AETextBox();
+            this.CommandLabel = new VFP.Forms.BaseControls.AELabel();
+            this.TimestampTextBox = new VFP.Forms.BaseControls.AETextBox();
+            this.TimeStampLabel = new VFP.Forms.BaseControls.AELabel();
             this.LogViewerSplitContainer = new System.Windows.Forms.SplitContainer();
-            this.ReadButton = new WELTANEX.Forms.BaseControls.AEButton();
-            this.LogTypeLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.SaveTextButton = new WELTANEX.Forms.BaseControls.AEButton();
-            this.SaveCSVButton = new WELTANEX.Forms.BaseControls.AEButton();
+            this.ReadButton = new VFP.Forms.BaseControls.AEButton();
+            this.LogTypeLabel = new VFP.Forms.BaseControls.AELabel();
+            this.SaveTextButton = new VFP.Forms.BaseControls.AEButton();
+            this.SaveCSVButton = new VFP.Forms.BaseControls.AEButton();
             this.SaveFileDialog = new System.Windows.Forms.SaveFileDialog();
             this.LogEntryGroupBox.SuspendLayout();
             this.CommandDataTableLayoutPanel.SuspendLayout();

@@ -5,10 +5,10 @@ using System.Drawing;
 using System.Drawing.Printing;
 using System.IO;
 using System.Windows.Forms;
-using WELTANEX.Lib;
-using WELTANEX.Workspace;
+using VFP.Lib;
+using VFP.Workspace;
 
-namespace WELTANEX.Forms.EEPROM
+namespace VFP.Forms.EEPROM
 {
 	public class EEPROMForm : DeviceBaseForm
 	{
@@ -62,30 +62,30 @@ namespace WELTANEX.Forms.EEPROM
 
 		private IContainer components;
 		private FolderBrowserDialog TabFileFolderBrowserDialog;
-		private WELTANEX.Forms.BaseControls.AEGroupBox ChangeValueGroupBox;
+		private VFP.Forms.BaseControls.AEGroupBox ChangeValueGroupBox;
 		private SaveFileDialog SaveTabFileDialog;
 		private PrintDialog PrintTabFileDialog;
 		private PrintDocument PrintTabFileDocument;
-		protected WELTANEX.Forms.BaseControls.AEButton SaveButton;
-		protected WELTANEX.Forms.BaseControls.AEButton PrintButton;
+		protected VFP.Forms.BaseControls.AEButton SaveButton;
+		protected VFP.Forms.BaseControls.AEButton PrintButton;
 		protected SplitContainer EEPROMSplitContainer;
-		protected WELTANEX.Forms.BaseControls.AEButton ResetButton;
-		protected WELTANEX.Forms.BaseControls.AEButton BrowseButton;
-		protected WELTANEX.Forms.BaseControls.AETextBox SearchTextBox;
-		protected WELTANEX.Forms.BaseControls.AEButton SearchButton;
-		protected WELTANEX.Forms.BaseControls.AEButton SendTabFileButton;
-		protected WELTANEX.Forms.BaseControls.AEButton ReadEEPROMButton;
-		protected WELTANEX.Forms.BaseControls.AELabel TabFileNameLabel;
-		protected WELTANEX.Forms.BaseControls.AELabel EEPROMStatusLabel;
-		protected WELTANEX.Forms.BaseControls.AEComboBox TabFileEntryComboBox;
-		protected WELTANEX.Forms.BaseControls.AETextBox ValueTextBox;
-		protected WELTANEX.Forms.BaseControls.AEButton SendNewValueButton;
-		protected WELTANEX.Forms.BaseControls.AECheckBox WriteCalibratedValuesCheckBox;
-		protected WELTANEX.Forms.BaseControls.AEListBox TabFileListBox;
-		protected WELTANEX.Forms.BaseControls.AEGroupBox TabFileListGroupBox;
-		protected WELTANEX.Forms.BaseControls.AEGroupBox TabFileTextGroupBox;
-		private WELTANEX.Forms.BaseControls.AERichTextBox TabFileRichTextBox;
-		private WELTANEX.Forms.BaseControls.AETextBox FolderTextBox;
+		protected VFP.Forms.BaseControls.AEButton ResetButton;
+		protected VFP.Forms.BaseControls.AEButton BrowseButton;
+		protected VFP.Forms.BaseControls.AETextBox SearchTextBox;
+		protected VFP.Forms.BaseControls.AEButton SearchButton;
+		protected VFP.Forms.BaseControls.AEButton SendTabFileButton;
+		protected VFP.Forms.BaseControls.AEButton ReadEEPROMButton;
+		protected VFP.Forms.BaseControls.AELabel TabFileNameLabel;
+		protected VFP.Forms.BaseControls.AELabel EEPROMStatusLabel;
+		protected VFP.Forms.BaseControls.AEComboBox TabFileEntryComboBox;
+		protected VFP.Forms.BaseControls.AETextBox ValueTextBox;
+		protected VFP.Forms.BaseControls.AEButton SendNewValueButton;
+		protected VFP.Forms.BaseControls.AECheckBox WriteCalibratedValuesCheckBox;
+		protected VFP.Forms.BaseControls.AEListBox TabFileListBox;
+		protected VFP.Forms.BaseControls.AEGroupBox TabFileListGroupBox;
+		protected VFP.Forms.BaseControls.AEGroupBox TabFileTextGroupBox;
+		private VFP.Forms.BaseControls.AERichTextBox TabFileRichTextBox;
+		private VFP.Forms.BaseControls.AETextBox FolderTextBox;
 
 		public EEPROMForm(IEEPROM _device, Endian _endian = Endian.Big)
 		{
@@ -491,27 +491,27 @@ namespace WELTANEX.Forms.EEPROM
 
 		private void InitializeComponent()
 		{
-			SaveButton = new WELTANEX.Forms.BaseControls.AEButton();
-			PrintButton = new WELTANEX.Forms.BaseControls.AEButton();
+			SaveButton = new VFP.Forms.BaseControls.AEButton();
+			PrintButton = new VFP.Forms.BaseControls.AEButton();
 			EEPROMSplitContainer = new System.Windows.Forms.SplitContainer();
-			TabFileListGroupBox = new WELTANEX.Forms.BaseControls.AEGroupBox();
-			FolderTextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-			BrowseButton = new WELTANEX.Forms.BaseControls.AEButton();
-			TabFileListBox = new WELTANEX.Forms.BaseControls.AEListBox();
-			TabFileTextGroupBox = new WELTANEX.Forms.BaseControls.AEGroupBox();
-			TabFileRichTextBox = new WELTANEX.Forms.BaseControls.AERichTextBox();
-			SearchButton = new WELTANEX.Forms.BaseControls.AEButton();
-			EEPROMStatusLabel = new WELTANEX.Forms.BaseControls.AELabel();
-			SearchTextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-			WriteCalibratedValuesCheckBox = new WELTANEX.Forms.BaseControls.AECheckBox();
-			TabFileNameLabel = new WELTANEX.Forms.BaseControls.AELabel();
-			ReadEEPROMButton = new WELTANEX.Forms.BaseControls.AEButton();
-			SendTabFileButton = new WELTANEX.Forms.BaseControls.AEButton();
-			ChangeValueGroupBox = new WELTANEX.Forms.BaseControls.AEGroupBox();
-			TabFileEntryComboBox = new WELTANEX.Forms.BaseControls.AEComboBox();
-			ValueTextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-			SendNewValueButton = new WELTANEX.Forms.BaseControls.AEButton();
-			ResetButton = new WELTANEX.Forms.BaseControls.AEButton();
+			TabFileListGroupBox = new VFP.Forms.BaseControls.AEGroupBox();
+			FolderTextBox = new VFP.Forms.BaseControls.AETextBox();
+			BrowseButton = new VFP.Forms.BaseControls.AEButton();
+			TabFileListBox = new VFP.Forms.BaseControls.AEListBox();
+			TabFileTextGroupBox = new VFP.Forms.BaseControls.AEGroupBox();
+			TabFileRichTextBox = new VFP.Forms.BaseControls.AERichTextBox();
+			SearchButton = new VFP.Forms.BaseControls.AEButton();
+			EEPROMStatusLabel = new VFP.Forms.BaseControls.AELabel();
+			SearchTextBox = new VFP.Forms.BaseControls.AETextBox();
+			WriteCalibratedValuesCheckBox = new VFP.Forms.BaseControls.AECheckBox();
+			TabFileNameLabel = new VFP.Forms.BaseControls.AELabel();
+			ReadEEPROMButton = new VFP.Forms.BaseControls.AEButton();
+			SendTabFileButton = new VFP.Forms.BaseControls.AEButton();
+			ChangeValueGroupBox = new VFP.Forms.BaseControls.AEGroupBox();
+			TabFileEntryComboBox = new VFP.Forms.BaseControls.AEComboBox();
+			ValueTextBox = new VFP.Forms.BaseControls.AETextBox();
+			SendNewValueButton = new VFP.Forms.BaseControls.AEButton();
+			ResetButton = new VFP.Forms.BaseControls.AEButton();
 			TabFileFolderBrowserDialog = new System.Windows.Forms.FolderBrowserDialog();
 			SaveTabFileDialog = new System.Windows.Forms.SaveFileDialog();
 			PrintTabFileDialog = new System.Windows.Forms.PrintDialog();
@@ -843,9 +843,9 @@ namespace WELTANEX.Forms.EEPROM
 			this.CloseBox = true;
 			this.Controls.Add(ResetButton);
 			this.Controls.Add(EEPROMSplitContainer);
-			DisabledIconImage = WELTANEX.Properties.Resources.EEPROM_Disabled;
+			DisabledIconImage = VFP.Properties.Resources.EEPROM_Disabled;
 			this.FormName = "EEPROM";
-			IconImage = WELTANEX.Properties.Resources.EEPROM;
+			IconImage = VFP.Properties.Resources.EEPROM;
 			this.Margin = new System.Windows.Forms.Padding(9, 7, 9, 7);
 			this.MinimumSize = new System.Drawing.Size(800, 554);
 			this.Name = "EEPROMForm";

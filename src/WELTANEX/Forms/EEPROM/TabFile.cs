@@ -5,7 +5,7 @@ using System.Text;
 using System.IO;
 using System.Numerics;
 
-namespace WELTANEX.Forms.EEPROM
+namespace VFP.Forms.EEPROM
 {
     public class TabFile
     {

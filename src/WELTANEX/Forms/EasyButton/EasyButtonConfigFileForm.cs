@@ -5,16 +5,16 @@ using System.IO;
 using System.Runtime.InteropServices;
 using System.Text;
 using System.Windows.Forms;
-using WELTANEX.Forms.EEPROM;
+using VFP.Forms.EEPROM;
 
-namespace WELTANEX.Forms.EasyButton
+namespace VFP.Forms.EasyButton
 {
     public class EasyButtonConfigFileForm : EasyButtonForm
     {
         private IEasyButtonConfigFile device;
         private System.ComponentModel.IContainer components = null;
 
-        public EasyButtonConfigFileForm(IEasyButtonConfigFile _device) : base(_device, WELTANEX.Forms.EEPROM.Endian.Big)
+        public EasyButtonConfigFileForm(IEasyButtonConfigFile _device) : base(_device, VFP.Forms.EEPROM.Endian.Big)
         {
             InitializeComponent();
             device = _device;
@@ -74,7 +74,7 @@ namespace WELTANEX.Forms.EasyButton
             try
             {
                 int decompLength = 0;
-                IntPtr decompString = WELTANEX.Lib.CompressionEncryptionDLL.DecompressBuffer(configData, configData.Length, ref decompLength);
+                IntPtr decompString = VFP.Lib.CompressionEncryptionDLL.DecompressBuffer(configData, configData.Length, ref decompLength);
                 byte[] decompBytes = new byte[decompLength];
                 Marshal.Copy(decompString, decompBytes, 0, decompLength);
                 File.WriteAllText(contentFolderName + "\\Config.yml", Encoding.Default.GetString(decompBytes));

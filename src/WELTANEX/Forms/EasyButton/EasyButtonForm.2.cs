@@ -1,4 +1,4 @@
-namespace WELTANEX.Forms.EasyButton
+namespace VFP.Forms.EasyButton
 {
     partial class EasyButtonForm
     {
@@ -30,11 +30,11 @@ namespace WELTANEX.Forms.EasyButton
         /// </summary>
         private void InitializeComponent()
         {
-            this.UpdateTemplatesButton = new WELTANEX.Forms.BaseControls.AEButton();
-            this.RunButton = new WELTANEX.Forms.BaseControls.AEButton();
-            this.StatusLabel = new WELTANEX.Forms.BaseControls.AELabel();
+            this.UpdateTemplatesButton = new VFP.Forms.BaseControls.AEButton();
+            this.RunButton = new VFP.Forms.BaseControls.AEButton();
+            this.StatusLabel = new VFP.Forms.BaseControls.AELabel();
             this.TemplateFolderBrowserDialog = new System.Windows.Forms.FolderBrowserDialog();
-            this.OpenFolderButton = new WELTANEX.Forms.BaseControls.AEButton();
+            this.OpenFolderButton = new VFP.Forms.BaseControls.AEButton();
             this.SuspendLayout();
             // 
             // UpdateTemplatesButton
@@ -87,9 +87,9 @@ namespace WELTANEX.Forms.EasyButton
             this.Controls.Add(this.StatusLabel);
             this.Controls.Add(this.RunButton);
             this.Controls.Add(this.UpdateTemplatesButton);
-            this.DisabledIconImage = global::WELTANEX.Properties.Resources.EasyButton_Disabled;
+            this.DisabledIconImage = global::VFP.Properties.Resources.EasyButton_Disabled;
             this.FormName = "EasyButton";
-            this.IconImage = global::WELTANEX.Properties.Resources.EasyButton;
+            this.IconImage = global::VFP.Properties.Resources.EasyButton;
             this.MaximizeBox = false;
             this.Name = "EasyButtonForm";
             this.Resizable = false;
@@ -111,14 +111,14 @@ namespace WELTANEX.Forms.EasyButton
         /// has no .tab files.
         /// </summary>
         private System.Windows.Forms.FolderBrowserDialog TemplateFolderBrowserDialog;
-        protected WELTANEX.Forms.BaseControls.AEButton UpdateTemplatesButton;
-        protected WELTANEX.Forms.BaseControls.AEButton RunButton;
+        protected VFP.Forms.BaseControls.AEButton UpdateTemplatesButton;
+        protected VFP.Forms.BaseControls.AEButton RunButton;
         /// <summary>
         /// Long status texts, such as the zip path, are cut with an ellipsis. The designer note
         /// shows until the first status update.
         /// </summary>
-        protected WELTANEX.Forms.BaseControls.AELabel StatusLabel;
-        protected WELTANEX.Forms.BaseControls.AEButton OpenFolderButton;
+        protected VFP.Forms.BaseControls.AELabel StatusLabel;
+        protected VFP.Forms.BaseControls.AEButton OpenFolderButton;
 
         #endregion
     }

@@ -5,12 +5,12 @@ using System.Threading;
 using System.Linq;
 using System.IO;
 using System.IO.Compression;
-using WELTANEX.Forms.Logging;
-using WELTANEX.Forms.EEPROM;
-using WELTANEX.Lib;
-using WELTANEX.Tools;
+using VFP.Forms.Logging;
+using VFP.Forms.EEPROM;
+using VFP.Lib;
+using VFP.Tools;
 
-namespace WELTANEX.Forms.EasyButton
+namespace VFP.Forms.EasyButton
 {
     public partial class EasyButtonForm : ElvoZo
     {

@@ -1,4 +1,4 @@
-namespace WELTANEX.Forms.EasyButton
+namespace VFP.Forms.EasyButton
 {
     partial class TemplateFirmwareSelectForm
     {
@@ -30,12 +30,12 @@ namespace WELTANEX.Forms.EasyButton
         /// </summary>
         private void InitializeComponent()
         {
-            this.SelectAllButton = new WELTANEX.Forms.BaseControls.AEButton();
-            this.DeselectAllButton = new WELTANEX.Forms.BaseControls.AEButton();
-            this.OKButton = new WELTANEX.Forms.BaseControls.AEButton();
-            this.CancelButton = new WELTANEX.Forms.BaseControls.AEButton();
-            this.SelectFirmwareLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.TemplateTreeView = new WELTANEX.Forms.BaseControls.AETreeView();
+            this.SelectAllButton = new VFP.Forms.BaseControls.AEButton();
+            this.DeselectAllButton = new VFP.Forms.BaseControls.AEButton();
+            this.OKButton = new VFP.Forms.BaseControls.AEButton();
+            this.CancelButton = new VFP.Forms.BaseControls.AEButton();
+            this.SelectFirmwareLabel = new VFP.Forms.BaseControls.AELabel();
+            this.TemplateTreeView = new VFP.Forms.BaseControls.AETreeView();
             this.SuspendLayout();
             // 
             // SelectAllButton
@@ -132,19 +132,19 @@ namespace WELTANEX.Forms.EasyButton
         #endregion
 
         #region Controls
-        private WELTANEX.Forms.BaseControls.AEButton SelectAllButton;
-        private WELTANEX.Forms.BaseControls.AEButton DeselectAllButton;
+        private VFP.Forms.BaseControls.AEButton SelectAllButton;
+        private VFP.Forms.BaseControls.AEButton DeselectAllButton;
         /// <summary>
         /// PopulateTree disables this when the template share cannot be found.
         /// </summary>
-        private WELTANEX.Forms.BaseControls.AEButton OKButton;
-        private WELTANEX.Forms.BaseControls.AEButton CancelButton;
-        private WELTANEX.Forms.BaseControls.AELabel SelectFirmwareLabel;
+        private VFP.Forms.BaseControls.AEButton OKButton;
+        private VFP.Forms.BaseControls.AEButton CancelButton;
+        private VFP.Forms.BaseControls.AELabel SelectFirmwareLabel;
         /// <summary>
         /// Check boxes are on. The NodeMouseClick handler keeps device and firmware checks
         /// consistent, and OK reads the firmware checks into the selection list.
         /// </summary>
-        private WELTANEX.Forms.BaseControls.AETreeView TemplateTreeView;
+        private VFP.Forms.BaseControls.AETreeView TemplateTreeView;
         #endregion
     }
 }

@@ -2,10 +2,10 @@ using System;
 using System.Linq;
 using System.IO;
 using System.Windows.Forms;
-using WELTANEX.Lib;
+using VFP.Lib;
 using System.Collections.Generic;
 
-namespace WELTANEX.Forms.EasyButton
+namespace VFP.Forms.EasyButton
 {
     public partial class TemplateFirmwareSelectForm : ElvoZo
     {

@@ -1,4 +1,4 @@
-namespace WELTANEX.Forms.FastDAQ
+namespace VFP.Forms.FastDAQ
 {
     partial class FastDAQDebugActiveStateForm
     {
@@ -28,7 +28,7 @@ namespace WELTANEX.Forms.FastDAQ
         /// </summary>
         private void InitializeComponent()
         {
-            this.ActiveStateIndicatorCheckBox = new WELTANEX.Forms.BaseControls.AECheckBox();
+            this.ActiveStateIndicatorCheckBox = new VFP.Forms.BaseControls.AECheckBox();
             this.FastDAQParametersGroupBox.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.TriggerPositionNumUpDown)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.SampleIntervalNumUpDown)).BeginInit();
@@ -98,6 +98,6 @@ namespace WELTANEX.Forms.FastDAQ
 
         }
         #endregion
-        private WELTANEX.Forms.BaseControls.AECheckBox ActiveStateIndicatorCheckBox;
+        private VFP.Forms.BaseControls.AECheckBox ActiveStateIndicatorCheckBox;
     }
 }

@@ -7,9 +7,9 @@ using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 using System.Runtime.InteropServices;
 using System.IO;
-using WELTANEX.Forms.BaseControls;
+using VFP.Forms.BaseControls;
 
-namespace WELTANEX.Forms.FastDAQ
+namespace VFP.Forms.FastDAQ
 {
     public partial class FastDAQDebugActiveStateForm : FastDAQDebugForm
     {

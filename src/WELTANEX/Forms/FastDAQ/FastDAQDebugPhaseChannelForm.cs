@@ -5,10 +5,10 @@ using System.IO;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
-using WELTANEX.Forms.BaseControls;
+using VFP.Forms.BaseControls;
 
 
-namespace WELTANEX.Forms.FastDAQ
+namespace VFP.Forms.FastDAQ
 {
     /// <summary>
     /// FastDAQ debug form that adds a choice between the output and tuning phase data channel, and
@@ -22,8 +22,8 @@ namespace WELTANEX.Forms.FastDAQ
         protected ushort lastRunDataChannel = 0;
 
         private System.ComponentModel.IContainer components;
-        protected WELTANEX.Forms.BaseControls.AELabel DataChannelLabel;
-        private WELTANEX.Forms.BaseControls.AEComboBox DataChannelComboBox;
+        protected VFP.Forms.BaseControls.AELabel DataChannelLabel;
+        private VFP.Forms.BaseControls.AEComboBox DataChannelComboBox;
 
         //used only by the designer
         [Obsolete("Designer only", true)]
@@ -352,8 +352,8 @@ namespace WELTANEX.Forms.FastDAQ
         /// </summary>
         private void InitializeComponent()
         {
-            this.DataChannelLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.DataChannelComboBox = new WELTANEX.Forms.BaseControls.AEComboBox();
+            this.DataChannelLabel = new VFP.Forms.BaseControls.AELabel();
+            this.DataChannelComboBox = new VFP.Forms.BaseControls.AEComboBox();
             this.FastDAQParametersGroupBox.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.TriggerPositionNumUpDown)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.SampleIntervalNumUpDown)).BeginInit();

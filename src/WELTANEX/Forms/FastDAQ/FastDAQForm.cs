@@ -10,17 +10,15 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
 using System.Windows.Forms.DataVisualization.Charting;
-using WELTANEX.Lib;
-using WELTANEX.Forms.BaseControls;
-using WELTANEX.Tools;
-using WELTANEX.Workspace;
-using WELTANEX.Logging.LogFile;
-using WELTANEX.Devices.GeneratorWELTANEX256;
+using VFP.Lib;
+using VFP.Forms.BaseControls;
+using VFP.Tools;
+using VFP.Workspace;
 using System.IO.Compression;
 using System.Runtime.CompilerServices;
 using System.Security.Cryptography;
 
-namespace WELTANEX.Forms.FastDAQ
+namespace VFP.Forms.FastDAQ
 {
     public class FastDAQForm : DeviceBaseForm
     {
@@ -2662,42 +2660,42 @@ namespace WELTANEX.Forms.FastDAQ
         {
             this.components = new System.ComponentModel.Container();
             System.Windows.Forms.DataVisualization.Charting.ChartArea chartArea1 = new System.Windows.Forms.DataVisualization.Charting.ChartArea();
-            this.FastDAQParametersGroupBox = new WELTANEX.Forms.BaseControls.AEGroupBox();
-            this.OpenFastDAQFolderButton = new WELTANEX.Forms.BaseControls.AEButton();
-            this.AutoSaveCSVCheckBox = new WELTANEX.Forms.BaseControls.AECheckBox();
-            this.LoadLastRunSettingsButton = new WELTANEX.Forms.BaseControls.AEButton();
-            this.LoadCSVButton = new WELTANEX.Forms.BaseControls.AEButton();
-            this.ReadButton = new WELTANEX.Forms.BaseControls.AEButton();
-            this.SaveCSVButton = new WELTANEX.Forms.BaseControls.AEButton();
-            this.RunStopButton = new WELTANEX.Forms.BaseControls.AEButton();
-            this.ForceTriggerButton = new WELTANEX.Forms.BaseControls.AEButton();
-            this.TriggerMemoryModeComboBox = new WELTANEX.Forms.BaseControls.AEComboBox();
-            this.MemoryLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.TriggerModeComboBox = new WELTANEX.Forms.BaseControls.AEComboBox();
-            this.TriggerModeLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.TriggerPositionLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.TriggerPositionNumUpDown = new WELTANEX.Forms.BaseControls.AENumericUpDown();
-            this.SampleIntervalNumUpDown = new WELTANEX.Forms.BaseControls.AENumericUpDown();
-            this.SampleIntervalLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.TriggerSourceComboBox = new WELTANEX.Forms.BaseControls.AEComboBox();
-            this.TriggerSourceLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.StatusLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.FastDAQChart = new WELTANEX.Forms.BaseControls.AEChart();
-            this.HorizontalChartScrollbar = new WELTANEX.Forms.BaseControls.AEScrollBar();
-            this.FastDAQProgressBar = new WELTANEX.Forms.BaseControls.AEProgressBar();
+            this.FastDAQParametersGroupBox = new VFP.Forms.BaseControls.AEGroupBox();
+            this.OpenFastDAQFolderButton = new VFP.Forms.BaseControls.AEButton();
+            this.AutoSaveCSVCheckBox = new VFP.Forms.BaseControls.AECheckBox();
+            this.LoadLastRunSettingsButton = new VFP.Forms.BaseControls.AEButton();
+            this.LoadCSVButton = new VFP.Forms.BaseControls.AEButton();
+            this.ReadButton = new VFP.Forms.BaseControls.AEButton();
+            this.SaveCSVButton = new VFP.Forms.BaseControls.AEButton();
+            this.RunStopButton = new VFP.Forms.BaseControls.AEButton();
+            this.ForceTriggerButton = new VFP.Forms.BaseControls.AEButton();
+            this.TriggerMemoryModeComboBox = new VFP.Forms.BaseControls.AEComboBox();
+            this.MemoryLabel = new VFP.Forms.BaseControls.AELabel();
+            this.TriggerModeComboBox = new VFP.Forms.BaseControls.AEComboBox();
+            this.TriggerModeLabel = new VFP.Forms.BaseControls.AELabel();
+            this.TriggerPositionLabel = new VFP.Forms.BaseControls.AELabel();
+            this.TriggerPositionNumUpDown = new VFP.Forms.BaseControls.AENumericUpDown();
+            this.SampleIntervalNumUpDown = new VFP.Forms.BaseControls.AENumericUpDown();
+            this.SampleIntervalLabel = new VFP.Forms.BaseControls.AELabel();
+            this.TriggerSourceComboBox = new VFP.Forms.BaseControls.AEComboBox();
+            this.TriggerSourceLabel = new VFP.Forms.BaseControls.AELabel();
+            this.StatusLabel = new VFP.Forms.BaseControls.AELabel();
+            this.FastDAQChart = new VFP.Forms.BaseControls.AEChart();
+            this.HorizontalChartScrollbar = new VFP.Forms.BaseControls.AEScrollBar();
+            this.FastDAQProgressBar = new VFP.Forms.BaseControls.AEProgressBar();
             this.SaveCSVFileDialog = new System.Windows.Forms.SaveFileDialog();
-            this.VariableListBox = new WELTANEX.Forms.BaseControls.AEListBox();
-            this.HideShowVariableButton = new WELTANEX.Forms.BaseControls.AEButton();
-            this.MoveToAxisButton = new WELTANEX.Forms.BaseControls.AEButton();
-            this.RestoreAxisBoundsButton = new WELTANEX.Forms.BaseControls.AEButton();
-            this.ReadLastCollectedDataButton = new WELTANEX.Forms.BaseControls.AEButton();
-            this.InfoButton = new WELTANEX.Forms.BaseControls.AEButton();
+            this.VariableListBox = new VFP.Forms.BaseControls.AEListBox();
+            this.HideShowVariableButton = new VFP.Forms.BaseControls.AEButton();
+            this.MoveToAxisButton = new VFP.Forms.BaseControls.AEButton();
+            this.RestoreAxisBoundsButton = new VFP.Forms.BaseControls.AEButton();
+            this.ReadLastCollectedDataButton = new VFP.Forms.BaseControls.AEButton();
+            this.InfoButton = new VFP.Forms.BaseControls.AEButton();
             this.InfoToolTip = new System.Windows.Forms.ToolTip(this.components);
             this.OpenCSVFileDialog = new System.Windows.Forms.OpenFileDialog();
-            this.AxisMinTextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-            this.ManuallyEditAxisMinCheckBox = new WELTANEX.Forms.BaseControls.AECheckBox();
+            this.AxisMinTextBox = new VFP.Forms.BaseControls.AETextBox();
+            this.ManuallyEditAxisMinCheckBox = new VFP.Forms.BaseControls.AECheckBox();
             this.AutoSaveFolderDialog = new System.Windows.Forms.FolderBrowserDialog();
-            this.CollectHiddenDataCheckBox = new WELTANEX.Forms.BaseControls.AECheckBox();
+            this.CollectHiddenDataCheckBox = new VFP.Forms.BaseControls.AECheckBox();
             this.FastDAQParametersGroupBox.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.TriggerPositionNumUpDown)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.SampleIntervalNumUpDown)).BeginInit();
@@ -2740,7 +2738,7 @@ namespace WELTANEX.Forms.FastDAQ
             // OpenFastDAQFolderButton
             // 
             this.OpenFastDAQFolderButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.OpenFastDAQFolderButton.BackgroundImage = global::WELTANEX.Properties.Resources.Open;
+            this.OpenFastDAQFolderButton.BackgroundImage = global::VFP.Properties.Resources.Open;
             this.OpenFastDAQFolderButton.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.OpenFastDAQFolderButton.Location = new System.Drawing.Point(491, 87);
             this.OpenFastDAQFolderButton.Name = "OpenFastDAQFolderButton";
@@ -3021,7 +3019,7 @@ namespace WELTANEX.Forms.FastDAQ
             this.HorizontalChartScrollbar.Location = new System.Drawing.Point(35, 300);
             this.HorizontalChartScrollbar.MonitorModeDependent = false;
             this.HorizontalChartScrollbar.Name = "HorizontalChartScrollbar";
-            this.HorizontalChartScrollbar.Orientation = WELTANEX.Forms.BaseControls.ScrollBarOrientation.Horizontal;
+            this.HorizontalChartScrollbar.Orientation = VFP.Forms.BaseControls.ScrollBarOrientation.Horizontal;
             this.HorizontalChartScrollbar.Size = new System.Drawing.Size(920, 19);
             this.HorizontalChartScrollbar.TabIndex = 15;
             this.HorizontalChartScrollbar.ValueChanged += new System.EventHandler(this.HorizontalChartScrollbar_ValueChanged);
@@ -3099,7 +3097,7 @@ namespace WELTANEX.Forms.FastDAQ
             // InfoButton
             // 
             this.InfoButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.InfoButton.BackgroundImage = global::WELTANEX.Properties.Resources.InfoItalic;
+            this.InfoButton.BackgroundImage = global::VFP.Properties.Resources.InfoItalic;
             this.InfoButton.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.InfoButton.Location = new System.Drawing.Point(961, 293);
             this.InfoButton.Name = "InfoButton";
@@ -3166,9 +3164,9 @@ namespace WELTANEX.Forms.FastDAQ
             this.Controls.Add(this.StatusLabel);
             this.Controls.Add(this.FastDAQParametersGroupBox);
             this.Controls.Add(this.FastDAQChart);
-            this.DisabledIconImage = global::WELTANEX.Properties.Resources.FastDAQ_Disabled;
+            this.DisabledIconImage = global::VFP.Properties.Resources.FastDAQ_Disabled;
             this.FormName = "FastDAQ";
-            this.IconImage = global::WELTANEX.Properties.Resources.FastDAQ;
+            this.IconImage = global::VFP.Properties.Resources.FastDAQ;
             this.MinimumSize = new System.Drawing.Size(1000, 500);
             this.Name = "FastDAQForm";
             this.Resizable = true;

@@ -1,4 +1,4 @@
-namespace WELTANEX.Forms.FastDAQ
+namespace VFP.Forms.FastDAQ
 {
     partial class FastDAQPhaseChannelForm
     {
@@ -6,8 +6,8 @@ namespace WELTANEX.Forms.FastDAQ
         /// Required designer variable.
         /// </summary>
         private System.ComponentModel.IContainer components = null;
-        protected WELTANEX.Forms.BaseControls.AELabel DataChannelLabel;
-        private WELTANEX.Forms.BaseControls.AEComboBox DataChannelComboBox;
+        protected VFP.Forms.BaseControls.AELabel DataChannelLabel;
+        private VFP.Forms.BaseControls.AEComboBox DataChannelComboBox;
 
         #region Windows Form Designer generated code
 
@@ -30,8 +30,8 @@ namespace WELTANEX.Forms.FastDAQ
         /// </summary>
         private void InitializeComponent()
         {
-            this.DataChannelLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.DataChannelComboBox = new WELTANEX.Forms.BaseControls.AEComboBox();
+            this.DataChannelLabel = new VFP.Forms.BaseControls.AELabel();
+            this.DataChannelComboBox = new VFP.Forms.BaseControls.AEComboBox();
             this.FastDAQParametersGroupBox.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.TriggerPositionNumUpDown)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.SampleIntervalNumUpDown)).BeginInit();

@@ -6,7 +6,7 @@ using System.Text;
 using System.Globalization;
 using System.Windows.Forms;
 
-namespace WELTANEX.Forms.FastDAQ
+namespace VFP.Forms.FastDAQ
 {
     public partial class FastDAQPhaseChannelForm : FastDAQForm
     {

@@ -2,7 +2,7 @@ using System;
 using System.Drawing;
 
 
-namespace WELTANEX.Forms.FastDAQ
+namespace VFP.Forms.FastDAQ
 {
     /// <summary>
     /// Debug variable that can switch to a raw reading: with GetRawData set, data comes from the

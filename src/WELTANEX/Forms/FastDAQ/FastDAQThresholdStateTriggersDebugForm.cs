@@ -1,4 +1,3 @@
-using RFExplorer;
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -7,7 +6,7 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 
-namespace WELTANEX.Forms.FastDAQ
+namespace VFP.Forms.FastDAQ
 {
     /// <summary>
     /// Debug form that adds state triggers to the threshold triggers and writes CSV files with the

@@ -1,4 +1,4 @@
-namespace WELTANEX.Forms.FastDAQ
+namespace VFP.Forms.FastDAQ
 {
     partial class FastDAQThresholdTriggersDebugForm
     {
@@ -28,7 +28,7 @@ namespace WELTANEX.Forms.FastDAQ
         /// </summary>
         private void InitializeComponent()
         {
-            this.DebugModeCheckBox = new WELTANEX.Forms.BaseControls.AECheckBox();
+            this.DebugModeCheckBox = new VFP.Forms.BaseControls.AECheckBox();
             ((System.ComponentModel.ISupportInitialize)(this.TriggerThresholdNumUpDown)).BeginInit();
             this.FastDAQParametersGroupBox.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.TriggerPositionNumUpDown)).BeginInit();
@@ -112,6 +112,6 @@ namespace WELTANEX.Forms.FastDAQ
         }
 
         #endregion
-        protected WELTANEX.Forms.BaseControls.AECheckBox DebugModeCheckBox;
+        protected VFP.Forms.BaseControls.AECheckBox DebugModeCheckBox;
     }
 }

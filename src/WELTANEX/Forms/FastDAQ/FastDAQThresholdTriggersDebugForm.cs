@@ -5,10 +5,9 @@ using System.Text;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 using System.IO;
-using WELTANEX.Forms.BaseControls;
-using UIHelpers;
+using VFP.Forms.BaseControls;
 
-namespace WELTANEX.Forms.FastDAQ
+namespace VFP.Forms.FastDAQ
 {
     public partial class FastDAQThresholdTriggersDebugForm : FastDAQThresholdTriggersForm
     {

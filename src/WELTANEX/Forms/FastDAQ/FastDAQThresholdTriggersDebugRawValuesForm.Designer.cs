@@ -1,4 +1,4 @@
-namespace WELTANEX.Forms.FastDAQ
+namespace VFP.Forms.FastDAQ
 {
     partial class FastDAQThresholdTriggersDebugRawValuesForm
     {
@@ -6,8 +6,8 @@ namespace WELTANEX.Forms.FastDAQ
         /// Required designer variable.
         /// </summary>
         private System.ComponentModel.IContainer components = null;
-        private WELTANEX.Forms.BaseControls.AEButton SetToRawButton;
-        private WELTANEX.Forms.BaseControls.AEButton SetAllToRawButton;
+        private VFP.Forms.BaseControls.AEButton SetToRawButton;
+        private VFP.Forms.BaseControls.AEButton SetAllToRawButton;
 
         #region Windows Form Designer generated code
 
@@ -30,8 +30,8 @@ namespace WELTANEX.Forms.FastDAQ
         /// </summary>
         private void InitializeComponent()
         {
-            this.SetToRawButton = new WELTANEX.Forms.BaseControls.AEButton();
-            this.SetAllToRawButton = new WELTANEX.Forms.BaseControls.AEButton();
+            this.SetToRawButton = new VFP.Forms.BaseControls.AEButton();
+            this.SetAllToRawButton = new VFP.Forms.BaseControls.AEButton();
             ((System.ComponentModel.ISupportInitialize)(this.TriggerThresholdNumUpDown)).BeginInit();
             this.FastDAQParametersGroupBox.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.TriggerPositionNumUpDown)).BeginInit();

@@ -3,7 +3,7 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Drawing;
 
-namespace WELTANEX.Forms.FastDAQ
+namespace VFP.Forms.FastDAQ
 {
     public partial class FastDAQThresholdTriggersDebugRawValuesForm : FastDAQThresholdTriggersDebugForm
     {

@@ -1,10 +1,9 @@
-using RFExplorer;
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using WELTANEX.Forms.BaseControls;
+using VFP.Forms.BaseControls;
 
-namespace WELTANEX.Forms.FastDAQ
+namespace VFP.Forms.FastDAQ
 {
     /// <summary>
     /// Form that adds raw/standard unit switching per channel to the threshold trigger screen; only

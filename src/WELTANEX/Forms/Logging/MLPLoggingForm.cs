@@ -6,7 +6,7 @@ using System.Linq;
 using System.Windows.Forms;
 
 
-namespace WELTANEX.Forms.Logging
+namespace VFP.Forms.Logging
 {
     /// <summary>
     /// Logging form that adds one tree node per pulse state, each holding a child node per MLP

@@ -1,4 +1,4 @@
-namespace WELTANEX.Forms.Main
+namespace VFP.Forms.Main
 {
     partial class BasicViewStandardControl
     {
@@ -72,40 +72,40 @@ namespace WELTANEX.Forms.Main
             this.IndicatorsFlowLayoutPanel = new System.Windows.Forms.FlowLayoutPanel();
             this.ControlModeContextMenuStrip = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.RegulationModeContextMenuStrip = new System.Windows.Forms.ContextMenuStrip(this.components);
-            this.ControlGroupBox = new WELTANEX.Forms.BaseControls.AEGroupBox();
+            this.ControlGroupBox = new VFP.Forms.BaseControls.AEGroupBox();
             this.tableLayoutPanel2 = new System.Windows.Forms.TableLayoutPanel();
-            this.OnButton = new WELTANEX.Forms.BaseControls.AERadioButton();
-            this.OffButton = new WELTANEX.Forms.BaseControls.AERadioButton();
-            this.ControlRegModeGroupBox = new WELTANEX.Forms.BaseControls.AEGroupBox();
-            this.RegulationModeButton = new WELTANEX.Forms.BaseControls.AEButton();
-            this.RegulationModeLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.ControlModeButton = new WELTANEX.Forms.BaseControls.AEButton();
-            this.ControlModeLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.MainGroupBox = new WELTANEX.Forms.BaseControls.AEGroupBox();
-            this.SetpointTextBox = new WELTANEX.Forms.BaseControls.AELabel();
-            this.DeliveredPowerTextBox = new WELTANEX.Forms.BaseControls.AELabel();
-            this.ReflectedPowerTextBox = new WELTANEX.Forms.BaseControls.AELabel();
-            this.ForwardPowerTextBox = new WELTANEX.Forms.BaseControls.AELabel();
-            this.ForwardPowerProgressBar = new WELTANEX.Forms.BaseControls.AEProgressBar();
-            this.ForwardPowerLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.ForwardPowerUnitLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.ReflectedPowerLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.ReflectedPowerProgressBar = new WELTANEX.Forms.BaseControls.AEProgressBar();
-            this.ReflectedPowerUnitLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.DeliveredPowerLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.DeliveredPowerProgressBar = new WELTANEX.Forms.BaseControls.AEProgressBar();
-            this.DeliveredPowerUnitLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.SetpointUnitLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.SetpointReadoutLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.SetpointProgressBar = new WELTANEX.Forms.BaseControls.AEProgressBar();
-            this.FrequencySetpointSliderGroupBox = new WELTANEX.Forms.BaseControls.AEGroupBox();
-            this.FrequencyPanelMeter = new WELTANEX.Forms.BaseControls.AEPanelMeter();
-            this.SetpointLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.SetpointNumUpDown = new WELTANEX.Forms.BaseControls.AENumericUpDown();
-            this.SetpointScrollbar = new WELTANEX.Forms.BaseControls.AEScrollBar();
-            this.FrequencyLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.MHzLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.OperatingFrequencyLabel = new WELTANEX.Forms.BaseControls.AELabel();
+            this.OnButton = new VFP.Forms.BaseControls.AERadioButton();
+            this.OffButton = new VFP.Forms.BaseControls.AERadioButton();
+            this.ControlRegModeGroupBox = new VFP.Forms.BaseControls.AEGroupBox();
+            this.RegulationModeButton = new VFP.Forms.BaseControls.AEButton();
+            this.RegulationModeLabel = new VFP.Forms.BaseControls.AELabel();
+            this.ControlModeButton = new VFP.Forms.BaseControls.AEButton();
+            this.ControlModeLabel = new VFP.Forms.BaseControls.AELabel();
+            this.MainGroupBox = new VFP.Forms.BaseControls.AEGroupBox();
+            this.SetpointTextBox = new VFP.Forms.BaseControls.AELabel();
+            this.DeliveredPowerTextBox = new VFP.Forms.BaseControls.AELabel();
+            this.ReflectedPowerTextBox = new VFP.Forms.BaseControls.AELabel();
+            this.ForwardPowerTextBox = new VFP.Forms.BaseControls.AELabel();
+            this.ForwardPowerProgressBar = new VFP.Forms.BaseControls.AEProgressBar();
+            this.ForwardPowerLabel = new VFP.Forms.BaseControls.AELabel();
+            this.ForwardPowerUnitLabel = new VFP.Forms.BaseControls.AELabel();
+            this.ReflectedPowerLabel = new VFP.Forms.BaseControls.AELabel();
+            this.ReflectedPowerProgressBar = new VFP.Forms.BaseControls.AEProgressBar();
+            this.ReflectedPowerUnitLabel = new VFP.Forms.BaseControls.AELabel();
+            this.DeliveredPowerLabel = new VFP.Forms.BaseControls.AELabel();
+            this.DeliveredPowerProgressBar = new VFP.Forms.BaseControls.AEProgressBar();
+            this.DeliveredPowerUnitLabel = new VFP.Forms.BaseControls.AELabel();
+            this.SetpointUnitLabel = new VFP.Forms.BaseControls.AELabel();
+            this.SetpointReadoutLabel = new VFP.Forms.BaseControls.AELabel();
+            this.SetpointProgressBar = new VFP.Forms.BaseControls.AEProgressBar();
+            this.FrequencySetpointSliderGroupBox = new VFP.Forms.BaseControls.AEGroupBox();
+            this.FrequencyPanelMeter = new VFP.Forms.BaseControls.AEPanelMeter();
+            this.SetpointLabel = new VFP.Forms.BaseControls.AELabel();
+            this.SetpointNumUpDown = new VFP.Forms.BaseControls.AENumericUpDown();
+            this.SetpointScrollbar = new VFP.Forms.BaseControls.AEScrollBar();
+            this.FrequencyLabel = new VFP.Forms.BaseControls.AELabel();
+            this.MHzLabel = new VFP.Forms.BaseControls.AELabel();
+            this.OperatingFrequencyLabel = new VFP.Forms.BaseControls.AELabel();
             this.tableLayoutPanel1.SuspendLayout();
             this.ControlGroupBox.SuspendLayout();
             this.tableLayoutPanel2.SuspendLayout();
@@ -193,7 +193,7 @@ namespace WELTANEX.Forms.Main
             // OnButton
             // 
             this.OnButton.Appearance = System.Windows.Forms.Appearance.Button;
-            this.OnButton.BackgroundImage = global::WELTANEX.Properties.Resources.ON_Idle;
+            this.OnButton.BackgroundImage = global::VFP.Properties.Resources.ON_Idle;
             this.OnButton.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.OnButton.Dock = System.Windows.Forms.DockStyle.Fill;
             this.OnButton.Location = new System.Drawing.Point(3, 3);
@@ -208,7 +208,7 @@ namespace WELTANEX.Forms.Main
             // OffButton
             // 
             this.OffButton.Appearance = System.Windows.Forms.Appearance.Button;
-            this.OffButton.BackgroundImage = global::WELTANEX.Properties.Resources.OFF;
+            this.OffButton.BackgroundImage = global::VFP.Properties.Resources.OFF;
             this.OffButton.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.OffButton.Checked = true;
             this.OffButton.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -545,7 +545,7 @@ namespace WELTANEX.Forms.Main
             this.SetpointScrollbar.Location = new System.Drawing.Point(3, 65);
             this.SetpointScrollbar.MonitorModeDependent = true;
             this.SetpointScrollbar.Name = "SetpointScrollbar";
-            this.SetpointScrollbar.Orientation = WELTANEX.Forms.BaseControls.ScrollBarOrientation.Horizontal;
+            this.SetpointScrollbar.Orientation = VFP.Forms.BaseControls.ScrollBarOrientation.Horizontal;
             this.SetpointScrollbar.Size = new System.Drawing.Size(203, 19);
             this.SetpointScrollbar.SmallChange = 10;
             this.SetpointScrollbar.TabIndex = 61;

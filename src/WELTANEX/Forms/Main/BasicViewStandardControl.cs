@@ -2,11 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using WELTANEX.Forms.BaseControls;
-using WELTANEX.Forms.Common;
-using WELTANEX.Devices;
+using VFP.Forms.BaseControls;
+using VFP.Forms.Common;
+using VFP.Devices;
 
-namespace WELTANEX.Forms.Main
+namespace VFP.Forms.Main
 {
     public partial class BasicViewStandardControl : UserControl, ITimedUpdateControl
     {

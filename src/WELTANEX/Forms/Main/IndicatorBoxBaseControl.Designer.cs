@@ -1,4 +1,4 @@
-namespace WELTANEX.Forms.Main
+namespace VFP.Forms.Main
 {
     partial class IndicatorBoxBaseControl
     {
@@ -29,9 +29,9 @@ namespace WELTANEX.Forms.Main
         private void InitializeComponent()
         {
             this.IndicatorsFlowLayoutPanel = new System.Windows.Forms.FlowLayoutPanel();
-            this.IndicatorBoxLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.IndicatorsGroupBox = new WELTANEX.Forms.BaseControls.AEGroupBox();
-            this.ExpandCollapseButton = new WELTANEX.Forms.BaseControls.AEButton();
+            this.IndicatorBoxLabel = new VFP.Forms.BaseControls.AELabel();
+            this.IndicatorsGroupBox = new VFP.Forms.BaseControls.AEGroupBox();
+            this.ExpandCollapseButton = new VFP.Forms.BaseControls.AEButton();
             this.IndicatorsGroupBox.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -77,7 +77,7 @@ namespace WELTANEX.Forms.Main
             // 
             // ExpandCollapseButton
             // 
-            this.ExpandCollapseButton.BackgroundImage = global::WELTANEX.Properties.Resources.Expand;
+            this.ExpandCollapseButton.BackgroundImage = global::VFP.Properties.Resources.Expand;
             this.ExpandCollapseButton.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
             this.ExpandCollapseButton.Location = new System.Drawing.Point(6, 5);
             this.ExpandCollapseButton.Name = "ExpandCollapseButton";

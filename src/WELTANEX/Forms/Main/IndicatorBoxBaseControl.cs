@@ -2,11 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using WELTANEX.Forms.BaseControls;
-using WELTANEX.Forms.Common;
-using WELTANEX.Workspace;
+using VFP.Forms.BaseControls;
+using VFP.Forms.Common;
+using VFP.Workspace;
 
-namespace WELTANEX.Forms.Main
+namespace VFP.Forms.Main
 {
     public partial class IndicatorBoxBaseControl : AECustomSettingsBaseUserControl, ITimedUpdateControl
     {

@@ -1,4 +1,4 @@
-namespace WELTANEX.Forms.Main
+namespace VFP.Forms.Main
 {
     partial class IndicatorBoxDualPulsingControl
     {
@@ -28,13 +28,13 @@ namespace WELTANEX.Forms.Main
         /// </summary>
         private void InitializeComponent()
         {
-            this.IndicatorBoxLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.IndicatorsGroupBox = new WELTANEX.Forms.BaseControls.AEGroupBox();
-            this.ExpandCollapseButton = new WELTANEX.Forms.BaseControls.AEButton();
+            this.IndicatorBoxLabel = new VFP.Forms.BaseControls.AELabel();
+            this.IndicatorsGroupBox = new VFP.Forms.BaseControls.AEGroupBox();
+            this.ExpandCollapseButton = new VFP.Forms.BaseControls.AEButton();
             this.IndicatorsFlowLayoutPanel = new System.Windows.Forms.FlowLayoutPanel();
             this.StateHeaderPanel = new System.Windows.Forms.Panel();
-            this.State0HeaderLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.State1HeaderLabel = new WELTANEX.Forms.BaseControls.AELabel();
+            this.State0HeaderLabel = new VFP.Forms.BaseControls.AELabel();
+            this.State1HeaderLabel = new VFP.Forms.BaseControls.AELabel();
             this.IndicatorsGroupBox.SuspendLayout();
             this.IndicatorsFlowLayoutPanel.SuspendLayout();
             this.StateHeaderPanel.SuspendLayout();
@@ -70,7 +70,7 @@ namespace WELTANEX.Forms.Main
             // ExpandCollapseButton
             // 
             this.ExpandCollapseButton.AutoSize = true;
-            this.ExpandCollapseButton.BackgroundImage = global::WELTANEX.Properties.Resources.Expand;
+            this.ExpandCollapseButton.BackgroundImage = global::VFP.Properties.Resources.Expand;
             this.ExpandCollapseButton.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
             this.ExpandCollapseButton.Location = new System.Drawing.Point(6, 5);
             this.ExpandCollapseButton.Name = "ExpandCollapseButton";

@@ -1,4 +1,4 @@
-namespace WELTANEX.Forms.Main
+namespace VFP.Forms.Main
 {
     partial class MainExpandableLayout
     {
@@ -29,9 +29,9 @@ namespace WELTANEX.Forms.Main
         private void InitializeComponent()
         {
             this.TitlePanel = new System.Windows.Forms.Panel();
-            this.ExpandCollapseButton = new WELTANEX.Forms.BaseControls.AEButton();
-            this.TitleLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.FlowLayoutPanel = new WELTANEX.Forms.BaseControls.AEFlowLayoutPanel();
+            this.ExpandCollapseButton = new VFP.Forms.BaseControls.AEButton();
+            this.TitleLabel = new VFP.Forms.BaseControls.AELabel();
+            this.FlowLayoutPanel = new VFP.Forms.BaseControls.AEFlowLayoutPanel();
             this.TitlePanel.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -49,7 +49,7 @@ namespace WELTANEX.Forms.Main
             // 
             // ExpandCollapseButton
             // 
-            this.ExpandCollapseButton.BackgroundImage = global::WELTANEX.Properties.Resources.Collapse;
+            this.ExpandCollapseButton.BackgroundImage = global::VFP.Properties.Resources.Collapse;
             this.ExpandCollapseButton.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
             this.ExpandCollapseButton.Location = new System.Drawing.Point(0, 0);
             this.ExpandCollapseButton.Name = "ExpandCollapseButton";
@@ -73,7 +73,7 @@ namespace WELTANEX.Forms.Main
             // 
             // FlowLayoutPanel
             // 
-            this.FlowLayoutPanel.Alignment = WELTANEX.Forms.Common.PanelAlignment.None;
+            this.FlowLayoutPanel.Alignment = VFP.Forms.Common.PanelAlignment.None;
             this.FlowLayoutPanel.AutoSize = true;
             this.FlowLayoutPanel.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.FlowLayoutPanel.Dock = System.Windows.Forms.DockStyle.Top;

@@ -1,11 +1,11 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
-using WELTANEX.Forms.BaseControls;
-using WELTANEX.Forms.Common;
-using WELTANEX.Workspace;
+using VFP.Forms.BaseControls;
+using VFP.Forms.Common;
+using VFP.Workspace;
 
-namespace WELTANEX.Forms.Main
+namespace VFP.Forms.Main
 {
     public partial class MainExpandableLayout : AECustomSettingsBaseUserControl, ITimedUpdateControl
     {

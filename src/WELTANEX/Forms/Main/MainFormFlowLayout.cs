@@ -1,9 +1,9 @@
 using System.Windows.Forms;
-using WELTANEX.Forms.BaseControls;
-using WELTANEX.Forms.Common;
-using WELTANEX.Workspace;
+using VFP.Forms.BaseControls;
+using VFP.Forms.Common;
+using VFP.Workspace;
 
-namespace WELTANEX.Forms.Main
+namespace VFP.Forms.Main
 {
     public class MainFormFlowLayout : AEFlowLayoutPanel, ITimedUpdateControl, IWorkspaceDynamicSettingsControl, IWorkspaceDynamicSettingsObject
     {

@@ -2,11 +2,11 @@ using System;
 using System.Windows.Forms;
 
 
-using WELTANEX.Forms.BaseControls;
-using WELTANEX.Workspace;
-using WELTANEX.Forms.Common;
+using VFP.Forms.BaseControls;
+using VFP.Workspace;
+using VFP.Forms.Common;
 
-namespace WELTANEX.Forms.Main
+namespace VFP.Forms.Main
 {
     public class MainFormSubTabControl : AETabControl, ITimedUpdateControl, IWorkspaceDynamicSettingsControl, IWorkspaceDynamicSettingsObject
     {

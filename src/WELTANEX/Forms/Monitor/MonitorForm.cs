@@ -6,12 +6,10 @@ using System.Threading;
 using System.Drawing;
 using System.Windows.Forms.DataVisualization.Charting;
 using System.Windows.Forms;
-using WELTANEX.Clocking;
-using WELTANEX.Hardware;
-using WELTANEX.Forms.BaseControls;
-using WELTANEX.Workspace;
+using VFP.Forms.BaseControls;
+using VFP.Workspace;
 
-namespace WELTANEX.Forms.Monitor
+namespace VFP.Forms.Monitor
 {
     /// <summary>
     /// Class for a monitor waveform display
@@ -290,7 +288,7 @@ namespace WELTANEX.Forms.Monitor
                     float newVal = 0; // new value
                     // A failed read adds nothing to the data or the chart for this update, but the
                     // existing points have already been shifted.
-                    if (mv.GetValue(ref newVal) == WELTANEX.ErrorHandling.ErrorCodes.NoError)
+                    if (mv.GetValue(ref newVal) == VFP.ErrorHandling.ErrorCodes.NoError)
                     {
                         // add point to data array
                         List<float> varData = data[mv];
@@ -620,13 +618,13 @@ namespace WELTANEX.Forms.Monitor
             System.Windows.Forms.DataVisualization.Charting.ChartArea chartArea2 = new System.Windows.Forms.DataVisualization.Charting.ChartArea();
             System.Windows.Forms.DataVisualization.Charting.Series series1 = new System.Windows.Forms.DataVisualization.Charting.Series();
             System.Windows.Forms.DataVisualization.Charting.Series series2 = new System.Windows.Forms.DataVisualization.Charting.Series();
-            this.MonitorChart = new WELTANEX.Forms.BaseControls.AEChart();
-            this.LeftVariablesFlowLayoutPanel = new WELTANEX.Forms.BaseControls.AEFlowLayoutPanel();
-            this.RightVariablesFlowLayoutPanel = new WELTANEX.Forms.BaseControls.AEFlowLayoutPanel();
-            this.SettingsButton = new WELTANEX.Forms.BaseControls.AEButton();
-            this.PlayPauseButton = new WELTANEX.Forms.BaseControls.AEButton();
-            this.SamplesPerDivComboBox = new WELTANEX.Forms.BaseControls.AEComboBox();
-            this.SamplesPerDivLabel = new WELTANEX.Forms.BaseControls.AELabel();
+            this.MonitorChart = new VFP.Forms.BaseControls.AEChart();
+            this.LeftVariablesFlowLayoutPanel = new VFP.Forms.BaseControls.AEFlowLayoutPanel();
+            this.RightVariablesFlowLayoutPanel = new VFP.Forms.BaseControls.AEFlowLayoutPanel();
+            this.SettingsButton = new VFP.Forms.BaseControls.AEButton();
+            this.PlayPauseButton = new VFP.Forms.BaseControls.AEButton();
+            this.SamplesPerDivComboBox = new VFP.Forms.BaseControls.AEComboBox();
+            this.SamplesPerDivLabel = new VFP.Forms.BaseControls.AELabel();
             ((System.ComponentModel.ISupportInitialize)(this.MonitorChart)).BeginInit();
             this.SuspendLayout();
             // 
@@ -715,7 +713,7 @@ namespace WELTANEX.Forms.Monitor
             // 
             // LeftVariablesFlowLayoutPanel
             // 
-            this.LeftVariablesFlowLayoutPanel.Alignment = WELTANEX.Forms.Common.PanelAlignment.None;
+            this.LeftVariablesFlowLayoutPanel.Alignment = VFP.Forms.Common.PanelAlignment.None;
             this.LeftVariablesFlowLayoutPanel.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
             | System.Windows.Forms.AnchorStyles.Left)));
             this.LeftVariablesFlowLayoutPanel.AutoScroll = true;
@@ -730,7 +728,7 @@ namespace WELTANEX.Forms.Monitor
             // 
             // RightVariablesFlowLayoutPanel
             // 
-            this.RightVariablesFlowLayoutPanel.Alignment = WELTANEX.Forms.Common.PanelAlignment.None;
+            this.RightVariablesFlowLayoutPanel.Alignment = VFP.Forms.Common.PanelAlignment.None;
             this.RightVariablesFlowLayoutPanel.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
             | System.Windows.Forms.AnchorStyles.Right)));
             this.RightVariablesFlowLayoutPanel.AutoScroll = true;
@@ -746,7 +744,7 @@ namespace WELTANEX.Forms.Monitor
             // SettingsButton
             // 
             this.SettingsButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-            this.SettingsButton.BackgroundImage = global::WELTANEX.Properties.Resources.Settings2;
+            this.SettingsButton.BackgroundImage = global::VFP.Properties.Resources.Settings2;
             this.SettingsButton.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
             this.SettingsButton.Location = new System.Drawing.Point(239, 459);
             this.SettingsButton.Name = "SettingsButton";
@@ -758,7 +756,7 @@ namespace WELTANEX.Forms.Monitor
             // PlayPauseButton
             // 
             this.PlayPauseButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-            this.PlayPauseButton.BackgroundImage = global::WELTANEX.Properties.Resources.Pause;
+            this.PlayPauseButton.BackgroundImage = global::VFP.Properties.Resources.Pause;
             this.PlayPauseButton.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
             this.PlayPauseButton.Location = new System.Drawing.Point(285, 459);
             this.PlayPauseButton.Name = "PlayPauseButton";
@@ -809,9 +807,9 @@ namespace WELTANEX.Forms.Monitor
             this.Controls.Add(this.SettingsButton);
             this.Controls.Add(this.LeftVariablesFlowLayoutPanel);
             this.Controls.Add(this.MonitorChart);
-            this.DisabledIconImage = global::WELTANEX.Properties.Resources.Monitor_Disabled;
+            this.DisabledIconImage = global::VFP.Properties.Resources.Monitor_Disabled;
             this.FormName = "Monitor";
-            this.IconImage = global::WELTANEX.Properties.Resources.Monitor;
+            this.IconImage = global::VFP.Properties.Resources.Monitor;
             this.MinimumSize = new System.Drawing.Size(1100, 500);
             this.Name = "MonitorForm";
             this.Resizable = true;

@@ -3,7 +3,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
-namespace WELTANEX.Forms.Monitor
+namespace VFP.Forms.Monitor
 {
     public class MonitorMLPForm : MonitorForm
     {
@@ -85,7 +85,7 @@ namespace WELTANEX.Forms.Monitor
 
         #region UI
         private System.ComponentModel.IContainer components;
-        protected WELTANEX.Forms.BaseControls.AEButton StateButton;
+        protected VFP.Forms.BaseControls.AEButton StateButton;
         private ContextMenuStrip StateContextMenuStrip;
 
         protected override void Dispose(bool disposing)
@@ -100,7 +100,7 @@ namespace WELTANEX.Forms.Monitor
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            this.StateButton = new WELTANEX.Forms.BaseControls.AEButton();
+            this.StateButton = new VFP.Forms.BaseControls.AEButton();
             this.StateContextMenuStrip = new System.Windows.Forms.ContextMenuStrip(this.components);
             ((System.ComponentModel.ISupportInitialize)(this.MonitorChart)).BeginInit();
             this.SuspendLayout();

@@ -1,7 +1,7 @@
 using System;
 using System.Drawing;
 
-namespace WELTANEX.Forms.Monitor
+namespace VFP.Forms.Monitor
 {
     /// <summary>
     /// Monitor variable whose value is read for one chosen pulse state rather than a single live

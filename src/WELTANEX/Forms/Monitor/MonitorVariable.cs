@@ -1,7 +1,7 @@
 using System;
 using System.Drawing;
 
-namespace WELTANEX.Forms.Monitor
+namespace VFP.Forms.Monitor
 {
     /// <summary>
     /// One plotted quantity with its own scale, offset, colour and visibility; each setter raises

@@ -1,6 +1,6 @@
 using System;
 
-namespace WELTANEX.Forms.Monitor
+namespace VFP.Forms.Monitor
 {
     public partial class MonitorVariableControl
     {
@@ -31,15 +31,15 @@ namespace WELTANEX.Forms.Monitor
         private void InitializeComponent()
         {
             this.VariableColorDialog = new System.Windows.Forms.ColorDialog();
-            this.MonitorVariableGroupBox = new WELTANEX.Forms.BaseControls.AEGroupBox();
-            this.UnitLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.OffsetNumUpDown = new WELTANEX.Forms.BaseControls.AENumericUpDown();
-            this.UnitsPerDivisionNumUpDown = new WELTANEX.Forms.BaseControls.AENumericUpDown();
-            this.OffsetLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.UnitsPerDivisionLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.ValueLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.VariableNameLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.ChangeColorContextMenuStrip = new WELTANEX.Forms.BaseControls.AEContextMenuStrip();
+            this.MonitorVariableGroupBox = new VFP.Forms.BaseControls.AEGroupBox();
+            this.UnitLabel = new VFP.Forms.BaseControls.AELabel();
+            this.OffsetNumUpDown = new VFP.Forms.BaseControls.AENumericUpDown();
+            this.UnitsPerDivisionNumUpDown = new VFP.Forms.BaseControls.AENumericUpDown();
+            this.OffsetLabel = new VFP.Forms.BaseControls.AELabel();
+            this.UnitsPerDivisionLabel = new VFP.Forms.BaseControls.AELabel();
+            this.ValueLabel = new VFP.Forms.BaseControls.AELabel();
+            this.VariableNameLabel = new VFP.Forms.BaseControls.AELabel();
+            this.ChangeColorContextMenuStrip = new VFP.Forms.BaseControls.AEContextMenuStrip();
             this.changeColorToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.MonitorVariableGroupBox.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.OffsetNumUpDown)).BeginInit();

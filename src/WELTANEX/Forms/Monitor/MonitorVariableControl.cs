@@ -3,7 +3,7 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 
-namespace WELTANEX.Forms.Monitor
+namespace VFP.Forms.Monitor
 {
     public partial class MonitorVariableControl : UserControl
     {
@@ -172,7 +172,7 @@ namespace WELTANEX.Forms.Monitor
 
         protected virtual void MonitorVariableGroupBox_MouseEnter(object sender, EventArgs e)
         {
-            this.BackColor = WELTANEX.Lib.AppConstants.WELTANEX_MOUSE_OVER_COLOR;
+            this.BackColor = VFP.Lib.AppConstants.VFP_MOUSE_OVER_COLOR;
         }
 
         protected virtual void MonitorVariableGroupBox_MouseLeave(object sender, EventArgs e)
@@ -198,16 +198,16 @@ namespace WELTANEX.Forms.Monitor
                 IsSelected = true;
         }
 
-        protected WELTANEX.Forms.BaseControls.AEGroupBox MonitorVariableGroupBox;
-        protected WELTANEX.Forms.BaseControls.AELabel ValueLabel;
-        protected WELTANEX.Forms.BaseControls.AELabel VariableNameLabel;
-        protected WELTANEX.Forms.BaseControls.AELabel OffsetLabel;
-        protected WELTANEX.Forms.BaseControls.AELabel UnitsPerDivisionLabel;
-        protected WELTANEX.Forms.BaseControls.AENumericUpDown OffsetNumUpDown;
-        protected WELTANEX.Forms.BaseControls.AENumericUpDown UnitsPerDivisionNumUpDown;
-        protected WELTANEX.Forms.BaseControls.AELabel UnitLabel;
+        protected VFP.Forms.BaseControls.AEGroupBox MonitorVariableGroupBox;
+        protected VFP.Forms.BaseControls.AELabel ValueLabel;
+        protected VFP.Forms.BaseControls.AELabel VariableNameLabel;
+        protected VFP.Forms.BaseControls.AELabel OffsetLabel;
+        protected VFP.Forms.BaseControls.AELabel UnitsPerDivisionLabel;
+        protected VFP.Forms.BaseControls.AENumericUpDown OffsetNumUpDown;
+        protected VFP.Forms.BaseControls.AENumericUpDown UnitsPerDivisionNumUpDown;
+        protected VFP.Forms.BaseControls.AELabel UnitLabel;
         private ColorDialog VariableColorDialog;
-        private WELTANEX.Forms.BaseControls.AEContextMenuStrip ChangeColorContextMenuStrip;
+        private VFP.Forms.BaseControls.AEContextMenuStrip ChangeColorContextMenuStrip;
         private System.Windows.Forms.ToolStripMenuItem changeColorToolStripMenuItem;
 
     }

@@ -3,9 +3,9 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using WELTANEX.Forms.BaseControls;
+using VFP.Forms.BaseControls;
 
-namespace WELTANEX.Forms.Monitor
+namespace VFP.Forms.Monitor
 {
     /// <summary>
     /// Lets the user tick which monitored variables are shown, with one list per chart axis. Each
@@ -14,11 +14,11 @@ namespace WELTANEX.Forms.Monitor
     public class MonitorVariableSelectionForm : ElvoZo
     {
         private System.ComponentModel.IContainer components;
-        protected WELTANEX.Forms.BaseControls.AECheckedListBox LeftAxisVariablesCheckedListBox;
-        protected WELTANEX.Forms.BaseControls.AELabel LeftAxisVariablesLabel;
-        protected WELTANEX.Forms.BaseControls.AELabel RightAxisVariablesLabel;
-        protected WELTANEX.Forms.BaseControls.AECheckedListBox RightAxisVariablesCheckedListBox;
-        protected WELTANEX.Forms.BaseControls.AEButton OKButton;
+        protected VFP.Forms.BaseControls.AECheckedListBox LeftAxisVariablesCheckedListBox;
+        protected VFP.Forms.BaseControls.AELabel LeftAxisVariablesLabel;
+        protected VFP.Forms.BaseControls.AELabel RightAxisVariablesLabel;
+        protected VFP.Forms.BaseControls.AECheckedListBox RightAxisVariablesCheckedListBox;
+        protected VFP.Forms.BaseControls.AEButton OKButton;
 
         public MonitorVariableSelectionForm(List<MonitorVariable> MonitorVariables)
         {
@@ -57,11 +57,11 @@ namespace WELTANEX.Forms.Monitor
         /// </summary>
         private void InitializeComponent()
         {
-            this.LeftAxisVariablesCheckedListBox = new WELTANEX.Forms.BaseControls.AECheckedListBox();
-            this.LeftAxisVariablesLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.RightAxisVariablesLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.RightAxisVariablesCheckedListBox = new WELTANEX.Forms.BaseControls.AECheckedListBox();
-            this.OKButton = new WELTANEX.Forms.BaseControls.AEButton();
+            this.LeftAxisVariablesCheckedListBox = new VFP.Forms.BaseControls.AECheckedListBox();
+            this.LeftAxisVariablesLabel = new VFP.Forms.BaseControls.AELabel();
+            this.RightAxisVariablesLabel = new VFP.Forms.BaseControls.AELabel();
+            this.RightAxisVariablesCheckedListBox = new VFP.Forms.BaseControls.AECheckedListBox();
+            this.OKButton = new VFP.Forms.BaseControls.AEButton();
             this.SuspendLayout();
             // 
             // LeftAxisVariablesCheckedListBox

@@ -1,12 +1,12 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using WELTANEX.Forms.SmithChart;
-using WELTANEX.Forms.SmithChart.Controls;
-using WELTANEX.Tools;
-using WELTANEX.Properties;
+using VFP.Forms.SmithChart;
+using VFP.Forms.SmithChart.Controls;
+using VFP.Tools;
+using VFP.Properties;
 
-namespace WELTANEX.Forms.SmithChart
+namespace VFP.Forms.SmithChart
 {
     /// <summary>
     /// Smith chart window that builds one plot row per plot the device exposes.
@@ -15,7 +15,7 @@ namespace WELTANEX.Forms.SmithChart
     {
         private ISmithChart device;
 
-        protected WELTANEX.Workspace.WorkspaceDynamicSettings plotSettings { get; set; } = new WELTANEX.Workspace.WorkspaceDynamicSettings();
+        protected VFP.Workspace.WorkspaceDynamicSettings plotSettings { get; set; } = new VFP.Workspace.WorkspaceDynamicSettings();
 
         /// <summary>
         /// The center (default 50 + 0j) is the reference impedance. The plots, their rows and the
@@ -73,7 +73,7 @@ namespace WELTANEX.Forms.SmithChart
             }
         }
 
-        public override void ParseWorkspaceDynamicSettings(WELTANEX.Workspace.WorkspaceDynamicSettings settings)
+        public override void ParseWorkspaceDynamicSettings(VFP.Workspace.WorkspaceDynamicSettings settings)
         {
             // Rows without a saved entry, or a workspace without "Plots", keep their current
             // display.
@@ -132,7 +132,7 @@ namespace WELTANEX.Forms.SmithChart
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(SmithChartForm));
-            this.SmithChart = new WELTANEX.Forms.SmithChart.Controls.SmithChartControl();
+            this.SmithChart = new VFP.Forms.SmithChart.Controls.SmithChartControl();
             this.SmithChartTableLayoutPanel = new System.Windows.Forms.TableLayoutPanel();
             this.PlotItemsFlowLayoutPanel = new System.Windows.Forms.FlowLayoutPanel();
             ((System.ComponentModel.ISupportInitialize)(this.SmithChart)).BeginInit();
@@ -185,9 +185,9 @@ namespace WELTANEX.Forms.SmithChart
             this.ClientSize = new System.Drawing.Size(400, 454);
             this.CloseBox = true;
             this.Controls.Add(this.SmithChartTableLayoutPanel);
-            this.DisabledIconImage = global::WELTANEX.Properties.Resources.SmithChart_Disabled;
+            this.DisabledIconImage = global::VFP.Properties.Resources.SmithChart_Disabled;
             this.FormName = "SmithChart";
-            this.IconImage = global::WELTANEX.Properties.Resources.SmithChart;
+            this.IconImage = global::VFP.Properties.Resources.SmithChart;
             this.MaximizeBox = true;
             this.MinimumSize = new System.Drawing.Size(400, 450);
             this.Name = "SmithChartForm";

@@ -1,11 +1,11 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using WELTANEX.Forms.SmithChart.Controls;
-using WELTANEX.Tools;
-using WELTANEX.Properties;
+using VFP.Forms.SmithChart.Controls;
+using VFP.Tools;
+using VFP.Properties;
 
-namespace WELTANEX.Forms.SmithChart
+namespace VFP.Forms.SmithChart
 {
     /// <summary>
     /// Smith chart window whose plot rows are supplied from outside through AddPlot rather than
@@ -17,7 +17,7 @@ namespace WELTANEX.Forms.SmithChart
         /// Holds one child per plot row, keyed by the row's ControlName, so the workspace saves
         /// each row's display choices under "Plots".
         /// </summary>
-        protected WELTANEX.Workspace.WorkspaceDynamicSettings plotSettings { get; set; } = new WELTANEX.Workspace.WorkspaceDynamicSettings();
+        protected VFP.Workspace.WorkspaceDynamicSettings plotSettings { get; set; } = new VFP.Workspace.WorkspaceDynamicSettings();
 
         public SmithChartFormNew(int center = 50)
         {
@@ -68,7 +68,7 @@ namespace WELTANEX.Forms.SmithChart
         /// Base settings are applied first. A row with no saved entry, or a workspace with no
         /// "Plots" node, keeps its current display.
         /// </summary>
-        public override void ParseWorkspaceDynamicSettings(WELTANEX.Workspace.WorkspaceDynamicSettings settings)
+        public override void ParseWorkspaceDynamicSettings(VFP.Workspace.WorkspaceDynamicSettings settings)
         {
             base.ParseWorkspaceDynamicSettings(settings);
 
@@ -126,7 +126,7 @@ namespace WELTANEX.Forms.SmithChart
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(SmithChartForm));
-            this.SmithChart = new WELTANEX.Forms.SmithChart.Controls.SmithChartControl();
+            this.SmithChart = new VFP.Forms.SmithChart.Controls.SmithChartControl();
             this.SmithChartTableLayoutPanel = new System.Windows.Forms.TableLayoutPanel();
             this.PlotItemsFlowLayoutPanel = new System.Windows.Forms.FlowLayoutPanel();
             ((System.ComponentModel.ISupportInitialize)(this.SmithChart)).BeginInit();
@@ -179,9 +179,9 @@ namespace WELTANEX.Forms.SmithChart
             this.ClientSize = new System.Drawing.Size(400, 454);
             this.CloseBox = true;
             this.Controls.Add(this.SmithChartTableLayoutPanel);
-            this.DisabledIconImage = global::WELTANEX.Properties.Resources.SmithChart_Disabled;
+            this.DisabledIconImage = global::VFP.Properties.Resources.SmithChart_Disabled;
             this.FormName = "SmithChart";
-            this.IconImage = global::WELTANEX.Properties.Resources.SmithChart;
+            this.IconImage = global::VFP.Properties.Resources.SmithChart;
             this.MaximizeBox = true;
             this.MinimumSize = new System.Drawing.Size(400, 450);
             this.Name = "SmithChartForm";

@@ -1,11 +1,11 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using WELTANEX.Forms.BaseControls;
-using WELTANEX.Forms.SmithChart.Controls;
-using WELTANEX.Tools;
+using VFP.Forms.BaseControls;
+using VFP.Forms.SmithChart.Controls;
+using VFP.Tools;
 
-namespace WELTANEX.Forms.SmithChart
+namespace VFP.Forms.SmithChart
 {
     /// <summary>
     /// Plot row that adds a picker for which pulse state of the device the plot follows.

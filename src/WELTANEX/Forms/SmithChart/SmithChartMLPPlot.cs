@@ -1,9 +1,9 @@
-using WELTANEX.Forms.SmithChart;
-using WELTANEX.Forms.SmithChart.Controls;
-using WELTANEX.Tools;
+using VFP.Forms.SmithChart;
+using VFP.Forms.SmithChart.Controls;
+using VFP.Tools;
 using System.Drawing;
 
-namespace WELTANEX.Forms.SmithChart
+namespace VFP.Forms.SmithChart
 {
     /// <summary>
     /// Plot whose source function also receives the selected pulse state.

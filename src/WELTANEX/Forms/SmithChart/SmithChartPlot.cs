@@ -1,11 +1,11 @@
 using System;
-using WELTANEX.Forms.SmithChart;
-using WELTANEX.Forms.SmithChart.Controls;
-using WELTANEX.Tools;
+using VFP.Forms.SmithChart;
+using VFP.Forms.SmithChart.Controls;
+using VFP.Tools;
 using System.Numerics;
 using System.Drawing;
 
-namespace WELTANEX.Forms.SmithChart
+namespace VFP.Forms.SmithChart
 {
     /// <summary>
     /// One data source on the chart. It keeps the last sampled impedance and derives gamma and VSWR

@@ -4,12 +4,12 @@ using System.Drawing;
 using System.Linq;
 using System.Numerics;
 using System.Windows.Forms;
-using WELTANEX.Forms.BaseControls;
-using WELTANEX.Forms.SmithChart.Controls;
-using WELTANEX.Tools;
-using WELTANEX.Properties;
+using VFP.Forms.BaseControls;
+using VFP.Forms.SmithChart.Controls;
+using VFP.Tools;
+using VFP.Properties;
 
-namespace WELTANEX.Forms.SmithChart
+namespace VFP.Forms.SmithChart
 {
     /// <summary>
     /// This control handles each individual plot shown in the parent SmithChartForm.
@@ -120,7 +120,7 @@ namespace WELTANEX.Forms.SmithChart
         /// <summary>
         /// Only DrawLine is read. Missing or unparseable values leave the current mode unchanged.
         /// </summary>
-        public override void ParseWorkspaceDynamicSettings(WELTANEX.Workspace.WorkspaceDynamicSettings settings)
+        public override void ParseWorkspaceDynamicSettings(VFP.Workspace.WorkspaceDynamicSettings settings)
         {
             // This controls whether it's a line or point plot, and the only workspace dynamic setting this object takes.
             bool IsDrawLine;
@@ -172,7 +172,7 @@ namespace WELTANEX.Forms.SmithChart
             // ClearPlotButton
             // 
             this.ClearPlotButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.ClearPlotButton.BackgroundImage = global::WELTANEX.Properties.Resources.Delete_Disabled;
+            this.ClearPlotButton.BackgroundImage = global::VFP.Properties.Resources.Delete_Disabled;
             this.ClearPlotButton.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
             this.ClearPlotButton.Location = new System.Drawing.Point(339, 3);
             this.ClearPlotButton.MonitorModeDependent = false;

@@ -4,11 +4,11 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using WELTANEX.Forms.Common;
-using WELTANEX.Forms.BaseControls;
-using WELTANEX.Workspace;
+using VFP.Forms.Common;
+using VFP.Forms.BaseControls;
+using VFP.Workspace;
 
-namespace WELTANEX.Forms.Statistics
+namespace VFP.Forms.Statistics
 {
     /// <summary>
     /// Shows device statistics for two pulse states side by side. The main grid has 8 columns,
@@ -265,25 +265,25 @@ namespace WELTANEX.Forms.Statistics
 
         private void InitializeComponent()
         {
-            this.StatisticsDisplayGroupBox = new WELTANEX.Forms.BaseControls.AEGroupBox();
+            this.StatisticsDisplayGroupBox = new VFP.Forms.BaseControls.AEGroupBox();
             this.tableLayoutPanel1 = new System.Windows.Forms.TableLayoutPanel();
-            this.PulsingStatisticDataGridView = new WELTANEX.Forms.BaseControls.AEDataGridView();
+            this.PulsingStatisticDataGridView = new VFP.Forms.BaseControls.AEDataGridView();
             this.PulsingMinimumColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.PulsingMaximumColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.PulsingAverageColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.PulsingStdDevColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.MinimumLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.PulsingLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.MaximumLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.PulsingDutyCycleLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.AverageLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.PulsingFrequencyLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.StandardDeviationLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.FrequencyLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.DeliveredPowerLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.ReflectedPowerLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.ForwardPowerLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.StatisticDataGridView = new WELTANEX.Forms.BaseControls.AEDataGridView();
+            this.MinimumLabel = new VFP.Forms.BaseControls.AELabel();
+            this.PulsingLabel = new VFP.Forms.BaseControls.AELabel();
+            this.MaximumLabel = new VFP.Forms.BaseControls.AELabel();
+            this.PulsingDutyCycleLabel = new VFP.Forms.BaseControls.AELabel();
+            this.AverageLabel = new VFP.Forms.BaseControls.AELabel();
+            this.PulsingFrequencyLabel = new VFP.Forms.BaseControls.AELabel();
+            this.StandardDeviationLabel = new VFP.Forms.BaseControls.AELabel();
+            this.FrequencyLabel = new VFP.Forms.BaseControls.AELabel();
+            this.DeliveredPowerLabel = new VFP.Forms.BaseControls.AELabel();
+            this.ReflectedPowerLabel = new VFP.Forms.BaseControls.AELabel();
+            this.ForwardPowerLabel = new VFP.Forms.BaseControls.AELabel();
+            this.StatisticDataGridView = new VFP.Forms.BaseControls.AEDataGridView();
             this.MinimumState1Column = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.MinimumState0Column = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.MaximumState1Column = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -292,10 +292,10 @@ namespace WELTANEX.Forms.Statistics
             this.AverageState0Column = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.StdDevState1Column = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.StdDevState0Column = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.DummyLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.DummyLabel2 = new WELTANEX.Forms.BaseControls.AELabel();
-            this.AutoRefreshCheckBox = new WELTANEX.Forms.BaseControls.AECheckBox();
-            this.RefreshButton = new WELTANEX.Forms.BaseControls.AEButton();
+            this.DummyLabel = new VFP.Forms.BaseControls.AELabel();
+            this.DummyLabel2 = new VFP.Forms.BaseControls.AELabel();
+            this.AutoRefreshCheckBox = new VFP.Forms.BaseControls.AECheckBox();
+            this.RefreshButton = new VFP.Forms.BaseControls.AEButton();
             this.StatisticsDisplayGroupBox.SuspendLayout();
             this.tableLayoutPanel1.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.PulsingStatisticDataGridView)).BeginInit();

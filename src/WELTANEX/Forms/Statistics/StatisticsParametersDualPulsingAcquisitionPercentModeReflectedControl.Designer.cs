@@ -1,4 +1,4 @@
-namespace WELTANEX.Forms.Statistics
+namespace VFP.Forms.Statistics
 {
     partial class StatisticsParametersDualPulsingAcquisitionPercentModeReflectedControl
     {
@@ -17,35 +17,35 @@ namespace WELTANEX.Forms.Statistics
 
         private void InitializeComponent()
         {
-            this.StatisticsParamGroupBox = new WELTANEX.Forms.BaseControls.AEGroupBox();
-            this.RequestedRflPulseMaskState1NumUpDown = new WELTANEX.Forms.BaseControls.AENumericUpDown();
-            this.RequestedRflPulseMaskState0NumUpDown = new WELTANEX.Forms.BaseControls.AENumericUpDown();
-            this.ActualRflPulseMaskState1TextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-            this.aeLabel1 = new WELTANEX.Forms.BaseControls.AELabel();
-            this.aeLabel2 = new WELTANEX.Forms.BaseControls.AELabel();
-            this.ActualRflPulseMaskState0TextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-            this.aeLabel3 = new WELTANEX.Forms.BaseControls.AELabel();
-            this.aeLabel4 = new WELTANEX.Forms.BaseControls.AELabel();
-            this.PulseMaskModeLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.RequestedPulseMaskState1NumUpDown = new WELTANEX.Forms.BaseControls.AENumericUpDown();
-            this.RequestedPulseMaskState0NumUpDown = new WELTANEX.Forms.BaseControls.AENumericUpDown();
-            this.ReadButton = new WELTANEX.Forms.BaseControls.AEButton();
-            this.SendButton = new WELTANEX.Forms.BaseControls.AEButton();
-            this.PulseMaskModeComboBox = new WELTANEX.Forms.BaseControls.AEComboBox();
-            this.ActualPulseMaskState1TextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-            this.ActualPulseMaskState1Label = new WELTANEX.Forms.BaseControls.AELabel();
-            this.RequestedPulseMaskState1Label = new WELTANEX.Forms.BaseControls.AELabel();
-            this.ActualPulseMaskState0TextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-            this.ActualPulseMaskState0Label = new WELTANEX.Forms.BaseControls.AELabel();
-            this.RequestedPulseMaskState0Label = new WELTANEX.Forms.BaseControls.AELabel();
-            this.AcquisitionModeLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.AcquisitionModeComboBox = new WELTANEX.Forms.BaseControls.AEComboBox();
-            this.PulseSampleCountLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.PulseFreqDutySampleCountNumUpDown = new WELTANEX.Forms.BaseControls.AENumericUpDown();
-            this.SampleCountLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.SampleCountNumUpDown = new WELTANEX.Forms.BaseControls.AENumericUpDown();
-            this.SampleRateLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.SampleRateNumUpDown = new WELTANEX.Forms.BaseControls.AENumericUpDown();
+            this.StatisticsParamGroupBox = new VFP.Forms.BaseControls.AEGroupBox();
+            this.RequestedRflPulseMaskState1NumUpDown = new VFP.Forms.BaseControls.AENumericUpDown();
+            this.RequestedRflPulseMaskState0NumUpDown = new VFP.Forms.BaseControls.AENumericUpDown();
+            this.ActualRflPulseMaskState1TextBox = new VFP.Forms.BaseControls.AETextBox();
+            this.aeLabel1 = new VFP.Forms.BaseControls.AELabel();
+            this.aeLabel2 = new VFP.Forms.BaseControls.AELabel();
+            this.ActualRflPulseMaskState0TextBox = new VFP.Forms.BaseControls.AETextBox();
+            this.aeLabel3 = new VFP.Forms.BaseControls.AELabel();
+            this.aeLabel4 = new VFP.Forms.BaseControls.AELabel();
+            this.PulseMaskModeLabel = new VFP.Forms.BaseControls.AELabel();
+            this.RequestedPulseMaskState1NumUpDown = new VFP.Forms.BaseControls.AENumericUpDown();
+            this.RequestedPulseMaskState0NumUpDown = new VFP.Forms.BaseControls.AENumericUpDown();
+            this.ReadButton = new VFP.Forms.BaseControls.AEButton();
+            this.SendButton = new VFP.Forms.BaseControls.AEButton();
+            this.PulseMaskModeComboBox = new VFP.Forms.BaseControls.AEComboBox();
+            this.ActualPulseMaskState1TextBox = new VFP.Forms.BaseControls.AETextBox();
+            this.ActualPulseMaskState1Label = new VFP.Forms.BaseControls.AELabel();
+            this.RequestedPulseMaskState1Label = new VFP.Forms.BaseControls.AELabel();
+            this.ActualPulseMaskState0TextBox = new VFP.Forms.BaseControls.AETextBox();
+            this.ActualPulseMaskState0Label = new VFP.Forms.BaseControls.AELabel();
+            this.RequestedPulseMaskState0Label = new VFP.Forms.BaseControls.AELabel();
+            this.AcquisitionModeLabel = new VFP.Forms.BaseControls.AELabel();
+            this.AcquisitionModeComboBox = new VFP.Forms.BaseControls.AEComboBox();
+            this.PulseSampleCountLabel = new VFP.Forms.BaseControls.AELabel();
+            this.PulseFreqDutySampleCountNumUpDown = new VFP.Forms.BaseControls.AENumericUpDown();
+            this.SampleCountLabel = new VFP.Forms.BaseControls.AELabel();
+            this.SampleCountNumUpDown = new VFP.Forms.BaseControls.AENumericUpDown();
+            this.SampleRateLabel = new VFP.Forms.BaseControls.AELabel();
+            this.SampleRateNumUpDown = new VFP.Forms.BaseControls.AENumericUpDown();
             this.StatisticsParamGroupBox.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.RequestedRflPulseMaskState1NumUpDown)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.RequestedRflPulseMaskState0NumUpDown)).BeginInit();
@@ -527,34 +527,34 @@ namespace WELTANEX.Forms.Statistics
 
         #endregion
 
-        protected WELTANEX.Forms.BaseControls.AENumericUpDown SampleRateNumUpDown;
-        protected WELTANEX.Forms.BaseControls.AELabel AcquisitionModeLabel;
-        protected WELTANEX.Forms.BaseControls.AEComboBox AcquisitionModeComboBox;
-        protected WELTANEX.Forms.BaseControls.AELabel PulseSampleCountLabel;
-        protected WELTANEX.Forms.BaseControls.AENumericUpDown PulseFreqDutySampleCountNumUpDown;
-        protected WELTANEX.Forms.BaseControls.AELabel SampleCountLabel;
-        protected WELTANEX.Forms.BaseControls.AENumericUpDown SampleCountNumUpDown;
-        protected WELTANEX.Forms.BaseControls.AELabel SampleRateLabel;
-        protected WELTANEX.Forms.BaseControls.AELabel RequestedPulseMaskState0Label;
-        protected WELTANEX.Forms.BaseControls.AETextBox ActualPulseMaskState1TextBox;
-        protected WELTANEX.Forms.BaseControls.AELabel ActualPulseMaskState1Label;
-        protected WELTANEX.Forms.BaseControls.AELabel RequestedPulseMaskState1Label;
-        protected WELTANEX.Forms.BaseControls.AETextBox ActualPulseMaskState0TextBox;
-        protected WELTANEX.Forms.BaseControls.AELabel ActualPulseMaskState0Label;
-        protected WELTANEX.Forms.BaseControls.AENumericUpDown RequestedPulseMaskState1NumUpDown;
-        protected WELTANEX.Forms.BaseControls.AENumericUpDown RequestedPulseMaskState0NumUpDown;
-        protected WELTANEX.Forms.BaseControls.AEButton ReadButton;
-        protected WELTANEX.Forms.BaseControls.AEButton SendButton;
-        protected WELTANEX.Forms.BaseControls.AEComboBox PulseMaskModeComboBox;
-        protected WELTANEX.Forms.BaseControls.AEGroupBox StatisticsParamGroupBox;
-        private WELTANEX.Forms.BaseControls.AELabel PulseMaskModeLabel;
-        protected WELTANEX.Forms.BaseControls.AENumericUpDown RequestedRflPulseMaskState1NumUpDown;
-        protected WELTANEX.Forms.BaseControls.AENumericUpDown RequestedRflPulseMaskState0NumUpDown;
-        protected WELTANEX.Forms.BaseControls.AETextBox ActualRflPulseMaskState1TextBox;
-        protected WELTANEX.Forms.BaseControls.AELabel aeLabel1;
-        protected WELTANEX.Forms.BaseControls.AELabel aeLabel2;
-        protected WELTANEX.Forms.BaseControls.AETextBox ActualRflPulseMaskState0TextBox;
-        protected WELTANEX.Forms.BaseControls.AELabel aeLabel3;
-        protected WELTANEX.Forms.BaseControls.AELabel aeLabel4;
+        protected VFP.Forms.BaseControls.AENumericUpDown SampleRateNumUpDown;
+        protected VFP.Forms.BaseControls.AELabel AcquisitionModeLabel;
+        protected VFP.Forms.BaseControls.AEComboBox AcquisitionModeComboBox;
+        protected VFP.Forms.BaseControls.AELabel PulseSampleCountLabel;
+        protected VFP.Forms.BaseControls.AENumericUpDown PulseFreqDutySampleCountNumUpDown;
+        protected VFP.Forms.BaseControls.AELabel SampleCountLabel;
+        protected VFP.Forms.BaseControls.AENumericUpDown SampleCountNumUpDown;
+        protected VFP.Forms.BaseControls.AELabel SampleRateLabel;
+        protected VFP.Forms.BaseControls.AELabel RequestedPulseMaskState0Label;
+        protected VFP.Forms.BaseControls.AETextBox ActualPulseMaskState1TextBox;
+        protected VFP.Forms.BaseControls.AELabel ActualPulseMaskState1Label;
+        protected VFP.Forms.BaseControls.AELabel RequestedPulseMaskState1Label;
+        protected VFP.Forms.BaseControls.AETextBox ActualPulseMaskState0TextBox;
+        protected VFP.Forms.BaseControls.AELabel ActualPulseMaskState0Label;
+        protected VFP.Forms.BaseControls.AENumericUpDown RequestedPulseMaskState1NumUpDown;
+        protected VFP.Forms.BaseControls.AENumericUpDown RequestedPulseMaskState0NumUpDown;
+        protected VFP.Forms.BaseControls.AEButton ReadButton;
+        protected VFP.Forms.BaseControls.AEButton SendButton;
+        protected VFP.Forms.BaseControls.AEComboBox PulseMaskModeComboBox;
+        protected VFP.Forms.BaseControls.AEGroupBox StatisticsParamGroupBox;
+        private VFP.Forms.BaseControls.AELabel PulseMaskModeLabel;
+        protected VFP.Forms.BaseControls.AENumericUpDown RequestedRflPulseMaskState1NumUpDown;
+        protected VFP.Forms.BaseControls.AENumericUpDown RequestedRflPulseMaskState0NumUpDown;
+        protected VFP.Forms.BaseControls.AETextBox ActualRflPulseMaskState1TextBox;
+        protected VFP.Forms.BaseControls.AELabel aeLabel1;
+        protected VFP.Forms.BaseControls.AELabel aeLabel2;
+        protected VFP.Forms.BaseControls.AETextBox ActualRflPulseMaskState0TextBox;
+        protected VFP.Forms.BaseControls.AELabel aeLabel3;
+        protected VFP.Forms.BaseControls.AELabel aeLabel4;
     }
 }

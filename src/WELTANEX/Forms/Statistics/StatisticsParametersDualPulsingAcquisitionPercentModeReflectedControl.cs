@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 
-namespace WELTANEX.Forms.Statistics
+namespace VFP.Forms.Statistics
 {
     public partial class StatisticsParametersDualPulsingAcquisitionPercentModeReflectedControl : UserControl, IStatisticsControl
     {

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using System.ComponentModel;
 using System.Resources;
 
-namespace WELTANEX.Forms.Statistics
+namespace VFP.Forms.Statistics
 {
     /// <summary>
     /// Adds a time window field to the percent-mode panel; the base class handles every other
@@ -99,8 +99,8 @@ namespace WELTANEX.Forms.Statistics
 
 		private void InitializeComponent()
 		{
-			TimeWindowLabel = new WELTANEX.Forms.BaseControls.AELabel();
-			TimeWindowNumUpDown = new WELTANEX.Forms.BaseControls.AENumericUpDown();
+			TimeWindowLabel = new VFP.Forms.BaseControls.AELabel();
+			TimeWindowNumUpDown = new VFP.Forms.BaseControls.AENumericUpDown();
 			((ISupportInitialize)SampleRateNumUpDown).BeginInit();
 			((ISupportInitialize)PulseFreqDutySampleCountNumUpDown).BeginInit();
 			((ISupportInitialize)SampleCountNumUpDown).BeginInit();
@@ -178,8 +178,8 @@ namespace WELTANEX.Forms.Statistics
 			ResumeLayout(false);
 
 		}
-		protected WELTANEX.Forms.BaseControls.AELabel TimeWindowLabel;
-		protected WELTANEX.Forms.BaseControls.AENumericUpDown TimeWindowNumUpDown;
+		protected VFP.Forms.BaseControls.AELabel TimeWindowLabel;
+		protected VFP.Forms.BaseControls.AENumericUpDown TimeWindowNumUpDown;
 		#endregion Windows Form Designer generated code
 	}
 }

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using System.ComponentModel;
 using System.Resources;
 
-namespace WELTANEX.Forms.Statistics
+namespace VFP.Forms.Statistics
 {
     /// <summary>
     /// Adds an acquisition mode choice, where 1 is Sample and 2 is Pulse, to the dual pulsing time
@@ -228,7 +228,7 @@ namespace WELTANEX.Forms.Statistics
 		private void InitializeComponent()
 		{
 			AcquisitionModeLabel = new Label();
-			AcquisitionModeComboBox = new WELTANEX.Forms.BaseControls.AEComboBox();
+			AcquisitionModeComboBox = new VFP.Forms.BaseControls.AEComboBox();
 			((ISupportInitialize)SampleRateNumUpDown).BeginInit();
 			((ISupportInitialize)PulseFreqDutySampleCountNumUpDown).BeginInit();
 			((ISupportInitialize)SampleCountNumUpDown).BeginInit();
@@ -353,7 +353,7 @@ namespace WELTANEX.Forms.Statistics
 
 		}
 		protected Label AcquisitionModeLabel;
-		protected WELTANEX.Forms.BaseControls.AEComboBox AcquisitionModeComboBox;
+		protected VFP.Forms.BaseControls.AEComboBox AcquisitionModeComboBox;
 		#endregion Windows Form Designer generated code
 	}
 }

@@ -1,4 +1,4 @@
-namespace WELTANEX.Forms.Statistics
+namespace VFP.Forms.Statistics
 {
     partial class StatisticsPulseSyncAverageingMaxTimeControl
     {
@@ -28,11 +28,11 @@ namespace WELTANEX.Forms.Statistics
         /// </summary>
         private void InitializeComponent()
         {
-            this.StatisticsParamGroupBox = new WELTANEX.Forms.BaseControls.AEGroupBox();
-            this.AveragingMaxTimeLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.AveragingMaxTimeNumUpDown = new WELTANEX.Forms.BaseControls.AENumericUpDown();
-            this.ReadButton = new WELTANEX.Forms.BaseControls.AEButton();
-            this.SendButton = new WELTANEX.Forms.BaseControls.AEButton();
+            this.StatisticsParamGroupBox = new VFP.Forms.BaseControls.AEGroupBox();
+            this.AveragingMaxTimeLabel = new VFP.Forms.BaseControls.AELabel();
+            this.AveragingMaxTimeNumUpDown = new VFP.Forms.BaseControls.AENumericUpDown();
+            this.ReadButton = new VFP.Forms.BaseControls.AEButton();
+            this.SendButton = new VFP.Forms.BaseControls.AEButton();
             this.StatisticsParamGroupBox.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.AveragingMaxTimeNumUpDown)).BeginInit();
             this.SuspendLayout();
@@ -126,10 +126,10 @@ namespace WELTANEX.Forms.Statistics
 
         #endregion
 
-        protected WELTANEX.Forms.BaseControls.AEButton ReadButton;
-        protected WELTANEX.Forms.BaseControls.AEButton SendButton;
-        protected WELTANEX.Forms.BaseControls.AEGroupBox StatisticsParamGroupBox;
-        protected WELTANEX.Forms.BaseControls.AELabel AveragingMaxTimeLabel;
-        protected WELTANEX.Forms.BaseControls.AENumericUpDown AveragingMaxTimeNumUpDown;
+        protected VFP.Forms.BaseControls.AEButton ReadButton;
+        protected VFP.Forms.BaseControls.AEButton SendButton;
+        protected VFP.Forms.BaseControls.AEGroupBox StatisticsParamGroupBox;
+        protected VFP.Forms.BaseControls.AELabel AveragingMaxTimeLabel;
+        protected VFP.Forms.BaseControls.AENumericUpDown AveragingMaxTimeNumUpDown;
     }
 }

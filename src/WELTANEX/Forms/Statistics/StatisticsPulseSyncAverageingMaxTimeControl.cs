@@ -2,7 +2,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 
-namespace WELTANEX.Forms.Statistics
+namespace VFP.Forms.Statistics
 {
     public partial class StatisticsPulseSyncAverageingMaxTimeControl : UserControl, IStatisticsControl
     {

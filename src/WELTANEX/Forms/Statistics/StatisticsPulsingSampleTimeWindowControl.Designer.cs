@@ -1,4 +1,4 @@
-namespace WELTANEX.Forms.Statistics
+namespace VFP.Forms.Statistics
 {
     partial class StatisticsPulsingSampleTimeWindowControl
     {
@@ -28,13 +28,13 @@ namespace WELTANEX.Forms.Statistics
         /// </summary>
         private void InitializeComponent()
         {
-            this.StatisticsParamGroupBox = new WELTANEX.Forms.BaseControls.AEGroupBox();
-            this.TimeWindowLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.TimeWindowNumUpDown = new WELTANEX.Forms.BaseControls.AENumericUpDown();
-            this.PulsingSampleCountLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.PulsingSampleCountNumUpDown = new WELTANEX.Forms.BaseControls.AENumericUpDown();
-            this.ReadButton = new WELTANEX.Forms.BaseControls.AEButton();
-            this.SendButton = new WELTANEX.Forms.BaseControls.AEButton();
+            this.StatisticsParamGroupBox = new VFP.Forms.BaseControls.AEGroupBox();
+            this.TimeWindowLabel = new VFP.Forms.BaseControls.AELabel();
+            this.TimeWindowNumUpDown = new VFP.Forms.BaseControls.AENumericUpDown();
+            this.PulsingSampleCountLabel = new VFP.Forms.BaseControls.AELabel();
+            this.PulsingSampleCountNumUpDown = new VFP.Forms.BaseControls.AENumericUpDown();
+            this.ReadButton = new VFP.Forms.BaseControls.AEButton();
+            this.SendButton = new VFP.Forms.BaseControls.AEButton();
             this.StatisticsParamGroupBox.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.TimeWindowNumUpDown)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.PulsingSampleCountNumUpDown)).BeginInit();
@@ -142,12 +142,12 @@ namespace WELTANEX.Forms.Statistics
 
         #endregion
 
-        protected WELTANEX.Forms.BaseControls.AEButton ReadButton;
-        protected WELTANEX.Forms.BaseControls.AEButton SendButton;
-        protected WELTANEX.Forms.BaseControls.AEGroupBox StatisticsParamGroupBox;
-        protected WELTANEX.Forms.BaseControls.AELabel TimeWindowLabel;
-        protected WELTANEX.Forms.BaseControls.AENumericUpDown TimeWindowNumUpDown;
-        protected WELTANEX.Forms.BaseControls.AELabel PulsingSampleCountLabel;
-        protected WELTANEX.Forms.BaseControls.AENumericUpDown PulsingSampleCountNumUpDown;
+        protected VFP.Forms.BaseControls.AEButton ReadButton;
+        protected VFP.Forms.BaseControls.AEButton SendButton;
+        protected VFP.Forms.BaseControls.AEGroupBox StatisticsParamGroupBox;
+        protected VFP.Forms.BaseControls.AELabel TimeWindowLabel;
+        protected VFP.Forms.BaseControls.AENumericUpDown TimeWindowNumUpDown;
+        protected VFP.Forms.BaseControls.AELabel PulsingSampleCountLabel;
+        protected VFP.Forms.BaseControls.AENumericUpDown PulsingSampleCountNumUpDown;
     }
 }

@@ -2,9 +2,8 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 
-using WELTANEX.Library.Spectral;
 
-namespace WELTANEX.Forms.Statistics
+namespace VFP.Forms.Statistics
 {
     public partial class StatisticsPulsingSampleTimeWindowControl : UserControl, IStatisticsControl
     {

@@ -1,4 +1,4 @@
-namespace WELTANEX.Forms.Statistics
+namespace VFP.Forms.Statistics
 {
     partial class StatisticsSampleParamsControl
     {
@@ -28,13 +28,13 @@ namespace WELTANEX.Forms.Statistics
         /// </summary>
         private void InitializeComponent()
         {
-            this.StatisticsParamGroupBox = new WELTANEX.Forms.BaseControls.AEGroupBox();
-            this.ReadButton = new WELTANEX.Forms.BaseControls.AEButton();
-            this.SendButton = new WELTANEX.Forms.BaseControls.AEButton();
-            this.SampleCountLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.SampleCountNumUpDown = new WELTANEX.Forms.BaseControls.AENumericUpDown();
-            this.SampleRateLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.SampleRateNumUpDown = new WELTANEX.Forms.BaseControls.AENumericUpDown();
+            this.StatisticsParamGroupBox = new VFP.Forms.BaseControls.AEGroupBox();
+            this.ReadButton = new VFP.Forms.BaseControls.AEButton();
+            this.SendButton = new VFP.Forms.BaseControls.AEButton();
+            this.SampleCountLabel = new VFP.Forms.BaseControls.AELabel();
+            this.SampleCountNumUpDown = new VFP.Forms.BaseControls.AENumericUpDown();
+            this.SampleRateLabel = new VFP.Forms.BaseControls.AELabel();
+            this.SampleRateNumUpDown = new VFP.Forms.BaseControls.AENumericUpDown();
             this.StatisticsParamGroupBox.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.SampleCountNumUpDown)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.SampleRateNumUpDown)).BeginInit();
@@ -142,12 +142,12 @@ namespace WELTANEX.Forms.Statistics
 
         #endregion
 
-        protected WELTANEX.Forms.BaseControls.AENumericUpDown SampleRateNumUpDown;
-        protected WELTANEX.Forms.BaseControls.AELabel SampleCountLabel;
-        protected WELTANEX.Forms.BaseControls.AENumericUpDown SampleCountNumUpDown;
-        protected WELTANEX.Forms.BaseControls.AELabel SampleRateLabel;
-        protected WELTANEX.Forms.BaseControls.AEButton ReadButton;
-        protected WELTANEX.Forms.BaseControls.AEButton SendButton;
-        protected WELTANEX.Forms.BaseControls.AEGroupBox StatisticsParamGroupBox;
+        protected VFP.Forms.BaseControls.AENumericUpDown SampleRateNumUpDown;
+        protected VFP.Forms.BaseControls.AELabel SampleCountLabel;
+        protected VFP.Forms.BaseControls.AENumericUpDown SampleCountNumUpDown;
+        protected VFP.Forms.BaseControls.AELabel SampleRateLabel;
+        protected VFP.Forms.BaseControls.AEButton ReadButton;
+        protected VFP.Forms.BaseControls.AEButton SendButton;
+        protected VFP.Forms.BaseControls.AEGroupBox StatisticsParamGroupBox;
     }
 }

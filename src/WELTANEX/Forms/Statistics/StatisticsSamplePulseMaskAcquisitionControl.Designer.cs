@@ -1,4 +1,4 @@
-namespace WELTANEX.Forms.Statistics
+namespace VFP.Forms.Statistics
 {
     partial class StatisticsSamplePulseMaskAcquisitionControl
     {
@@ -17,8 +17,8 @@ namespace WELTANEX.Forms.Statistics
 
         private void InitializeComponent()
         {
-            this.AcquisitionModeLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.AcquisitionModeComboBox = new WELTANEX.Forms.BaseControls.AEComboBox();
+            this.AcquisitionModeLabel = new VFP.Forms.BaseControls.AELabel();
+            this.AcquisitionModeComboBox = new VFP.Forms.BaseControls.AEComboBox();
             ((System.ComponentModel.ISupportInitialize)(this.RequestedPulseMaskNumUpDown)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.SampleRateNumUpDown)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.SampleCountNumUpDown)).BeginInit();
@@ -79,7 +79,7 @@ namespace WELTANEX.Forms.Statistics
 
         #endregion
 
-        protected WELTANEX.Forms.BaseControls.AELabel AcquisitionModeLabel;
-        protected WELTANEX.Forms.BaseControls.AEComboBox AcquisitionModeComboBox;
+        protected VFP.Forms.BaseControls.AELabel AcquisitionModeLabel;
+        protected VFP.Forms.BaseControls.AEComboBox AcquisitionModeComboBox;
     }
 }

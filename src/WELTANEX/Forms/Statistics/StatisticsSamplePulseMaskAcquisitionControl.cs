@@ -6,7 +6,7 @@ using System.Windows.Forms;
 
 #endregion
 
-namespace WELTANEX.Forms.Statistics
+namespace VFP.Forms.Statistics
 {
     public partial class  StatisticsSamplePulseMaskAcquisitionControl : StatisticsSamplePulseMaskControl
     {
@@ -183,4 +183,4 @@ namespace WELTANEX.Forms.Statistics
         #endregion
 
     }//class StatisticsSamplePulseMaskAcquisitionControl
-}//namespace WELTANEX.Forms.Statistics
+}//namespace VFP.Forms.Statistics

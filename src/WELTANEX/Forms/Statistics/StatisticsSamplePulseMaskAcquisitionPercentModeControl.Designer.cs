@@ -1,4 +1,4 @@
-namespace WELTANEX.Forms.Statistics
+namespace VFP.Forms.Statistics
 {
     partial class StatisticsSamplePulseMaskAcquisitionPercentModeControl
     {
@@ -17,7 +17,7 @@ namespace WELTANEX.Forms.Statistics
 
         private void InitializeComponent()
         {
-            this.PulseMaskModeComboBox = new WELTANEX.Forms.BaseControls.AEComboBox();
+            this.PulseMaskModeComboBox = new VFP.Forms.BaseControls.AEComboBox();
             ((System.ComponentModel.ISupportInitialize)(this.RequestedPulseMaskNumUpDown)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.SampleRateNumUpDown)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.SampleCountNumUpDown)).BeginInit();
@@ -80,6 +80,6 @@ namespace WELTANEX.Forms.Statistics
 
         #endregion
 
-        protected WELTANEX.Forms.BaseControls.AEComboBox PulseMaskModeComboBox;
+        protected VFP.Forms.BaseControls.AEComboBox PulseMaskModeComboBox;
     }
 }

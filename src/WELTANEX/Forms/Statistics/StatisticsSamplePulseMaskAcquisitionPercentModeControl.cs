@@ -6,7 +6,7 @@ using System.Windows.Forms;
 
 #endregion
 
-namespace WELTANEX.Forms.Statistics
+namespace VFP.Forms.Statistics
 {
     public partial class StatisticsSamplePulseMaskAcquisitionPercentModeControl : StatisticsSamplePulseMaskAcquisitionControl
     {
@@ -184,4 +184,4 @@ namespace WELTANEX.Forms.Statistics
         #endregion
 
     }//class StatisticsSamplePulseMaskAcquisitionPercentModeControl
-}//namespace WELTANEX.Forms.Statistics
+}//namespace VFP.Forms.Statistics

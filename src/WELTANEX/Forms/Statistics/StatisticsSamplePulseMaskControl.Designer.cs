@@ -1,4 +1,4 @@
-namespace WELTANEX.Forms.Statistics
+namespace VFP.Forms.Statistics
 {
     partial class StatisticsSamplePulseMaskControl
     {
@@ -17,10 +17,10 @@ namespace WELTANEX.Forms.Statistics
 
         private void InitializeComponent()
         {
-            this.RequestedPulseMaskNumUpDown = new WELTANEX.Forms.BaseControls.AENumericUpDown();
-            this.ActualPulseMaskTextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-            this.ActualPulseMaskLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.RequestedPulseMaskLabel = new WELTANEX.Forms.BaseControls.AELabel();
+            this.RequestedPulseMaskNumUpDown = new VFP.Forms.BaseControls.AENumericUpDown();
+            this.ActualPulseMaskTextBox = new VFP.Forms.BaseControls.AETextBox();
+            this.ActualPulseMaskLabel = new VFP.Forms.BaseControls.AELabel();
+            this.RequestedPulseMaskLabel = new VFP.Forms.BaseControls.AELabel();
             ((System.ComponentModel.ISupportInitialize)(this.SampleRateNumUpDown)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.SampleCountNumUpDown)).BeginInit();
             this.StatisticsParamGroupBox.SuspendLayout();
@@ -115,9 +115,9 @@ namespace WELTANEX.Forms.Statistics
 
         #endregion
 
-        protected WELTANEX.Forms.BaseControls.AENumericUpDown RequestedPulseMaskNumUpDown;
-        protected WELTANEX.Forms.BaseControls.AETextBox ActualPulseMaskTextBox;
-        protected WELTANEX.Forms.BaseControls.AELabel ActualPulseMaskLabel;
-        protected WELTANEX.Forms.BaseControls.AELabel RequestedPulseMaskLabel;
+        protected VFP.Forms.BaseControls.AENumericUpDown RequestedPulseMaskNumUpDown;
+        protected VFP.Forms.BaseControls.AETextBox ActualPulseMaskTextBox;
+        protected VFP.Forms.BaseControls.AELabel ActualPulseMaskLabel;
+        protected VFP.Forms.BaseControls.AELabel RequestedPulseMaskLabel;
     }
 }

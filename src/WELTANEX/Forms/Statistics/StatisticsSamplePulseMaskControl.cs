@@ -7,7 +7,7 @@ using System.Drawing;
 
 #endregion
 
-namespace WELTANEX.Forms.Statistics
+namespace VFP.Forms.Statistics
 {
     public partial class  StatisticsSamplePulseMaskControl : StatisticsSampleParamsControl
     {
@@ -129,4 +129,4 @@ namespace WELTANEX.Forms.Statistics
         
 
     }//class StatisticsSamplePulseMaskControl
-}//namespace WELTANEX.Forms.Statistics
+}//namespace VFP.Forms.Statistics

@@ -1,4 +1,4 @@
-namespace WELTANEX.Forms.SweepLog
+namespace VFP.Forms.SweepLog
 {
     partial class SweepLogForm
     {
@@ -28,25 +28,25 @@ namespace WELTANEX.Forms.SweepLog
         /// </summary>
         private void InitializeComponent()
         {
-            this.FunctionalityModeSelectionGroupBox = new WELTANEX.Forms.BaseControls.AEGroupBox();
-            this.FreqChangeOffButton = new WELTANEX.Forms.BaseControls.AEButton();
-            this.FreqChangeOnButton = new WELTANEX.Forms.BaseControls.AEButton();
-            this.SingleShotOffButton = new WELTANEX.Forms.BaseControls.AEButton();
-            this.SingleShotOnButton = new WELTANEX.Forms.BaseControls.AEButton();
-            this.SweepLogUnfreezeButton = new WELTANEX.Forms.BaseControls.AEButton();
-            this.SweepLogFreezeButton = new WELTANEX.Forms.BaseControls.AEButton();
-            this.SingleShotLED = new WELTANEX.Forms.BaseControls.AELED();
-            this.FreqChangeLED = new WELTANEX.Forms.BaseControls.AELED();
-            this.SweepLogLED = new WELTANEX.Forms.BaseControls.AELED();
-            this.SweepLogDataGridView = new WELTANEX.Forms.BaseControls.AEDataGridView();
+            this.FunctionalityModeSelectionGroupBox = new VFP.Forms.BaseControls.AEGroupBox();
+            this.FreqChangeOffButton = new VFP.Forms.BaseControls.AEButton();
+            this.FreqChangeOnButton = new VFP.Forms.BaseControls.AEButton();
+            this.SingleShotOffButton = new VFP.Forms.BaseControls.AEButton();
+            this.SingleShotOnButton = new VFP.Forms.BaseControls.AEButton();
+            this.SweepLogUnfreezeButton = new VFP.Forms.BaseControls.AEButton();
+            this.SweepLogFreezeButton = new VFP.Forms.BaseControls.AEButton();
+            this.SingleShotLED = new VFP.Forms.BaseControls.AELED();
+            this.FreqChangeLED = new VFP.Forms.BaseControls.AELED();
+            this.SweepLogLED = new VFP.Forms.BaseControls.AELED();
+            this.SweepLogDataGridView = new VFP.Forms.BaseControls.AEDataGridView();
             this.SampleNumberColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.FrequencyColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.GammaColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.InstabilityColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.ClearButton = new WELTANEX.Forms.BaseControls.AEButton();
-            this.SaveButton = new WELTANEX.Forms.BaseControls.AEButton();
-            this.ReadButton = new WELTANEX.Forms.BaseControls.AEButton();
-            this.ResetLogButton = new WELTANEX.Forms.BaseControls.AEButton();
+            this.ClearButton = new VFP.Forms.BaseControls.AEButton();
+            this.SaveButton = new VFP.Forms.BaseControls.AEButton();
+            this.ReadButton = new VFP.Forms.BaseControls.AEButton();
+            this.ResetLogButton = new VFP.Forms.BaseControls.AEButton();
             this.SweepLogDataGridPanel = new System.Windows.Forms.Panel();
             this.SaveCSVFileDialog = new System.Windows.Forms.SaveFileDialog();
             this.FunctionalityModeSelectionGroupBox.SuspendLayout();
@@ -311,9 +311,9 @@ namespace WELTANEX.Forms.SweepLog
             this.Controls.Add(this.SaveButton);
             this.Controls.Add(this.ClearButton);
             this.Controls.Add(this.FunctionalityModeSelectionGroupBox);
-            this.DisabledIconImage = WELTANEX.Properties.Resources.SweepLog_Disabled;
+            this.DisabledIconImage = VFP.Properties.Resources.SweepLog_Disabled;
             this.FormName = "Sweep Log";
-            this.IconImage = WELTANEX.Properties.Resources.SweepLog;
+            this.IconImage = VFP.Properties.Resources.SweepLog;
             this.Name = "SweepLogForm";
             this.Text = "SweepLogForm";
             this.Controls.SetChildIndex(this.SimpleMonitorUserControl, 0);
@@ -338,22 +338,22 @@ namespace WELTANEX.Forms.SweepLog
         private System.Windows.Forms.DataGridViewTextBoxColumn FrequencyColumn;
         private System.Windows.Forms.DataGridViewTextBoxColumn GammaColumn;
         private System.Windows.Forms.DataGridViewTextBoxColumn InstabilityColumn;
-        protected WELTANEX.Forms.BaseControls.AEGroupBox FunctionalityModeSelectionGroupBox;
-        protected WELTANEX.Forms.BaseControls.AEDataGridView SweepLogDataGridView;
+        protected VFP.Forms.BaseControls.AEGroupBox FunctionalityModeSelectionGroupBox;
+        protected VFP.Forms.BaseControls.AEDataGridView SweepLogDataGridView;
         protected System.Windows.Forms.Panel SweepLogDataGridPanel;
-        protected WELTANEX.Forms.BaseControls.AEButton FreqChangeOffButton;
-        protected WELTANEX.Forms.BaseControls.AEButton FreqChangeOnButton;
-        protected WELTANEX.Forms.BaseControls.AEButton SingleShotOffButton;
-        protected WELTANEX.Forms.BaseControls.AEButton SingleShotOnButton;
-        protected WELTANEX.Forms.BaseControls.AEButton SweepLogUnfreezeButton;
-        protected WELTANEX.Forms.BaseControls.AEButton SweepLogFreezeButton;
-        protected WELTANEX.Forms.BaseControls.AELED SingleShotLED;
-        protected WELTANEX.Forms.BaseControls.AELED FreqChangeLED;
-        protected WELTANEX.Forms.BaseControls.AELED SweepLogLED;
-        protected WELTANEX.Forms.BaseControls.AEButton ClearButton;
-        protected WELTANEX.Forms.BaseControls.AEButton SaveButton;
-        protected WELTANEX.Forms.BaseControls.AEButton ReadButton;
-        protected WELTANEX.Forms.BaseControls.AEButton ResetLogButton;
+        protected VFP.Forms.BaseControls.AEButton FreqChangeOffButton;
+        protected VFP.Forms.BaseControls.AEButton FreqChangeOnButton;
+        protected VFP.Forms.BaseControls.AEButton SingleShotOffButton;
+        protected VFP.Forms.BaseControls.AEButton SingleShotOnButton;
+        protected VFP.Forms.BaseControls.AEButton SweepLogUnfreezeButton;
+        protected VFP.Forms.BaseControls.AEButton SweepLogFreezeButton;
+        protected VFP.Forms.BaseControls.AELED SingleShotLED;
+        protected VFP.Forms.BaseControls.AELED FreqChangeLED;
+        protected VFP.Forms.BaseControls.AELED SweepLogLED;
+        protected VFP.Forms.BaseControls.AEButton ClearButton;
+        protected VFP.Forms.BaseControls.AEButton SaveButton;
+        protected VFP.Forms.BaseControls.AEButton ReadButton;
+        protected VFP.Forms.BaseControls.AEButton ResetLogButton;
         private System.Windows.Forms.SaveFileDialog SaveCSVFileDialog;
     }
 }

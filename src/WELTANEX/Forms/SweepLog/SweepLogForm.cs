@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Windows.Forms;
 
-namespace WELTANEX.Forms.SweepLog
+namespace VFP.Forms.SweepLog
 {
     public partial class SweepLogForm : DeviceBaseForm
     {

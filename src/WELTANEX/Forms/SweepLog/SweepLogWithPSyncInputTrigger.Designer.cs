@@ -1,4 +1,4 @@
-namespace WELTANEX.Forms.SweepLog
+namespace VFP.Forms.SweepLog
 {
     partial class SweepLogWithPSyncInputTrigger
     {
@@ -28,9 +28,9 @@ namespace WELTANEX.Forms.SweepLog
         /// </summary>
         private void InitializeComponent()
         {
-            this.PsyncInputOffButton = new WELTANEX.Forms.BaseControls.AEButton();
-            this.PsyncInputOnButton = new WELTANEX.Forms.BaseControls.AEButton();
-            this.PsyncInputLED = new WELTANEX.Forms.BaseControls.AELED();
+            this.PsyncInputOffButton = new VFP.Forms.BaseControls.AEButton();
+            this.PsyncInputOnButton = new VFP.Forms.BaseControls.AEButton();
+            this.PsyncInputLED = new VFP.Forms.BaseControls.AELED();
             this.FunctionalityModeSelectionGroupBox.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -115,8 +115,8 @@ namespace WELTANEX.Forms.SweepLog
 
         #endregion
 
-        protected WELTANEX.Forms.BaseControls.AEButton PsyncInputOffButton;
-        protected WELTANEX.Forms.BaseControls.AEButton PsyncInputOnButton;
-        protected WELTANEX.Forms.BaseControls.AELED PsyncInputLED;
+        protected VFP.Forms.BaseControls.AEButton PsyncInputOffButton;
+        protected VFP.Forms.BaseControls.AEButton PsyncInputOnButton;
+        protected VFP.Forms.BaseControls.AELED PsyncInputLED;
     }
 }

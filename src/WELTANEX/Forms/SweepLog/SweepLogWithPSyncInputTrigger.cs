@@ -1,6 +1,6 @@
 using System.Windows.Forms;
 
-namespace WELTANEX.Forms.SweepLog
+namespace VFP.Forms.SweepLog
 {
     public partial class SweepLogWithPSyncInputTrigger : SweepLogForm
     {

@@ -1,11 +1,11 @@
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using WELTANEX.Forms.BaseControls;
-using WELTANEX.Forms.Common;
-using WELTANEX.Forms.Technical;
+using VFP.Forms.BaseControls;
+using VFP.Forms.Common;
+using VFP.Forms.Technical;
 
-namespace WELTANEX.Forms.Technical
+namespace VFP.Forms.Technical
 {
     /// <summary>
     /// A custom control that represents an AEGroupBox with a Auto Refresh checkbox, a manual refresh button, and a flow layout panel

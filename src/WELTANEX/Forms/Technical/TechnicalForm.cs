@@ -2,11 +2,11 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using WELTANEX.Forms.BaseControls;
-using WELTANEX.Forms.Common;
-using WELTANEX.Workspace;
+using VFP.Forms.BaseControls;
+using VFP.Forms.Common;
+using VFP.Workspace;
 
-namespace WELTANEX.Forms.Technical
+namespace VFP.Forms.Technical
 {
     /// <summary>
     /// Base for all manual alignment configuration forms using the TabControl to more easly group the functionality
@@ -199,9 +199,9 @@ namespace WELTANEX.Forms.Technical
             ClientSize = new Size(706, 666);
             CloseBox = true;
             Controls.Add(TechnicalTabControl);
-            DisabledIconImage = WELTANEX.Properties.Resources.Technical_Disabled;
+            DisabledIconImage = VFP.Properties.Resources.Technical_Disabled;
             FormName = "Technical";
-            IconImage = WELTANEX.Properties.Resources.Technical;
+            IconImage = VFP.Properties.Resources.Technical;
             MaximizeBox = false;
             Name = "TechnicalForm";
             Text = "TechnicalForm";

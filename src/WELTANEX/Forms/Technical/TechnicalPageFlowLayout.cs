@@ -1,11 +1,11 @@
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using WELTANEX.Forms.BaseControls;
-using WELTANEX.Forms.Common;
-using WELTANEX.Workspace;
+using VFP.Forms.BaseControls;
+using VFP.Forms.Common;
+using VFP.Workspace;
 
-namespace WELTANEX.Forms.Technical
+namespace VFP.Forms.Technical
 {
     /// <summary>
     /// Flow panel used as a technical page. It forwards Read and timer updates to its children and

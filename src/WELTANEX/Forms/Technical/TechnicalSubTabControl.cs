@@ -1,10 +1,10 @@
 using System.Windows.Forms;
-using WELTANEX.Forms.BaseControls;
-using WELTANEX.Forms.Common;
-using WELTANEX.Forms.Technical;
-using WELTANEX.Workspace;
+using VFP.Forms.BaseControls;
+using VFP.Forms.Common;
+using VFP.Forms.Technical;
+using VFP.Workspace;
 
-namespace WELTANEX.Forms.Technical
+namespace VFP.Forms.Technical
 {
     /// <summary>
     /// Tab control used inside technical pages to more easly group the functionality

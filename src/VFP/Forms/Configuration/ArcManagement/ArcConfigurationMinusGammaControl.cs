@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using VFP.Forms.BaseControls;
 using VFP.Forms.Common;
-using VFP.Forms.DataConversion;
 
 namespace VFP.Forms.Configuration.ArcManagement
 {

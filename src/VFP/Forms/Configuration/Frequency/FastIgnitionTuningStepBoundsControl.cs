@@ -1,4 +1,3 @@
-using ZenleZo.VFP.VFP_100_700_00;
 using System;
 using System.ComponentModel;
 using System.Drawing;

@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using ZenleZo.VFP.VFP_100_700_00;
 using VFP.Forms.Common;
 
 namespace VFP.Forms.Configuration.Frequency

@@ -1,11 +1,9 @@
-using ZenleZo.VFP.VFP_100_700_00;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using VFP.Forms.BaseControls;
-using VFP.Forms.Configuration.HardwareConfiguration;
 
 namespace VFP.Forms.Configuration.Frequency
 {

@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using VFP.Forms.BaseControls;
-using RFGenerator.Model;
 using VFP.Forms.Common;
 
 namespace VFP.Forms.Configuration.Frequency

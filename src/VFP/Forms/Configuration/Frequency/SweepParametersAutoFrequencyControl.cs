@@ -1,4 +1,3 @@
-using rf_vfp_dll;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

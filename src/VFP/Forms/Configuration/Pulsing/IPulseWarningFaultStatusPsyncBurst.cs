@@ -1,4 +1,3 @@
-using VFP.Forms.Readout;
 
 namespace VFP.Forms.Configuration.Pulsing
 {

@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 using VFP.Forms.Common;
-using VFP.Forms.DeviceAccessibility.Pulsing.Modulation;
 
 namespace VFP.Forms.Configuration.Pulsing
 {

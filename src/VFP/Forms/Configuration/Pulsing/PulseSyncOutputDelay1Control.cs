@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using VFP.Forms.Common;
-using VFP.Forms.DeviceAccessibility.Pulsing.SyncOutput;
 
 namespace VFP.Forms.Configuration.Pulsing
 {

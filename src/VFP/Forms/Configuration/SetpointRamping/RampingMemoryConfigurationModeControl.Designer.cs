@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using RFGeneratorVFP;
 using VFP.Forms.BaseControls;
 
 namespace VFP.Forms.Configuration.SetpointRamping

@@ -1,5 +1,4 @@
 using System;
-using Common.Constants;
 using System.Windows.Forms;
 using System.Drawing;
 using VFP.Forms.Common;

@@ -2,8 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using VFP.Forms.Controllers;
-using VFP.Forms.Init;
 using VFP.Forms.Common;
 
 namespace VFP.Forms.Configuration.Watchdog

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using VFP.ModelObjects;
 using VFP.Lib;
 
 namespace VFP.Forms.Main.Input

@@ -4,7 +4,6 @@ using VFP;
 using VFP.Forms.BaseControls;
 using VFP.Forms.Main.Readout;
 using VFP.Devices;
-using VFP.Common;
 using VFP.Forms.Common;
 using System.Drawing;
 

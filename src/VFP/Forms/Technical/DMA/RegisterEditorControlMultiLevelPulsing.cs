@@ -7,7 +7,6 @@ using System.Linq;
 using System.Windows.Forms;
 using VFP.Forms.BaseControls;
 using VFP.Forms.Common;
-using VFP.Forms.Hardware;
 using VFP.Forms.Technical;
 
 namespace VFP.Forms.Technical.DMA

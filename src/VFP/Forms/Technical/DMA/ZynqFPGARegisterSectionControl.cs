@@ -5,7 +5,6 @@ using System.Globalization;
 using System.Windows.Forms;
 using VFP.Forms.BaseControls;
 using VFP.Forms.Common;
-using VFP.Forms.Hardware;
 using VFP.Forms.Technical;
 
 namespace VFP.Forms.Technical.DMA

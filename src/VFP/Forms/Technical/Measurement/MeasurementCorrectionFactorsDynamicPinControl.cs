@@ -1,14 +1,8 @@
 using System;
 using System.Windows.Forms;
 using System.Drawing;
-using VFP.Device.AmperixeGen4;
-using VFP.Language;
 using VFP.Forms.BaseControls;
-using VFP.Configurations;
-using VFP.FileSystem;
-using VFP.Device;
 using VFP.Workspace;
-using VFP.Device.Base;
 
 
 namespace VFP.Forms.Technical.Measurement

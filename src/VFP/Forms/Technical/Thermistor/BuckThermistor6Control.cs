@@ -5,7 +5,6 @@ using System.Xml.Serialization;
 using VFP.Forms;
 using VFP.Forms.BaseControls;
 using VFP.Forms.Common;
-using VFP.Forms.Events;
 
 namespace VFP.Forms.Technical.Thermistor
 {

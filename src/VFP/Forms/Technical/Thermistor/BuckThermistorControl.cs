@@ -6,7 +6,6 @@ using System.Xml.Serialization;
 using VFP.Forms;
 using VFP.Forms.BaseControls;
 using VFP.Forms.Common;
-using VFP.Forms.Events;
 
 namespace VFP.Forms.Technical.Thermistor
 {

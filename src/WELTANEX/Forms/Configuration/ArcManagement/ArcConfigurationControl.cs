@@ -1,10 +1,10 @@
-using WELTANEX.Forms.BaseControls;
-using WELTANEX.Forms.Common;
+using VFP.Forms.BaseControls;
+using VFP.Forms.Common;
 using System;
 using System.Windows.Forms;
 using System.Collections.Generic;
 
-namespace WELTANEX.Forms.Configuration.ArcManagement
+namespace VFP.Forms.Configuration.ArcManagement
 {
     /// <summary>
     /// This is a settings page that mirrors each arc setting in a VariableComplex holding both the

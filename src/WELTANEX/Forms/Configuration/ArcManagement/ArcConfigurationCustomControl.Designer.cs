@@ -1,6 +1,6 @@
-using WELTANEX.Forms.BaseControls;
+using VFP.Forms.BaseControls;
 
-namespace WELTANEX.Forms.Configuration.ArcManagement
+namespace VFP.Forms.Configuration.ArcManagement
 {
     partial class ArcConfigurationCustomControl
     {
@@ -30,20 +30,20 @@ namespace WELTANEX.Forms.Configuration.ArcManagement
         /// </summary>
         private void InitializeComponent()
         {
-            ConfigurationGroupBox = new WELTANEX.Forms.BaseControls.AEGroupBox();
+            ConfigurationGroupBox = new VFP.Forms.BaseControls.AEGroupBox();
             LowReflectedThresholdDelayLabel = new System.Windows.Forms.Label();
             LowReflectedPowerThresholdLabel = new System.Windows.Forms.Label();
-            LowReflectedThresholdDelayNumUpDown = new WELTANEX.Forms.BaseControls.AENumericUpDown();
-            LowReflectedPowerThresholdNumUpDown = new WELTANEX.Forms.BaseControls.AENumericUpDown();
+            LowReflectedThresholdDelayNumUpDown = new VFP.Forms.BaseControls.AENumericUpDown();
+            LowReflectedPowerThresholdNumUpDown = new VFP.Forms.BaseControls.AENumericUpDown();
             HighReflectedThresholdDelayLabel = new AELabel();
-            HighReflectedThresholdDelayNumUpDown = new WELTANEX.Forms.BaseControls.AENumericUpDown();
+            HighReflectedThresholdDelayNumUpDown = new VFP.Forms.BaseControls.AENumericUpDown();
             HighReflectedPowerThresholdLabel = new System.Windows.Forms.Label();
-            HighReflectedPowerThresholdNumUpDown = new WELTANEX.Forms.BaseControls.AENumericUpDown();
+            HighReflectedPowerThresholdNumUpDown = new VFP.Forms.BaseControls.AENumericUpDown();
             ArcProtectionLabel = new System.Windows.Forms.Label();
-            ArcProtectionComboBox = new WELTANEX.Forms.BaseControls.AEComboBox();
-            SetpointDelayTimeNumUpDown = new WELTANEX.Forms.BaseControls.AENumericUpDown();
+            ArcProtectionComboBox = new VFP.Forms.BaseControls.AEComboBox();
+            SetpointDelayTimeNumUpDown = new VFP.Forms.BaseControls.AENumericUpDown();
             SetpointDelayTimeLabel = new System.Windows.Forms.Label();
-            InitialDelayTimeNumUpDown = new WELTANEX.Forms.BaseControls.AENumericUpDown();
+            InitialDelayTimeNumUpDown = new VFP.Forms.BaseControls.AENumericUpDown();
             InitialDelayTimeLabel = new System.Windows.Forms.Label();
             ConfigurationGroupBox.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)LowReflectedThresholdDelayNumUpDown).BeginInit();
@@ -253,20 +253,20 @@ namespace WELTANEX.Forms.Configuration.ArcManagement
         }
 
         #endregion
-        protected WELTANEX.Forms.BaseControls.AEGroupBox ConfigurationGroupBox;
-        protected WELTANEX.Forms.BaseControls.AENumericUpDown SetpointDelayTimeNumUpDown;
+        protected VFP.Forms.BaseControls.AEGroupBox ConfigurationGroupBox;
+        protected VFP.Forms.BaseControls.AENumericUpDown SetpointDelayTimeNumUpDown;
         protected System.Windows.Forms.Label SetpointDelayTimeLabel;
-        protected WELTANEX.Forms.BaseControls.AENumericUpDown InitialDelayTimeNumUpDown;
+        protected VFP.Forms.BaseControls.AENumericUpDown InitialDelayTimeNumUpDown;
         protected System.Windows.Forms.Label InitialDelayTimeLabel;
         protected System.Windows.Forms.Label ArcProtectionLabel;
-        protected WELTANEX.Forms.BaseControls.AEComboBox ArcProtectionComboBox;
+        protected VFP.Forms.BaseControls.AEComboBox ArcProtectionComboBox;
         private System.Windows.Forms.Label HighReflectedPowerThresholdLabel;
-        private WELTANEX.Forms.BaseControls.AENumericUpDown HighReflectedPowerThresholdNumUpDown;
+        private VFP.Forms.BaseControls.AENumericUpDown HighReflectedPowerThresholdNumUpDown;
         private AELabel HighReflectedThresholdDelayLabel;
-        private WELTANEX.Forms.BaseControls.AENumericUpDown HighReflectedThresholdDelayNumUpDown;
+        private VFP.Forms.BaseControls.AENumericUpDown HighReflectedThresholdDelayNumUpDown;
         protected System.Windows.Forms.Label LowReflectedThresholdDelayLabel;
         protected System.Windows.Forms.Label LowReflectedPowerThresholdLabel;
-        protected WELTANEX.Forms.BaseControls.AENumericUpDown LowReflectedThresholdDelayNumUpDown;
-        protected WELTANEX.Forms.BaseControls.AENumericUpDown LowReflectedPowerThresholdNumUpDown;
+        protected VFP.Forms.BaseControls.AENumericUpDown LowReflectedThresholdDelayNumUpDown;
+        protected VFP.Forms.BaseControls.AENumericUpDown LowReflectedPowerThresholdNumUpDown;
     }
 }

@@ -2,9 +2,9 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 
-using WELTANEX.Forms.Common;
+using VFP.Forms.Common;
 
-namespace WELTANEX.Forms.Configuration.ArcManagement
+namespace VFP.Forms.Configuration.ArcManagement
 {
     /// <summary>Control to read/set "Initial Delay Time," "Setpoint Delay Time," "Reflected Power Threshold," and "Reflected Threshold Delay" values.</summary>
     public partial class ArcConfigurationCustomControl : UserControl, IConfigurationPageControl

@@ -1,10 +1,9 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using WELTANEX.Forms.Common;
-using WELTANEX.Forms.Common.HelperFunctions;
+using VFP.Forms.Common;
 
-namespace WELTANEX.Forms.Configuration.ArcManagement
+namespace VFP.Forms.Configuration.ArcManagement
 {
     /// <summary>
     /// Adds the max-arcs-before-fault field on top of the extended arc panel. Read, Send and

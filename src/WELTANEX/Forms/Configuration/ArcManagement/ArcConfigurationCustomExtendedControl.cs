@@ -1,9 +1,8 @@
 using System;
 using System.ComponentModel;
-using WELTANEX.Forms.Common;
-using WELTANEX.Forms.Common.HelperFunctions;
+using VFP.Forms.Common;
 
-namespace WELTANEX.Forms.Configuration.ArcManagement
+namespace VFP.Forms.Configuration.ArcManagement
 {
     /// <summary>
     /// Adds the dwell setpoint, dwell time and ramp time to the custom arc panel. All three are

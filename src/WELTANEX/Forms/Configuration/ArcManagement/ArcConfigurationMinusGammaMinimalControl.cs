@@ -2,10 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using WELTANEX.FDL;
-using WELTANEX.Forms.Common;
+using VFP.Forms.Common;
 
-namespace WELTANEX.Forms.Configuration.ArcManagement
+namespace VFP.Forms.Configuration.ArcManagement
 {
 	/// <summary>
 	/// Configuration page that mirrors arc settings between the device and the editors. Each
@@ -16,43 +15,43 @@ namespace WELTANEX.Forms.Configuration.ArcManagement
 	{
 		private System.ComponentModel.IContainer components;
 
-		protected WELTANEX.Forms.BaseControls.AEGroupBox ConfigurationGroupBox;
+		protected VFP.Forms.BaseControls.AEGroupBox ConfigurationGroupBox;
 
-		protected WELTANEX.Forms.BaseControls.AENumericUpDown ReflectionCoefficientNumUpDown;
+		protected VFP.Forms.BaseControls.AENumericUpDown ReflectionCoefficientNumUpDown;
 
 		protected System.Windows.Forms.Label ReflectionCoefficientLabel;
 
-		protected WELTANEX.Forms.BaseControls.AENumericUpDown SetpointDelayTimeNumUpDown;
+		protected VFP.Forms.BaseControls.AENumericUpDown SetpointDelayTimeNumUpDown;
 
 		protected System.Windows.Forms.Label SetpointDelayTimeLabel;
 
-		protected WELTANEX.Forms.BaseControls.AENumericUpDown InitialDelayTimeNumUpDown;
+		protected VFP.Forms.BaseControls.AENumericUpDown InitialDelayTimeNumUpDown;
 
 		protected System.Windows.Forms.Label InitialDelayTimeLabel;
 
-		protected WELTANEX.Forms.BaseControls.AENumericUpDown NumberOfAttemptsNumUpDown;
+		protected VFP.Forms.BaseControls.AENumericUpDown NumberOfAttemptsNumUpDown;
 
 		protected System.Windows.Forms.Label NumberOfAttemptsLabel;
 
-		protected WELTANEX.Forms.BaseControls.AENumericUpDown ArcSuppressTimeNumUpDown;
+		protected VFP.Forms.BaseControls.AENumericUpDown ArcSuppressTimeNumUpDown;
 
 		protected System.Windows.Forms.Label ArcSuppressTimeLabel;
 
 		protected System.Windows.Forms.Label ArcOutputSignalControlLabel;
 
-		protected WELTANEX.Forms.BaseControls.AEComboBox ArcOutputSignalControlComboBox;
+		protected VFP.Forms.BaseControls.AEComboBox ArcOutputSignalControlComboBox;
 
 		protected System.Windows.Forms.Label RFPowerLatchStateLabel;
 
-		protected WELTANEX.Forms.BaseControls.AEComboBox RFPowerLatchStateComboBox;
+		protected VFP.Forms.BaseControls.AEComboBox RFPowerLatchStateComboBox;
 
 		protected System.Windows.Forms.Label EnableExternalArcLabel;
 
-		protected WELTANEX.Forms.BaseControls.AEComboBox EnableExternalArcInputComboBox;
+		protected VFP.Forms.BaseControls.AEComboBox EnableExternalArcInputComboBox;
 
 		protected System.Windows.Forms.Label ReflectedPowerArcDetectionModeLabel;
 
-		protected WELTANEX.Forms.BaseControls.AEComboBox ReflectedPowerArcDetectionModeComboBox;
+		protected VFP.Forms.BaseControls.AEComboBox ReflectedPowerArcDetectionModeComboBox;
 
 		public event EventHandler ValuesUpdated;
 
@@ -492,24 +491,24 @@ namespace WELTANEX.Forms.Configuration.ArcManagement
 
 		private void InitializeComponent()
 		{
-			ConfigurationGroupBox = new WELTANEX.Forms.BaseControls.AEGroupBox();
+			ConfigurationGroupBox = new VFP.Forms.BaseControls.AEGroupBox();
 			ArcOutputSignalControlLabel = new System.Windows.Forms.Label();
-			ArcOutputSignalControlComboBox = new WELTANEX.Forms.BaseControls.AEComboBox();
+			ArcOutputSignalControlComboBox = new VFP.Forms.BaseControls.AEComboBox();
 			RFPowerLatchStateLabel = new System.Windows.Forms.Label();
-			RFPowerLatchStateComboBox = new WELTANEX.Forms.BaseControls.AEComboBox();
+			RFPowerLatchStateComboBox = new VFP.Forms.BaseControls.AEComboBox();
 			EnableExternalArcLabel = new System.Windows.Forms.Label();
-			EnableExternalArcInputComboBox = new WELTANEX.Forms.BaseControls.AEComboBox();
+			EnableExternalArcInputComboBox = new VFP.Forms.BaseControls.AEComboBox();
 			ReflectedPowerArcDetectionModeLabel = new System.Windows.Forms.Label();
-			ReflectedPowerArcDetectionModeComboBox = new WELTANEX.Forms.BaseControls.AEComboBox();
-			SetpointDelayTimeNumUpDown = new WELTANEX.Forms.BaseControls.AENumericUpDown();
+			ReflectedPowerArcDetectionModeComboBox = new VFP.Forms.BaseControls.AEComboBox();
+			SetpointDelayTimeNumUpDown = new VFP.Forms.BaseControls.AENumericUpDown();
 			SetpointDelayTimeLabel = new System.Windows.Forms.Label();
-			InitialDelayTimeNumUpDown = new WELTANEX.Forms.BaseControls.AENumericUpDown();
+			InitialDelayTimeNumUpDown = new VFP.Forms.BaseControls.AENumericUpDown();
 			InitialDelayTimeLabel = new System.Windows.Forms.Label();
-			NumberOfAttemptsNumUpDown = new WELTANEX.Forms.BaseControls.AENumericUpDown();
+			NumberOfAttemptsNumUpDown = new VFP.Forms.BaseControls.AENumericUpDown();
 			NumberOfAttemptsLabel = new System.Windows.Forms.Label();
-			ArcSuppressTimeNumUpDown = new WELTANEX.Forms.BaseControls.AENumericUpDown();
+			ArcSuppressTimeNumUpDown = new VFP.Forms.BaseControls.AENumericUpDown();
 			ArcSuppressTimeLabel = new System.Windows.Forms.Label();
-			ReflectionCoefficientNumUpDown = new WELTANEX.Forms.BaseControls.AENumericUpDown();
+			ReflectionCoefficientNumUpDown = new VFP.Forms.BaseControls.AENumericUpDown();
 			ReflectionCoefficientLabel = new System.Windows.Forms.Label();
 			ConfigurationGroupBox.SuspendLayout();
 			((System.ComponentModel.ISupportInitialize)SetpointDelayTimeNumUpDown).BeginInit();

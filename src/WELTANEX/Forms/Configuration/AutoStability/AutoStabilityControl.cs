@@ -4,9 +4,9 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using WELTANEX.Forms.BaseControls;
+using VFP.Forms.BaseControls;
 
-namespace WELTANEX.Forms.Configuration.AutoStability
+namespace VFP.Forms.Configuration.AutoStability
 {
 	public class AutoStabilityControl : UserControl, IConfigurationPageControl
 	{

@@ -1,13 +1,11 @@
-namespace WELTANEX.Forms.Configuration.AutoStability
+namespace VFP.Forms.Configuration.AutoStability
 {
 	using System;
 	using System.ComponentModel;
 	using System.Drawing;
 	using System.Windows.Forms;
 
-	using WELTANEX.Devices.Interfaces;
-	using WELTANEX.Devices.Interfaces.AutoStability;
-	using WELTANEX.Forms.BaseControls;
+	using VFP.Forms.BaseControls;
 
 	public class AutoStabilityExtendedMinusDACControl : AutoStabilityControl
 	{
@@ -267,16 +265,16 @@ namespace WELTANEX.Forms.Configuration.AutoStability
 		/// </summary>
 		private void InitializeComponent()
 		{
-			this.RampRateNumUpDown = new WELTANEX.Forms.BaseControls.AENumericUpDown();
+			this.RampRateNumUpDown = new VFP.Forms.BaseControls.AENumericUpDown();
 			this.RampRateLabel = new System.Windows.Forms.Label();
 			this.StepSizeLabel = new System.Windows.Forms.Label();
-			this.StepSizeNumUpDown = new WELTANEX.Forms.BaseControls.AENumericUpDown();
+			this.StepSizeNumUpDown = new VFP.Forms.BaseControls.AENumericUpDown();
 			this.TuningThreshold1Label = new System.Windows.Forms.Label();
-			this.TuningThreshold1NumUpDown = new WELTANEX.Forms.BaseControls.AENumericUpDown();
+			this.TuningThreshold1NumUpDown = new VFP.Forms.BaseControls.AENumericUpDown();
 			this.TuningThreshold2Label = new System.Windows.Forms.Label();
-			this.TuningThreshold2NumUpDown = new WELTANEX.Forms.BaseControls.AENumericUpDown();
+			this.TuningThreshold2NumUpDown = new VFP.Forms.BaseControls.AENumericUpDown();
 			this.OscillationMonitorLabel = new System.Windows.Forms.Label();
-			this.OscillationMonitorTextBox = new WELTANEX.Forms.BaseControls.AETextBox();
+			this.OscillationMonitorTextBox = new VFP.Forms.BaseControls.AETextBox();
 			this.AutoStabilityGroupBox.SuspendLayout();
 			((System.ComponentModel.ISupportInitialize)(this.ExitThresholdNumUpDown)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.EnterThresholdNumUpDown)).BeginInit();

@@ -4,9 +4,9 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using WELTANEX.Forms.BaseControls;
+using VFP.Forms.BaseControls;
 
-namespace WELTANEX.Forms.Configuration.AutoStability
+namespace VFP.Forms.Configuration.AutoStability
 {
     /// <summary>
     /// Panel for the RF bias DAC mode and offset. currentRFBiasDACMode and currentRFBiasDACOffset
@@ -27,7 +27,7 @@ namespace WELTANEX.Forms.Configuration.AutoStability
         #region components
         private System.ComponentModel.IContainer components;
         private Label RFBiasDACModeLabel;
-        private WELTANEX.Forms.BaseControls.AEComboBox RFBiasDACModeComboBox;
+        private VFP.Forms.BaseControls.AEComboBox RFBiasDACModeComboBox;
         private Label RFBiasDACOffsetLabel;
         private AENumericUpDown RFBiasDACOffsetNumUpDown;
         #endregion
@@ -143,8 +143,8 @@ namespace WELTANEX.Forms.Configuration.AutoStability
         private void InitializeComponent()
         {
             this.RFBiasDACOffsetLabel = new System.Windows.Forms.Label();
-            this.RFBiasDACOffsetNumUpDown = new WELTANEX.Forms.BaseControls.AENumericUpDown();
-            this.RFBiasDACModeComboBox = new WELTANEX.Forms.BaseControls.AEComboBox();
+            this.RFBiasDACOffsetNumUpDown = new VFP.Forms.BaseControls.AENumericUpDown();
+            this.RFBiasDACModeComboBox = new VFP.Forms.BaseControls.AEComboBox();
             this.RFBiasDACModeLabel = new System.Windows.Forms.Label();
             this.AutoStabilityGroupBox.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.ExitThresholdNumUpDown)).BeginInit();

@@ -1,8 +1,8 @@
 using System;
 using System.Linq;
-using WELTANEX.Forms.BaseControls;
+using VFP.Forms.BaseControls;
 
-namespace WELTANEX.Forms.Configuration.CEX
+namespace VFP.Forms.Configuration.CEX
 {
     /// <summary>
     /// Settings page for the CEX link. The combo boxes and the two phase sliders are the pending
@@ -51,7 +51,7 @@ namespace WELTANEX.Forms.Configuration.CEX
             InitializeComponent();
         }//CexControl
 
-        public CexControl(WELTANEX.Forms.Configuration.CEX.ICexControl _device)
+        public CexControl(VFP.Forms.Configuration.CEX.ICexControl _device)
         {
             // Required for windows Form Designer support
             InitializeComponent();
@@ -454,16 +454,16 @@ namespace WELTANEX.Forms.Configuration.CEX
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            this.CexGroupBox = new WELTANEX.Forms.BaseControls.AEGroupBox();
-            this.PhaseOutputOffsetTextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-            this.PhaseAngleAdjustTextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-            this.PhaseAdjustScrollBar2 = new WELTANEX.Forms.BaseControls.AEScrollBar();
+            this.CexGroupBox = new VFP.Forms.BaseControls.AEGroupBox();
+            this.PhaseOutputOffsetTextBox = new VFP.Forms.BaseControls.AETextBox();
+            this.PhaseAngleAdjustTextBox = new VFP.Forms.BaseControls.AETextBox();
+            this.PhaseAdjustScrollBar2 = new VFP.Forms.BaseControls.AEScrollBar();
             this.PhaseAngleAdjustLabel2 = new System.Windows.Forms.Label();
             this.CexOutputOffset = new System.Windows.Forms.Label();
-            this.PhaseAdjustScrollBar1 = new WELTANEX.Forms.BaseControls.AEScrollBar();
+            this.PhaseAdjustScrollBar1 = new VFP.Forms.BaseControls.AEScrollBar();
             this.PhaseAngleAdjustLabel1 = new System.Windows.Forms.Label();
-            this.CexOutputModeComboBox = new WELTANEX.Forms.BaseControls.AEComboBox();
-            this.CexLockModeComboBox = new WELTANEX.Forms.BaseControls.AEComboBox();
+            this.CexOutputModeComboBox = new VFP.Forms.BaseControls.AEComboBox();
+            this.CexLockModeComboBox = new VFP.Forms.BaseControls.AEComboBox();
             this.CexPhaseAngleLabel = new System.Windows.Forms.Label();
             this.CexOutputModeLabel = new System.Windows.Forms.Label();
             this.CexLockModeLabel = new System.Windows.Forms.Label();
@@ -517,7 +517,7 @@ namespace WELTANEX.Forms.Configuration.CEX
             this.PhaseAdjustScrollBar2.Maximum = 3600;
             this.PhaseAdjustScrollBar2.MonitorModeDependent = true;
             this.PhaseAdjustScrollBar2.Name = "PhaseAdjustScrollBar2";
-            this.PhaseAdjustScrollBar2.Orientation = WELTANEX.Forms.BaseControls.ScrollBarOrientation.Horizontal;
+            this.PhaseAdjustScrollBar2.Orientation = VFP.Forms.BaseControls.ScrollBarOrientation.Horizontal;
             this.PhaseAdjustScrollBar2.Size = new System.Drawing.Size(244, 19);
             this.PhaseAdjustScrollBar2.TabIndex = 13;
             // 
@@ -545,7 +545,7 @@ namespace WELTANEX.Forms.Configuration.CEX
             this.PhaseAdjustScrollBar1.Maximum = 3600;
             this.PhaseAdjustScrollBar1.MonitorModeDependent = true;
             this.PhaseAdjustScrollBar1.Name = "PhaseAdjustScrollBar1";
-            this.PhaseAdjustScrollBar1.Orientation = WELTANEX.Forms.BaseControls.ScrollBarOrientation.Horizontal;
+            this.PhaseAdjustScrollBar1.Orientation = VFP.Forms.BaseControls.ScrollBarOrientation.Horizontal;
             this.PhaseAdjustScrollBar1.Size = new System.Drawing.Size(244, 19);
             this.PhaseAdjustScrollBar1.TabIndex = 6;
             // 

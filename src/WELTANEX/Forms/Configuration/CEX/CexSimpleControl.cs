@@ -5,7 +5,7 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 
-namespace WELTANEX.Forms.Configuration.CEX
+namespace VFP.Forms.Configuration.CEX
 {
 	/// <summary>
 	/// Settings page for the common exciter: lock mode, output mode and phase angle. Each Current*
@@ -27,16 +27,16 @@ namespace WELTANEX.Forms.Configuration.CEX
         protected ushort CurrentOutputPhaseOffset;
 
         private IContainer components = null;
-        protected WELTANEX.Forms.BaseControls.AEGroupBox CexGroupBox;
+        protected VFP.Forms.BaseControls.AEGroupBox CexGroupBox;
         protected System.Windows.Forms.Label CexPhaseAngleLabel;
         protected System.Windows.Forms.Label CexOutputModeLabel;
         protected System.Windows.Forms.Label CexLockModeLabel;
-        protected WELTANEX.Forms.BaseControls.AEComboBox CexOutputModeComboBox;
-        protected WELTANEX.Forms.BaseControls.AEComboBox CexLockModeComboBox;
-        protected WELTANEX.Forms.BaseControls.AEScrollBar PhaseAdjustScrollBar1;
+        protected VFP.Forms.BaseControls.AEComboBox CexOutputModeComboBox;
+        protected VFP.Forms.BaseControls.AEComboBox CexLockModeComboBox;
+        protected VFP.Forms.BaseControls.AEScrollBar PhaseAdjustScrollBar1;
         protected System.Windows.Forms.Label PhaseAngleAdjustLabel1;
-        protected WELTANEX.Forms.BaseControls.AECheckBox FineAdjustCheckBox1;
-        protected WELTANEX.Forms.BaseControls.AETextBox PhaseAngleAdjustTextBox;
+        protected VFP.Forms.BaseControls.AECheckBox FineAdjustCheckBox1;
+        protected VFP.Forms.BaseControls.AETextBox PhaseAngleAdjustTextBox;
 
         public CexSimpleControl()
 		{
@@ -340,13 +340,13 @@ namespace WELTANEX.Forms.Configuration.CEX
 		private void InitializeComponent()
 		{
             this.components = new System.ComponentModel.Container();
-            this.CexGroupBox = new WELTANEX.Forms.BaseControls.AEGroupBox();
-            this.PhaseAngleAdjustTextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-            this.FineAdjustCheckBox1 = new WELTANEX.Forms.BaseControls.AECheckBox();
-            this.PhaseAdjustScrollBar1 = new WELTANEX.Forms.BaseControls.AEScrollBar();
+            this.CexGroupBox = new VFP.Forms.BaseControls.AEGroupBox();
+            this.PhaseAngleAdjustTextBox = new VFP.Forms.BaseControls.AETextBox();
+            this.FineAdjustCheckBox1 = new VFP.Forms.BaseControls.AECheckBox();
+            this.PhaseAdjustScrollBar1 = new VFP.Forms.BaseControls.AEScrollBar();
             this.PhaseAngleAdjustLabel1 = new System.Windows.Forms.Label();
-            this.CexOutputModeComboBox = new WELTANEX.Forms.BaseControls.AEComboBox();
-            this.CexLockModeComboBox = new WELTANEX.Forms.BaseControls.AEComboBox();
+            this.CexOutputModeComboBox = new VFP.Forms.BaseControls.AEComboBox();
+            this.CexLockModeComboBox = new VFP.Forms.BaseControls.AEComboBox();
             this.CexPhaseAngleLabel = new System.Windows.Forms.Label();
             this.CexOutputModeLabel = new System.Windows.Forms.Label();
             this.CexLockModeLabel = new System.Windows.Forms.Label();
@@ -401,7 +401,7 @@ namespace WELTANEX.Forms.Configuration.CEX
             this.PhaseAdjustScrollBar1.Maximum = 3600;
             this.PhaseAdjustScrollBar1.MonitorModeDependent = true;
             this.PhaseAdjustScrollBar1.Name = "PhaseAdjustScrollBar1";
-            this.PhaseAdjustScrollBar1.Orientation = WELTANEX.Forms.BaseControls.ScrollBarOrientation.Horizontal;
+            this.PhaseAdjustScrollBar1.Orientation = VFP.Forms.BaseControls.ScrollBarOrientation.Horizontal;
             this.PhaseAdjustScrollBar1.Size = new System.Drawing.Size(244, 19);
             this.PhaseAdjustScrollBar1.TabIndex = 6;
             this.PhaseAdjustScrollBar1.ValueChanged += new System.EventHandler(this.PhaseAdjustScrollBar1_ValueChanged);

@@ -1,4 +1,4 @@
-namespace WELTANEX.Forms.Configuration.CEX
+namespace VFP.Forms.Configuration.CEX
 {
     /// <summary>
     /// Adds a third output mode entry. Index 2 falls into the "else" branch of Send, so it is

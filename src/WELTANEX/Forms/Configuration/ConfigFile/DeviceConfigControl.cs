@@ -1,4 +1,4 @@
-namespace WELTANEX.Forms.Configuration.ConfigFile
+namespace VFP.Forms.Configuration.ConfigFile
 {
     using System;
     using System.ComponentModel;
@@ -8,7 +8,7 @@ namespace WELTANEX.Forms.Configuration.ConfigFile
     using System.Windows.Forms;
     using System.IO;
 
-    public class DeviceConfigControl : WELTANEX.Forms.BaseControls.AECustomSettingsBaseUserControl, IConfigurationPageControl
+    public class DeviceConfigControl : VFP.Forms.BaseControls.AECustomSettingsBaseUserControl, IConfigurationPageControl
     {
         private IDeviceConfig device;
 
@@ -41,15 +41,15 @@ namespace WELTANEX.Forms.Configuration.ConfigFile
         public virtual bool ReadOnly { get { return true; } }
 
         private System.ComponentModel.IContainer components;
-        protected WELTANEX.Forms.BaseControls.AELabel MatchLabel;
-        protected WELTANEX.Forms.BaseControls.AELabel CompareChecksumPathLabel;
-        protected WELTANEX.Forms.BaseControls.AERichTextBox CompareChecksumRichTextBox;
-        protected WELTANEX.Forms.BaseControls.AERichTextBox DeviceChecksumRichTextBox;
-        protected WELTANEX.Forms.BaseControls.AEButton CompareToButton;
-        protected WELTANEX.Forms.BaseControls.AELabel DeviceConfigChecksumLabel;
-        protected WELTANEX.Forms.BaseControls.AEGroupBox DeviceConfigGroupBox;
-        protected WELTANEX.Forms.BaseControls.AETextBox PartNumberTextBox;
-        protected WELTANEX.Forms.BaseControls.AELabel PartNumberLabel;
+        protected VFP.Forms.BaseControls.AELabel MatchLabel;
+        protected VFP.Forms.BaseControls.AELabel CompareChecksumPathLabel;
+        protected VFP.Forms.BaseControls.AERichTextBox CompareChecksumRichTextBox;
+        protected VFP.Forms.BaseControls.AERichTextBox DeviceChecksumRichTextBox;
+        protected VFP.Forms.BaseControls.AEButton CompareToButton;
+        protected VFP.Forms.BaseControls.AELabel DeviceConfigChecksumLabel;
+        protected VFP.Forms.BaseControls.AEGroupBox DeviceConfigGroupBox;
+        protected VFP.Forms.BaseControls.AETextBox PartNumberTextBox;
+        protected VFP.Forms.BaseControls.AELabel PartNumberLabel;
         private OpenFileDialog OpenCheckSumFileDialog;
 
         public DeviceConfigControl()
@@ -189,15 +189,15 @@ namespace WELTANEX.Forms.Configuration.ConfigFile
         /// </summary>
         private void InitializeComponent()
         {
-            this.DeviceConfigGroupBox = new WELTANEX.Forms.BaseControls.AEGroupBox();
-            this.MatchLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.CompareChecksumPathLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.CompareChecksumRichTextBox = new WELTANEX.Forms.BaseControls.AERichTextBox();
-            this.DeviceChecksumRichTextBox = new WELTANEX.Forms.BaseControls.AERichTextBox();
-            this.CompareToButton = new WELTANEX.Forms.BaseControls.AEButton();
-            this.DeviceConfigChecksumLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.PartNumberLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.PartNumberTextBox = new WELTANEX.Forms.BaseControls.AETextBox();
+            this.DeviceConfigGroupBox = new VFP.Forms.BaseControls.AEGroupBox();
+            this.MatchLabel = new VFP.Forms.BaseControls.AELabel();
+            this.CompareChecksumPathLabel = new VFP.Forms.BaseControls.AELabel();
+            this.CompareChecksumRichTextBox = new VFP.Forms.BaseControls.AERichTextBox();
+            this.DeviceChecksumRichTextBox = new VFP.Forms.BaseControls.AERichTextBox();
+            this.CompareToButton = new VFP.Forms.BaseControls.AEButton();
+            this.DeviceConfigChecksumLabel = new VFP.Forms.BaseControls.AELabel();
+            this.PartNumberLabel = new VFP.Forms.BaseControls.AELabel();
+            this.PartNumberTextBox = new VFP.Forms.BaseControls.AETextBox();
             this.OpenCheckSumFileDialog = new System.Windows.Forms.OpenFileDialog();
             this.DeviceConfigGroupBox.SuspendLayout();
             this.SuspendLayout();

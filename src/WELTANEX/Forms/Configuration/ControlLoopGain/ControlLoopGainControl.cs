@@ -1,9 +1,9 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
-using WELTANEX.Forms.BaseControls;
+using VFP.Forms.BaseControls;
 
-namespace WELTANEX.Forms.Configuration.ControlLoopGain
+namespace VFP.Forms.Configuration.ControlLoopGain
 {
     /// <summary>
     /// Single-value version of the control-loop gain panel; the edit, bold-font and send rules

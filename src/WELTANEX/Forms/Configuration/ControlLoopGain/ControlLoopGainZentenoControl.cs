@@ -1,9 +1,9 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
-using WELTANEX.Forms.BaseControls;
+using VFP.Forms.BaseControls;
 
-namespace WELTANEX.Forms.Configuration.ControlLoopGain
+namespace VFP.Forms.Configuration.ControlLoopGain
 {
     /// <summary>
     /// Panel for five 16-bit control-loop gain values; each editor is compared against the last

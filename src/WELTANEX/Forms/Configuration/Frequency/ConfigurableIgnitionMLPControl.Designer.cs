@@ -1,6 +1,6 @@
-using WELTANEX.Forms.BaseControls;
+using VFP.Forms.BaseControls;
 
-namespace WELTANEX.Forms.Configuration.Frequency
+namespace VFP.Forms.Configuration.Frequency
 {
     partial class ConfigurableIgnitionMLPControl
     {
@@ -19,15 +19,15 @@ namespace WELTANEX.Forms.Configuration.Frequency
 
         private void InitializeComponent()
         {
-            this.ConfigurableIgnitionGroupBox = new WELTANEX.Forms.BaseControls.AEGroupBox();
-            this.IgnitionStartFrequencyLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.IgnitionStartFrequencyNumUpDown = new WELTANEX.Forms.BaseControls.AENumericUpDown();
-            this.IgnitionStepSizeLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.IgnitionStepSizeNumUpDown = new WELTANEX.Forms.BaseControls.AENumericUpDown();
-            this.IgnitionDetectionThresholdLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.IgnitionDetectionThresholdNumUpDown = new WELTANEX.Forms.BaseControls.AENumericUpDown();
-            this.IgnitionStepDirectionComboBox = new WELTANEX.Forms.BaseControls.AEComboBox();
-            this.IgnitionStepDirectionLabel = new WELTANEX.Forms.BaseControls.AELabel();
+            this.ConfigurableIgnitionGroupBox = new VFP.Forms.BaseControls.AEGroupBox();
+            this.IgnitionStartFrequencyLabel = new VFP.Forms.BaseControls.AELabel();
+            this.IgnitionStartFrequencyNumUpDown = new VFP.Forms.BaseControls.AENumericUpDown();
+            this.IgnitionStepSizeLabel = new VFP.Forms.BaseControls.AELabel();
+            this.IgnitionStepSizeNumUpDown = new VFP.Forms.BaseControls.AENumericUpDown();
+            this.IgnitionDetectionThresholdLabel = new VFP.Forms.BaseControls.AELabel();
+            this.IgnitionDetectionThresholdNumUpDown = new VFP.Forms.BaseControls.AENumericUpDown();
+            this.IgnitionStepDirectionComboBox = new VFP.Forms.BaseControls.AEComboBox();
+            this.IgnitionStepDirectionLabel = new VFP.Forms.BaseControls.AELabel();
             this.ConfigurableIgnitionGroupBox.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.IgnitionStartFrequencyNumUpDown)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.IgnitionStepSizeNumUpDown)).BeginInit();

@@ -3,10 +3,10 @@ using System.Linq;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using WELTANEX.Forms.BaseControls;
-using WELTANEX.Forms.Common;
+using VFP.Forms.BaseControls;
+using VFP.Forms.Common;
 
-namespace WELTANEX.Forms.Configuration.Frequency
+namespace VFP.Forms.Configuration.Frequency
 {
     public partial class ConfigurableIgnitionMLPControl : UserControl, IConfigurationPageControl, IPulseStateDependentControl
     {

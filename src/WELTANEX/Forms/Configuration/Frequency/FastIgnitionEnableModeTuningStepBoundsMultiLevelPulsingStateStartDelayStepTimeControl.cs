@@ -1,6 +1,6 @@
 using System.Windows.Forms;
 
-namespace WELTANEX.Forms.Configuration.Frequency
+namespace VFP.Forms.Configuration.Frequency
 {
     /// <summary>
     /// Panel for one pulsing state or continuous wave: start delay, tuning step time, sweep time,

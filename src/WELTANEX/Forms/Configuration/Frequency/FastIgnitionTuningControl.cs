@@ -1,9 +1,9 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using WELTANEX.Forms.BaseControls;
+using VFP.Forms.BaseControls;
 
-namespace WELTANEX.Forms.Configuration.Frequency
+namespace VFP.Forms.Configuration.Frequency
 {
     /// <summary>
     /// Adds start delay, max tuning count and tuning step time to the fast-ignition panel without
@@ -181,12 +181,12 @@ namespace WELTANEX.Forms.Configuration.Frequency
         /// </summary>
         private void InitializeComponent()
         {
-            this.TuningStepTimeNumUpDown = new WELTANEX.Forms.BaseControls.AENumericUpDown();
-            this.TuningStepTimeLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.MaxTuningCountNumUpDown = new WELTANEX.Forms.BaseControls.AENumericUpDown();
-            this.MaxTuningCountLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.StartDelayNumUpDown = new WELTANEX.Forms.BaseControls.AENumericUpDown();
-            this.StartDelayLabel = new WELTANEX.Forms.BaseControls.AELabel();
+            this.TuningStepTimeNumUpDown = new VFP.Forms.BaseControls.AENumericUpDown();
+            this.TuningStepTimeLabel = new VFP.Forms.BaseControls.AELabel();
+            this.MaxTuningCountNumUpDown = new VFP.Forms.BaseControls.AENumericUpDown();
+            this.MaxTuningCountLabel = new VFP.Forms.BaseControls.AELabel();
+            this.StartDelayNumUpDown = new VFP.Forms.BaseControls.AENumericUpDown();
+            this.StartDelayLabel = new VFP.Forms.BaseControls.AELabel();
             this.FastIgnitionGroupBox.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.RampTimeNumUpDown)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.SweepTimeNumUpDown)).BeginInit();

@@ -1,4 +1,4 @@
-namespace WELTANEX.Forms.Configuration.Frequency
+namespace VFP.Forms.Configuration.Frequency
 {
     partial class FrequencyBasicAndMemoryModeMultiLevelPulsingControl
     {
@@ -28,8 +28,8 @@ namespace WELTANEX.Forms.Configuration.Frequency
         /// </summary>
         private void InitializeComponent()
         {
-            this.FixedFrequencyMemoryModeComboBox = new WELTANEX.Forms.BaseControls.AEComboBox();
-            this.FixedFrequencyMemoryModeLabel = new WELTANEX.Forms.BaseControls.AELabel();
+            this.FixedFrequencyMemoryModeComboBox = new VFP.Forms.BaseControls.AEComboBox();
+            this.FixedFrequencyMemoryModeLabel = new VFP.Forms.BaseControls.AELabel();
             this.FrequencyGroupBox.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.FixedFrequencyNumUpDown)).BeginInit();
             this.SuspendLayout();
@@ -86,7 +86,7 @@ namespace WELTANEX.Forms.Configuration.Frequency
 
         #endregion
 
-        protected WELTANEX.Forms.BaseControls.AEComboBox FixedFrequencyMemoryModeComboBox;
-        protected WELTANEX.Forms.BaseControls.AELabel FixedFrequencyMemoryModeLabel;
+        protected VFP.Forms.BaseControls.AEComboBox FixedFrequencyMemoryModeComboBox;
+        protected VFP.Forms.BaseControls.AELabel FixedFrequencyMemoryModeLabel;
     }
 }

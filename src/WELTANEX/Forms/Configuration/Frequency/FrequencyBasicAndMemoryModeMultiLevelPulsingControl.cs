@@ -1,11 +1,10 @@
-using WELTANEX.Forms.BaseControls;
-using WELTANEX.Forms.Configuration.Output;
+using VFP.Forms.BaseControls;
 using System;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 
-namespace WELTANEX.Forms.Configuration.Frequency
+namespace VFP.Forms.Configuration.Frequency
 {
     public partial class FrequencyBasicAndMemoryModeMultiLevelPulsingControl : FrequencyBasicMultiLevelPulsingControl
     {

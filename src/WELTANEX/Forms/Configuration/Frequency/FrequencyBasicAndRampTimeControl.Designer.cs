@@ -1,4 +1,4 @@
-namespace WELTANEX.Forms.Configuration.Frequency
+namespace VFP.Forms.Configuration.Frequency
 {
     partial class FrequencyBasicAndRampTimeControl
     {
@@ -28,8 +28,8 @@ namespace WELTANEX.Forms.Configuration.Frequency
         /// </summary>
         private void InitializeComponent()
         {
-            this.FrequencyRampTimeNumUpDown = new WELTANEX.Forms.BaseControls.AENumericUpDown();
-            this.FrequencyRampTimeLabel = new WELTANEX.Forms.BaseControls.AELabel();
+            this.FrequencyRampTimeNumUpDown = new VFP.Forms.BaseControls.AENumericUpDown();
+            this.FrequencyRampTimeLabel = new VFP.Forms.BaseControls.AELabel();
             this.FrequencyGroupBox.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.FixedFrequencyNumUpDown)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.FrequencyRampTimeNumUpDown)).BeginInit();
@@ -94,7 +94,7 @@ namespace WELTANEX.Forms.Configuration.Frequency
 
         #endregion
 
-        protected WELTANEX.Forms.BaseControls.AENumericUpDown FrequencyRampTimeNumUpDown;
-        protected WELTANEX.Forms.BaseControls.AELabel FrequencyRampTimeLabel;
+        protected VFP.Forms.BaseControls.AENumericUpDown FrequencyRampTimeNumUpDown;
+        protected VFP.Forms.BaseControls.AELabel FrequencyRampTimeLabel;
     }
 }

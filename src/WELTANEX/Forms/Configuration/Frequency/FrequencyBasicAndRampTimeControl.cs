@@ -1,10 +1,10 @@
-using WELTANEX.Forms.BaseControls;
+using VFP.Forms.BaseControls;
 using System;
 using System.Drawing;
 using System.Drawing.Text;
 using System.Windows.Forms;
 
-namespace WELTANEX.Forms.Configuration.Frequency
+namespace VFP.Forms.Configuration.Frequency
 {
     public partial class FrequencyBasicAndRampTimeControl : FrequencyBasicControl
     {

@@ -1,4 +1,4 @@
-namespace WELTANEX.Forms.Configuration.Frequency
+namespace VFP.Forms.Configuration.Frequency
 {
     partial class FrequencyBasicControl
     {
@@ -29,13 +29,13 @@ namespace WELTANEX.Forms.Configuration.Frequency
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            this.FrequencyGroupBox = new WELTANEX.Forms.BaseControls.AEGroupBox();
-            this.FrequencyUnitLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.FixedFrequencyNumUpDown = new WELTANEX.Forms.BaseControls.AENumericUpDown();
-            this.FixedFrequencySlider = new WELTANEX.Forms.BaseControls.AEScrollBar();
-            this.FrequencyModeComboBox = new WELTANEX.Forms.BaseControls.AEComboBox();
-            this.FrequencyModeLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.aeLabel1 = new WELTANEX.Forms.BaseControls.AELabel();
+            this.FrequencyGroupBox = new VFP.Forms.BaseControls.AEGroupBox();
+            this.FrequencyUnitLabel = new VFP.Forms.BaseControls.AELabel();
+            this.FixedFrequencyNumUpDown = new VFP.Forms.BaseControls.AENumericUpDown();
+            this.FixedFrequencySlider = new VFP.Forms.BaseControls.AEScrollBar();
+            this.FrequencyModeComboBox = new VFP.Forms.BaseControls.AEComboBox();
+            this.FrequencyModeLabel = new VFP.Forms.BaseControls.AELabel();
+            this.aeLabel1 = new VFP.Forms.BaseControls.AELabel();
             this.FrequencyGroupBox.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.FixedFrequencyNumUpDown)).BeginInit();
             this.SuspendLayout();
@@ -92,7 +92,7 @@ namespace WELTANEX.Forms.Configuration.Frequency
             this.FixedFrequencySlider.Location = new System.Drawing.Point(18, 66);
             this.FixedFrequencySlider.MonitorModeDependent = true;
             this.FixedFrequencySlider.Name = "FixedFrequencySlider";
-            this.FixedFrequencySlider.Orientation = WELTANEX.Forms.BaseControls.ScrollBarOrientation.Horizontal;
+            this.FixedFrequencySlider.Orientation = VFP.Forms.BaseControls.ScrollBarOrientation.Horizontal;
             this.FixedFrequencySlider.Size = new System.Drawing.Size(198, 19);
             this.FixedFrequencySlider.TabIndex = 3;
             this.FixedFrequencySlider.ValueChanged += new System.EventHandler(this.FixedFrequencySlider_ValueChanged);
@@ -146,12 +146,12 @@ namespace WELTANEX.Forms.Configuration.Frequency
 
         #endregion
 
-        protected WELTANEX.Forms.BaseControls.AEGroupBox FrequencyGroupBox;
-        protected WELTANEX.Forms.BaseControls.AEScrollBar FixedFrequencySlider;
-        protected WELTANEX.Forms.BaseControls.AEComboBox FrequencyModeComboBox;
-        protected WELTANEX.Forms.BaseControls.AELabel FrequencyModeLabel;
-        protected WELTANEX.Forms.BaseControls.AELabel FrequencyUnitLabel;
-        protected WELTANEX.Forms.BaseControls.AENumericUpDown FixedFrequencyNumUpDown;
-        protected WELTANEX.Forms.BaseControls.AELabel aeLabel1;
+        protected VFP.Forms.BaseControls.AEGroupBox FrequencyGroupBox;
+        protected VFP.Forms.BaseControls.AEScrollBar FixedFrequencySlider;
+        protected VFP.Forms.BaseControls.AEComboBox FrequencyModeComboBox;
+        protected VFP.Forms.BaseControls.AELabel FrequencyModeLabel;
+        protected VFP.Forms.BaseControls.AELabel FrequencyUnitLabel;
+        protected VFP.Forms.BaseControls.AENumericUpDown FixedFrequencyNumUpDown;
+        protected VFP.Forms.BaseControls.AELabel aeLabel1;
     }
 }

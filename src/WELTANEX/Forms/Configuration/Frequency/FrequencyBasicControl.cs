@@ -1,11 +1,11 @@
-using WELTANEX.Forms.BaseControls;
+using VFP.Forms.BaseControls;
 using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 
-namespace WELTANEX.Forms.Configuration.Frequency
+namespace VFP.Forms.Configuration.Frequency
 {
     public partial class FrequencyBasicControl : UserControl, IConfigurationPageControl
     {

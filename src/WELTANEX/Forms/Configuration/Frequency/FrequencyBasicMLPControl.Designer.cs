@@ -1,6 +1,6 @@
-using WELTANEX.Forms.BaseControls;
+using VFP.Forms.BaseControls;
 
-namespace WELTANEX.Forms.Configuration.Frequency
+namespace VFP.Forms.Configuration.Frequency
 {
     partial class FrequencyBasicMLPControl
     {
@@ -20,13 +20,13 @@ namespace WELTANEX.Forms.Configuration.Frequency
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            this.FrequencyGroupBox = new WELTANEX.Forms.BaseControls.AEGroupBox();
-            this.FrequencyUnitLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.FixedFrequencyNumUpDown = new WELTANEX.Forms.BaseControls.AENumericUpDown();
-            this.FixedFrequencySlider = new WELTANEX.Forms.BaseControls.AEScrollBar();
-            this.FrequencyModeComboBox = new WELTANEX.Forms.BaseControls.AEComboBox();
-            this.FrequencyModeLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.aeLabel1 = new WELTANEX.Forms.BaseControls.AELabel();
+            this.FrequencyGroupBox = new VFP.Forms.BaseControls.AEGroupBox();
+            this.FrequencyUnitLabel = new VFP.Forms.BaseControls.AELabel();
+            this.FixedFrequencyNumUpDown = new VFP.Forms.BaseControls.AENumericUpDown();
+            this.FixedFrequencySlider = new VFP.Forms.BaseControls.AEScrollBar();
+            this.FrequencyModeComboBox = new VFP.Forms.BaseControls.AEComboBox();
+            this.FrequencyModeLabel = new VFP.Forms.BaseControls.AELabel();
+            this.aeLabel1 = new VFP.Forms.BaseControls.AELabel();
             this.FrequencyGroupBox.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.FixedFrequencyNumUpDown)).BeginInit();
             this.SuspendLayout();
@@ -79,7 +79,7 @@ namespace WELTANEX.Forms.Configuration.Frequency
             this.FixedFrequencySlider.Location = new System.Drawing.Point(18, 74);
             this.FixedFrequencySlider.MonitorModeDependent = true;
             this.FixedFrequencySlider.Name = "FixedFrequencySlider";
-            this.FixedFrequencySlider.Orientation = WELTANEX.Forms.BaseControls.ScrollBarOrientation.Horizontal;
+            this.FixedFrequencySlider.Orientation = VFP.Forms.BaseControls.ScrollBarOrientation.Horizontal;
             this.FixedFrequencySlider.Size = new System.Drawing.Size(198, 19);
             this.FixedFrequencySlider.TabIndex = 3;
             this.FixedFrequencySlider.ValueChanged += new System.EventHandler(this.FixedFrequencySlider_ValueChanged);

@@ -2,9 +2,9 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using WELTANEX.Forms.BaseControls;
+using VFP.Forms.BaseControls;
 
-namespace WELTANEX.Forms.Configuration.Frequency
+namespace VFP.Forms.Configuration.Frequency
 {
     public partial class FrequencyBasicRampTimeMultiLevelPulsingControl
     {
@@ -39,8 +39,8 @@ namespace WELTANEX.Forms.Configuration.Frequency
         /// </summary>
         private void InitializeComponent()
         {
-            this.FrequencyRampTimeNumUpDown = new WELTANEX.Forms.BaseControls.AENumericUpDown();
-            this.FrequencyRampTimeLabel = new WELTANEX.Forms.BaseControls.AELabel();
+            this.FrequencyRampTimeNumUpDown = new VFP.Forms.BaseControls.AENumericUpDown();
+            this.FrequencyRampTimeLabel = new VFP.Forms.BaseControls.AELabel();
             this.FrequencyGroupBox.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.FixedFrequencyNumUpDown)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.FrequencyRampTimeNumUpDown)).BeginInit();

@@ -1,10 +1,9 @@
 using System;
 using System.Windows.Forms;
 
-using WELTANEX.Forms.AsyncWorker;
-using WELTANEX.Forms.BaseControls;
+using VFP.Forms.BaseControls;
 
-namespace WELTANEX.Forms.Configuration.Frequency
+namespace VFP.Forms.Configuration.Frequency
 {
     partial class FrequencySkipMLPControl
     {
@@ -31,11 +30,11 @@ namespace WELTANEX.Forms.Configuration.Frequency
 
         private void InitializeComponent()
         {
-            this.SkipFrequencyGroupBox = new WELTANEX.Forms.BaseControls.AEGroupBox();
-            this.MaximumNumUpDown = new WELTANEX.Forms.BaseControls.AENumericUpDown();
-            this.MaximumLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.MinimumNumUpDown = new WELTANEX.Forms.BaseControls.AENumericUpDown();
-            this.MinimumLabel = new WELTANEX.Forms.BaseControls.AELabel();
+            this.SkipFrequencyGroupBox = new VFP.Forms.BaseControls.AEGroupBox();
+            this.MaximumNumUpDown = new VFP.Forms.BaseControls.AENumericUpDown();
+            this.MaximumLabel = new VFP.Forms.BaseControls.AELabel();
+            this.MinimumNumUpDown = new VFP.Forms.BaseControls.AENumericUpDown();
+            this.MinimumLabel = new VFP.Forms.BaseControls.AELabel();
             this.SkipFrequencyGroupBox.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.MaximumNumUpDown)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.MinimumNumUpDown)).BeginInit();

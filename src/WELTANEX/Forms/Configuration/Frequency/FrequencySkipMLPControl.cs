@@ -2,10 +2,10 @@ using System;
 using System.Windows.Forms;
 using System.Linq;
 
-using WELTANEX;
-using WELTANEX.Forms.Common;
+using VFP;
+using VFP.Forms.Common;
 
-namespace WELTANEX.Forms.Configuration.Frequency
+namespace VFP.Forms.Configuration.Frequency
 {
     public partial class FrequencySkipMLPControl : UserControl, IConfigurationPageControl, IPulseStateDependentControl
     {

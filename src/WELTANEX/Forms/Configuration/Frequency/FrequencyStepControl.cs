@@ -3,10 +3,9 @@ using System.Linq;
 using System.Drawing;
 using System.Windows.Forms;
 
-using WELTANEX.Windows.Forms;
-using WELTANEX.Forms.BaseControls;
+using VFP.Forms.BaseControls;
 
-namespace WELTANEX.Forms.Configuration.Frequency
+namespace VFP.Forms.Configuration.Frequency
 {
     /// <summary>
     /// Base control for Frequency Step configuration page
@@ -242,13 +241,13 @@ namespace WELTANEX.Forms.Configuration.Frequency
         /// </summary>
         private void InitializeComponent()
         {
-            this.FrequencyStepGroupBox = new WELTANEX.Forms.BaseControls.AEGroupBox();
-            this.TuningStepTimeNumUpDown = new WELTANEX.Forms.BaseControls.AENumericUpDown();
-            this.TuningStepTimeLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.MaximumNumUpDown = new WELTANEX.Forms.BaseControls.AENumericUpDown();
-            this.MaximumLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.MinimumNumUpDown = new WELTANEX.Forms.BaseControls.AENumericUpDown();
-            this.MinimumLabel = new WELTANEX.Forms.BaseControls.AELabel();
+            this.FrequencyStepGroupBox = new VFP.Forms.BaseControls.AEGroupBox();
+            this.TuningStepTimeNumUpDown = new VFP.Forms.BaseControls.AENumericUpDown();
+            this.TuningStepTimeLabel = new VFP.Forms.BaseControls.AELabel();
+            this.MaximumNumUpDown = new VFP.Forms.BaseControls.AENumericUpDown();
+            this.MaximumLabel = new VFP.Forms.BaseControls.AELabel();
+            this.MinimumNumUpDown = new VFP.Forms.BaseControls.AENumericUpDown();
+            this.MinimumLabel = new VFP.Forms.BaseControls.AELabel();
             this.FrequencyStepGroupBox.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.TuningStepTimeNumUpDown)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.MaximumNumUpDown)).BeginInit();
@@ -362,13 +361,13 @@ namespace WELTANEX.Forms.Configuration.Frequency
 
         #region Automation Designer generated code        
 
-        protected WELTANEX.Forms.BaseControls.AEGroupBox FrequencyStepGroupBox;
-        protected WELTANEX.Forms.BaseControls.AENumericUpDown TuningStepTimeNumUpDown;
-        protected WELTANEX.Forms.BaseControls.AELabel TuningStepTimeLabel;
-        protected WELTANEX.Forms.BaseControls.AENumericUpDown MaximumNumUpDown;
-        protected WELTANEX.Forms.BaseControls.AELabel MaximumLabel;
-        protected WELTANEX.Forms.BaseControls.AENumericUpDown MinimumNumUpDown;
-        protected WELTANEX.Forms.BaseControls.AELabel MinimumLabel;
+        protected VFP.Forms.BaseControls.AEGroupBox FrequencyStepGroupBox;
+        protected VFP.Forms.BaseControls.AENumericUpDown TuningStepTimeNumUpDown;
+        protected VFP.Forms.BaseControls.AELabel TuningStepTimeLabel;
+        protected VFP.Forms.BaseControls.AENumericUpDown MaximumNumUpDown;
+        protected VFP.Forms.BaseControls.AELabel MaximumLabel;
+        protected VFP.Forms.BaseControls.AENumericUpDown MinimumNumUpDown;
+        protected VFP.Forms.BaseControls.AELabel MinimumLabel;
         #endregion
 
 

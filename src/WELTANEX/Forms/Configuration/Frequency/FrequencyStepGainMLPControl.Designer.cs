@@ -1,10 +1,9 @@
 using System;
 using System.Windows.Forms;
 
-using WELTANEX.Forms.AsyncWorker;
-using WELTANEX.Forms.BaseControls;
+using VFP.Forms.BaseControls;
 
-namespace WELTANEX.Forms.Configuration.Frequency
+namespace VFP.Forms.Configuration.Frequency
 {
     partial class FrequencyStepGainMLPControl
     {
@@ -31,13 +30,13 @@ namespace WELTANEX.Forms.Configuration.Frequency
 
         private void InitializeComponent()
         {
-            this.StepGainGroupBox = new WELTANEX.Forms.BaseControls.AEGroupBox();
-            this.GainDelayNumUpDown = new WELTANEX.Forms.BaseControls.AENumericUpDown();
-            this.GainDelayLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.StepDownGainNumUpDown = new WELTANEX.Forms.BaseControls.AENumericUpDown();
-            this.StepDownGainLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.StepUpGainNumUpDown = new WELTANEX.Forms.BaseControls.AENumericUpDown();
-            this.StepUpGainLabel = new WELTANEX.Forms.BaseControls.AELabel();
+            this.StepGainGroupBox = new VFP.Forms.BaseControls.AEGroupBox();
+            this.GainDelayNumUpDown = new VFP.Forms.BaseControls.AENumericUpDown();
+            this.GainDelayLabel = new VFP.Forms.BaseControls.AELabel();
+            this.StepDownGainNumUpDown = new VFP.Forms.BaseControls.AENumericUpDown();
+            this.StepDownGainLabel = new VFP.Forms.BaseControls.AELabel();
+            this.StepUpGainNumUpDown = new VFP.Forms.BaseControls.AENumericUpDown();
+            this.StepUpGainLabel = new VFP.Forms.BaseControls.AELabel();
             this.StepGainGroupBox.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.GainDelayNumUpDown)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.StepDownGainNumUpDown)).BeginInit();

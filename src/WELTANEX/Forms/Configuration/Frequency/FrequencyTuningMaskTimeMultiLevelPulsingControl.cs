@@ -1,9 +1,9 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
-using WELTANEX.Forms.Common;
+using VFP.Forms.Common;
 
-namespace WELTANEX.Forms.Configuration.Frequency {
+namespace VFP.Forms.Configuration.Frequency {
 
 	/************************************************************************/
 	/* The Frequency Tuning Mask Time Control allows the user to enter a    */

@@ -1,4 +1,4 @@
-namespace WELTANEX.Forms.Configuration.Frequency {
+namespace VFP.Forms.Configuration.Frequency {
     partial class FrequencyTuningMaskTimeMultiLevelPulsingControl {
         /// <summary> 
         /// Required designer variable.
@@ -12,11 +12,11 @@ namespace WELTANEX.Forms.Configuration.Frequency {
         /// the contents of this method with the code editor.
         /// </summary>
         private void InitializeComponent() {
-            this.FrequencyTuningMaskTimeGroupBox = new WELTANEX.Forms.BaseControls.AEGroupBox();
-            this.ActualMaskTimeTextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-            this.ActualMaskTimeLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.RequestedMaskTimeNumUpDown = new WELTANEX.Forms.BaseControls.AENumericUpDown();
-            this.RequestedMaskTimeLabel = new WELTANEX.Forms.BaseControls.AELabel();
+            this.FrequencyTuningMaskTimeGroupBox = new VFP.Forms.BaseControls.AEGroupBox();
+            this.ActualMaskTimeTextBox = new VFP.Forms.BaseControls.AETextBox();
+            this.ActualMaskTimeLabel = new VFP.Forms.BaseControls.AELabel();
+            this.RequestedMaskTimeNumUpDown = new VFP.Forms.BaseControls.AENumericUpDown();
+            this.RequestedMaskTimeLabel = new VFP.Forms.BaseControls.AELabel();
             this.FrequencyTuningMaskTimeGroupBox.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.RequestedMaskTimeNumUpDown)).BeginInit();
             this.SuspendLayout();

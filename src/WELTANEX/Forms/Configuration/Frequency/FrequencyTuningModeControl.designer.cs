@@ -1,4 +1,4 @@
-namespace WELTANEX.Forms.Configuration.Frequency {
+namespace VFP.Forms.Configuration.Frequency {
     partial class FrequencyTuningModeControl {
         /// <summary> 
         /// Required designer variable.
@@ -12,11 +12,11 @@ namespace WELTANEX.Forms.Configuration.Frequency {
         /// the contents of this method with the code editor.
         /// </summary>
         private void InitializeComponent() {
-            this.FrequencyTuningModeGroupBox = new WELTANEX.Forms.BaseControls.AEGroupBox();
-            this.FixedToVariableComboBox = new WELTANEX.Forms.BaseControls.AEComboBox();
-            this.FixedToVariableLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.VariableToFixedComboBox = new WELTANEX.Forms.BaseControls.AEComboBox();
-            this.VariableToFixedLabel = new WELTANEX.Forms.BaseControls.AELabel();
+            this.FrequencyTuningModeGroupBox = new VFP.Forms.BaseControls.AEGroupBox();
+            this.FixedToVariableComboBox = new VFP.Forms.BaseControls.AEComboBox();
+            this.FixedToVariableLabel = new VFP.Forms.BaseControls.AELabel();
+            this.VariableToFixedComboBox = new VFP.Forms.BaseControls.AEComboBox();
+            this.VariableToFixedLabel = new VFP.Forms.BaseControls.AELabel();
             this.FrequencyTuningModeGroupBox.SuspendLayout();
             this.SuspendLayout();
             // 

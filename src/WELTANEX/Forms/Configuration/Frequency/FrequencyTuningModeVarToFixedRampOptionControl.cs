@@ -1,6 +1,6 @@
 using System.Windows.Forms;
 
-namespace WELTANEX.Forms.Configuration.Frequency {
+namespace VFP.Forms.Configuration.Frequency {
 
     public partial class FrequencyTuningModeVarToFixedRampOptionControl : FrequencyTuningModeControl {
 

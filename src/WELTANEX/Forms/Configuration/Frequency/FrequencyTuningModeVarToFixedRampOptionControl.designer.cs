@@ -1,4 +1,4 @@
-namespace WELTANEX.Forms.Configuration.Frequency {
+namespace VFP.Forms.Configuration.Frequency {
     partial class FrequencyTuningModeVarToFixedRampOptionControl {
         /// <summary> 
         /// Required designer variable.

@@ -1,4 +1,4 @@
-namespace WELTANEX.Forms.Configuration.Frequency {
+namespace VFP.Forms.Configuration.Frequency {
     partial class FrequencyTuningModeVarToFixedSoloControl {
         /// <summary> 
         /// Required designer variable.
@@ -12,9 +12,9 @@ namespace WELTANEX.Forms.Configuration.Frequency {
         /// the contents of this method with the code editor.
         /// </summary>
         private void InitializeComponent() {
-            this.FrequencyTuningModeGroupBox = new WELTANEX.Forms.BaseControls.AEGroupBox();
-            this.VariableToFixedComboBox = new WELTANEX.Forms.BaseControls.AEComboBox();
-            this.VariableToFixedLabel = new WELTANEX.Forms.BaseControls.AELabel();
+            this.FrequencyTuningModeGroupBox = new VFP.Forms.BaseControls.AEGroupBox();
+            this.VariableToFixedComboBox = new VFP.Forms.BaseControls.AEComboBox();
+            this.VariableToFixedLabel = new VFP.Forms.BaseControls.AELabel();
             this.FrequencyTuningModeGroupBox.SuspendLayout();
             this.SuspendLayout();
             // 

@@ -3,7 +3,7 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Drawing;
 
-namespace WELTANEX.Forms.Configuration.Frequency
+namespace VFP.Forms.Configuration.Frequency
 {
     /// <summary>
     /// provides configuration UI for Class GammaThresholdControl
@@ -367,17 +367,17 @@ namespace WELTANEX.Forms.Configuration.Frequency
         /// </summary>
         private void InitializeComponent()
         {
-            this.ThresholdGroupBox = new WELTANEX.Forms.BaseControls.AEGroupBox();
-            this.GammaThresholdModeComboBox = new WELTANEX.Forms.BaseControls.AEComboBox();
-            this.GammaThresholdModeLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.MaxCountNumUpDown = new WELTANEX.Forms.BaseControls.AENumericUpDown();
-            this.MaxCountCWLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.LowTuningNumUpDown = new WELTANEX.Forms.BaseControls.AENumericUpDown();
-            this.LowTuningLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.HighTuningNumUpDown = new WELTANEX.Forms.BaseControls.AENumericUpDown();
-            this.HighTuningLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.RetuningNumUpDown = new WELTANEX.Forms.BaseControls.AENumericUpDown();
-            this.RetuningLabel = new WELTANEX.Forms.BaseControls.AELabel();
+            this.ThresholdGroupBox = new VFP.Forms.BaseControls.AEGroupBox();
+            this.GammaThresholdModeComboBox = new VFP.Forms.BaseControls.AEComboBox();
+            this.GammaThresholdModeLabel = new VFP.Forms.BaseControls.AELabel();
+            this.MaxCountNumUpDown = new VFP.Forms.BaseControls.AENumericUpDown();
+            this.MaxCountCWLabel = new VFP.Forms.BaseControls.AELabel();
+            this.LowTuningNumUpDown = new VFP.Forms.BaseControls.AENumericUpDown();
+            this.LowTuningLabel = new VFP.Forms.BaseControls.AELabel();
+            this.HighTuningNumUpDown = new VFP.Forms.BaseControls.AENumericUpDown();
+            this.HighTuningLabel = new VFP.Forms.BaseControls.AELabel();
+            this.RetuningNumUpDown = new VFP.Forms.BaseControls.AENumericUpDown();
+            this.RetuningLabel = new VFP.Forms.BaseControls.AELabel();
             this.ThresholdGroupBox.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.MaxCountNumUpDown)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.LowTuningNumUpDown)).BeginInit();
@@ -603,57 +603,57 @@ namespace WELTANEX.Forms.Configuration.Frequency
         /// <summary>
         /// groups the value inputs.
         /// </summary>
-        protected WELTANEX.Forms.BaseControls.AEGroupBox ThresholdGroupBox;
+        protected VFP.Forms.BaseControls.AEGroupBox ThresholdGroupBox;
 
         /// <summary>
         /// allows selection of the gamma threshold mode.
         /// </summary>
-        protected WELTANEX.Forms.BaseControls.AEComboBox GammaThresholdModeComboBox;
+        protected VFP.Forms.BaseControls.AEComboBox GammaThresholdModeComboBox;
 
         /// <summary>
         /// gamma threshold mode label.
         /// </summary>
-        protected WELTANEX.Forms.BaseControls.AELabel GammaThresholdModeLabel;
+        protected VFP.Forms.BaseControls.AELabel GammaThresholdModeLabel;
 
         /// <summary>
         /// number input for the max tuning count.
         /// </summary>
-        protected WELTANEX.Forms.BaseControls.AENumericUpDown MaxCountNumUpDown;
+        protected VFP.Forms.BaseControls.AENumericUpDown MaxCountNumUpDown;
 
         /// <summary>
         /// max tuning count threshold label.
         /// </summary>
-        protected WELTANEX.Forms.BaseControls.AELabel MaxCountCWLabel;
+        protected VFP.Forms.BaseControls.AELabel MaxCountCWLabel;
 
         /// <summary>
         /// number input for the low tuning threshold.
         /// </summary>
-        protected WELTANEX.Forms.BaseControls.AENumericUpDown LowTuningNumUpDown;
+        protected VFP.Forms.BaseControls.AENumericUpDown LowTuningNumUpDown;
 
         /// <summary>
         /// low tuning threshold label.
         /// </summary>
-        protected WELTANEX.Forms.BaseControls.AELabel LowTuningLabel;
+        protected VFP.Forms.BaseControls.AELabel LowTuningLabel;
 
         /// <summary>
         /// number input for the high tuning threshold.
         /// </summary>
-        protected WELTANEX.Forms.BaseControls.AENumericUpDown HighTuningNumUpDown;
+        protected VFP.Forms.BaseControls.AENumericUpDown HighTuningNumUpDown;
 
         /// <summary>
         /// high tuning threshold label.
         /// </summary>
-        protected WELTANEX.Forms.BaseControls.AELabel HighTuningLabel;
+        protected VFP.Forms.BaseControls.AELabel HighTuningLabel;
 
         /// <summary>
         /// number input for the retuning threshold.
         /// </summary>
-        protected WELTANEX.Forms.BaseControls.AENumericUpDown RetuningNumUpDown;
+        protected VFP.Forms.BaseControls.AENumericUpDown RetuningNumUpDown;
 
         /// <summary>
         /// retuning threshold label.
         /// </summary>
-        protected WELTANEX.Forms.BaseControls.AELabel RetuningLabel;
+        protected VFP.Forms.BaseControls.AELabel RetuningLabel;
 
         #endregion
     }

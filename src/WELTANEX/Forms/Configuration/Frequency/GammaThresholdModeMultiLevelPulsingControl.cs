@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 using System.Drawing;
 
-namespace WELTANEX.Forms.Configuration.Frequency
+namespace VFP.Forms.Configuration.Frequency
 {
 
     /// <summary>
@@ -152,8 +152,8 @@ namespace WELTANEX.Forms.Configuration.Frequency
         /// </summary>
         private void InitializeComponent()
         {
-            this.GammaThresholdModeComboBox = new WELTANEX.Forms.BaseControls.AEComboBox();
-            this.GammaThresholdModeLabel = new WELTANEX.Forms.BaseControls.AELabel();
+            this.GammaThresholdModeComboBox = new VFP.Forms.BaseControls.AEComboBox();
+            this.GammaThresholdModeLabel = new VFP.Forms.BaseControls.AELabel();
             this.ThresholdGroupBox.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.RetuningNumUpDown)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.MaxCountPulsingNumUpDown)).BeginInit();
@@ -229,12 +229,12 @@ namespace WELTANEX.Forms.Configuration.Frequency
         /// <summary>
         /// allows selection of the gamma threshold mode.
         /// </summary>
-        protected WELTANEX.Forms.BaseControls.AEComboBox GammaThresholdModeComboBox;
+        protected VFP.Forms.BaseControls.AEComboBox GammaThresholdModeComboBox;
         
         /// <summary>
         /// gamma threshold mode label.
         /// </summary>
-        protected WELTANEX.Forms.BaseControls.AELabel GammaThresholdModeLabel;
+        protected VFP.Forms.BaseControls.AELabel GammaThresholdModeLabel;
 
         #endregion
     }

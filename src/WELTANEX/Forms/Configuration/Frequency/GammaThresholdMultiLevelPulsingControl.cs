@@ -5,12 +5,12 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using WELTANEX.Forms.BaseControls;
-using WELTANEX.Forms.Common;
+using VFP.Forms.BaseControls;
+using VFP.Forms.Common;
 
 #endregion
 
-namespace WELTANEX.Forms.Configuration.Frequency
+namespace VFP.Forms.Configuration.Frequency
 {
 	/// <summary>
 	/// Settings page for the retuning and gamma thresholds of one pulse state, or CW, plus the two

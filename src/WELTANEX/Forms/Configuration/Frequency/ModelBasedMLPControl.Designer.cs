@@ -1,7 +1,7 @@
 using System.Drawing;
 using System.Windows.Forms;
-using WELTANEX.Forms.BaseControls;
-namespace WELTANEX.Forms.Configuration.Frequency
+using VFP.Forms.BaseControls;
+namespace VFP.Forms.Configuration.Frequency
 {
     partial class ModelBasedMLPControl
     {

@@ -2,10 +2,10 @@ using System;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using WELTANEX.Forms.BaseControls;
-using WELTANEX.Forms.Common;
+using VFP.Forms.BaseControls;
+using VFP.Forms.Common;
 
-namespace WELTANEX.Forms.Configuration.Frequency
+namespace VFP.Forms.Configuration.Frequency
 {
     #region ModelBasedMLPControl
     public partial class ModelBasedMLPControl : UserControl, IConfigurationPageControl, IPulseStateDependentControl

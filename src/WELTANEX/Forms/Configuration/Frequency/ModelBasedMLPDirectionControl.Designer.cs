@@ -1,6 +1,6 @@
 using System.Drawing;
-using WELTANEX.Forms.BaseControls;
-namespace WELTANEX.Forms.Configuration.Frequency
+using VFP.Forms.BaseControls;
+namespace VFP.Forms.Configuration.Frequency
 {
     partial class ModelBasedMLPDirectionControl
     {

@@ -1,9 +1,9 @@
 using System.Windows.Forms;
-using WELTANEX.Forms.BaseControls;
+using VFP.Forms.BaseControls;
 using System;
 using System.Drawing;
 
-namespace WELTANEX.Forms.Configuration.Frequency
+namespace VFP.Forms.Configuration.Frequency
 {
     #region ModelBasedMLPDirectionControl
     public partial class ModelBasedMLPDirectionControl : ModelBasedMLPControl

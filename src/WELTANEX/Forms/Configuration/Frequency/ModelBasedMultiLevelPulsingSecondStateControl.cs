@@ -1,11 +1,10 @@
 using System;
 using System.Windows.Forms;
 
-using Communication.Instruments;
 
-using WELTANEX.Forms.BaseControls;
+using VFP.Forms.BaseControls;
 
-namespace WELTANEX.Forms.Configuration.Frequency
+namespace VFP.Forms.Configuration.Frequency
 {
     /// <summary>
     /// Control for Pulsing Model base tuning with second state parameters
@@ -254,10 +253,10 @@ namespace WELTANEX.Forms.Configuration.Frequency
         /// </summary>
         private void InitializeComponent()
         {
-            this.SecondStateGammaThresholdNumUpDown = new WELTANEX.Forms.BaseControls.AENumericUpDown();
-            this.InitialGammaThresholdTimerNumUpDown = new WELTANEX.Forms.BaseControls.AENumericUpDown();
-            this.DelayedGammaThresholdLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.DelayedGammaThresholdTimeoutLabel = new WELTANEX.Forms.BaseControls.AELabel();
+            this.SecondStateGammaThresholdNumUpDown = new VFP.Forms.BaseControls.AENumericUpDown();
+            this.InitialGammaThresholdTimerNumUpDown = new VFP.Forms.BaseControls.AENumericUpDown();
+            this.DelayedGammaThresholdLabel = new VFP.Forms.BaseControls.AELabel();
+            this.DelayedGammaThresholdTimeoutLabel = new VFP.Forms.BaseControls.AELabel();
             this.ModelBasedGroupBox.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.ReferenceAngleNumUpDown)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.DetuneAngleNumUpDown)).BeginInit();

@@ -1,11 +1,10 @@
 using System;
 using System.Windows.Forms;
 
-using Communication.Instruments;
 
-using WELTANEX.Forms.BaseControls;
+using VFP.Forms.BaseControls;
 
-namespace WELTANEX.Forms.Configuration.Frequency
+namespace VFP.Forms.Configuration.Frequency
 {
     public class ModelBasedMultiLevelPulsingSteadyStateThresholdFastControl : ModelBasedMultiLevelPulsingSteadyStateThresholdControl
     {
@@ -137,8 +136,8 @@ namespace WELTANEX.Forms.Configuration.Frequency
 
         #region Component Designer generated code
 
-        private WELTANEX.Forms.BaseControls.AELabel aeLabel1;
-        private WELTANEX.Forms.BaseControls.AEComboBox TuningAlgorithmComboBox;
+        private VFP.Forms.BaseControls.AELabel aeLabel1;
+        private VFP.Forms.BaseControls.AEComboBox TuningAlgorithmComboBox;
 
         /// <summary>
         /// Required designer variable.

@@ -1,6 +1,6 @@
-using WELTANEX.Forms.BaseControls;
+using VFP.Forms.BaseControls;
 
-namespace WELTANEX.Forms.Configuration.Frequency
+namespace VFP.Forms.Configuration.Frequency
 {
     partial class ModelBasedPhaseAngleThresholdControl
     {
@@ -30,15 +30,15 @@ namespace WELTANEX.Forms.Configuration.Frequency
         /// </summary>
         private void InitializeComponent()
         {
-            this.PhaseAngleThresholdsGroupBox = new WELTANEX.Forms.BaseControls.AEGroupBox();
-            this.WarningTimeoutLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.WarningTimeoutNumUpDown = new WELTANEX.Forms.BaseControls.AENumericUpDown();
-            this.WarningThresholdLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.WarningThresholdNumUpDown = new WELTANEX.Forms.BaseControls.AENumericUpDown();
-            this.FaultTimeoutLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.FaultTimeoutNumUpDown = new WELTANEX.Forms.BaseControls.AENumericUpDown();
-            this.FaultThresholdLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.FaultThresholdNumUpDown = new WELTANEX.Forms.BaseControls.AENumericUpDown();
+            this.PhaseAngleThresholdsGroupBox = new VFP.Forms.BaseControls.AEGroupBox();
+            this.WarningTimeoutLabel = new VFP.Forms.BaseControls.AELabel();
+            this.WarningTimeoutNumUpDown = new VFP.Forms.BaseControls.AENumericUpDown();
+            this.WarningThresholdLabel = new VFP.Forms.BaseControls.AELabel();
+            this.WarningThresholdNumUpDown = new VFP.Forms.BaseControls.AENumericUpDown();
+            this.FaultTimeoutLabel = new VFP.Forms.BaseControls.AELabel();
+            this.FaultTimeoutNumUpDown = new VFP.Forms.BaseControls.AENumericUpDown();
+            this.FaultThresholdLabel = new VFP.Forms.BaseControls.AELabel();
+            this.FaultThresholdNumUpDown = new VFP.Forms.BaseControls.AENumericUpDown();
             this.PhaseAngleThresholdsGroupBox.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.WarningTimeoutNumUpDown)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.WarningThresholdNumUpDown)).BeginInit();

@@ -1,11 +1,11 @@
 using System;
 using System.Windows.Forms;
-using WELTANEX.Forms.BaseControls;
+using VFP.Forms.BaseControls;
 using System.Linq;
 
-namespace WELTANEX.Forms.Configuration.Frequency
+namespace VFP.Forms.Configuration.Frequency
 {
-    public partial class ModelBasedPhaseAngleThresholdControl : UserControl, IConfigurationPageControl, WELTANEX.Forms.Common.IPulseStateDependentControl
+    public partial class ModelBasedPhaseAngleThresholdControl : UserControl, IConfigurationPageControl, VFP.Forms.Common.IPulseStateDependentControl
     {
         private IModelBasedPhaseAngleThreshold device = null;
 

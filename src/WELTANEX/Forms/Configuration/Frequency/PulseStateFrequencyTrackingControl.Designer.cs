@@ -1,6 +1,6 @@
-using WELTANEX.Forms.BaseControls;
+using VFP.Forms.BaseControls;
 
-namespace WELTANEX.Forms.Configuration.Frequency
+namespace VFP.Forms.Configuration.Frequency
 {
     partial class PulseStateFrequencyTrackingControl
     {
@@ -30,9 +30,9 @@ namespace WELTANEX.Forms.Configuration.Frequency
         /// </summary>
         private void InitializeComponent()
         {
-            this.PulseStateFrequencyTrackingGroupBox = new WELTANEX.Forms.BaseControls.AEGroupBox();
-            this.TrackingComboBox = new WELTANEX.Forms.BaseControls.AEComboBox();
-            this.TrackingLabel = new WELTANEX.Forms.BaseControls.AELabel();
+            this.PulseStateFrequencyTrackingGroupBox = new VFP.Forms.BaseControls.AEGroupBox();
+            this.TrackingComboBox = new VFP.Forms.BaseControls.AEComboBox();
+            this.TrackingLabel = new VFP.Forms.BaseControls.AELabel();
             this.PulseStateFrequencyTrackingGroupBox.SuspendLayout();
             this.SuspendLayout();
             // 

@@ -1,9 +1,9 @@
 using System;
 using System.Windows.Forms;
-using WELTANEX.Forms.BaseControls;
+using VFP.Forms.BaseControls;
 using System.Linq;
 
-namespace WELTANEX.Forms.Configuration.Frequency
+namespace VFP.Forms.Configuration.Frequency
 {
     public partial class PulseStateFrequencyTrackingControl : UserControl, IConfigurationPageControl
     {

@@ -1,4 +1,4 @@
-namespace WELTANEX.Forms.Configuration.Frequency
+namespace VFP.Forms.Configuration.Frequency
 {
     partial class SweepParametersControl
     {
@@ -28,13 +28,13 @@ namespace WELTANEX.Forms.Configuration.Frequency
         /// </summary>
         private void InitializeComponent()
         {
-            this.SweepParametersGroupBox = new WELTANEX.Forms.BaseControls.AEGroupBox();
-            this.FrequencyStepDirectionComboBox = new WELTANEX.Forms.BaseControls.AEComboBox();
-            this.FrequencyStepDirectionLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.GammaAverageMaskComboBox = new WELTANEX.Forms.BaseControls.AEComboBox();
-            this.GammaAverageMaskLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.AutoFrequencyModeComboBox = new WELTANEX.Forms.BaseControls.AEComboBox();
-            this.AutoFrequencyModeLabel = new WELTANEX.Forms.BaseControls.AELabel();
+            this.SweepParametersGroupBox = new VFP.Forms.BaseControls.AEGroupBox();
+            this.FrequencyStepDirectionComboBox = new VFP.Forms.BaseControls.AEComboBox();
+            this.FrequencyStepDirectionLabel = new VFP.Forms.BaseControls.AELabel();
+            this.GammaAverageMaskComboBox = new VFP.Forms.BaseControls.AEComboBox();
+            this.GammaAverageMaskLabel = new VFP.Forms.BaseControls.AELabel();
+            this.AutoFrequencyModeComboBox = new VFP.Forms.BaseControls.AEComboBox();
+            this.AutoFrequencyModeLabel = new VFP.Forms.BaseControls.AELabel();
             this.SweepParametersGroupBox.SuspendLayout();
             this.SuspendLayout();
             // 

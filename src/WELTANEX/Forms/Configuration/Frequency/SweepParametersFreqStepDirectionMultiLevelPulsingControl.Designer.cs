@@ -1,4 +1,4 @@
-namespace WELTANEX.Forms.Configuration.Frequency
+namespace VFP.Forms.Configuration.Frequency
 {
     partial class SweepParametersFreqStepDirectionMultiLevelPulsingControl
     {
@@ -28,9 +28,9 @@ namespace WELTANEX.Forms.Configuration.Frequency
         /// </summary>
         private void InitializeComponent()
         {
-            this.SweepParametersGroupBox = new WELTANEX.Forms.BaseControls.AEGroupBox();
-            this.FrequencyStepDirectionComboBox = new WELTANEX.Forms.BaseControls.AEComboBox();
-            this.FrequencyStepDirectionLabel = new WELTANEX.Forms.BaseControls.AELabel();
+            this.SweepParametersGroupBox = new VFP.Forms.BaseControls.AEGroupBox();
+            this.FrequencyStepDirectionComboBox = new VFP.Forms.BaseControls.AEComboBox();
+            this.FrequencyStepDirectionLabel = new VFP.Forms.BaseControls.AELabel();
             this.SweepParametersGroupBox.SuspendLayout();
             this.SuspendLayout();
             // 

@@ -2,11 +2,11 @@ using System;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using WELTANEX.Forms.BaseControls;
+using VFP.Forms.BaseControls;
 
-namespace WELTANEX.Forms.Configuration.Frequency
+namespace VFP.Forms.Configuration.Frequency
 {
-    public partial class SweepParametersFreqStepDirectionMultiLevelPulsingControl : UserControl, IConfigurationPageControl , WELTANEX.Forms.Common.IPulseStateDependentControl
+    public partial class SweepParametersFreqStepDirectionMultiLevelPulsingControl : UserControl, IConfigurationPageControl , VFP.Forms.Common.IPulseStateDependentControl
     {
         /// <summary>
         /// Set to true for the whole of Read so that change handlers can tell a device readback

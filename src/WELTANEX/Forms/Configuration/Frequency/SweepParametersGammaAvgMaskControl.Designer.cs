@@ -1,4 +1,4 @@
-namespace WELTANEX.Forms.Configuration.Frequency
+namespace VFP.Forms.Configuration.Frequency
 {
     partial class SweepParametersGammaAvgMaskControl
     {
@@ -28,9 +28,9 @@ namespace WELTANEX.Forms.Configuration.Frequency
         /// </summary>
         private void InitializeComponent()
         {
-            this.SweepParametersGroupBox = new WELTANEX.Forms.BaseControls.AEGroupBox();
-            this.GammaAverageMaskComboBox = new WELTANEX.Forms.BaseControls.AEComboBox();
-            this.GammaAverageMaskLabel = new WELTANEX.Forms.BaseControls.AELabel();
+            this.SweepParametersGroupBox = new VFP.Forms.BaseControls.AEGroupBox();
+            this.GammaAverageMaskComboBox = new VFP.Forms.BaseControls.AEComboBox();
+            this.GammaAverageMaskLabel = new VFP.Forms.BaseControls.AELabel();
             this.SweepParametersGroupBox.SuspendLayout();
             this.SuspendLayout();
             // 

@@ -4,10 +4,10 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 
-using WELTANEX.Forms.BaseControls;
-using WELTANEX.Forms.Configuration;
+using VFP.Forms.BaseControls;
+using VFP.Forms.Configuration;
 
-namespace WELTANEX.Forms.Configuration.Frequency
+namespace VFP.Forms.Configuration.Frequency
 {
     public class TuningLimitsControl : UserControl, IConfigurationPageControl
     {

@@ -1,4 +1,4 @@
-namespace WELTANEX.Forms.Configuration.Frequency
+namespace VFP.Forms.Configuration.Frequency
 {
     partial class TuningParametersAlgorithm4Control
     {
@@ -28,13 +28,13 @@ namespace WELTANEX.Forms.Configuration.Frequency
         /// </summary>
         private void InitializeComponent()
         {
-            this.TuningParametersGroupBox = new WELTANEX.Forms.BaseControls.AEGroupBox();
-            this.LoopGainNumUpDown = new WELTANEX.Forms.BaseControls.AENumericUpDown();
-            this.LoopGainLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.ForwardPowerSearchLimitNumUpDown = new WELTANEX.Forms.BaseControls.AENumericUpDown();
-            this.ForwardPowerSearchLimitLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.MaxTuningRateNumUpDown = new WELTANEX.Forms.BaseControls.AENumericUpDown();
-            this.MaxTuningRateLabel = new WELTANEX.Forms.BaseControls.AELabel();
+            this.TuningParametersGroupBox = new VFP.Forms.BaseControls.AEGroupBox();
+            this.LoopGainNumUpDown = new VFP.Forms.BaseControls.AENumericUpDown();
+            this.LoopGainLabel = new VFP.Forms.BaseControls.AELabel();
+            this.ForwardPowerSearchLimitNumUpDown = new VFP.Forms.BaseControls.AENumericUpDown();
+            this.ForwardPowerSearchLimitLabel = new VFP.Forms.BaseControls.AELabel();
+            this.MaxTuningRateNumUpDown = new VFP.Forms.BaseControls.AENumericUpDown();
+            this.MaxTuningRateLabel = new VFP.Forms.BaseControls.AELabel();
             this.TuningParametersGroupBox.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.LoopGainNumUpDown)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.ForwardPowerSearchLimitNumUpDown)).BeginInit();
@@ -166,12 +166,12 @@ namespace WELTANEX.Forms.Configuration.Frequency
 
         #endregion
 
-        protected WELTANEX.Forms.BaseControls.AEGroupBox TuningParametersGroupBox;
-        protected WELTANEX.Forms.BaseControls.AENumericUpDown MaxTuningRateNumUpDown;
-        protected WELTANEX.Forms.BaseControls.AELabel MaxTuningRateLabel;
-        protected WELTANEX.Forms.BaseControls.AENumericUpDown LoopGainNumUpDown;
-        protected WELTANEX.Forms.BaseControls.AELabel LoopGainLabel;
-        protected WELTANEX.Forms.BaseControls.AENumericUpDown ForwardPowerSearchLimitNumUpDown;
-        protected WELTANEX.Forms.BaseControls.AELabel ForwardPowerSearchLimitLabel;
+        protected VFP.Forms.BaseControls.AEGroupBox TuningParametersGroupBox;
+        protected VFP.Forms.BaseControls.AENumericUpDown MaxTuningRateNumUpDown;
+        protected VFP.Forms.BaseControls.AELabel MaxTuningRateLabel;
+        protected VFP.Forms.BaseControls.AENumericUpDown LoopGainNumUpDown;
+        protected VFP.Forms.BaseControls.AELabel LoopGainLabel;
+        protected VFP.Forms.BaseControls.AENumericUpDown ForwardPowerSearchLimitNumUpDown;
+        protected VFP.Forms.BaseControls.AELabel ForwardPowerSearchLimitLabel;
     }
 }

@@ -1,4 +1,4 @@
-namespace WELTANEX.Forms.Configuration.Frequency
+namespace VFP.Forms.Configuration.Frequency
 {
     partial class TuningParametersDualLevelPulsingDecoupledMinMaxControl
     {
@@ -28,21 +28,21 @@ namespace WELTANEX.Forms.Configuration.Frequency
         /// </summary>
         private void InitializeComponent()
         {
-            this.TuningParametersGroupBox = new WELTANEX.Forms.BaseControls.AEGroupBox();
-            this.TimeoutModeComboBox = new WELTANEX.Forms.BaseControls.AEComboBox();
-            this.TimeoutModeLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.TimeoutGammaThresholdNumUpDown = new WELTANEX.Forms.BaseControls.AENumericUpDown();
-            this.TimeoutGammaThresholdLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.TuningTimeoutNumUpDown = new WELTANEX.Forms.BaseControls.AENumericUpDown();
-            this.TuningTimeoutLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.TuningStartDelayNumUpDown = new WELTANEX.Forms.BaseControls.AENumericUpDown();
-            this.TuningStartDelayLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.MaximumFrequencyNumUpDown = new WELTANEX.Forms.BaseControls.AENumericUpDown();
-            this.MaximumFrequencyLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.MinimumFrequencyNumUpDown = new WELTANEX.Forms.BaseControls.AENumericUpDown();
-            this.MinimumFrequencyLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.StartFrequencyNumUpDown = new WELTANEX.Forms.BaseControls.AENumericUpDown();
-            this.StartFrequencyLabel = new WELTANEX.Forms.BaseControls.AELabel();
+            this.TuningParametersGroupBox = new VFP.Forms.BaseControls.AEGroupBox();
+            this.TimeoutModeComboBox = new VFP.Forms.BaseControls.AEComboBox();
+            this.TimeoutModeLabel = new VFP.Forms.BaseControls.AELabel();
+            this.TimeoutGammaThresholdNumUpDown = new VFP.Forms.BaseControls.AENumericUpDown();
+            this.TimeoutGammaThresholdLabel = new VFP.Forms.BaseControls.AELabel();
+            this.TuningTimeoutNumUpDown = new VFP.Forms.BaseControls.AENumericUpDown();
+            this.TuningTimeoutLabel = new VFP.Forms.BaseControls.AELabel();
+            this.TuningStartDelayNumUpDown = new VFP.Forms.BaseControls.AENumericUpDown();
+            this.TuningStartDelayLabel = new VFP.Forms.BaseControls.AELabel();
+            this.MaximumFrequencyNumUpDown = new VFP.Forms.BaseControls.AENumericUpDown();
+            this.MaximumFrequencyLabel = new VFP.Forms.BaseControls.AELabel();
+            this.MinimumFrequencyNumUpDown = new VFP.Forms.BaseControls.AENumericUpDown();
+            this.MinimumFrequencyLabel = new VFP.Forms.BaseControls.AELabel();
+            this.StartFrequencyNumUpDown = new VFP.Forms.BaseControls.AENumericUpDown();
+            this.StartFrequencyLabel = new VFP.Forms.BaseControls.AELabel();
             this.TuningParametersGroupBox.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.TimeoutGammaThresholdNumUpDown)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.TuningTimeoutNumUpDown)).BeginInit();

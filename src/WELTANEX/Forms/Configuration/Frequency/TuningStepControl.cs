@@ -3,10 +3,9 @@ using System.Linq;
 using System.Drawing;
 using System.Windows.Forms;
 
-using WELTANEX.Windows.Forms;
-using WELTANEX.Forms.BaseControls;
+using VFP.Forms.BaseControls;
 
-namespace WELTANEX.Forms.Configuration.Frequency
+namespace VFP.Forms.Configuration.Frequency
 {
     /// <summary>
     /// Base control for Tuning Step configuration page
@@ -203,11 +202,11 @@ namespace WELTANEX.Forms.Configuration.Frequency
         /// </summary>
         private void InitializeComponent()
         {
-            this.TuningStepGroupBox = new WELTANEX.Forms.BaseControls.AEGroupBox();
-            this.InitialFineTuningStepNumUpDown = new WELTANEX.Forms.BaseControls.AENumericUpDown();
-            this.InitialFineTuningStepLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.MinimumTuningStepNumUpDown = new WELTANEX.Forms.BaseControls.AENumericUpDown();
-            this.MinimumTuningStepLabel = new WELTANEX.Forms.BaseControls.AELabel();
+            this.TuningStepGroupBox = new VFP.Forms.BaseControls.AEGroupBox();
+            this.InitialFineTuningStepNumUpDown = new VFP.Forms.BaseControls.AENumericUpDown();
+            this.InitialFineTuningStepLabel = new VFP.Forms.BaseControls.AELabel();
+            this.MinimumTuningStepNumUpDown = new VFP.Forms.BaseControls.AENumericUpDown();
+            this.MinimumTuningStepLabel = new VFP.Forms.BaseControls.AELabel();
             this.TuningStepGroupBox.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.InitialFineTuningStepNumUpDown)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.MinimumTuningStepNumUpDown)).BeginInit();
@@ -305,11 +304,11 @@ namespace WELTANEX.Forms.Configuration.Frequency
 
         #region Automation Designer generated code
 
-        protected WELTANEX.Forms.BaseControls.AEGroupBox TuningStepGroupBox;
-        protected WELTANEX.Forms.BaseControls.AENumericUpDown InitialFineTuningStepNumUpDown;
-        protected WELTANEX.Forms.BaseControls.AELabel InitialFineTuningStepLabel;
-        protected WELTANEX.Forms.BaseControls.AENumericUpDown MinimumTuningStepNumUpDown;
-        protected WELTANEX.Forms.BaseControls.AELabel MinimumTuningStepLabel;
+        protected VFP.Forms.BaseControls.AEGroupBox TuningStepGroupBox;
+        protected VFP.Forms.BaseControls.AENumericUpDown InitialFineTuningStepNumUpDown;
+        protected VFP.Forms.BaseControls.AELabel InitialFineTuningStepLabel;
+        protected VFP.Forms.BaseControls.AENumericUpDown MinimumTuningStepNumUpDown;
+        protected VFP.Forms.BaseControls.AELabel MinimumTuningStepLabel;
         #endregion
 
 

@@ -1,4 +1,4 @@
-namespace WELTANEX.Forms.Configuration.General
+namespace VFP.Forms.Configuration.General
 {
     partial class SetpointChangeMaskTimeControl
     {
@@ -28,9 +28,9 @@ namespace WELTANEX.Forms.Configuration.General
         /// </summary>
         private void InitializeComponent()
         {
-            this.SetpointChangeMaskTimeGroupBox = new WELTANEX.Forms.BaseControls.AEGroupBox();
-            this.SetpointChangeMaskTimeNumUpDown = new WELTANEX.Forms.BaseControls.AENumericUpDown();
-            this.SetpointChangeMaskTimeLabel = new WELTANEX.Forms.BaseControls.AELabel();
+            this.SetpointChangeMaskTimeGroupBox = new VFP.Forms.BaseControls.AEGroupBox();
+            this.SetpointChangeMaskTimeNumUpDown = new VFP.Forms.BaseControls.AENumericUpDown();
+            this.SetpointChangeMaskTimeLabel = new VFP.Forms.BaseControls.AELabel();
             this.SetpointChangeMaskTimeGroupBox.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.SetpointChangeMaskTimeNumUpDown)).BeginInit();
             this.SuspendLayout();
@@ -86,7 +86,7 @@ namespace WELTANEX.Forms.Configuration.General
 
         #endregion
 
-        protected WELTANEX.Forms.BaseControls.AEGroupBox SetpointChangeMaskTimeGroupBox;
+        protected VFP.Forms.BaseControls.AEGroupBox SetpointChangeMaskTimeGroupBox;
         protected BaseControls.AENumericUpDown SetpointChangeMaskTimeNumUpDown;
         protected BaseControls.AELabel SetpointChangeMaskTimeLabel;
     }

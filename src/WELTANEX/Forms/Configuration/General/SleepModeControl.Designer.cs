@@ -1,4 +1,4 @@
-namespace WELTANEX.Forms.Configuration.General
+namespace VFP.Forms.Configuration.General
 {
     partial class SleepModeControl
     {
@@ -28,9 +28,9 @@ namespace WELTANEX.Forms.Configuration.General
         /// </summary>
         private void InitializeComponent()
         {
-            this.SleepModeGroupBox = new WELTANEX.Forms.BaseControls.AEGroupBox();
-            this.SleepModeComboBox = new WELTANEX.Forms.BaseControls.AEComboBox();
-            this.SleepModeLabel = new WELTANEX.Forms.BaseControls.AELabel();
+            this.SleepModeGroupBox = new VFP.Forms.BaseControls.AEGroupBox();
+            this.SleepModeComboBox = new VFP.Forms.BaseControls.AEComboBox();
+            this.SleepModeLabel = new VFP.Forms.BaseControls.AELabel();
             this.SleepModeGroupBox.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -83,7 +83,7 @@ namespace WELTANEX.Forms.Configuration.General
 
         #endregion
 
-        protected WELTANEX.Forms.BaseControls.AEGroupBox SleepModeGroupBox;
+        protected VFP.Forms.BaseControls.AEGroupBox SleepModeGroupBox;
         protected BaseControls.AELabel SleepModeLabel;
         private BaseControls.AEComboBox SleepModeComboBox;
     }

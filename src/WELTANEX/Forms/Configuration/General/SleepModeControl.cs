@@ -2,9 +2,8 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 
-using RfGenIF;
 
-namespace WELTANEX.Forms.Configuration.General
+namespace VFP.Forms.Configuration.General
 {
     /// <summary>
     /// A control to allow configuration of the sleep mode

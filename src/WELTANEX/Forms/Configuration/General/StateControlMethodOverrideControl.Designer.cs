@@ -1,4 +1,4 @@
-namespace WELTANEX.Forms.Configuration.General
+namespace VFP.Forms.Configuration.General
 {
     partial class StateControlMethodOverrideControl
     {
@@ -28,10 +28,10 @@ namespace WELTANEX.Forms.Configuration.General
         /// </summary>
         private void InitializeComponent()
         {
-            this.StateControlMethodOverrideGroupBox = new WELTANEX.Forms.BaseControls.AEGroupBox();
-            this.ValueModeComboBox = new WELTANEX.Forms.BaseControls.AEComboBox();
-            this.OverrideThresholdNumUpDown = new WELTANEX.Forms.BaseControls.AENumericUpDown();
-            this.OverrideThresholdLabel = new WELTANEX.Forms.BaseControls.AELabel();
+            this.StateControlMethodOverrideGroupBox = new VFP.Forms.BaseControls.AEGroupBox();
+            this.ValueModeComboBox = new VFP.Forms.BaseControls.AEComboBox();
+            this.OverrideThresholdNumUpDown = new VFP.Forms.BaseControls.AENumericUpDown();
+            this.OverrideThresholdLabel = new VFP.Forms.BaseControls.AELabel();
             this.StateControlMethodOverrideGroupBox.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.OverrideThresholdNumUpDown)).BeginInit();
             this.SuspendLayout();
@@ -110,7 +110,7 @@ namespace WELTANEX.Forms.Configuration.General
 
         #endregion
 
-        protected WELTANEX.Forms.BaseControls.AEGroupBox StateControlMethodOverrideGroupBox;
+        protected VFP.Forms.BaseControls.AEGroupBox StateControlMethodOverrideGroupBox;
         protected BaseControls.AENumericUpDown OverrideThresholdNumUpDown;
         protected BaseControls.AELabel OverrideThresholdLabel;
         private BaseControls.AEComboBox ValueModeComboBox;

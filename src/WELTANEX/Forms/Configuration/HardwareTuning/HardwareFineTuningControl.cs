@@ -3,7 +3,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
-namespace WELTANEX.Forms.Configuration.HardwareTuning
+namespace VFP.Forms.Configuration.HardwareTuning
 {
     /// <summary>
     /// Allows to control hardware fine tuning.

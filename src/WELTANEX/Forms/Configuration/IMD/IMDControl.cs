@@ -4,7 +4,7 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 
-namespace WELTANEX.Forms.Configuration.IMD
+namespace VFP.Forms.Configuration.IMD
 {
     /// <summary>
     /// Allows to control IMD.
@@ -15,8 +15,8 @@ namespace WELTANEX.Forms.Configuration.IMD
         private EventHandler valuesUpdated;
         protected UInt16 currentIMDFilterFrequency;
         private IContainer components;
-        protected WELTANEX.Forms.BaseControls.AENumericUpDown IMDNumUpDown;
-        protected WELTANEX.Forms.BaseControls.AELabel IMDLabel;
+        protected VFP.Forms.BaseControls.AENumericUpDown IMDNumUpDown;
+        protected VFP.Forms.BaseControls.AELabel IMDLabel;
         protected BaseControls.AEGroupBox IMDGroupBox;
 
         /// <summary>

@@ -3,9 +3,8 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using WELTANEX.Hal;
 
-namespace WELTANEX.Forms.Configuration.Limits
+namespace VFP.Forms.Configuration.Limits
 {
     /// <summary>
     /// Control to view/adjust power limits with correction coefficient support
@@ -51,7 +50,7 @@ namespace WELTANEX.Forms.Configuration.Limits
             // The short-circuit means the device is only written when the value changed. If the
             // set fails, the cached value is kept, so the control stays bold and
             // ValuesAreDifferent still reports a pending change.
-            if ((currentUserCorrectionCoefficient != newUserCorrectionCoeffValue) && (device.SetUserPowerCorrectionCoefficient(newUserCorrectionCoeffValue) == (int)WELTANEXStatus.SUCCESS))
+            if ((currentUserCorrectionCoefficient != newUserCorrectionCoeffValue) && (device.SetUserPowerCorrectionCoefficient(newUserCorrectionCoeffValue) == (int)VFPStatus.SUCCESS))
             {   //Was the set successful
                 currentUserCorrectionCoefficient = newUserCorrectionCoeffValue;
                 UserCorrectionCoeffNumUpDown.Font = new Font(UserCorrectionCoeffNumUpDown.Font, FontStyle.Regular);
@@ -71,7 +70,7 @@ namespace WELTANEX.Forms.Configuration.Limits
 
             // The cached value is updated by ref before the control changes. When the ValueChanged
             // handler runs, it compares equal and draws the field in regular style.
-            if (device.GetUserPowerCorrectionCoefficient(ref currentUserCorrectionCoefficient) == (int)WELTANEXStatus.SUCCESS)
+            if (device.GetUserPowerCorrectionCoefficient(ref currentUserCorrectionCoefficient) == (int)VFPStatus.SUCCESS)
             {   //Read user power correction coefficient
                 // This reverses the scaling used in Send, for example 125 becomes 1.25.
                 UserCorrectionCoeffNumUpDown.Value = currentUserCorrectionCoefficient / (decimal)100;
@@ -143,13 +142,13 @@ namespace WELTANEX.Forms.Configuration.Limits
         /// (327.67) and Minimum is -32768 at scale 2 (-327.68). With 2 decimal places, any value
         /// shown converts to a short without overflow.
         /// </summary>
-        protected WELTANEX.Forms.BaseControls.AENumericUpDown UserCorrectionCoeffNumUpDown;
-        protected WELTANEX.Forms.BaseControls.AELabel UserCorrectionCoeffLabel;
+        protected VFP.Forms.BaseControls.AENumericUpDown UserCorrectionCoeffNumUpDown;
+        protected VFP.Forms.BaseControls.AELabel UserCorrectionCoeffLabel;
 
         private void InitializeComponent()
         {
-            this.UserCorrectionCoeffNumUpDown = new WELTANEX.Forms.BaseControls.AENumericUpDown();
-            this.UserCorrectionCoeffLabel = new WELTANEX.Forms.BaseControls.AELabel();
+            this.UserCorrectionCoeffNumUpDown = new VFP.Forms.BaseControls.AENumericUpDown();
+            this.UserCorrectionCoeffLabel = new VFP.Forms.BaseControls.AELabel();
             this.PowerLimitsGroupBox.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.ForwardPowerNumUpDown)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.UserExtFeedbackNumUpDown)).BeginInit();
@@ -271,12 +270,12 @@ namespace WELTANEX.Forms.Configuration.Limits
             ReadFlag = true;
             // The ref value is written to the cache before the control, so the ValueChanged
             // handler sees no difference and clears the bold style.
-            if (device.GetReflectedFaultThreshold(ref CurrentReflectedThreshold) == (int)WELTANEXStatus.SUCCESS)
+            if (device.GetReflectedFaultThreshold(ref CurrentReflectedThreshold) == (int)VFPStatus.SUCCESS)
             {   //Read reflected power trip threshold
                 ReflectedPowerThresholdNumUpDown.Value = CurrentReflectedThreshold;
             }
 
-            if (device.GetReflectedFaultTimeout(ref CurrentReflectedTimeout) == (int)WELTANEXStatus.SUCCESS)
+            if (device.GetReflectedFaultTimeout(ref CurrentReflectedTimeout) == (int)VFPStatus.SUCCESS)
             {   //Read reflected power trip timeout
                 ReflectedPowerTimeoutNumUpDown.Value = CurrentReflectedTimeout;
             }
@@ -294,7 +293,7 @@ namespace WELTANEX.Forms.Configuration.Limits
 
             // A ushort cast is enough because the control's Maximum is 65535 and its Minimum is 0.
             // The cache is only updated when the device accepts the value.
-            if (CurrentReflectedThreshold != ReflectedPowerThresholdNumUpDown.Value && (device.SetReflectedFaultThreshold((ushort)ReflectedPowerThresholdNumUpDown.Value) == (int)WELTANEXStatus.SUCCESS))
+            if (CurrentReflectedThreshold != ReflectedPowerThresholdNumUpDown.Value && (device.SetReflectedFaultThreshold((ushort)ReflectedPowerThresholdNumUpDown.Value) == (int)VFPStatus.SUCCESS))
             {   //Was the set of the reflected power threshold successful?
                 //Yes
                 CurrentReflectedThreshold = (ushort)ReflectedPowerThresholdNumUpDown.Value;
@@ -303,7 +302,7 @@ namespace WELTANEX.Forms.Configuration.Limits
 
             // The control is limited to 0–3600000, which fits in a uint. On failure the old value
             // is kept, so the field stays bold.
-            if (CurrentReflectedTimeout != ReflectedPowerTimeoutNumUpDown.Value && (device.SetReflectedFaultTimeout((uint)ReflectedPowerTimeoutNumUpDown.Value) == (int)WELTANEXStatus.SUCCESS))
+            if (CurrentReflectedTimeout != ReflectedPowerTimeoutNumUpDown.Value && (device.SetReflectedFaultTimeout((uint)ReflectedPowerTimeoutNumUpDown.Value) == (int)VFPStatus.SUCCESS))
             {   //Was the set of the reflected power timeout successful?
                 //Yes
                 CurrentReflectedTimeout = (uint)ReflectedPowerTimeoutNumUpDown.Value;
@@ -368,15 +367,15 @@ namespace WELTANEX.Forms.Configuration.Limits
 
         private System.ComponentModel.IContainer components;
 
-        protected WELTANEX.Forms.BaseControls.AENumericUpDown ReflectedPowerTimeoutNumUpDown;
-        protected WELTANEX.Forms.BaseControls.AENumericUpDown ReflectedPowerThresholdNumUpDown;
+        protected VFP.Forms.BaseControls.AENumericUpDown ReflectedPowerTimeoutNumUpDown;
+        protected VFP.Forms.BaseControls.AENumericUpDown ReflectedPowerThresholdNumUpDown;
         protected System.Windows.Forms.Label ReflectedPowerTimeoutLabel;
         protected System.Windows.Forms.Label ReflectedPowerThresholdLabel;
 
         private void InitializeComponent()
         {
-            this.ReflectedPowerTimeoutNumUpDown = new WELTANEX.Forms.BaseControls.AENumericUpDown();
-            this.ReflectedPowerThresholdNumUpDown = new WELTANEX.Forms.BaseControls.AENumericUpDown();
+            this.ReflectedPowerTimeoutNumUpDown = new VFP.Forms.BaseControls.AENumericUpDown();
+            this.ReflectedPowerThresholdNumUpDown = new VFP.Forms.BaseControls.AENumericUpDown();
             this.ReflectedPowerTimeoutLabel = new System.Windows.Forms.Label();
             this.ReflectedPowerThresholdLabel = new System.Windows.Forms.Label();
             ((System.ComponentModel.ISupportInitialize)(this.UserCorrectionCoeffNumUpDown)).BeginInit();
@@ -540,7 +539,7 @@ namespace WELTANEX.Forms.Configuration.Limits
             ReadFlag = true;
 
             // Get the user limit non-volatile policy stored in the device
-            if (device.GetUserLimitMemoryMode(ref currentUserMemoryMode) == (int)WELTANEXStatus.SUCCESS)
+            if (device.GetUserLimitMemoryMode(ref currentUserMemoryMode) == (int)VFPStatus.SUCCESS)
             {       // Read successful
                 // The device mode must be 0 or 1. SelectedIndex only accepts -1 up to the item
                 // count minus one, and any other value throws.
@@ -561,7 +560,7 @@ namespace WELTANEX.Forms.Configuration.Limits
 
             // Set the user mode policy
             if (UserLimitMemoryModeComboBox.SelectedIndex != currentUserMemoryMode && UserLimitMemoryModeComboBox.SelectedIndex >= 0
-                && device.SetUserLimitMemoryMode((ushort)UserLimitMemoryModeComboBox.SelectedIndex) == (int)WELTANEXStatus.SUCCESS)
+                && device.SetUserLimitMemoryMode((ushort)UserLimitMemoryModeComboBox.SelectedIndex) == (int)VFPStatus.SUCCESS)
             {
                 // The call was successful
                 currentUserMemoryMode = (ushort)UserLimitMemoryModeComboBox.SelectedIndex;
@@ -617,13 +616,13 @@ namespace WELTANEX.Forms.Configuration.Limits
         private System.ComponentModel.IContainer components;
 
 
-        protected WELTANEX.Forms.BaseControls.AEComboBox UserLimitMemoryModeComboBox;
-        protected WELTANEX.Forms.BaseControls.AELabel UserLimitMemoryModeLabel;
+        protected VFP.Forms.BaseControls.AEComboBox UserLimitMemoryModeComboBox;
+        protected VFP.Forms.BaseControls.AELabel UserLimitMemoryModeLabel;
 
         private void InitializeComponent()
         {
-            this.UserLimitMemoryModeComboBox = new WELTANEX.Forms.BaseControls.AEComboBox();
-            this.UserLimitMemoryModeLabel = new WELTANEX.Forms.BaseControls.AELabel();
+            this.UserLimitMemoryModeComboBox = new VFP.Forms.BaseControls.AEComboBox();
+            this.UserLimitMemoryModeLabel = new VFP.Forms.BaseControls.AELabel();
             ((System.ComponentModel.ISupportInitialize)(this.UserCorrectionCoeffNumUpDown)).BeginInit();
             this.PowerLimitsGroupBox.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.ForwardPowerNumUpDown)).BeginInit();

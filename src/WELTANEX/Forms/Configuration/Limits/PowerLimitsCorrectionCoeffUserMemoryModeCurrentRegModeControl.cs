@@ -3,9 +3,9 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
-using WELTANEX.Forms.BaseControls;
+using VFP.Forms.BaseControls;
 
-namespace WELTANEX.Forms.Configuration.Limits {
+namespace VFP.Forms.Configuration.Limits {
     /// <summary>
     /// Adds the user output current limit to the base power-limits panel; the device holds it in
     /// hundredths of an amp, the box shows amps.

@@ -3,9 +3,9 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
-using WELTANEX.Forms.BaseControls;
+using VFP.Forms.BaseControls;
 
-namespace WELTANEX.Forms.Configuration.Limits {
+namespace VFP.Forms.Configuration.Limits {
     /// <summary>
     /// Adds the ignition overcurrent duration, in milliseconds, on top of the current-limit panel.
     /// </summary>

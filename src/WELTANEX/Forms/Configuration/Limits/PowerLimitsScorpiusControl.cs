@@ -5,7 +5,7 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Drawing;
 
-namespace WELTANEX.Forms.Configuration.Limits
+namespace VFP.Forms.Configuration.Limits
 {
     /// <summary>
     /// Panel for forward power, output current limit, ignition overcurrent duration and limit
@@ -26,14 +26,14 @@ namespace WELTANEX.Forms.Configuration.Limits
         protected UInt32 currentCurrentLimit;
         protected UInt32 currentOvercurrentDuration;
         private System.ComponentModel.IContainer components = null;
-        protected WELTANEX.Forms.BaseControls.AEGroupBox PowerLimitsGroupBox;
-        protected WELTANEX.Forms.BaseControls.AENumericUpDown ForwardPowerNumUpDown;
-        protected WELTANEX.Forms.BaseControls.AELabel ForwardPowerLabel;
-        protected WELTANEX.Forms.BaseControls.AELabel UserLimitMemoryModeLabel;
-        protected WELTANEX.Forms.BaseControls.AEComboBox UserLimitMemoryModeComboBox;
-        protected WELTANEX.Forms.BaseControls.AELabel UserCurrentOutputLimitLabel;
-        protected WELTANEX.Forms.BaseControls.AENumericUpDown UserCurrentOutputLimitNumUpDown;
-        protected WELTANEX.Forms.BaseControls.AENumericUpDown IgnitionOvercurrentDurationNumUpDown;
+        protected VFP.Forms.BaseControls.AEGroupBox PowerLimitsGroupBox;
+        protected VFP.Forms.BaseControls.AENumericUpDown ForwardPowerNumUpDown;
+        protected VFP.Forms.BaseControls.AELabel ForwardPowerLabel;
+        protected VFP.Forms.BaseControls.AELabel UserLimitMemoryModeLabel;
+        protected VFP.Forms.BaseControls.AEComboBox UserLimitMemoryModeComboBox;
+        protected VFP.Forms.BaseControls.AELabel UserCurrentOutputLimitLabel;
+        protected VFP.Forms.BaseControls.AENumericUpDown UserCurrentOutputLimitNumUpDown;
+        protected VFP.Forms.BaseControls.AENumericUpDown IgnitionOvercurrentDurationNumUpDown;
         protected System.Windows.Forms.Label IgnitionOvercurrentDurationLabel;
         #endregion
 
@@ -242,15 +242,15 @@ namespace WELTANEX.Forms.Configuration.Limits
 
         private void InitializeComponent()
         {
-            this.PowerLimitsGroupBox = new WELTANEX.Forms.BaseControls.AEGroupBox();
-            this.IgnitionOvercurrentDurationNumUpDown = new WELTANEX.Forms.BaseControls.AENumericUpDown();
+            this.PowerLimitsGroupBox = new VFP.Forms.BaseControls.AEGroupBox();
+            this.IgnitionOvercurrentDurationNumUpDown = new VFP.Forms.BaseControls.AENumericUpDown();
             this.IgnitionOvercurrentDurationLabel = new System.Windows.Forms.Label();
-            this.UserCurrentOutputLimitLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.UserCurrentOutputLimitNumUpDown = new WELTANEX.Forms.BaseControls.AENumericUpDown();
-            this.UserLimitMemoryModeLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.UserLimitMemoryModeComboBox = new WELTANEX.Forms.BaseControls.AEComboBox();
-            this.ForwardPowerNumUpDown = new WELTANEX.Forms.BaseControls.AENumericUpDown();
-            this.ForwardPowerLabel = new WELTANEX.Forms.BaseControls.AELabel();
+            this.UserCurrentOutputLimitLabel = new VFP.Forms.BaseControls.AELabel();
+            this.UserCurrentOutputLimitNumUpDown = new VFP.Forms.BaseControls.AENumericUpDown();
+            this.UserLimitMemoryModeLabel = new VFP.Forms.BaseControls.AELabel();
+            this.UserLimitMemoryModeComboBox = new VFP.Forms.BaseControls.AEComboBox();
+            this.ForwardPowerNumUpDown = new VFP.Forms.BaseControls.AENumericUpDown();
+            this.ForwardPowerLabel = new VFP.Forms.BaseControls.AELabel();
             this.PowerLimitsGroupBox.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.IgnitionOvercurrentDurationNumUpDown)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.UserCurrentOutputLimitNumUpDown)).BeginInit();

@@ -1,10 +1,10 @@
 using System;
 using System.Windows.Forms;
 using System.Drawing;
-using WELTANEX.Forms.BaseControls;
-using WELTANEX.Tools;
+using VFP.Forms.BaseControls;
+using VFP.Tools;
 
-namespace WELTANEX.Forms.Configuration.Match
+namespace VFP.Forms.Configuration.Match
 {
 	/// <summary>
 	/// Серверный элемент управления страницей настроек pin-диодов для преднастройки процесса согласования с нагрузкой
@@ -209,11 +209,11 @@ namespace WELTANEX.Forms.Configuration.Match
 		/// </summary>
 		private void InitializeComponent()
 		{
-			this.IgnitiopPresetPinDiodeGroupBox = new WELTANEX.Forms.BaseControls.AEGroupBox();
-			this.Series1CheckBox = new WELTANEX.Forms.BaseControls.AECheckBox();
-			this.Shunt3CheckBox = new WELTANEX.Forms.BaseControls.AECheckBox();
-			this.Shunt2CheckBox = new WELTANEX.Forms.BaseControls.AECheckBox();
-			this.Shunt1CheckBox = new WELTANEX.Forms.BaseControls.AECheckBox();
+			this.IgnitiopPresetPinDiodeGroupBox = new VFP.Forms.BaseControls.AEGroupBox();
+			this.Series1CheckBox = new VFP.Forms.BaseControls.AECheckBox();
+			this.Shunt3CheckBox = new VFP.Forms.BaseControls.AECheckBox();
+			this.Shunt2CheckBox = new VFP.Forms.BaseControls.AECheckBox();
+			this.Shunt1CheckBox = new VFP.Forms.BaseControls.AECheckBox();
 			this.IgnitiopPresetPinDiodeGroupBox.SuspendLayout();
 			this.SuspendLayout();
 			// 

@@ -2,9 +2,9 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using WELTANEX.Forms.BaseControls;
+using VFP.Forms.BaseControls;
 
-namespace WELTANEX.Forms.Configuration.Match
+namespace VFP.Forms.Configuration.Match
 {
     /// <summary>
     /// Configuration page for the match control mode. The combo items come from the device's mode
@@ -127,9 +127,9 @@ namespace WELTANEX.Forms.Configuration.Match
         /// </summary>
         private void InitializeComponent()
         {
-            this.SplitCWGroupBox = new WELTANEX.Forms.BaseControls.AEGroupBox();
-            this.SplitCWControlLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.ControlModeComboBox = new WELTANEX.Forms.BaseControls.AEComboBox();
+            this.SplitCWGroupBox = new VFP.Forms.BaseControls.AEGroupBox();
+            this.SplitCWControlLabel = new VFP.Forms.BaseControls.AELabel();
+            this.ControlModeComboBox = new VFP.Forms.BaseControls.AEComboBox();
             this.SplitCWGroupBox.SuspendLayout();
             this.SuspendLayout();
             // 

@@ -1,10 +1,10 @@
 using System;
 using System.Windows.Forms;
-using WELTANEX.Forms.BaseControls;
-using WELTANEX.Forms.Common;
-using WELTANEX.Tools;
+using VFP.Forms.BaseControls;
+using VFP.Forms.Common;
+using VFP.Tools;
 
-namespace WELTANEX.Forms.Configuration.Match
+namespace VFP.Forms.Configuration.Match
 {
 	/// <summary>
 	/// Серверный элемент управления страницей состояния согласования с нагрузкой
@@ -122,11 +122,11 @@ namespace WELTANEX.Forms.Configuration.Match
 		/// </summary>
 		private void InitializeComponent()
 		{
-			this.SplitCWGroupBox = new WELTANEX.Forms.BaseControls.AEGroupBox();
-			this.MatchSerialModeLED = new WELTANEX.Forms.BaseControls.AELED();
-			this.MatchAutoModeLED = new WELTANEX.Forms.BaseControls.AELED();
-			this.MatchTunedLED = new WELTANEX.Forms.BaseControls.AELED();
-			this.AutoRefreshCheckBox = new WELTANEX.Forms.BaseControls.AECheckBox();
+			this.SplitCWGroupBox = new VFP.Forms.BaseControls.AEGroupBox();
+			this.MatchSerialModeLED = new VFP.Forms.BaseControls.AELED();
+			this.MatchAutoModeLED = new VFP.Forms.BaseControls.AELED();
+			this.MatchTunedLED = new VFP.Forms.BaseControls.AELED();
+			this.AutoRefreshCheckBox = new VFP.Forms.BaseControls.AECheckBox();
 			this.SplitCWGroupBox.SuspendLayout();
 			this.SuspendLayout();
 			// 

@@ -4,9 +4,9 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using WELTANEX.Forms.BaseControls;
+using VFP.Forms.BaseControls;
 
-namespace WELTANEX.Forms.Configuration.Match
+namespace VFP.Forms.Configuration.Match
 {
     /// <summary>
     /// Configuration page for the match tuning settings. Each setting keeps the device value last
@@ -255,19 +255,19 @@ namespace WELTANEX.Forms.Configuration.Match
         #region Component Designer generated code
         private void InitializeComponent()
         {
-            this.MatchTuningParametersGroupBox = new WELTANEX.Forms.BaseControls.AEGroupBox();
-            this.TuneStartDelayNumUpDown = new WELTANEX.Forms.BaseControls.AENumericUpDown();
-            this.TuneStartDelayLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.IgnitionDetectionThresholdNumUpDown = new WELTANEX.Forms.BaseControls.AENumericUpDown();
-            this.IgnitionDetectionThresholdLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.TuneForOptimalFrequencyLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.TuneForOptimalFrequencyComboBox = new WELTANEX.Forms.BaseControls.AEComboBox();
-            this.MaxTuningCountNumUpDown = new WELTANEX.Forms.BaseControls.AENumericUpDown();
-            this.MaxTuningCountLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.RetuningThresholdNumUpDown = new WELTANEX.Forms.BaseControls.AENumericUpDown();
-            this.RetuningThresholdLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.TuningWaitTimeNumUpDown = new WELTANEX.Forms.BaseControls.AENumericUpDown();
-            this.TuningWaitTimeLabel = new WELTANEX.Forms.BaseControls.AELabel();
+            this.MatchTuningParametersGroupBox = new VFP.Forms.BaseControls.AEGroupBox();
+            this.TuneStartDelayNumUpDown = new VFP.Forms.BaseControls.AENumericUpDown();
+            this.TuneStartDelayLabel = new VFP.Forms.BaseControls.AELabel();
+            this.IgnitionDetectionThresholdNumUpDown = new VFP.Forms.BaseControls.AENumericUpDown();
+            this.IgnitionDetectionThresholdLabel = new VFP.Forms.BaseControls.AELabel();
+            this.TuneForOptimalFrequencyLabel = new VFP.Forms.BaseControls.AELabel();
+            this.TuneForOptimalFrequencyComboBox = new VFP.Forms.BaseControls.AEComboBox();
+            this.MaxTuningCountNumUpDown = new VFP.Forms.BaseControls.AENumericUpDown();
+            this.MaxTuningCountLabel = new VFP.Forms.BaseControls.AELabel();
+            this.RetuningThresholdNumUpDown = new VFP.Forms.BaseControls.AENumericUpDown();
+            this.RetuningThresholdLabel = new VFP.Forms.BaseControls.AELabel();
+            this.TuningWaitTimeNumUpDown = new VFP.Forms.BaseControls.AENumericUpDown();
+            this.TuningWaitTimeLabel = new VFP.Forms.BaseControls.AELabel();
             this.MatchTuningParametersGroupBox.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.TuneStartDelayNumUpDown)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.IgnitionDetectionThresholdNumUpDown)).BeginInit();

@@ -1,6 +1,6 @@
-using WELTANEX.Forms.BaseControls;
+using VFP.Forms.BaseControls;
 
-namespace WELTANEX.Forms.Configuration.Network
+namespace VFP.Forms.Configuration.Network
 {
 	partial class NetworkBasicControl
 	{
@@ -19,42 +19,42 @@ namespace WELTANEX.Forms.Configuration.Network
 
 		private void InitializeComponent()
 		{
-			this.NetworkGroupBox = new WELTANEX.Forms.BaseControls.AEGroupBox();
-			this.DHCPLabel = new WELTANEX.Forms.BaseControls.AELabel();
-			this.DHCPComboBox = new WELTANEX.Forms.BaseControls.AEComboBox();
-			this.GatewayLabel = new WELTANEX.Forms.BaseControls.AELabel();
-			this.Gateway3TextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-			this.Gateway2TextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-			this.Gateway1TextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-			this.Gateway0TextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-			this.DotLabel9 = new WELTANEX.Forms.BaseControls.AELabel();
-			this.DotLabel8 = new WELTANEX.Forms.BaseControls.AELabel();
-			this.DotLabel7 = new WELTANEX.Forms.BaseControls.AELabel();
-			this.label1 = new WELTANEX.Forms.BaseControls.AELabel();
-			this.IPAddressLabel = new WELTANEX.Forms.BaseControls.AELabel();
-			this.SubnetMask3TextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-			this.SubnetMask2TextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-			this.SubnetMask1TextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-			this.SubnetMask0TextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-			this.IPAddress3TextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-			this.IPAddress2TextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-			this.IPAddress1TextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-			this.IPAddress0TextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-			this.DotLabel6 = new WELTANEX.Forms.BaseControls.AELabel();
-			this.DotLabel5 = new WELTANEX.Forms.BaseControls.AELabel();
-			this.DotLabel4 = new WELTANEX.Forms.BaseControls.AELabel();
-			this.DotLabel3 = new WELTANEX.Forms.BaseControls.AELabel();
-			this.DotLabel2 = new WELTANEX.Forms.BaseControls.AELabel();
-			this.DotLabel1 = new WELTANEX.Forms.BaseControls.AELabel();
-			this.MacID5TextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-			this.MacID4TextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-			this.MacID3TextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-			this.MacID2TextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-			this.MacID1TextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-			this.MacID0TextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-			this.MacIDLabel = new WELTANEX.Forms.BaseControls.AELabel();
-			this.UnitNameTextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-			this.UnitNameLabel = new WELTANEX.Forms.BaseControls.AELabel();
+			this.NetworkGroupBox = new VFP.Forms.BaseControls.AEGroupBox();
+			this.DHCPLabel = new VFP.Forms.BaseControls.AELabel();
+			this.DHCPComboBox = new VFP.Forms.BaseControls.AEComboBox();
+			this.GatewayLabel = new VFP.Forms.BaseControls.AELabel();
+			this.Gateway3TextBox = new VFP.Forms.BaseControls.AETextBox();
+			this.Gateway2TextBox = new VFP.Forms.BaseControls.AETextBox();
+			this.Gateway1TextBox = new VFP.Forms.BaseControls.AETextBox();
+			this.Gateway0TextBox = new VFP.Forms.BaseControls.AETextBox();
+			this.DotLabel9 = new VFP.Forms.BaseControls.AELabel();
+			this.DotLabel8 = new VFP.Forms.BaseControls.AELabel();
+			this.DotLabel7 = new VFP.Forms.BaseControls.AELabel();
+			this.label1 = new VFP.Forms.BaseControls.AELabel();
+			this.IPAddressLabel = new VFP.Forms.BaseControls.AELabel();
+			this.SubnetMask3TextBox = new VFP.Forms.BaseControls.AETextBox();
+			this.SubnetMask2TextBox = new VFP.Forms.BaseControls.AETextBox();
+			this.SubnetMask1TextBox = new VFP.Forms.BaseControls.AETextBox();
+			this.SubnetMask0TextBox = new VFP.Forms.BaseControls.AETextBox();
+			this.IPAddress3TextBox = new VFP.Forms.BaseControls.AETextBox();
+			this.IPAddress2TextBox = new VFP.Forms.BaseControls.AETextBox();
+			this.IPAddress1TextBox = new VFP.Forms.BaseControls.AETextBox();
+			this.IPAddress0TextBox = new VFP.Forms.BaseControls.AETextBox();
+			this.DotLabel6 = new VFP.Forms.BaseControls.AELabel();
+			this.DotLabel5 = new VFP.Forms.BaseControls.AELabel();
+			this.DotLabel4 = new VFP.Forms.BaseControls.AELabel();
+			this.DotLabel3 = new VFP.Forms.BaseControls.AELabel();
+			this.DotLabel2 = new VFP.Forms.BaseControls.AELabel();
+			this.DotLabel1 = new VFP.Forms.BaseControls.AELabel();
+			this.MacID5TextBox = new VFP.Forms.BaseControls.AETextBox();
+			this.MacID4TextBox = new VFP.Forms.BaseControls.AETextBox();
+			this.MacID3TextBox = new VFP.Forms.BaseControls.AETextBox();
+			this.MacID2TextBox = new VFP.Forms.BaseControls.AETextBox();
+			this.MacID1TextBox = new VFP.Forms.BaseControls.AETextBox();
+			this.MacID0TextBox = new VFP.Forms.BaseControls.AETextBox();
+			this.MacIDLabel = new VFP.Forms.BaseControls.AELabel();
+			this.UnitNameTextBox = new VFP.Forms.BaseControls.AETextBox();
+			this.UnitNameLabel = new VFP.Forms.BaseControls.AELabel();
 			this.NetworkGroupBox.SuspendLayout();
 			this.SuspendLayout();
 			// 

@@ -2,9 +2,9 @@ using System;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using WELTANEX.Forms.BaseControls;
+using VFP.Forms.BaseControls;
 
-namespace WELTANEX.Forms.Configuration.Network
+namespace VFP.Forms.Configuration.Network
 {
 	public partial class NetworkBasicControl : AECustomSettingsBaseUserControl, IConfigurationPageControl
 	{

@@ -3,9 +3,9 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using WELTANEX.Forms.BaseControls;
+using VFP.Forms.BaseControls;
 
-namespace WELTANEX.Forms.Configuration.Network
+namespace VFP.Forms.Configuration.Network
 {
 	public partial class NetworkControl : AECustomSettingsBaseUserControl, IConfigurationPageControl
 	{

@@ -3,13 +3,13 @@ using System.CodeDom.Compiler;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using WELTANEX.Forms.BaseControls;
+using VFP.Forms.BaseControls;
 
 // ReSharper disable ArrangeThisQualifier
 // ReSharper disable ClassNeverInstantiated.Global
 
 
-namespace WELTANEX.Forms.Configuration.Pulsing
+namespace VFP.Forms.Configuration.Pulsing
 {
     public partial class FrequencyEdgeRampingDualPulsingControl
     {
@@ -44,11 +44,11 @@ namespace WELTANEX.Forms.Configuration.Pulsing
 
         private void InitializeComponent()
         {
-	        this.FrequencyEdgeRampingGroupBox = new WELTANEX.Forms.BaseControls.AEGroupBox();
-	        this.State0RampTimeNumUpDown = new WELTANEX.Forms.BaseControls.AENumericUpDown();
-	        this.State0RampTimeLabel = new WELTANEX.Forms.BaseControls.AELabel();
-	        this.State1RampTimeNumUpDown = new WELTANEX.Forms.BaseControls.AENumericUpDown();
-	        this.State1RampTimeLabel = new WELTANEX.Forms.BaseControls.AELabel();
+	        this.FrequencyEdgeRampingGroupBox = new VFP.Forms.BaseControls.AEGroupBox();
+	        this.State0RampTimeNumUpDown = new VFP.Forms.BaseControls.AENumericUpDown();
+	        this.State0RampTimeLabel = new VFP.Forms.BaseControls.AELabel();
+	        this.State1RampTimeNumUpDown = new VFP.Forms.BaseControls.AENumericUpDown();
+	        this.State1RampTimeLabel = new VFP.Forms.BaseControls.AELabel();
 	        this.FrequencyEdgeRampingGroupBox.SuspendLayout();
 	        ((System.ComponentModel.ISupportInitialize)(this.State0RampTimeNumUpDown)).BeginInit();
 	        ((System.ComponentModel.ISupportInitialize)(this.State1RampTimeNumUpDown)).BeginInit();

@@ -3,13 +3,13 @@ using System.CodeDom.Compiler;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using WELTANEX.Forms.BaseControls;
+using VFP.Forms.BaseControls;
 
 // ReSharper disable ArrangeThisQualifier
 // ReSharper disable ClassNeverInstantiated.Global
 
 
-namespace WELTANEX.Forms.Configuration.Pulsing
+namespace VFP.Forms.Configuration.Pulsing
 {
     public partial class FrequencyEdgeRampingMLPControl
     {
@@ -44,11 +44,11 @@ namespace WELTANEX.Forms.Configuration.Pulsing
 
         private void InitializeComponent()
         {
-	        this.FrequencyEdgeRampingGroupBox = new WELTANEX.Forms.BaseControls.AEGroupBox();
-	        this.RampTimeNumUpDown = new WELTANEX.Forms.BaseControls.AENumericUpDown();
-	        this.RampTimeLabel = new WELTANEX.Forms.BaseControls.AELabel();
-	        this.ActualRampTimeLabel = new WELTANEX.Forms.BaseControls.AELabel();
-	        this.ActualRampTimeTextBox = new WELTANEX.Forms.BaseControls.AETextBox();
+	        this.FrequencyEdgeRampingGroupBox = new VFP.Forms.BaseControls.AEGroupBox();
+	        this.RampTimeNumUpDown = new VFP.Forms.BaseControls.AENumericUpDown();
+	        this.RampTimeLabel = new VFP.Forms.BaseControls.AELabel();
+	        this.ActualRampTimeLabel = new VFP.Forms.BaseControls.AELabel();
+	        this.ActualRampTimeTextBox = new VFP.Forms.BaseControls.AETextBox();
 	        this.FrequencyEdgeRampingGroupBox.SuspendLayout();
 	        ((System.ComponentModel.ISupportInitialize)(this.RampTimeNumUpDown)).BeginInit();
 	        this.SuspendLayout();

@@ -1,4 +1,4 @@
-namespace WELTANEX.Forms.Configuration.Pulsing
+namespace VFP.Forms.Configuration.Pulsing
 {
     partial class HoldFrequencyState1Control
     {
@@ -28,9 +28,9 @@ namespace WELTANEX.Forms.Configuration.Pulsing
         /// </summary>
         private void InitializeComponent( )
         {
-            this.HoldFrequencyState1GroupBox = new WELTANEX.Forms.BaseControls.AEGroupBox( );
-            this.HoldFrequencyLabel = new WELTANEX.Forms.BaseControls.AELabel( );
-            this.HoldFrequencyComboBox = new WELTANEX.Forms.BaseControls.AEComboBox( );
+            this.HoldFrequencyState1GroupBox = new VFP.Forms.BaseControls.AEGroupBox( );
+            this.HoldFrequencyLabel = new VFP.Forms.BaseControls.AELabel( );
+            this.HoldFrequencyComboBox = new VFP.Forms.BaseControls.AEComboBox( );
             this.HoldFrequencyState1GroupBox.SuspendLayout( );
             this.SuspendLayout( );
             // 

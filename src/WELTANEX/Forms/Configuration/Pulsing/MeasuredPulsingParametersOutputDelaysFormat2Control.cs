@@ -3,12 +3,9 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
-using RFGenerator;
-using WELTANEX.Forms.BaseControls;
-using WELTANEX.Forms.HardwareCalibration;
-using WELTANEX.Forms.HardwareControls;
+using VFP.Forms.BaseControls;
 
-namespace WELTANEX.Forms.Configuration.Pulsing {
+namespace VFP.Forms.Configuration.Pulsing {
   //--------------------------------------------------------------------------------
   public class MeasuredPulsingParametersOutputDelaysFormat2Control : MeasuredPulsingParametersControl {
     private IContainer components;
@@ -31,27 +28,27 @@ namespace WELTANEX.Forms.Configuration.Pulsing {
     }
 
     /// <summary>
-    /// Each reading is applied only when its call returns WELTANEX_OK. On failure those boxes keep
+    /// Each reading is applied only when its call returns VFP_OK. On failure those boxes keep
     /// their previous text, and the later readings are still attempted.
     /// </summary>
     public override void Read() {
       UInt32 psyncInFrequency, rfOutputFrequency;
       UInt16 psyncInDutyCycle, rfOutputDutyCycle;
 
-      if( this.Device.GetMeasuredPulsingParametersPSyncIn( out psyncInFrequency, out psyncInDutyCycle) == WELTANEXErrors.WELTANEX_OK) {
+      if( this.Device.GetMeasuredPulsingParametersPSyncIn( out psyncInFrequency, out psyncInDutyCycle) == VFPErrors.VFP_OK) {
         // The device reports frequency and duty cycle in tenths, so 12345 shows as "1234.5 Hz" and
         // 505 as "50.5%". Decimal division keeps the fraction that integer division would drop.
         PSyncInFrequencyTextBox.Text = ((decimal) psyncInFrequency / new decimal( 10)).ToString() + " Hz";
         PSyncInDutyCycleTextBox.Text = ((decimal) psyncInDutyCycle / new decimal( 10)).ToString() + "%";
       }
 
-      if( this.Device.GetMeasuredPulsingParametersRFOutput( out rfOutputFrequency, out rfOutputDutyCycle) == WELTANEXErrors.WELTANEX_OK) {
+      if( this.Device.GetMeasuredPulsingParametersRFOutput( out rfOutputFrequency, out rfOutputDutyCycle) == VFPErrors.VFP_OK) {
         RFOutputFrequencyTextBox.Text = ((decimal) rfOutputFrequency / new decimal( 10)).ToString() + " Hz";
         RFOutputDutyCycleTextBox.Text = ((decimal) rfOutputDutyCycle / new decimal( 10)).ToString() + "%";
       }
 
       UInt16 state1Port1Delay, state0Port1Delay;
-      if( this.Device.GetMeasuredPulsingParametersStateRFOutputDelays( out state1Port1Delay, out state0Port1Delay) == WELTANEXErrors.WELTANEX_OK) {
+      if( this.Device.GetMeasuredPulsingParametersStateRFOutputDelays( out state1Port1Delay, out state0Port1Delay) == VFPErrors.VFP_OK) {
         // Delays are whole percentages, unlike the tenths used for duty cycle. State 1 goes in the
         // left box.
         RFOutputDelaysState1TextBox.Text = state1Port1Delay.ToString() + "%";
@@ -67,11 +64,11 @@ namespace WELTANEX.Forms.Configuration.Pulsing {
     }
 
     private void InitializeComponent() {
-      this.RFOutputDelaysState0TextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-      this.RFOutputDelaysState1TextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-      this.StateRFOutputDelaysLabel = new WELTANEX.Forms.BaseControls.AELabel();
-      this.label1 = new WELTANEX.Forms.BaseControls.AELabel();
-      this.State0Label = new WELTANEX.Forms.BaseControls.AELabel();
+      this.RFOutputDelaysState0TextBox = new VFP.Forms.BaseControls.AETextBox();
+      this.RFOutputDelaysState1TextBox = new VFP.Forms.BaseControls.AETextBox();
+      this.StateRFOutputDelaysLabel = new VFP.Forms.BaseControls.AELabel();
+      this.label1 = new VFP.Forms.BaseControls.AELabel();
+      this.State0Label = new VFP.Forms.BaseControls.AELabel();
       this.MeasuredPulsingParametersGroupBox.SuspendLayout();
       this.SuspendLayout();
       // 

@@ -3,12 +3,9 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
-using RFGenerator;
-using WELTANEX.Forms.BaseControls;
-using WELTANEX.Forms.HardwareCalibration;
-using WELTANEX.Forms.HardwareControls;
+using VFP.Forms.BaseControls;
 
-namespace WELTANEX.Forms.Configuration.Pulsing {
+namespace VFP.Forms.Configuration.Pulsing {
   //--------------------------------------------------------------------------------
   public class MeasuredPulsingParametersPsyncBurstOutputDelayTimesFormat2Control : MeasuredPulsingParametersPsyncBurstOutputDelaysFormat2Control {
     private IContainer components;
@@ -35,7 +32,7 @@ namespace WELTANEX.Forms.Configuration.Pulsing {
       base.Read();
 
       UInt32 delayTimeState1, delayTimeState0;
-      if( this.Device.GetMeasuredPulsingParametersStateRFOutputDelayTimes( out delayTimeState1, out delayTimeState0) == WELTANEXErrors.WELTANEX_OK) {
+      if( this.Device.GetMeasuredPulsingParametersStateRFOutputDelayTimes( out delayTimeState1, out delayTimeState0) == VFPErrors.VFP_OK) {
         // Delay times are whole microseconds, shown without scaling.
         DelayTimeState1TextBox.Text = delayTimeState1.ToString() + " us";
         DelayTimeState0TextBox.Text = delayTimeState0.ToString() + " us";
@@ -54,10 +51,10 @@ namespace WELTANEX.Forms.Configuration.Pulsing {
     /// rows and move them down below the burst fields.
     /// </summary>
     private void InitializeComponent() {
-      this.TimeLabel = new WELTANEX.Forms.BaseControls.AELabel();
-      this.DelayTimeState1TextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-      this.DelayTimeState0TextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-      this.PercentageLabel = new WELTANEX.Forms.BaseControls.AELabel();
+      this.TimeLabel = new VFP.Forms.BaseControls.AELabel();
+      this.DelayTimeState1TextBox = new VFP.Forms.BaseControls.AETextBox();
+      this.DelayTimeState0TextBox = new VFP.Forms.BaseControls.AETextBox();
+      this.PercentageLabel = new VFP.Forms.BaseControls.AELabel();
       this.MeasuredPulsingParametersGroupBox.SuspendLayout();
       this.SuspendLayout();
       // 

@@ -2,10 +2,10 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using WELTANEX.Forms.BaseControls;
-using WELTANEX.Forms.Common;
+using VFP.Forms.BaseControls;
+using VFP.Forms.Common;
 
-namespace WELTANEX.Forms.Configuration.Pulsing
+namespace VFP.Forms.Configuration.Pulsing
 {
     /// <summary>
     /// Control allowing the user to enter, and the software to read and send, the 
@@ -428,15 +428,15 @@ namespace WELTANEX.Forms.Configuration.Pulsing
         /// </summary>
         private void InitializeComponent()
         {
-            this.PSyncExpectedParametersGroupBox = new WELTANEX.Forms.BaseControls.AEGroupBox();
-            this.PSyncInBurstDutyCycleNumUpDown = new WELTANEX.Forms.BaseControls.AENumericUpDown();
-            this.PsyncInBurstDutyCycleLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.PsyncInBurstFrequencyNumUpDown = new WELTANEX.Forms.BaseControls.AENumericUpDown();
-            this.PSyncInBurstFrequencyLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.PsyncInDutyCycleNumUpDown = new WELTANEX.Forms.BaseControls.AENumericUpDown();
-            this.PSyncInDutyCycleLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.PsyncInFrequencyNumUpDown = new WELTANEX.Forms.BaseControls.AENumericUpDown();
-            this.PSyncInFrequencyLabel = new WELTANEX.Forms.BaseControls.AELabel();
+            this.PSyncExpectedParametersGroupBox = new VFP.Forms.BaseControls.AEGroupBox();
+            this.PSyncInBurstDutyCycleNumUpDown = new VFP.Forms.BaseControls.AENumericUpDown();
+            this.PsyncInBurstDutyCycleLabel = new VFP.Forms.BaseControls.AELabel();
+            this.PsyncInBurstFrequencyNumUpDown = new VFP.Forms.BaseControls.AENumericUpDown();
+            this.PSyncInBurstFrequencyLabel = new VFP.Forms.BaseControls.AELabel();
+            this.PsyncInDutyCycleNumUpDown = new VFP.Forms.BaseControls.AENumericUpDown();
+            this.PSyncInDutyCycleLabel = new VFP.Forms.BaseControls.AELabel();
+            this.PsyncInFrequencyNumUpDown = new VFP.Forms.BaseControls.AENumericUpDown();
+            this.PSyncInFrequencyLabel = new VFP.Forms.BaseControls.AELabel();
             this.PSyncExpectedParametersGroupBox.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.PSyncInBurstDutyCycleNumUpDown)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.PsyncInBurstFrequencyNumUpDown)).BeginInit();

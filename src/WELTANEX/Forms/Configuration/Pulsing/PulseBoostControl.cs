@@ -2,10 +2,10 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using WELTANEX.Forms.BaseControls;
-using WELTANEX.Forms.Common;
+using VFP.Forms.BaseControls;
+using VFP.Forms.Common;
 
-namespace WELTANEX.Forms.Configuration.Pulsing
+namespace VFP.Forms.Configuration.Pulsing
 {
     /// <summary>
     /// Panel for pulse boost time (μs) and voltage (V). Both are whole numbers sent to the device

@@ -1,7 +1,7 @@
 using System.Drawing;
-using WELTANEX.Forms.BaseControls;
+using VFP.Forms.BaseControls;
 
-namespace WELTANEX.Forms.Configuration.Pulsing
+namespace VFP.Forms.Configuration.Pulsing
 {
     partial class PulseMeasurementDelaysMLPControl
     {
@@ -31,13 +31,13 @@ namespace WELTANEX.Forms.Configuration.Pulsing
         /// </summary>
         private void InitializeComponent()
         {
-            this.MeasurementDelaysGroupBox = new WELTANEX.Forms.BaseControls.AEGroupBox();
-            this.InflectionPointNumUpDown = new WELTANEX.Forms.BaseControls.AENumericUpDown();
-            this.InflectionPointLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.MaximumDelayNumUpDown = new WELTANEX.Forms.BaseControls.AENumericUpDown();
-            this.MaximumDelayLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.MinimumDelayNumUpDown = new WELTANEX.Forms.BaseControls.AENumericUpDown();
-            this.MinimumDelayLabel = new WELTANEX.Forms.BaseControls.AELabel();
+            this.MeasurementDelaysGroupBox = new VFP.Forms.BaseControls.AEGroupBox();
+            this.InflectionPointNumUpDown = new VFP.Forms.BaseControls.AENumericUpDown();
+            this.InflectionPointLabel = new VFP.Forms.BaseControls.AELabel();
+            this.MaximumDelayNumUpDown = new VFP.Forms.BaseControls.AENumericUpDown();
+            this.MaximumDelayLabel = new VFP.Forms.BaseControls.AELabel();
+            this.MinimumDelayNumUpDown = new VFP.Forms.BaseControls.AENumericUpDown();
+            this.MinimumDelayLabel = new VFP.Forms.BaseControls.AELabel();
             this.MeasurementDelaysGroupBox.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.InflectionPointNumUpDown)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.MaximumDelayNumUpDown)).BeginInit();

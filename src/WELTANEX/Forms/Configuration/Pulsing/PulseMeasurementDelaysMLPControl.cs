@@ -1,10 +1,10 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using WELTANEX.Forms;
-using WELTANEX.Forms.Common;
+using VFP.Forms;
+using VFP.Forms.Common;
 
-namespace WELTANEX.Forms.Configuration.Pulsing
+namespace VFP.Forms.Configuration.Pulsing
 {
     public partial class PulseMeasurementDelaysMLPControl : UserControl, IConfigurationPageControl, IPulseStateDependentControl
     {

@@ -1,19 +1,19 @@
-namespace WELTANEX.Forms.Configuration.Pulsing
+namespace VFP.Forms.Configuration.Pulsing
 {
     using System;
     using System.ComponentModel;
     using System.Drawing;
     using System.Windows.Forms;
     
-    using WELTANEX.Forms.Common;
+    using VFP.Forms.Common;
 
     public class PulseSyncOutputDelay3Control : PulseSyncOutputDelay1Control
     {
         private System.ComponentModel.IContainer components;
-        protected WELTANEX.Forms.BaseControls.AENumericUpDown SyncOutput3NumUpDown;
-        protected WELTANEX.Forms.BaseControls.AELabel SyncOutput3Label;
-        protected WELTANEX.Forms.BaseControls.AENumericUpDown SyncOutput2NumUpDown;
-        protected WELTANEX.Forms.BaseControls.AELabel SyncOutput2Label;
+        protected VFP.Forms.BaseControls.AENumericUpDown SyncOutput3NumUpDown;
+        protected VFP.Forms.BaseControls.AELabel SyncOutput3Label;
+        protected VFP.Forms.BaseControls.AENumericUpDown SyncOutput2NumUpDown;
+        protected VFP.Forms.BaseControls.AELabel SyncOutput2Label;
         private IPulseSyncOutputDelay3 DeviceRef { get { return Device as IPulseSyncOutputDelay3; } }
 
         public override bool UserValuesDifferent
@@ -159,10 +159,10 @@ namespace WELTANEX.Forms.Configuration.Pulsing
 
         private void InitializeComponent()
         {
-            this.SyncOutput3NumUpDown = new WELTANEX.Forms.BaseControls.AENumericUpDown();
-            this.SyncOutput3Label = new WELTANEX.Forms.BaseControls.AELabel();
-            this.SyncOutput2NumUpDown = new WELTANEX.Forms.BaseControls.AENumericUpDown();
-            this.SyncOutput2Label = new WELTANEX.Forms.BaseControls.AELabel();
+            this.SyncOutput3NumUpDown = new VFP.Forms.BaseControls.AENumericUpDown();
+            this.SyncOutput3Label = new VFP.Forms.BaseControls.AELabel();
+            this.SyncOutput2NumUpDown = new VFP.Forms.BaseControls.AENumericUpDown();
+            this.SyncOutput2Label = new VFP.Forms.BaseControls.AELabel();
             this.SyncOutputDelaysGroupBox.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.SyncOutput1NumUpDown)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.SyncOutput3NumUpDown)).BeginInit();

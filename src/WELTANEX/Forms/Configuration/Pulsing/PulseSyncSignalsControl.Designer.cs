@@ -1,4 +1,4 @@
-namespace WELTANEX.Forms.Configuration.Pulsing
+namespace VFP.Forms.Configuration.Pulsing
 {
     partial class PulseSyncSignalsControl
     {
@@ -28,17 +28,17 @@ namespace WELTANEX.Forms.Configuration.Pulsing
         /// </summary>
         private void InitializeComponent( )
         {
-            this.PulseSyncSignalsGroupBox = new WELTANEX.Forms.BaseControls.AEGroupBox( );
-            this.PulseSync0OutSourceLabel = new WELTANEX.Forms.BaseControls.AELabel( );
-            this.PulseSync0OutSourceComboBox = new WELTANEX.Forms.BaseControls.AEComboBox( );
-            this.PulseSync1OutSourceLabel = new WELTANEX.Forms.BaseControls.AELabel( );
-            this.PulseSync1OutSourceComboBox = new WELTANEX.Forms.BaseControls.AEComboBox( );
-            this.PulseSync2OutSourceLabel = new WELTANEX.Forms.BaseControls.AELabel( );
-            this.PulseSync2OutSourceComboBox = new WELTANEX.Forms.BaseControls.AEComboBox( );
-            this.PulseSyncOutIPCLabel = new WELTANEX.Forms.BaseControls.AELabel( );
-            this.PulseSyncOutIPCComboBox = new WELTANEX.Forms.BaseControls.AEComboBox( );
-            this.PulseSyncInSourceLabel = new WELTANEX.Forms.BaseControls.AELabel( );
-            this.PulseSyncInSourceComboBox = new WELTANEX.Forms.BaseControls.AEComboBox( );
+            this.PulseSyncSignalsGroupBox = new VFP.Forms.BaseControls.AEGroupBox( );
+            this.PulseSync0OutSourceLabel = new VFP.Forms.BaseControls.AELabel( );
+            this.PulseSync0OutSourceComboBox = new VFP.Forms.BaseControls.AEComboBox( );
+            this.PulseSync1OutSourceLabel = new VFP.Forms.BaseControls.AELabel( );
+            this.PulseSync1OutSourceComboBox = new VFP.Forms.BaseControls.AEComboBox( );
+            this.PulseSync2OutSourceLabel = new VFP.Forms.BaseControls.AELabel( );
+            this.PulseSync2OutSourceComboBox = new VFP.Forms.BaseControls.AEComboBox( );
+            this.PulseSyncOutIPCLabel = new VFP.Forms.BaseControls.AELabel( );
+            this.PulseSyncOutIPCComboBox = new VFP.Forms.BaseControls.AEComboBox( );
+            this.PulseSyncInSourceLabel = new VFP.Forms.BaseControls.AELabel( );
+            this.PulseSyncInSourceComboBox = new VFP.Forms.BaseControls.AEComboBox( );
             this.PulseSyncSignalsGroupBox.SuspendLayout( );
             this.SuspendLayout( );
             // 

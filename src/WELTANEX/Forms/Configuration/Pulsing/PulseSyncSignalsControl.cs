@@ -1,10 +1,9 @@
 using System;
 using System.Windows.Forms;
-using WELTANEX.Forms.BaseForms;
-using WELTANEX.Forms.Common;
-using WELTANEX.Forms.BaseControls;
+using VFP.Forms.Common;
+using VFP.Forms.BaseControls;
 
-namespace WELTANEX.Forms.Configuration.Pulsing
+namespace VFP.Forms.Configuration.Pulsing
 {
     public partial class PulseSyncSignalsControl : UserControl, IConfigurationPageControl
     {

@@ -1,14 +1,13 @@
-namespace WELTANEX.Forms.Configuration.Pulsing
+namespace VFP.Forms.Configuration.Pulsing
 {
-    using IODS100;
 
     using System;
     using System.ComponentModel;
     using System.Drawing;
     using System.Windows.Forms;
 
-    using WELTANEX.Forms.BaseControls;
-    using WELTANEX.Forms.Common;
+    using VFP.Forms.BaseControls;
+    using VFP.Forms.Common;
 
     public class PulseWarningErrorThresholdControl : UserControl, IConfigurationPageControl
     {
@@ -177,11 +176,11 @@ namespace WELTANEX.Forms.Configuration.Pulsing
 
         private void InitializeComponent()
         {
-            this.WarningErrorThresholdGroupBox = new WELTANEX.Forms.BaseControls.AEGroupBox();
-            this.DutyCycleWarningThresholdNumUpDown = new WELTANEX.Forms.BaseControls.AENumericUpDown();
-            this.DutyCycleWarningThresholdLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.FrequencyWarningThresholdNumUpDown = new WELTANEX.Forms.BaseControls.AENumericUpDown();
-            this.FrequencyWarningThresholdLabel = new WELTANEX.Forms.BaseControls.AELabel();
+            this.WarningErrorThresholdGroupBox = new VFP.Forms.BaseControls.AEGroupBox();
+            this.DutyCycleWarningThresholdNumUpDown = new VFP.Forms.BaseControls.AENumericUpDown();
+            this.DutyCycleWarningThresholdLabel = new VFP.Forms.BaseControls.AELabel();
+            this.FrequencyWarningThresholdNumUpDown = new VFP.Forms.BaseControls.AENumericUpDown();
+            this.FrequencyWarningThresholdLabel = new VFP.Forms.BaseControls.AELabel();
             this.WarningErrorThresholdGroupBox.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.DutyCycleWarningThresholdNumUpDown)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.FrequencyWarningThresholdNumUpDown)).BeginInit();

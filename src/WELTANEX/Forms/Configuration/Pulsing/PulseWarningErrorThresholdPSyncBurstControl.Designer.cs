@@ -1,6 +1,6 @@
-using WELTANEX.Forms.BaseControls;
+using VFP.Forms.BaseControls;
 
-namespace WELTANEX.Forms.Configuration.Pulsing {
+namespace VFP.Forms.Configuration.Pulsing {
     public partial class PulseWarningErrorThresholdPSyncBurstControl {
         /// <summary> 
         /// Required designer variable.
@@ -25,10 +25,10 @@ namespace WELTANEX.Forms.Configuration.Pulsing {
         /// the contents of this method with the code editor.
         /// </summary>
         private void InitializeComponent() {
-            this.DutyCycleBurstWarningThresholdNumUpDown = new WELTANEX.Forms.BaseControls.AENumericUpDown();
-            this.DutyCycleBurstWarningThresholdLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.FrequencyBurstWarningThresholdNumUpDown = new WELTANEX.Forms.BaseControls.AENumericUpDown();
-            this.FrequencyBurstWarningThresholdLabel = new WELTANEX.Forms.BaseControls.AELabel();
+            this.DutyCycleBurstWarningThresholdNumUpDown = new VFP.Forms.BaseControls.AENumericUpDown();
+            this.DutyCycleBurstWarningThresholdLabel = new VFP.Forms.BaseControls.AELabel();
+            this.FrequencyBurstWarningThresholdNumUpDown = new VFP.Forms.BaseControls.AENumericUpDown();
+            this.FrequencyBurstWarningThresholdLabel = new VFP.Forms.BaseControls.AELabel();
             this.WarningErrorThresholdGroupBox.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.DutyCycleWarningThresholdNumUpDown)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.FrequencyWarningThresholdNumUpDown)).BeginInit();

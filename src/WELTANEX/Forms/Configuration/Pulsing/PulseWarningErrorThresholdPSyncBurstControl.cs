@@ -1,9 +1,9 @@
 using System;
 using System.Drawing;
 
-using WELTANEX.Forms.Common;
+using VFP.Forms.Common;
 
-namespace WELTANEX.Forms.Configuration.Pulsing {
+namespace VFP.Forms.Configuration.Pulsing {
     public partial class PulseWarningErrorThresholdPSyncBurstControl : PulseWarningErrorThresholdControl {
         /**********************/
         /* PUBLIC REFERENCES  */

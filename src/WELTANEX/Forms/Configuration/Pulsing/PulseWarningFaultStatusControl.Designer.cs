@@ -1,6 +1,6 @@
-using WELTANEX.Forms.BaseControls;
+using VFP.Forms.BaseControls;
 
-namespace WELTANEX.Forms.Configuration.Pulsing {
+namespace VFP.Forms.Configuration.Pulsing {
     public partial class PulseWarningFaultStatusControl {
         /// <summary> 
         /// Required designer variable.
@@ -25,16 +25,16 @@ namespace WELTANEX.Forms.Configuration.Pulsing {
         /// the contents of this method with the code editor.
         /// </summary>
         private void InitializeComponent() {
-            this.WarningFaultStatusGroupBox = new WELTANEX.Forms.BaseControls.AEGroupBox();
-            this.HighPowerFaultLED = new WELTANEX.Forms.BaseControls.AELED();
-            this.DutyCycleMeasurementErrorTextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-            this.DutyCycleFaultLED = new WELTANEX.Forms.BaseControls.AELED();
-            this.DutyCycleMeasurementErrorLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.FrequencyFaultLED = new WELTANEX.Forms.BaseControls.AELED();
-            this.FrequencyMeasurementErrorTextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-            this.DutyCycleWarningLED = new WELTANEX.Forms.BaseControls.AELED();
-            this.FrequencyMeasurementErrorLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.FrequencyWarningLED = new WELTANEX.Forms.BaseControls.AELED();
+            this.WarningFaultStatusGroupBox = new VFP.Forms.BaseControls.AEGroupBox();
+            this.HighPowerFaultLED = new VFP.Forms.BaseControls.AELED();
+            this.DutyCycleMeasurementErrorTextBox = new VFP.Forms.BaseControls.AETextBox();
+            this.DutyCycleFaultLED = new VFP.Forms.BaseControls.AELED();
+            this.DutyCycleMeasurementErrorLabel = new VFP.Forms.BaseControls.AELabel();
+            this.FrequencyFaultLED = new VFP.Forms.BaseControls.AELED();
+            this.FrequencyMeasurementErrorTextBox = new VFP.Forms.BaseControls.AETextBox();
+            this.DutyCycleWarningLED = new VFP.Forms.BaseControls.AELED();
+            this.FrequencyMeasurementErrorLabel = new VFP.Forms.BaseControls.AELabel();
+            this.FrequencyWarningLED = new VFP.Forms.BaseControls.AELED();
             this.WarningFaultStatusGroupBox.SuspendLayout();
             this.SuspendLayout();
             // 

@@ -1,4 +1,4 @@
-namespace WELTANEX.Forms.Configuration.Pulsing
+namespace VFP.Forms.Configuration.Pulsing
 {
    partial class PulsingModeMinimalControl
    {
@@ -24,11 +24,11 @@ namespace WELTANEX.Forms.Configuration.Pulsing
 
       private void InitializeComponent()
       {
-         this.PulsingModeGroupBox = new WELTANEX.Forms.BaseControls.AEGroupBox();
-         this.MemoryLabel = new WELTANEX.Forms.BaseControls.AELabel();
-         this.MemoryModeComboBox = new WELTANEX.Forms.BaseControls.AEComboBox();
-         this.MasterSlaveLabel = new WELTANEX.Forms.BaseControls.AELabel();
-         this.MasterSlaveModeComboBox = new WELTANEX.Forms.BaseControls.AEComboBox();
+         this.PulsingModeGroupBox = new VFP.Forms.BaseControls.AEGroupBox();
+         this.MemoryLabel = new VFP.Forms.BaseControls.AELabel();
+         this.MemoryModeComboBox = new VFP.Forms.BaseControls.AEComboBox();
+         this.MasterSlaveLabel = new VFP.Forms.BaseControls.AELabel();
+         this.MasterSlaveModeComboBox = new VFP.Forms.BaseControls.AEComboBox();
          this.PulsingModeGroupBox.SuspendLayout();
          this.SuspendLayout();
          // 
@@ -109,10 +109,10 @@ namespace WELTANEX.Forms.Configuration.Pulsing
 
       #endregion
 
-      protected WELTANEX.Forms.BaseControls.AEGroupBox PulsingModeGroupBox;
-      protected WELTANEX.Forms.BaseControls.AELabel MemoryLabel;
-      protected WELTANEX.Forms.BaseControls.AEComboBox MemoryModeComboBox;
-      protected WELTANEX.Forms.BaseControls.AELabel MasterSlaveLabel;
-      protected WELTANEX.Forms.BaseControls.AEComboBox MasterSlaveModeComboBox;
+      protected VFP.Forms.BaseControls.AEGroupBox PulsingModeGroupBox;
+      protected VFP.Forms.BaseControls.AELabel MemoryLabel;
+      protected VFP.Forms.BaseControls.AEComboBox MemoryModeComboBox;
+      protected VFP.Forms.BaseControls.AELabel MasterSlaveLabel;
+      protected VFP.Forms.BaseControls.AEComboBox MasterSlaveModeComboBox;
    }
 }

@@ -1,9 +1,9 @@
 using System;
 using System.Windows.Forms;
 
-using WELTANEX.Forms.Common;
+using VFP.Forms.Common;
 
-namespace WELTANEX.Forms.Configuration.Pulsing
+namespace VFP.Forms.Configuration.Pulsing
 {
    /// <summary>
    /// Control used to Pulsing Mode.

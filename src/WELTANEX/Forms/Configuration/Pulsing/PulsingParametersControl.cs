@@ -1,9 +1,9 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using WELTANEX.Forms.Common;
+using VFP.Forms.Common;
 
-namespace WELTANEX.Forms.Configuration.Pulsing
+namespace VFP.Forms.Configuration.Pulsing
 {
     /// <summary>
     /// Settings page for the full pulse options. Each setting is kept as a VariableComplex that
@@ -13,15 +13,15 @@ namespace WELTANEX.Forms.Configuration.Pulsing
     public class PulsingParametersControl : UserControl, IConfigurationPageControl
     {
         private System.ComponentModel.IContainer components;
-        protected WELTANEX.Forms.BaseControls.AEGroupBox PulsingParametersGroupBox;
-        protected WELTANEX.Forms.BaseControls.AELabel ExplicitPulsingEnableLabel;
-        protected WELTANEX.Forms.BaseControls.AEComboBox ExplicitPulsingEnableComboBox;
-        protected WELTANEX.Forms.BaseControls.AELabel EnableLabel;
-        protected WELTANEX.Forms.BaseControls.AEComboBox EnableModeComboBox;
-        protected WELTANEX.Forms.BaseControls.AENumericUpDown MasterDutyCycleNumUpDown;
-        protected WELTANEX.Forms.BaseControls.AELabel MasterDutyCycleLabel;
-        protected WELTANEX.Forms.BaseControls.AENumericUpDown FrequencyNumUpDown;
-        protected WELTANEX.Forms.BaseControls.AELabel FrequencyLabel;
+        protected VFP.Forms.BaseControls.AEGroupBox PulsingParametersGroupBox;
+        protected VFP.Forms.BaseControls.AELabel ExplicitPulsingEnableLabel;
+        protected VFP.Forms.BaseControls.AEComboBox ExplicitPulsingEnableComboBox;
+        protected VFP.Forms.BaseControls.AELabel EnableLabel;
+        protected VFP.Forms.BaseControls.AEComboBox EnableModeComboBox;
+        protected VFP.Forms.BaseControls.AENumericUpDown MasterDutyCycleNumUpDown;
+        protected VFP.Forms.BaseControls.AELabel MasterDutyCycleLabel;
+        protected VFP.Forms.BaseControls.AENumericUpDown FrequencyNumUpDown;
+        protected VFP.Forms.BaseControls.AELabel FrequencyLabel;
 
         /// <summary>
         /// Designer-only constructor. Device stays null and no VariableComplex callbacks are set,
@@ -232,15 +232,15 @@ namespace WELTANEX.Forms.Configuration.Pulsing
 
         private void InitializeComponent()
         {
-            this.PulsingParametersGroupBox = new WELTANEX.Forms.BaseControls.AEGroupBox();
-            this.EnableLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.EnableModeComboBox = new WELTANEX.Forms.BaseControls.AEComboBox();
-            this.ExplicitPulsingEnableLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.ExplicitPulsingEnableComboBox = new WELTANEX.Forms.BaseControls.AEComboBox();
-            this.MasterDutyCycleNumUpDown = new WELTANEX.Forms.BaseControls.AENumericUpDown();
-            this.MasterDutyCycleLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.FrequencyNumUpDown = new WELTANEX.Forms.BaseControls.AENumericUpDown();
-            this.FrequencyLabel = new WELTANEX.Forms.BaseControls.AELabel();
+            this.PulsingParametersGroupBox = new VFP.Forms.BaseControls.AEGroupBox();
+            this.EnableLabel = new VFP.Forms.BaseControls.AELabel();
+            this.EnableModeComboBox = new VFP.Forms.BaseControls.AEComboBox();
+            this.ExplicitPulsingEnableLabel = new VFP.Forms.BaseControls.AELabel();
+            this.ExplicitPulsingEnableComboBox = new VFP.Forms.BaseControls.AEComboBox();
+            this.MasterDutyCycleNumUpDown = new VFP.Forms.BaseControls.AENumericUpDown();
+            this.MasterDutyCycleLabel = new VFP.Forms.BaseControls.AELabel();
+            this.FrequencyNumUpDown = new VFP.Forms.BaseControls.AENumericUpDown();
+            this.FrequencyLabel = new VFP.Forms.BaseControls.AELabel();
             this.PulsingParametersGroupBox.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.MasterDutyCycleNumUpDown)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.FrequencyNumUpDown)).BeginInit();

@@ -1,4 +1,4 @@
-namespace WELTANEX.Forms.Configuration.Pulsing
+namespace VFP.Forms.Configuration.Pulsing
 {
     partial class PulsingParametersMLPControl
     {
@@ -15,15 +15,15 @@ namespace WELTANEX.Forms.Configuration.Pulsing
 
         private void InitializeComponent()
         {
-            this.PulsingParametersGroupBox = new WELTANEX.Forms.BaseControls.AEGroupBox();
-            this.PulseSyncOutputModeComboBox = new WELTANEX.Forms.BaseControls.AEComboBox();
-            this.PulseSyncOutputModeLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.SyncInputDelayNumUpDown = new WELTANEX.Forms.BaseControls.AENumericUpDown();
-            this.SyncInputDelayLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.PulseSyncOutputLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.PulseSyncOutputComboBox = new WELTANEX.Forms.BaseControls.AEComboBox();
-            this.MasterSlaveModeLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.MasterSlaveModeComboBox = new WELTANEX.Forms.BaseControls.AEComboBox();
+            this.PulsingParametersGroupBox = new VFP.Forms.BaseControls.AEGroupBox();
+            this.PulseSyncOutputModeComboBox = new VFP.Forms.BaseControls.AEComboBox();
+            this.PulseSyncOutputModeLabel = new VFP.Forms.BaseControls.AELabel();
+            this.SyncInputDelayNumUpDown = new VFP.Forms.BaseControls.AENumericUpDown();
+            this.SyncInputDelayLabel = new VFP.Forms.BaseControls.AELabel();
+            this.PulseSyncOutputLabel = new VFP.Forms.BaseControls.AELabel();
+            this.PulseSyncOutputComboBox = new VFP.Forms.BaseControls.AEComboBox();
+            this.MasterSlaveModeLabel = new VFP.Forms.BaseControls.AELabel();
+            this.MasterSlaveModeComboBox = new VFP.Forms.BaseControls.AEComboBox();
             this.PulsingParametersGroupBox.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.SyncInputDelayNumUpDown)).BeginInit();
             this.SuspendLayout();
@@ -161,14 +161,14 @@ namespace WELTANEX.Forms.Configuration.Pulsing
             this.ResumeLayout(false);
         }
 
-        protected WELTANEX.Forms.BaseControls.AEGroupBox PulsingParametersGroupBox;
-        protected WELTANEX.Forms.BaseControls.AEComboBox MasterSlaveModeComboBox;
-        protected WELTANEX.Forms.BaseControls.AELabel MasterSlaveModeLabel;
-        protected WELTANEX.Forms.BaseControls.AELabel PulseSyncOutputLabel;
-        protected WELTANEX.Forms.BaseControls.AEComboBox PulseSyncOutputComboBox;
-        protected WELTANEX.Forms.BaseControls.AENumericUpDown SyncInputDelayNumUpDown;
-        protected WELTANEX.Forms.BaseControls.AELabel SyncInputDelayLabel;
-        protected WELTANEX.Forms.BaseControls.AELabel PulseSyncOutputModeLabel;
-        protected WELTANEX.Forms.BaseControls.AEComboBox PulseSyncOutputModeComboBox;
+        protected VFP.Forms.BaseControls.AEGroupBox PulsingParametersGroupBox;
+        protected VFP.Forms.BaseControls.AEComboBox MasterSlaveModeComboBox;
+        protected VFP.Forms.BaseControls.AELabel MasterSlaveModeLabel;
+        protected VFP.Forms.BaseControls.AELabel PulseSyncOutputLabel;
+        protected VFP.Forms.BaseControls.AEComboBox PulseSyncOutputComboBox;
+        protected VFP.Forms.BaseControls.AENumericUpDown SyncInputDelayNumUpDown;
+        protected VFP.Forms.BaseControls.AELabel SyncInputDelayLabel;
+        protected VFP.Forms.BaseControls.AELabel PulseSyncOutputModeLabel;
+        protected VFP.Forms.BaseControls.AEComboBox PulseSyncOutputModeComboBox;
     }
 }

@@ -1,9 +1,9 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using WELTANEX.Forms.Common;
+using VFP.Forms.Common;
 
-namespace WELTANEX.Forms.Configuration.Pulsing
+namespace VFP.Forms.Configuration.Pulsing
 {
     /// <summary>
     /// Reduced page with frequency and duty cycle only, for devices that expose
@@ -12,11 +12,11 @@ namespace WELTANEX.Forms.Configuration.Pulsing
     public class PulsingParametersMinimalControl : UserControl, IConfigurationPageControl
     {
         private System.ComponentModel.IContainer components;
-        protected WELTANEX.Forms.BaseControls.AEGroupBox PulsingParametersGroupBox;
-        protected WELTANEX.Forms.BaseControls.AENumericUpDown MasterDutyCycleNumUpDown;
-        protected WELTANEX.Forms.BaseControls.AELabel MasterDutyCycleLabel;
-        protected WELTANEX.Forms.BaseControls.AENumericUpDown FrequencyNumUpDown;
-        protected WELTANEX.Forms.BaseControls.AELabel FrequencyLabel;
+        protected VFP.Forms.BaseControls.AEGroupBox PulsingParametersGroupBox;
+        protected VFP.Forms.BaseControls.AENumericUpDown MasterDutyCycleNumUpDown;
+        protected VFP.Forms.BaseControls.AELabel MasterDutyCycleLabel;
+        protected VFP.Forms.BaseControls.AENumericUpDown FrequencyNumUpDown;
+        protected VFP.Forms.BaseControls.AELabel FrequencyLabel;
 
         /// <summary>
         /// Designer-only constructor. Device and the VariableComplex callbacks stay unset, so Read
@@ -95,11 +95,11 @@ namespace WELTANEX.Forms.Configuration.Pulsing
 
         private void InitializeComponent()
         {
-            this.PulsingParametersGroupBox = new WELTANEX.Forms.BaseControls.AEGroupBox();
-            this.MasterDutyCycleNumUpDown = new WELTANEX.Forms.BaseControls.AENumericUpDown();
-            this.MasterDutyCycleLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.FrequencyNumUpDown = new WELTANEX.Forms.BaseControls.AENumericUpDown();
-            this.FrequencyLabel = new WELTANEX.Forms.BaseControls.AELabel();
+            this.PulsingParametersGroupBox = new VFP.Forms.BaseControls.AEGroupBox();
+            this.MasterDutyCycleNumUpDown = new VFP.Forms.BaseControls.AENumericUpDown();
+            this.MasterDutyCycleLabel = new VFP.Forms.BaseControls.AELabel();
+            this.FrequencyNumUpDown = new VFP.Forms.BaseControls.AENumericUpDown();
+            this.FrequencyLabel = new VFP.Forms.BaseControls.AELabel();
             this.PulsingParametersGroupBox.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.MasterDutyCycleNumUpDown)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.FrequencyNumUpDown)).BeginInit();

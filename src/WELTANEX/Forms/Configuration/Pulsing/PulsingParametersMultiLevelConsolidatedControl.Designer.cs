@@ -1,4 +1,4 @@
-namespace WELTANEX.Forms.Configuration.Pulsing
+namespace VFP.Forms.Configuration.Pulsing
 {
     partial class PulsingParametersMultiLevelConsolidatedControl
     {
@@ -15,15 +15,15 @@ namespace WELTANEX.Forms.Configuration.Pulsing
 
         private void InitializeComponent()
         {
-            this.PulsingParametersGroupBox = new WELTANEX.Forms.BaseControls.AEGroupBox();
-            this.ExplicitPulsingEnableLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.ExplicitPulsingEnableComboBox = new WELTANEX.Forms.BaseControls.AEComboBox();
-            this.PulseSyncOutputLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.PulseSyncOutputComboBox = new WELTANEX.Forms.BaseControls.AEComboBox();
-            this.MemoryLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.MemoryModeComboBox = new WELTANEX.Forms.BaseControls.AEComboBox();
-            this.PulsingLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.PulsingModeComboBox = new WELTANEX.Forms.BaseControls.AEComboBox();
+            this.PulsingParametersGroupBox = new VFP.Forms.BaseControls.AEGroupBox();
+            this.ExplicitPulsingEnableLabel = new VFP.Forms.BaseControls.AELabel();
+            this.ExplicitPulsingEnableComboBox = new VFP.Forms.BaseControls.AEComboBox();
+            this.PulseSyncOutputLabel = new VFP.Forms.BaseControls.AELabel();
+            this.PulseSyncOutputComboBox = new VFP.Forms.BaseControls.AEComboBox();
+            this.MemoryLabel = new VFP.Forms.BaseControls.AELabel();
+            this.MemoryModeComboBox = new VFP.Forms.BaseControls.AEComboBox();
+            this.PulsingLabel = new VFP.Forms.BaseControls.AELabel();
+            this.PulsingModeComboBox = new VFP.Forms.BaseControls.AEComboBox();
             this.PulsingParametersGroupBox.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -156,14 +156,14 @@ namespace WELTANEX.Forms.Configuration.Pulsing
             this.ResumeLayout(false);
         }
 
-        protected WELTANEX.Forms.BaseControls.AEGroupBox PulsingParametersGroupBox;
-        protected WELTANEX.Forms.BaseControls.AEComboBox PulsingModeComboBox;
-        protected WELTANEX.Forms.BaseControls.AELabel MemoryLabel;
-        protected WELTANEX.Forms.BaseControls.AEComboBox MemoryModeComboBox;
-        protected WELTANEX.Forms.BaseControls.AELabel PulsingLabel;
-        protected WELTANEX.Forms.BaseControls.AELabel PulseSyncOutputLabel;
-        protected WELTANEX.Forms.BaseControls.AEComboBox PulseSyncOutputComboBox;
-        protected WELTANEX.Forms.BaseControls.AELabel ExplicitPulsingEnableLabel;
-        protected WELTANEX.Forms.BaseControls.AEComboBox ExplicitPulsingEnableComboBox;
+        protected VFP.Forms.BaseControls.AEGroupBox PulsingParametersGroupBox;
+        protected VFP.Forms.BaseControls.AEComboBox PulsingModeComboBox;
+        protected VFP.Forms.BaseControls.AELabel MemoryLabel;
+        protected VFP.Forms.BaseControls.AEComboBox MemoryModeComboBox;
+        protected VFP.Forms.BaseControls.AELabel PulsingLabel;
+        protected VFP.Forms.BaseControls.AELabel PulseSyncOutputLabel;
+        protected VFP.Forms.BaseControls.AEComboBox PulseSyncOutputComboBox;
+        protected VFP.Forms.BaseControls.AELabel ExplicitPulsingEnableLabel;
+        protected VFP.Forms.BaseControls.AEComboBox ExplicitPulsingEnableComboBox;
     }
 }

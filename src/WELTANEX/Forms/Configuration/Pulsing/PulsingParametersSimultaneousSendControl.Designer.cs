@@ -1,4 +1,4 @@
-namespace WELTANEX.Forms.Configuration.Pulsing
+namespace VFP.Forms.Configuration.Pulsing
 {
     partial class PulsingParametersSimultaneousSendControl
     {
@@ -15,7 +15,7 @@ namespace WELTANEX.Forms.Configuration.Pulsing
 
         private void InitializeComponent()
         {
-            this.SimultaneousSendCheckBox = new WELTANEX.Forms.BaseControls.AECheckBox();
+            this.SimultaneousSendCheckBox = new VFP.Forms.BaseControls.AECheckBox();
             this.PulsingParametersGroupBox.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.MasterDutyCycleNumUpDown)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.FrequencyNumUpDown)).BeginInit();
@@ -73,6 +73,6 @@ namespace WELTANEX.Forms.Configuration.Pulsing
             this.ResumeLayout(false);
         }
 
-        protected WELTANEX.Forms.BaseControls.AECheckBox SimultaneousSendCheckBox;
+        protected VFP.Forms.BaseControls.AECheckBox SimultaneousSendCheckBox;
     }
 }

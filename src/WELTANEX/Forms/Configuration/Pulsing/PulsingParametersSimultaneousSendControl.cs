@@ -1,10 +1,10 @@
 using System;
 using System.Windows.Forms;
-using WELTANEX.Forms.BaseControls;
-using WELTANEX.Forms.Common;
-using WELTANEX.Workspace;
+using VFP.Forms.BaseControls;
+using VFP.Forms.Common;
+using VFP.Workspace;
 
-namespace WELTANEX.Forms.Configuration.Pulsing
+namespace VFP.Forms.Configuration.Pulsing
 {
     public partial class PulsingParametersSimultaneousSendControl : PulsingParametersControl, IWorkspaceDynamicSettingsControl
     {

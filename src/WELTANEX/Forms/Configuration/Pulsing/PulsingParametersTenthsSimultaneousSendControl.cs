@@ -4,10 +4,10 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
-using WELTANEX.Forms.BaseControls;
-using WELTANEX.Forms.Common;
+using VFP.Forms.BaseControls;
+using VFP.Forms.Common;
 
-namespace WELTANEX.Forms.Configuration.Pulsing
+namespace VFP.Forms.Configuration.Pulsing
 {
     /// <summary>
     /// Configuration page that shows pulse frequency, duty cycle, enable mode and explicit enable,

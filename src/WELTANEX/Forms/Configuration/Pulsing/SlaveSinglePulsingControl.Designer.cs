@@ -1,4 +1,4 @@
-namespace WELTANEX.Forms.Configuration.Pulsing
+namespace VFP.Forms.Configuration.Pulsing
 {
     partial class SlaveSinglePulsingControl
     {
@@ -17,11 +17,11 @@ namespace WELTANEX.Forms.Configuration.Pulsing
 
         private void InitializeComponent()
         {
-            this.SlaveGroupBox = new WELTANEX.Forms.BaseControls.AEGroupBox();
-            this.SlaveDutyCycleNumUpDown = new WELTANEX.Forms.BaseControls.AENumericUpDown();
-            this.SlaveDutyCycleLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.PulseMaxOnTimeNumUpDown = new WELTANEX.Forms.BaseControls.AENumericUpDown();
-            this.PulseMaxOnTimeLabel = new WELTANEX.Forms.BaseControls.AELabel();
+            this.SlaveGroupBox = new VFP.Forms.BaseControls.AEGroupBox();
+            this.SlaveDutyCycleNumUpDown = new VFP.Forms.BaseControls.AENumericUpDown();
+            this.SlaveDutyCycleLabel = new VFP.Forms.BaseControls.AELabel();
+            this.PulseMaxOnTimeNumUpDown = new VFP.Forms.BaseControls.AENumericUpDown();
+            this.PulseMaxOnTimeLabel = new VFP.Forms.BaseControls.AELabel();
             this.SlaveGroupBox.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.SlaveDutyCycleNumUpDown)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.PulseMaxOnTimeNumUpDown)).BeginInit();
@@ -95,10 +95,10 @@ namespace WELTANEX.Forms.Configuration.Pulsing
 
         #endregion
 
-        protected WELTANEX.Forms.BaseControls.AEGroupBox SlaveGroupBox;
-        protected WELTANEX.Forms.BaseControls.AENumericUpDown SlaveDutyCycleNumUpDown;
-        protected WELTANEX.Forms.BaseControls.AELabel SlaveDutyCycleLabel;
-        protected WELTANEX.Forms.BaseControls.AENumericUpDown PulseMaxOnTimeNumUpDown;
-        protected WELTANEX.Forms.BaseControls.AELabel PulseMaxOnTimeLabel;
+        protected VFP.Forms.BaseControls.AEGroupBox SlaveGroupBox;
+        protected VFP.Forms.BaseControls.AENumericUpDown SlaveDutyCycleNumUpDown;
+        protected VFP.Forms.BaseControls.AELabel SlaveDutyCycleLabel;
+        protected VFP.Forms.BaseControls.AENumericUpDown PulseMaxOnTimeNumUpDown;
+        protected VFP.Forms.BaseControls.AELabel PulseMaxOnTimeLabel;
     }
 }

@@ -1,11 +1,10 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using WELTANEX.Forms.Common;
-using WELTANEX.Hardware.RFGeneratorControl;
+using VFP.Forms.Common;
 
 
-namespace WELTANEX.Forms.Configuration.Pulsing
+namespace VFP.Forms.Configuration.Pulsing
 {
     public partial class SplitCWControl : UserControl, IConfigurationPageControl
     {

@@ -1,4 +1,4 @@
-namespace WELTANEX.Forms.Configuration.Pulsing
+namespace VFP.Forms.Configuration.Pulsing
 {
     partial class SyncDelayDualPulsingControl
     {
@@ -17,15 +17,15 @@ namespace WELTANEX.Forms.Configuration.Pulsing
 
         private void InitializeComponent()
         {
-            this.SyncDelayGroupBoxGroupBox = new WELTANEX.Forms.BaseControls.AEGroupBox();
-            this.PulseSyncInputFaultTimeoutNumUpDown = new WELTANEX.Forms.BaseControls.AENumericUpDown();
-            this.PulseSyncInputFaultTimeoutsLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.SyncInputDelayNumUpDown = new WELTANEX.Forms.BaseControls.AENumericUpDown();
-            this.SyncInputDelayLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.State0SyncDelayNumUpDown = new WELTANEX.Forms.BaseControls.AENumericUpDown();
-            this.State0SyncDelayLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.State1SyncDelayNumUpDown = new WELTANEX.Forms.BaseControls.AENumericUpDown();
-            this.State1SyncDelayLabel = new WELTANEX.Forms.BaseControls.AELabel();
+            this.SyncDelayGroupBoxGroupBox = new VFP.Forms.BaseControls.AEGroupBox();
+            this.PulseSyncInputFaultTimeoutNumUpDown = new VFP.Forms.BaseControls.AENumericUpDown();
+            this.PulseSyncInputFaultTimeoutsLabel = new VFP.Forms.BaseControls.AELabel();
+            this.SyncInputDelayNumUpDown = new VFP.Forms.BaseControls.AENumericUpDown();
+            this.SyncInputDelayLabel = new VFP.Forms.BaseControls.AELabel();
+            this.State0SyncDelayNumUpDown = new VFP.Forms.BaseControls.AENumericUpDown();
+            this.State0SyncDelayLabel = new VFP.Forms.BaseControls.AELabel();
+            this.State1SyncDelayNumUpDown = new VFP.Forms.BaseControls.AENumericUpDown();
+            this.State1SyncDelayLabel = new VFP.Forms.BaseControls.AELabel();
             this.SyncDelayGroupBoxGroupBox.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.PulseSyncInputFaultTimeoutNumUpDown)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.SyncInputDelayNumUpDown)).BeginInit();
@@ -163,14 +163,14 @@ namespace WELTANEX.Forms.Configuration.Pulsing
 
         #endregion
 
-        protected WELTANEX.Forms.BaseControls.AEGroupBox SyncDelayGroupBoxGroupBox;
-        protected WELTANEX.Forms.BaseControls.AENumericUpDown State0SyncDelayNumUpDown;
-        protected WELTANEX.Forms.BaseControls.AELabel State0SyncDelayLabel;
-        protected WELTANEX.Forms.BaseControls.AENumericUpDown State1SyncDelayNumUpDown;
-        protected WELTANEX.Forms.BaseControls.AELabel State1SyncDelayLabel;
-        protected WELTANEX.Forms.BaseControls.AENumericUpDown SyncInputDelayNumUpDown;
-        protected WELTANEX.Forms.BaseControls.AELabel SyncInputDelayLabel;
-        protected WELTANEX.Forms.BaseControls.AELabel PulseSyncInputFaultTimeoutsLabel;
-        protected WELTANEX.Forms.BaseControls.AENumericUpDown PulseSyncInputFaultTimeoutNumUpDown;
+        protected VFP.Forms.BaseControls.AEGroupBox SyncDelayGroupBoxGroupBox;
+        protected VFP.Forms.BaseControls.AENumericUpDown State0SyncDelayNumUpDown;
+        protected VFP.Forms.BaseControls.AELabel State0SyncDelayLabel;
+        protected VFP.Forms.BaseControls.AENumericUpDown State1SyncDelayNumUpDown;
+        protected VFP.Forms.BaseControls.AELabel State1SyncDelayLabel;
+        protected VFP.Forms.BaseControls.AENumericUpDown SyncInputDelayNumUpDown;
+        protected VFP.Forms.BaseControls.AELabel SyncInputDelayLabel;
+        protected VFP.Forms.BaseControls.AELabel PulseSyncInputFaultTimeoutsLabel;
+        protected VFP.Forms.BaseControls.AENumericUpDown PulseSyncInputFaultTimeoutNumUpDown;
     }
 }

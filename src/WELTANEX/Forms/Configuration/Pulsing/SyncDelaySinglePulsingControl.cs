@@ -2,9 +2,9 @@ using System;
 using System.Windows.Forms;
 using System.Drawing;
 using System.Linq;
-using WELTANEX.Forms.BaseControls;
+using VFP.Forms.BaseControls;
 
-namespace WELTANEX.Forms.Configuration.Pulsing
+namespace VFP.Forms.Configuration.Pulsing
 {
 	/// <summary>
 	/// Серверный элемент управления страницей настроек для задержки входного сигнала синхронизации в пульсации одиночного автомата
@@ -226,9 +226,9 @@ namespace WELTANEX.Forms.Configuration.Pulsing
 		/// </summary>
 		private void InitializeComponent()
 		{
-            this.SyncDelayGroupBoxGroupBox = new WELTANEX.Forms.BaseControls.AEGroupBox();
-            this.SyncInputDelayNumUpDown = new WELTANEX.Forms.BaseControls.AENumericUpDown();
-            this.SyncInputDelayLabel = new WELTANEX.Forms.BaseControls.AELabel();
+            this.SyncDelayGroupBoxGroupBox = new VFP.Forms.BaseControls.AEGroupBox();
+            this.SyncInputDelayNumUpDown = new VFP.Forms.BaseControls.AENumericUpDown();
+            this.SyncInputDelayLabel = new VFP.Forms.BaseControls.AELabel();
             this.SyncDelayGroupBoxGroupBox.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.SyncInputDelayNumUpDown)).BeginInit();
             this.SuspendLayout();

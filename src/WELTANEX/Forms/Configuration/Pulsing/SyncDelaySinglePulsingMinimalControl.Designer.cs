@@ -1,4 +1,4 @@
-namespace WELTANEX.Forms.Configuration.Pulsing
+namespace VFP.Forms.Configuration.Pulsing
 {
     partial class SyncDelaySinglePulsingMinimalControl
     {
@@ -28,9 +28,9 @@ namespace WELTANEX.Forms.Configuration.Pulsing
         /// </summary>
         private void InitializeComponent()
         {
-            this.SyncDelayGroupBoxGroupBox = new WELTANEX.Forms.BaseControls.AEGroupBox();
-            this.SyncInputDelayNumUpDown = new WELTANEX.Forms.BaseControls.AENumericUpDown();
-            this.SyncInputDelayLabel = new WELTANEX.Forms.BaseControls.AELabel();
+            this.SyncDelayGroupBoxGroupBox = new VFP.Forms.BaseControls.AEGroupBox();
+            this.SyncInputDelayNumUpDown = new VFP.Forms.BaseControls.AENumericUpDown();
+            this.SyncInputDelayLabel = new VFP.Forms.BaseControls.AELabel();
             this.SyncDelayGroupBoxGroupBox.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.SyncInputDelayNumUpDown)).BeginInit();
             this.SuspendLayout();

@@ -1,4 +1,4 @@
-namespace WELTANEX.Forms.Configuration.RTC
+namespace VFP.Forms.Configuration.RTC
 {
     partial class RTCControl
     {
@@ -28,29 +28,29 @@ namespace WELTANEX.Forms.Configuration.RTC
         /// </summary>
         private void InitializeComponent()
         {
-            this.RTCGroupBox = new WELTANEX.Forms.BaseControls.AEGroupBox();
-            this.YearTextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-            this.DateTextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-            this.MonthTextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-            this.DayOfWeekTextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-            this.DateYearDividerLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.MonthDateDivderLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.YearLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.DateLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.MonthLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.DaOfWeekLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.MinSecDivierLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.HourMinDividerLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.SecondsTextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-            this.MinutesTextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-            this.HourTextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-            this.SecLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.MinLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.HourLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.DividerLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.RefreshFromRTCRadioButton = new WELTANEX.Forms.BaseControls.AERadioButton();
-            this.RefreshFromHostRadioButton = new WELTANEX.Forms.BaseControls.AERadioButton();
-            this.EnterTimeBelowRadioButton = new WELTANEX.Forms.BaseControls.AERadioButton();
+            this.RTCGroupBox = new VFP.Forms.BaseControls.AEGroupBox();
+            this.YearTextBox = new VFP.Forms.BaseControls.AETextBox();
+            this.DateTextBox = new VFP.Forms.BaseControls.AETextBox();
+            this.MonthTextBox = new VFP.Forms.BaseControls.AETextBox();
+            this.DayOfWeekTextBox = new VFP.Forms.BaseControls.AETextBox();
+            this.DateYearDividerLabel = new VFP.Forms.BaseControls.AELabel();
+            this.MonthDateDivderLabel = new VFP.Forms.BaseControls.AELabel();
+            this.YearLabel = new VFP.Forms.BaseControls.AELabel();
+            this.DateLabel = new VFP.Forms.BaseControls.AELabel();
+            this.MonthLabel = new VFP.Forms.BaseControls.AELabel();
+            this.DaOfWeekLabel = new VFP.Forms.BaseControls.AELabel();
+            this.MinSecDivierLabel = new VFP.Forms.BaseControls.AELabel();
+            this.HourMinDividerLabel = new VFP.Forms.BaseControls.AELabel();
+            this.SecondsTextBox = new VFP.Forms.BaseControls.AETextBox();
+            this.MinutesTextBox = new VFP.Forms.BaseControls.AETextBox();
+            this.HourTextBox = new VFP.Forms.BaseControls.AETextBox();
+            this.SecLabel = new VFP.Forms.BaseControls.AELabel();
+            this.MinLabel = new VFP.Forms.BaseControls.AELabel();
+            this.HourLabel = new VFP.Forms.BaseControls.AELabel();
+            this.DividerLabel = new VFP.Forms.BaseControls.AELabel();
+            this.RefreshFromRTCRadioButton = new VFP.Forms.BaseControls.AERadioButton();
+            this.RefreshFromHostRadioButton = new VFP.Forms.BaseControls.AERadioButton();
+            this.EnterTimeBelowRadioButton = new VFP.Forms.BaseControls.AERadioButton();
             this.RTCGroupBox.SuspendLayout();
             this.SuspendLayout();
             // 

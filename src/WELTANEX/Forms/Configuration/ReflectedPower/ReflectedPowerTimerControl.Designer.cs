@@ -1,4 +1,4 @@
-namespace WELTANEX.Forms.Configuration.ReflectedPower
+namespace VFP.Forms.Configuration.ReflectedPower
 {
     partial class ReflectedPowerTimerControl
     {
@@ -28,21 +28,21 @@ namespace WELTANEX.Forms.Configuration.ReflectedPower
         /// </summary>
         private void InitializeComponent()
         {
-            this.ReflectedPowerTimerGroupBox = new WELTANEX.Forms.BaseControls.AEGroupBox();
-            this.FaultResetCountButton = new WELTANEX.Forms.BaseControls.AEButton();
-            this.WarningResetCountButton = new WELTANEX.Forms.BaseControls.AEButton();
-            this.FaultCountTextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-            this.FaultTimeoutNumUpDown = new WELTANEX.Forms.BaseControls.AENumericUpDown();
-            this.FaultThresholdNumUpDown = new WELTANEX.Forms.BaseControls.AENumericUpDown();
-            this.WarningCountTextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-            this.WarningTimeoutNumUpDown = new WELTANEX.Forms.BaseControls.AENumericUpDown();
-            this.WarningThresholdNumUpDown = new WELTANEX.Forms.BaseControls.AENumericUpDown();
-            this.FaultCountLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.FaultTimeoutLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.FaultThresholdLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.WarningCountLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.WarningTimeoutLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.WarningThresholdLabel = new WELTANEX.Forms.BaseControls.AELabel();
+            this.ReflectedPowerTimerGroupBox = new VFP.Forms.BaseControls.AEGroupBox();
+            this.FaultResetCountButton = new VFP.Forms.BaseControls.AEButton();
+            this.WarningResetCountButton = new VFP.Forms.BaseControls.AEButton();
+            this.FaultCountTextBox = new VFP.Forms.BaseControls.AETextBox();
+            this.FaultTimeoutNumUpDown = new VFP.Forms.BaseControls.AENumericUpDown();
+            this.FaultThresholdNumUpDown = new VFP.Forms.BaseControls.AENumericUpDown();
+            this.WarningCountTextBox = new VFP.Forms.BaseControls.AETextBox();
+            this.WarningTimeoutNumUpDown = new VFP.Forms.BaseControls.AENumericUpDown();
+            this.WarningThresholdNumUpDown = new VFP.Forms.BaseControls.AENumericUpDown();
+            this.FaultCountLabel = new VFP.Forms.BaseControls.AELabel();
+            this.FaultTimeoutLabel = new VFP.Forms.BaseControls.AELabel();
+            this.FaultThresholdLabel = new VFP.Forms.BaseControls.AELabel();
+            this.WarningCountLabel = new VFP.Forms.BaseControls.AELabel();
+            this.WarningTimeoutLabel = new VFP.Forms.BaseControls.AELabel();
+            this.WarningThresholdLabel = new VFP.Forms.BaseControls.AELabel();
             this.ReflectedPowerTimerGroupBox.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.FaultTimeoutNumUpDown)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.FaultThresholdNumUpDown)).BeginInit();
@@ -272,20 +272,20 @@ namespace WELTANEX.Forms.Configuration.ReflectedPower
 
         #endregion
 
-        protected WELTANEX.Forms.BaseControls.AEGroupBox ReflectedPowerTimerGroupBox;
-        protected WELTANEX.Forms.BaseControls.AEButton FaultResetCountButton;
-        protected WELTANEX.Forms.BaseControls.AEButton WarningResetCountButton;
-        protected WELTANEX.Forms.BaseControls.AETextBox FaultCountTextBox;
-        protected WELTANEX.Forms.BaseControls.AENumericUpDown FaultTimeoutNumUpDown;
-        protected WELTANEX.Forms.BaseControls.AENumericUpDown FaultThresholdNumUpDown;
-        protected WELTANEX.Forms.BaseControls.AETextBox WarningCountTextBox;
-        protected WELTANEX.Forms.BaseControls.AENumericUpDown WarningTimeoutNumUpDown;
-        protected WELTANEX.Forms.BaseControls.AENumericUpDown WarningThresholdNumUpDown;
-        protected WELTANEX.Forms.BaseControls.AELabel FaultCountLabel;
-        protected WELTANEX.Forms.BaseControls.AELabel FaultTimeoutLabel;
-        protected WELTANEX.Forms.BaseControls.AELabel FaultThresholdLabel;
-        protected WELTANEX.Forms.BaseControls.AELabel WarningCountLabel;
-        protected WELTANEX.Forms.BaseControls.AELabel WarningTimeoutLabel;
-        protected WELTANEX.Forms.BaseControls.AELabel WarningThresholdLabel;
+        protected VFP.Forms.BaseControls.AEGroupBox ReflectedPowerTimerGroupBox;
+        protected VFP.Forms.BaseControls.AEButton FaultResetCountButton;
+        protected VFP.Forms.BaseControls.AEButton WarningResetCountButton;
+        protected VFP.Forms.BaseControls.AETextBox FaultCountTextBox;
+        protected VFP.Forms.BaseControls.AENumericUpDown FaultTimeoutNumUpDown;
+        protected VFP.Forms.BaseControls.AENumericUpDown FaultThresholdNumUpDown;
+        protected VFP.Forms.BaseControls.AETextBox WarningCountTextBox;
+        protected VFP.Forms.BaseControls.AENumericUpDown WarningTimeoutNumUpDown;
+        protected VFP.Forms.BaseControls.AENumericUpDown WarningThresholdNumUpDown;
+        protected VFP.Forms.BaseControls.AELabel FaultCountLabel;
+        protected VFP.Forms.BaseControls.AELabel FaultTimeoutLabel;
+        protected VFP.Forms.BaseControls.AELabel FaultThresholdLabel;
+        protected VFP.Forms.BaseControls.AELabel WarningCountLabel;
+        protected VFP.Forms.BaseControls.AELabel WarningTimeoutLabel;
+        protected VFP.Forms.BaseControls.AELabel WarningThresholdLabel;
     }
 }

@@ -3,9 +3,9 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using WELTANEX.Forms.Common;
+using VFP.Forms.Common;
 
-namespace WELTANEX.Forms.Configuration.ReflectedPower
+namespace VFP.Forms.Configuration.ReflectedPower
 {
     public partial class ReflectedPowerTimerControl : UserControl, IConfigurationPageControl
     {

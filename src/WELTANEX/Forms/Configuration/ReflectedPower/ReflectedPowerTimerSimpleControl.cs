@@ -2,9 +2,9 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.Drawing;
-using WELTANEX.Forms.Common;
+using VFP.Forms.Common;
 
-namespace WELTANEX.Forms.Configuration.ReflectedPower
+namespace VFP.Forms.Configuration.ReflectedPower
 {
     /// <summary>
     /// Panel for the reflected-power fault threshold and fault timeout. Each field is held in a
@@ -15,11 +15,11 @@ namespace WELTANEX.Forms.Configuration.ReflectedPower
     {
         #region Members
         private System.ComponentModel.IContainer components = null;
-        protected WELTANEX.Forms.BaseControls.AEGroupBox ReflectedPowerTimerGroupBox;
-        protected WELTANEX.Forms.BaseControls.AENumericUpDown FaultTimeoutNumUpDown;
-        protected WELTANEX.Forms.BaseControls.AENumericUpDown FaultThresholdNumUpDown;
-        protected WELTANEX.Forms.BaseControls.AELabel FaultTimeoutLabel;
-        protected WELTANEX.Forms.BaseControls.AELabel FaultThresholdLabel;
+        protected VFP.Forms.BaseControls.AEGroupBox ReflectedPowerTimerGroupBox;
+        protected VFP.Forms.BaseControls.AENumericUpDown FaultTimeoutNumUpDown;
+        protected VFP.Forms.BaseControls.AENumericUpDown FaultThresholdNumUpDown;
+        protected VFP.Forms.BaseControls.AELabel FaultTimeoutLabel;
+        protected VFP.Forms.BaseControls.AELabel FaultThresholdLabel;
         protected IReflectedPowerTimerSimple Device { get; set; }
         #endregion
 
@@ -191,11 +191,11 @@ namespace WELTANEX.Forms.Configuration.ReflectedPower
 
         private void InitializeComponent()
         {
-            this.ReflectedPowerTimerGroupBox = new WELTANEX.Forms.BaseControls.AEGroupBox();
-            this.FaultTimeoutNumUpDown = new WELTANEX.Forms.BaseControls.AENumericUpDown();
-            this.FaultThresholdNumUpDown = new WELTANEX.Forms.BaseControls.AENumericUpDown();
-            this.FaultTimeoutLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.FaultThresholdLabel = new WELTANEX.Forms.BaseControls.AELabel();
+            this.ReflectedPowerTimerGroupBox = new VFP.Forms.BaseControls.AEGroupBox();
+            this.FaultTimeoutNumUpDown = new VFP.Forms.BaseControls.AENumericUpDown();
+            this.FaultThresholdNumUpDown = new VFP.Forms.BaseControls.AENumericUpDown();
+            this.FaultTimeoutLabel = new VFP.Forms.BaseControls.AELabel();
+            this.FaultThresholdLabel = new VFP.Forms.BaseControls.AELabel();
             ReflectedPowerTimerGroupBox.SuspendLayout();
             ((ISupportInitialize)(this.FaultTimeoutNumUpDown)).BeginInit();
             ((ISupportInitialize)(this.FaultThresholdNumUpDown)).BeginInit();

@@ -1,8 +1,8 @@
 using System;
 using System.Windows.Forms;
-using WELTANEX.Forms.Common;
+using VFP.Forms.Common;
 
-namespace WELTANEX.Forms.Configuration.SetpointRamping
+namespace VFP.Forms.Configuration.SetpointRamping
 {
 	/// <summary>
 	/// Renames the second ramp-mode entry to match the active regulation mode. Current regulation

@@ -1,10 +1,10 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using WELTANEX.Forms.Common;
+using VFP.Forms.Common;
 using System.Drawing;
 
-namespace WELTANEX.Forms.Configuration.SetpointRamping
+namespace VFP.Forms.Configuration.SetpointRamping
 {
     /// <summary>
     /// Turn-off setpoint ramping page. Each value is tracked as a user value against a device
@@ -30,11 +30,11 @@ namespace WELTANEX.Forms.Configuration.SetpointRamping
         }
 
 
-        protected WELTANEX.Forms.BaseControls.AEGroupBox SetPointRampingGroupBox;
-        protected WELTANEX.Forms.BaseControls.AEComboBox RampModeComboBox;
-        protected WELTANEX.Forms.BaseControls.AELabel DownRampLabel;
-        protected WELTANEX.Forms.BaseControls.AELabel RampModeLabel;
-        protected WELTANEX.Forms.BaseControls.AENumericUpDown DownRampNumUpDown;
+        protected VFP.Forms.BaseControls.AEGroupBox SetPointRampingGroupBox;
+        protected VFP.Forms.BaseControls.AEComboBox RampModeComboBox;
+        protected VFP.Forms.BaseControls.AELabel DownRampLabel;
+        protected VFP.Forms.BaseControls.AELabel RampModeLabel;
+        protected VFP.Forms.BaseControls.AENumericUpDown DownRampNumUpDown;
 
         public event EventHandler ValuesUpdated;
 
@@ -195,11 +195,11 @@ namespace WELTANEX.Forms.Configuration.SetpointRamping
 
         private void InitializeComponent()
         {
-            this.SetPointRampingGroupBox = new WELTANEX.Forms.BaseControls.AEGroupBox();
-            this.RampModeComboBox = new WELTANEX.Forms.BaseControls.AEComboBox();
-            this.DownRampLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.RampModeLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.DownRampNumUpDown = new WELTANEX.Forms.BaseControls.AENumericUpDown();
+            this.SetPointRampingGroupBox = new VFP.Forms.BaseControls.AEGroupBox();
+            this.RampModeComboBox = new VFP.Forms.BaseControls.AEComboBox();
+            this.DownRampLabel = new VFP.Forms.BaseControls.AELabel();
+            this.RampModeLabel = new VFP.Forms.BaseControls.AELabel();
+            this.DownRampNumUpDown = new VFP.Forms.BaseControls.AENumericUpDown();
             this.SetPointRampingGroupBox.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.DownRampNumUpDown)).BeginInit();
             this.SuspendLayout();

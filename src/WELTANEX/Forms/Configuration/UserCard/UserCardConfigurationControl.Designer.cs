@@ -1,6 +1,6 @@
-using WELTANEX.Forms.Common;
+using VFP.Forms.Common;
 
-namespace WELTANEX.Forms.Configuration.UserCard
+namespace VFP.Forms.Configuration.UserCard
 {
     partial class UserCardConfigurationControl
     {
@@ -30,11 +30,11 @@ namespace WELTANEX.Forms.Configuration.UserCard
         /// </summary>
         private void InitializeComponent()
         {
-            this.UserCardConfigurationGroupBox = new WELTANEX.Forms.BaseControls.AEGroupBox();
-            this.DualRegulationInputsNumUpDown = new WELTANEX.Forms.BaseControls.AENumericUpDown();
-            this.DualRegulationInputsLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.SingleRegulationInputsNumUpDown = new WELTANEX.Forms.BaseControls.AENumericUpDown();
-            this.SingleRegulationInputsLabel = new WELTANEX.Forms.BaseControls.AELabel();
+            this.UserCardConfigurationGroupBox = new VFP.Forms.BaseControls.AEGroupBox();
+            this.DualRegulationInputsNumUpDown = new VFP.Forms.BaseControls.AENumericUpDown();
+            this.DualRegulationInputsLabel = new VFP.Forms.BaseControls.AELabel();
+            this.SingleRegulationInputsNumUpDown = new VFP.Forms.BaseControls.AENumericUpDown();
+            this.SingleRegulationInputsLabel = new VFP.Forms.BaseControls.AELabel();
             this.UserCardConfigurationGroupBox.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.DualRegulationInputsNumUpDown)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.SingleRegulationInputsNumUpDown)).BeginInit();
@@ -132,8 +132,8 @@ namespace WELTANEX.Forms.Configuration.UserCard
 
         #endregion
 
-        protected WELTANEX.Forms.BaseControls.AEGroupBox UserCardConfigurationGroupBox;
-        protected WELTANEX.Forms.BaseControls.AELabel SingleRegulationInputsLabel;
+        protected VFP.Forms.BaseControls.AEGroupBox UserCardConfigurationGroupBox;
+        protected VFP.Forms.BaseControls.AELabel SingleRegulationInputsLabel;
         private BaseControls.AENumericUpDown DualRegulationInputsNumUpDown;
         protected BaseControls.AELabel DualRegulationInputsLabel;
         private BaseControls.AENumericUpDown SingleRegulationInputsNumUpDown;

@@ -1,6 +1,6 @@
-using WELTANEX.Forms.Common;
+using VFP.Forms.Common;
 
-namespace WELTANEX.Forms.Configuration.UserCard
+namespace VFP.Forms.Configuration.UserCard
 {
     partial class UserCardLowScaleControl
     {
@@ -30,9 +30,9 @@ namespace WELTANEX.Forms.Configuration.UserCard
         /// </summary>
         private void InitializeComponent()
         {
-            this.UserCardGroupBox = new WELTANEX.Forms.BaseControls.AEGroupBox();
-            this.LowScaleModeComboBox = new WELTANEX.Forms.BaseControls.AEComboBox();
-            this.UserCardLowScaleModeLabel = new WELTANEX.Forms.BaseControls.AELabel();
+            this.UserCardGroupBox = new VFP.Forms.BaseControls.AEGroupBox();
+            this.LowScaleModeComboBox = new VFP.Forms.BaseControls.AEComboBox();
+            this.UserCardLowScaleModeLabel = new VFP.Forms.BaseControls.AELabel();
             this.UserCardGroupBox.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -85,7 +85,7 @@ namespace WELTANEX.Forms.Configuration.UserCard
 
         #endregion
 
-        protected WELTANEX.Forms.BaseControls.AEGroupBox UserCardGroupBox;
+        protected VFP.Forms.BaseControls.AEGroupBox UserCardGroupBox;
         private BaseControls.AEComboBox LowScaleModeComboBox;
         private BaseControls.AELabel UserCardLowScaleModeLabel;
     }

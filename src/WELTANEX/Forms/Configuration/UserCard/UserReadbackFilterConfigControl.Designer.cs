@@ -1,6 +1,6 @@
-using WELTANEX.Forms.Common;
+using VFP.Forms.Common;
 
-namespace WELTANEX.Forms.Configuration.UserCard
+namespace VFP.Forms.Configuration.UserCard
 {
     partial class UserReadbackFilterConfigControl
     {
@@ -30,10 +30,10 @@ namespace WELTANEX.Forms.Configuration.UserCard
         /// </summary>
         private void InitializeComponent()
         {
-            this.UserCardGroupBox = new WELTANEX.Forms.BaseControls.AEGroupBox();
-            this.ReadbackFilterTimeConstantNumUpDown = new WELTANEX.Forms.BaseControls.AENumericUpDown();
-            this.FastUserReadBackCheckBox = new WELTANEX.Forms.BaseControls.AECheckBox();
-            this.UserReadBackLabel = new WELTANEX.Forms.BaseControls.AELabel();
+            this.UserCardGroupBox = new VFP.Forms.BaseControls.AEGroupBox();
+            this.ReadbackFilterTimeConstantNumUpDown = new VFP.Forms.BaseControls.AENumericUpDown();
+            this.FastUserReadBackCheckBox = new VFP.Forms.BaseControls.AECheckBox();
+            this.UserReadBackLabel = new VFP.Forms.BaseControls.AELabel();
             this.UserCardGroupBox.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.ReadbackFilterTimeConstantNumUpDown)).BeginInit();
             this.SuspendLayout();
@@ -108,7 +108,7 @@ namespace WELTANEX.Forms.Configuration.UserCard
 
         #endregion
 
-        protected WELTANEX.Forms.BaseControls.AEGroupBox UserCardGroupBox;
+        protected VFP.Forms.BaseControls.AEGroupBox UserCardGroupBox;
         protected BaseControls.AENumericUpDown ReadbackFilterTimeConstantNumUpDown;
         protected BaseControls.AECheckBox FastUserReadBackCheckBox;
         protected BaseControls.AELabel UserReadBackLabel;

@@ -1,12 +1,12 @@
-namespace WELTANEX.Forms.Configuration.UserCard
+namespace VFP.Forms.Configuration.UserCard
 {
     using System;
     using System.Windows.Forms;
 
-    using WELTANEX.Forms.BaseControls;
-    using WELTANEX.Forms.Common;
+    using VFP.Forms.BaseControls;
+    using VFP.Forms.Common;
 
-    using static WELTANEX.Forms.FormStyles;
+    using static VFP.Forms.FormStyles;
 
     #region Classes
 

@@ -4,16 +4,15 @@ using System.Drawing;
 using System.Threading;
 using System.Windows.Forms;
 
-using WELTANEX.Forms.BaseControls;
-using WELTANEX.Forms.Common;
-using WELTANEX.Forms.Popups;
+using VFP.Forms.BaseControls;
+using VFP.Forms.Common;
 
 using Timer = System.Windows.Forms.Timer;
-using WELTANEX.Workspace;
+using VFP.Workspace;
 
 
 
-namespace WELTANEX.Forms.Main.Info
+namespace VFP.Forms.Main.Info
 {
     /// <summary>
     /// This class is used for the Unit Information form
@@ -168,7 +167,7 @@ namespace WELTANEX.Forms.Main.Info
         private void InitializeComponent()
         {
 
-            this.InfoTabControl = new WELTANEX.Forms.BaseControls.AETabControl();
+            this.InfoTabControl = new VFP.Forms.BaseControls.AETabControl();
             this.SuspendLayout();
             // 
             // InfoTabControl

@@ -4,13 +4,13 @@ using System.ComponentModel;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using WELTANEX.Forms.BaseControls;
-using WELTANEX.Workspace;
+using VFP.Forms.BaseControls;
+using VFP.Workspace;
 using System.Threading;
 
 
 
-namespace WELTANEX.Forms.Main.Info
+namespace VFP.Forms.Main.Info
 {
 
     /// <summary>
@@ -163,11 +163,11 @@ namespace WELTANEX.Forms.Main.Info
 
         private void InitializeComponent()
         {
-            this.FaultsRichTextBox = new WELTANEX.Forms.BaseControls.AERichTextBox();
-            this.ClearFaultsButton = new WELTANEX.Forms.BaseControls.AEButton();
-            this.SaveFaultsButton = new WELTANEX.Forms.BaseControls.AEButton();
+            this.FaultsRichTextBox = new VFP.Forms.BaseControls.AERichTextBox();
+            this.ClearFaultsButton = new VFP.Forms.BaseControls.AEButton();
+            this.SaveFaultsButton = new VFP.Forms.BaseControls.AEButton();
             this.SaveFaultsFileDialog = new System.Windows.Forms.SaveFileDialog();
-            this.AutoRefreshCheckBox = new WELTANEX.Forms.BaseControls.AECheckBox();
+            this.AutoRefreshCheckBox = new VFP.Forms.BaseControls.AECheckBox();
             this.SuspendLayout();
             // 
             // FaultsRichTextBox

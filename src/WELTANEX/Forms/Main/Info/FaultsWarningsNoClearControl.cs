@@ -5,11 +5,11 @@ using System.IO;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
-using WELTANEX.Forms.BaseControls;
-using WELTANEX.Workspace;
+using VFP.Forms.BaseControls;
+using VFP.Workspace;
 
 
-namespace WELTANEX.Forms.Main.Info
+namespace VFP.Forms.Main.Info
 {
 
     /// <summary>
@@ -144,10 +144,10 @@ namespace WELTANEX.Forms.Main.Info
 
         private void InitializeComponent()
         {
-            this.FaultsRichTextBox = new WELTANEX.Forms.BaseControls.AERichTextBox();
-            this.SaveFaultsButton = new WELTANEX.Forms.BaseControls.AEButton();
+            this.FaultsRichTextBox = new VFP.Forms.BaseControls.AERichTextBox();
+            this.SaveFaultsButton = new VFP.Forms.BaseControls.AEButton();
             this.SaveFaultsFileDialog = new System.Windows.Forms.SaveFileDialog();
-            this.AutoRefreshCheckBox = new WELTANEX.Forms.BaseControls.AECheckBox();
+            this.AutoRefreshCheckBox = new VFP.Forms.BaseControls.AECheckBox();
             this.SuspendLayout();
             // 
             // FaultsRichTextBox

@@ -5,7 +5,7 @@ using System.IO;
 using System.Threading;
 using System.Windows.Forms;
 
-namespace WELTANEX.Forms.Main.Info
+namespace VFP.Forms.Main.Info
 {
 	/// <summary>
 	/// Statistics tab that collects the selected sections on a background thread and shows them as
@@ -62,7 +62,7 @@ namespace WELTANEX.Forms.Main.Info
 			}
 			
 			// The stats folder is created up front so the save dialog can open in it.
-			string saveDirectory = WELTANEX.Lib.AppConstants.DOCUMENTS_DIRECTORY + "Stats";
+			string saveDirectory = VFP.Lib.AppConstants.DOCUMENTS_DIRECTORY + "Stats";
 
 			if(!Directory.Exists(saveDirectory))
 			{

@@ -5,14 +5,14 @@ using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 
-using WELTANEX.Forms.BaseControls;
-using WELTANEX.Forms.Common;
+using VFP.Forms.BaseControls;
+using VFP.Forms.Common;
 
 using Timer = System.Windows.Forms.Timer;
 
 
 
-namespace WELTANEX.Forms.Main.Info
+namespace VFP.Forms.Main.Info
 {
     /// <summary>
     /// This class shows the process status of the device
@@ -109,8 +109,8 @@ namespace WELTANEX.Forms.Main.Info
 
         private void InitializeComponent()
         {
-            this.ProcessStatusRichTextBox = new WELTANEX.Forms.BaseControls.AERichTextBox();
-            this.AutoRefreshCheckBox = new WELTANEX.Forms.BaseControls.AECheckBox();
+            this.ProcessStatusRichTextBox = new VFP.Forms.BaseControls.AERichTextBox();
+            this.AutoRefreshCheckBox = new VFP.Forms.BaseControls.AECheckBox();
             this.SuspendLayout();
             // 
             // ProcessStatusRichTextBox

@@ -6,14 +6,14 @@ using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 
-using WELTANEX.Forms.BaseControls;
-using WELTANEX.Forms.Common;
+using VFP.Forms.BaseControls;
+using VFP.Forms.Common;
 
 using Timer = System.Windows.Forms.Timer;
 
 
 
-namespace WELTANEX.Forms.Main.Info
+namespace VFP.Forms.Main.Info
 {
     /// <summary>
     /// This class is used for the Unit Information form
@@ -145,8 +145,8 @@ namespace WELTANEX.Forms.Main.Info
 
         private void InitializeComponent()
         {
-            this.UnitRichTextBox = new WELTANEX.Forms.BaseControls.AERichTextBox();
-            this.AutoRefreshCheckBox = new WELTANEX.Forms.BaseControls.AECheckBox();
+            this.UnitRichTextBox = new VFP.Forms.BaseControls.AERichTextBox();
+            this.AutoRefreshCheckBox = new VFP.Forms.BaseControls.AECheckBox();
             this.SuspendLayout();
             // 
             // UnitRichTextBox

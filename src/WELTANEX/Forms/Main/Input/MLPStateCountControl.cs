@@ -1,10 +1,9 @@
 using System;
 using System.Windows.Forms;
-using WELTANEX.Common;
-using WELTANEX.Forms.Common;
-using WELTANEX.Forms.BaseControls;
+using VFP.Forms.Common;
+using VFP.Forms.BaseControls;
 
-namespace WELTANEX.Forms.Main.Input
+namespace VFP.Forms.Main.Input
 {
 	/// <summary>
 	/// Common control including:

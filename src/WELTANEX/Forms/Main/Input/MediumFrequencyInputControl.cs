@@ -1,8 +1,8 @@
 using System;
-using WELTANEX.Forms.Common;
-using WELTANEX.Forms.BaseControls;
+using VFP.Forms.Common;
+using VFP.Forms.BaseControls;
 
-namespace WELTANEX.Forms.Main.Input
+namespace VFP.Forms.Main.Input
 {
 	public class MediumFrequencyInputControl : System.Windows.Forms.UserControl, ITimedUpdateControl
 	{
@@ -12,11 +12,11 @@ namespace WELTANEX.Forms.Main.Input
 
         private System.ComponentModel.IContainer components;
 
-        protected WELTANEX.Forms.BaseControls.AELabel MediumFrequencyLabel;
-        protected WELTANEX.Forms.BaseControls.AENumericUpDown SetpointNumUpDown;
-        protected WELTANEX.Forms.BaseControls.AEScrollBar SetpointScrollbar;
-        protected WELTANEX.Forms.BaseControls.AELabel SetpointUnitLabel;
-        protected WELTANEX.Forms.BaseControls.AEGroupBox MainGroupBox;
+        protected VFP.Forms.BaseControls.AELabel MediumFrequencyLabel;
+        protected VFP.Forms.BaseControls.AENumericUpDown SetpointNumUpDown;
+        protected VFP.Forms.BaseControls.AEScrollBar SetpointScrollbar;
+        protected VFP.Forms.BaseControls.AELabel SetpointUnitLabel;
+        protected VFP.Forms.BaseControls.AEGroupBox MainGroupBox;
 
         #endregion
 
@@ -225,11 +225,11 @@ namespace WELTANEX.Forms.Main.Input
 		private void InitializeComponent()
 		{
             this.components = new System.ComponentModel.Container();
-            this.MainGroupBox = new WELTANEX.Forms.BaseControls.AEGroupBox();
-            this.SetpointUnitLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.SetpointNumUpDown = new WELTANEX.Forms.BaseControls.AENumericUpDown();
-            this.SetpointScrollbar = new WELTANEX.Forms.BaseControls.AEScrollBar();
-            this.MediumFrequencyLabel = new WELTANEX.Forms.BaseControls.AELabel();
+            this.MainGroupBox = new VFP.Forms.BaseControls.AEGroupBox();
+            this.SetpointUnitLabel = new VFP.Forms.BaseControls.AELabel();
+            this.SetpointNumUpDown = new VFP.Forms.BaseControls.AENumericUpDown();
+            this.SetpointScrollbar = new VFP.Forms.BaseControls.AEScrollBar();
+            this.MediumFrequencyLabel = new VFP.Forms.BaseControls.AELabel();
             this.MainGroupBox.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.SetpointNumUpDown)).BeginInit();
             this.SuspendLayout();
@@ -296,7 +296,7 @@ namespace WELTANEX.Forms.Main.Input
             this.SetpointScrollbar.Minimum = 380000;
             this.SetpointScrollbar.MonitorModeDependent = true;
             this.SetpointScrollbar.Name = "SetpointScrollbar";
-            this.SetpointScrollbar.Orientation = WELTANEX.Forms.BaseControls.ScrollBarOrientation.Horizontal;
+            this.SetpointScrollbar.Orientation = VFP.Forms.BaseControls.ScrollBarOrientation.Horizontal;
             this.SetpointScrollbar.Size = new System.Drawing.Size(215, 19);
             this.SetpointScrollbar.SmallChange = 10;
             this.SetpointScrollbar.TabIndex = 47;

@@ -1,8 +1,8 @@
 using System;
 using System.Windows.Forms;
-using WELTANEX.Devices;
+using VFP.Devices;
 
-namespace WELTANEX.Forms.Main.Input
+namespace VFP.Forms.Main.Input
 {
 	/// <summary>
 	/// ISetpointDualLevelPulsing control

@@ -1,7 +1,7 @@
-using WELTANEX.Devices;
-using WELTANEX.Forms.BaseControls;
+using VFP.Devices;
+using VFP.Forms.BaseControls;
 
-namespace WELTANEX.Forms.Main.Input
+namespace VFP.Forms.Main.Input
 {
     public partial class SetpointDualLevelPulsingCurrentRegulationControl
     {
@@ -49,7 +49,7 @@ namespace WELTANEX.Forms.Main.Input
         #region System event methods
 
         #endregion
-        #region WELTANEX event methods
+        #region VFP event methods
 
         #endregion
 

@@ -1,7 +1,7 @@
 using System.Windows.Forms;
-using WELTANEX.Devices;
+using VFP.Devices;
 
-namespace WELTANEX.Forms.Main.Input
+namespace VFP.Forms.Main.Input
 {
     /// <summary>
     /// Implements a reusable setpoint control for <see cref="ISetpointDualLevelPulsingCurrentRegulation"/>

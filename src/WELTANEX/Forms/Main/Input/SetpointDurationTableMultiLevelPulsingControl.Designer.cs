@@ -1,8 +1,8 @@
 using System.Drawing;
 using System.Windows.Forms;
-using WELTANEX.Forms.BaseControls;
+using VFP.Forms.BaseControls;
 
-namespace WELTANEX.Forms.Main.Input
+namespace VFP.Forms.Main.Input
 {
     partial class SetpointDurationTableMultiLevelPulsingControl
     {
@@ -10,11 +10,11 @@ namespace WELTANEX.Forms.Main.Input
         /// Required designer variable.
         /// </summary>
         private System.ComponentModel.IContainer components = null;
-        protected WELTANEX.Forms.BaseControls.AEDataGridView SetpointDataGridView;
-        protected WELTANEX.Forms.BaseControls.AEButton ReadButton;
+        protected VFP.Forms.BaseControls.AEDataGridView SetpointDataGridView;
+        protected VFP.Forms.BaseControls.AEButton ReadButton;
         protected System.Windows.Forms.TableLayoutPanel SetpointTableLayoutPanel;
         protected System.Windows.Forms.Panel SendReadButtonsPanel;
-        protected WELTANEX.Forms.BaseControls.AEButton SendButton;
+        protected VFP.Forms.BaseControls.AEButton SendButton;
         private System.Windows.Forms.DataGridViewTextBoxColumn StateColumn;
         private System.Windows.Forms.DataGridViewTextBoxColumn SetpointColumn;
         private System.Windows.Forms.DataGridViewTextBoxColumn DurationColumn;
@@ -25,16 +25,16 @@ namespace WELTANEX.Forms.Main.Input
         /// </summary>
         private void InitializeComponent()
         {
-            this.SetpointDataGridView = new WELTANEX.Forms.BaseControls.AEDataGridView();
-            this.ReadButton = new WELTANEX.Forms.BaseControls.AEButton();
+            this.SetpointDataGridView = new VFP.Forms.BaseControls.AEDataGridView();
+            this.ReadButton = new VFP.Forms.BaseControls.AEButton();
             this.SetpointTableLayoutPanel = new TableLayoutPanel();
             this.SendReadButtonsPanel = new Panel();
-            this.SendButton = new WELTANEX.Forms.BaseControls.AEButton();
+            this.SendButton = new VFP.Forms.BaseControls.AEButton();
 
-            this.ReadButton = new WELTANEX.Forms.BaseControls.AEButton();
+            this.ReadButton = new VFP.Forms.BaseControls.AEButton();
             this.SetpointTableLayoutPanel = new TableLayoutPanel();
             this.SendReadButtonsPanel = new System.Windows.Forms.Panel();
-            this.SendButton = new WELTANEX.Forms.BaseControls.AEButton();
+            this.SendButton = new VFP.Forms.BaseControls.AEButton();
             this.StateColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.SetpointColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.DurationColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();

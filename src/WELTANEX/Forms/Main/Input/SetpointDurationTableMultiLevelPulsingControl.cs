@@ -1,9 +1,9 @@
 using System;
 using System.Windows.Forms;
-using WELTANEX.Devices;
-using WELTANEX.Forms.BaseControls;
+using VFP.Devices;
+using VFP.Forms.BaseControls;
 
-namespace WELTANEX.Forms.Main.Input
+namespace VFP.Forms.Main.Input
 {
     /// <summary>
     /// Implements a reusable setpoint control for <see cref="ISetpointDurationTableMultiLevelPulsing"/>
@@ -84,7 +84,7 @@ namespace WELTANEX.Forms.Main.Input
         #endregion
         #region Methods
 
-        #region WELTANEX event methods
+        #region VFP event methods
 
         #endregion
         #region Event methods

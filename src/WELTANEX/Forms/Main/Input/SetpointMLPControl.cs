@@ -1,12 +1,10 @@
 using System;
 using System.Windows.Forms;
-using WELTANEX.Common;
-using WELTANEX.Devices;
-using WELTANEX.Forms.Common;
-using WELTANEX.Common.Device;
-using WELTANEX.Forms.BaseControls;
+using VFP.Devices;
+using VFP.Forms.Common;
+using VFP.Forms.BaseControls;
 
-namespace WELTANEX.Forms.Main.Input
+namespace VFP.Forms.Main.Input
 {
 	/// <summary>
 	/// Common control including:

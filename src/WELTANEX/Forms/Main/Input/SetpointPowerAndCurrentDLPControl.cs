@@ -1,8 +1,8 @@
 using System;
-using WELTANEX.Forms.Common;
-using WELTANEX.Forms.BaseControls;
+using VFP.Forms.Common;
+using VFP.Forms.BaseControls;
 
-namespace WELTANEX.Forms.Main.Input
+namespace VFP.Forms.Main.Input
 {
 	public class SetpointPowerAndCurrentDLPControl : System.Windows.Forms.UserControl, ITimedUpdateControl
 	{
@@ -12,15 +12,15 @@ namespace WELTANEX.Forms.Main.Input
 
         private System.ComponentModel.IContainer components;
 
-        protected WELTANEX.Forms.BaseControls.AELabel SetpointLabel;
-        protected WELTANEX.Forms.BaseControls.AENumericUpDown SetpointNumUpDown;
-        protected WELTANEX.Forms.BaseControls.AEScrollBar SetpointScrollbar;
-        protected WELTANEX.Forms.BaseControls.AELabel SetpointUnitLabel;
-        protected WELTANEX.Forms.BaseControls.AEGroupBox MainGroupBox;
-        private WELTANEX.Forms.BaseControls.AELabel AmpsLabel;
-        private WELTANEX.Forms.BaseControls.AENumericUpDown CurrentSetpointNumUpDown;
-        private WELTANEX.Forms.BaseControls.AEScrollBar CurrentSetpointScrollbar;
-        private WELTANEX.Forms.BaseControls.AELabel CurrentSetpointLabel;
+        protected VFP.Forms.BaseControls.AELabel SetpointLabel;
+        protected VFP.Forms.BaseControls.AENumericUpDown SetpointNumUpDown;
+        protected VFP.Forms.BaseControls.AEScrollBar SetpointScrollbar;
+        protected VFP.Forms.BaseControls.AELabel SetpointUnitLabel;
+        protected VFP.Forms.BaseControls.AEGroupBox MainGroupBox;
+        private VFP.Forms.BaseControls.AELabel AmpsLabel;
+        private VFP.Forms.BaseControls.AENumericUpDown CurrentSetpointNumUpDown;
+        private VFP.Forms.BaseControls.AEScrollBar CurrentSetpointScrollbar;
+        private VFP.Forms.BaseControls.AELabel CurrentSetpointLabel;
 
         #endregion
 
@@ -351,15 +351,15 @@ namespace WELTANEX.Forms.Main.Input
 		private void InitializeComponent()
 		{
             this.components = new System.ComponentModel.Container();
-            this.MainGroupBox = new WELTANEX.Forms.BaseControls.AEGroupBox();
-            this.AmpsLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.CurrentSetpointNumUpDown = new WELTANEX.Forms.BaseControls.AENumericUpDown();
-            this.CurrentSetpointScrollbar = new WELTANEX.Forms.BaseControls.AEScrollBar();
-            this.CurrentSetpointLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.SetpointUnitLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.SetpointNumUpDown = new WELTANEX.Forms.BaseControls.AENumericUpDown();
-            this.SetpointScrollbar = new WELTANEX.Forms.BaseControls.AEScrollBar();
-            this.SetpointLabel = new WELTANEX.Forms.BaseControls.AELabel();
+            this.MainGroupBox = new VFP.Forms.BaseControls.AEGroupBox();
+            this.AmpsLabel = new VFP.Forms.BaseControls.AELabel();
+            this.CurrentSetpointNumUpDown = new VFP.Forms.BaseControls.AENumericUpDown();
+            this.CurrentSetpointScrollbar = new VFP.Forms.BaseControls.AEScrollBar();
+            this.CurrentSetpointLabel = new VFP.Forms.BaseControls.AELabel();
+            this.SetpointUnitLabel = new VFP.Forms.BaseControls.AELabel();
+            this.SetpointNumUpDown = new VFP.Forms.BaseControls.AENumericUpDown();
+            this.SetpointScrollbar = new VFP.Forms.BaseControls.AEScrollBar();
+            this.SetpointLabel = new VFP.Forms.BaseControls.AELabel();
             this.MainGroupBox.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.CurrentSetpointNumUpDown)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.SetpointNumUpDown)).BeginInit();
@@ -428,7 +428,7 @@ namespace WELTANEX.Forms.Main.Input
             this.CurrentSetpointScrollbar.Margin = new System.Windows.Forms.Padding(4);
             this.CurrentSetpointScrollbar.MonitorModeDependent = false;
             this.CurrentSetpointScrollbar.Name = "CurrentSetpointScrollbar";
-            this.CurrentSetpointScrollbar.Orientation = WELTANEX.Forms.BaseControls.ScrollBarOrientation.Horizontal;
+            this.CurrentSetpointScrollbar.Orientation = VFP.Forms.BaseControls.ScrollBarOrientation.Horizontal;
             this.CurrentSetpointScrollbar.Size = new System.Drawing.Size(296, 19);
             this.CurrentSetpointScrollbar.TabIndex = 57;
             this.CurrentSetpointScrollbar.Scroll += new System.Windows.Forms.ScrollEventHandler(this.CurrentSetpointScrollbar_Scroll);
@@ -482,7 +482,7 @@ namespace WELTANEX.Forms.Main.Input
             this.SetpointScrollbar.Location = new System.Drawing.Point(9, 31);
             this.SetpointScrollbar.MonitorModeDependent = true;
             this.SetpointScrollbar.Name = "SetpointScrollbar";
-            this.SetpointScrollbar.Orientation = WELTANEX.Forms.BaseControls.ScrollBarOrientation.Horizontal;
+            this.SetpointScrollbar.Orientation = VFP.Forms.BaseControls.ScrollBarOrientation.Horizontal;
             this.SetpointScrollbar.Size = new System.Drawing.Size(298, 19);
             this.SetpointScrollbar.SmallChange = 10;
             this.SetpointScrollbar.TabIndex = 47;

@@ -1,10 +1,10 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using WELTANEX.Devices;
-using WELTANEX.Forms.BaseControls;
+using VFP.Devices;
+using VFP.Forms.BaseControls;
 
-namespace WELTANEX.Forms.Main.Input
+namespace VFP.Forms.Main.Input
 {
 	/// <summary>
 	/// A <see cref="SetpointDualLevelPulsingControl"/> with a current regulation setpoint
@@ -225,10 +225,10 @@ namespace WELTANEX.Forms.Main.Input
 		private void InitializeComponent()
 		{
 			this.components = new System.ComponentModel.Container();
-			this.CurrentSetpointLabel = new WELTANEX.Forms.BaseControls.AELabel();
-			this.CurrentSetpointScrollbar = new WELTANEX.Forms.BaseControls.AEScrollBar();
-			this.CurrentSetpointNumUpDown = new WELTANEX.Forms.BaseControls.AENumericUpDown();
-			this.AmpsLabel = new WELTANEX.Forms.BaseControls.AELabel();
+			this.CurrentSetpointLabel = new VFP.Forms.BaseControls.AELabel();
+			this.CurrentSetpointScrollbar = new VFP.Forms.BaseControls.AEScrollBar();
+			this.CurrentSetpointNumUpDown = new VFP.Forms.BaseControls.AENumericUpDown();
+			this.AmpsLabel = new VFP.Forms.BaseControls.AELabel();
 			((System.ComponentModel.ISupportInitialize)(this.SetpointNumUpDown)).BeginInit();
 			this.MainGroupBox.SuspendLayout();
 			((System.ComponentModel.ISupportInitialize)(this.CurrentSetpointNumUpDown)).BeginInit();
@@ -285,7 +285,7 @@ namespace WELTANEX.Forms.Main.Input
 			this.CurrentSetpointScrollbar.Location = new System.Drawing.Point(9, 67);
 			this.CurrentSetpointScrollbar.MonitorModeDependent = false;
 			this.CurrentSetpointScrollbar.Name = "CurrentSetpointScrollbar";
-			this.CurrentSetpointScrollbar.Orientation = WELTANEX.Forms.BaseControls.ScrollBarOrientation.Horizontal;
+			this.CurrentSetpointScrollbar.Orientation = VFP.Forms.BaseControls.ScrollBarOrientation.Horizontal;
 			this.CurrentSetpointScrollbar.Size = new System.Drawing.Size(215, 19);
 			this.CurrentSetpointScrollbar.TabIndex = 53;
 			this.CurrentSetpointScrollbar.Scroll += new System.Windows.Forms.ScrollEventHandler(this.CurrentSetpointScrollbar_Scroll);

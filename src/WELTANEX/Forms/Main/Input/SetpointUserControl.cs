@@ -2,18 +2,18 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 
-namespace WELTANEX.Forms.Main.Input
+namespace VFP.Forms.Main.Input
 {
 	public class SetpointUserControl : UserControl, Common.ITimedUpdateControl
 	{
 		ISetpoint device;
 
 		IContainer components;
-		protected WELTANEX.Forms.BaseControls.AELabel SetpointLabel;
-		protected WELTANEX.Forms.BaseControls.AENumericUpDown SetpointNumUpDown;
-		protected WELTANEX.Forms.BaseControls.AEScrollBar SetpointScrollbar;
-		protected WELTANEX.Forms.BaseControls.AELabel SetpointUnitLabel;
-		protected WELTANEX.Forms.BaseControls.AEGroupBox MainGroupBox;
+		protected VFP.Forms.BaseControls.AELabel SetpointLabel;
+		protected VFP.Forms.BaseControls.AENumericUpDown SetpointNumUpDown;
+		protected VFP.Forms.BaseControls.AEScrollBar SetpointScrollbar;
+		protected VFP.Forms.BaseControls.AELabel SetpointUnitLabel;
+		protected VFP.Forms.BaseControls.AEGroupBox MainGroupBox;
 
 		protected int SetpointMultiplier { get; set; } = 1;
 		protected DateTime ManualChangeTimestamp { get; set; }
@@ -91,7 +91,7 @@ namespace WELTANEX.Forms.Main.Input
 			byte[] bytes;
 			
 			//Disable This Control If In External Input Mode
-			if(device.GetSnapshotValue(WELTANEX.Devices.SnapshotVars.ControlMode, out bytes))
+			if(device.GetSnapshotValue(VFP.Devices.SnapshotVars.ControlMode, out bytes))
 			{
 				// In external control mode the device reading is left alone and the displayed
 				// setpoint is not refreshed.
@@ -104,7 +104,7 @@ namespace WELTANEX.Forms.Main.Input
 			ReadFlag = true;
 			
 			//Setpoint
-			if(device.GetSnapshotValue(WELTANEX.Devices.SnapshotVars.Setpoint, out bytes))
+			if(device.GetSnapshotValue(VFP.Devices.SnapshotVars.Setpoint, out bytes))
 			{
 				// The snapshot holds the setpoint as a 16-bit value in scrollbar units, so it is
 				// written straight to the scrollbar.

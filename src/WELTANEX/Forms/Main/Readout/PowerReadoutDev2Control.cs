@@ -1,9 +1,9 @@
 using System;
 using System.Windows.Forms;
-using WELTANEX.Devices;
-using WELTANEX.Forms.Common;
+using VFP.Devices;
+using VFP.Forms.Common;
 
-namespace WELTANEX.Forms.Main.Readout
+namespace VFP.Forms.Main.Readout
 {
     public partial class PowerReadoutDev2Control : UserControl, ITimedUpdateControl
     {

@@ -1,4 +1,4 @@
-namespace WELTANEX.Forms.Main.Readout
+namespace VFP.Forms.Main.Readout
 {
     public partial class PowerReadoutMultiLevelPulsingControl
     {
@@ -28,21 +28,21 @@ namespace WELTANEX.Forms.Main.Readout
         /// </summary>
         private void InitializeComponent()
         {
-            this.MainGroupBox = new WELTANEX.Forms.BaseControls.AEGroupBox();
-            this.StateLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.StateComboBox = new WELTANEX.Forms.BaseControls.AEComboBox();
-            this.DeliveredPowerTextBox = new WELTANEX.Forms.BaseControls.AELabel();
-            this.ReflectedPowerTextBox = new WELTANEX.Forms.BaseControls.AELabel();
-            this.ForwardPowerTextBox = new WELTANEX.Forms.BaseControls.AELabel();
-            this.ForwardPowerProgressBar = new WELTANEX.Forms.BaseControls.AEProgressBar();
-            this.ForwardPowerLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.ForwardPowerUnitLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.ReflectedPowerLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.ReflectedPowerProgressBar = new WELTANEX.Forms.BaseControls.AEProgressBar();
-            this.ReflectedPowerUnitLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.DeliveredPowerLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.DeliveredPowerProgressBar = new WELTANEX.Forms.BaseControls.AEProgressBar();
-            this.DeliveredPowerUnitLabel = new WELTANEX.Forms.BaseControls.AELabel();
+            this.MainGroupBox = new VFP.Forms.BaseControls.AEGroupBox();
+            this.StateLabel = new VFP.Forms.BaseControls.AELabel();
+            this.StateComboBox = new VFP.Forms.BaseControls.AEComboBox();
+            this.DeliveredPowerTextBox = new VFP.Forms.BaseControls.AELabel();
+            this.ReflectedPowerTextBox = new VFP.Forms.BaseControls.AELabel();
+            this.ForwardPowerTextBox = new VFP.Forms.BaseControls.AELabel();
+            this.ForwardPowerProgressBar = new VFP.Forms.BaseControls.AEProgressBar();
+            this.ForwardPowerLabel = new VFP.Forms.BaseControls.AELabel();
+            this.ForwardPowerUnitLabel = new VFP.Forms.BaseControls.AELabel();
+            this.ReflectedPowerLabel = new VFP.Forms.BaseControls.AELabel();
+            this.ReflectedPowerProgressBar = new VFP.Forms.BaseControls.AEProgressBar();
+            this.ReflectedPowerUnitLabel = new VFP.Forms.BaseControls.AELabel();
+            this.DeliveredPowerLabel = new VFP.Forms.BaseControls.AELabel();
+            this.DeliveredPowerProgressBar = new VFP.Forms.BaseControls.AEProgressBar();
+            this.DeliveredPowerUnitLabel = new VFP.Forms.BaseControls.AELabel();
             this.MainGroupBox.SuspendLayout();
             this.SuspendLayout();
             // 

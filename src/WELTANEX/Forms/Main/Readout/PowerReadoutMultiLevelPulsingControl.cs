@@ -1,9 +1,9 @@
 using System;
 using System.Windows.Forms;
 
-namespace WELTANEX.Forms.Main.Readout
+namespace VFP.Forms.Main.Readout
 {
-    public partial class PowerReadoutMultiLevelPulsingControl : UserControl, WELTANEX.Forms.Common.ITimedUpdateControl
+    public partial class PowerReadoutMultiLevelPulsingControl : UserControl, VFP.Forms.Common.ITimedUpdateControl
     {
         private IPowerReadoutMultiLevelPulsing device;
         protected UInt16 currentState;

@@ -1,4 +1,4 @@
-namespace WELTANEX.Forms.Technical.CEX
+namespace VFP.Forms.Technical.CEX
 {
     partial class OutputPhaseCalibrationValueControl
     {
@@ -15,14 +15,14 @@ namespace WELTANEX.Forms.Technical.CEX
 
         private void InitializeComponent()
         {
-            this.OutputPhaseCalibrationValueGroupBox = new WELTANEX.Forms.BaseControls.AEGroupBox();
-            this.ReadButton = new WELTANEX.Forms.BaseControls.AEButton();
-            this.SendButton = new WELTANEX.Forms.BaseControls.AEButton();
-            this.SourceLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.DestinationLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.SourceComboBox = new WELTANEX.Forms.BaseControls.AEComboBox();
-            this.DestinationComboBox = new WELTANEX.Forms.BaseControls.AEComboBox();
-            this.CalibrationValueNumUpDown = new WELTANEX.Forms.BaseControls.AENumericUpDown();
+            this.OutputPhaseCalibrationValueGroupBox = new VFP.Forms.BaseControls.AEGroupBox();
+            this.ReadButton = new VFP.Forms.BaseControls.AEButton();
+            this.SendButton = new VFP.Forms.BaseControls.AEButton();
+            this.SourceLabel = new VFP.Forms.BaseControls.AELabel();
+            this.DestinationLabel = new VFP.Forms.BaseControls.AELabel();
+            this.SourceComboBox = new VFP.Forms.BaseControls.AEComboBox();
+            this.DestinationComboBox = new VFP.Forms.BaseControls.AEComboBox();
+            this.CalibrationValueNumUpDown = new VFP.Forms.BaseControls.AENumericUpDown();
             this.OutputPhaseCalibrationValueGroupBox.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.CalibrationValueNumUpDown)).BeginInit();
             this.SuspendLayout();
@@ -136,13 +136,13 @@ namespace WELTANEX.Forms.Technical.CEX
             this.ResumeLayout(false);
         }
 
-        private WELTANEX.Forms.BaseControls.AEGroupBox OutputPhaseCalibrationValueGroupBox;
-        protected WELTANEX.Forms.BaseControls.AEButton ReadButton;
-        protected WELTANEX.Forms.BaseControls.AEButton SendButton;
-        protected WELTANEX.Forms.BaseControls.AELabel SourceLabel;
-        protected WELTANEX.Forms.BaseControls.AELabel DestinationLabel;
-        protected WELTANEX.Forms.BaseControls.AEComboBox SourceComboBox;
-        protected WELTANEX.Forms.BaseControls.AEComboBox DestinationComboBox;
-        protected WELTANEX.Forms.BaseControls.AENumericUpDown CalibrationValueNumUpDown;
+        private VFP.Forms.BaseControls.AEGroupBox OutputPhaseCalibrationValueGroupBox;
+        protected VFP.Forms.BaseControls.AEButton ReadButton;
+        protected VFP.Forms.BaseControls.AEButton SendButton;
+        protected VFP.Forms.BaseControls.AELabel SourceLabel;
+        protected VFP.Forms.BaseControls.AELabel DestinationLabel;
+        protected VFP.Forms.BaseControls.AEComboBox SourceComboBox;
+        protected VFP.Forms.BaseControls.AEComboBox DestinationComboBox;
+        protected VFP.Forms.BaseControls.AENumericUpDown CalibrationValueNumUpDown;
     }
 }

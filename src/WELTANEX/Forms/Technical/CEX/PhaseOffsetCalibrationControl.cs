@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 
-namespace WELTANEX.Forms.Technical.CEX
+namespace VFP.Forms.Technical.CEX
 {
     public partial class PhaseOffsetCalibrationControl : UserControl, ITechnicalPageControl
     {

@@ -1,6 +1,6 @@
-using WELTANEX.Forms.Common;
+using VFP.Forms.Common;
 
-namespace WELTANEX.Forms.Technical.ControlLoop
+namespace VFP.Forms.Technical.ControlLoop
 {
     partial class DACSliderTripleControl
     {
@@ -22,9 +22,9 @@ namespace WELTANEX.Forms.Technical.ControlLoop
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            this.Inverter3Label = new WELTANEX.Forms.BaseControls.AELabel();
-            this.DAC3NumUpDown = new WELTANEX.Forms.BaseControls.AENumericUpDown();
-            this.DAC3ScrollBar = new WELTANEX.Forms.BaseControls.AEScrollBar();
+            this.Inverter3Label = new VFP.Forms.BaseControls.AELabel();
+            this.DAC3NumUpDown = new VFP.Forms.BaseControls.AENumericUpDown();
+            this.DAC3ScrollBar = new VFP.Forms.BaseControls.AEScrollBar();
             ((System.ComponentModel.ISupportInitialize)(this.DAC2NumUpDown)).BeginInit();
             this.DACGroupBox.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.DACNumUpDown)).BeginInit();
@@ -89,7 +89,7 @@ namespace WELTANEX.Forms.Technical.ControlLoop
             this.DAC3ScrollBar.Maximum = 65535;
             this.DAC3ScrollBar.MonitorModeDependent = true;
             this.DAC3ScrollBar.Name = "DAC3ScrollBar";
-            this.DAC3ScrollBar.Orientation = WELTANEX.Forms.BaseControls.ScrollBarOrientation.Horizontal;
+            this.DAC3ScrollBar.Orientation = VFP.Forms.BaseControls.ScrollBarOrientation.Horizontal;
             this.DAC3ScrollBar.Size = new System.Drawing.Size(161, 19);
             this.DAC3ScrollBar.TabIndex = 8;
             this.DAC3ScrollBar.ValueChanged += new System.EventHandler(this.DAC3ScrollBar_ValueChanged);

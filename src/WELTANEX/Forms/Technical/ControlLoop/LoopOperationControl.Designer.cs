@@ -1,6 +1,6 @@
-using WELTANEX.Forms.Common;
+using VFP.Forms.Common;
 
-namespace WELTANEX.Forms.Technical.ControlLoop
+namespace VFP.Forms.Technical.ControlLoop
 {
     partial class LoopOperationControl
     {
@@ -23,11 +23,11 @@ namespace WELTANEX.Forms.Technical.ControlLoop
 
         private void InitializeComponent()
         {
-            this.LoopControlGroupBox = new WELTANEX.Forms.BaseControls.AEGroupBox();
-            this.ReadButton = new WELTANEX.Forms.BaseControls.AEButton();
-            this.ClosedLoopRadioButton = new WELTANEX.Forms.BaseControls.AERadioButton();
-            this.OpenLoopRadioButton = new WELTANEX.Forms.BaseControls.AERadioButton();
-            this.ControlLoopFlowLayoutPanel = new WELTANEX.Forms.BaseControls.AEFlowLayoutPanel();
+            this.LoopControlGroupBox = new VFP.Forms.BaseControls.AEGroupBox();
+            this.ReadButton = new VFP.Forms.BaseControls.AEButton();
+            this.ClosedLoopRadioButton = new VFP.Forms.BaseControls.AERadioButton();
+            this.OpenLoopRadioButton = new VFP.Forms.BaseControls.AERadioButton();
+            this.ControlLoopFlowLayoutPanel = new VFP.Forms.BaseControls.AEFlowLayoutPanel();
             this.LoopControlGroupBox.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -83,7 +83,7 @@ namespace WELTANEX.Forms.Technical.ControlLoop
             // 
             // ControlLoopFlowLayoutPanel
             // 
-            this.ControlLoopFlowLayoutPanel.Alignment = WELTANEX.Forms.Common.PanelAlignment.None;
+            this.ControlLoopFlowLayoutPanel.Alignment = VFP.Forms.Common.PanelAlignment.None;
             this.ControlLoopFlowLayoutPanel.AutoSize = true;
             this.ControlLoopFlowLayoutPanel.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.ControlLoopFlowLayoutPanel.FlowDirection = System.Windows.Forms.FlowDirection.LeftToRight;

@@ -1,8 +1,8 @@
 using System;
 using System.Windows.Forms;
-using WELTANEX.Forms.Common;
+using VFP.Forms.Common;
 
-namespace WELTANEX.Forms.Technical.ControlLoop
+namespace VFP.Forms.Technical.ControlLoop
 {
     public partial class LoopOperationControl : UserControl, ITechnicalPageControl
     {

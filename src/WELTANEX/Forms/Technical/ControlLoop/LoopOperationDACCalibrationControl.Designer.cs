@@ -1,4 +1,4 @@
-namespace WELTANEX.Forms.Technical.ControlLoop
+namespace VFP.Forms.Technical.ControlLoop
 {
     partial class LoopOperationDACCalibrationControl
     {
@@ -17,27 +17,27 @@ namespace WELTANEX.Forms.Technical.ControlLoop
 
         private void InitializeComponent()
         {
-            this.ControlLoopFlowLayoutPanel = new WELTANEX.Forms.BaseControls.AEFlowLayoutPanel();
-            this.RFBiasDACCalibrationGroupBox = new WELTANEX.Forms.BaseControls.AEGroupBox();
-            this.CalibrationResultLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.CalibrationResultTextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-            this.CalibrateMinDacValueButton = new WELTANEX.Forms.BaseControls.AEButton();
-            this.CalibrationOffsetNumUpDown = new WELTANEX.Forms.BaseControls.AENumericUpDown();
-            this.CalibrationOffsetLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.RFBiasReadButton = new WELTANEX.Forms.BaseControls.AEButton();
-            this.SendButton = new WELTANEX.Forms.BaseControls.AEButton();
-            this.SourceComboBox = new WELTANEX.Forms.BaseControls.AEComboBox();
-            this.DestinationComboBox = new WELTANEX.Forms.BaseControls.AEComboBox();
-            this.CalibrationThresholdNumUpDown = new WELTANEX.Forms.BaseControls.AENumericUpDown();
-            this.DACMinValueNumUpDown = new WELTANEX.Forms.BaseControls.AENumericUpDown();
-            this.SourceLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.DestinationLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.CalibrationThresholdLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.MinFrequnecyLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.LoopControlGroupBox = new WELTANEX.Forms.BaseControls.AEGroupBox();
-            this.ClosedLoopRadioButton = new WELTANEX.Forms.BaseControls.AERadioButton();
-            this.OpenLoopRadioButton = new WELTANEX.Forms.BaseControls.AERadioButton();
-            this.aeLabel1 = new WELTANEX.Forms.BaseControls.AELabel();
+            this.ControlLoopFlowLayoutPanel = new VFP.Forms.BaseControls.AEFlowLayoutPanel();
+            this.RFBiasDACCalibrationGroupBox = new VFP.Forms.BaseControls.AEGroupBox();
+            this.CalibrationResultLabel = new VFP.Forms.BaseControls.AELabel();
+            this.CalibrationResultTextBox = new VFP.Forms.BaseControls.AETextBox();
+            this.CalibrateMinDacValueButton = new VFP.Forms.BaseControls.AEButton();
+            this.CalibrationOffsetNumUpDown = new VFP.Forms.BaseControls.AENumericUpDown();
+            this.CalibrationOffsetLabel = new VFP.Forms.BaseControls.AELabel();
+            this.RFBiasReadButton = new VFP.Forms.BaseControls.AEButton();
+            this.SendButton = new VFP.Forms.BaseControls.AEButton();
+            this.SourceComboBox = new VFP.Forms.BaseControls.AEComboBox();
+            this.DestinationComboBox = new VFP.Forms.BaseControls.AEComboBox();
+            this.CalibrationThresholdNumUpDown = new VFP.Forms.BaseControls.AENumericUpDown();
+            this.DACMinValueNumUpDown = new VFP.Forms.BaseControls.AENumericUpDown();
+            this.SourceLabel = new VFP.Forms.BaseControls.AELabel();
+            this.DestinationLabel = new VFP.Forms.BaseControls.AELabel();
+            this.CalibrationThresholdLabel = new VFP.Forms.BaseControls.AELabel();
+            this.MinFrequnecyLabel = new VFP.Forms.BaseControls.AELabel();
+            this.LoopControlGroupBox = new VFP.Forms.BaseControls.AEGroupBox();
+            this.ClosedLoopRadioButton = new VFP.Forms.BaseControls.AERadioButton();
+            this.OpenLoopRadioButton = new VFP.Forms.BaseControls.AERadioButton();
+            this.aeLabel1 = new VFP.Forms.BaseControls.AELabel();
             this.RFBiasDACCalibrationGroupBox.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.CalibrationOffsetNumUpDown)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.CalibrationThresholdNumUpDown)).BeginInit();
@@ -47,7 +47,7 @@ namespace WELTANEX.Forms.Technical.ControlLoop
             // 
             // ControlLoopFlowLayoutPanel
             // 
-            this.ControlLoopFlowLayoutPanel.Alignment = WELTANEX.Forms.Common.PanelAlignment.None;
+            this.ControlLoopFlowLayoutPanel.Alignment = VFP.Forms.Common.PanelAlignment.None;
             this.ControlLoopFlowLayoutPanel.AutoSize = true;
             this.ControlLoopFlowLayoutPanel.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.ControlLoopFlowLayoutPanel.FlowDirection = System.Windows.Forms.FlowDirection.LeftToRight;
@@ -342,26 +342,26 @@ namespace WELTANEX.Forms.Technical.ControlLoop
 
         #endregion
 
-        protected WELTANEX.Forms.BaseControls.AEGroupBox LoopControlGroupBox;
-        protected WELTANEX.Forms.BaseControls.AERadioButton ClosedLoopRadioButton;
-        protected WELTANEX.Forms.BaseControls.AERadioButton OpenLoopRadioButton;
-        protected WELTANEX.Forms.BaseControls.AEGroupBox RFBiasDACCalibrationGroupBox;
-        protected WELTANEX.Forms.BaseControls.AEButton RFBiasReadButton;
-        protected WELTANEX.Forms.BaseControls.AEButton SendButton;
-        protected WELTANEX.Forms.BaseControls.AEComboBox SourceComboBox;
-        protected WELTANEX.Forms.BaseControls.AEComboBox DestinationComboBox;
-        protected WELTANEX.Forms.BaseControls.AENumericUpDown CalibrationThresholdNumUpDown;
-        protected WELTANEX.Forms.BaseControls.AENumericUpDown DACMinValueNumUpDown;
-        protected WELTANEX.Forms.BaseControls.AELabel SourceLabel;
-        protected WELTANEX.Forms.BaseControls.AELabel DestinationLabel;
-        protected WELTANEX.Forms.BaseControls.AELabel CalibrationThresholdLabel;
-        protected WELTANEX.Forms.BaseControls.AELabel MinFrequnecyLabel;
-        protected WELTANEX.Forms.BaseControls.AEFlowLayoutPanel ControlLoopFlowLayoutPanel;
-        protected WELTANEX.Forms.BaseControls.AEButton CalibrateMinDacValueButton;
-        protected WELTANEX.Forms.BaseControls.AENumericUpDown CalibrationOffsetNumUpDown;
-        protected WELTANEX.Forms.BaseControls.AELabel CalibrationOffsetLabel;
-        protected WELTANEX.Forms.BaseControls.AELabel CalibrationResultLabel;
-        private WELTANEX.Forms.BaseControls.AETextBox CalibrationResultTextBox;
-        protected WELTANEX.Forms.BaseControls.AELabel aeLabel1;
+        protected VFP.Forms.BaseControls.AEGroupBox LoopControlGroupBox;
+        protected VFP.Forms.BaseControls.AERadioButton ClosedLoopRadioButton;
+        protected VFP.Forms.BaseControls.AERadioButton OpenLoopRadioButton;
+        protected VFP.Forms.BaseControls.AEGroupBox RFBiasDACCalibrationGroupBox;
+        protected VFP.Forms.BaseControls.AEButton RFBiasReadButton;
+        protected VFP.Forms.BaseControls.AEButton SendButton;
+        protected VFP.Forms.BaseControls.AEComboBox SourceComboBox;
+        protected VFP.Forms.BaseControls.AEComboBox DestinationComboBox;
+        protected VFP.Forms.BaseControls.AENumericUpDown CalibrationThresholdNumUpDown;
+        protected VFP.Forms.BaseControls.AENumericUpDown DACMinValueNumUpDown;
+        protected VFP.Forms.BaseControls.AELabel SourceLabel;
+        protected VFP.Forms.BaseControls.AELabel DestinationLabel;
+        protected VFP.Forms.BaseControls.AELabel CalibrationThresholdLabel;
+        protected VFP.Forms.BaseControls.AELabel MinFrequnecyLabel;
+        protected VFP.Forms.BaseControls.AEFlowLayoutPanel ControlLoopFlowLayoutPanel;
+        protected VFP.Forms.BaseControls.AEButton CalibrateMinDacValueButton;
+        protected VFP.Forms.BaseControls.AENumericUpDown CalibrationOffsetNumUpDown;
+        protected VFP.Forms.BaseControls.AELabel CalibrationOffsetLabel;
+        protected VFP.Forms.BaseControls.AELabel CalibrationResultLabel;
+        private VFP.Forms.BaseControls.AETextBox CalibrationResultTextBox;
+        protected VFP.Forms.BaseControls.AELabel aeLabel1;
     }
 }

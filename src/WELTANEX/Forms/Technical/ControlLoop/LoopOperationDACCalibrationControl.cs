@@ -1,9 +1,9 @@
 using System;
 using System.Windows.Forms;
-using WELTANEX.Forms.BaseControls;
-using WELTANEX.Forms.Common;
+using VFP.Forms.BaseControls;
+using VFP.Forms.Common;
 
-namespace WELTANEX.Forms.Technical.ControlLoop
+namespace VFP.Forms.Technical.ControlLoop
 {
     public partial class LoopOperationDACCalibrationControl : UserControl, ITechnicalPageControl
     {

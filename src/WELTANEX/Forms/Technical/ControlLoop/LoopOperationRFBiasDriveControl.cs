@@ -4,10 +4,9 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using WELTANEX.Devices.Technical.ControlLoop;
-using WELTANEX.Forms.BaseControls;
+using VFP.Forms.BaseControls;
 
-namespace WELTANEX.Forms.Technical.ControlLoop
+namespace VFP.Forms.Technical.ControlLoop
 {
     /// <summary>
     /// This class implements an input form for LoopOperation and RF Bias/Drive,
@@ -95,7 +94,7 @@ namespace WELTANEX.Forms.Technical.ControlLoop
         {
             // Added controls that implement ILoopModeDependentControl are told about each loop
             // mode change made by the radio buttons.
-            ControlLoopFlowLayoutPanel.AddControl(control, WELTANEX.Forms.Common.WidthAdjust.None);
+            ControlLoopFlowLayoutPanel.AddControl(control, VFP.Forms.Common.WidthAdjust.None);
         }
 
         /// <summary>
@@ -444,27 +443,27 @@ namespace WELTANEX.Forms.Technical.ControlLoop
         /// </summary>
         private void InitializeComponent()
         {
-            this.ControlLoopFlowLayoutPanel = new WELTANEX.Forms.BaseControls.AEFlowLayoutPanel();
-            this.RFBiasDACCalibrationGroupBox = new WELTANEX.Forms.BaseControls.AEGroupBox();
-            this.RFBiasReadButton = new WELTANEX.Forms.BaseControls.AEButton();
-            this.RFBiasSendButton = new WELTANEX.Forms.BaseControls.AEButton();
-            this.SourceComboBox = new WELTANEX.Forms.BaseControls.AEComboBox();
-            this.DestinationComboBox = new WELTANEX.Forms.BaseControls.AEComboBox();
-            this.MaxFrequencyNumUpDown = new WELTANEX.Forms.BaseControls.AENumericUpDown();
-            this.MinFrequencyNumUpDown = new WELTANEX.Forms.BaseControls.AENumericUpDown();
-            this.InverterOneLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.SourceLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.DestinationLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.MaxFrequencyLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.MinFrequnecyLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.RFDriveGroupBox = new WELTANEX.Forms.BaseControls.AEGroupBox();
-            this.RFDriveOutputLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.RFDriveReadButton = new WELTANEX.Forms.BaseControls.AEButton();
-            this.RFDriveSendButton = new WELTANEX.Forms.BaseControls.AEButton();
-            this.RFDriveComboBox = new WELTANEX.Forms.BaseControls.AEComboBox();
-            this.LoopControlGroupBox = new WELTANEX.Forms.BaseControls.AEGroupBox();
-            this.ClosedLoopRadioButton = new WELTANEX.Forms.BaseControls.AERadioButton();
-            this.OpenLoopRadioButton = new WELTANEX.Forms.BaseControls.AERadioButton();
+            this.ControlLoopFlowLayoutPanel = new VFP.Forms.BaseControls.AEFlowLayoutPanel();
+            this.RFBiasDACCalibrationGroupBox = new VFP.Forms.BaseControls.AEGroupBox();
+            this.RFBiasReadButton = new VFP.Forms.BaseControls.AEButton();
+            this.RFBiasSendButton = new VFP.Forms.BaseControls.AEButton();
+            this.SourceComboBox = new VFP.Forms.BaseControls.AEComboBox();
+            this.DestinationComboBox = new VFP.Forms.BaseControls.AEComboBox();
+            this.MaxFrequencyNumUpDown = new VFP.Forms.BaseControls.AENumericUpDown();
+            this.MinFrequencyNumUpDown = new VFP.Forms.BaseControls.AENumericUpDown();
+            this.InverterOneLabel = new VFP.Forms.BaseControls.AELabel();
+            this.SourceLabel = new VFP.Forms.BaseControls.AELabel();
+            this.DestinationLabel = new VFP.Forms.BaseControls.AELabel();
+            this.MaxFrequencyLabel = new VFP.Forms.BaseControls.AELabel();
+            this.MinFrequnecyLabel = new VFP.Forms.BaseControls.AELabel();
+            this.RFDriveGroupBox = new VFP.Forms.BaseControls.AEGroupBox();
+            this.RFDriveOutputLabel = new VFP.Forms.BaseControls.AELabel();
+            this.RFDriveReadButton = new VFP.Forms.BaseControls.AEButton();
+            this.RFDriveSendButton = new VFP.Forms.BaseControls.AEButton();
+            this.RFDriveComboBox = new VFP.Forms.BaseControls.AEComboBox();
+            this.LoopControlGroupBox = new VFP.Forms.BaseControls.AEGroupBox();
+            this.ClosedLoopRadioButton = new VFP.Forms.BaseControls.AERadioButton();
+            this.OpenLoopRadioButton = new VFP.Forms.BaseControls.AERadioButton();
             this.RFBiasDACCalibrationGroupBox.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.MaxFrequencyNumUpDown)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.MinFrequencyNumUpDown)).BeginInit();
@@ -474,7 +473,7 @@ namespace WELTANEX.Forms.Technical.ControlLoop
             // 
             // ControlLoopFlowLayoutPanel
             // 
-            this.ControlLoopFlowLayoutPanel.Alignment = WELTANEX.Forms.Common.PanelAlignment.None;
+            this.ControlLoopFlowLayoutPanel.Alignment = VFP.Forms.Common.PanelAlignment.None;
             this.ControlLoopFlowLayoutPanel.AutoSize = true;
             this.ControlLoopFlowLayoutPanel.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.ControlLoopFlowLayoutPanel.FlowDirection = System.Windows.Forms.FlowDirection.LeftToRight;

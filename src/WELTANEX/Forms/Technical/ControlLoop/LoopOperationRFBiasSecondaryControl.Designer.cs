@@ -1,4 +1,4 @@
-namespace WELTANEX.Forms.Technical.ControlLoop
+namespace VFP.Forms.Technical.ControlLoop
 {
     partial class LoopOperationRFBiasSecondaryControl
     {
@@ -28,9 +28,9 @@ namespace WELTANEX.Forms.Technical.ControlLoop
         /// </summary>
         private void InitializeComponent()
         {
-            this.MinFrequencySecondaryNumUpDown = new WELTANEX.Forms.BaseControls.AENumericUpDown();
-            this.MaxFrequencySecondaryNumUpDown = new WELTANEX.Forms.BaseControls.AENumericUpDown();
-            this.SecondaryLabel = new WELTANEX.Forms.BaseControls.AELabel();
+            this.MinFrequencySecondaryNumUpDown = new VFP.Forms.BaseControls.AENumericUpDown();
+            this.MaxFrequencySecondaryNumUpDown = new VFP.Forms.BaseControls.AENumericUpDown();
+            this.SecondaryLabel = new VFP.Forms.BaseControls.AELabel();
             this.LoopControlGroupBox.SuspendLayout();
             this.RFDriveGroupBox.SuspendLayout();
             this.RFBiasDACCalibrationGroupBox.SuspendLayout();
@@ -166,8 +166,8 @@ namespace WELTANEX.Forms.Technical.ControlLoop
 
         #endregion
 
-        private WELTANEX.Forms.BaseControls.AENumericUpDown MinFrequencySecondaryNumUpDown;
-        private WELTANEX.Forms.BaseControls.AELabel SecondaryLabel;
-        private WELTANEX.Forms.BaseControls.AENumericUpDown MaxFrequencySecondaryNumUpDown;
+        private VFP.Forms.BaseControls.AENumericUpDown MinFrequencySecondaryNumUpDown;
+        private VFP.Forms.BaseControls.AELabel SecondaryLabel;
+        private VFP.Forms.BaseControls.AENumericUpDown MaxFrequencySecondaryNumUpDown;
     }
 }

@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 
-namespace WELTANEX.Forms.Technical.ControlLoop
+namespace VFP.Forms.Technical.ControlLoop
 {
     public partial class LoopOperationRFBiasSecondaryControl : LoopOperationRFBiasDriveControl
     {

@@ -2,10 +2,10 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using WELTANEX.Forms.BaseControls;
-using WELTANEX.Forms.Common;
+using VFP.Forms.BaseControls;
+using VFP.Forms.Common;
 
-namespace WELTANEX.Forms.Technical.ControlLoop
+namespace VFP.Forms.Technical.ControlLoop
 {
     /// <summary>
     /// Settings panel for loop mode, RF drive output and RF bias DAC calibration limits. Device
@@ -341,27 +341,27 @@ namespace WELTANEX.Forms.Technical.ControlLoop
 			
 		private void InitializeComponent()
 		{
-			this.ControlLoopFlowLayoutPanel = new WELTANEX.Forms.BaseControls.AEFlowLayoutPanel();
-			this.RFBiasDACCalibrationGroupBox = new WELTANEX.Forms.BaseControls.AEGroupBox();
-			this.RFBiasReadButton = new WELTANEX.Forms.BaseControls.AEButton();
-			this.RFBiasSendButton = new WELTANEX.Forms.BaseControls.AEButton();
-			this.SourceComboBox = new WELTANEX.Forms.BaseControls.AEComboBox();
-			this.DestinationComboBox = new WELTANEX.Forms.BaseControls.AEComboBox();
-			this.MaxFrequencyNumUpDown = new WELTANEX.Forms.BaseControls.AENumericUpDown();
-			this.MinFrequencyNumUpDown = new WELTANEX.Forms.BaseControls.AENumericUpDown();
-			this.InverterOneLabel = new WELTANEX.Forms.BaseControls.AELabel();
-			this.SourceLabel = new WELTANEX.Forms.BaseControls.AELabel();
-			this.DestinationLabel = new WELTANEX.Forms.BaseControls.AELabel();
-			this.MaxFrequencyLabel = new WELTANEX.Forms.BaseControls.AELabel();
-			this.MinFrequnecyLabel = new WELTANEX.Forms.BaseControls.AELabel();
-			this.RFDriveGroupBox = new WELTANEX.Forms.BaseControls.AEGroupBox();
-			this.RFDriveOutputLabel = new WELTANEX.Forms.BaseControls.AELabel();
-			this.RFDriveReadButton = new WELTANEX.Forms.BaseControls.AEButton();
-			this.RFDriveSendButton = new WELTANEX.Forms.BaseControls.AEButton();
-			this.RFDriveComboBox = new WELTANEX.Forms.BaseControls.AEComboBox();
-			this.LoopControlGroupBox = new WELTANEX.Forms.BaseControls.AEGroupBox();
-			this.ClosedLoopRadioButton = new WELTANEX.Forms.BaseControls.AERadioButton();
-			this.OpenLoopRadioButton = new WELTANEX.Forms.BaseControls.AERadioButton();
+			this.ControlLoopFlowLayoutPanel = new VFP.Forms.BaseControls.AEFlowLayoutPanel();
+			this.RFBiasDACCalibrationGroupBox = new VFP.Forms.BaseControls.AEGroupBox();
+			this.RFBiasReadButton = new VFP.Forms.BaseControls.AEButton();
+			this.RFBiasSendButton = new VFP.Forms.BaseControls.AEButton();
+			this.SourceComboBox = new VFP.Forms.BaseControls.AEComboBox();
+			this.DestinationComboBox = new VFP.Forms.BaseControls.AEComboBox();
+			this.MaxFrequencyNumUpDown = new VFP.Forms.BaseControls.AENumericUpDown();
+			this.MinFrequencyNumUpDown = new VFP.Forms.BaseControls.AENumericUpDown();
+			this.InverterOneLabel = new VFP.Forms.BaseControls.AELabel();
+			this.SourceLabel = new VFP.Forms.BaseControls.AELabel();
+			this.DestinationLabel = new VFP.Forms.BaseControls.AELabel();
+			this.MaxFrequencyLabel = new VFP.Forms.BaseControls.AELabel();
+			this.MinFrequnecyLabel = new VFP.Forms.BaseControls.AELabel();
+			this.RFDriveGroupBox = new VFP.Forms.BaseControls.AEGroupBox();
+			this.RFDriveOutputLabel = new VFP.Forms.BaseControls.AELabel();
+			this.RFDriveReadButton = new VFP.Forms.BaseControls.AEButton();
+			this.RFDriveSendButton = new VFP.Forms.BaseControls.AEButton();
+			this.RFDriveComboBox = new VFP.Forms.BaseControls.AEComboBox();
+			this.LoopControlGroupBox = new VFP.Forms.BaseControls.AEGroupBox();
+			this.ClosedLoopRadioButton = new VFP.Forms.BaseControls.AERadioButton();
+			this.OpenLoopRadioButton = new VFP.Forms.BaseControls.AERadioButton();
 			this.RFBiasDACCalibrationGroupBox.SuspendLayout();
 			((System.ComponentModel.ISupportInitialize)(this.MaxFrequencyNumUpDown)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.MinFrequencyNumUpDown)).BeginInit();
@@ -371,7 +371,7 @@ namespace WELTANEX.Forms.Technical.ControlLoop
 			// 
 			// ControlLoopFlowLayoutPanel
 			// 
-			this.ControlLoopFlowLayoutPanel.Alignment = WELTANEX.Forms.Common.PanelAlignment.None;
+			this.ControlLoopFlowLayoutPanel.Alignment = VFP.Forms.Common.PanelAlignment.None;
 			this.ControlLoopFlowLayoutPanel.AutoSize = true;
 			this.ControlLoopFlowLayoutPanel.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
 			this.ControlLoopFlowLayoutPanel.FlowDirection = System.Windows.Forms.FlowDirection.LeftToRight;

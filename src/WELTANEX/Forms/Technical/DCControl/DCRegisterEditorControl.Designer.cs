@@ -1,4 +1,4 @@
-namespace WELTANEX.Forms.Technical.DCControl
+namespace VFP.Forms.Technical.DCControl
 {
     partial class DCRegisterEditorControl
     {
@@ -28,13 +28,13 @@ namespace WELTANEX.Forms.Technical.DCControl
         /// </summary>
         private void InitializeComponent()
         {
-            this.RegisterEditorGroupBox = new WELTANEX.Forms.BaseControls.AEGroupBox();
-            this.ReadButton = new WELTANEX.Forms.BaseControls.AEButton();
-            this.SendButton = new WELTANEX.Forms.BaseControls.AEButton();
-            this.DataValueLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.AddressOffsetLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.DataValueTextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-            this.AddressOffsetTextBox = new WELTANEX.Forms.BaseControls.AETextBox();
+            this.RegisterEditorGroupBox = new VFP.Forms.BaseControls.AEGroupBox();
+            this.ReadButton = new VFP.Forms.BaseControls.AEButton();
+            this.SendButton = new VFP.Forms.BaseControls.AEButton();
+            this.DataValueLabel = new VFP.Forms.BaseControls.AELabel();
+            this.AddressOffsetLabel = new VFP.Forms.BaseControls.AELabel();
+            this.DataValueTextBox = new VFP.Forms.BaseControls.AETextBox();
+            this.AddressOffsetTextBox = new VFP.Forms.BaseControls.AETextBox();
             this.RegisterEditorGroupBox.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -136,12 +136,12 @@ namespace WELTANEX.Forms.Technical.DCControl
 
         }
         #endregion
-        protected WELTANEX.Forms.BaseControls.AEGroupBox RegisterEditorGroupBox;
-        protected WELTANEX.Forms.BaseControls.AEButton ReadButton;
-        protected WELTANEX.Forms.BaseControls.AEButton SendButton;
-        protected WELTANEX.Forms.BaseControls.AELabel DataValueLabel;
-        protected WELTANEX.Forms.BaseControls.AELabel AddressOffsetLabel;
-        protected WELTANEX.Forms.BaseControls.AETextBox DataValueTextBox;
-        protected WELTANEX.Forms.BaseControls.AETextBox AddressOffsetTextBox;
+        protected VFP.Forms.BaseControls.AEGroupBox RegisterEditorGroupBox;
+        protected VFP.Forms.BaseControls.AEButton ReadButton;
+        protected VFP.Forms.BaseControls.AEButton SendButton;
+        protected VFP.Forms.BaseControls.AELabel DataValueLabel;
+        protected VFP.Forms.BaseControls.AELabel AddressOffsetLabel;
+        protected VFP.Forms.BaseControls.AETextBox DataValueTextBox;
+        protected VFP.Forms.BaseControls.AETextBox AddressOffsetTextBox;
     }
 }

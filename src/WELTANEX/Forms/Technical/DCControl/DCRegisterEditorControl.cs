@@ -3,7 +3,7 @@ using System.Drawing;
 using System.Globalization;
 using System.Windows.Forms;
 
-namespace WELTANEX.Forms.Technical.DCControl
+namespace VFP.Forms.Technical.DCControl
 {
     public partial class DCRegisterEditorControl : UserControl, ITechnicalPageControl
 	{

@@ -1,4 +1,4 @@
-namespace WELTANEX.Forms.Technical.DCControl
+namespace VFP.Forms.Technical.DCControl
 {
     partial class DCSupplyParametersControl
     {
@@ -28,17 +28,17 @@ namespace WELTANEX.Forms.Technical.DCControl
         /// </summary>
         private void InitializeComponent()
         {
-            this.RegisterEditorGroupBox = new WELTANEX.Forms.BaseControls.AEGroupBox();
-            this.DCVoltageSetpointNumUpDown = new WELTANEX.Forms.BaseControls.AENumericUpDown();
-            this.DCSupplyOnComboBox = new WELTANEX.Forms.BaseControls.AEComboBox();
-            this.ReadButton = new WELTANEX.Forms.BaseControls.AEButton();
-            this.SendButton = new WELTANEX.Forms.BaseControls.AEButton();
-            this.DCVoltageSetointLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.DCSupplyOnLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.DCStatusLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.DCStatusTextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-            this.AutoRefreshCheckBox = new WELTANEX.Forms.BaseControls.AECheckBox();
-            this.ClearDCSupplyFaultsButton = new WELTANEX.Forms.BaseControls.AEButton();
+            this.RegisterEditorGroupBox = new VFP.Forms.BaseControls.AEGroupBox();
+            this.DCVoltageSetpointNumUpDown = new VFP.Forms.BaseControls.AENumericUpDown();
+            this.DCSupplyOnComboBox = new VFP.Forms.BaseControls.AEComboBox();
+            this.ReadButton = new VFP.Forms.BaseControls.AEButton();
+            this.SendButton = new VFP.Forms.BaseControls.AEButton();
+            this.DCVoltageSetointLabel = new VFP.Forms.BaseControls.AELabel();
+            this.DCSupplyOnLabel = new VFP.Forms.BaseControls.AELabel();
+            this.DCStatusLabel = new VFP.Forms.BaseControls.AELabel();
+            this.DCStatusTextBox = new VFP.Forms.BaseControls.AETextBox();
+            this.AutoRefreshCheckBox = new VFP.Forms.BaseControls.AECheckBox();
+            this.ClearDCSupplyFaultsButton = new VFP.Forms.BaseControls.AEButton();
             this.RegisterEditorGroupBox.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.DCVoltageSetpointNumUpDown)).BeginInit();
             this.SuspendLayout();
@@ -199,11 +199,11 @@ namespace WELTANEX.Forms.Technical.DCControl
 
         }
         #endregion
-        protected WELTANEX.Forms.BaseControls.AEGroupBox RegisterEditorGroupBox;
-        protected WELTANEX.Forms.BaseControls.AEButton ReadButton;
-        protected WELTANEX.Forms.BaseControls.AEButton SendButton;
-        protected WELTANEX.Forms.BaseControls.AELabel DCVoltageSetointLabel;
-        protected WELTANEX.Forms.BaseControls.AELabel DCSupplyOnLabel;
+        protected VFP.Forms.BaseControls.AEGroupBox RegisterEditorGroupBox;
+        protected VFP.Forms.BaseControls.AEButton ReadButton;
+        protected VFP.Forms.BaseControls.AEButton SendButton;
+        protected VFP.Forms.BaseControls.AELabel DCVoltageSetointLabel;
+        protected VFP.Forms.BaseControls.AELabel DCSupplyOnLabel;
         private BaseControls.AEComboBox DCSupplyOnComboBox;
         private BaseControls.AENumericUpDown DCVoltageSetpointNumUpDown;
         private BaseControls.AECheckBox AutoRefreshCheckBox;

@@ -1,9 +1,9 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using WELTANEX.Forms.Common;
+using VFP.Forms.Common;
 
-namespace WELTANEX.Forms.Technical.DCControl
+namespace VFP.Forms.Technical.DCControl
 {
     public partial class DCSupplyParametersControl : UserControl, ITechnicalPageControl, ITimedUpdateControl
     {

@@ -1,4 +1,4 @@
-namespace WELTANEX.Forms.Technical.DCFaultLog
+namespace VFP.Forms.Technical.DCFaultLog
 {
     partial class DCFaultLogControl
     {
@@ -28,10 +28,10 @@ namespace WELTANEX.Forms.Technical.DCFaultLog
 		/// </summary>
 		private void InitializeComponent()
         {
-            this.LatchedFaultStatusLogTextBox = new WELTANEX.Forms.BaseControls.AELabel();
-            this.ClearLogButton = new WELTANEX.Forms.BaseControls.AEButton();
-            this.RefreshButton = new WELTANEX.Forms.BaseControls.AEButton();
-            this.FaultLogRichTextBox = new WELTANEX.Forms.BaseControls.AERichTextBox();
+            this.LatchedFaultStatusLogTextBox = new VFP.Forms.BaseControls.AELabel();
+            this.ClearLogButton = new VFP.Forms.BaseControls.AEButton();
+            this.RefreshButton = new VFP.Forms.BaseControls.AEButton();
+            this.FaultLogRichTextBox = new VFP.Forms.BaseControls.AERichTextBox();
             this.SuspendLayout();
             // 
             // LatchedFaultStatusLogTextBox

@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 using System.Collections.Generic;
 
-namespace WELTANEX.Forms.Technical.DCFaultLog
+namespace VFP.Forms.Technical.DCFaultLog
 {
 	/// <summary>
 	/// Summary description for a DC Fault Log Form.

@@ -1,6 +1,6 @@
-using WELTANEX.Forms.BaseControls;
+using VFP.Forms.BaseControls;
 
-namespace WELTANEX.Forms.Technical.DCSection
+namespace VFP.Forms.Technical.DCSection
 {
     partial class ACLine3PhaseControl
     {
@@ -30,15 +30,15 @@ namespace WELTANEX.Forms.Technical.DCSection
         /// </summary>
         private void InitializeComponent()
         {
-            this.ACLineGroupBox = new WELTANEX.Forms.BaseControls.AEGroupBox();
-            this.FrequencyTextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-            this.FrequencyLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.Phase3LineVoltageTextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-            this.Phase3LineVoltageLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.Phase2LineVoltageTextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-            this.Phase2LineVoltageLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.Phase1LineVoltageTextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-            this.Phase1LineVoltageLabel = new WELTANEX.Forms.BaseControls.AELabel();
+            this.ACLineGroupBox = new VFP.Forms.BaseControls.AEGroupBox();
+            this.FrequencyTextBox = new VFP.Forms.BaseControls.AETextBox();
+            this.FrequencyLabel = new VFP.Forms.BaseControls.AELabel();
+            this.Phase3LineVoltageTextBox = new VFP.Forms.BaseControls.AETextBox();
+            this.Phase3LineVoltageLabel = new VFP.Forms.BaseControls.AELabel();
+            this.Phase2LineVoltageTextBox = new VFP.Forms.BaseControls.AETextBox();
+            this.Phase2LineVoltageLabel = new VFP.Forms.BaseControls.AELabel();
+            this.Phase1LineVoltageTextBox = new VFP.Forms.BaseControls.AETextBox();
+            this.Phase1LineVoltageLabel = new VFP.Forms.BaseControls.AELabel();
             this.ACLineGroupBox.SuspendLayout();
             this.SuspendLayout();
             // 

@@ -1,9 +1,9 @@
 #region Using Directives
-using WELTANEX.Forms.BaseControls;
+using VFP.Forms.BaseControls;
 using System.Windows.Forms;
 #endregion
 
-namespace WELTANEX.Forms.Technical.DCSection
+namespace VFP.Forms.Technical.DCSection
 {
     public partial class ACLine3PhaseControl : UserControl, ITechnicalPageControl
     {

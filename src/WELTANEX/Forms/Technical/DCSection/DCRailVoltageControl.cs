@@ -3,9 +3,9 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using WELTANEX.Forms.BaseControls;
+using VFP.Forms.BaseControls;
 
-namespace WELTANEX.Forms.Technical.DCSection
+namespace VFP.Forms.Technical.DCSection
 {
     /// <summary>
     /// DC Rail Voltage technical page control that implements the ITechnicalPageControl interface

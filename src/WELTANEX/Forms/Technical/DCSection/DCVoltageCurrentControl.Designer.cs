@@ -1,4 +1,4 @@
-namespace WELTANEX.Forms.Technical.DCSection
+namespace VFP.Forms.Technical.DCSection
 {
     partial class DCVoltageCurrentControl
     {
@@ -28,11 +28,11 @@ namespace WELTANEX.Forms.Technical.DCSection
 		/// </summary>
 		private void InitializeComponent()
         {
-            this.DCGroupBox = new WELTANEX.Forms.BaseControls.AEGroupBox();
-            this.DCCurrentTextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-            this.DCCurrentLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.DCVoltageTextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-            this.DCVoltageLabel = new WELTANEX.Forms.BaseControls.AELabel();
+            this.DCGroupBox = new VFP.Forms.BaseControls.AEGroupBox();
+            this.DCCurrentTextBox = new VFP.Forms.BaseControls.AETextBox();
+            this.DCCurrentLabel = new VFP.Forms.BaseControls.AELabel();
+            this.DCVoltageTextBox = new VFP.Forms.BaseControls.AETextBox();
+            this.DCVoltageLabel = new VFP.Forms.BaseControls.AELabel();
             this.DCGroupBox.SuspendLayout();
             this.SuspendLayout();
             // 

@@ -1,6 +1,6 @@
 using System.Windows.Forms;
 
-namespace WELTANEX.Forms.Technical.DCSection
+namespace VFP.Forms.Technical.DCSection
 {
 	/// <summary>
 	/// Summary description for a DC Voltage/Current Read Form.

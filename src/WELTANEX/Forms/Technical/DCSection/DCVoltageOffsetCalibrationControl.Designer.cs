@@ -1,4 +1,4 @@
-namespace WELTANEX.Forms.Technical.DCSection
+namespace VFP.Forms.Technical.DCSection
 {
 	partial class DCVoltageOffsetCalibrationControl
 	{
@@ -28,14 +28,14 @@ namespace WELTANEX.Forms.Technical.DCSection
 		/// </summary>
 		private void InitializeComponent()
 		{
-            this.DCVoltageOffsetCalibrationGroupBox = new WELTANEX.Forms.BaseControls.AEGroupBox();
-            this.SourceLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.DestinationLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.ReadButton = new WELTANEX.Forms.BaseControls.AEButton();
-            this.SendButton = new WELTANEX.Forms.BaseControls.AEButton();
-            this.SourceComboBox = new WELTANEX.Forms.BaseControls.AEComboBox();
-            this.DestinationComboBox = new WELTANEX.Forms.BaseControls.AEComboBox();
-            this.VoltageOffsetTextBox = new WELTANEX.Forms.BaseControls.AETextBox();
+            this.DCVoltageOffsetCalibrationGroupBox = new VFP.Forms.BaseControls.AEGroupBox();
+            this.SourceLabel = new VFP.Forms.BaseControls.AELabel();
+            this.DestinationLabel = new VFP.Forms.BaseControls.AELabel();
+            this.ReadButton = new VFP.Forms.BaseControls.AEButton();
+            this.SendButton = new VFP.Forms.BaseControls.AEButton();
+            this.SourceComboBox = new VFP.Forms.BaseControls.AEComboBox();
+            this.DestinationComboBox = new VFP.Forms.BaseControls.AEComboBox();
+            this.VoltageOffsetTextBox = new VFP.Forms.BaseControls.AETextBox();
             this.DCVoltageOffsetCalibrationGroupBox.SuspendLayout();
             this.SuspendLayout();
             // 

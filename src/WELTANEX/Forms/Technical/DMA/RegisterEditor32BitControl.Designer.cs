@@ -1,4 +1,4 @@
-namespace WELTANEX.Forms.Technical.DMA
+namespace VFP.Forms.Technical.DMA
 {
     partial class RegisterEditor32BitControl
     {
@@ -17,15 +17,15 @@ namespace WELTANEX.Forms.Technical.DMA
 
         private void InitializeComponent()
         {
-            this.RegisterEditorGroupBox = new WELTANEX.Forms.BaseControls.AEGroupBox();
-            this.BaseAddressGroupBox = new WELTANEX.Forms.BaseControls.AEGroupBox();
-            this.BaseAddressFlowLayoutPanel = new WELTANEX.Forms.BaseControls.AEFlowLayoutPanel();
-            this.ReadButton = new WELTANEX.Forms.BaseControls.AEButton();
-            this.SendButton = new WELTANEX.Forms.BaseControls.AEButton();
-            this.DataValueLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.AddressOffsetLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.DataValueTextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-            this.AddressOffsetTextBox = new WELTANEX.Forms.BaseControls.AETextBox();
+            this.RegisterEditorGroupBox = new VFP.Forms.BaseControls.AEGroupBox();
+            this.BaseAddressGroupBox = new VFP.Forms.BaseControls.AEGroupBox();
+            this.BaseAddressFlowLayoutPanel = new VFP.Forms.BaseControls.AEFlowLayoutPanel();
+            this.ReadButton = new VFP.Forms.BaseControls.AEButton();
+            this.SendButton = new VFP.Forms.BaseControls.AEButton();
+            this.DataValueLabel = new VFP.Forms.BaseControls.AELabel();
+            this.AddressOffsetLabel = new VFP.Forms.BaseControls.AELabel();
+            this.DataValueTextBox = new VFP.Forms.BaseControls.AETextBox();
+            this.AddressOffsetTextBox = new VFP.Forms.BaseControls.AETextBox();
             this.RegisterEditorGroupBox.SuspendLayout();
             this.BaseAddressGroupBox.SuspendLayout();
             this.SuspendLayout();
@@ -61,7 +61,7 @@ namespace WELTANEX.Forms.Technical.DMA
             // 
             // BaseAddressFlowLayoutPanel
             // 
-            this.BaseAddressFlowLayoutPanel.Alignment = WELTANEX.Forms.Common.PanelAlignment.None;
+            this.BaseAddressFlowLayoutPanel.Alignment = VFP.Forms.Common.PanelAlignment.None;
             this.BaseAddressFlowLayoutPanel.AutoSize = true;
             this.BaseAddressFlowLayoutPanel.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.BaseAddressFlowLayoutPanel.FlowDirection = System.Windows.Forms.FlowDirection.TopDown;
@@ -156,14 +156,14 @@ namespace WELTANEX.Forms.Technical.DMA
 
         #endregion
 
-        protected WELTANEX.Forms.BaseControls.AEGroupBox RegisterEditorGroupBox;
-        protected WELTANEX.Forms.BaseControls.AEButton ReadButton;
-        protected WELTANEX.Forms.BaseControls.AEButton SendButton;
-        protected WELTANEX.Forms.BaseControls.AELabel DataValueLabel;
-        protected WELTANEX.Forms.BaseControls.AELabel AddressOffsetLabel;
-        protected WELTANEX.Forms.BaseControls.AETextBox DataValueTextBox;
-        protected WELTANEX.Forms.BaseControls.AETextBox AddressOffsetTextBox;
-        protected WELTANEX.Forms.BaseControls.AEFlowLayoutPanel BaseAddressFlowLayoutPanel;
-        private WELTANEX.Forms.BaseControls.AEGroupBox BaseAddressGroupBox;
+        protected VFP.Forms.BaseControls.AEGroupBox RegisterEditorGroupBox;
+        protected VFP.Forms.BaseControls.AEButton ReadButton;
+        protected VFP.Forms.BaseControls.AEButton SendButton;
+        protected VFP.Forms.BaseControls.AELabel DataValueLabel;
+        protected VFP.Forms.BaseControls.AELabel AddressOffsetLabel;
+        protected VFP.Forms.BaseControls.AETextBox DataValueTextBox;
+        protected VFP.Forms.BaseControls.AETextBox AddressOffsetTextBox;
+        protected VFP.Forms.BaseControls.AEFlowLayoutPanel BaseAddressFlowLayoutPanel;
+        private VFP.Forms.BaseControls.AEGroupBox BaseAddressGroupBox;
     }
 }

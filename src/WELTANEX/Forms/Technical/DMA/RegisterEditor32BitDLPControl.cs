@@ -5,10 +5,10 @@ using System.Windows.Forms;
 using System.ComponentModel;
 using System.Collections.Generic;
 
-using WELTANEX.Forms.Common;
-using WELTANEX.Forms.BaseControls;
+using VFP.Forms.Common;
+using VFP.Forms.BaseControls;
 
-namespace WELTANEX.Forms.Technical.DMA
+namespace VFP.Forms.Technical.DMA
 {
 	/// <summary>
 	/// Variant of the register editor that passes a state index (0 or 1) with each access and
@@ -242,17 +242,17 @@ namespace WELTANEX.Forms.Technical.DMA
 		}
 
 		private void InitializeComponent() {
-			this.RegisterEditorGroupBox = new WELTANEX.Forms.BaseControls.AEGroupBox();
-			this.BaseAddressGroupBox = new WELTANEX.Forms.BaseControls.AEGroupBox();
-			this.BaseAddressFlowLayoutPanel = new WELTANEX.Forms.BaseControls.AEFlowLayoutPanel();
-			this.ReadButton = new WELTANEX.Forms.BaseControls.AEButton();
-			this.SendButton = new WELTANEX.Forms.BaseControls.AEButton();
-			this.DataValueLabel = new WELTANEX.Forms.BaseControls.AELabel();
-			this.AddressOffsetLabel = new WELTANEX.Forms.BaseControls.AELabel();
-			this.DataValueTextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-			this.AddressOffsetTextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-			this.StateSelectionLabel = new WELTANEX.Forms.BaseControls.AELabel();
-			this.StateSelectionComboBox = new WELTANEX.Forms.BaseControls.AEComboBox();
+			this.RegisterEditorGroupBox = new VFP.Forms.BaseControls.AEGroupBox();
+			this.BaseAddressGroupBox = new VFP.Forms.BaseControls.AEGroupBox();
+			this.BaseAddressFlowLayoutPanel = new VFP.Forms.BaseControls.AEFlowLayoutPanel();
+			this.ReadButton = new VFP.Forms.BaseControls.AEButton();
+			this.SendButton = new VFP.Forms.BaseControls.AEButton();
+			this.DataValueLabel = new VFP.Forms.BaseControls.AELabel();
+			this.AddressOffsetLabel = new VFP.Forms.BaseControls.AELabel();
+			this.DataValueTextBox = new VFP.Forms.BaseControls.AETextBox();
+			this.AddressOffsetTextBox = new VFP.Forms.BaseControls.AETextBox();
+			this.StateSelectionLabel = new VFP.Forms.BaseControls.AELabel();
+			this.StateSelectionComboBox = new VFP.Forms.BaseControls.AEComboBox();
 			this.RegisterEditorGroupBox.SuspendLayout();
 			this.BaseAddressGroupBox.SuspendLayout();
 			this.SuspendLayout();
@@ -291,7 +291,7 @@ namespace WELTANEX.Forms.Technical.DMA
 			// 
 			// BaseAddressFlowLayoutPanel
 			// 
-			this.BaseAddressFlowLayoutPanel.Alignment = WELTANEX.Forms.Common.PanelAlignment.None;
+			this.BaseAddressFlowLayoutPanel.Alignment = VFP.Forms.Common.PanelAlignment.None;
 			this.BaseAddressFlowLayoutPanel.AutoSize = true;
 			this.BaseAddressFlowLayoutPanel.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
 			this.BaseAddressFlowLayoutPanel.FlowDirection = System.Windows.Forms.FlowDirection.TopDown;

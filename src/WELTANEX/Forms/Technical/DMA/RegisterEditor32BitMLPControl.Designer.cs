@@ -1,4 +1,4 @@
-namespace WELTANEX.Forms.Technical.DMA
+namespace VFP.Forms.Technical.DMA
 {
     partial class RegisterEditor32BitMLPControl
     {
@@ -17,17 +17,17 @@ namespace WELTANEX.Forms.Technical.DMA
 
         private void InitializeComponent()
         {
-            this.RegisterEditorGroupBox = new WELTANEX.Forms.BaseControls.AEGroupBox();
-            this.StateSelectionNumUpDown = new WELTANEX.Forms.BaseControls.AENumericUpDown();
-            this.StateSelectionLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.BaseAddressGroupBox = new WELTANEX.Forms.BaseControls.AEGroupBox();
-            this.BaseAddressFlowLayoutPanel = new WELTANEX.Forms.BaseControls.AEFlowLayoutPanel();
-            this.ReadButton = new WELTANEX.Forms.BaseControls.AEButton();
-            this.SendButton = new WELTANEX.Forms.BaseControls.AEButton();
-            this.DataValueLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.AddressOffsetLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.DataValueTextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-            this.AddressOffsetTextBox = new WELTANEX.Forms.BaseControls.AETextBox();
+            this.RegisterEditorGroupBox = new VFP.Forms.BaseControls.AEGroupBox();
+            this.StateSelectionNumUpDown = new VFP.Forms.BaseControls.AENumericUpDown();
+            this.StateSelectionLabel = new VFP.Forms.BaseControls.AELabel();
+            this.BaseAddressGroupBox = new VFP.Forms.BaseControls.AEGroupBox();
+            this.BaseAddressFlowLayoutPanel = new VFP.Forms.BaseControls.AEFlowLayoutPanel();
+            this.ReadButton = new VFP.Forms.BaseControls.AEButton();
+            this.SendButton = new VFP.Forms.BaseControls.AEButton();
+            this.DataValueLabel = new VFP.Forms.BaseControls.AELabel();
+            this.AddressOffsetLabel = new VFP.Forms.BaseControls.AELabel();
+            this.DataValueTextBox = new VFP.Forms.BaseControls.AETextBox();
+            this.AddressOffsetTextBox = new VFP.Forms.BaseControls.AETextBox();
             this.RegisterEditorGroupBox.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.StateSelectionNumUpDown)).BeginInit();
             this.BaseAddressGroupBox.SuspendLayout();
@@ -89,7 +89,7 @@ namespace WELTANEX.Forms.Technical.DMA
             // 
             // BaseAddressFlowLayoutPanel
             // 
-            this.BaseAddressFlowLayoutPanel.Alignment = WELTANEX.Forms.Common.PanelAlignment.None;
+            this.BaseAddressFlowLayoutPanel.Alignment = VFP.Forms.Common.PanelAlignment.None;
             this.BaseAddressFlowLayoutPanel.AutoSize = true;
             this.BaseAddressFlowLayoutPanel.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.BaseAddressFlowLayoutPanel.FlowDirection = System.Windows.Forms.FlowDirection.TopDown;
@@ -185,16 +185,16 @@ namespace WELTANEX.Forms.Technical.DMA
 
         #endregion
 
-        protected WELTANEX.Forms.BaseControls.AEGroupBox RegisterEditorGroupBox;
-        protected WELTANEX.Forms.BaseControls.AEButton ReadButton;
-        protected WELTANEX.Forms.BaseControls.AEButton SendButton;
-        protected WELTANEX.Forms.BaseControls.AELabel DataValueLabel;
-        protected WELTANEX.Forms.BaseControls.AELabel AddressOffsetLabel;
-        protected WELTANEX.Forms.BaseControls.AETextBox DataValueTextBox;
-        protected WELTANEX.Forms.BaseControls.AETextBox AddressOffsetTextBox;
-        protected WELTANEX.Forms.BaseControls.AEFlowLayoutPanel BaseAddressFlowLayoutPanel;
-        private WELTANEX.Forms.BaseControls.AEGroupBox BaseAddressGroupBox;
-        private WELTANEX.Forms.BaseControls.AENumericUpDown StateSelectionNumUpDown;
-        private WELTANEX.Forms.BaseControls.AELabel StateSelectionLabel;
+        protected VFP.Forms.BaseControls.AEGroupBox RegisterEditorGroupBox;
+        protected VFP.Forms.BaseControls.AEButton ReadButton;
+        protected VFP.Forms.BaseControls.AEButton SendButton;
+        protected VFP.Forms.BaseControls.AELabel DataValueLabel;
+        protected VFP.Forms.BaseControls.AELabel AddressOffsetLabel;
+        protected VFP.Forms.BaseControls.AETextBox DataValueTextBox;
+        protected VFP.Forms.BaseControls.AETextBox AddressOffsetTextBox;
+        protected VFP.Forms.BaseControls.AEFlowLayoutPanel BaseAddressFlowLayoutPanel;
+        private VFP.Forms.BaseControls.AEGroupBox BaseAddressGroupBox;
+        private VFP.Forms.BaseControls.AENumericUpDown StateSelectionNumUpDown;
+        private VFP.Forms.BaseControls.AELabel StateSelectionLabel;
     }
 }

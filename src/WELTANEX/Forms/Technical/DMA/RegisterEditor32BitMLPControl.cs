@@ -4,10 +4,10 @@ using System.Drawing;
 using System.Globalization;
 using System.Windows.Forms;
 
-using WELTANEX.Forms.BaseControls;
-using WELTANEX.Forms.Common;
+using VFP.Forms.BaseControls;
+using VFP.Forms.Common;
 
-namespace WELTANEX.Forms.Technical.DMA
+namespace VFP.Forms.Technical.DMA
 {
     public partial class RegisterEditor32BitMLPControl : UserControl, ITechnicalPageControl
     {

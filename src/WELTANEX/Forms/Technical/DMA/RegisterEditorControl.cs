@@ -5,10 +5,10 @@ using System.Windows.Forms;
 using System.ComponentModel;
 using System.Drawing;
 
-using WELTANEX.Forms.Common;
-using WELTANEX.Forms.BaseControls;
+using VFP.Forms.Common;
+using VFP.Forms.BaseControls;
 
-namespace WELTANEX.Forms.Technical.DMA
+namespace VFP.Forms.Technical.DMA
 {
 	/// <summary>
 	/// Panel that reads and writes one 16-bit register at a chosen base address plus a hex offset.
@@ -260,7 +260,7 @@ namespace WELTANEX.Forms.Technical.DMA
 			// 
 			// BaseAddressFlowLayoutPanel
 			// 
-			this.BaseAddressFlowLayoutPanel.Alignment = WELTANEX.Forms.Common.PanelAlignment.None;
+			this.BaseAddressFlowLayoutPanel.Alignment = VFP.Forms.Common.PanelAlignment.None;
 			this.BaseAddressFlowLayoutPanel.AutoSize = true;
 			this.BaseAddressFlowLayoutPanel.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
 			this.BaseAddressFlowLayoutPanel.FlowDirection = System.Windows.Forms.FlowDirection.TopDown;

@@ -3,10 +3,10 @@ using System.Drawing;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using WELTANEX.Forms.BaseControls;
-using WELTANEX.Forms.Common;
+using VFP.Forms.BaseControls;
+using VFP.Forms.Common;
 
-namespace WELTANEX.Forms.Technical.DMA
+namespace VFP.Forms.Technical.DMA
 {
     public class RegisterEditorControlDualPulsing : UserControl, ITechnicalPageControl
     {
@@ -297,7 +297,7 @@ namespace WELTANEX.Forms.Technical.DMA
             // 
             // BaseAddressFlowLayoutPanel
             // 
-            this.BaseAddressFlowLayoutPanel.Alignment = WELTANEX.Forms.Common.PanelAlignment.None;
+            this.BaseAddressFlowLayoutPanel.Alignment = VFP.Forms.Common.PanelAlignment.None;
             this.BaseAddressFlowLayoutPanel.AutoSize = true;
             this.BaseAddressFlowLayoutPanel.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.BaseAddressFlowLayoutPanel.FlowDirection = System.Windows.Forms.FlowDirection.TopDown;

@@ -1,11 +1,9 @@
-using WELTANEX.Forms.BaseControls;
+using VFP.Forms.BaseControls;
 using System;
 using System.Windows.Forms;
-using WELTANEX.Messages;
-using WELTANEX.Data.ProjectModel;
 using System.Globalization;
 
-namespace WELTANEX.Forms.Technical.DMA
+namespace VFP.Forms.Technical.DMA
 {
     public partial class ZynqPSRegisterSectionControl : UserControl, ITechnicalPageControl
     {

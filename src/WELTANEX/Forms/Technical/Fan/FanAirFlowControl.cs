@@ -2,9 +2,9 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using WELTANEX.Forms.BaseControls;
+using VFP.Forms.BaseControls;
 
-namespace WELTANEX.Forms.Technical.Fan
+namespace VFP.Forms.Technical.Fan
 {
 	/// <summary>
 	/// Read-only air flow display, in m/s as its label says.
@@ -63,9 +63,9 @@ namespace WELTANEX.Forms.Technical.Fan
 
 		private void InitializeComponent()
 		{
-			AirFlowGroupBox = new WELTANEX.Forms.BaseControls.AEGroupBox();
-			AirFlowTextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-			AirFlowLabel = new WELTANEX.Forms.BaseControls.AELabel();
+			AirFlowGroupBox = new VFP.Forms.BaseControls.AEGroupBox();
+			AirFlowTextBox = new VFP.Forms.BaseControls.AETextBox();
+			AirFlowLabel = new VFP.Forms.BaseControls.AELabel();
 			AirFlowGroupBox.SuspendLayout();
 			SuspendLayout();
 			AirFlowGroupBox.Controls.Add(AirFlowTextBox);

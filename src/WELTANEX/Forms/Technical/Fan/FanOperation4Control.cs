@@ -3,9 +3,9 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using WELTANEX.Forms.BaseControls;
+using VFP.Forms.BaseControls;
 
-namespace WELTANEX.Forms.Technical.Fan
+namespace VFP.Forms.Technical.Fan
 {
 	/// <summary>
 	/// Switches a fan pair on or off. Index 0 is fans 1 and 2, index 1 is fans 3 and 4.
@@ -16,7 +16,7 @@ namespace WELTANEX.Forms.Technical.Fan
 
 		private System.ComponentModel.IContainer components;
 
-		private WELTANEX.Forms.BaseControls.AEGroupBox FanOperationGroupBox;
+		private VFP.Forms.BaseControls.AEGroupBox FanOperationGroupBox;
 
 		protected AEComboBox SelectFanComboBox;
 
@@ -24,7 +24,7 @@ namespace WELTANEX.Forms.Technical.Fan
 
 		protected AECheckBox EnableFanCheckBox;
 
-		protected WELTANEX.Forms.BaseControls.AEButton SendButton;
+		protected VFP.Forms.BaseControls.AEButton SendButton;
 
 		/// <summary>
 		/// Last enable state stored for each pair, compared with the check box to decide whether
@@ -111,11 +111,11 @@ namespace WELTANEX.Forms.Technical.Fan
 
 		private void InitializeComponent()
 		{
-			FanOperationGroupBox = new WELTANEX.Forms.BaseControls.AEGroupBox();
-			SendButton = new WELTANEX.Forms.BaseControls.AEButton();
-			EnableFanCheckBox = new WELTANEX.Forms.BaseControls.AECheckBox();
-			SelectFanComboBox = new WELTANEX.Forms.BaseControls.AEComboBox();
-			SelectFanLabel = new WELTANEX.Forms.BaseControls.AELabel();
+			FanOperationGroupBox = new VFP.Forms.BaseControls.AEGroupBox();
+			SendButton = new VFP.Forms.BaseControls.AEButton();
+			EnableFanCheckBox = new VFP.Forms.BaseControls.AECheckBox();
+			SelectFanComboBox = new VFP.Forms.BaseControls.AEComboBox();
+			SelectFanLabel = new VFP.Forms.BaseControls.AELabel();
 			FanOperationGroupBox.SuspendLayout();
 			SuspendLayout();
 			FanOperationGroupBox.BackColor = System.Drawing.Color.Transparent;

@@ -3,9 +3,9 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using WELTANEX.Forms.BaseControls;
+using VFP.Forms.BaseControls;
 
-namespace WELTANEX.Forms.Technical.Fan
+namespace VFP.Forms.Technical.Fan
 {
 	/// <summary>
 	/// Switches a single fan and shows its speed as tach counts or RPM.
@@ -16,13 +16,13 @@ namespace WELTANEX.Forms.Technical.Fan
 
 		private System.ComponentModel.IContainer components;
 
-		protected WELTANEX.Forms.BaseControls.AEGroupBox FanOperationGroupBox;
+		protected VFP.Forms.BaseControls.AEGroupBox FanOperationGroupBox;
 
 		protected AETextBox Fan1TextBox;
 
 		protected AEComboBox MeasurementComboBox;
 
-		protected WELTANEX.Forms.BaseControls.AEButton ReadButton;
+		protected VFP.Forms.BaseControls.AEButton ReadButton;
 
 		protected AECheckBox EnableFanCheckBox;
 
@@ -88,11 +88,11 @@ namespace WELTANEX.Forms.Technical.Fan
 
 		private void InitializeComponent()
 		{
-			FanOperationGroupBox = new WELTANEX.Forms.BaseControls.AEGroupBox();
-			EnableFanCheckBox = new WELTANEX.Forms.BaseControls.AECheckBox();
-			ReadButton = new WELTANEX.Forms.BaseControls.AEButton();
-			MeasurementComboBox = new WELTANEX.Forms.BaseControls.AEComboBox();
-			Fan1TextBox = new WELTANEX.Forms.BaseControls.AETextBox();
+			FanOperationGroupBox = new VFP.Forms.BaseControls.AEGroupBox();
+			EnableFanCheckBox = new VFP.Forms.BaseControls.AECheckBox();
+			ReadButton = new VFP.Forms.BaseControls.AEButton();
+			MeasurementComboBox = new VFP.Forms.BaseControls.AEComboBox();
+			Fan1TextBox = new VFP.Forms.BaseControls.AETextBox();
 			FanOperationGroupBox.SuspendLayout();
 			SuspendLayout();
 			FanOperationGroupBox.Controls.Add(EnableFanCheckBox);

@@ -1,8 +1,8 @@
-namespace WELTANEX.Forms.Technical.Fan
+namespace VFP.Forms.Technical.Fan
 {
 	using System.Windows.Forms;
 
-	using WELTANEX.Forms.BaseControls;
+	using VFP.Forms.BaseControls;
 
 	public class FanSmokeDetector2Control : UserControl, ITechnicalPageControl
 	{
@@ -59,11 +59,11 @@ namespace WELTANEX.Forms.Technical.Fan
 		#region Component Designer generated code
 		private void InitializeComponent()
 		{
-			this.SmokeDetectorGroupBox = new WELTANEX.Forms.BaseControls.AEGroupBox();
-			this.Detector2TextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-			this.Detector2Label = new WELTANEX.Forms.BaseControls.AELabel();
-			this.Detector1TextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-			this.Detector1Label = new WELTANEX.Forms.BaseControls.AELabel();
+			this.SmokeDetectorGroupBox = new VFP.Forms.BaseControls.AEGroupBox();
+			this.Detector2TextBox = new VFP.Forms.BaseControls.AETextBox();
+			this.Detector2Label = new VFP.Forms.BaseControls.AELabel();
+			this.Detector1TextBox = new VFP.Forms.BaseControls.AETextBox();
+			this.Detector1Label = new VFP.Forms.BaseControls.AELabel();
 			this.SmokeDetectorGroupBox.SuspendLayout();
 			this.SuspendLayout();
 			// 

@@ -1,9 +1,9 @@
-namespace WELTANEX.Forms.Technical.Fan
+namespace VFP.Forms.Technical.Fan
 {
 	using System;
 	using System.Windows.Forms;
 
-	using WELTANEX.Forms.BaseControls;
+	using VFP.Forms.BaseControls;
 
 	public class FanSpeed4Control : UserControl, ITechnicalPageControl
 	{
@@ -95,16 +95,16 @@ namespace WELTANEX.Forms.Technical.Fan
 		#region Component Designer generated code
 		private void InitializeComponent()
 		{
-			this.FanSpeedGroupBox = new WELTANEX.Forms.BaseControls.AEGroupBox();
-			this.MeasurementComboBox = new WELTANEX.Forms.BaseControls.AEComboBox();
-			this.Fan4TextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-			this.Fan4Label = new WELTANEX.Forms.BaseControls.AELabel();
-			this.Fan3TextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-			this.Fan3Label = new WELTANEX.Forms.BaseControls.AELabel();
-			this.Fan2TextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-			this.Fan2Label = new WELTANEX.Forms.BaseControls.AELabel();
-			this.Fan1TextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-			this.Fan1Label = new WELTANEX.Forms.BaseControls.AELabel();
+			this.FanSpeedGroupBox = new VFP.Forms.BaseControls.AEGroupBox();
+			this.MeasurementComboBox = new VFP.Forms.BaseControls.AEComboBox();
+			this.Fan4TextBox = new VFP.Forms.BaseControls.AETextBox();
+			this.Fan4Label = new VFP.Forms.BaseControls.AELabel();
+			this.Fan3TextBox = new VFP.Forms.BaseControls.AETextBox();
+			this.Fan3Label = new VFP.Forms.BaseControls.AELabel();
+			this.Fan2TextBox = new VFP.Forms.BaseControls.AETextBox();
+			this.Fan2Label = new VFP.Forms.BaseControls.AELabel();
+			this.Fan1TextBox = new VFP.Forms.BaseControls.AETextBox();
+			this.Fan1Label = new VFP.Forms.BaseControls.AELabel();
 			this.FanSpeedGroupBox.SuspendLayout();
 			this.SuspendLayout();
 			// 

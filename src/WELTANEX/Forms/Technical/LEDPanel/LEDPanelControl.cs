@@ -3,10 +3,10 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using WELTANEX.Forms.BaseControls;
+using VFP.Forms.BaseControls;
 using System.Linq;
 
-namespace WELTANEX.Forms.Technical.LEDPanel
+namespace VFP.Forms.Technical.LEDPanel
 {
     /// <summary>
     /// Shows the panel mode and the eight output latch lines, with one checkbox for each bit of one
@@ -249,20 +249,20 @@ namespace WELTANEX.Forms.Technical.LEDPanel
 
         private void InitializeComponent()
         {
-            this.OutputLatchDataGroupBox = new WELTANEX.Forms.BaseControls.AEGroupBox();
-            this.Bit3CheckBox = new WELTANEX.Forms.BaseControls.AECheckBox();
-            this.Bit2CheckBox = new WELTANEX.Forms.BaseControls.AECheckBox();
-            this.Bit1CheckBox = new WELTANEX.Forms.BaseControls.AECheckBox();
-            this.Bit7CheckBox = new WELTANEX.Forms.BaseControls.AECheckBox();
-            this.Bit6CheckBox = new WELTANEX.Forms.BaseControls.AECheckBox();
-            this.Bit5CheckBox = new WELTANEX.Forms.BaseControls.AECheckBox();
-            this.Bit4CheckBox = new WELTANEX.Forms.BaseControls.AECheckBox();
-            this.Bit0CheckBox = new WELTANEX.Forms.BaseControls.AECheckBox();
-            this.ReadButton = new WELTANEX.Forms.BaseControls.AEButton();
-            this.SendButton = new WELTANEX.Forms.BaseControls.AEButton();
-            this.CalibrationModeGroupBox = new WELTANEX.Forms.BaseControls.AEGroupBox();
-            this.CalibrationRadioButton = new WELTANEX.Forms.BaseControls.AERadioButton();
-            this.NormalRadioButton = new WELTANEX.Forms.BaseControls.AERadioButton();
+            this.OutputLatchDataGroupBox = new VFP.Forms.BaseControls.AEGroupBox();
+            this.Bit3CheckBox = new VFP.Forms.BaseControls.AECheckBox();
+            this.Bit2CheckBox = new VFP.Forms.BaseControls.AECheckBox();
+            this.Bit1CheckBox = new VFP.Forms.BaseControls.AECheckBox();
+            this.Bit7CheckBox = new VFP.Forms.BaseControls.AECheckBox();
+            this.Bit6CheckBox = new VFP.Forms.BaseControls.AECheckBox();
+            this.Bit5CheckBox = new VFP.Forms.BaseControls.AECheckBox();
+            this.Bit4CheckBox = new VFP.Forms.BaseControls.AECheckBox();
+            this.Bit0CheckBox = new VFP.Forms.BaseControls.AECheckBox();
+            this.ReadButton = new VFP.Forms.BaseControls.AEButton();
+            this.SendButton = new VFP.Forms.BaseControls.AEButton();
+            this.CalibrationModeGroupBox = new VFP.Forms.BaseControls.AEGroupBox();
+            this.CalibrationRadioButton = new VFP.Forms.BaseControls.AERadioButton();
+            this.NormalRadioButton = new VFP.Forms.BaseControls.AERadioButton();
             this.OutputLatchDataGroupBox.SuspendLayout();
             this.CalibrationModeGroupBox.SuspendLayout();
             this.SuspendLayout();

@@ -4,7 +4,7 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 
-namespace WELTANEX.Forms.Technical.LEDPanel
+namespace VFP.Forms.Technical.LEDPanel
 {
 	/// <summary>
 	/// Page for the eight front-panel output latch bits. Check box i stands for bit i of the latch
@@ -169,17 +169,17 @@ namespace WELTANEX.Forms.Technical.LEDPanel
 
 		private void InitializeComponent()
 		{
-			OutputLatchDataGroupBox = new WELTANEX.Forms.BaseControls.AEGroupBox();
-			Bit3CheckBox = new WELTANEX.Forms.BaseControls.AECheckBox();
-			Bit2CheckBox = new WELTANEX.Forms.BaseControls.AECheckBox();
-			Bit1CheckBox = new WELTANEX.Forms.BaseControls.AECheckBox();
-			Bit7CheckBox = new WELTANEX.Forms.BaseControls.AECheckBox();
-			Bit6CheckBox = new WELTANEX.Forms.BaseControls.AECheckBox();
-			Bit5CheckBox = new WELTANEX.Forms.BaseControls.AECheckBox();
-			Bit4CheckBox = new WELTANEX.Forms.BaseControls.AECheckBox();
-			Bit0CheckBox = new WELTANEX.Forms.BaseControls.AECheckBox();
-			ReadButton = new WELTANEX.Forms.BaseControls.AEButton();
-			SendButton = new WELTANEX.Forms.BaseControls.AEButton();
+			OutputLatchDataGroupBox = new VFP.Forms.BaseControls.AEGroupBox();
+			Bit3CheckBox = new VFP.Forms.BaseControls.AECheckBox();
+			Bit2CheckBox = new VFP.Forms.BaseControls.AECheckBox();
+			Bit1CheckBox = new VFP.Forms.BaseControls.AECheckBox();
+			Bit7CheckBox = new VFP.Forms.BaseControls.AECheckBox();
+			Bit6CheckBox = new VFP.Forms.BaseControls.AECheckBox();
+			Bit5CheckBox = new VFP.Forms.BaseControls.AECheckBox();
+			Bit4CheckBox = new VFP.Forms.BaseControls.AECheckBox();
+			Bit0CheckBox = new VFP.Forms.BaseControls.AECheckBox();
+			ReadButton = new VFP.Forms.BaseControls.AEButton();
+			SendButton = new VFP.Forms.BaseControls.AEButton();
 			OutputLatchDataGroupBox.SuspendLayout();
 			SuspendLayout();
 			OutputLatchDataGroupBox.Controls.Add(Bit3CheckBox);

@@ -1,10 +1,9 @@
 using System.Windows.Forms;
 using System.Collections.Generic;
 
-using WELTANEX.Forms.Common;
-using WELTANEX.Forms.BaseForms;
+using VFP.Forms.Common;
 
-namespace WELTANEX.Forms.Technical.MaskedFaults
+namespace VFP.Forms.Technical.MaskedFaults
 {
     /// <summary>
     /// Lists active faults and warnings and the masked fault codes, and masks or unmasks a code
@@ -299,21 +298,21 @@ namespace WELTANEX.Forms.Technical.MaskedFaults
 
         private void InitializeComponent()
         {
-            this.MaskedFaultsGroupBox = new WELTANEX.Forms.BaseControls.AEGroupBox();
-            this.FaultsAndWarningsListBox = new WELTANEX.Forms.BaseControls.AEListBox();
-            this.MaskedFaultsListBox = new WELTANEX.Forms.BaseControls.AEListBox();
-            this.ReadButton = new WELTANEX.Forms.BaseControls.AEButton();
-            this.ClearNVFaultsButton = new WELTANEX.Forms.BaseControls.AEButton();
-            this.FaultUnmaskingGroupBox = new WELTANEX.Forms.BaseControls.AEGroupBox();
-            this.UnmaskFaultButton = new WELTANEX.Forms.BaseControls.AEButton();
-            this.UnmaskFaultTextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-            this.UnmaskFaultNumberLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.FaultMaskingGroupBox = new WELTANEX.Forms.BaseControls.AEGroupBox();
-            this.MaskFaultButton = new WELTANEX.Forms.BaseControls.AEButton();
-            this.MaskFaultTextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-            this.MaskFaultNumberLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.MaskedFaultsLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.FaultsAndWarningsLabel = new WELTANEX.Forms.BaseControls.AELabel();
+            this.MaskedFaultsGroupBox = new VFP.Forms.BaseControls.AEGroupBox();
+            this.FaultsAndWarningsListBox = new VFP.Forms.BaseControls.AEListBox();
+            this.MaskedFaultsListBox = new VFP.Forms.BaseControls.AEListBox();
+            this.ReadButton = new VFP.Forms.BaseControls.AEButton();
+            this.ClearNVFaultsButton = new VFP.Forms.BaseControls.AEButton();
+            this.FaultUnmaskingGroupBox = new VFP.Forms.BaseControls.AEGroupBox();
+            this.UnmaskFaultButton = new VFP.Forms.BaseControls.AEButton();
+            this.UnmaskFaultTextBox = new VFP.Forms.BaseControls.AETextBox();
+            this.UnmaskFaultNumberLabel = new VFP.Forms.BaseControls.AELabel();
+            this.FaultMaskingGroupBox = new VFP.Forms.BaseControls.AEGroupBox();
+            this.MaskFaultButton = new VFP.Forms.BaseControls.AEButton();
+            this.MaskFaultTextBox = new VFP.Forms.BaseControls.AETextBox();
+            this.MaskFaultNumberLabel = new VFP.Forms.BaseControls.AELabel();
+            this.MaskedFaultsLabel = new VFP.Forms.BaseControls.AELabel();
+            this.FaultsAndWarningsLabel = new VFP.Forms.BaseControls.AELabel();
             this.MaskedFaultsGroupBox.SuspendLayout();
             this.FaultUnmaskingGroupBox.SuspendLayout();
             this.FaultMaskingGroupBox.SuspendLayout();

@@ -3,9 +3,9 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using WELTANEX.Forms.BaseControls;
+using VFP.Forms.BaseControls;
 
-namespace WELTANEX.Forms.Technical.MaskedFaults
+namespace VFP.Forms.Technical.MaskedFaults
 {
     /// <summary>
     /// Adds a row that forces a single fault or warning code on or off, on top of the masked faults
@@ -147,13 +147,13 @@ namespace WELTANEX.Forms.Technical.MaskedFaults
 
         private void InitializeComponent()
         {
-            this.SetFaultStateGroupBox = new WELTANEX.Forms.BaseControls.AEGroupBox();
-            this.FaultTypeLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.LatchCheckBox = new WELTANEX.Forms.BaseControls.AECheckBox();
-            this.SendButton = new WELTANEX.Forms.BaseControls.AEButton();
-            this.FaultTypeComboBox = new WELTANEX.Forms.BaseControls.AEComboBox();
-            this.FaultNumberLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.FaultNumberTextBox = new WELTANEX.Forms.BaseControls.AETextBox();
+            this.SetFaultStateGroupBox = new VFP.Forms.BaseControls.AEGroupBox();
+            this.FaultTypeLabel = new VFP.Forms.BaseControls.AELabel();
+            this.LatchCheckBox = new VFP.Forms.BaseControls.AECheckBox();
+            this.SendButton = new VFP.Forms.BaseControls.AEButton();
+            this.FaultTypeComboBox = new VFP.Forms.BaseControls.AEComboBox();
+            this.FaultNumberLabel = new VFP.Forms.BaseControls.AELabel();
+            this.FaultNumberTextBox = new VFP.Forms.BaseControls.AETextBox();
             this.MaskedFaultsGroupBox.SuspendLayout();
             this.FaultUnmaskingGroupBox.SuspendLayout();
             this.FaultMaskingGroupBox.SuspendLayout();

@@ -1,6 +1,6 @@
 using System.Windows.Forms;
 
-namespace WELTANEX.Forms.Technical.Measurement
+namespace VFP.Forms.Technical.Measurement
 {
     partial class MeasurementCorrectionFactorsControl
     {

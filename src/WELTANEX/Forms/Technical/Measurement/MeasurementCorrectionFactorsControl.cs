@@ -2,7 +2,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 
-namespace WELTANEX.Forms.Technical.Measurement
+namespace VFP.Forms.Technical.Measurement
 {
     public partial class MeasurementCorrectionFactorsControl : Forms.BaseControls.AECustomSettingsBaseUserControl, ITechnicalPageControl
     {

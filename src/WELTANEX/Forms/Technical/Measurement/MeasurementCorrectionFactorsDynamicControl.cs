@@ -5,14 +5,14 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 
-namespace WELTANEX.Forms.Technical.Measurement
+namespace VFP.Forms.Technical.Measurement
 {
     /// <summary>
     /// Settings panel that reads and writes the eight real and reactive K coefficients of one
     /// correction matrix. Bold fonts mark selections or values that differ from what was last read
     /// or sent.
     /// </summary>
-    public class MeasurementCorrectionFactorsDynamicControl : WELTANEX.Forms.BaseControls.AECustomSettingsBaseUserControl, ITechnicalPageControl
+    public class MeasurementCorrectionFactorsDynamicControl : VFP.Forms.BaseControls.AECustomSettingsBaseUserControl, ITechnicalPageControl
     {
         #region Properties
 
@@ -90,7 +90,7 @@ namespace WELTANEX.Forms.Technical.Measurement
         /// Stored indices come back as strings. Any parse failure, or a value out of range for the
         /// combo, falls back to index 0 through the catch. A missing key also resets to 0.
         /// </summary>
-        public override void ParseWorkspaceDynamicSettings(WELTANEX.Workspace.WorkspaceDynamicSettings settings)
+        public override void ParseWorkspaceDynamicSettings(VFP.Workspace.WorkspaceDynamicSettings settings)
         {
             base.ParseWorkspaceDynamicSettings(settings);
             if (settings.ValueKeys.Contains("Source"))
@@ -390,31 +390,31 @@ namespace WELTANEX.Forms.Technical.Measurement
 
         private System.ComponentModel.IContainer components;
 
-        protected WELTANEX.Forms.BaseControls.AEGroupBox MeasurementCorrectionFactorsGroupBox;
-        protected WELTANEX.Forms.BaseControls.AEButton ReadButton;
-        protected WELTANEX.Forms.BaseControls.AELabel RealK22Label;
-        protected WELTANEX.Forms.BaseControls.AELabel RealK21Label;
-        protected WELTANEX.Forms.BaseControls.AELabel RealK12Label;
-        protected WELTANEX.Forms.BaseControls.AELabel RealK11Label;
-        protected WELTANEX.Forms.BaseControls.AEComboBox SourceComboBox;
-        protected WELTANEX.Forms.BaseControls.AELabel SourceLabel;
-        protected WELTANEX.Forms.BaseControls.AEButton SendButton;
-        protected WELTANEX.Forms.BaseControls.AELabel ReacK22Label;
-        protected WELTANEX.Forms.BaseControls.AELabel ReacK21Label;
-        protected WELTANEX.Forms.BaseControls.AELabel ReacK12Label;
-        protected WELTANEX.Forms.BaseControls.AELabel ReacK11Label;
-        protected WELTANEX.Forms.BaseControls.AELabel MatrixLabel;
-        protected WELTANEX.Forms.BaseControls.AELabel DestinationLabel;
-        protected WELTANEX.Forms.BaseControls.AEComboBox MatrixComboBox;
-        protected WELTANEX.Forms.BaseControls.AEComboBox DestinationComboBox;
-        protected WELTANEX.Forms.BaseControls.AENumericUpDown ReacK22NumUpDown;
-        protected WELTANEX.Forms.BaseControls.AENumericUpDown ReacK21NumUpDown;
-        protected WELTANEX.Forms.BaseControls.AENumericUpDown ReacK12NumUpDown;
-        protected WELTANEX.Forms.BaseControls.AENumericUpDown ReacK11NumUpDown;
-        protected WELTANEX.Forms.BaseControls.AENumericUpDown RealK22NumUpDown;
-        protected WELTANEX.Forms.BaseControls.AENumericUpDown RealK21NumUpDown;
-        protected WELTANEX.Forms.BaseControls.AENumericUpDown RealK12NumUpDown;
-        protected WELTANEX.Forms.BaseControls.AENumericUpDown RealK11NumUpDown;
+        protected VFP.Forms.BaseControls.AEGroupBox MeasurementCorrectionFactorsGroupBox;
+        protected VFP.Forms.BaseControls.AEButton ReadButton;
+        protected VFP.Forms.BaseControls.AELabel RealK22Label;
+        protected VFP.Forms.BaseControls.AELabel RealK21Label;
+        protected VFP.Forms.BaseControls.AELabel RealK12Label;
+        protected VFP.Forms.BaseControls.AELabel RealK11Label;
+        protected VFP.Forms.BaseControls.AEComboBox SourceComboBox;
+        protected VFP.Forms.BaseControls.AELabel SourceLabel;
+        protected VFP.Forms.BaseControls.AEButton SendButton;
+        protected VFP.Forms.BaseControls.AELabel ReacK22Label;
+        protected VFP.Forms.BaseControls.AELabel ReacK21Label;
+        protected VFP.Forms.BaseControls.AELabel ReacK12Label;
+        protected VFP.Forms.BaseControls.AELabel ReacK11Label;
+        protected VFP.Forms.BaseControls.AELabel MatrixLabel;
+        protected VFP.Forms.BaseControls.AELabel DestinationLabel;
+        protected VFP.Forms.BaseControls.AEComboBox MatrixComboBox;
+        protected VFP.Forms.BaseControls.AEComboBox DestinationComboBox;
+        protected VFP.Forms.BaseControls.AENumericUpDown ReacK22NumUpDown;
+        protected VFP.Forms.BaseControls.AENumericUpDown ReacK21NumUpDown;
+        protected VFP.Forms.BaseControls.AENumericUpDown ReacK12NumUpDown;
+        protected VFP.Forms.BaseControls.AENumericUpDown ReacK11NumUpDown;
+        protected VFP.Forms.BaseControls.AENumericUpDown RealK22NumUpDown;
+        protected VFP.Forms.BaseControls.AENumericUpDown RealK21NumUpDown;
+        protected VFP.Forms.BaseControls.AENumericUpDown RealK12NumUpDown;
+        protected VFP.Forms.BaseControls.AENumericUpDown RealK11NumUpDown;
 
         /// <summary>
         /// All eight coefficient boxes are bounded to -32767..32767. The Minimum constructor sets
@@ -423,31 +423,31 @@ namespace WELTANEX.Forms.Technical.Measurement
         /// </summary>
         private void InitializeComponent()
         {
-            this.MeasurementCorrectionFactorsGroupBox = new WELTANEX.Forms.BaseControls.AEGroupBox();
-            this.ReacK22NumUpDown = new WELTANEX.Forms.BaseControls.AENumericUpDown();
-            this.ReacK21NumUpDown = new WELTANEX.Forms.BaseControls.AENumericUpDown();
-            this.ReacK12NumUpDown = new WELTANEX.Forms.BaseControls.AENumericUpDown();
-            this.ReacK11NumUpDown = new WELTANEX.Forms.BaseControls.AENumericUpDown();
-            this.RealK22NumUpDown = new WELTANEX.Forms.BaseControls.AENumericUpDown();
-            this.RealK21NumUpDown = new WELTANEX.Forms.BaseControls.AENumericUpDown();
-            this.RealK12NumUpDown = new WELTANEX.Forms.BaseControls.AENumericUpDown();
-            this.RealK11NumUpDown = new WELTANEX.Forms.BaseControls.AENumericUpDown();
-            this.SendButton = new WELTANEX.Forms.BaseControls.AEButton();
-            this.ReacK22Label = new WELTANEX.Forms.BaseControls.AELabel();
-            this.ReacK21Label = new WELTANEX.Forms.BaseControls.AELabel();
-            this.ReacK12Label = new WELTANEX.Forms.BaseControls.AELabel();
-            this.ReacK11Label = new WELTANEX.Forms.BaseControls.AELabel();
-            this.MatrixLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.DestinationLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.MatrixComboBox = new WELTANEX.Forms.BaseControls.AEComboBox();
-            this.DestinationComboBox = new WELTANEX.Forms.BaseControls.AEComboBox();
-            this.SourceComboBox = new WELTANEX.Forms.BaseControls.AEComboBox();
-            this.SourceLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.ReadButton = new WELTANEX.Forms.BaseControls.AEButton();
-            this.RealK22Label = new WELTANEX.Forms.BaseControls.AELabel();
-            this.RealK21Label = new WELTANEX.Forms.BaseControls.AELabel();
-            this.RealK12Label = new WELTANEX.Forms.BaseControls.AELabel();
-            this.RealK11Label = new WELTANEX.Forms.BaseControls.AELabel();
+            this.MeasurementCorrectionFactorsGroupBox = new VFP.Forms.BaseControls.AEGroupBox();
+            this.ReacK22NumUpDown = new VFP.Forms.BaseControls.AENumericUpDown();
+            this.ReacK21NumUpDown = new VFP.Forms.BaseControls.AENumericUpDown();
+            this.ReacK12NumUpDown = new VFP.Forms.BaseControls.AENumericUpDown();
+            this.ReacK11NumUpDown = new VFP.Forms.BaseControls.AENumericUpDown();
+            this.RealK22NumUpDown = new VFP.Forms.BaseControls.AENumericUpDown();
+            this.RealK21NumUpDown = new VFP.Forms.BaseControls.AENumericUpDown();
+            this.RealK12NumUpDown = new VFP.Forms.BaseControls.AENumericUpDown();
+            this.RealK11NumUpDown = new VFP.Forms.BaseControls.AENumericUpDown();
+            this.SendButton = new VFP.Forms.BaseControls.AEButton();
+            this.ReacK22Label = new VFP.Forms.BaseControls.AELabel();
+            this.ReacK21Label = new VFP.Forms.BaseControls.AELabel();
+            this.ReacK12Label = new VFP.Forms.BaseControls.AELabel();
+            this.ReacK11Label = new VFP.Forms.BaseControls.AELabel();
+            this.MatrixLabel = new VFP.Forms.BaseControls.AELabel();
+            this.DestinationLabel = new VFP.Forms.BaseControls.AELabel();
+            this.MatrixComboBox = new VFP.Forms.BaseControls.AEComboBox();
+            this.DestinationComboBox = new VFP.Forms.BaseControls.AEComboBox();
+            this.SourceComboBox = new VFP.Forms.BaseControls.AEComboBox();
+            this.SourceLabel = new VFP.Forms.BaseControls.AELabel();
+            this.ReadButton = new VFP.Forms.BaseControls.AEButton();
+            this.RealK22Label = new VFP.Forms.BaseControls.AELabel();
+            this.RealK21Label = new VFP.Forms.BaseControls.AELabel();
+            this.RealK12Label = new VFP.Forms.BaseControls.AELabel();
+            this.RealK11Label = new VFP.Forms.BaseControls.AELabel();
             this.MeasurementCorrectionFactorsGroupBox.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.ReacK22NumUpDown)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.ReacK21NumUpDown)).BeginInit();

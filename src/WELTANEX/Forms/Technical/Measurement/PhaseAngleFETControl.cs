@@ -2,10 +2,9 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 
-using WELTANEX.Forms.Common;
-using WELTANEX.Forms.BaseForms;
+using VFP.Forms.Common;
 
-namespace WELTANEX.Forms.Technical.Measurement
+namespace VFP.Forms.Technical.Measurement
 {
     /// <summary>
     /// Shows the phase angle measured at the FETs in the ON state. The State 0 label and box are
@@ -78,13 +77,13 @@ namespace WELTANEX.Forms.Technical.Measurement
 
         private void InitializeComponent()
         {
-            this.PhaseAngleFETGroupBox = new WELTANEX.Forms.BaseControls.AEGroupBox();
-            this.AutoRefreshCheckBox = new WELTANEX.Forms.BaseControls.AECheckBox();
-            this.ReadButton = new WELTANEX.Forms.BaseControls.AEButton();
-            this.State0PhaseAngleTextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-            this.State1PhaseAngleTextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-            this.State0PhaseAngleLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.State1PhaseAngleLabel = new WELTANEX.Forms.BaseControls.AELabel();
+            this.PhaseAngleFETGroupBox = new VFP.Forms.BaseControls.AEGroupBox();
+            this.AutoRefreshCheckBox = new VFP.Forms.BaseControls.AECheckBox();
+            this.ReadButton = new VFP.Forms.BaseControls.AEButton();
+            this.State0PhaseAngleTextBox = new VFP.Forms.BaseControls.AETextBox();
+            this.State1PhaseAngleTextBox = new VFP.Forms.BaseControls.AETextBox();
+            this.State0PhaseAngleLabel = new VFP.Forms.BaseControls.AELabel();
+            this.State1PhaseAngleLabel = new VFP.Forms.BaseControls.AELabel();
             this.PhaseAngleFETGroupBox.SuspendLayout();
             this.SuspendLayout();
             // 

@@ -2,9 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
-using WELTANEX.Forms.Common;
+using VFP.Forms.Common;
 
-namespace WELTANEX.Forms.Technical.PIN
+namespace VFP.Forms.Technical.PIN
 {
 	/// <summary>
 	/// One selector per PIN character; the masked box holds the whole PIN, including a temporary
@@ -161,12 +161,12 @@ namespace WELTANEX.Forms.Technical.PIN
 		{
 			PINMaskedTextBox = new System.Windows.Forms.MaskedTextBox();
 			PINEditPanel = new System.Windows.Forms.Panel();
-			ReadTemporaryPINButton = new WELTANEX.Forms.BaseControls.AEButton();
-			PopulateButton = new WELTANEX.Forms.BaseControls.AEButton();
-			WriteButton = new WELTANEX.Forms.BaseControls.AEButton();
-			ReadButton = new WELTANEX.Forms.BaseControls.AEButton();
-			ResetUnitButton = new WELTANEX.Forms.BaseControls.AEButton();
-			PINEntriesFlowLayoutPanel = new WELTANEX.Forms.BaseControls.AEFlowLayoutPanel();
+			ReadTemporaryPINButton = new VFP.Forms.BaseControls.AEButton();
+			PopulateButton = new VFP.Forms.BaseControls.AEButton();
+			WriteButton = new VFP.Forms.BaseControls.AEButton();
+			ReadButton = new VFP.Forms.BaseControls.AEButton();
+			ResetUnitButton = new VFP.Forms.BaseControls.AEButton();
+			PINEntriesFlowLayoutPanel = new VFP.Forms.BaseControls.AEFlowLayoutPanel();
 			PINEditPanel.SuspendLayout();
 			base.SuspendLayout();
 			PINMaskedTextBox.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right;
@@ -230,7 +230,7 @@ namespace WELTANEX.Forms.Technical.PIN
 			ResetUnitButton.Text = "Reset Unit";
 			ResetUnitButton.UseVisualStyleBackColor = false;
 			ResetUnitButton.Click += new System.EventHandler(ResetUnitButton_Click);
-			PINEntriesFlowLayoutPanel.Alignment = WELTANEX.Forms.Common.PanelAlignment.None;
+			PINEntriesFlowLayoutPanel.Alignment = VFP.Forms.Common.PanelAlignment.None;
 			PINEntriesFlowLayoutPanel.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
 			PINEntriesFlowLayoutPanel.Dock = System.Windows.Forms.DockStyle.Fill;
 			PINEntriesFlowLayoutPanel.FlowDirection = System.Windows.Forms.FlowDirection.TopDown;

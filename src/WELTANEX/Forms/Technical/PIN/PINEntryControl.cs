@@ -6,7 +6,7 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 
-namespace WELTANEX.Forms.Technical.PIN
+namespace VFP.Forms.Technical.PIN
 {
     /// <summary>
     /// One code position: a list of its allowed characters, plus a label with the zero-based
@@ -15,8 +15,8 @@ namespace WELTANEX.Forms.Technical.PIN
     public class PINEntryControl : UserControl
     {
         private System.ComponentModel.IContainer components;
-        protected WELTANEX.Forms.BaseControls.AEComboBox ValuesComboBox;
-        protected WELTANEX.Forms.BaseControls.AELabel EntryLabel;
+        protected VFP.Forms.BaseControls.AEComboBox ValuesComboBox;
+        protected VFP.Forms.BaseControls.AELabel EntryLabel;
 
         /// <summary>
         /// Looked up both ways: from an option character to its combo index, and from a combo index
@@ -127,8 +127,8 @@ namespace WELTANEX.Forms.Technical.PIN
 
         private void InitializeComponent()
         {
-            this.ValuesComboBox = new WELTANEX.Forms.BaseControls.AEComboBox();
-            this.EntryLabel = new WELTANEX.Forms.BaseControls.AELabel();
+            this.ValuesComboBox = new VFP.Forms.BaseControls.AEComboBox();
+            this.EntryLabel = new VFP.Forms.BaseControls.AELabel();
             this.SuspendLayout();
             // 
             // ValuesComboBox

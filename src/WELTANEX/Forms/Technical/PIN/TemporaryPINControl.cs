@@ -6,7 +6,7 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 
-namespace WELTANEX.Forms.Technical.PIN
+namespace VFP.Forms.Technical.PIN
 {
     /// <summary>
     /// Page for a unit's code and its temporary code. Each PINEntryControl stands for one code
@@ -16,14 +16,14 @@ namespace WELTANEX.Forms.Technical.PIN
     {
         ITemporaryPINEdit device;
         private System.ComponentModel.IContainer components;
-        protected WELTANEX.Forms.BaseControls.AEFlowLayoutPanel PINEntriesFlowLayoutPanel;
-        protected WELTANEX.Forms.BaseControls.AEButton PopulateButton;
-        protected WELTANEX.Forms.BaseControls.AEButton ReadButton;
-        protected WELTANEX.Forms.BaseControls.AEButton ResetUnitButton;
-        protected WELTANEX.Forms.BaseControls.AEButton WriteButton;
+        protected VFP.Forms.BaseControls.AEFlowLayoutPanel PINEntriesFlowLayoutPanel;
+        protected VFP.Forms.BaseControls.AEButton PopulateButton;
+        protected VFP.Forms.BaseControls.AEButton ReadButton;
+        protected VFP.Forms.BaseControls.AEButton ResetUnitButton;
+        protected VFP.Forms.BaseControls.AEButton WriteButton;
         protected System.Windows.Forms.MaskedTextBox PINMaskedTextBox;
         protected System.Windows.Forms.Panel PINEditPanel;
-        protected WELTANEX.Forms.BaseControls.AEButton ReadTemporaryPINButton;
+        protected VFP.Forms.BaseControls.AEButton ReadTemporaryPINButton;
 
         /// <summary>
         /// Builds the layout only. No device is set, and no entries or mask are created.
@@ -52,7 +52,7 @@ namespace WELTANEX.Forms.Technical.PIN
             {
                 PINEntryControl tempEntry = new PINEntryControl();
                 tempEntry.SetupEntry(i, device.PINEntries[i].Name, device.PINEntries[i].Hidden, device.PINEntries[i].Options);
-                PINEntriesFlowLayoutPanel.AddControl(tempEntry, WELTANEX.Forms.Common.WidthAdjust.HalfWidth);
+                PINEntriesFlowLayoutPanel.AddControl(tempEntry, VFP.Forms.Common.WidthAdjust.HalfWidth);
                 EntryControls.Add(tempEntry);
                 if (i == breakPoint)
                     PINEntriesFlowLayoutPanel.AddFlowBreakDummy();
@@ -149,12 +149,12 @@ namespace WELTANEX.Forms.Technical.PIN
         {
             this.PINMaskedTextBox = new System.Windows.Forms.MaskedTextBox();
             this.PINEditPanel = new System.Windows.Forms.Panel();
-            this.ReadTemporaryPINButton = new WELTANEX.Forms.BaseControls.AEButton();
-            this.PopulateButton = new WELTANEX.Forms.BaseControls.AEButton();
-            this.WriteButton = new WELTANEX.Forms.BaseControls.AEButton();
-            this.ReadButton = new WELTANEX.Forms.BaseControls.AEButton();
-            this.ResetUnitButton = new WELTANEX.Forms.BaseControls.AEButton();
-            this.PINEntriesFlowLayoutPanel = new WELTANEX.Forms.BaseControls.AEFlowLayoutPanel();
+            this.ReadTemporaryPINButton = new VFP.Forms.BaseControls.AEButton();
+            this.PopulateButton = new VFP.Forms.BaseControls.AEButton();
+            this.WriteButton = new VFP.Forms.BaseControls.AEButton();
+            this.ReadButton = new VFP.Forms.BaseControls.AEButton();
+            this.ResetUnitButton = new VFP.Forms.BaseControls.AEButton();
+            this.PINEntriesFlowLayoutPanel = new VFP.Forms.BaseControls.AEFlowLayoutPanel();
             this.PINEditPanel.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -242,7 +242,7 @@ namespace WELTANEX.Forms.Technical.PIN
             // 
             // PINEntriesFlowLayoutPanel
             // 
-            this.PINEntriesFlowLayoutPanel.Alignment = WELTANEX.Forms.Common.PanelAlignment.None;
+            this.PINEntriesFlowLayoutPanel.Alignment = VFP.Forms.Common.PanelAlignment.None;
             this.PINEntriesFlowLayoutPanel.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.PINEntriesFlowLayoutPanel.Dock = System.Windows.Forms.DockStyle.Fill;
             this.PINEntriesFlowLayoutPanel.FlowDirection = System.Windows.Forms.FlowDirection.TopDown;

@@ -1,10 +1,9 @@
-using WELTANEX.Classes;
 using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
-namespace WELTANEX.Forms.Technical.PWM
+namespace VFP.Forms.Technical.PWM
 {
     /// <summary>
     /// The current fields hold the last values read from, or accepted by, the device. An edit that
@@ -28,27 +27,27 @@ namespace WELTANEX.Forms.Technical.PWM
 
         private IContainer components;
 
-        protected WELTANEX.Forms.BaseControls.AEGroupBox BuckThermistorGroupBox;
+        protected VFP.Forms.BaseControls.AEGroupBox BuckThermistorGroupBox;
 
-        protected WELTANEX.Forms.BaseControls.AETextBox ActualPWMPeriodTextBox;
+        protected VFP.Forms.BaseControls.AETextBox ActualPWMPeriodTextBox;
 
-        protected WELTANEX.Forms.BaseControls.AELabel PWMPeriodLabel;
+        protected VFP.Forms.BaseControls.AELabel PWMPeriodLabel;
 
-        protected WELTANEX.Forms.BaseControls.AETextBox ActualPWMPulseWidthTextBox;
+        protected VFP.Forms.BaseControls.AETextBox ActualPWMPulseWidthTextBox;
 
-        protected WELTANEX.Forms.BaseControls.AELabel PWMPulseWidthLabel;
+        protected VFP.Forms.BaseControls.AELabel PWMPulseWidthLabel;
 
-        protected WELTANEX.Forms.BaseControls.AEButton ReadButton;
+        protected VFP.Forms.BaseControls.AEButton ReadButton;
 
-        private WELTANEX.Forms.BaseControls.AEComboBox PWMEnabledComboBox;
+        private VFP.Forms.BaseControls.AEComboBox PWMEnabledComboBox;
 
-        private WELTANEX.Forms.BaseControls.AENumericUpDown PWMPulseWidthNumUpDown;
+        private VFP.Forms.BaseControls.AENumericUpDown PWMPulseWidthNumUpDown;
 
-        private WELTANEX.Forms.BaseControls.AENumericUpDown PWMPeriodNumUpDown;
+        private VFP.Forms.BaseControls.AENumericUpDown PWMPeriodNumUpDown;
 
-        protected WELTANEX.Forms.BaseControls.AELabel ActualLabel;
+        protected VFP.Forms.BaseControls.AELabel ActualLabel;
 
-        protected WELTANEX.Forms.BaseControls.AEButton SendButton;
+        protected VFP.Forms.BaseControls.AEButton SendButton;
 
         public PWMControl()
         {
@@ -201,17 +200,17 @@ namespace WELTANEX.Forms.Technical.PWM
 
         private void InitializeComponent()
         {
-            BuckThermistorGroupBox = new WELTANEX.Forms.BaseControls.AEGroupBox();
-            ReadButton = new WELTANEX.Forms.BaseControls.AEButton();
-            ActualPWMPulseWidthTextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-            PWMPulseWidthLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            ActualPWMPeriodTextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-            PWMPeriodLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            SendButton = new WELTANEX.Forms.BaseControls.AEButton();
-            ActualLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            PWMPeriodNumUpDown = new WELTANEX.Forms.BaseControls.AENumericUpDown();
-            PWMPulseWidthNumUpDown = new WELTANEX.Forms.BaseControls.AENumericUpDown();
-            PWMEnabledComboBox = new WELTANEX.Forms.BaseControls.AEComboBox();
+            BuckThermistorGroupBox = new VFP.Forms.BaseControls.AEGroupBox();
+            ReadButton = new VFP.Forms.BaseControls.AEButton();
+            ActualPWMPulseWidthTextBox = new VFP.Forms.BaseControls.AETextBox();
+            PWMPulseWidthLabel = new VFP.Forms.BaseControls.AELabel();
+            ActualPWMPeriodTextBox = new VFP.Forms.BaseControls.AETextBox();
+            PWMPeriodLabel = new VFP.Forms.BaseControls.AELabel();
+            SendButton = new VFP.Forms.BaseControls.AEButton();
+            ActualLabel = new VFP.Forms.BaseControls.AELabel();
+            PWMPeriodNumUpDown = new VFP.Forms.BaseControls.AENumericUpDown();
+            PWMPulseWidthNumUpDown = new VFP.Forms.BaseControls.AENumericUpDown();
+            PWMEnabledComboBox = new VFP.Forms.BaseControls.AEComboBox();
             BuckThermistorGroupBox.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)PWMPeriodNumUpDown).BeginInit();
             ((System.ComponentModel.ISupportInitialize)PWMPulseWidthNumUpDown).BeginInit();

@@ -1,8 +1,8 @@
-namespace WELTANEX.Forms.Technical.PerformanceMonitor
+namespace VFP.Forms.Technical.PerformanceMonitor
 {
     using System.ComponentModel;
     using System.Windows.Forms;
-    using WELTANEX.Forms.BaseControls;
+    using VFP.Forms.BaseControls;
 
 	/// <summary>
 	/// Control for displaying the extended performance monitor statistics.

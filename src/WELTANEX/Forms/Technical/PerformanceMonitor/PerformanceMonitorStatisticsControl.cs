@@ -1,9 +1,9 @@
-namespace WELTANEX.Forms.Technical.PerformanceMonitor
+namespace VFP.Forms.Technical.PerformanceMonitor
 {
     using System;
     using System.ComponentModel;
     using System.Windows.Forms;
-    using WELTANEX.Forms.BaseControls;
+    using VFP.Forms.BaseControls;
 
 	/// <summary>
 	/// Shows the performance monitor statistics.

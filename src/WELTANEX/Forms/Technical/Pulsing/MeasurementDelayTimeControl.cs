@@ -1,9 +1,8 @@
-using WELTANEX.Classes;
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 
-namespace WELTANEX.Forms.Technical.Pulsing
+namespace VFP.Forms.Technical.Pulsing
 {
     /// <summary>
     /// Shows the measured on-delay time. Read needs a device, so only the constructor that takes
@@ -15,13 +14,13 @@ namespace WELTANEX.Forms.Technical.Pulsing
 
         private IContainer components;
 
-        protected WELTANEX.Forms.BaseControls.AELabel State1OnDelayTimeLabel;
+        protected VFP.Forms.BaseControls.AELabel State1OnDelayTimeLabel;
 
-        protected WELTANEX.Forms.BaseControls.AETextBox State1OnDelayTimeTextBox;
+        protected VFP.Forms.BaseControls.AETextBox State1OnDelayTimeTextBox;
 
-        protected WELTANEX.Forms.BaseControls.AEButton ReadButton;
+        protected VFP.Forms.BaseControls.AEButton ReadButton;
 
-        protected WELTANEX.Forms.BaseControls.AEGroupBox BuckThermistorGroupBox;
+        protected VFP.Forms.BaseControls.AEGroupBox BuckThermistorGroupBox;
 
         public MeasurementDelayTimeControl()
         {
@@ -61,10 +60,10 @@ namespace WELTANEX.Forms.Technical.Pulsing
 
         private void InitializeComponent()
         {
-            State1OnDelayTimeLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            State1OnDelayTimeTextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-            ReadButton = new WELTANEX.Forms.BaseControls.AEButton();
-            BuckThermistorGroupBox = new WELTANEX.Forms.BaseControls.AEGroupBox();
+            State1OnDelayTimeLabel = new VFP.Forms.BaseControls.AELabel();
+            State1OnDelayTimeTextBox = new VFP.Forms.BaseControls.AETextBox();
+            ReadButton = new VFP.Forms.BaseControls.AEButton();
+            BuckThermistorGroupBox = new VFP.Forms.BaseControls.AEGroupBox();
             BuckThermistorGroupBox.SuspendLayout();
             base.SuspendLayout();
             State1OnDelayTimeLabel.AutoSize = true;

@@ -2,7 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 
-namespace WELTANEX.Forms.Technical.Pulsing
+namespace VFP.Forms.Technical.Pulsing
 {
 	public class MeasurementDelayTimeDualPulsingControl : UserControl, ITechnicalPageControl
 	{
@@ -68,12 +68,12 @@ namespace WELTANEX.Forms.Technical.Pulsing
 
 		private void InitializeComponent()
 		{
-			BuckThermistorGroupBox = new WELTANEX.Forms.BaseControls.AEGroupBox();
-			ReadButton = new WELTANEX.Forms.BaseControls.AEButton();
-			State0OnDelayTimeTextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-			State0OnDelayTimeLabel = new WELTANEX.Forms.BaseControls.AELabel();
-			State1OnDelayTimeTextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-			State1OnDelayTimeLabel = new WELTANEX.Forms.BaseControls.AELabel();
+			BuckThermistorGroupBox = new VFP.Forms.BaseControls.AEGroupBox();
+			ReadButton = new VFP.Forms.BaseControls.AEButton();
+			State0OnDelayTimeTextBox = new VFP.Forms.BaseControls.AETextBox();
+			State0OnDelayTimeLabel = new VFP.Forms.BaseControls.AELabel();
+			State1OnDelayTimeTextBox = new VFP.Forms.BaseControls.AETextBox();
+			State1OnDelayTimeLabel = new VFP.Forms.BaseControls.AELabel();
 			BuckThermistorGroupBox.SuspendLayout();
 			SuspendLayout();
 			BuckThermistorGroupBox.Controls.Add(ReadButton);

@@ -1,11 +1,10 @@
-namespace WELTANEX.Forms.Technical.SPIBusADCData
+namespace VFP.Forms.Technical.SPIBusADCData
 {
     using System.ComponentModel;
     using System.Windows.Forms;
 
-    using WELTANEX.Common;
-    using WELTANEX.Forms;
-    using WELTANEX.Forms.BaseControls;
+    using VFP.Forms;
+    using VFP.Forms.BaseControls;
 
     /// <summary>
     /// Technical page that shows eight read-only bytes from the backplane onboard ADC.
@@ -15,23 +14,23 @@ namespace WELTANEX.Forms.Technical.SPIBusADCData
         private IMotherboardOnboardADC device;
         private System.ComponentModel.IContainer components;
 
-        protected WELTANEX.Forms.BaseControls.AEGroupBox MotherboardOnboardADCGroupBox;
-        protected WELTANEX.Forms.BaseControls.AELabel Thermistor04Label;
-        protected WELTANEX.Forms.BaseControls.AETextBox Thermistor04TextBox;
-        protected WELTANEX.Forms.BaseControls.AELabel Thermistor15Label;
-        protected WELTANEX.Forms.BaseControls.AETextBox Thermistor15TextBox;
-        protected WELTANEX.Forms.BaseControls.AELabel Thermistor26Label;
-        protected WELTANEX.Forms.BaseControls.AETextBox Thermistor26TextBox;
-        protected WELTANEX.Forms.BaseControls.AELabel Thermistor37Label;
-        protected WELTANEX.Forms.BaseControls.AETextBox Thermistor37TextBox;
-        protected WELTANEX.Forms.BaseControls.AELabel TemperatureLabel;
-        protected WELTANEX.Forms.BaseControls.AETextBox TemperatureTextBox;
-        protected WELTANEX.Forms.BaseControls.AELabel RelativeHumidityLabel;
-        protected WELTANEX.Forms.BaseControls.AETextBox RelativeHumidityTextBox;
-        protected WELTANEX.Forms.BaseControls.AELabel Thermistor8Label;
-        protected WELTANEX.Forms.BaseControls.AETextBox Thermistor8TextBox;
-        protected WELTANEX.Forms.BaseControls.AELabel Thermistor9Label;
-        protected WELTANEX.Forms.BaseControls.AETextBox Thermistor9TextBox;
+        protected VFP.Forms.BaseControls.AEGroupBox MotherboardOnboardADCGroupBox;
+        protected VFP.Forms.BaseControls.AELabel Thermistor04Label;
+        protected VFP.Forms.BaseControls.AETextBox Thermistor04TextBox;
+        protected VFP.Forms.BaseControls.AELabel Thermistor15Label;
+        protected VFP.Forms.BaseControls.AETextBox Thermistor15TextBox;
+        protected VFP.Forms.BaseControls.AELabel Thermistor26Label;
+        protected VFP.Forms.BaseControls.AETextBox Thermistor26TextBox;
+        protected VFP.Forms.BaseControls.AELabel Thermistor37Label;
+        protected VFP.Forms.BaseControls.AETextBox Thermistor37TextBox;
+        protected VFP.Forms.BaseControls.AELabel TemperatureLabel;
+        protected VFP.Forms.BaseControls.AETextBox TemperatureTextBox;
+        protected VFP.Forms.BaseControls.AELabel RelativeHumidityLabel;
+        protected VFP.Forms.BaseControls.AETextBox RelativeHumidityTextBox;
+        protected VFP.Forms.BaseControls.AELabel Thermistor8Label;
+        protected VFP.Forms.BaseControls.AETextBox Thermistor8TextBox;
+        protected VFP.Forms.BaseControls.AELabel Thermistor9Label;
+        protected VFP.Forms.BaseControls.AETextBox Thermistor9TextBox;
 
         /// <summary>
         /// This constructor leaves device null, so Read needs the constructor that takes a device.
@@ -82,23 +81,23 @@ namespace WELTANEX.Forms.Technical.SPIBusADCData
 
         private void InitializeComponent()
         {
-            this.MotherboardOnboardADCGroupBox = new WELTANEX.Forms.BaseControls.AEGroupBox();
-            this.TemperatureLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.TemperatureTextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-            this.RelativeHumidityLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.RelativeHumidityTextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-            this.Thermistor8Label = new WELTANEX.Forms.BaseControls.AELabel();
-            this.Thermistor8TextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-            this.Thermistor9Label = new WELTANEX.Forms.BaseControls.AELabel();
-            this.Thermistor9TextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-            this.Thermistor04Label = new WELTANEX.Forms.BaseControls.AELabel();
-            this.Thermistor04TextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-            this.Thermistor15Label = new WELTANEX.Forms.BaseControls.AELabel();
-            this.Thermistor15TextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-            this.Thermistor26Label = new WELTANEX.Forms.BaseControls.AELabel();
-            this.Thermistor26TextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-            this.Thermistor37Label = new WELTANEX.Forms.BaseControls.AELabel();
-            this.Thermistor37TextBox = new WELTANEX.Forms.BaseControls.AETextBox();
+            this.MotherboardOnboardADCGroupBox = new VFP.Forms.BaseControls.AEGroupBox();
+            this.TemperatureLabel = new VFP.Forms.BaseControls.AELabel();
+            this.TemperatureTextBox = new VFP.Forms.BaseControls.AETextBox();
+            this.RelativeHumidityLabel = new VFP.Forms.BaseControls.AELabel();
+            this.RelativeHumidityTextBox = new VFP.Forms.BaseControls.AETextBox();
+            this.Thermistor8Label = new VFP.Forms.BaseControls.AELabel();
+            this.Thermistor8TextBox = new VFP.Forms.BaseControls.AETextBox();
+            this.Thermistor9Label = new VFP.Forms.BaseControls.AELabel();
+            this.Thermistor9TextBox = new VFP.Forms.BaseControls.AETextBox();
+            this.Thermistor04Label = new VFP.Forms.BaseControls.AELabel();
+            this.Thermistor04TextBox = new VFP.Forms.BaseControls.AETextBox();
+            this.Thermistor15Label = new VFP.Forms.BaseControls.AELabel();
+            this.Thermistor15TextBox = new VFP.Forms.BaseControls.AETextBox();
+            this.Thermistor26Label = new VFP.Forms.BaseControls.AELabel();
+            this.Thermistor26TextBox = new VFP.Forms.BaseControls.AETextBox();
+            this.Thermistor37Label = new VFP.Forms.BaseControls.AELabel();
+            this.Thermistor37TextBox = new VFP.Forms.BaseControls.AETextBox();
             this.MotherboardOnboardADCGroupBox.SuspendLayout();
             this.SuspendLayout();
             // 

@@ -1,4 +1,4 @@
-namespace WELTANEX.Forms.Technical.SPIBusADCData
+namespace VFP.Forms.Technical.SPIBusADCData
 {
     partial class BackplaneOnboardADCControl
     {
@@ -6,31 +6,31 @@ namespace WELTANEX.Forms.Technical.SPIBusADCData
         /// Required designer variable.
         /// </summary>
         private System.ComponentModel.IContainer components = null;
-        protected WELTANEX.Forms.BaseControls.AEGroupBox MotherboardOnboardADCGroupBox;
-        protected WELTANEX.Forms.BaseControls.AELabel Thermistor0Label;
-        protected WELTANEX.Forms.BaseControls.AETextBox Thermistor0TextBox;
-        protected WELTANEX.Forms.BaseControls.AELabel Thermistor1Label;
-        protected WELTANEX.Forms.BaseControls.AETextBox Thermistor1TextBox;
-        protected WELTANEX.Forms.BaseControls.AELabel UserCardDCBiasLabel;
-        protected WELTANEX.Forms.BaseControls.AETextBox Thermistor2TextBox;
-        protected WELTANEX.Forms.BaseControls.AELabel Thermistor3Label;
-        protected WELTANEX.Forms.BaseControls.AETextBox Thermistor3TextBox;
-        protected WELTANEX.Forms.BaseControls.AELabel RFWaterTemp1Label;
-        protected WELTANEX.Forms.BaseControls.AETextBox RFWaterTemp1TextBox;
-        protected WELTANEX.Forms.BaseControls.AELabel RFWaterTemp2Label;
-        protected WELTANEX.Forms.BaseControls.AETextBox RFWaterTemp2TextBox;
-        protected WELTANEX.Forms.BaseControls.AELabel SmokeDetector1Label;
-        protected WELTANEX.Forms.BaseControls.AETextBox SmokeDetector1TextBox;
-        protected WELTANEX.Forms.BaseControls.AELabel SmokeDetector2Label;
-        protected WELTANEX.Forms.BaseControls.AETextBox SmokeDetector2TextBox;
-        protected WELTANEX.Forms.BaseControls.AELabel TemperatureLabel;
-        protected WELTANEX.Forms.BaseControls.AETextBox TemperatureTextBox;
-        protected WELTANEX.Forms.BaseControls.AELabel RelativeHumidityLabel;
-        protected WELTANEX.Forms.BaseControls.AETextBox RelativeHumidityTextBox;
-        protected WELTANEX.Forms.BaseControls.AELabel Thermistor5Label;
-        protected WELTANEX.Forms.BaseControls.AETextBox Thermistor5TextBox;
-        protected WELTANEX.Forms.BaseControls.AELabel Thermistor4Label;
-        protected WELTANEX.Forms.BaseControls.AETextBox Thermistor4TextBox;
+        protected VFP.Forms.BaseControls.AEGroupBox MotherboardOnboardADCGroupBox;
+        protected VFP.Forms.BaseControls.AELabel Thermistor0Label;
+        protected VFP.Forms.BaseControls.AETextBox Thermistor0TextBox;
+        protected VFP.Forms.BaseControls.AELabel Thermistor1Label;
+        protected VFP.Forms.BaseControls.AETextBox Thermistor1TextBox;
+        protected VFP.Forms.BaseControls.AELabel UserCardDCBiasLabel;
+        protected VFP.Forms.BaseControls.AETextBox Thermistor2TextBox;
+        protected VFP.Forms.BaseControls.AELabel Thermistor3Label;
+        protected VFP.Forms.BaseControls.AETextBox Thermistor3TextBox;
+        protected VFP.Forms.BaseControls.AELabel RFWaterTemp1Label;
+        protected VFP.Forms.BaseControls.AETextBox RFWaterTemp1TextBox;
+        protected VFP.Forms.BaseControls.AELabel RFWaterTemp2Label;
+        protected VFP.Forms.BaseControls.AETextBox RFWaterTemp2TextBox;
+        protected VFP.Forms.BaseControls.AELabel SmokeDetector1Label;
+        protected VFP.Forms.BaseControls.AETextBox SmokeDetector1TextBox;
+        protected VFP.Forms.BaseControls.AELabel SmokeDetector2Label;
+        protected VFP.Forms.BaseControls.AETextBox SmokeDetector2TextBox;
+        protected VFP.Forms.BaseControls.AELabel TemperatureLabel;
+        protected VFP.Forms.BaseControls.AETextBox TemperatureTextBox;
+        protected VFP.Forms.BaseControls.AELabel RelativeHumidityLabel;
+        protected VFP.Forms.BaseControls.AETextBox RelativeHumidityTextBox;
+        protected VFP.Forms.BaseControls.AELabel Thermistor5Label;
+        protected VFP.Forms.BaseControls.AETextBox Thermistor5TextBox;
+        protected VFP.Forms.BaseControls.AELabel Thermistor4Label;
+        protected VFP.Forms.BaseControls.AETextBox Thermistor4TextBox;
 
         /// <summary>
         /// Clean up any resources being used.
@@ -53,31 +53,31 @@ namespace WELTANEX.Forms.Technical.SPIBusADCData
         /// </summary>
         private void InitializeComponent()
         {
-            this.MotherboardOnboardADCGroupBox = new WELTANEX.Forms.BaseControls.AEGroupBox();
-            this.TemperatureLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.TemperatureTextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-            this.RelativeHumidityLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.RelativeHumidityTextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-            this.Thermistor5Label = new WELTANEX.Forms.BaseControls.AELabel();
-            this.Thermistor5TextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-            this.Thermistor4Label = new WELTANEX.Forms.BaseControls.AELabel();
-            this.Thermistor4TextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-            this.Thermistor0Label = new WELTANEX.Forms.BaseControls.AELabel();
-            this.Thermistor0TextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-            this.Thermistor1Label = new WELTANEX.Forms.BaseControls.AELabel();
-            this.Thermistor1TextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-            this.UserCardDCBiasLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.Thermistor2TextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-            this.Thermistor3Label = new WELTANEX.Forms.BaseControls.AELabel();
-            this.Thermistor3TextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-            this.RFWaterTemp1Label = new WELTANEX.Forms.BaseControls.AELabel();
-            this.RFWaterTemp1TextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-            this.RFWaterTemp2Label = new WELTANEX.Forms.BaseControls.AELabel();
-            this.RFWaterTemp2TextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-            this.SmokeDetector1Label = new WELTANEX.Forms.BaseControls.AELabel();
-            this.SmokeDetector1TextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-            this.SmokeDetector2Label = new WELTANEX.Forms.BaseControls.AELabel();
-            this.SmokeDetector2TextBox = new WELTANEX.Forms.BaseControls.AETextBox();
+            this.MotherboardOnboardADCGroupBox = new VFP.Forms.BaseControls.AEGroupBox();
+            this.TemperatureLabel = new VFP.Forms.BaseControls.AELabel();
+            this.TemperatureTextBox = new VFP.Forms.BaseControls.AETextBox();
+            this.RelativeHumidityLabel = new VFP.Forms.BaseControls.AELabel();
+            this.RelativeHumidityTextBox = new VFP.Forms.BaseControls.AETextBox();
+            this.Thermistor5Label = new VFP.Forms.BaseControls.AELabel();
+            this.Thermistor5TextBox = new VFP.Forms.BaseControls.AETextBox();
+            this.Thermistor4Label = new VFP.Forms.BaseControls.AELabel();
+            this.Thermistor4TextBox = new VFP.Forms.BaseControls.AETextBox();
+            this.Thermistor0Label = new VFP.Forms.BaseControls.AELabel();
+            this.Thermistor0TextBox = new VFP.Forms.BaseControls.AETextBox();
+            this.Thermistor1Label = new VFP.Forms.BaseControls.AELabel();
+            this.Thermistor1TextBox = new VFP.Forms.BaseControls.AETextBox();
+            this.UserCardDCBiasLabel = new VFP.Forms.BaseControls.AELabel();
+            this.Thermistor2TextBox = new VFP.Forms.BaseControls.AETextBox();
+            this.Thermistor3Label = new VFP.Forms.BaseControls.AELabel();
+            this.Thermistor3TextBox = new VFP.Forms.BaseControls.AETextBox();
+            this.RFWaterTemp1Label = new VFP.Forms.BaseControls.AELabel();
+            this.RFWaterTemp1TextBox = new VFP.Forms.BaseControls.AETextBox();
+            this.RFWaterTemp2Label = new VFP.Forms.BaseControls.AELabel();
+            this.RFWaterTemp2TextBox = new VFP.Forms.BaseControls.AETextBox();
+            this.SmokeDetector1Label = new VFP.Forms.BaseControls.AELabel();
+            this.SmokeDetector1TextBox = new VFP.Forms.BaseControls.AETextBox();
+            this.SmokeDetector2Label = new VFP.Forms.BaseControls.AELabel();
+            this.SmokeDetector2TextBox = new VFP.Forms.BaseControls.AETextBox();
             this.MotherboardOnboardADCGroupBox.SuspendLayout();
             this.SuspendLayout();
             // 

@@ -1,7 +1,6 @@
 using System;
-using WELTANEX.Hpsg.WELTANEXControlLogic;
 
-namespace WELTANEX.Forms.Technical.SPIBusADCData
+namespace VFP.Forms.Technical.SPIBusADCData
 {
     public partial class BackplaneOnboardADCControl : System.Windows.Forms.UserControl, ITechnicalPageControl
     {

@@ -2,9 +2,8 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 
-using Velteto.cbpCommLibV2.RFDevice.Interface;
 
-namespace WELTANEX.Forms.Technical.SPIBusADCData
+namespace VFP.Forms.Technical.SPIBusADCData
 {
     /// <summary>
     /// Shows the sixteen raw 16-bit values from the buck ADC block, unscaled, as decimal text.
@@ -97,39 +96,39 @@ namespace WELTANEX.Forms.Technical.SPIBusADCData
 
         private void InitializeComponent()
         {
-            this.BuckADCGroupBox = new WELTANEX.Forms.BaseControls.AEGroupBox();
-            this.ADC5PA12ILabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.ADC5PA12ITextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-            this.ADC5PA11ILabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.ADC5PA11ITextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-            this.ADC2PA10ILabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.ADC5PA10ITextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-            this.ADC2PA9ILabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.ADC5PA9ITextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-            this.ADC2PA8ILabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.ADC4PA8ITextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-            this.ADC2PA7ILabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.ADC4PA7ITextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-            this.ADC2PA6ILabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.ADC4PA6ITextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-            this.ADC2PA5ILabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.ADC4PA5ITextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-            this.ADC3PA4ILabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.ADC3PA4ITextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-            this.ADC2PA3ILabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.ADC3PA3ITextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-            this.ADC2PA2ILabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.ADC3PA2ITextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-            this.ADC2PA1ILabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.ADC3PA1ITextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-            this.ADC2VOUT4Label = new WELTANEX.Forms.BaseControls.AELabel();
-            this.ADC2VOUT4TextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-            this.ADC2VOUT3Label = new WELTANEX.Forms.BaseControls.AELabel();
-            this.ADC2VOUT3TextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-            this.ADC2VOUT2Label = new WELTANEX.Forms.BaseControls.AELabel();
-            this.ADC2VOUT2TextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-            this.ADC2VOUT1Label = new WELTANEX.Forms.BaseControls.AELabel();
-            this.ADC2VOut1TextBox = new WELTANEX.Forms.BaseControls.AETextBox();
+            this.BuckADCGroupBox = new VFP.Forms.BaseControls.AEGroupBox();
+            this.ADC5PA12ILabel = new VFP.Forms.BaseControls.AELabel();
+            this.ADC5PA12ITextBox = new VFP.Forms.BaseControls.AETextBox();
+            this.ADC5PA11ILabel = new VFP.Forms.BaseControls.AELabel();
+            this.ADC5PA11ITextBox = new VFP.Forms.BaseControls.AETextBox();
+            this.ADC2PA10ILabel = new VFP.Forms.BaseControls.AELabel();
+            this.ADC5PA10ITextBox = new VFP.Forms.BaseControls.AETextBox();
+            this.ADC2PA9ILabel = new VFP.Forms.BaseControls.AELabel();
+            this.ADC5PA9ITextBox = new VFP.Forms.BaseControls.AETextBox();
+            this.ADC2PA8ILabel = new VFP.Forms.BaseControls.AELabel();
+            this.ADC4PA8ITextBox = new VFP.Forms.BaseControls.AETextBox();
+            this.ADC2PA7ILabel = new VFP.Forms.BaseControls.AELabel();
+            this.ADC4PA7ITextBox = new VFP.Forms.BaseControls.AETextBox();
+            this.ADC2PA6ILabel = new VFP.Forms.BaseControls.AELabel();
+            this.ADC4PA6ITextBox = new VFP.Forms.BaseControls.AETextBox();
+            this.ADC2PA5ILabel = new VFP.Forms.BaseControls.AELabel();
+            this.ADC4PA5ITextBox = new VFP.Forms.BaseControls.AETextBox();
+            this.ADC3PA4ILabel = new VFP.Forms.BaseControls.AELabel();
+            this.ADC3PA4ITextBox = new VFP.Forms.BaseControls.AETextBox();
+            this.ADC2PA3ILabel = new VFP.Forms.BaseControls.AELabel();
+            this.ADC3PA3ITextBox = new VFP.Forms.BaseControls.AETextBox();
+            this.ADC2PA2ILabel = new VFP.Forms.BaseControls.AELabel();
+            this.ADC3PA2ITextBox = new VFP.Forms.BaseControls.AETextBox();
+            this.ADC2PA1ILabel = new VFP.Forms.BaseControls.AELabel();
+            this.ADC3PA1ITextBox = new VFP.Forms.BaseControls.AETextBox();
+            this.ADC2VOUT4Label = new VFP.Forms.BaseControls.AELabel();
+            this.ADC2VOUT4TextBox = new VFP.Forms.BaseControls.AETextBox();
+            this.ADC2VOUT3Label = new VFP.Forms.BaseControls.AELabel();
+            this.ADC2VOUT3TextBox = new VFP.Forms.BaseControls.AETextBox();
+            this.ADC2VOUT2Label = new VFP.Forms.BaseControls.AELabel();
+            this.ADC2VOUT2TextBox = new VFP.Forms.BaseControls.AETextBox();
+            this.ADC2VOUT1Label = new VFP.Forms.BaseControls.AELabel();
+            this.ADC2VOut1TextBox = new VFP.Forms.BaseControls.AETextBox();
             this.BuckADCGroupBox.SuspendLayout();
             this.SuspendLayout();
             // 

@@ -2,7 +2,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
-namespace WELTANEX.Forms.Technical.SPIBusADCData
+namespace VFP.Forms.Technical.SPIBusADCData
 {
     partial class DCSection12CHADCControl
     {
@@ -32,32 +32,32 @@ namespace WELTANEX.Forms.Technical.SPIBusADCData
         /// </summary>
         private void InitializeComponent()
         {
-            this.DCSection12CHADCGroupBox = new WELTANEX.Forms.BaseControls.AEGroupBox();
-            this.PA4VoltageTextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-            this.PA2VoltageTextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-            this.PhaseXVoltageTextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-            this.BusVoltageTextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-            this.PA1VoltageTextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-            this.PA3VoltageTextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-            this.Inverter1Label = new WELTANEX.Forms.BaseControls.AELabel();
-            this.PA4VoltageLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.PA2VoltageTempLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.PhaseXVoltageLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.BusVoltageLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.PA3VoltageLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.PA1VoltageLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.HeatedThermistorTextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-            this.AmbientThermistorTextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-            this.StickThermistorTextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-            this.SurgePowerTextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-            this.HeatedThermistorLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.AmbientThermistorLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.StickThermistorLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.SurgePowerLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.PhaseZVoltageLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.PhaseZVoltageTextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-            this.PhaseYVoltageTextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-            this.PhaseYVoltageLabel = new WELTANEX.Forms.BaseControls.AELabel();
+            this.DCSection12CHADCGroupBox = new VFP.Forms.BaseControls.AEGroupBox();
+            this.PA4VoltageTextBox = new VFP.Forms.BaseControls.AETextBox();
+            this.PA2VoltageTextBox = new VFP.Forms.BaseControls.AETextBox();
+            this.PhaseXVoltageTextBox = new VFP.Forms.BaseControls.AETextBox();
+            this.BusVoltageTextBox = new VFP.Forms.BaseControls.AETextBox();
+            this.PA1VoltageTextBox = new VFP.Forms.BaseControls.AETextBox();
+            this.PA3VoltageTextBox = new VFP.Forms.BaseControls.AETextBox();
+            this.Inverter1Label = new VFP.Forms.BaseControls.AELabel();
+            this.PA4VoltageLabel = new VFP.Forms.BaseControls.AELabel();
+            this.PA2VoltageTempLabel = new VFP.Forms.BaseControls.AELabel();
+            this.PhaseXVoltageLabel = new VFP.Forms.BaseControls.AELabel();
+            this.BusVoltageLabel = new VFP.Forms.BaseControls.AELabel();
+            this.PA3VoltageLabel = new VFP.Forms.BaseControls.AELabel();
+            this.PA1VoltageLabel = new VFP.Forms.BaseControls.AELabel();
+            this.HeatedThermistorTextBox = new VFP.Forms.BaseControls.AETextBox();
+            this.AmbientThermistorTextBox = new VFP.Forms.BaseControls.AETextBox();
+            this.StickThermistorTextBox = new VFP.Forms.BaseControls.AETextBox();
+            this.SurgePowerTextBox = new VFP.Forms.BaseControls.AETextBox();
+            this.HeatedThermistorLabel = new VFP.Forms.BaseControls.AELabel();
+            this.AmbientThermistorLabel = new VFP.Forms.BaseControls.AELabel();
+            this.StickThermistorLabel = new VFP.Forms.BaseControls.AELabel();
+            this.SurgePowerLabel = new VFP.Forms.BaseControls.AELabel();
+            this.PhaseZVoltageLabel = new VFP.Forms.BaseControls.AELabel();
+            this.PhaseZVoltageTextBox = new VFP.Forms.BaseControls.AETextBox();
+            this.PhaseYVoltageTextBox = new VFP.Forms.BaseControls.AETextBox();
+            this.PhaseYVoltageLabel = new VFP.Forms.BaseControls.AELabel();
             this.DCSection12CHADCGroupBox.SuspendLayout();
             this.SuspendLayout();
             // 

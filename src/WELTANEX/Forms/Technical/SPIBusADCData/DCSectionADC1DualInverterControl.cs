@@ -1,4 +1,4 @@
-namespace WELTANEX.Forms.Technical.SPIBusADCData
+namespace VFP.Forms.Technical.SPIBusADCData
 {
 	using System;
 	using System.ComponentModel;
@@ -11,21 +11,21 @@ namespace WELTANEX.Forms.Technical.SPIBusADCData
 	{
 		IDCSectionADC1 device;
 		private IContainer components;
-		protected WELTANEX.Forms.BaseControls.AEGroupBox DCSectionADC1GroupBox;
-		protected WELTANEX.Forms.BaseControls.AETextBox PreRegulatorVoltageTextBox;
-		protected WELTANEX.Forms.BaseControls.AETextBox DCCurrentOutTextBox;
-		protected WELTANEX.Forms.BaseControls.AETextBox HighCurrentOutSenseTextBox;
-		protected WELTANEX.Forms.BaseControls.AETextBox DCVoltageOutTextBox;
-		protected WELTANEX.Forms.BaseControls.AELabel Inverter1Label;
-		protected WELTANEX.Forms.BaseControls.AELabel PreRegulatorVoltageLabel;
-		protected WELTANEX.Forms.BaseControls.AELabel DCCurrentOutLabel;
-		protected WELTANEX.Forms.BaseControls.AELabel HighCurrentOutSenseLabel;
-		protected WELTANEX.Forms.BaseControls.AELabel DCVoltageOutLabel;
-		protected WELTANEX.Forms.BaseControls.AETextBox PreRegulatorVoltageTextBox2;
-		protected WELTANEX.Forms.BaseControls.AETextBox DCCurrentOutTextBox2;
-		protected WELTANEX.Forms.BaseControls.AETextBox HighCurrentOutSenseTextBox2;
-		protected WELTANEX.Forms.BaseControls.AETextBox DCVoltageOutTextBox2;
-		protected WELTANEX.Forms.BaseControls.AELabel Inverter2Label;
+		protected VFP.Forms.BaseControls.AEGroupBox DCSectionADC1GroupBox;
+		protected VFP.Forms.BaseControls.AETextBox PreRegulatorVoltageTextBox;
+		protected VFP.Forms.BaseControls.AETextBox DCCurrentOutTextBox;
+		protected VFP.Forms.BaseControls.AETextBox HighCurrentOutSenseTextBox;
+		protected VFP.Forms.BaseControls.AETextBox DCVoltageOutTextBox;
+		protected VFP.Forms.BaseControls.AELabel Inverter1Label;
+		protected VFP.Forms.BaseControls.AELabel PreRegulatorVoltageLabel;
+		protected VFP.Forms.BaseControls.AELabel DCCurrentOutLabel;
+		protected VFP.Forms.BaseControls.AELabel HighCurrentOutSenseLabel;
+		protected VFP.Forms.BaseControls.AELabel DCVoltageOutLabel;
+		protected VFP.Forms.BaseControls.AETextBox PreRegulatorVoltageTextBox2;
+		protected VFP.Forms.BaseControls.AETextBox DCCurrentOutTextBox2;
+		protected VFP.Forms.BaseControls.AETextBox HighCurrentOutSenseTextBox2;
+		protected VFP.Forms.BaseControls.AETextBox DCVoltageOutTextBox2;
+		protected VFP.Forms.BaseControls.AELabel Inverter2Label;
 
 		public DCSectionADC1DualInverterControl()
 		{
@@ -76,21 +76,21 @@ namespace WELTANEX.Forms.Technical.SPIBusADCData
 
 		private void InitializeComponent()
 		{
-			this.DCSectionADC1GroupBox = new WELTANEX.Forms.BaseControls.AEGroupBox();
-			this.PreRegulatorVoltageTextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-			this.DCCurrentOutTextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-			this.HighCurrentOutSenseTextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-			this.DCVoltageOutTextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-			this.Inverter1Label = new WELTANEX.Forms.BaseControls.AELabel();
-			this.PreRegulatorVoltageLabel = new WELTANEX.Forms.BaseControls.AELabel();
-			this.DCCurrentOutLabel = new WELTANEX.Forms.BaseControls.AELabel();
-			this.HighCurrentOutSenseLabel = new WELTANEX.Forms.BaseControls.AELabel();
-			this.DCVoltageOutLabel = new WELTANEX.Forms.BaseControls.AELabel();
-			this.PreRegulatorVoltageTextBox2 = new WELTANEX.Forms.BaseControls.AETextBox();
-			this.DCCurrentOutTextBox2 = new WELTANEX.Forms.BaseControls.AETextBox();
-			this.HighCurrentOutSenseTextBox2 = new WELTANEX.Forms.BaseControls.AETextBox();
-			this.DCVoltageOutTextBox2 = new WELTANEX.Forms.BaseControls.AETextBox();
-			this.Inverter2Label = new WELTANEX.Forms.BaseControls.AELabel();
+			this.DCSectionADC1GroupBox = new VFP.Forms.BaseControls.AEGroupBox();
+			this.PreRegulatorVoltageTextBox = new VFP.Forms.BaseControls.AETextBox();
+			this.DCCurrentOutTextBox = new VFP.Forms.BaseControls.AETextBox();
+			this.HighCurrentOutSenseTextBox = new VFP.Forms.BaseControls.AETextBox();
+			this.DCVoltageOutTextBox = new VFP.Forms.BaseControls.AETextBox();
+			this.Inverter1Label = new VFP.Forms.BaseControls.AELabel();
+			this.PreRegulatorVoltageLabel = new VFP.Forms.BaseControls.AELabel();
+			this.DCCurrentOutLabel = new VFP.Forms.BaseControls.AELabel();
+			this.HighCurrentOutSenseLabel = new VFP.Forms.BaseControls.AELabel();
+			this.DCVoltageOutLabel = new VFP.Forms.BaseControls.AELabel();
+			this.PreRegulatorVoltageTextBox2 = new VFP.Forms.BaseControls.AETextBox();
+			this.DCCurrentOutTextBox2 = new VFP.Forms.BaseControls.AETextBox();
+			this.HighCurrentOutSenseTextBox2 = new VFP.Forms.BaseControls.AETextBox();
+			this.DCVoltageOutTextBox2 = new VFP.Forms.BaseControls.AETextBox();
+			this.Inverter2Label = new VFP.Forms.BaseControls.AELabel();
 			this.DCSectionADC1GroupBox.SuspendLayout();
 			this.SuspendLayout();
 			this.DCSectionADC1GroupBox.BorderWidth = 1F;

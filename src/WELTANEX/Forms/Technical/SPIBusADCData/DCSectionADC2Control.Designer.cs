@@ -1,4 +1,4 @@
-namespace WELTANEX.Forms.Technical.SPIBusADCData
+namespace VFP.Forms.Technical.SPIBusADCData
 {
     public partial class DCSectionADC2Control
     {
@@ -28,24 +28,24 @@ namespace WELTANEX.Forms.Technical.SPIBusADCData
         /// </summary>
         private void InitializeComponent()
         {
-            this.DCSectionADC2GroupBox = new WELTANEX.Forms.BaseControls.AEGroupBox();
-            this.HeaterTempTextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-            this.AmbientTempTextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-            this.DCWaterTempTextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-            this.ExciterTextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-            this.VDCBusTextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-            this.Phase3TextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-            this.Phase1TextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-            this.Phase2TextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-            this.Inverter1Label = new WELTANEX.Forms.BaseControls.AELabel();
-            this.HeaterTempLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.AmbientTempLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.DCWaterTempLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.ExciterILabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.VDCBusLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.Phase3Label = new WELTANEX.Forms.BaseControls.AELabel();
-            this.Phase2Label = new WELTANEX.Forms.BaseControls.AELabel();
-            this.Phase1Label = new WELTANEX.Forms.BaseControls.AELabel();
+            this.DCSectionADC2GroupBox = new VFP.Forms.BaseControls.AEGroupBox();
+            this.HeaterTempTextBox = new VFP.Forms.BaseControls.AETextBox();
+            this.AmbientTempTextBox = new VFP.Forms.BaseControls.AETextBox();
+            this.DCWaterTempTextBox = new VFP.Forms.BaseControls.AETextBox();
+            this.ExciterTextBox = new VFP.Forms.BaseControls.AETextBox();
+            this.VDCBusTextBox = new VFP.Forms.BaseControls.AETextBox();
+            this.Phase3TextBox = new VFP.Forms.BaseControls.AETextBox();
+            this.Phase1TextBox = new VFP.Forms.BaseControls.AETextBox();
+            this.Phase2TextBox = new VFP.Forms.BaseControls.AETextBox();
+            this.Inverter1Label = new VFP.Forms.BaseControls.AELabel();
+            this.HeaterTempLabel = new VFP.Forms.BaseControls.AELabel();
+            this.AmbientTempLabel = new VFP.Forms.BaseControls.AELabel();
+            this.DCWaterTempLabel = new VFP.Forms.BaseControls.AELabel();
+            this.ExciterILabel = new VFP.Forms.BaseControls.AELabel();
+            this.VDCBusLabel = new VFP.Forms.BaseControls.AELabel();
+            this.Phase3Label = new VFP.Forms.BaseControls.AELabel();
+            this.Phase2Label = new VFP.Forms.BaseControls.AELabel();
+            this.Phase1Label = new VFP.Forms.BaseControls.AELabel();
             this.DCSectionADC2GroupBox.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -260,24 +260,24 @@ namespace WELTANEX.Forms.Technical.SPIBusADCData
 
         #endregion
 
-        private WELTANEX.Forms.BaseControls.AEGroupBox DCSectionADC2GroupBox;
-        protected WELTANEX.Forms.BaseControls.AETextBox HeaterTempTextBox;
-        protected WELTANEX.Forms.BaseControls.AETextBox AmbientTempTextBox;
-        protected WELTANEX.Forms.BaseControls.AETextBox DCWaterTempTextBox;
-        protected WELTANEX.Forms.BaseControls.AETextBox ExciterTextBox;
-        protected WELTANEX.Forms.BaseControls.AETextBox VDCBusTextBox;
-        protected WELTANEX.Forms.BaseControls.AETextBox Phase3TextBox;
-        protected WELTANEX.Forms.BaseControls.AETextBox Phase1TextBox;
-        protected WELTANEX.Forms.BaseControls.AETextBox Phase2TextBox;
-        protected WELTANEX.Forms.BaseControls.AELabel Inverter1Label;
-        protected WELTANEX.Forms.BaseControls.AELabel HeaterTempLabel;
-        protected WELTANEX.Forms.BaseControls.AELabel AmbientTempLabel;
-        protected WELTANEX.Forms.BaseControls.AELabel DCWaterTempLabel;
-        protected WELTANEX.Forms.BaseControls.AELabel ExciterILabel;
-        protected WELTANEX.Forms.BaseControls.AELabel VDCBusLabel;
-        protected WELTANEX.Forms.BaseControls.AELabel Phase3Label;
-        protected WELTANEX.Forms.BaseControls.AELabel Phase2Label;
-        protected WELTANEX.Forms.BaseControls.AELabel Phase1Label;
+        private VFP.Forms.BaseControls.AEGroupBox DCSectionADC2GroupBox;
+        protected VFP.Forms.BaseControls.AETextBox HeaterTempTextBox;
+        protected VFP.Forms.BaseControls.AETextBox AmbientTempTextBox;
+        protected VFP.Forms.BaseControls.AETextBox DCWaterTempTextBox;
+        protected VFP.Forms.BaseControls.AETextBox ExciterTextBox;
+        protected VFP.Forms.BaseControls.AETextBox VDCBusTextBox;
+        protected VFP.Forms.BaseControls.AETextBox Phase3TextBox;
+        protected VFP.Forms.BaseControls.AETextBox Phase1TextBox;
+        protected VFP.Forms.BaseControls.AETextBox Phase2TextBox;
+        protected VFP.Forms.BaseControls.AELabel Inverter1Label;
+        protected VFP.Forms.BaseControls.AELabel HeaterTempLabel;
+        protected VFP.Forms.BaseControls.AELabel AmbientTempLabel;
+        protected VFP.Forms.BaseControls.AELabel DCWaterTempLabel;
+        protected VFP.Forms.BaseControls.AELabel ExciterILabel;
+        protected VFP.Forms.BaseControls.AELabel VDCBusLabel;
+        protected VFP.Forms.BaseControls.AELabel Phase3Label;
+        protected VFP.Forms.BaseControls.AELabel Phase2Label;
+        protected VFP.Forms.BaseControls.AELabel Phase1Label;
 
     }
 }

@@ -1,10 +1,9 @@
 using System;
 using System.Windows.Forms;
-using Communications;
-using WELTANEX.Forms.BaseControls;
-using WELTANEX.Forms.Common;
+using VFP.Forms.BaseControls;
+using VFP.Forms.Common;
 
-namespace WELTANEX.Forms.Technical.SPIBusADCData
+namespace VFP.Forms.Technical.SPIBusADCData
 {
     public partial class DCSectionADC2Control : UserControl, ITechnicalPageControl
     {

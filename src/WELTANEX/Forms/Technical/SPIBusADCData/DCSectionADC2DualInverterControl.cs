@@ -4,10 +4,10 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using WELTANEX.Forms.BaseControls;
+using VFP.Forms.BaseControls;
 #endregion
 
-namespace WELTANEX.Forms.Technical.SPIBusADCData
+namespace VFP.Forms.Technical.SPIBusADCData
 {
 	/// <summary>
 	/// Shows the data bytes for the DC Section ADC 2
@@ -143,33 +143,33 @@ namespace WELTANEX.Forms.Technical.SPIBusADCData
 
 		private void InitializeComponent()
 		{
-            this.DCSectionADC2GroupBox = new WELTANEX.Forms.BaseControls.AEGroupBox();
-            this.HeaterTempTextBox2 = new WELTANEX.Forms.BaseControls.AETextBox();
-            this.AmbientTempTextBox2 = new WELTANEX.Forms.BaseControls.AETextBox();
-            this.DCWaterTempTextBox2 = new WELTANEX.Forms.BaseControls.AETextBox();
-            this.ExciterTextBox2 = new WELTANEX.Forms.BaseControls.AETextBox();
-            this.VDCBusTextBox2 = new WELTANEX.Forms.BaseControls.AETextBox();
-            this.Phase3TextBox2 = new WELTANEX.Forms.BaseControls.AETextBox();
-            this.Phase1TextBox2 = new WELTANEX.Forms.BaseControls.AETextBox();
-            this.Phase2TextBox2 = new WELTANEX.Forms.BaseControls.AETextBox();
-            this.Inverter2Label = new WELTANEX.Forms.BaseControls.AELabel();
-            this.HeaterTempTextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-            this.AmbientTempTextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-            this.DCWaterTempTextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-            this.ExciterTextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-            this.VDCBusTextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-            this.Phase3TextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-            this.Phase1TextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-            this.Phase2TextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-            this.Inverter1Label = new WELTANEX.Forms.BaseControls.AELabel();
-            this.HeaterTempLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.AmbientTempLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.DCWaterTempLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.ExciterILabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.VDCBusLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.Phase3Label = new WELTANEX.Forms.BaseControls.AELabel();
-            this.Phase2Label = new WELTANEX.Forms.BaseControls.AELabel();
-            this.Phase1Label = new WELTANEX.Forms.BaseControls.AELabel();
+            this.DCSectionADC2GroupBox = new VFP.Forms.BaseControls.AEGroupBox();
+            this.HeaterTempTextBox2 = new VFP.Forms.BaseControls.AETextBox();
+            this.AmbientTempTextBox2 = new VFP.Forms.BaseControls.AETextBox();
+            this.DCWaterTempTextBox2 = new VFP.Forms.BaseControls.AETextBox();
+            this.ExciterTextBox2 = new VFP.Forms.BaseControls.AETextBox();
+            this.VDCBusTextBox2 = new VFP.Forms.BaseControls.AETextBox();
+            this.Phase3TextBox2 = new VFP.Forms.BaseControls.AETextBox();
+            this.Phase1TextBox2 = new VFP.Forms.BaseControls.AETextBox();
+            this.Phase2TextBox2 = new VFP.Forms.BaseControls.AETextBox();
+            this.Inverter2Label = new VFP.Forms.BaseControls.AELabel();
+            this.HeaterTempTextBox = new VFP.Forms.BaseControls.AETextBox();
+            this.AmbientTempTextBox = new VFP.Forms.BaseControls.AETextBox();
+            this.DCWaterTempTextBox = new VFP.Forms.BaseControls.AETextBox();
+            this.ExciterTextBox = new VFP.Forms.BaseControls.AETextBox();
+            this.VDCBusTextBox = new VFP.Forms.BaseControls.AETextBox();
+            this.Phase3TextBox = new VFP.Forms.BaseControls.AETextBox();
+            this.Phase1TextBox = new VFP.Forms.BaseControls.AETextBox();
+            this.Phase2TextBox = new VFP.Forms.BaseControls.AETextBox();
+            this.Inverter1Label = new VFP.Forms.BaseControls.AELabel();
+            this.HeaterTempLabel = new VFP.Forms.BaseControls.AELabel();
+            this.AmbientTempLabel = new VFP.Forms.BaseControls.AELabel();
+            this.DCWaterTempLabel = new VFP.Forms.BaseControls.AELabel();
+            this.ExciterILabel = new VFP.Forms.BaseControls.AELabel();
+            this.VDCBusLabel = new VFP.Forms.BaseControls.AELabel();
+            this.Phase3Label = new VFP.Forms.BaseControls.AELabel();
+            this.Phase2Label = new VFP.Forms.BaseControls.AELabel();
+            this.Phase1Label = new VFP.Forms.BaseControls.AELabel();
             this.DCSectionADC2GroupBox.SuspendLayout();
             this.SuspendLayout();
             // 

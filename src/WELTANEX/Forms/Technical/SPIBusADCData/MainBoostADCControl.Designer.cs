@@ -1,7 +1,7 @@
 using System.ComponentModel;
-using WELTANEX.Forms.BaseControls;
+using VFP.Forms.BaseControls;
 
-namespace WELTANEX.Forms.Technical.SPIBusADCData {
+namespace VFP.Forms.Technical.SPIBusADCData {
     partial class MainBoostADCControl {
         /// <summary>
         /// Required designer variable.
@@ -26,31 +26,31 @@ namespace WELTANEX.Forms.Technical.SPIBusADCData {
         /// the contents of this method with the code editor.
         /// </summary>
         private void InitializeComponent() {
-            this.MainBoostADCGroupBox = new WELTANEX.Forms.BaseControls.AEGroupBox();
-            this.Temp11Label = new WELTANEX.Forms.BaseControls.AELabel();
-            this.Temp11TextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-            this.Temp10Label = new WELTANEX.Forms.BaseControls.AELabel();
-            this.Temp10TextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-            this.Temp9Label = new WELTANEX.Forms.BaseControls.AELabel();
-            this.Temp9TextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-            this.Temp8Label = new WELTANEX.Forms.BaseControls.AELabel();
-            this.Temp8TextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-            this.Temp7Label = new WELTANEX.Forms.BaseControls.AELabel();
-            this.Temp7TextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-            this.Temp6Label = new WELTANEX.Forms.BaseControls.AELabel();
-            this.Temp6TextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-            this.Temp5Label = new WELTANEX.Forms.BaseControls.AELabel();
-            this.Temp5TextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-            this.Temp4Label = new WELTANEX.Forms.BaseControls.AELabel();
-            this.Temp4TextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-            this.Temp3Label = new WELTANEX.Forms.BaseControls.AELabel();
-            this.Temp3TextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-            this.Temp2Label = new WELTANEX.Forms.BaseControls.AELabel();
-            this.Temp2TextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-            this.Temp1Label = new WELTANEX.Forms.BaseControls.AELabel();
-            this.Temp1TextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-            this.TenFiveVLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.TenFiveVTextBox = new WELTANEX.Forms.BaseControls.AETextBox();
+            this.MainBoostADCGroupBox = new VFP.Forms.BaseControls.AEGroupBox();
+            this.Temp11Label = new VFP.Forms.BaseControls.AELabel();
+            this.Temp11TextBox = new VFP.Forms.BaseControls.AETextBox();
+            this.Temp10Label = new VFP.Forms.BaseControls.AELabel();
+            this.Temp10TextBox = new VFP.Forms.BaseControls.AETextBox();
+            this.Temp9Label = new VFP.Forms.BaseControls.AELabel();
+            this.Temp9TextBox = new VFP.Forms.BaseControls.AETextBox();
+            this.Temp8Label = new VFP.Forms.BaseControls.AELabel();
+            this.Temp8TextBox = new VFP.Forms.BaseControls.AETextBox();
+            this.Temp7Label = new VFP.Forms.BaseControls.AELabel();
+            this.Temp7TextBox = new VFP.Forms.BaseControls.AETextBox();
+            this.Temp6Label = new VFP.Forms.BaseControls.AELabel();
+            this.Temp6TextBox = new VFP.Forms.BaseControls.AETextBox();
+            this.Temp5Label = new VFP.Forms.BaseControls.AELabel();
+            this.Temp5TextBox = new VFP.Forms.BaseControls.AETextBox();
+            this.Temp4Label = new VFP.Forms.BaseControls.AELabel();
+            this.Temp4TextBox = new VFP.Forms.BaseControls.AETextBox();
+            this.Temp3Label = new VFP.Forms.BaseControls.AELabel();
+            this.Temp3TextBox = new VFP.Forms.BaseControls.AETextBox();
+            this.Temp2Label = new VFP.Forms.BaseControls.AELabel();
+            this.Temp2TextBox = new VFP.Forms.BaseControls.AETextBox();
+            this.Temp1Label = new VFP.Forms.BaseControls.AELabel();
+            this.Temp1TextBox = new VFP.Forms.BaseControls.AETextBox();
+            this.TenFiveVLabel = new VFP.Forms.BaseControls.AELabel();
+            this.TenFiveVTextBox = new VFP.Forms.BaseControls.AETextBox();
             this.MainBoostADCGroupBox.SuspendLayout();
             this.SuspendLayout();
             // 

@@ -1,7 +1,7 @@
-using WELTANEX.Forms.BaseControls;
+using VFP.Forms.BaseControls;
 using System.Windows.Forms;
 
-namespace WELTANEX.Forms.Technical.SPIBusADCData {
+namespace VFP.Forms.Technical.SPIBusADCData {
     public partial class MainBoostADCControl : UserControl, ITechnicalPageControl {
         private IMainBoostADC device;
 

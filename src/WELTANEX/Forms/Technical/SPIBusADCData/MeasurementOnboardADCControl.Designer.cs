@@ -1,7 +1,7 @@
 using System.ComponentModel;
-using WELTANEX.Forms.BaseControls;
+using VFP.Forms.BaseControls;
 
-namespace WELTANEX.Forms.Technical.SPIBusADCData {
+namespace VFP.Forms.Technical.SPIBusADCData {
     partial class MeasurementOnboardADCControl {
         /// <summary>
         /// Required designer variable.
@@ -26,11 +26,11 @@ namespace WELTANEX.Forms.Technical.SPIBusADCData {
         /// the contents of this method with the code editor.
         /// </summary>
         private void InitializeComponent() {
-            this.UserCardADCGroupBox = new WELTANEX.Forms.BaseControls.AEGroupBox();
-            this.DCBiasLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.DCBiasTextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-            this.SetpointLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.SetpointTextBox = new WELTANEX.Forms.BaseControls.AETextBox();
+            this.UserCardADCGroupBox = new VFP.Forms.BaseControls.AEGroupBox();
+            this.DCBiasLabel = new VFP.Forms.BaseControls.AELabel();
+            this.DCBiasTextBox = new VFP.Forms.BaseControls.AETextBox();
+            this.SetpointLabel = new VFP.Forms.BaseControls.AELabel();
+            this.SetpointTextBox = new VFP.Forms.BaseControls.AETextBox();
             this.UserCardADCGroupBox.SuspendLayout();
             this.SuspendLayout();
             // 

@@ -1,8 +1,8 @@
-using WELTANEX.Forms.BaseControls;
+using VFP.Forms.BaseControls;
 using System.Windows.Forms;
 using System;
 
-namespace WELTANEX.Forms.Technical.SPIBusADCData {
+namespace VFP.Forms.Technical.SPIBusADCData {
     public partial class MeasurementOnboardADCControl : UserControl, ITechnicalPageControl {
         private IMeasurementOnboardADC device;
 

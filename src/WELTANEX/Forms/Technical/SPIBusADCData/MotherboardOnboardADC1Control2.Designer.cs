@@ -1,6 +1,6 @@
-using WELTANEX.Forms;
+using VFP.Forms;
 
-namespace WELTANEX.Forms.Technical.SPIBusADCData
+namespace VFP.Forms.Technical.SPIBusADCData
 {
     partial class MotherboardOnboardADC1Control
     {
@@ -30,19 +30,19 @@ namespace WELTANEX.Forms.Technical.SPIBusADCData
         /// </summary>
         private void InitializeComponent()
         {
-            this.MotherboardOnboardADCGroupBox = new WELTANEX.Forms.BaseControls.AEGroupBox();
-            this.Monitor5VLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.Monitor5VTextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-            this.InterlockRelayVoltageLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.InterlockRelayVoltageTextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-            this.MonitorMinus15VLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.MonitorMinus15VTextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-            this.Monitor15VLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.Monitor15VTextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-            this.RFWaterTempLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.RFWaterTempTextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-            this.Monitor24VLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.Monitor24VTextBox = new WELTANEX.Forms.BaseControls.AETextBox();
+            this.MotherboardOnboardADCGroupBox = new VFP.Forms.BaseControls.AEGroupBox();
+            this.Monitor5VLabel = new VFP.Forms.BaseControls.AELabel();
+            this.Monitor5VTextBox = new VFP.Forms.BaseControls.AETextBox();
+            this.InterlockRelayVoltageLabel = new VFP.Forms.BaseControls.AELabel();
+            this.InterlockRelayVoltageTextBox = new VFP.Forms.BaseControls.AETextBox();
+            this.MonitorMinus15VLabel = new VFP.Forms.BaseControls.AELabel();
+            this.MonitorMinus15VTextBox = new VFP.Forms.BaseControls.AETextBox();
+            this.Monitor15VLabel = new VFP.Forms.BaseControls.AELabel();
+            this.Monitor15VTextBox = new VFP.Forms.BaseControls.AETextBox();
+            this.RFWaterTempLabel = new VFP.Forms.BaseControls.AELabel();
+            this.RFWaterTempTextBox = new VFP.Forms.BaseControls.AETextBox();
+            this.Monitor24VLabel = new VFP.Forms.BaseControls.AELabel();
+            this.Monitor24VTextBox = new VFP.Forms.BaseControls.AETextBox();
             this.MotherboardOnboardADCGroupBox.SuspendLayout();
             this.SuspendLayout();
             // 

@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 
-namespace WELTANEX.Forms.Technical.SPIBusADCData
+namespace VFP.Forms.Technical.SPIBusADCData
 {
     public partial class MotherboardOnboardADC1Control : UserControl, ITechnicalPageControl
     {

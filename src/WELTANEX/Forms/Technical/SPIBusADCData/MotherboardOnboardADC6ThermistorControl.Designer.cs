@@ -1,6 +1,6 @@
-using WELTANEX.Forms;
+using VFP.Forms;
 
-namespace WELTANEX.Forms.Technical.SPIBusADCData
+namespace VFP.Forms.Technical.SPIBusADCData
 {
     partial class MotherboardOnboardADC6ThermistorControl
     {
@@ -30,23 +30,23 @@ namespace WELTANEX.Forms.Technical.SPIBusADCData
         /// </summary>
         private void InitializeComponent()
         {
-            this.MotherboardOnboardADCGroupBox = new WELTANEX.Forms.BaseControls.AEGroupBox();
-            this.ADCLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.ADCTextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-            this.ADCVCXOLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.ADCVCXOTextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-            this.Thermistor5Label = new WELTANEX.Forms.BaseControls.AELabel();
-            this.Thermistor5TextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-            this.Thermistor4Label = new WELTANEX.Forms.BaseControls.AELabel();
-            this.Thermistor4TextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-            this.Thermistor3Label = new WELTANEX.Forms.BaseControls.AELabel();
-            this.Thermistor3TextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-            this.Thermistor2Label = new WELTANEX.Forms.BaseControls.AELabel();
-            this.Thermistor2TextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-            this.Thermistor1Label = new WELTANEX.Forms.BaseControls.AELabel();
-            this.Thermistor1TextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-            this.Thermistor0Label = new WELTANEX.Forms.BaseControls.AELabel();
-            this.Thermistor0TextBox = new WELTANEX.Forms.BaseControls.AETextBox();
+            this.MotherboardOnboardADCGroupBox = new VFP.Forms.BaseControls.AEGroupBox();
+            this.ADCLabel = new VFP.Forms.BaseControls.AELabel();
+            this.ADCTextBox = new VFP.Forms.BaseControls.AETextBox();
+            this.ADCVCXOLabel = new VFP.Forms.BaseControls.AELabel();
+            this.ADCVCXOTextBox = new VFP.Forms.BaseControls.AETextBox();
+            this.Thermistor5Label = new VFP.Forms.BaseControls.AELabel();
+            this.Thermistor5TextBox = new VFP.Forms.BaseControls.AETextBox();
+            this.Thermistor4Label = new VFP.Forms.BaseControls.AELabel();
+            this.Thermistor4TextBox = new VFP.Forms.BaseControls.AETextBox();
+            this.Thermistor3Label = new VFP.Forms.BaseControls.AELabel();
+            this.Thermistor3TextBox = new VFP.Forms.BaseControls.AETextBox();
+            this.Thermistor2Label = new VFP.Forms.BaseControls.AELabel();
+            this.Thermistor2TextBox = new VFP.Forms.BaseControls.AETextBox();
+            this.Thermistor1Label = new VFP.Forms.BaseControls.AELabel();
+            this.Thermistor1TextBox = new VFP.Forms.BaseControls.AETextBox();
+            this.Thermistor0Label = new VFP.Forms.BaseControls.AELabel();
+            this.Thermistor0TextBox = new VFP.Forms.BaseControls.AETextBox();
             this.MotherboardOnboardADCGroupBox.SuspendLayout();
             this.SuspendLayout();
             // 

@@ -3,7 +3,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
-namespace WELTANEX.Forms.Technical.SPIBusADCData
+namespace VFP.Forms.Technical.SPIBusADCData
 {
     /// <summary>
     /// Technical page showing the RF control board's twelve ADC bytes, each as an unscaled number.
@@ -98,31 +98,31 @@ namespace WELTANEX.Forms.Technical.SPIBusADCData
 
         private void InitializeComponent()
         {
-            this.RFControlADCGroupBox = new WELTANEX.Forms.BaseControls.AEGroupBox();
-            this.SnubberCurrentLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.SnubberCurrentTextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-            this.SnubberCurrent16Label = new WELTANEX.Forms.BaseControls.AELabel();
-            this.SnubberCurrent16TextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-            this.SnubberVoltageLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.SnubberVoltageTextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-            this.Temp8Label = new WELTANEX.Forms.BaseControls.AELabel();
-            this.Temp8TextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-            this.Temp7Label = new WELTANEX.Forms.BaseControls.AELabel();
-            this.Temp7TextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-            this.Temp6Label = new WELTANEX.Forms.BaseControls.AELabel();
-            this.Temp6TextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-            this.Temp5Label = new WELTANEX.Forms.BaseControls.AELabel();
-            this.Temp5TextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-            this.Temp4Label = new WELTANEX.Forms.BaseControls.AELabel();
-            this.Temp4TextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-            this.Temp3Label = new WELTANEX.Forms.BaseControls.AELabel();
-            this.Temp3TextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-            this.Temp2Label = new WELTANEX.Forms.BaseControls.AELabel();
-            this.Temp2TextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-            this.Temp1Label = new WELTANEX.Forms.BaseControls.AELabel();
-            this.Temp1TextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-            this.TenVLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.TenFiveVTextBox = new WELTANEX.Forms.BaseControls.AETextBox();
+            this.RFControlADCGroupBox = new VFP.Forms.BaseControls.AEGroupBox();
+            this.SnubberCurrentLabel = new VFP.Forms.BaseControls.AELabel();
+            this.SnubberCurrentTextBox = new VFP.Forms.BaseControls.AETextBox();
+            this.SnubberCurrent16Label = new VFP.Forms.BaseControls.AELabel();
+            this.SnubberCurrent16TextBox = new VFP.Forms.BaseControls.AETextBox();
+            this.SnubberVoltageLabel = new VFP.Forms.BaseControls.AELabel();
+            this.SnubberVoltageTextBox = new VFP.Forms.BaseControls.AETextBox();
+            this.Temp8Label = new VFP.Forms.BaseControls.AELabel();
+            this.Temp8TextBox = new VFP.Forms.BaseControls.AETextBox();
+            this.Temp7Label = new VFP.Forms.BaseControls.AELabel();
+            this.Temp7TextBox = new VFP.Forms.BaseControls.AETextBox();
+            this.Temp6Label = new VFP.Forms.BaseControls.AELabel();
+            this.Temp6TextBox = new VFP.Forms.BaseControls.AETextBox();
+            this.Temp5Label = new VFP.Forms.BaseControls.AELabel();
+            this.Temp5TextBox = new VFP.Forms.BaseControls.AETextBox();
+            this.Temp4Label = new VFP.Forms.BaseControls.AELabel();
+            this.Temp4TextBox = new VFP.Forms.BaseControls.AETextBox();
+            this.Temp3Label = new VFP.Forms.BaseControls.AELabel();
+            this.Temp3TextBox = new VFP.Forms.BaseControls.AETextBox();
+            this.Temp2Label = new VFP.Forms.BaseControls.AELabel();
+            this.Temp2TextBox = new VFP.Forms.BaseControls.AETextBox();
+            this.Temp1Label = new VFP.Forms.BaseControls.AELabel();
+            this.Temp1TextBox = new VFP.Forms.BaseControls.AETextBox();
+            this.TenVLabel = new VFP.Forms.BaseControls.AELabel();
+            this.TenFiveVTextBox = new VFP.Forms.BaseControls.AETextBox();
             this.RFControlADCGroupBox.SuspendLayout();
             this.SuspendLayout();
             // 

@@ -3,7 +3,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
-namespace WELTANEX.Forms.Technical.SPIBusADCData
+namespace VFP.Forms.Technical.SPIBusADCData
 {
     /// <summary>
     /// Technical page showing the user card's setpoint and DC bias as two 16-bit ADC counts.
@@ -64,11 +64,11 @@ namespace WELTANEX.Forms.Technical.SPIBusADCData
 
         private void InitializeComponent()
         {
-            this.UserCardADCGroupBox = new WELTANEX.Forms.BaseControls.AEGroupBox();
-            this.DCBiasLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.DCBiasTextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-            this.SetpointLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.SetpointTextBox = new WELTANEX.Forms.BaseControls.AETextBox();
+            this.UserCardADCGroupBox = new VFP.Forms.BaseControls.AEGroupBox();
+            this.DCBiasLabel = new VFP.Forms.BaseControls.AELabel();
+            this.DCBiasTextBox = new VFP.Forms.BaseControls.AETextBox();
+            this.SetpointLabel = new VFP.Forms.BaseControls.AELabel();
+            this.SetpointTextBox = new VFP.Forms.BaseControls.AETextBox();
             this.UserCardADCGroupBox.SuspendLayout();
             this.SuspendLayout();
             // 

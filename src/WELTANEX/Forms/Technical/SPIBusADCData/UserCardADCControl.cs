@@ -1,9 +1,8 @@
-using WELTANEX.Classes;
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 
-namespace WELTANEX.Forms.Technical.SPIBusADCData
+namespace VFP.Forms.Technical.SPIBusADCData
 {
     /// <summary>
     /// Shows four 16-bit readings from the user card converter. Read needs a device, so only the
@@ -15,23 +14,23 @@ namespace WELTANEX.Forms.Technical.SPIBusADCData
 
         private IContainer components;
 
-        protected WELTANEX.Forms.BaseControls.AEGroupBox UserCardADCGroupBox;
+        protected VFP.Forms.BaseControls.AEGroupBox UserCardADCGroupBox;
 
-        protected WELTANEX.Forms.BaseControls.AETextBox SetpointTextBox;
+        protected VFP.Forms.BaseControls.AETextBox SetpointTextBox;
 
-        protected WELTANEX.Forms.BaseControls.AELabel ReservedLabel;
+        protected VFP.Forms.BaseControls.AELabel ReservedLabel;
 
-        protected WELTANEX.Forms.BaseControls.AETextBox ReservedTextBox;
+        protected VFP.Forms.BaseControls.AETextBox ReservedTextBox;
 
-        protected WELTANEX.Forms.BaseControls.AELabel Channel23Label;
+        protected VFP.Forms.BaseControls.AELabel Channel23Label;
 
-        protected WELTANEX.Forms.BaseControls.AETextBox Channel23TextBox;
+        protected VFP.Forms.BaseControls.AETextBox Channel23TextBox;
 
-        protected WELTANEX.Forms.BaseControls.AELabel DCBiasLabel;
+        protected VFP.Forms.BaseControls.AELabel DCBiasLabel;
 
-        protected WELTANEX.Forms.BaseControls.AETextBox DCBiasTextBox;
+        protected VFP.Forms.BaseControls.AETextBox DCBiasTextBox;
 
-        protected WELTANEX.Forms.BaseControls.AELabel SetpointLabel;
+        protected VFP.Forms.BaseControls.AELabel SetpointLabel;
 
         public UserCardADCControl()
         {
@@ -71,15 +70,15 @@ namespace WELTANEX.Forms.Technical.SPIBusADCData
 
         private void InitializeComponent()
         {
-            UserCardADCGroupBox = new WELTANEX.Forms.BaseControls.AEGroupBox();
-            ReservedLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            ReservedTextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-            Channel23Label = new WELTANEX.Forms.BaseControls.AELabel();
-            Channel23TextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-            DCBiasLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            DCBiasTextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-            SetpointLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            SetpointTextBox = new WELTANEX.Forms.BaseControls.AETextBox();
+            UserCardADCGroupBox = new VFP.Forms.BaseControls.AEGroupBox();
+            ReservedLabel = new VFP.Forms.BaseControls.AELabel();
+            ReservedTextBox = new VFP.Forms.BaseControls.AETextBox();
+            Channel23Label = new VFP.Forms.BaseControls.AELabel();
+            Channel23TextBox = new VFP.Forms.BaseControls.AETextBox();
+            DCBiasLabel = new VFP.Forms.BaseControls.AELabel();
+            DCBiasTextBox = new VFP.Forms.BaseControls.AETextBox();
+            SetpointLabel = new VFP.Forms.BaseControls.AELabel();
+            SetpointTextBox = new VFP.Forms.BaseControls.AETextBox();
             UserCardADCGroupBox.SuspendLayout();
             base.SuspendLayout();
             UserCardADCGroupBox.Controls.Add(ReservedLabel);

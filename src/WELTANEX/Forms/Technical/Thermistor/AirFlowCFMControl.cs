@@ -1,10 +1,10 @@
-using WELTANEX.Forms.Common;
-using WELTANEX.Forms.Technical;
+using VFP.Forms.Common;
+using VFP.Forms.Technical;
 using System.ComponentModel;
 using System.Drawing;
 
 
-namespace WELTANEX.Forms.Technical.Thermistor
+namespace VFP.Forms.Technical.Thermistor
 {
 	/// <summary>
 	/// Shows the air flow of the first inverter only, channel 0 of GetAirFlow.
@@ -53,10 +53,10 @@ namespace WELTANEX.Forms.Technical.Thermistor
 		#region Designer Generated Code
 		private void InitializeComponent()
 		{
-			this.AirFlowGroupBox = new WELTANEX.Forms.BaseControls.AEGroupBox();
-			this.AirFLowTextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-			this.AirFlowInverterLabel = new WELTANEX.Forms.BaseControls.AELabel();
-			this.AirFlowLabel = new WELTANEX.Forms.BaseControls.AELabel();
+			this.AirFlowGroupBox = new VFP.Forms.BaseControls.AEGroupBox();
+			this.AirFLowTextBox = new VFP.Forms.BaseControls.AETextBox();
+			this.AirFlowInverterLabel = new VFP.Forms.BaseControls.AELabel();
+			this.AirFlowLabel = new VFP.Forms.BaseControls.AELabel();
 			this.AirFlowGroupBox.SuspendLayout();
 			this.SuspendLayout();
 			// 

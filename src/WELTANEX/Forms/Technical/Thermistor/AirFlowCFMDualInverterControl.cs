@@ -1,10 +1,10 @@
-using WELTANEX.Forms.Common;
-using WELTANEX.Forms.Technical;
+using VFP.Forms.Common;
+using VFP.Forms.Technical;
 using System.ComponentModel;
 using System.Drawing;
 
 
-namespace WELTANEX.Forms.Technical.Thermistor
+namespace VFP.Forms.Technical.Thermistor
 {
 	/// <summary>
 	/// Adds a second box for channel 1 beside the channel 0 reading of the base panel.
@@ -55,8 +55,8 @@ namespace WELTANEX.Forms.Technical.Thermistor
 		#region Designer Generated Code
 		private void InitializeComponent()
 		{
-			this.AirFLowTextBox2 = new WELTANEX.Forms.BaseControls.AETextBox();
-			this.InverterTwoLabel = new WELTANEX.Forms.BaseControls.AELabel();
+			this.AirFLowTextBox2 = new VFP.Forms.BaseControls.AETextBox();
+			this.InverterTwoLabel = new VFP.Forms.BaseControls.AELabel();
 			this.AirFlowGroupBox.SuspendLayout();
 			this.SuspendLayout();
 			// 
@@ -114,8 +114,8 @@ namespace WELTANEX.Forms.Technical.Thermistor
 		#endregion
 
 		#region Member Variables
-		private WELTANEX.Forms.BaseControls.AETextBox AirFLowTextBox2;
-		private WELTANEX.Forms.BaseControls.AELabel InverterTwoLabel;
+		private VFP.Forms.BaseControls.AETextBox AirFLowTextBox2;
+		private VFP.Forms.BaseControls.AELabel InverterTwoLabel;
 
 		private IAirFlowCFM device;
 		// Required designer variable.

@@ -1,11 +1,11 @@
-using WELTANEX.Forms.Common;
-using WELTANEX.Forms.Technical;
+using VFP.Forms.Common;
+using VFP.Forms.Technical;
 using System;
 using System.ComponentModel;
 using System.Drawing;
 
 
-namespace WELTANEX.Forms.Technical.Thermistor
+namespace VFP.Forms.Technical.Thermistor
 {
 	/// <summary>
 	/// Ambient temperature panel. Timed updates read only while Auto Refresh is checked; the
@@ -70,11 +70,11 @@ namespace WELTANEX.Forms.Technical.Thermistor
 		#region Designer Generated Code
 		private void InitializeComponent()
 		{
-			this.AmbientThermistorGroupBox = new WELTANEX.Forms.BaseControls.AEGroupBox();
-			this.AutoRefreshCheckBox = new WELTANEX.Forms.BaseControls.AECheckBox();
-			this.RefreshButton = new WELTANEX.Forms.BaseControls.AEButton();
-			this.AmbientThermistorTextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-			this.AmbientThermistorLabel = new WELTANEX.Forms.BaseControls.AELabel();
+			this.AmbientThermistorGroupBox = new VFP.Forms.BaseControls.AEGroupBox();
+			this.AutoRefreshCheckBox = new VFP.Forms.BaseControls.AECheckBox();
+			this.RefreshButton = new VFP.Forms.BaseControls.AEButton();
+			this.AmbientThermistorTextBox = new VFP.Forms.BaseControls.AETextBox();
+			this.AmbientThermistorLabel = new VFP.Forms.BaseControls.AELabel();
 			this.AmbientThermistorGroupBox.SuspendLayout();
 			this.SuspendLayout();
 			// 

@@ -1,4 +1,4 @@
-namespace WELTANEX.Forms.Technical.Thermistor
+namespace VFP.Forms.Technical.Thermistor
 {
     partial class BoostThermistor6HalfBridge3Control
     {
@@ -12,18 +12,18 @@ namespace WELTANEX.Forms.Technical.Thermistor
         /// </summary>
         private void InitializeComponent()
         {
-            this.BoostT3ThermistorTextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-            this.BoostT3ThermistorLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.BoostT4ThermistorTextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-            this.BoostT4ThermistorLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.BoostT5ThermistorTextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-            this.BoostT5ThermistorLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.BoostT6ThermistorTextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-            this.BoostT6ThermistorLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.BoostHalfBridgeT2ThermistorTextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-            this.BoostHalfBridgeT2ThermistorLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.BoostHalfBridgeT3ThermistorTextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-            this.BoostHalfBridgeT3ThermistorLabel = new WELTANEX.Forms.BaseControls.AELabel();
+            this.BoostT3ThermistorTextBox = new VFP.Forms.BaseControls.AETextBox();
+            this.BoostT3ThermistorLabel = new VFP.Forms.BaseControls.AELabel();
+            this.BoostT4ThermistorTextBox = new VFP.Forms.BaseControls.AETextBox();
+            this.BoostT4ThermistorLabel = new VFP.Forms.BaseControls.AELabel();
+            this.BoostT5ThermistorTextBox = new VFP.Forms.BaseControls.AETextBox();
+            this.BoostT5ThermistorLabel = new VFP.Forms.BaseControls.AELabel();
+            this.BoostT6ThermistorTextBox = new VFP.Forms.BaseControls.AETextBox();
+            this.BoostT6ThermistorLabel = new VFP.Forms.BaseControls.AELabel();
+            this.BoostHalfBridgeT2ThermistorTextBox = new VFP.Forms.BaseControls.AETextBox();
+            this.BoostHalfBridgeT2ThermistorLabel = new VFP.Forms.BaseControls.AELabel();
+            this.BoostHalfBridgeT3ThermistorTextBox = new VFP.Forms.BaseControls.AETextBox();
+            this.BoostHalfBridgeT3ThermistorLabel = new VFP.Forms.BaseControls.AELabel();
             this.BoostThermistorGroupBox.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -206,17 +206,17 @@ namespace WELTANEX.Forms.Technical.Thermistor
 
         #endregion
 
-        protected WELTANEX.Forms.BaseControls.AETextBox BoostHalfBridgeT3ThermistorTextBox;
-        protected WELTANEX.Forms.BaseControls.AELabel BoostHalfBridgeT3ThermistorLabel;
-        protected WELTANEX.Forms.BaseControls.AETextBox BoostHalfBridgeT2ThermistorTextBox;
-        protected WELTANEX.Forms.BaseControls.AELabel BoostHalfBridgeT2ThermistorLabel;
-        protected WELTANEX.Forms.BaseControls.AETextBox BoostT6ThermistorTextBox;
-        protected WELTANEX.Forms.BaseControls.AELabel BoostT6ThermistorLabel;
-        protected WELTANEX.Forms.BaseControls.AETextBox BoostT5ThermistorTextBox;
-        protected WELTANEX.Forms.BaseControls.AELabel BoostT5ThermistorLabel;
-        protected WELTANEX.Forms.BaseControls.AETextBox BoostT4ThermistorTextBox;
-        protected WELTANEX.Forms.BaseControls.AELabel BoostT4ThermistorLabel;
-        protected WELTANEX.Forms.BaseControls.AETextBox BoostT3ThermistorTextBox;
-        protected WELTANEX.Forms.BaseControls.AELabel BoostT3ThermistorLabel;
+        protected VFP.Forms.BaseControls.AETextBox BoostHalfBridgeT3ThermistorTextBox;
+        protected VFP.Forms.BaseControls.AELabel BoostHalfBridgeT3ThermistorLabel;
+        protected VFP.Forms.BaseControls.AETextBox BoostHalfBridgeT2ThermistorTextBox;
+        protected VFP.Forms.BaseControls.AELabel BoostHalfBridgeT2ThermistorLabel;
+        protected VFP.Forms.BaseControls.AETextBox BoostT6ThermistorTextBox;
+        protected VFP.Forms.BaseControls.AELabel BoostT6ThermistorLabel;
+        protected VFP.Forms.BaseControls.AETextBox BoostT5ThermistorTextBox;
+        protected VFP.Forms.BaseControls.AELabel BoostT5ThermistorLabel;
+        protected VFP.Forms.BaseControls.AETextBox BoostT4ThermistorTextBox;
+        protected VFP.Forms.BaseControls.AELabel BoostT4ThermistorLabel;
+        protected VFP.Forms.BaseControls.AETextBox BoostT3ThermistorTextBox;
+        protected VFP.Forms.BaseControls.AELabel BoostT3ThermistorLabel;
     }
 }

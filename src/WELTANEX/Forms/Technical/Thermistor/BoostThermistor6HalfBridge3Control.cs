@@ -2,7 +2,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Drawing.Drawing2D;
 
-namespace WELTANEX.Forms.Technical.Thermistor
+namespace VFP.Forms.Technical.Thermistor
 {
     public partial class BoostThermistor6HalfBridge3Control : BoostThermistorControl
     {

@@ -1,4 +1,4 @@
-namespace WELTANEX.Forms.Technical.Thermistor
+namespace VFP.Forms.Technical.Thermistor
 {
     partial class BoostThermistorControl
     {
@@ -12,15 +12,15 @@ namespace WELTANEX.Forms.Technical.Thermistor
         /// </summary>
         private void InitializeComponent()
         {
-            this.BoostThermistorGroupBox = new WELTANEX.Forms.BaseControls.AEGroupBox();
-            this.AutoRefreshCheckBox = new WELTANEX.Forms.BaseControls.AECheckBox();
-            this.RefreshButton = new WELTANEX.Forms.BaseControls.AEButton();
-            this.BoostHalfBridgeT1ThermistorTextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-            this.BoostHalfBridgeT1ThermistorLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.BoostT2ThermistorTextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-            this.BoostT2ThermistorLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.BoostT1ThermistorTextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-            this.BoostT1ThermistorLabel = new WELTANEX.Forms.BaseControls.AELabel();
+            this.BoostThermistorGroupBox = new VFP.Forms.BaseControls.AEGroupBox();
+            this.AutoRefreshCheckBox = new VFP.Forms.BaseControls.AECheckBox();
+            this.RefreshButton = new VFP.Forms.BaseControls.AEButton();
+            this.BoostHalfBridgeT1ThermistorTextBox = new VFP.Forms.BaseControls.AETextBox();
+            this.BoostHalfBridgeT1ThermistorLabel = new VFP.Forms.BaseControls.AELabel();
+            this.BoostT2ThermistorTextBox = new VFP.Forms.BaseControls.AETextBox();
+            this.BoostT2ThermistorLabel = new VFP.Forms.BaseControls.AELabel();
+            this.BoostT1ThermistorTextBox = new VFP.Forms.BaseControls.AETextBox();
+            this.BoostT1ThermistorLabel = new VFP.Forms.BaseControls.AELabel();
             this.BoostThermistorGroupBox.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -141,14 +141,14 @@ namespace WELTANEX.Forms.Technical.Thermistor
 
         #endregion
 
-        protected WELTANEX.Forms.BaseControls.AETextBox BoostT1ThermistorTextBox;
-        protected WELTANEX.Forms.BaseControls.AELabel BoostT1ThermistorLabel;
-        protected WELTANEX.Forms.BaseControls.AETextBox BoostHalfBridgeT1ThermistorTextBox;
-        protected WELTANEX.Forms.BaseControls.AELabel BoostHalfBridgeT1ThermistorLabel;
-        protected WELTANEX.Forms.BaseControls.AETextBox BoostT2ThermistorTextBox;
-        protected WELTANEX.Forms.BaseControls.AELabel BoostT2ThermistorLabel;
-        protected WELTANEX.Forms.BaseControls.AECheckBox AutoRefreshCheckBox;
-        protected WELTANEX.Forms.BaseControls.AEButton RefreshButton;
-        protected WELTANEX.Forms.BaseControls.AEGroupBox BoostThermistorGroupBox;
+        protected VFP.Forms.BaseControls.AETextBox BoostT1ThermistorTextBox;
+        protected VFP.Forms.BaseControls.AELabel BoostT1ThermistorLabel;
+        protected VFP.Forms.BaseControls.AETextBox BoostHalfBridgeT1ThermistorTextBox;
+        protected VFP.Forms.BaseControls.AELabel BoostHalfBridgeT1ThermistorLabel;
+        protected VFP.Forms.BaseControls.AETextBox BoostT2ThermistorTextBox;
+        protected VFP.Forms.BaseControls.AELabel BoostT2ThermistorLabel;
+        protected VFP.Forms.BaseControls.AECheckBox AutoRefreshCheckBox;
+        protected VFP.Forms.BaseControls.AEButton RefreshButton;
+        protected VFP.Forms.BaseControls.AEGroupBox BoostThermistorGroupBox;
     }
 }

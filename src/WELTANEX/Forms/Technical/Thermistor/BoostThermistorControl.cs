@@ -1,11 +1,11 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using WELTANEX.Forms.BaseControls;
+using VFP.Forms.BaseControls;
 
-namespace WELTANEX.Forms.Technical.Thermistor
+namespace VFP.Forms.Technical.Thermistor
 {
-    public partial class BoostThermistorControl : UserControl, ITechnicalPageControl, WELTANEX.Forms.Common.ITimedUpdateControl
+    public partial class BoostThermistorControl : UserControl, ITechnicalPageControl, VFP.Forms.Common.ITimedUpdateControl
     {
         /// <summary>
         /// Private, so derived controls keep their own reference.

@@ -2,9 +2,9 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using WELTANEX.Forms.Common;
+using VFP.Forms.Common;
 
-namespace WELTANEX.Forms.Technical.Thermistor
+namespace VFP.Forms.Technical.Thermistor
 {
 	/// <summary>
 	/// Shows the coldplate, water-in and water-out temperatures in °C, read from the device given
@@ -16,23 +16,23 @@ namespace WELTANEX.Forms.Technical.Thermistor
 
 		private IContainer components;
 
-		private WELTANEX.Forms.BaseControls.AEGroupBox ColdplateWaterThermistorGroupBox;
+		private VFP.Forms.BaseControls.AEGroupBox ColdplateWaterThermistorGroupBox;
 
-		protected WELTANEX.Forms.BaseControls.AETextBox ColdplateTemperatureTextBox;
+		protected VFP.Forms.BaseControls.AETextBox ColdplateTemperatureTextBox;
 
-		protected WELTANEX.Forms.BaseControls.AELabel ColdplateTemperatureLabel;
+		protected VFP.Forms.BaseControls.AELabel ColdplateTemperatureLabel;
 
-		protected WELTANEX.Forms.BaseControls.AETextBox WaterOutThermistorTextBox;
+		protected VFP.Forms.BaseControls.AETextBox WaterOutThermistorTextBox;
 
-		protected WELTANEX.Forms.BaseControls.AELabel WaterOutThermistorLabel;
+		protected VFP.Forms.BaseControls.AELabel WaterOutThermistorLabel;
 
-		protected WELTANEX.Forms.BaseControls.AETextBox WaterInThermistorTextBox;
+		protected VFP.Forms.BaseControls.AETextBox WaterInThermistorTextBox;
 
-		protected WELTANEX.Forms.BaseControls.AELabel WaterInThermistorLabel;
+		protected VFP.Forms.BaseControls.AELabel WaterInThermistorLabel;
 
-		protected WELTANEX.Forms.BaseControls.AECheckBox AutoRefreshCheckBox;
+		protected VFP.Forms.BaseControls.AECheckBox AutoRefreshCheckBox;
 
-		protected WELTANEX.Forms.BaseControls.AEButton RefreshButton;
+		protected VFP.Forms.BaseControls.AEButton RefreshButton;
 
 		public ColdplateWaterThermistorControl()
 		{
@@ -94,15 +94,15 @@ namespace WELTANEX.Forms.Technical.Thermistor
 
 		private void InitializeComponent()
 		{
-			this.ColdplateWaterThermistorGroupBox = new WELTANEX.Forms.BaseControls.AEGroupBox();
-			this.AutoRefreshCheckBox = new WELTANEX.Forms.BaseControls.AECheckBox();
-			this.RefreshButton = new WELTANEX.Forms.BaseControls.AEButton();
-			this.WaterOutThermistorTextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-			this.WaterOutThermistorLabel = new WELTANEX.Forms.BaseControls.AELabel();
-			this.WaterInThermistorTextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-			this.WaterInThermistorLabel = new WELTANEX.Forms.BaseControls.AELabel();
-			this.ColdplateTemperatureTextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-			this.ColdplateTemperatureLabel = new WELTANEX.Forms.BaseControls.AELabel();
+			this.ColdplateWaterThermistorGroupBox = new VFP.Forms.BaseControls.AEGroupBox();
+			this.AutoRefreshCheckBox = new VFP.Forms.BaseControls.AECheckBox();
+			this.RefreshButton = new VFP.Forms.BaseControls.AEButton();
+			this.WaterOutThermistorTextBox = new VFP.Forms.BaseControls.AETextBox();
+			this.WaterOutThermistorLabel = new VFP.Forms.BaseControls.AELabel();
+			this.WaterInThermistorTextBox = new VFP.Forms.BaseControls.AETextBox();
+			this.WaterInThermistorLabel = new VFP.Forms.BaseControls.AELabel();
+			this.ColdplateTemperatureTextBox = new VFP.Forms.BaseControls.AETextBox();
+			this.ColdplateTemperatureLabel = new VFP.Forms.BaseControls.AELabel();
 			this.ColdplateWaterThermistorGroupBox.SuspendLayout();
 			base.SuspendLayout();
 			this.ColdplateWaterThermistorGroupBox.Controls.Add(this.AutoRefreshCheckBox);

@@ -2,9 +2,9 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using WELTANEX.Forms.Common;
+using VFP.Forms.Common;
 
-namespace WELTANEX.Forms.Technical.Thermistor
+namespace VFP.Forms.Technical.Thermistor
 {
 	/// <summary>
 	/// Shows the temperatures of the two half-bridge masters and the two slaves in °C.
@@ -15,27 +15,27 @@ namespace WELTANEX.Forms.Technical.Thermistor
 
 		private IContainer components;
 
-		protected WELTANEX.Forms.BaseControls.AEGroupBox RFControlThermistorGroupBox;
+		protected VFP.Forms.BaseControls.AEGroupBox RFControlThermistorGroupBox;
 
-		protected WELTANEX.Forms.BaseControls.AETextBox Slave1TextBox;
+		protected VFP.Forms.BaseControls.AETextBox Slave1TextBox;
 
-		protected WELTANEX.Forms.BaseControls.AELabel Slave1Label;
+		protected VFP.Forms.BaseControls.AELabel Slave1Label;
 
-		protected WELTANEX.Forms.BaseControls.AECheckBox AutoRefreshCheckBox;
+		protected VFP.Forms.BaseControls.AECheckBox AutoRefreshCheckBox;
 
-		protected WELTANEX.Forms.BaseControls.AEButton RefreshButton;
+		protected VFP.Forms.BaseControls.AEButton RefreshButton;
 
-		protected WELTANEX.Forms.BaseControls.AETextBox Master1TextBox;
+		protected VFP.Forms.BaseControls.AETextBox Master1TextBox;
 
-		protected WELTANEX.Forms.BaseControls.AELabel Master1Label;
+		protected VFP.Forms.BaseControls.AELabel Master1Label;
 
-		protected WELTANEX.Forms.BaseControls.AETextBox Master2TextBox;
+		protected VFP.Forms.BaseControls.AETextBox Master2TextBox;
 
-		protected WELTANEX.Forms.BaseControls.AELabel Master2Label;
+		protected VFP.Forms.BaseControls.AELabel Master2Label;
 
-		protected WELTANEX.Forms.BaseControls.AETextBox Slave2TextBox;
+		protected VFP.Forms.BaseControls.AETextBox Slave2TextBox;
 
-		protected WELTANEX.Forms.BaseControls.AELabel Slave2Label;
+		protected VFP.Forms.BaseControls.AELabel Slave2Label;
 
 		public HalfBridgeMasterSlaveThermistorControl()
 		{
@@ -105,17 +105,17 @@ namespace WELTANEX.Forms.Technical.Thermistor
 
 		private void InitializeComponent()
 		{
-			this.RFControlThermistorGroupBox = new WELTANEX.Forms.BaseControls.AEGroupBox();
-			this.AutoRefreshCheckBox = new WELTANEX.Forms.BaseControls.AECheckBox();
-			this.RefreshButton = new WELTANEX.Forms.BaseControls.AEButton();
-			this.Master1TextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-			this.Master1Label = new WELTANEX.Forms.BaseControls.AELabel();
-			this.Slave1TextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-			this.Slave1Label = new WELTANEX.Forms.BaseControls.AELabel();
-			this.Master2TextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-			this.Master2Label = new WELTANEX.Forms.BaseControls.AELabel();
-			this.Slave2TextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-			this.Slave2Label = new WELTANEX.Forms.BaseControls.AELabel();
+			this.RFControlThermistorGroupBox = new VFP.Forms.BaseControls.AEGroupBox();
+			this.AutoRefreshCheckBox = new VFP.Forms.BaseControls.AECheckBox();
+			this.RefreshButton = new VFP.Forms.BaseControls.AEButton();
+			this.Master1TextBox = new VFP.Forms.BaseControls.AETextBox();
+			this.Master1Label = new VFP.Forms.BaseControls.AELabel();
+			this.Slave1TextBox = new VFP.Forms.BaseControls.AETextBox();
+			this.Slave1Label = new VFP.Forms.BaseControls.AELabel();
+			this.Master2TextBox = new VFP.Forms.BaseControls.AETextBox();
+			this.Master2Label = new VFP.Forms.BaseControls.AELabel();
+			this.Slave2TextBox = new VFP.Forms.BaseControls.AETextBox();
+			this.Slave2Label = new VFP.Forms.BaseControls.AELabel();
 			this.RFControlThermistorGroupBox.SuspendLayout();
 			base.SuspendLayout();
 			this.RFControlThermistorGroupBox.BorderWidth = 1f;

@@ -1,9 +1,9 @@
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using WELTANEX.Forms.Common;
+using VFP.Forms.Common;
 
-namespace WELTANEX.Forms.Technical.Thermistor
+namespace VFP.Forms.Technical.Thermistor
 {
 	/// <summary>
 	/// Adds RF control sensors 3 to 6, grows the group box to 219 high and moves the refresh
@@ -15,21 +15,21 @@ namespace WELTANEX.Forms.Technical.Thermistor
 
 		private IContainer components;
 
-		protected WELTANEX.Forms.BaseControls.AETextBox RFControlT6ThermistorTextBox;
+		protected VFP.Forms.BaseControls.AETextBox RFControlT6ThermistorTextBox;
 
-		protected WELTANEX.Forms.BaseControls.AELabel RFControlT6ThermistorLabel;
+		protected VFP.Forms.BaseControls.AELabel RFControlT6ThermistorLabel;
 
-		protected WELTANEX.Forms.BaseControls.AETextBox RFControlT5ThermistorTextBox;
+		protected VFP.Forms.BaseControls.AETextBox RFControlT5ThermistorTextBox;
 
-		protected WELTANEX.Forms.BaseControls.AELabel RFControlT5ThermistorLabel;
+		protected VFP.Forms.BaseControls.AELabel RFControlT5ThermistorLabel;
 
-		protected WELTANEX.Forms.BaseControls.AETextBox RFControlT4ThermistorTextBox;
+		protected VFP.Forms.BaseControls.AETextBox RFControlT4ThermistorTextBox;
 
-		protected WELTANEX.Forms.BaseControls.AELabel RFControlT4ThermistorLabel;
+		protected VFP.Forms.BaseControls.AELabel RFControlT4ThermistorLabel;
 
-		protected WELTANEX.Forms.BaseControls.AETextBox RFControlT3ThermistorTextBox;
+		protected VFP.Forms.BaseControls.AETextBox RFControlT3ThermistorTextBox;
 
-		protected WELTANEX.Forms.BaseControls.AELabel RFControlT3ThermistorLabel;
+		protected VFP.Forms.BaseControls.AELabel RFControlT3ThermistorLabel;
 
 		public RFControlThermistor6Control()
 		{
@@ -85,14 +85,14 @@ namespace WELTANEX.Forms.Technical.Thermistor
 		/// </summary>
 		private void InitializeComponent()
 		{
-			this.RFControlT6ThermistorTextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-			this.RFControlT6ThermistorLabel = new WELTANEX.Forms.BaseControls.AELabel();
-			this.RFControlT5ThermistorTextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-			this.RFControlT5ThermistorLabel = new WELTANEX.Forms.BaseControls.AELabel();
-			this.RFControlT4ThermistorTextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-			this.RFControlT4ThermistorLabel = new WELTANEX.Forms.BaseControls.AELabel();
-			this.RFControlT3ThermistorTextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-			this.RFControlT3ThermistorLabel = new WELTANEX.Forms.BaseControls.AELabel();
+			this.RFControlT6ThermistorTextBox = new VFP.Forms.BaseControls.AETextBox();
+			this.RFControlT6ThermistorLabel = new VFP.Forms.BaseControls.AELabel();
+			this.RFControlT5ThermistorTextBox = new VFP.Forms.BaseControls.AETextBox();
+			this.RFControlT5ThermistorLabel = new VFP.Forms.BaseControls.AELabel();
+			this.RFControlT4ThermistorTextBox = new VFP.Forms.BaseControls.AETextBox();
+			this.RFControlT4ThermistorLabel = new VFP.Forms.BaseControls.AELabel();
+			this.RFControlT3ThermistorTextBox = new VFP.Forms.BaseControls.AETextBox();
+			this.RFControlT3ThermistorLabel = new VFP.Forms.BaseControls.AELabel();
 			this.RFControlThermistorGroupBox.SuspendLayout();
 			base.SuspendLayout();
 			this.RFControlThermistorGroupBox.Controls.Add(this.RFControlT6ThermistorTextBox);

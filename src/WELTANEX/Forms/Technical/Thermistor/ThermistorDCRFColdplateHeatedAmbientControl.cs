@@ -2,9 +2,9 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using WELTANEX.Forms.BaseControls;
+using VFP.Forms.BaseControls;
 
-namespace WELTANEX.Forms.Technical.Thermistor
+namespace VFP.Forms.Technical.Thermistor
 {
     /// <summary>
     /// Service-screen panel showing five Inverter 1 temperatures in read-only fields, filled in by
@@ -18,18 +18,18 @@ namespace WELTANEX.Forms.Technical.Thermistor
         /// Required designer variable.
         /// </summary>
         private System.ComponentModel.IContainer components = null;
-        protected WELTANEX.Forms.BaseControls.AEGroupBox ThermistorGroupBox;
-        protected WELTANEX.Forms.BaseControls.AELabel InverterOneLabel;
-        protected WELTANEX.Forms.BaseControls.AELabel ColdplateLabel;
-        protected WELTANEX.Forms.BaseControls.AELabel AmbientThermistorLabel;
-        protected WELTANEX.Forms.BaseControls.AELabel HeatedThermistorLabel;
-        protected WELTANEX.Forms.BaseControls.AELabel RFColdPlateThermistorLabel;
-        protected WELTANEX.Forms.BaseControls.AELabel DCColdPlateThermistorLabel;
-        protected WELTANEX.Forms.BaseControls.AETextBox ColdplateTextBox;
-        protected WELTANEX.Forms.BaseControls.AETextBox AmbientTextBox;
-        protected WELTANEX.Forms.BaseControls.AETextBox HeatedTextBox;
-        protected WELTANEX.Forms.BaseControls.AETextBox RFColdplateTextBox;
-        protected WELTANEX.Forms.BaseControls.AETextBox DCColdplateTextBox;
+        protected VFP.Forms.BaseControls.AEGroupBox ThermistorGroupBox;
+        protected VFP.Forms.BaseControls.AELabel InverterOneLabel;
+        protected VFP.Forms.BaseControls.AELabel ColdplateLabel;
+        protected VFP.Forms.BaseControls.AELabel AmbientThermistorLabel;
+        protected VFP.Forms.BaseControls.AELabel HeatedThermistorLabel;
+        protected VFP.Forms.BaseControls.AELabel RFColdPlateThermistorLabel;
+        protected VFP.Forms.BaseControls.AELabel DCColdPlateThermistorLabel;
+        protected VFP.Forms.BaseControls.AETextBox ColdplateTextBox;
+        protected VFP.Forms.BaseControls.AETextBox AmbientTextBox;
+        protected VFP.Forms.BaseControls.AETextBox HeatedTextBox;
+        protected VFP.Forms.BaseControls.AETextBox RFColdplateTextBox;
+        protected VFP.Forms.BaseControls.AETextBox DCColdplateTextBox;
 
         public ThermistorDCRFColdplateHeatedAmbientControl() : base()
         {
@@ -69,18 +69,18 @@ namespace WELTANEX.Forms.Technical.Thermistor
         /// </summary>
         private void InitializeComponent()
         {
-            this.ThermistorGroupBox = new WELTANEX.Forms.BaseControls.AEGroupBox();
-            this.ColdplateTextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-            this.AmbientTextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-            this.HeatedTextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-            this.RFColdplateTextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-            this.DCColdplateTextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-            this.InverterOneLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.ColdplateLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.AmbientThermistorLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.HeatedThermistorLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.RFColdPlateThermistorLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.DCColdPlateThermistorLabel = new WELTANEX.Forms.BaseControls.AELabel();
+            this.ThermistorGroupBox = new VFP.Forms.BaseControls.AEGroupBox();
+            this.ColdplateTextBox = new VFP.Forms.BaseControls.AETextBox();
+            this.AmbientTextBox = new VFP.Forms.BaseControls.AETextBox();
+            this.HeatedTextBox = new VFP.Forms.BaseControls.AETextBox();
+            this.RFColdplateTextBox = new VFP.Forms.BaseControls.AETextBox();
+            this.DCColdplateTextBox = new VFP.Forms.BaseControls.AETextBox();
+            this.InverterOneLabel = new VFP.Forms.BaseControls.AELabel();
+            this.ColdplateLabel = new VFP.Forms.BaseControls.AELabel();
+            this.AmbientThermistorLabel = new VFP.Forms.BaseControls.AELabel();
+            this.HeatedThermistorLabel = new VFP.Forms.BaseControls.AELabel();
+            this.RFColdPlateThermistorLabel = new VFP.Forms.BaseControls.AELabel();
+            this.DCColdPlateThermistorLabel = new VFP.Forms.BaseControls.AELabel();
             this.ThermistorGroupBox.SuspendLayout();
             this.SuspendLayout();
             // 

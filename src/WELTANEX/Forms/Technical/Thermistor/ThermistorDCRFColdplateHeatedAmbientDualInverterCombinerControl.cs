@@ -1,9 +1,9 @@
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using WELTANEX.Forms.BaseControls;
+using VFP.Forms.BaseControls;
 
-namespace WELTANEX.Forms.Technical.Thermistor
+namespace VFP.Forms.Technical.Thermistor
 {
     /// <summary>
     /// Adds an Inverter 2 column beside the base panel's fields, taking DC and RF coldplate, heated
@@ -21,11 +21,11 @@ namespace WELTANEX.Forms.Technical.Thermistor
         /// Required designer variable.
         /// </summary>
         private System.ComponentModel.IContainer components = null;
-        private WELTANEX.Forms.BaseControls.AELabel InverterTwoLabel;
-        private WELTANEX.Forms.BaseControls.AETextBox AmbientTextBox2;
-        private WELTANEX.Forms.BaseControls.AETextBox HeatedTextBox2;
-        private WELTANEX.Forms.BaseControls.AETextBox RFColdplateTextBox2;
-        private WELTANEX.Forms.BaseControls.AETextBox DCColdplateTextBox2;
+        private VFP.Forms.BaseControls.AELabel InverterTwoLabel;
+        private VFP.Forms.BaseControls.AETextBox AmbientTextBox2;
+        private VFP.Forms.BaseControls.AETextBox HeatedTextBox2;
+        private VFP.Forms.BaseControls.AETextBox RFColdplateTextBox2;
+        private VFP.Forms.BaseControls.AETextBox DCColdplateTextBox2;
 
         public ThermistorDCRFColdplateHeatedAmbientDualInverterCombinerControl() : base()
         {
@@ -64,11 +64,11 @@ namespace WELTANEX.Forms.Technical.Thermistor
         /// </summary>
         private void InitializeComponent()
         {
-            this.RFColdplateTextBox2 = new WELTANEX.Forms.BaseControls.AETextBox();
-            this.HeatedTextBox2 = new WELTANEX.Forms.BaseControls.AETextBox();
-            this.AmbientTextBox2 = new WELTANEX.Forms.BaseControls.AETextBox();
-            this.InverterTwoLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.DCColdplateTextBox2 = new WELTANEX.Forms.BaseControls.AETextBox();
+            this.RFColdplateTextBox2 = new VFP.Forms.BaseControls.AETextBox();
+            this.HeatedTextBox2 = new VFP.Forms.BaseControls.AETextBox();
+            this.AmbientTextBox2 = new VFP.Forms.BaseControls.AETextBox();
+            this.InverterTwoLabel = new VFP.Forms.BaseControls.AELabel();
+            this.DCColdplateTextBox2 = new VFP.Forms.BaseControls.AETextBox();
             this.ThermistorGroupBox.SuspendLayout();
             this.SuspendLayout();
             // 

@@ -1,8 +1,8 @@
 using System.Drawing;
 using System.Windows.Forms;
-using WELTANEX.Forms.BaseControls;
+using VFP.Forms.BaseControls;
 
-namespace WELTANEX.Forms.Technical.Thermistor
+namespace VFP.Forms.Technical.Thermistor
 {
     partial class ThermistorDCRFColdplateHeatedAmbientDualInverterControl
     {
@@ -32,11 +32,11 @@ namespace WELTANEX.Forms.Technical.Thermistor
         /// </summary>
         private void InitializeComponent()
         {
-            this.RFColdplateTextBox2 = new WELTANEX.Forms.BaseControls.AETextBox();
-            this.HeatedTextBox2 = new WELTANEX.Forms.BaseControls.AETextBox();
-            this.AmbientTextBox2 = new WELTANEX.Forms.BaseControls.AETextBox();
-            this.InverterTwoLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.DCColdplateTextBox2 = new WELTANEX.Forms.BaseControls.AETextBox();
+            this.RFColdplateTextBox2 = new VFP.Forms.BaseControls.AETextBox();
+            this.HeatedTextBox2 = new VFP.Forms.BaseControls.AETextBox();
+            this.AmbientTextBox2 = new VFP.Forms.BaseControls.AETextBox();
+            this.InverterTwoLabel = new VFP.Forms.BaseControls.AELabel();
+            this.DCColdplateTextBox2 = new VFP.Forms.BaseControls.AETextBox();
             this.ThermistorGroupBox.SuspendLayout();
             this.SuspendLayout();
             // 

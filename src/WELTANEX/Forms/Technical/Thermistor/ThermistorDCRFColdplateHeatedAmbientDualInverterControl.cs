@@ -1,7 +1,7 @@
 using System.Windows.Forms;
-using WELTANEX.Forms.BaseControls;
+using VFP.Forms.BaseControls;
 
-namespace WELTANEX.Forms.Technical.Thermistor
+namespace VFP.Forms.Technical.Thermistor
 {
     public partial class ThermistorDCRFColdplateHeatedAmbientDualInverterControl : ThermistorDCRFColdplateHeatedAmbientControl
     {

@@ -1,11 +1,11 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using WELTANEX.Forms.BaseControls;
+using VFP.Forms.BaseControls;
 
 
 
-namespace WELTANEX.Forms.Technical.Thermistor
+namespace VFP.Forms.Technical.Thermistor
 {
     partial class ThermistorDeltaTemperatureCorrectionControl
     {
@@ -35,15 +35,15 @@ namespace WELTANEX.Forms.Technical.Thermistor
         /// </summary>
         private void InitializeComponent()
         {
-            this.ThermistorDeltaTempCorrectionGroupBox = new WELTANEX.Forms.BaseControls.AEGroupBox();
-            this.SourceLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.DestinationLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.InverterOneLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.ReadButton = new WELTANEX.Forms.BaseControls.AEButton();
-            this.SendButton = new WELTANEX.Forms.BaseControls.AEButton();
-            this.SourceComboBox = new WELTANEX.Forms.BaseControls.AEComboBox();
-            this.DestinationComboBox = new WELTANEX.Forms.BaseControls.AEComboBox();
-            this.InverterOneTextBox = new WELTANEX.Forms.BaseControls.AETextBox();
+            this.ThermistorDeltaTempCorrectionGroupBox = new VFP.Forms.BaseControls.AEGroupBox();
+            this.SourceLabel = new VFP.Forms.BaseControls.AELabel();
+            this.DestinationLabel = new VFP.Forms.BaseControls.AELabel();
+            this.InverterOneLabel = new VFP.Forms.BaseControls.AELabel();
+            this.ReadButton = new VFP.Forms.BaseControls.AEButton();
+            this.SendButton = new VFP.Forms.BaseControls.AEButton();
+            this.SourceComboBox = new VFP.Forms.BaseControls.AEComboBox();
+            this.DestinationComboBox = new VFP.Forms.BaseControls.AEComboBox();
+            this.InverterOneTextBox = new VFP.Forms.BaseControls.AETextBox();
             this.ThermistorDeltaTempCorrectionGroupBox.SuspendLayout();
             this.SuspendLayout();
             // 

@@ -1,10 +1,10 @@
 using System.Drawing;
 using System.Windows.Forms;
-using WELTANEX.Forms.BaseControls;
+using VFP.Forms.BaseControls;
 
 
 
-namespace WELTANEX.Forms.Technical.Thermistor
+namespace VFP.Forms.Technical.Thermistor
 {
     partial class ThermistorDeltaTemperatureCorrectionDualInverterControl
     {
@@ -34,8 +34,8 @@ namespace WELTANEX.Forms.Technical.Thermistor
         /// </summary>
         private void InitializeComponent()
         {
-            this.Inverter2TextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-            this.Inverter2Label = new WELTANEX.Forms.BaseControls.AELabel();
+            this.Inverter2TextBox = new VFP.Forms.BaseControls.AETextBox();
+            this.Inverter2Label = new VFP.Forms.BaseControls.AELabel();
             this.ThermistorDeltaTempCorrectionGroupBox.SuspendLayout();
             this.SuspendLayout();
             // 

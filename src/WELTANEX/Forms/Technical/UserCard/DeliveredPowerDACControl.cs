@@ -3,7 +3,7 @@ using System.Windows.Forms;
 using System.Drawing;
 using System.ComponentModel;
 
-namespace WELTANEX.Forms.Technical.UserCard
+namespace VFP.Forms.Technical.UserCard
 {
 	// This class provides the basic necessary fields and properties to support
 	// controlling a user card for delivered power functions. Its members are virtual
@@ -283,19 +283,19 @@ namespace WELTANEX.Forms.Technical.UserCard
 		{
 			this.components = new System.ComponentModel.Container();
 			this.DeliveredPowerDACControlGroupBox = new BaseControls.AEGroupBox();
-			this.PowerNumUpDown = new WELTANEX.Forms.BaseControls.AENumericUpDown();
-			this.PowerScrollBar = new WELTANEX.Forms.BaseControls.AEScrollBar();
-			this.GainOffsetReadButton = new WELTANEX.Forms.BaseControls.AEButton();
-			this.GainOffsetSendButton = new WELTANEX.Forms.BaseControls.AEButton();
-			this.SourceLabel = new WELTANEX.Forms.BaseControls.AELabel();
-			this.DestinationLabel = new WELTANEX.Forms.BaseControls.AELabel();
+			this.PowerNumUpDown = new VFP.Forms.BaseControls.AENumericUpDown();
+			this.PowerScrollBar = new VFP.Forms.BaseControls.AEScrollBar();
+			this.GainOffsetReadButton = new VFP.Forms.BaseControls.AEButton();
+			this.GainOffsetSendButton = new VFP.Forms.BaseControls.AEButton();
+			this.SourceLabel = new VFP.Forms.BaseControls.AELabel();
+			this.DestinationLabel = new VFP.Forms.BaseControls.AELabel();
 			this.SourceComboBox = new BaseControls.AEComboBox();
 			this.DestinationComboBox = new BaseControls.AEComboBox();
-			this.OffsetNumUpDown = new WELTANEX.Forms.BaseControls.AENumericUpDown();
-			this.OffsetLabel = new WELTANEX.Forms.BaseControls.AELabel();
-			this.GainNumUpDown = new WELTANEX.Forms.BaseControls.AENumericUpDown();
-			this.GainLabel = new WELTANEX.Forms.BaseControls.AELabel();
-			this.PowerReadButton = new WELTANEX.Forms.BaseControls.AEButton();
+			this.OffsetNumUpDown = new VFP.Forms.BaseControls.AENumericUpDown();
+			this.OffsetLabel = new VFP.Forms.BaseControls.AELabel();
+			this.GainNumUpDown = new VFP.Forms.BaseControls.AENumericUpDown();
+			this.GainLabel = new VFP.Forms.BaseControls.AELabel();
+			this.PowerReadButton = new VFP.Forms.BaseControls.AEButton();
 			this.DeliveredPowerDACControlGroupBox.SuspendLayout();
 			((System.ComponentModel.ISupportInitialize)(this.PowerNumUpDown)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.OffsetNumUpDown)).BeginInit();
@@ -346,7 +346,7 @@ namespace WELTANEX.Forms.Technical.UserCard
 			this.PowerScrollBar.Maximum = 65535;
 			this.PowerScrollBar.MonitorModeDependent = false;
 			this.PowerScrollBar.Name = "PowerScrollBar";
-			this.PowerScrollBar.Orientation = WELTANEX.Forms.BaseControls.ScrollBarOrientation.Horizontal;
+			this.PowerScrollBar.Orientation = VFP.Forms.BaseControls.ScrollBarOrientation.Horizontal;
 			this.PowerScrollBar.Size = new System.Drawing.Size(126, 19);
 			this.PowerScrollBar.TabIndex = 13;
 			this.PowerScrollBar.ValueChanged += new System.EventHandler(this.PowerScrollBar_ValueChanged);

@@ -2,10 +2,9 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using WELTANEX.Forms.BaseControls;
-using WELTANEX.Util;
+using VFP.Forms.BaseControls;
 
-namespace WELTANEX.Forms.Technical.UserCard
+namespace VFP.Forms.Technical.UserCard
 {
     public class ForwardPowerDACControl : UserControl, ITechnicalPageControl, ICalibrationModeDependentControl
     {

@@ -3,10 +3,9 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using WELTANEX.Forms.BaseControls;
-using WELTANEX.Util;
+using VFP.Forms.BaseControls;
 
-namespace WELTANEX.Forms.Technical.UserCard
+namespace VFP.Forms.Technical.UserCard
 {
     public class InputLatchDataControl : UserControl, ITechnicalPageControl
     {

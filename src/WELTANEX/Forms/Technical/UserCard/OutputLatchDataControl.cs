@@ -3,9 +3,9 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using WELTANEX.Forms.BaseControls;
+using VFP.Forms.BaseControls;
 
-namespace WELTANEX.Forms.Technical.UserCard
+namespace VFP.Forms.Technical.UserCard
 {
     /// <summary>
     /// A User Control that displays Output Latch Data

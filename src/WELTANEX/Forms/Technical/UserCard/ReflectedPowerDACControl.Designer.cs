@@ -1,6 +1,6 @@
-using WELTANEX.Forms.BaseControls;
+using VFP.Forms.BaseControls;
 
-namespace WELTANEX.Forms.Technical.UserCard
+namespace VFP.Forms.Technical.UserCard
 {
 	partial class ReflectedPowerDACControl
 	{
@@ -8,20 +8,20 @@ namespace WELTANEX.Forms.Technical.UserCard
 		/// Designer variable used to keep track of non-visual components.
 		/// </summary>
 		private System.ComponentModel.IContainer components = null;
-		protected WELTANEX.Forms.BaseControls.AEGroupBox DACGroupBox;
-		protected WELTANEX.Forms.BaseControls.AEButton GainOffsetReadButton;
-		protected WELTANEX.Forms.BaseControls.AEButton GainOffsetSendButton;
-		protected WELTANEX.Forms.BaseControls.AELabel SourceLabel;
-		protected WELTANEX.Forms.BaseControls.AELabel DestinationLabel;
-		protected WELTANEX.Forms.BaseControls.AEComboBox SourceComboBox;
-		protected WELTANEX.Forms.BaseControls.AEComboBox DestinationComboBox;
-		protected WELTANEX.Forms.BaseControls.AENumericUpDown OffsetNumUpDown;
-		protected WELTANEX.Forms.BaseControls.AELabel OffsetLabel;
-		protected WELTANEX.Forms.BaseControls.AENumericUpDown GainNumUpDown;
-		protected WELTANEX.Forms.BaseControls.AELabel GainLabel;
-		protected WELTANEX.Forms.BaseControls.AEButton DCBiasReadButton;
-		protected WELTANEX.Forms.BaseControls.AEScrollBar PowerScrollBar;
-		protected WELTANEX.Forms.BaseControls.AENumericUpDown PowerNumUpDown;
+		protected VFP.Forms.BaseControls.AEGroupBox DACGroupBox;
+		protected VFP.Forms.BaseControls.AEButton GainOffsetReadButton;
+		protected VFP.Forms.BaseControls.AEButton GainOffsetSendButton;
+		protected VFP.Forms.BaseControls.AELabel SourceLabel;
+		protected VFP.Forms.BaseControls.AELabel DestinationLabel;
+		protected VFP.Forms.BaseControls.AEComboBox SourceComboBox;
+		protected VFP.Forms.BaseControls.AEComboBox DestinationComboBox;
+		protected VFP.Forms.BaseControls.AENumericUpDown OffsetNumUpDown;
+		protected VFP.Forms.BaseControls.AELabel OffsetLabel;
+		protected VFP.Forms.BaseControls.AENumericUpDown GainNumUpDown;
+		protected VFP.Forms.BaseControls.AELabel GainLabel;
+		protected VFP.Forms.BaseControls.AEButton DCBiasReadButton;
+		protected VFP.Forms.BaseControls.AEScrollBar PowerScrollBar;
+		protected VFP.Forms.BaseControls.AENumericUpDown PowerNumUpDown;
 		
 		/// <summary>
 		/// Disposes resources used by the control.
@@ -47,20 +47,20 @@ namespace WELTANEX.Forms.Technical.UserCard
 		/// </summary>
 		private void InitializeComponent() {
 			this.components = new System.ComponentModel.Container();
-			this.DACGroupBox = new WELTANEX.Forms.BaseControls.AEGroupBox();
-			this.PowerNumUpDown = new WELTANEX.Forms.BaseControls.AENumericUpDown();
-			this.PowerScrollBar = new WELTANEX.Forms.BaseControls.AEScrollBar();
-			this.GainOffsetReadButton = new WELTANEX.Forms.BaseControls.AEButton();
-			this.GainOffsetSendButton = new WELTANEX.Forms.BaseControls.AEButton();
-			this.SourceLabel = new WELTANEX.Forms.BaseControls.AELabel();
-			this.DestinationLabel = new WELTANEX.Forms.BaseControls.AELabel();
-			this.SourceComboBox = new WELTANEX.Forms.BaseControls.AEComboBox();
-			this.DestinationComboBox = new WELTANEX.Forms.BaseControls.AEComboBox();
-			this.OffsetNumUpDown = new WELTANEX.Forms.BaseControls.AENumericUpDown();
-			this.OffsetLabel = new WELTANEX.Forms.BaseControls.AELabel();
-			this.GainNumUpDown = new WELTANEX.Forms.BaseControls.AENumericUpDown();
-			this.GainLabel = new WELTANEX.Forms.BaseControls.AELabel();
-			this.DCBiasReadButton = new WELTANEX.Forms.BaseControls.AEButton();
+			this.DACGroupBox = new VFP.Forms.BaseControls.AEGroupBox();
+			this.PowerNumUpDown = new VFP.Forms.BaseControls.AENumericUpDown();
+			this.PowerScrollBar = new VFP.Forms.BaseControls.AEScrollBar();
+			this.GainOffsetReadButton = new VFP.Forms.BaseControls.AEButton();
+			this.GainOffsetSendButton = new VFP.Forms.BaseControls.AEButton();
+			this.SourceLabel = new VFP.Forms.BaseControls.AELabel();
+			this.DestinationLabel = new VFP.Forms.BaseControls.AELabel();
+			this.SourceComboBox = new VFP.Forms.BaseControls.AEComboBox();
+			this.DestinationComboBox = new VFP.Forms.BaseControls.AEComboBox();
+			this.OffsetNumUpDown = new VFP.Forms.BaseControls.AENumericUpDown();
+			this.OffsetLabel = new VFP.Forms.BaseControls.AELabel();
+			this.GainNumUpDown = new VFP.Forms.BaseControls.AENumericUpDown();
+			this.GainLabel = new VFP.Forms.BaseControls.AELabel();
+			this.DCBiasReadButton = new VFP.Forms.BaseControls.AEButton();
 			this.DACGroupBox.SuspendLayout();
 			((System.ComponentModel.ISupportInitialize)(this.PowerNumUpDown)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.OffsetNumUpDown)).BeginInit();
@@ -119,7 +119,7 @@ namespace WELTANEX.Forms.Technical.UserCard
 			this.PowerScrollBar.Maximum = 65535;
 			this.PowerScrollBar.MonitorModeDependent = false;
 			this.PowerScrollBar.Name = "PowerScrollBar";
-			this.PowerScrollBar.Orientation = WELTANEX.Forms.BaseControls.ScrollBarOrientation.Horizontal;
+			this.PowerScrollBar.Orientation = VFP.Forms.BaseControls.ScrollBarOrientation.Horizontal;
 			this.PowerScrollBar.Size = new System.Drawing.Size(126, 19);
 			this.PowerScrollBar.TabIndex = 13;
 			this.PowerScrollBar.ValueChanged += new System.EventHandler(this.PowerScrollBar_ValueChanged);

@@ -3,11 +3,11 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using WELTANEX.Forms.BaseControls;
+using VFP.Forms.BaseControls;
 
 #endregion
 
-namespace WELTANEX.Forms.Technical.UserCard
+namespace VFP.Forms.Technical.UserCard
 {
 	public partial class ReflectedPowerDACControl : UserControl, ITechnicalPageControl, ICalibrationModeDependentControl
 	{	

@@ -1,4 +1,4 @@
-namespace WELTANEX.Forms.Technical.UserCard
+namespace VFP.Forms.Technical.UserCard
 {
     partial class UserCardBaseControl
     {
@@ -27,18 +27,18 @@ namespace WELTANEX.Forms.Technical.UserCard
         /// </summary>
         private void InitializeComponent()
         {
-            this.ModeGroupBox = new WELTANEX.Forms.BaseControls.AEGroupBox();
-            this.CalibrationRadioButton = new WELTANEX.Forms.BaseControls.AERadioButton();
-            this.NormalRadioButton = new WELTANEX.Forms.BaseControls.AERadioButton();
-            this.UserCardTabControl = new WELTANEX.Forms.BaseControls.AETabControl();
-            this.LatchTabPage = new WELTANEX.Forms.BaseControls.AETabPage();
-            this.LatchFlowLayoutPanel = new WELTANEX.Forms.BaseControls.AEFlowLayoutPanel();
-            this.InputTabPage = new WELTANEX.Forms.BaseControls.AETabPage();
-            this.InputFlowLayoutPanel = new WELTANEX.Forms.BaseControls.AEFlowLayoutPanel();
-            this.OutputTabPage = new WELTANEX.Forms.BaseControls.AETabPage();
-            this.OutputFlowLayoutPanel = new WELTANEX.Forms.BaseControls.AEFlowLayoutPanel();
-            this.AutoRefreshCheckBox = new WELTANEX.Forms.BaseControls.AECheckBox();
-            this.RefreshButton = new WELTANEX.Forms.BaseControls.AEButton();
+            this.ModeGroupBox = new VFP.Forms.BaseControls.AEGroupBox();
+            this.CalibrationRadioButton = new VFP.Forms.BaseControls.AERadioButton();
+            this.NormalRadioButton = new VFP.Forms.BaseControls.AERadioButton();
+            this.UserCardTabControl = new VFP.Forms.BaseControls.AETabControl();
+            this.LatchTabPage = new VFP.Forms.BaseControls.AETabPage();
+            this.LatchFlowLayoutPanel = new VFP.Forms.BaseControls.AEFlowLayoutPanel();
+            this.InputTabPage = new VFP.Forms.BaseControls.AETabPage();
+            this.InputFlowLayoutPanel = new VFP.Forms.BaseControls.AEFlowLayoutPanel();
+            this.OutputTabPage = new VFP.Forms.BaseControls.AETabPage();
+            this.OutputFlowLayoutPanel = new VFP.Forms.BaseControls.AEFlowLayoutPanel();
+            this.AutoRefreshCheckBox = new VFP.Forms.BaseControls.AECheckBox();
+            this.RefreshButton = new VFP.Forms.BaseControls.AEButton();
             this.ModeGroupBox.SuspendLayout();
             this.UserCardTabControl.SuspendLayout();
             this.LatchTabPage.SuspendLayout();
@@ -112,7 +112,7 @@ namespace WELTANEX.Forms.Technical.UserCard
             // 
             // LatchFlowLayoutPanel
             // 
-            this.LatchFlowLayoutPanel.Alignment = WELTANEX.Forms.Common.PanelAlignment.TopLeft;
+            this.LatchFlowLayoutPanel.Alignment = VFP.Forms.Common.PanelAlignment.TopLeft;
             this.LatchFlowLayoutPanel.AutoSize = true;
             this.LatchFlowLayoutPanel.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.LatchFlowLayoutPanel.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -137,7 +137,7 @@ namespace WELTANEX.Forms.Technical.UserCard
             // 
             // InputFlowLayoutPanel
             // 
-            this.InputFlowLayoutPanel.Alignment = WELTANEX.Forms.Common.PanelAlignment.TopLeft;
+            this.InputFlowLayoutPanel.Alignment = VFP.Forms.Common.PanelAlignment.TopLeft;
             this.InputFlowLayoutPanel.AutoSize = true;
             this.InputFlowLayoutPanel.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.InputFlowLayoutPanel.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -161,7 +161,7 @@ namespace WELTANEX.Forms.Technical.UserCard
             // 
             // OutputFlowLayoutPanel
             // 
-            this.OutputFlowLayoutPanel.Alignment = WELTANEX.Forms.Common.PanelAlignment.TopLeft;
+            this.OutputFlowLayoutPanel.Alignment = VFP.Forms.Common.PanelAlignment.TopLeft;
             this.OutputFlowLayoutPanel.AutoSize = true;
             this.OutputFlowLayoutPanel.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.OutputFlowLayoutPanel.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -215,17 +215,17 @@ namespace WELTANEX.Forms.Technical.UserCard
         }
 
         #endregion
-        private WELTANEX.Forms.BaseControls.AETabPage LatchTabPage;
-        private WELTANEX.Forms.BaseControls.AETabPage InputTabPage;
-        private WELTANEX.Forms.BaseControls.AETabPage OutputTabPage;
-        protected WELTANEX.Forms.BaseControls.AEGroupBox ModeGroupBox;
-        protected WELTANEX.Forms.BaseControls.AERadioButton CalibrationRadioButton;
-        protected WELTANEX.Forms.BaseControls.AERadioButton NormalRadioButton;
-        protected WELTANEX.Forms.BaseControls.AETabControl UserCardTabControl;
-        protected WELTANEX.Forms.BaseControls.AEFlowLayoutPanel InputFlowLayoutPanel;
-        protected WELTANEX.Forms.BaseControls.AEFlowLayoutPanel OutputFlowLayoutPanel;
-        protected WELTANEX.Forms.BaseControls.AECheckBox AutoRefreshCheckBox;
-        protected WELTANEX.Forms.BaseControls.AEButton RefreshButton;
-        protected WELTANEX.Forms.BaseControls.AEFlowLayoutPanel LatchFlowLayoutPanel;
+        private VFP.Forms.BaseControls.AETabPage LatchTabPage;
+        private VFP.Forms.BaseControls.AETabPage InputTabPage;
+        private VFP.Forms.BaseControls.AETabPage OutputTabPage;
+        protected VFP.Forms.BaseControls.AEGroupBox ModeGroupBox;
+        protected VFP.Forms.BaseControls.AERadioButton CalibrationRadioButton;
+        protected VFP.Forms.BaseControls.AERadioButton NormalRadioButton;
+        protected VFP.Forms.BaseControls.AETabControl UserCardTabControl;
+        protected VFP.Forms.BaseControls.AEFlowLayoutPanel InputFlowLayoutPanel;
+        protected VFP.Forms.BaseControls.AEFlowLayoutPanel OutputFlowLayoutPanel;
+        protected VFP.Forms.BaseControls.AECheckBox AutoRefreshCheckBox;
+        protected VFP.Forms.BaseControls.AEButton RefreshButton;
+        protected VFP.Forms.BaseControls.AEFlowLayoutPanel LatchFlowLayoutPanel;
     }
 }

@@ -1,11 +1,9 @@
-namespace WELTANEX.Forms.Technical.UserCard
+namespace VFP.Forms.Technical.UserCard
 {
     using System;
     using System.Windows.Forms;
-    using WELTANEX.Forms.BaseControls;
-    using WELTANEX.Forms.Common;
-    using WELTANEX.Forms.SourceCode;
-    using FORMS = WELTANEX.Forms.SourceCode;
+    using VFP.Forms.BaseControls;
+    using VFP.Forms.Common;
 
     public partial class UserCardBaseControl : UserControl, ITechnicalPageControl, ITimedUpdateControl
     {

@@ -3,7 +3,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
-namespace WELTANEX.Forms.Technical.UserCard
+namespace VFP.Forms.Technical.UserCard
 {
     /// <summary>
     /// Service-page panel that shows the DC bias reading of the add-on card and reads or writes its
@@ -201,20 +201,20 @@ namespace WELTANEX.Forms.Technical.UserCard
 
         private void InitializeComponent()
         {
-            this.DCBiasInputGroupBox = new WELTANEX.Forms.BaseControls.AEGroupBox();
-            this.GainOffsetReadButton = new WELTANEX.Forms.BaseControls.AEButton();
-            this.GainOffsetSendButton = new WELTANEX.Forms.BaseControls.AEButton();
-            this.SourceLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.DestinationLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.SourceComboBox = new WELTANEX.Forms.BaseControls.AEComboBox();
-            this.DestinationComboBox = new WELTANEX.Forms.BaseControls.AEComboBox();
-            this.OffsetNumUpDown = new WELTANEX.Forms.BaseControls.AENumericUpDown();
-            this.OffsetLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.GainNumUpDown = new WELTANEX.Forms.BaseControls.AENumericUpDown();
-            this.GainLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.DCBiasReadButton = new WELTANEX.Forms.BaseControls.AEButton();
-            this.SetpointTextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-            this.DCBiasLabel = new WELTANEX.Forms.BaseControls.AELabel();
+            this.DCBiasInputGroupBox = new VFP.Forms.BaseControls.AEGroupBox();
+            this.GainOffsetReadButton = new VFP.Forms.BaseControls.AEButton();
+            this.GainOffsetSendButton = new VFP.Forms.BaseControls.AEButton();
+            this.SourceLabel = new VFP.Forms.BaseControls.AELabel();
+            this.DestinationLabel = new VFP.Forms.BaseControls.AELabel();
+            this.SourceComboBox = new VFP.Forms.BaseControls.AEComboBox();
+            this.DestinationComboBox = new VFP.Forms.BaseControls.AEComboBox();
+            this.OffsetNumUpDown = new VFP.Forms.BaseControls.AENumericUpDown();
+            this.OffsetLabel = new VFP.Forms.BaseControls.AELabel();
+            this.GainNumUpDown = new VFP.Forms.BaseControls.AENumericUpDown();
+            this.GainLabel = new VFP.Forms.BaseControls.AELabel();
+            this.DCBiasReadButton = new VFP.Forms.BaseControls.AEButton();
+            this.SetpointTextBox = new VFP.Forms.BaseControls.AETextBox();
+            this.DCBiasLabel = new VFP.Forms.BaseControls.AELabel();
             this.DCBiasInputGroupBox.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.OffsetNumUpDown)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.GainNumUpDown)).BeginInit();

@@ -1,12 +1,12 @@
-using WELTANEX.Forms.Common;
-using WELTANEX.Forms.Technical;
+using VFP.Forms.Common;
+using VFP.Forms.Technical;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 
 
-namespace WELTANEX.Forms.Technical.UserCard
+namespace VFP.Forms.Technical.UserCard
 {
 	/// <summary>
 	/// Service panel for the user card setpoint input. The current fields hold the gain, offset,
@@ -206,20 +206,20 @@ namespace WELTANEX.Forms.Technical.UserCard
 		#region Designer Generated Code
 		private void InitializeComponent()
 		{
-            this.UserCardSetpointInputGroupBox = new WELTANEX.Forms.BaseControls.AEGroupBox();
-            this.GainOffsetReadButton = new WELTANEX.Forms.BaseControls.AEButton();
-            this.GainOffsetSendButton = new WELTANEX.Forms.BaseControls.AEButton();
-            this.SourceLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.DestinationLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.SourceComboBox = new WELTANEX.Forms.BaseControls.AEComboBox();
-            this.DestinationComboBox = new WELTANEX.Forms.BaseControls.AEComboBox();
-            this.OffsetNumUpDown = new WELTANEX.Forms.BaseControls.AENumericUpDown();
-            this.OffsetLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.GainNumUpDown = new WELTANEX.Forms.BaseControls.AENumericUpDown();
-            this.GainLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            this.SetpointReadButton = new WELTANEX.Forms.BaseControls.AEButton();
-            this.InputTextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-            this.InputLabel = new WELTANEX.Forms.BaseControls.AELabel();
+            this.UserCardSetpointInputGroupBox = new VFP.Forms.BaseControls.AEGroupBox();
+            this.GainOffsetReadButton = new VFP.Forms.BaseControls.AEButton();
+            this.GainOffsetSendButton = new VFP.Forms.BaseControls.AEButton();
+            this.SourceLabel = new VFP.Forms.BaseControls.AELabel();
+            this.DestinationLabel = new VFP.Forms.BaseControls.AELabel();
+            this.SourceComboBox = new VFP.Forms.BaseControls.AEComboBox();
+            this.DestinationComboBox = new VFP.Forms.BaseControls.AEComboBox();
+            this.OffsetNumUpDown = new VFP.Forms.BaseControls.AENumericUpDown();
+            this.OffsetLabel = new VFP.Forms.BaseControls.AELabel();
+            this.GainNumUpDown = new VFP.Forms.BaseControls.AENumericUpDown();
+            this.GainLabel = new VFP.Forms.BaseControls.AELabel();
+            this.SetpointReadButton = new VFP.Forms.BaseControls.AEButton();
+            this.InputTextBox = new VFP.Forms.BaseControls.AETextBox();
+            this.InputLabel = new VFP.Forms.BaseControls.AELabel();
             this.UserCardSetpointInputGroupBox.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.OffsetNumUpDown)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.GainNumUpDown)).BeginInit();

@@ -1,4 +1,4 @@
-namespace WELTANEX.Forms.Technical.UserCard
+namespace VFP.Forms.Technical.UserCard
 {
     partial class UserCardSetpointInputUnsignedGainControl
     {
@@ -7,20 +7,20 @@ namespace WELTANEX.Forms.Technical.UserCard
         /// </summary>
         private System.ComponentModel.IContainer components = null;
 
-        protected WELTANEX.Forms.BaseControls.AEGroupBox UserCardSetpointInputGroupBox;
-        protected WELTANEX.Forms.BaseControls.AEButton GainOffsetReadButton;
-        protected WELTANEX.Forms.BaseControls.AEButton GainOffsetSendButton;
-        protected WELTANEX.Forms.BaseControls.AELabel SourceLabel;
-        protected WELTANEX.Forms.BaseControls.AELabel DestinationLabel;
-        protected WELTANEX.Forms.BaseControls.AEComboBox SourceComboBox;
-        protected WELTANEX.Forms.BaseControls.AEComboBox DestinationComboBox;
-        protected WELTANEX.Forms.BaseControls.AENumericUpDown OffsetNumUpDown;
-        protected WELTANEX.Forms.BaseControls.AELabel OffsetLabel;
-        protected WELTANEX.Forms.BaseControls.AENumericUpDown GainNumUpDown;
-        protected WELTANEX.Forms.BaseControls.AELabel GainLabel;
-        protected WELTANEX.Forms.BaseControls.AEButton SetpointReadButton;
-        protected WELTANEX.Forms.BaseControls.AETextBox InputTextBox;
-        protected WELTANEX.Forms.BaseControls.AELabel InputLabel;
+        protected VFP.Forms.BaseControls.AEGroupBox UserCardSetpointInputGroupBox;
+        protected VFP.Forms.BaseControls.AEButton GainOffsetReadButton;
+        protected VFP.Forms.BaseControls.AEButton GainOffsetSendButton;
+        protected VFP.Forms.BaseControls.AELabel SourceLabel;
+        protected VFP.Forms.BaseControls.AELabel DestinationLabel;
+        protected VFP.Forms.BaseControls.AEComboBox SourceComboBox;
+        protected VFP.Forms.BaseControls.AEComboBox DestinationComboBox;
+        protected VFP.Forms.BaseControls.AENumericUpDown OffsetNumUpDown;
+        protected VFP.Forms.BaseControls.AELabel OffsetLabel;
+        protected VFP.Forms.BaseControls.AENumericUpDown GainNumUpDown;
+        protected VFP.Forms.BaseControls.AELabel GainLabel;
+        protected VFP.Forms.BaseControls.AEButton SetpointReadButton;
+        protected VFP.Forms.BaseControls.AETextBox InputTextBox;
+        protected VFP.Forms.BaseControls.AELabel InputLabel;
 
         /// <summary> 
         /// Clean up any resources being used.
@@ -41,20 +41,20 @@ namespace WELTANEX.Forms.Technical.UserCard
         /// </summary>
         private void InitializeComponent()
         {
-            UserCardSetpointInputGroupBox = new WELTANEX.Forms.BaseControls.AEGroupBox();
-            GainOffsetReadButton = new WELTANEX.Forms.BaseControls.AEButton();
-            GainOffsetSendButton = new WELTANEX.Forms.BaseControls.AEButton();
-            SourceLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            DestinationLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            SourceComboBox = new WELTANEX.Forms.BaseControls.AEComboBox();
-            DestinationComboBox = new WELTANEX.Forms.BaseControls.AEComboBox();
-            OffsetNumUpDown = new WELTANEX.Forms.BaseControls.AENumericUpDown();
-            OffsetLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            GainNumUpDown = new WELTANEX.Forms.BaseControls.AENumericUpDown();
-            GainLabel = new WELTANEX.Forms.BaseControls.AELabel();
-            SetpointReadButton = new WELTANEX.Forms.BaseControls.AEButton();
-            InputTextBox = new WELTANEX.Forms.BaseControls.AETextBox();
-            InputLabel = new WELTANEX.Forms.BaseControls.AELabel();
+            UserCardSetpointInputGroupBox = new VFP.Forms.BaseControls.AEGroupBox();
+            GainOffsetReadButton = new VFP.Forms.BaseControls.AEButton();
+            GainOffsetSendButton = new VFP.Forms.BaseControls.AEButton();
+            SourceLabel = new VFP.Forms.BaseControls.AELabel();
+            DestinationLabel = new VFP.Forms.BaseControls.AELabel();
+            SourceComboBox = new VFP.Forms.BaseControls.AEComboBox();
+            DestinationComboBox = new VFP.Forms.BaseControls.AEComboBox();
+            OffsetNumUpDown = new VFP.Forms.BaseControls.AENumericUpDown();
+            OffsetLabel = new VFP.Forms.BaseControls.AELabel();
+            GainNumUpDown = new VFP.Forms.BaseControls.AENumericUpDown();
+            GainLabel = new VFP.Forms.BaseControls.AELabel();
+            SetpointReadButton = new VFP.Forms.BaseControls.AEButton();
+            InputTextBox = new VFP.Forms.BaseControls.AETextBox();
+            InputLabel = new VFP.Forms.BaseControls.AELabel();
             UserCardSetpointInputGroupBox.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)OffsetNumUpDown).BeginInit();
             ((System.ComponentModel.ISupportInitialize)GainNumUpDown).BeginInit();

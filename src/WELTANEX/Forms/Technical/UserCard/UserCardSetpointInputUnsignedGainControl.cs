@@ -2,7 +2,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 
-namespace WELTANEX.Forms.Technical.UserCard {
+namespace VFP.Forms.Technical.UserCard {
     public partial class UserCardSetpointInputUnsignedGainControl : UserControl, ITechnicalPageControl {
 
         private IUserCardSetpointInputUnsignedGain device;

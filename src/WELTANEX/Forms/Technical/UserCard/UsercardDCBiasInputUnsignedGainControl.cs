@@ -2,12 +2,11 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 
-using WELTANEX;
-using WELTANEX.Forms.UserControls;
+using VFP;
 
-namespace WELTANEX.Forms.Technical.UserCard
+namespace VFP.Forms.Technical.UserCard
 {
-    public partial class UserCardDCBiasInputUnsignedGainControl : UserControl, WELTANEX.Forms.Technical.ITechnicalPageControl
+    public partial class UserCardDCBiasInputUnsignedGainControl : UserControl, VFP.Forms.Technical.ITechnicalPageControl
     {
         /// <summary>
         ///  The Device which is currently displayed on the form.
