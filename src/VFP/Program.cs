@@ -25,6 +25,38 @@ namespace VFP
         {
             Thread.CurrentThread.Name = "Main Thread";
 
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+
+            SelectMode(args);
+
+            if (!Directory.Exists(AppConstants.DOCUMENTS_DIRECTORY))
+            {
+                Directory.CreateDirectory(AppConstants.DOCUMENTS_DIRECTORY);
+            }
+
+            WorkspaceManager2 workspaceManager;
+
+            workspaceManager = new WorkspaceManager2();
+
+            WorkspaceForm2 AEWorkspace;
+            // AppStatus.UI is set before Run, because device handlers on background threads
+            // marshal their message boxes through it.
+            AEWorkspace = new WorkspaceForm2(workspaceManager);
+            AppStatus.UI = AEWorkspace;
+            Application.Run(AEWorkspace);
+
+            // Exit is forced after the form closes, so threads that are still running cannot keep
+            // the process alive.
+            Environment.Exit(Environment.ExitCode);
+        }
+
+        /// <summary>
+        /// Stores a workspace file named in the arguments as the one to load, then sets
+        /// AppStatus.VFP_MODE from the flags or, without a flag, from the license check.
+        /// </summary>
+        internal static void SelectMode(string[] args)
+        {
             // Arguments are lower-cased in place as the loop goes, so the mode checks below match
             // flags in any case. The first existing workspace file ends the loop, and any argument
             // after it is left as typed.
@@ -44,9 +76,6 @@ namespace VFP
                 }
                 args[i] = args[i].ToLower();
             }
-
-            Application.EnableVisualStyles();
-            Application.SetCompatibleTextRenderingDefault(false);
 
             // Customer flags win over monitor flags. With neither flag given, the mode comes from
             // the license result.
@@ -84,26 +113,6 @@ namespace VFP
                     }
                 }
             }
-
-            if (!Directory.Exists(AppConstants.DOCUMENTS_DIRECTORY))
-            {
-                Directory.CreateDirectory(AppConstants.DOCUMENTS_DIRECTORY);
-            }
-
-            WorkspaceManager workspaceManager;
-
-            workspaceManager = new WorkspaceManager();
-
-            WorkspaceForm AEWorkspace;
-            // AppStatus.UI is set before Run, because device handlers on background threads
-            // marshal their message boxes through it.
-            AEWorkspace = new WorkspaceForm(workspaceManager);
-            AppStatus.UI = AEWorkspace;
-            Application.Run(AEWorkspace);
-
-            // Exit is forced after the form closes, so threads that are still running cannot keep
-            // the process alive.
-            Environment.Exit(Environment.ExitCode);
         }
     }
 }

@@ -46,6 +46,7 @@ using VFP.Forms.Technical.PIN;
 using VFP.Forms.Technical.SPIBusADCData;
 using VFP.Forms.Technical.Thermistor;
 using VFP.Lib;
+using VFP.Forms.Technical.CEX;
 using Common = VFP.Forms.Common;
 
 namespace VFP.Devices

@@ -41,6 +41,7 @@ using VFP.Forms.Technical.UserCard;
 using VFP.Forms.TuningLog;
 using VFP.Lib;
 using VFP.Forms.AutoRun;
+using VFP.Forms.Main;
 
 namespace VFP.Devices
 {

@@ -38,6 +38,7 @@ using VFP.Forms.DataLogging;
 using VFP.Forms.EasyButton;
 using VFP.Forms.SweepLog;
 using VFP.Forms.TuningLog;
+using VFP.Forms.Configuration.RestoreDefaults;
 
 
 namespace VFP.Devices

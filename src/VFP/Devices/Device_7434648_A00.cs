@@ -43,6 +43,7 @@ using VFP.Forms.Technical.Thermistor;
 using VFP.Forms.Technical.UserCard;
 using VFP.Forms.TuningLog;
 using VFP.Lib;
+using VFP.Forms.Main;
 
 namespace VFP.Devices
 {

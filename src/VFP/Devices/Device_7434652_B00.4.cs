@@ -1,3 +1,4 @@
+using VFP.Forms.Main;
 namespace VFP.Devices {
     using System;
     using System.Collections.Generic;
@@ -47,7 +48,7 @@ namespace VFP.Devices {
     /// it through Comm.Execute, where a return of 0 means success and any other value is passed
     /// back unchanged to the caller.
     /// </summary>
-    internal class Device_7434652_B00 : AEDevice,
+    internal partial class Device_7434652_B00 : AEDevice,
             IPowerOnOff, IControlMode, IRegulationMode, ISetpoint,
             IPowerReadoutSingleDualPulsing, IFrequencyReadoutSingleDualPulsing, IExternalReadbackBias,
             IUnitInfo, IFenneRo, IProcessStatus, IGeneratorReadings, IFaultsWarnings,

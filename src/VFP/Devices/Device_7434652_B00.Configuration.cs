@@ -77,6 +77,5 @@ namespace VFP.Devices
             }
         }
 
-        public bool UseTimedSnapshotForLogging { get; set; }
     }
 }

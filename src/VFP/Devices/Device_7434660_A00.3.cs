@@ -45,7 +45,7 @@ using VFP.Forms.TuningLog;
 using VFP.Forms.EasyButton;
 
 namespace VFP.Devices {
-    public partial class Device_7434660_A00 : RalleVio,
+    public partial class Device_7434660_A00 : AEDevice,
                                     IResetStatistics,
 
                                     IPowerOnOff,
@@ -389,6 +389,5 @@ namespace VFP.Devices {
             }
         }
 
-        public bool UseTimedSnapshotForLogging { get; set; }
     }
 }

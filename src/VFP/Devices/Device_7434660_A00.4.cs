@@ -12,7 +12,7 @@ using AECommLibrary;
 
 namespace VFP.Devices
 {
-	public class Device_7434660_A00 : AEDevice
+	public partial class Device_7434660_A00 : AEDevice
 		, Forms.ResetStatistics.IResetStatistics
 		, Forms.Main.Input.IPowerOnOff
 		, Forms.Main.Input.IControlMode

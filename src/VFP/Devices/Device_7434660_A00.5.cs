@@ -53,7 +53,7 @@ using VFP.Forms.Configuration.CEX;
 
 namespace VFP.Devices
 {
-    public class Device_7434660_A00 : AEDevice,
+    public partial class Device_7434660_A00 : AEDevice,
         IResetStatistics,
         IPowerOnOff,
         IControlMode,

@@ -49,6 +49,7 @@ using VFP.Forms.Technical.SPIBusADCData;
 using VFP.Forms.Technical.Thermistor;
 using VFP.Forms.TuningLog;
 using VFP.Lib;
+using VFP.Forms.Technical.UserCard;
 
 namespace VFP.Devices
 {

@@ -9,7 +9,7 @@ using VFP.Forms.Main.Readout;
 using VFP.Forms.Main.Info;
 namespace VFP.Devices
 {
-    partial class Device_7434666_B00 : AEDevice.AEDevice, VFP.Forms.Main.Input.IPowerOnOff, 
+    partial class Device_7434666_B00 : AEDevice, VFP.Forms.Main.Input.IPowerOnOff, 
             VFP.Forms.Main.Readout.IFrequencyReadoutSingleDualPulsing, VFP.Forms.Main.Readout.IPowerReadoutSingleDualPulsing, 
             VFP.Forms.Main.Input.IRegulationModeMultiLevelPulsing, VFP.Forms.Main.Input.IRegulationMode, 
             VFP.Forms.Main.Input.IControlMode, VFP.Forms.Main.Input.ISetpoint, 

@@ -49,6 +49,7 @@ using VFP.Forms.EasyButton;
 
 using AECommLibrary;
 using VFP.Tools;
+using VFP.Forms.Configuration;
 
 namespace VFP.Devices
 {

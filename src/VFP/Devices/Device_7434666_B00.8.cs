@@ -44,6 +44,7 @@ using VFP.Forms.Technical.SPIBusADCData;
 using VFP.Forms.Technical.UserCard;
 using VFP.Forms.TuningLog;
 using VFP.Forms.SweepLog;
+using VFP.Forms.Configuration;
 
 namespace VFP.Devices
 {

@@ -184,8 +184,6 @@ namespace VFP.Devices
                          IAutoRun,
                          IEasyButton
   {
-    // IInternalLogging
-    public bool UseTimedSnapshotForLogging { get; set; } = false;
     protected virtual byte[] LoggingGetVarData_Snapshot()
     {
       // With the timed snapshot on, the cached full snapshot is returned and no bus command is

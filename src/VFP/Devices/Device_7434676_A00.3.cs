@@ -48,6 +48,7 @@ using VFP.Forms.SweepLog;
 using VFP.Forms.Statistics;
 using VFP.Forms.TuningLog;
 using VFP.Forms.EasyButton;
+using VFP.Forms.Configuration;
 
 namespace VFP.Devices
 {

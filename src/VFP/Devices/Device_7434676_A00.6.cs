@@ -50,6 +50,7 @@ using VFP.Forms.Technical.UserCard;
 using VFP.Forms.TuningLog;
 
 using VFP.Tools;
+using VFP.Forms.Configuration;
 
 namespace VFP.Devices
 {

@@ -57,9 +57,6 @@ namespace VFP.Devices
         Forms.TuningLog.ITuningLog,
         Forms.EasyButton.IEasyButton
     {
-        // Used only to scale sweep log tuning words. Unless a derived device overrides this, it
-        // stays at 0, and every converted frequency then comes out as (0 + 2^31) / 2^32 = 0.
-        public virtual int DDSClockFrequency { get; }
 
         // Like the other getters here, this returns the communication error code, and the ref
         // output is left unchanged unless the call returns Success. The first byte selects the

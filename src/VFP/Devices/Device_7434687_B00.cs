@@ -3,7 +3,7 @@ using System.Collections.Generic;
 
 namespace VFP.Devices
 {
-    internal class Device_7434687_B00 : AEDevice,
+    internal partial class Device_7434687_B00 : AEDevice,
         VFP.Forms.Main.Input.IPowerOnOff,
         VFP.Forms.Main.Readout.IFrequencyReadoutSingleDualPulsing,
         VFP.Forms.Main.Readout.IPowerReadoutSingleDualPulsing,

@@ -47,7 +47,6 @@ using VFP.Forms.Technical.SPIBusADCData;
 using VFP.Forms.Technical.Thermistor;
 using VFP.Forms.Technical.UserCard;
 using VFP.Forms.TuningLog;
-using AEDevice = VFP.Forms.Device.Device;
 
 
 namespace VFP.Devices

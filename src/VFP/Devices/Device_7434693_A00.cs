@@ -146,9 +146,6 @@ namespace VFP.Devices
 			}
 		}
 
-		// Backing field for MaxPower; assigning it directly bypasses the zero check and the change
-		// event.
-		private ushort maxPower;
 
 		// Virtual so a derived device can override the zero-rejecting setter.
 		public virtual ushort MaxPower

@@ -48,6 +48,7 @@ using VFP.Forms.Statistics;
 using VFP.Forms.TuningLog;
 using VFP.Forms.AEBusLog;
 using VFP.Forms.AEBusCmd;
+using VFP.Forms.Configuration;
 
 namespace VFP.Devices
 {

@@ -179,7 +179,6 @@ namespace VFP.Devices
         IEasyButton
     {
         #region Data Logging
-        public bool UseTimedSnapshotForLogging { get; set; }
         protected virtual byte[] LoggingGetVarData_Snapshot()
         {
             if (UseTimedSnapshotForLogging)

@@ -799,9 +799,6 @@ namespace VFP.Devices
             return success;
         }
 
-        // Cache of statistic descriptions keyed by index. It lives as long as this device object,
-        // and entries are never evicted or refreshed.
-        System.Collections.Generic.Dictionary<byte, string> systemStatisticsDescriptions = new Dictionary<byte, string>();
 
         /// <summary>
         /// Get System Counter Statistics

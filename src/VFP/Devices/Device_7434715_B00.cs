@@ -12,6 +12,7 @@ using VFP.Forms.Configuration.Frequency;
 using VFP.Forms.Configuration.Pulsing;
 using VFP.Tools;
 using System.Numerics;
+using VFP.Forms;
 
 namespace VFP.Devices
 {

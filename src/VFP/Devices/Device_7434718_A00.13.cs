@@ -203,15 +203,6 @@ namespace VFP.Devices
         IAutoRun
     {
 
-        // Clock used to scale the raw frequency words in the sweep log. Derived devices can
-        // override it, and every sweep-log frequency scales with it.
-        public virtual int DDSClockFrequency
-        {
-            get
-            {
-                return 500000;
-            }
-        }
 
         #region Base Device Functions thru Comm Lib
         #region Logging Functions

@@ -192,7 +192,6 @@ namespace VFP.Devices
         Forms.AutoRun.IAutoRun
     {
         #region Generic Virtual Methods
-        public bool UseTimedSnapshotForLogging { get; set; }
         // Chooses where the logging snapshot comes from. When UseTimedSnapshotForLogging is set,
         // it reuses the cached full snapshot and sends no bus traffic. Otherwise it queries the
         // unit directly, and the command depends on the application mode. Every failure returns

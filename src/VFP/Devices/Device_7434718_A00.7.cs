@@ -62,7 +62,7 @@ using System.Drawing;
 
 namespace VFP.Devices
 {
-    class Device_7434718_A00 : AEDevice, IPowerOnOff, IFrequencyReadoutSingleDualPulsing, IPowerReadoutSingleDualPulsing,
+    partial class Device_7434718_A00 : AEDevice, IPowerOnOff, IFrequencyReadoutSingleDualPulsing, IPowerReadoutSingleDualPulsing,
         IRegulationModeMultiLevelPulsing, IRegulationMode, IControlMode, ISetpoint, ISetpointDualLevelPulsing, IExternalReadbackBias,
         IUnitInfo, IGeneratorReadings, IFenneRo, IProcessStatus, IFaultsWarnings, IBasicViewDualPulsing, IBasicViewStandard, 
         ISerialPort, INetwork, IWatchdog, IPowerLimitsCorrectionCoeffUserMemoryMode, IPowerLimitsCorrectionCoeff, IPowerLimits,
@@ -89,11 +89,6 @@ namespace VFP.Devices
         ISweepLog, IResetStatistics, IDataLogging, IInternalLogging, ILoggingEvent, ICommunicationLogging, IConfigFile, IEasyButtonConfigFile,
         IEasyButton, IAutoRunDualPulsing, IAutoRun
     {
-        // These fields are exposed through the read-only TimeBases and LoggingEvents properties,
-        // which return the list objects themselves, so changes made by callers affect these
-        // fields.
-        private List<Tuple<byte, string>> timeBases;
-        private List<Tuple<string, byte>> loggingEvents;
 
         #region FastDAQ
         protected virtual void SetupFastDAQVariables()

@@ -54,7 +54,7 @@ using VFP.Forms.EasyButton;
 namespace VFP.Devices
 {
     // declare as internal, in case anyone outside of this program makes a copy of this class with the same name as this one
-    internal class Device_7434721_A00 : AEDevice
+    internal partial class Device_7434721_A00 : AEDevice
 
         , IPowerOnOff
         , IControlMode

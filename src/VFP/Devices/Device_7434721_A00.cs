@@ -327,7 +327,6 @@ namespace VFP.Devices
         private UInt16 pulseMemoryMode;
         private byte regulationMode;
         private byte state0RegulationMode;
-        private UInt16 maxPower;
         #endregion Variables
 
         #region Events

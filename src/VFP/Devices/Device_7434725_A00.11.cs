@@ -1,3 +1,4 @@
+using VFP.Forms.Configuration;
 namespace VFP.Devices
 {
     using VFP.Forms.DataLogging;

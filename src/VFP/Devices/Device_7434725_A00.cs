@@ -57,7 +57,7 @@ using VFP.Forms.EasyButton;
 
 namespace VFP.Devices
 {
-    internal class Device_7434725_A00 : VFP.Devices.AEDevice, 
+    internal partial class Device_7434725_A00 : VFP.Devices.AEDevice, 
         IPowerOnOff, 
         IControlMode, 
         IRegulationModeMultiLevelPulsing, 
@@ -342,7 +342,6 @@ namespace VFP.Devices
             }
         }
 
-        private UInt16 maxPower;
         /// <summary>
         /// Max power as defined by device dimensioned in native units (Watt)
         /// </summary>

@@ -11,7 +11,6 @@ namespace VFP.Devices
     partial class Device_7434725_A00
     {
         #region SnapshotSettings Members
-        public bool UseTimedSnapshotForLogging { get; set; }
         #endregion
 
         #region GetVaribleData Members

@@ -57,7 +57,7 @@ namespace VFP.Devices
     /// <summary>
     /// Class used to describe and interact with AEDevice 7434726_A00
     /// </summary>
-    class Device_7434726_A00 : AEDevice, // common to all units:
+    partial class Device_7434726_A00 : AEDevice, // common to all units:
         IPowerOnOff,
         IFrequencyReadoutSingleDualPulsing,
         IPowerReadoutSingleDualPulsing,
@@ -189,12 +189,6 @@ namespace VFP.Devices
         IEasyButton,
         IConfigFile
     {
-        // Reference clock in Hz that the sweep log uses to turn DDS tuning words into frequencies.
-        // Overriding it changes every frequency that GetSweepLogContents reports.
-        public virtual int DDSClockFrequency
-        {
-            get { return 243000000; }
-        }
         // Reads the whole internal log page by page into one buffer and then splits it into
         // entries at 0xFF markers. Returns the first nonzero communication code unchanged, and
         // logEntries is cleared even when that happens.

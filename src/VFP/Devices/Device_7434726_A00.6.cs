@@ -12,7 +12,6 @@ namespace VFP.Devices
     {
         #region Logging
 
-        public bool UseTimedSnapshotForLogging {get; set;}
         // Returns the raw variable block that the logging parsers index into with their own start
         // offsets.
         protected virtual byte[] LoggingGetVarData_Snapshot()

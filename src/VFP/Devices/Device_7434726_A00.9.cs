@@ -61,7 +61,7 @@ namespace VFP.Devices
     /// byte layout of each payload is fixed by the device, so field order, widths and filler matter
     /// more here than the parameter order of the C# signatures.
     /// </summary>
-    internal class Device_7434726_A00 : AEDevice,
+    internal partial class Device_7434726_A00 : AEDevice,
         // Main
         IPowerOnOff,
         IFrequencyReadoutSingleDualPulsing,
@@ -197,7 +197,6 @@ namespace VFP.Devices
         IEasyButton,
         IConfigFile
     {
-        private byte state0RegulationMode;
 
         #region Data Logging IInternalLogging
 

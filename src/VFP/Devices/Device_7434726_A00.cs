@@ -135,10 +135,6 @@ namespace VFP.Devices
     {
         #region Properties
 
-        /// <summary>
-        /// Maximum power of the generator; zero is ignored
-        /// </summary>
-        private ushort maxPower;
         // The setter is protected, so only this class and derived classes can set the value.
         // Because the property is virtual, an override can replace the zero-ignoring rule below.
         public virtual ushort MaxPower
@@ -269,9 +265,6 @@ namespace VFP.Devices
             }
         }
 
-        // This uses the same change event as RegulationMode, so a RegulationModeChanged handler
-        // cannot tell which of the two values changed and should reread both.
-        private byte state0RegulationMode;
         public virtual byte State0RegulationMode
         {
             get { return this.state0RegulationMode; }

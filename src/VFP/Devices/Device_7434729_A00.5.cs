@@ -51,6 +51,7 @@ using VFP.Forms.ResetStatistics;
 using VFP.Forms.AutoRun;
 using VFP.Forms.EasyButton;
 using VFP.Devices;			
+using VFP.Forms.Configuration;
 
 namespace VFP.Devices
 {

@@ -6,7 +6,7 @@ namespace VFP.Devices
   /// <summary>
   /// This partial class contains the Get methods for the RF products.
   /// </summary>
-  internal partial class Device_7434730_A00 : Device.AEDevice
+  internal partial class Device_7434730_A00 : AEDevice
   {
     /// <summary>
     /// Each part-number getter sends the shared part-number command plus one selector byte naming

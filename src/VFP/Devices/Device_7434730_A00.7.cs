@@ -82,7 +82,6 @@ namespace VFP.Devices
                                IEasyButton, IAutoRunDualPulsing, IAutoRun
     {
         #region Logging
-        public bool UseTimedSnapshotForLogging { get; set; }
 
         protected virtual byte[] LoggingGetVarData_Snapshot()
         {

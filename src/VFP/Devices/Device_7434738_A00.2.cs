@@ -62,7 +62,7 @@ using VFP.Lib;
 
 namespace VFP.Devices
 {
-    class Device_7434738_A00 : AEDevice,
+    partial class Device_7434738_A00 : AEDevice,
         IPowerOnOff,
         IFrequencyReadoutSingleDualPulsing,
         IPhaseReadoutSingleDualPulsing,

@@ -422,7 +422,6 @@ namespace VFP.Devices
 
 		#region Types
 
-		public bool UseTimedSnapshotForLogging { get; set; }
 
 		#endregion
 	}

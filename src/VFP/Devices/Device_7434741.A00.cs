@@ -60,6 +60,7 @@ using VFP.Forms.ResetStatistics;
 using VFP.Forms.AutoRun;
 using VFP.Forms.ConfigFileEditor;
 using VFP.Forms.EasyButton;
+using VFP.Forms;
 
 
 namespace VFP.Devices

@@ -233,7 +233,6 @@ namespace VFP.Devices
         private WordType pulseMemoryMode;
         private ByteType regulationMode;
         private ByteType state0RegulationMode;
-        private WordType maxPower;
 
         // Virtual so a derived device can supply its own limit. The setter stays protected, so
         // only the device updates it from its readings.

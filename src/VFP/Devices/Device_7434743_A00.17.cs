@@ -160,9 +160,6 @@ namespace VFP.Devices
     {
         #region IDCSectionFPGA
 
-        // This is read-only with no setter. GetSweepLogContents uses it as the clock when it
-        // converts tuning words to hertz.
-        public virtual int DDSClockFrequency { get; }
 
         #endregion // IDCSectionFPGA
 

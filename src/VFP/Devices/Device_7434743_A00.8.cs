@@ -12,7 +12,6 @@ namespace VFP.Devices
 {
     internal partial class Device_7434743_A00 : AEDevice
     {
-        public Boolean UseTimedSnapshotForLogging { get; set; }
         virtual protected byte[] LoggingGetVarData_Snapshot()
         {
             if( UseTimedSnapshotForLogging)

@@ -82,7 +82,6 @@ namespace VFP.Devices
         private ushort pulseMemoryMode;
         private byte regulationMode;
         private byte state0RegulationMode;
-        private ushort maxPower;
 
         // Largest allowed output power. Subclasses may override; any override should keep the zero
         // guard and raise OnMaxPowerLimitChanged on change.

@@ -205,7 +205,6 @@ namespace VFP.Devices
         IAutoRunDualPulsing,
         IAutoRun
     {
-        public virtual int DDSClockFrequency { get; }
 
         public virtual int GetPHYStatus(ref bool readFail, ref bool autoNegotiateFail, ref bool linkDown, ref bool remoteFault, ref ushort linkSpeed, ref bool fullDuplex)
         {

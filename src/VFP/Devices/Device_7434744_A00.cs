@@ -221,9 +221,6 @@ namespace VFP.Devices
 
         public event EventHandler RegulationModeChanged;
 
-        //type: -level configuration
-        //description: holds limit values, used by update function
-        private ushort maxPower;
 
         //type: -
         //description: holds limit values, used by update function

@@ -53,6 +53,7 @@ using VFP.Forms.SweepLog;
 using VFP.Forms.ResetStatistics;
 using VFP.Forms.AutoRun;
 using VFP.Forms.EasyButton;
+using VFP.Forms.Configuration;
 
 namespace VFP.Devices
 {

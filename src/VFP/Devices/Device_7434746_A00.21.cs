@@ -60,7 +60,7 @@ using VFP.Forms.Technical.UserCard;
 
 namespace VFP.Devices
 {
-    internal class Device_7434746_A00
+    internal partial class Device_7434746_A00
         : AEDevice, IPowerOnOff, IControlMode, ISetpointDualLevelPulsing, ISetpoint,
       IRegulationModeMultiLevelPulsing, IRegulationMode, IFrequencyReadoutSingleDualPulsing,
       IPowerReadoutSingleDualPulsing, IExternalReadbackBias, IUnitInfo, IGeneratorReadings,

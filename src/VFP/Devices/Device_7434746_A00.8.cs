@@ -6,7 +6,6 @@ namespace VFP.Devices
 {
     internal partial class Device_7434746_A00 : AEDevice, Forms.DataLogging.IDataLogging, Forms.DataLogging.ILoggingEvent, Forms.DataLogging.ICommunicationLogging
     {
-        public bool UseTimedSnapshotForLogging { get; set; } = false;
         /// <summary>
         /// Returns the raw logging snapshot bytes. With UseTimedSnapshotForLogging set, the cached
         /// full snapshot is returned and nothing is sent on the bus. A failed command returns the

@@ -572,6 +572,5 @@ namespace VFP.Devices
             }
         }
 
-        public bool UseTimedSnapshotForLogging { get; set; }
     }
 }

@@ -53,10 +53,11 @@ using VFP.Forms.Technical.Thermistor;
 using VFP.Forms.Technical.UserCard;
 using VFP.Forms.Technical.SPIBusADCData;
 using VFP.Forms.TuningLog;
+using VFP.Forms.Configuration;
 
 namespace VFP.Devices
 {
-    class Device_7434752_A00 : AEDevice,
+    partial class Device_7434752_A00 : AEDevice,
         IPowerOnOff, 
         IFrequencyReadoutSingleDualPulsing,
         IPhaseReadoutSingleDualPulsing,

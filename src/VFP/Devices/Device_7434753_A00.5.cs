@@ -9,7 +9,6 @@ namespace VFP.Devices
 {
     partial class Device_7434753_A00
     {
-        public bool UseTimedSnapshotForLogging { get; set; }
         /// <summary>
         /// Returns the raw status bytes to log. When timed snapshots are on, it reuses the cached
         /// full snapshot and sends no bus command.

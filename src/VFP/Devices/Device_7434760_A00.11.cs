@@ -51,6 +51,7 @@ using VFP.Forms.DataLogging;
 using VFP.Forms.ConfigFileEditor;
 using VFP.Forms.EasyButton;
 using VFP.Forms.AutoRun;
+using VFP.Forms.Configuration;
 
 namespace VFP.Devices
 {

@@ -72,7 +72,7 @@ using VFP.Properties;
 namespace VFP.Devices
 {
     #pragma warning disable 1591
-    internal class Device_7434760_A00 : AEDevice, 
+    internal partial class Device_7434760_A00 : AEDevice, 
         //Input
         IPowerOnOff, 
         //Readout

@@ -58,6 +58,7 @@ using VFP.Forms.DataLogging;
 using VFP.Forms.ConfigFileEditor;
 using VFP.Forms.EasyButton;
 using VFP.Forms.AutoRun;
+using VFP.Forms.Configuration;
 
 namespace VFP.Devices
 {

@@ -174,9 +174,6 @@ namespace VFP.Devices
 
         #region Properties
 
-        // Starts at 0 and stays there until a nonzero value is set, because the setter never
-        // stores 0.
-        private ushort maxPower;
         // Virtual, so a subclass may override the getter or setter. An override that skips
         // OnMaxPowerLimitChanged leaves subscribers unaware of changes.
         public virtual ushort MaxPower

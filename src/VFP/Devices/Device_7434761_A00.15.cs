@@ -8,15 +8,6 @@ namespace VFP.Devices
 {
     partial class Device_7434761_A00
     {
-        public virtual int DDSClockFrequency 
-        {
-            get
-            {
-                // Reference clock for the sweep log frequency conversion; subclasses can override
-                // it for hardware with a different DDS clock.
-                return 184320000;
-            }
-        }
 
         public virtual int GetInternalLoggingEventConfiguration(ushort eventNumber, 
             ref bool enabled, ref byte polarity, ref byte timeBase, ref byte preTriggerEvents, ref byte postTriggerEvents, 

@@ -445,6 +445,5 @@ namespace VFP.Devices
             }
         }
 
-        public bool UseTimedSnapshotForLogging { get; set; }
     }
 }

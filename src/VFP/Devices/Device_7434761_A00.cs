@@ -166,9 +166,6 @@ namespace VFP.Devices
         private ushort pulseMemoryMode;
         private byte regulationMode;
         private byte state0RegulationMode;
-        private ushort maxPower;
-        private uint maxCurrentLimit;
-        private VFP.Forms.Main.Input.PhaseAngleMode phaseAngleReadingMode;
         public virtual ushort MaxPower
         {
             get

@@ -56,7 +56,7 @@ using VFP.Forms.TuningLog;
 
 namespace VFP.Devices
 {
-    class Device_7434762_A00 : AEDevice
+    partial class Device_7434762_A00 : AEDevice
         , IPowerOnOff
         , IControlMode
         , ISetpointDualLevelPulsing

@@ -66,7 +66,7 @@ namespace VFP.Devices
     /// decodes little-endian fields from the reply. Every getter returns the bus status code, and
     /// outputs are decoded only when that code is 0.
     /// </summary>
-    internal class Device_7434762_A00 : AEDevice,
+    internal partial class Device_7434762_A00 : AEDevice,
         IPowerOnOff,
         IControlMode,
         ISetpointDualLevelPulsing,

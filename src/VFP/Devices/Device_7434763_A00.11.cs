@@ -59,7 +59,7 @@ namespace VFP.Devices
     /// A device object for use with RFG Comm.  It
     /// specifically defines the bus commands used and does conversions.
     /// </summary>
-	internal partial class Device_7434763_A00 : ClassLib.AEDevice
+	internal partial class Device_7434763_A00 : AEDevice
     {
         /// <summary>
         /// Sets the reference angle for the model.

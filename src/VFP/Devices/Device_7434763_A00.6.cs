@@ -83,7 +83,6 @@ namespace VFP.Devices
                 IConfigFile, IEasyButtonConfigFile, IEasyButton,
                 IAutoRunDualPulsing, IAutoRun
     {
-        public bool UseTimedSnapshotForLogging { get; set; }
 
         // Returns the raw telemetry block that the logging parsers index into by byte offset.
         protected virtual byte[] LoggingGetVarData_Snapshot()

@@ -70,7 +70,7 @@ namespace VFP.Devices
     /// on it implementing the matching interface, for example PINControl on IPINEdit and
     /// DACSliderTripleControl on IDACSlider.
     /// </summary>
-    class Device_7434766_A00 : AEDevice,
+    partial class Device_7434766_A00 : AEDevice,
         IPowerOnOff, IControlMode, ISetpointDualLevelPulsing, ISetpoint, IRegulationModeMultiLevelPulsing, IRegulationMode,
         IFrequencyReadoutSingleDualPulsing, IPowerReadoutSingleDualPulsing, IExternalReadbackBias,
         IUnitInfo, IGeneratorReadings, IFenneRo, IProcessStatus, IFaultsWarnings,

@@ -176,8 +176,6 @@ namespace VFP.Devices
 
         #region IPowerSetpoint and ICurrentSetpoint properties (duplicates of inaccessible base class properties)
 
-        // Used by IPowerEdgeRampingDualPulsing, IPowerSetpoint, IFrequencyEdgeRampingDualPulsing, ISetpointDualLevelPulsing and ISetpoint:
-        private ushort maxPower;
         // This is the top of the power range shared by the setpoint and edge-ramping views listed
         // above. A change raises MaxPowerLimitChanged and nothing else.
         public virtual ushort MaxPower

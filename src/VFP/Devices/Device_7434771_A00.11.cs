@@ -49,6 +49,8 @@ using VFP.Forms.Technical.PIN;
 using VFP.Forms.Technical.SPIBusADCData;
 using VFP.Forms.Technical.Thermistor;
 using VFP.Forms.TuningLog;
+using VFP.Forms.Technical.CEX;
+using VFP.Forms.Technical.UserCard;
 
 namespace VFP.Devices
 {

@@ -63,7 +63,7 @@ namespace VFP.Devices
   /// a derived model can replace one page without rebuilding the others. Pages are built fresh on
   /// each call and handed to the caller; this class keeps no reference to them.
   /// </summary>
-  internal class Device_7434771_A00 : AEDevice, IPowerOnOff,
+  internal partial class Device_7434771_A00 : AEDevice, IPowerOnOff,
     IFrequencyReadoutSingleDualPulsing,
     IPowerReadoutSingleDualPulsing,
     IRegulationModeMultiLevelPulsing,

@@ -62,7 +62,7 @@ using VFP.Forms.Logging;
 
 namespace VFP.Devices
 {
-    internal class Device_7434771_A00 : AEDevice,
+    internal partial class Device_7434771_A00 : AEDevice,
 
         IPowerOnOff,
 
@@ -242,7 +242,6 @@ namespace VFP.Devices
         IAutoRun
     {
 
-        public bool UseTimedSnapshotForLogging { get; set; }
 
         protected virtual byte[] LoggingGetVarData_Snapshot()
         {

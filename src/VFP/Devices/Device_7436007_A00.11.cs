@@ -212,14 +212,6 @@ namespace VFP.Devices
 
         #region device specific methods
 
-        // This is the clock that sweep-log frequency words are scaled against in
-        // GetSweepLogContents. Overriding it changes every decoded sweep frequency in proportion.
-        public virtual int DDSClockFrequency {
-            get
-            {
-                return 58982400;
-            }
-        }
 
         // The address array is always replaced with a new 4-byte array before the command is sent.
         // If the command fails, the caller gets zeros rather than its old contents.

@@ -171,7 +171,6 @@ namespace VFP.Devices
         private ushort pulseMemoryMode;
         private byte regulationMode;
         private byte state0RegulationMode;
-        private ushort maxPower;
         // Virtual so a derived model can replace the getter or the zero-filtering rule; the setter
         // is protected, so only device code updates it.
         public virtual ushort MaxPower

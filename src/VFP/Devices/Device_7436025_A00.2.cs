@@ -50,6 +50,7 @@ using VFP.Forms.Monitor;
 using VFP.Forms.DataLogging;
 using VFP.Forms.SweepLog;
 using VFP.Forms.EasyButton;
+using VFP.Forms.Configuration;
 using Configuration = VFP.Forms.Configuration;
 using AEBusLog = VFP.Forms.AEBusLog;
 using AEBusCmd = VFP.Forms.AEBusCmd;

@@ -46,6 +46,7 @@ using VFP.Forms.Monitor;
 using VFP.Forms.DataLogging;
 using VFP.Forms.SweepLog;
 using VFP.Forms.EasyButton;
+using VFP.Forms.Configuration;
 
 namespace VFP.Devices
 {

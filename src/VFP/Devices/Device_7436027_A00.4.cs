@@ -488,6 +488,5 @@ namespace VFP.Devices
 
         public List<MLPLoggingVariable> MLPLoggingEntries { get; protected set; }
 
-        public bool UseTimedSnapshotForLogging { get; set; }
     }
 }

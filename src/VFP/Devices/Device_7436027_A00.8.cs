@@ -11,7 +11,7 @@ namespace VFP.Devices
 	/// System Description
 	/// -Impedance Matching Network controller
 	/// </summary>
-	internal class Device_7436027_A00 : AEDevice, VFP.Forms.Main.IMLPMainControlGroup, VFP.Forms.Main.Input.IMLPStateCount
+	internal partial class Device_7436027_A00 : AEDevice, VFP.Forms.Main.IMLPMainControlGroup, VFP.Forms.Main.Input.IMLPStateCount
 	,VFP.Forms.Main.Input.IPowerOnOff
 	,VFP.Forms.Main.Input.IControlMode
 	,VFP.Forms.Main.Input.IRegulationModeMLP
@@ -111,9 +111,6 @@ namespace VFP.Devices
     ,VFP.Forms.ResetStatistics.IResetStatistics
     ,VFP.Forms.ConfigFileEditor.IConfigFile
     {
-        // Count of pulse states last accepted by the device; only SetPulseStateCount updates it,
-        // and only after a zero return code, so it stays at its old value when the write fails.
-        public ushort PulseStateCount { get; set; }
 
 		#region  Service IMLPMainControlGroup 
 

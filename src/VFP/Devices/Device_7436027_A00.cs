@@ -167,7 +167,6 @@ namespace VFP.Devices
 			}
 		}
 
-		ushort maxPower;
 		public virtual ushort MaxPower
 		{
 			get { return maxPower; }
@@ -183,7 +182,6 @@ namespace VFP.Devices
 			}
 		}
 
-		ushort pulseStateCount;
 		// Unlike the other properties, this setter is public.
 		public ushort PulseStateCount
 		{

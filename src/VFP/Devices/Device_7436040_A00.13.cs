@@ -46,7 +46,7 @@ using VFP.Forms.Main.Info;
 namespace VFP.Devices
 {
     // This is the Multilevel Pulsing device class, labelled under the new part number scheme.
-    class Device_7436040_A00 : AEDevice,
+    partial class Device_7436040_A00 : AEDevice,
 
      // Main Form
      IMLPMainControlGroup, IMLPStateCount, IPowerOnOff, IControlMode, IRegulationModeMLP, ISetpointMLP, IPowerReadoutMLP, IFrequencyReadoutMLP, IExternalReadbackBias, IUnitInfo, IFenneRo,
@@ -97,7 +97,6 @@ namespace VFP.Devices
     {
         #region IMLPMainControlGroup
 
-        public ushort PulseStateCount { get; set; }
 
         // Reads the fault log page by page over the bus and parses it into 14-byte entries.
         // Returns the first non-OK bus status unchanged, in which case logEntries stays empty even

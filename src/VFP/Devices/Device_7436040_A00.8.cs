@@ -111,9 +111,6 @@ namespace VFP.Devices
     {
         #region IMLPStateCount Members
 
-        // Updated only by SetPulseStateCount, and only when the device accepts the command, so it
-        // holds the last count the unit confirmed rather than the last one requested.
-        public ushort PulseStateCount { get; set; }
 
         #endregion IMLPStateCount Members
 

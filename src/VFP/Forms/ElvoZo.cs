@@ -10,7 +10,7 @@ using VFP.Workspace;
 
 namespace VFP.Forms
 {
-    public class ElvoZo : Form, IWorkspaceDynamicSettingsObject
+    public partial class ElvoZo : Form, IWorkspaceDynamicSettingsObject
     {
         #region Color properties
 

@@ -430,7 +430,7 @@ namespace VFP.Workspace
                 // A reset takes priority over a bad disconnect, and a bad disconnect takes
                 // priority over a normal one. With no device, the status is left unchanged.
                 ConnectionStatus = Device.ResettingFlag ? ConnectionStatus.Resetting :
-                                   Device.Comm.BadDisconnectFlag ? ConnectionStatus.BadDisconnect :
+                                   Device.Comm.BadDisconnectFlag ? ConnectionStatus.CommunicationLost :
                                    ConnectionStatus.Disconnected;
             }
 
@@ -472,7 +472,7 @@ namespace VFP.Workspace
                     AppStatus.UI.BeginInvoke((MethodInvoker)delegate
                     {
                         AEMessageBox.Show(MessageStrings.COMMUNICATION_ERROR, MessageButtons.OK);
-                    });
+                    }, null);
                 }
                 else
                 {
@@ -495,7 +495,7 @@ namespace VFP.Workspace
                     AppStatus.UI.BeginInvoke((MethodInvoker)delegate
                     {
                         AttemptReconnect(errorText, MessageBoxIcon.Error);
-                    });
+                    }, null);
                 }
                 else
                 {

@@ -57,7 +57,7 @@ namespace VFP.Workspace
             // Check if new name already exists in workspace
             if (DeviceExists(e.NewName))
             {
-                Forms.AEMessageBox.Show("Device with this name already exists.",
+                Forms.AEMessageBox.Show(MessageStrings.DEVICE_ALREADY_EXISTS,
                     Forms.MessageButtons.OK, MessageBoxIcon.Hand);
                 // Setting ValidChange to false tells the device to reject the new name, so two
                 // devices never share a settings key.

@@ -221,8 +221,5 @@ namespace VFP.Devices
             }
         }
 
-        // Holds the logging snapshot choice; nothing here reads or sets it, so its default is
-        // false until another part assigns it.
-        public bool UseTimedSnapshotForLogging { get; set; }
     }
 }

@@ -389,6 +389,7 @@ namespace VFP.Forms
             this.MainFlowLayoutPanel.Name = "MainFlowLayoutPanel";
             this.MainFlowLayoutPanel.Size = new System.Drawing.Size(306, 295);
             this.MainFlowLayoutPanel.TabIndex = 0;
+            this.MainFlowLayoutPanel.WrapContents = false;
             // 
             // MessageLabel
             // 

@@ -462,7 +462,7 @@ namespace VFP.Forms.AutoRun
 
     #region Workspace Functions
 
-    public override void ParseWorkspaceDynamicSettings(Workspace.WorkspaceDynamicSettings settings)
+    public override void ParseWorkspaceDynamicSettings(VFP.Workspace.WorkspaceDynamicSettings settings)
     {
       base.ParseWorkspaceDynamicSettings(settings);
 

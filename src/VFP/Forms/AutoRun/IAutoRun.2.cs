@@ -1,3 +1,5 @@
+using VFP.Devices;
+
 namespace VFP.Forms.AutoRun
 {
     /// <summary>
@@ -5,5 +7,13 @@ namespace VFP.Forms.AutoRun
     /// </summary>
     public interface IAutoRun
     {
+        /// <summary>
+        /// Features of the device; HALO devices take setpoints in tenths.
+        /// </summary>
+        EnabledFeatures Features { get; }
+
+        int On();
+        int Off();
+        int SetSetpoint(ushort setpoint);
     }
 }

@@ -221,6 +221,21 @@ namespace VFP.Forms.BaseControls
 			Refresh();
 		}
 
+		/// <summary>
+		/// Keeps the edit box clear of the 16 pixels where the buttons are painted; Mono's layout
+		/// stretches it over the hidden stock buttons, which would hide and cover them.
+		/// </summary>
+		protected override void OnLayout(LayoutEventArgs e)
+		{
+			base.OnLayout(e);
+			Control edit = Controls[1];
+			int width = ClientSize.Width - 16 - edit.Left;
+			if (edit.Width > width && width > 0)
+			{
+				edit.Width = width;
+			}
+		}
+
 		protected override void OnMouseUp(MouseEventArgs mevent)
 		{
 			base.OnMouseUp(mevent);

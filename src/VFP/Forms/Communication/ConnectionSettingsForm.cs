@@ -160,7 +160,10 @@ namespace VFP.Forms.Communication
             }
         }
 
-        protected virtual void UpdateDeviceParameters()
+        /// <summary>
+        /// False when the name is empty or a page rejects its input; the dialog then stays open.
+        /// </summary>
+        protected virtual bool UpdateDeviceParameters()
         {
             // The common settings are written before the name check, so they are applied even when
             // the name is rejected.
@@ -168,7 +171,7 @@ namespace VFP.Forms.Communication
             if (string.IsNullOrWhiteSpace(DeviceNameTextBox.Text))
             {
                 MessageBox.Show(MessageStrings.DEVICE_NAME_EMPTY);
-                return;
+                return false;
             }
             else
             {
@@ -179,15 +182,19 @@ namespace VFP.Forms.Communication
                 // Stops at the first control that rejects its input. Controls earlier in the loop
                 // have already written into CommParams.
                 if (!(i as ICommunicationParamUserControl).GetParameters(deviceInfo.CommParams))
-                { return; }
+                { return false; }
             }
+            return true;
         }
         #endregion
 
         #region Event Methods
         protected virtual void OKButton_Click(object sender, EventArgs e)
         {
-            UpdateDeviceParameters();
+            if (!UpdateDeviceParameters())
+            {
+                return;
+            }
             DialogResult = DialogResult.OK;
             Close();
         }

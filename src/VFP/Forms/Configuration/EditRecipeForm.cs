@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
+using VFP.Hal;
 
 using VFP.Forms.BaseControls;
 
@@ -64,7 +65,7 @@ namespace VFP.Forms.Configuration
 
             if (RecipeNumberComboBox.SelectedIndex < 0)
             {
-                if (device.GetActiveRecipe(ref recipeNum) == (int)IDBNErrorCodes.OK)
+                if (device.GetActiveRecipe(ref recipeNum) == (int)VFPStatus.SUCCESS)
                 {
                     // Recipe items start at 1, so the list index is one less than the recipe
                     // number. For example, recipe 3 is at index 2.
@@ -81,7 +82,7 @@ namespace VFP.Forms.Configuration
                 recipeNum = (byte)RecipeNumberComboBox.SelectedItem;
             }
 
-            if (device.GetRecipeNumSteps(recipeNum, ref modeData) == (int)IDBNErrorCodes.OK)
+            if (device.GetRecipeNumSteps(recipeNum, ref modeData) == (int)VFPStatus.SUCCESS)
             {
                 // Step counts are listed from 1, so a count of 4 selects index 3.
                 NumStepsComboBox.SelectedIndex = (modeData - 1);
@@ -93,7 +94,7 @@ namespace VFP.Forms.Configuration
                 NumStepsComboBox.SelectedIndex = -1;
             }
 
-            if (device.GetRecipeNumIterations(recipeNum, ref modeData) == (int)IDBNErrorCodes.OK)
+            if (device.GetRecipeNumIterations(recipeNum, ref modeData) == (int)VFPStatus.SUCCESS)
             {
                 NumIterationsUpDown.Value = modeData;
             }
@@ -134,43 +135,43 @@ namespace VFP.Forms.Configuration
                 row.Cells[0].Value = i;
 
                 err = device.GetRecipeStepType(recipeNum, i, ref data);
-                if (err == (int)IDBNErrorCodes.OK)
+                if (err == (int)VFPStatus.SUCCESS)
                 {
                     row.Cells[1].Value = data;
                 }
 
                 err = device.GetRecipeStepDuration(recipeNum, i, ref data);
-                if (err == (int)IDBNErrorCodes.OK)
+                if (err == (int)VFPStatus.SUCCESS)
                 {
                     row.Cells[2].Value = data;
                 }
 
                 err = device.GetRecipeStepSetpoint(recipeNum, i, ref data);
-                if (err == (int)IDBNErrorCodes.OK && err == (int)IDBNErrorCodes.OK)
+                if (err == (int)VFPStatus.SUCCESS && err == (int)VFPStatus.SUCCESS)
                 {
                     row.Cells[3].Value = data;
                 }
 
                 err = device.GetRecipeStepRampMode(recipeNum, i, ref data);
-                if (err == (int)IDBNErrorCodes.OK)
+                if (err == (int)VFPStatus.SUCCESS)
                 {
                     row.Cells[4].Value = data;
                 }
 
                 err = device.GetRecipeStepRampRate(recipeNum, i, ref data);
-                if (err == (int)IDBNErrorCodes.OK)
+                if (err == (int)VFPStatus.SUCCESS)
                 {
                     row.Cells[5].Value = data;
                 }
 
                 err = device.GetRecipeStepFreqMode(recipeNum, i, ref data);
-                if (err == (int)IDBNErrorCodes.OK)
+                if (err == (int)VFPStatus.SUCCESS)
                 {
                     row.Cells[6].Value = data;
                 }
 
                 err = device.GetRecipeStepFrequency(recipeNum, i, ref data);
-                if (err == (int)IDBNErrorCodes.OK)
+                if (err == (int)VFPStatus.SUCCESS)
                 {
                     row.Cells[7].Value = data;
                 }
@@ -212,7 +213,7 @@ namespace VFP.Forms.Configuration
             byte recipeNum = (byte)RecipeNumberComboBox.SelectedItem;
             byte updateTo = (byte)NumStepsComboBox.SelectedItem;
 
-            if (device.SetRecipeNumSteps(recipeNum, updateTo) == (int)IDBNErrorCodes.OK)
+            if (device.SetRecipeNumSteps(recipeNum, updateTo) == (int)VFPStatus.SUCCESS)
             {
                 currentRecipeSteps = (byte)NumStepsComboBox.SelectedItem;
                 ReadStepParameters();
@@ -309,7 +310,7 @@ namespace VFP.Forms.Configuration
             else if (e.ColumnIndex == 6)    setReturn = device.SetRecipeStepFreqMode(recipeNum, step, parsedValue);
             else if (e.ColumnIndex == 7)    setReturn = device.SetRecipeStepFrequency(recipeNum, step, parsedValue);
 
-            if (setReturn != (int)IDBNErrorCodes.OK)
+            if (setReturn != (int)VFPStatus.SUCCESS)
             {
                 // Bold marks a value the device rejected. The cell keeps the entered text rather
                 // than the device's value.
@@ -337,7 +338,7 @@ namespace VFP.Forms.Configuration
 
             byte recipeNum = (byte)RecipeNumberComboBox.SelectedItem;
 
-            if (device.SetRecipeNumIterations(recipeNum, (int)NumIterationsUpDown.Value) != (int)IDBNErrorCodes.OK)
+            if (device.SetRecipeNumIterations(recipeNum, (int)NumIterationsUpDown.Value) != (int)VFPStatus.SUCCESS)
             {
                 // Setting the value raises ValueChanged again, so the previous iteration count is
                 // written back to the device.

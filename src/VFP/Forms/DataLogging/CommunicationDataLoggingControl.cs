@@ -219,7 +219,7 @@ namespace VFP.Forms.DataLogging
             }
             catch { }
         }
-        public override void ParseWorkspaceDynamicSettings(Workspace.WorkspaceDynamicSettings settings)
+        public override void ParseWorkspaceDynamicSettings(VFP.Workspace.WorkspaceDynamicSettings settings)
         {
             if (settings.ChildrenKeys.Contains("LogViewer"))
                 ViewerForm.ParseWorkspaceDynamicSettings(settings.Children["LogViewer"]);

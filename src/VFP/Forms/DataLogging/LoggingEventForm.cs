@@ -72,7 +72,7 @@ namespace VFP.Forms.DataLogging
             // fields that SaveEvent sends back. On failure the form keeps whatever the controls
             // already held.
             if(device.GetInternalLoggingEventConfiguration(eventNumber, ref enableState, ref polarity, ref timeBase, ref preTriggerEvents, ref postTriggerEvents, ref rfLoggingMode, ref eventCommands)
-                != MonitorRequestResult.SUCCESS)
+                != 0)
             {
                 return;
             }
@@ -146,7 +146,7 @@ namespace VFP.Forms.DataLogging
         /// </summary>
         protected virtual void ReadProcessStatusMask()
         {
-            if(device.GetInternalLoggingProcessStatusMask(ref currentProcessStatusMask) == MonitorRequestResult.SUCCESS)
+            if(device.GetInternalLoggingProcessStatusMask(ref currentProcessStatusMask) == 0)
             {
                 // Shown as 8 hex digits, e.g. 255 shows as "000000FF", matching the "use 8 digits"
                 // hint.
@@ -210,7 +210,7 @@ namespace VFP.Forms.DataLogging
             // device's codes. commandData is empty when the text box is blank.
             if(device.SetInternalLoggingEvent(
                     eventNumber, true, polarity, (byte)EventControlComboBox.SelectedIndex, timeBase,
-                    (byte)PreTriggerEventsNumUpDown.Value, (byte)PostTriggerEventsNumUpDown.Value, rfLoggingMode, (byte)CommandNumberNumUpDown.Value, commandData) != MonitorRequestResult.SUCCESS)
+                    (byte)PreTriggerEventsNumUpDown.Value, (byte)PostTriggerEventsNumUpDown.Value, rfLoggingMode, (byte)CommandNumberNumUpDown.Value, commandData) != 0)
             {
                 AEMessageBox.Show("Failed to set event", MessageButtons.OK);
             }
@@ -344,7 +344,7 @@ namespace VFP.Forms.DataLogging
             // mask.
             uint mask = UInt32.Parse(ProcessStatusMaskTextBox.Text.Replace("0x", ""), System.Globalization.NumberStyles.HexNumber);
 
-            if(device.SetInternalLoggingProcessStatusMask(mask) != MonitorRequestResult.SUCCESS)
+            if(device.SetInternalLoggingProcessStatusMask(mask) != 0)
             {
                 ReadProcessStatusMask();
             }

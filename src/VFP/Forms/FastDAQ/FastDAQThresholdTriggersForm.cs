@@ -236,7 +236,7 @@ namespace VFP.Forms.FastDAQ
             {
                 File.WriteAllLines(fileName, outputLines, Encoding.UTF8);
                 // The folder is remembered only after the file is written successfully.
-                Settings.SetValue("Directory", Path.GetDirectoryName(fileName), WorkspaceSettingsLevel.User);
+                Settings.SetValue("Directory", Path.GetDirectoryName(fileName), -1);
             }
             catch
             {

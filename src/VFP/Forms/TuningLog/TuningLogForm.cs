@@ -85,7 +85,7 @@ namespace VFP.Forms.TuningLog
         protected virtual void LogStartButton_Click(object sender, EventArgs e)
         {
             // Device codes are 1-based: Clear Log & Reset Index sends 1, Append To Log sends 2.
-            short retVal = device.StartTuneLogging((ushort)(LogActionComboBox.SelectedIndex + 1));
+            int retVal = device.StartTuneLogging((ushort)(LogActionComboBox.SelectedIndex + 1));
             if (retVal == 0)
             {
                 LogStopButton.Enabled = true;
@@ -95,7 +95,7 @@ namespace VFP.Forms.TuningLog
 
         protected virtual void LogStopButton_Click(object sender, EventArgs e)
         {
-            short retVal = device.StopTuneLogging();
+            int retVal = device.StopTuneLogging();
             if (retVal == 0)
             {
                 LogStopButton.Enabled = false;
@@ -109,7 +109,7 @@ namespace VFP.Forms.TuningLog
                 return;
             
             // Auto, Retune and Manual are sent as 1, 2 and 3.
-            short retVal = device.SetTuningLogMode((ushort)(LogModeComboBox.SelectedIndex + 1));
+            int retVal = device.SetTuningLogMode((ushort)(LogModeComboBox.SelectedIndex + 1));
             if (retVal == 0)
             {
                 currentLogMode = LogModeComboBox.SelectedIndex;

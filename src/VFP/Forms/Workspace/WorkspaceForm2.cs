@@ -166,7 +166,13 @@ namespace VFP.Forms.Workspace
             {
                 lock(lockObject)
                 {
-                    Workspace.AddDevice(devInfo);
+                    // A name that another device already has is refused, and the new device is
+                    // dropped.
+                    if (Workspace.AddDevice(devInfo) < 0)
+                    {
+                        AEMessageBox.Show(MessageStrings.DEVICE_ALREADY_EXISTS, MessageButtons.OK);
+                        return;
+                    }
                     // New devices need the same three subscriptions the constructor gives loaded
                     // ones, or their status changes will not refresh the grid.
                     devInfo.ConnectionStatusChanged += DeviceInfo_PropertiesChanged;
@@ -463,8 +469,8 @@ namespace VFP.Forms.Workspace
 
                 switch(result)
                 {
-                    // None shows as an empty cell rather than the enum name.
-                    case ConnectionStatus.None:
+                    // NotConnected shows as an empty cell rather than the enum name.
+                    case ConnectionStatus.NotConnected:
                         e.Value = "";
                         e.CellStyle.ForeColor = e.CellStyle.SelectionForeColor = Color.Black;
                         break;

@@ -1,5 +1,6 @@
 using System;
 using System.Windows.Forms;
+using VFP.Hal;
 
 namespace VFP.Forms.Configuration
 {
@@ -186,7 +187,7 @@ namespace VFP.Forms.Configuration
 
 			// A device rejection is shown in bold and left in the cell, so the grid may differ
 			// from the device until the next read.
-			if (csr != (int) DeviceErrors.NO_ERROR) {
+			if (csr != (int)VFPStatus.SUCCESS) {
 				StepParametersDataGridView.Rows[e.RowIndex].Cells[e.ColumnIndex].Style.Font = new System.Drawing.Font(StepParametersDataGridView.Font, System.Drawing.FontStyle.Bold);
 				AEMessageBox.Show(string.Format("Failed to set parameter. CSR {0}", csr));				
 				return;

@@ -1,5 +1,6 @@
 using System;
 using System.Windows.Forms;
+using VFP.Hal;
 using System.Drawing;
 
 namespace VFP.Forms.Configuration
@@ -55,7 +56,7 @@ namespace VFP.Forms.Configuration
            
             byte recipeNum = (byte)RecipeNumberComboBox.SelectedItem;
 			int val=0;
-            if (device.GetRecipeFinalOutputState(recipeNum, ref val) == (int)DeviceErrors.NO_ERROR) {
+            if (device.GetRecipeFinalOutputState(recipeNum, ref val) == (int)VFPStatus.SUCCESS) {
                 // The combo index is the device value: 0 shows Off, 1 shows On.
                 FinalOutputStateComboBox.SelectedIndex = val;
             }
@@ -77,7 +78,7 @@ namespace VFP.Forms.Configuration
 			
 			byte recipeNum = (byte)RecipeNumberComboBox.SelectedItem;
 
-	        if (device.SetRecipeFinalOutputState(recipeNum, FinalOutputStateComboBox.SelectedIndex) == (int)DeviceErrors.NO_ERROR) {
+	        if (device.SetRecipeFinalOutputState(recipeNum, FinalOutputStateComboBox.SelectedIndex) == (int)VFPStatus.SUCCESS) {
               currentFinalOutputState = FinalOutputStateComboBox.SelectedIndex;
 			        
             } else {

@@ -1,5 +1,6 @@
 using System;
 using System.Windows.Forms;
+using VFP.Hal;
 using System.Drawing;
 
 namespace VFP.Forms.Configuration
@@ -78,47 +79,47 @@ namespace VFP.Forms.Configuration
 				// Each getter is independent: a failed read leaves only that cell empty and the
 				// remaining parameters are still read.
 				csr = device.GetRecipeStepType(recipeNumber, stepNumber, ref val);
-				if (csr == (int)DeviceErrors.NO_ERROR) {
+				if (csr == (int)VFPStatus.SUCCESS) {
 					row1.Cells[1].Value = val;
 				}
 
 				csr = device.GetRecipeStepDuration(recipeNumber, stepNumber, ref val);
-				if (csr == (int)DeviceErrors.NO_ERROR) {
+				if (csr == (int)VFPStatus.SUCCESS) {
 					row1.Cells[2].Value = val;
 				}
 
                 csr = device.GetRecipeStepSetpoint(recipeNumber, stepNumber, ref val);
-                if (csr == (int)DeviceErrors.NO_ERROR) {
+                if (csr == (int)VFPStatus.SUCCESS) {
 					row1.Cells[3].Value = val;
 				}
 
 				csr = device.GetRecipeStepRampMode(recipeNumber, stepNumber, ref val);
-				if (csr == (int)DeviceErrors.NO_ERROR) {
+				if (csr == (int)VFPStatus.SUCCESS) {
 					row1.Cells[4].Value = val;
 				}
 
                 csr = device.GetRecipeStepRampRate(recipeNumber, stepNumber, ref val);
-                if (csr == (int)DeviceErrors.NO_ERROR) {
+                if (csr == (int)VFPStatus.SUCCESS) {
                     row1.Cells[5].Value = val;
                 }
                 
                 csr = device.GetRecipeStepFreqMode(recipeNumber, stepNumber, ref val);
-				if (csr == (int)DeviceErrors.NO_ERROR) {
+				if (csr == (int)VFPStatus.SUCCESS) {
 					row1.Cells[6].Value = val;
 				}
 
                 csr = device.GetRecipeStepFrequency(recipeNumber, stepNumber, ref val);
-                if (csr == (int)DeviceErrors.NO_ERROR) {
+                if (csr == (int)VFPStatus.SUCCESS) {
                     row1.Cells[7].Value = val;
                 }
 
                 csr = device.GetRecipeStepFrequencyRampMode(recipeNumber, stepNumber, ref val);
-                if (csr == (int)DeviceErrors.NO_ERROR) {
+                if (csr == (int)VFPStatus.SUCCESS) {
                     row1.Cells[8].Value = val;
                 }
 
                 csr = device.GetRecipeStepFrequencyRampRate(recipeNumber, stepNumber, ref val);
-                if (csr == (int)DeviceErrors.NO_ERROR) {
+                if (csr == (int)VFPStatus.SUCCESS) {
                     row1.Cells[9].Value = val;
                 }
             }
@@ -194,7 +195,7 @@ namespace VFP.Forms.Configuration
       
 			// A rejected value stays in the cell in bold so the operator can see which parameter
 			// the device did not accept.
-			if (csr != (int) DeviceErrors.NO_ERROR) {
+			if (csr != (int)VFPStatus.SUCCESS) {
 				StepParametersDataGridView.Rows[e.RowIndex].Cells[e.ColumnIndex].Style.Font = new System.Drawing.Font(StepParametersDataGridView.Font, System.Drawing.FontStyle.Bold);
 				AEMessageBox.Show(string.Format("Failed to set parameter. CSR {0}", csr));				
 				return;

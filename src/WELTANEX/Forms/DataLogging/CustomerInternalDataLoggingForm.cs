@@ -74,7 +74,7 @@ namespace VFP.Forms.DataLogging
 
             uint captureMode = 0;
 
-            if (this.device.GetInternalDataLoggingCaptureModeCustomer(ref captureMode) == CommunicationStatus.Okay)
+            if (this.device.GetInternalDataLoggingCaptureModeCustomer(ref captureMode) == 0)
             {
                 // Codes 0, 1 and 2 select their own buttons. Every other code, not just 3, shows
                 // as Single Event.
@@ -100,7 +100,7 @@ namespace VFP.Forms.DataLogging
 
             // A time base the device reports but that is not in the map clears the selection
             // instead of throwing. The same happens when the read fails.
-            if ((this.device.GetInternalDataLoggingTimeBaseCustomer(ref timeBase) == CommunicationStatus.Okay) &&
+            if ((this.device.GetInternalDataLoggingTimeBaseCustomer(ref timeBase) == 0) &&
                 this.timeBaseToIndex.Keys.Contains(timeBase))
             {
                 this.TimeBaseComboBox.SelectedIndex = this.timeBaseToIndex[timeBase];
@@ -130,7 +130,7 @@ namespace VFP.Forms.DataLogging
                                 ref loggingEnabled,
                                 ref triggerArmed,
                                 ref logTriggered,
-                                ref readyToDownload) == CommunicationStatus.Okay)
+                                ref readyToDownload) == 0)
             {
                 this.LogEnabledLED.On = loggingEnabled;
                 this.LogArmedLED.On = triggerArmed;
@@ -190,7 +190,7 @@ namespace VFP.Forms.DataLogging
 
             // If the write fails, the form reloads from the device, so the buttons go back to the
             // mode the device actually holds.
-            if (this.device.SetInternalDataLoggingCaptureModeCustomer((uint)InternalLogModes.Off) != CommunicationStatus.Okay)
+            if (this.device.SetInternalDataLoggingCaptureModeCustomer((uint)InternalLogModes.Off) != 0)
             {
                 // Recovery Path
                 this.ReadConfiguration();
@@ -207,7 +207,7 @@ namespace VFP.Forms.DataLogging
                 return;
             }
 
-            if (this.device.SetInternalDataLoggingCaptureModeCustomer((uint)InternalLogModes.Standard) != CommunicationStatus.Okay)
+            if (this.device.SetInternalDataLoggingCaptureModeCustomer((uint)InternalLogModes.Standard) != 0)
             {
                 // Recovery Path
                 this.ReadConfiguration();
@@ -224,7 +224,7 @@ namespace VFP.Forms.DataLogging
                 return;
             }
 
-            if (this.device.SetInternalDataLoggingCaptureModeCustomer((uint)InternalLogModes.AutoLogging) != CommunicationStatus.Okay)
+            if (this.device.SetInternalDataLoggingCaptureModeCustomer((uint)InternalLogModes.AutoLogging) != 0)
             {
                 // Recovery Path
                 this.ReadConfiguration();
@@ -241,7 +241,7 @@ namespace VFP.Forms.DataLogging
                 return;
             }
 
-            if (this.device.SetInternalDataLoggingCaptureModeCustomer((uint)InternalLogModes.SingleEvent) != CommunicationStatus.Okay)
+            if (this.device.SetInternalDataLoggingCaptureModeCustomer((uint)InternalLogModes.SingleEvent) != 0)
             {
                 // Recovery Path
                 this.ReadConfiguration();
@@ -281,7 +281,7 @@ namespace VFP.Forms.DataLogging
 
                 List<DataLogEntry> logEntries = new List<DataLogEntry>();
 
-                if (this.device.GetInternalDataLogContentsCustomer(ref logEntries) != CommunicationStatus.Okay)
+                if (this.device.GetInternalDataLogContentsCustomer(ref logEntries) != 0)
                 {
                     AEMessageBox.Show(
                         "Failed to Read Log",
@@ -353,7 +353,7 @@ namespace VFP.Forms.DataLogging
             {
                 List<FaultLogEntry> logEntries = new List<FaultLogEntry>();
 
-                if (this.device.GetFaultLogContents(ref logEntries) != CommunicationStatus.Okay)
+                if (this.device.GetFaultLogContents(ref logEntries) != 0)
                 {
                     AEMessageBox.Show(
                         "Failed to Read Log",
@@ -419,7 +419,7 @@ namespace VFP.Forms.DataLogging
                 return;
             }
 
-            if (this.device.SetInternalDataLoggingTimeBaseCustomer(this.indexToTimeBase[this.TimeBaseComboBox.SelectedIndex]) != CommunicationStatus.Okay)
+            if (this.device.SetInternalDataLoggingTimeBaseCustomer(this.indexToTimeBase[this.TimeBaseComboBox.SelectedIndex]) != 0)
             {
                 // Recovery Path
                 this.ReadConfiguration();

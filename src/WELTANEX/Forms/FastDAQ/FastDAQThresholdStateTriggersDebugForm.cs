@@ -65,7 +65,7 @@ namespace VFP.Forms.FastDAQ
             {
                 // State triggers go through the threshold command with a value of 0, like
                 // threshold triggers.
-                if (device.SetFastDAQThresholdTriggerSource(index, 0) == SerialPortNative.ERROR_SUCCESS)
+                if (device.SetFastDAQThresholdTriggerSource(index, 0) == 0)
                 {
                     currentTrigger = index;
                 }
@@ -78,7 +78,7 @@ namespace VFP.Forms.FastDAQ
             }
             else
             {
-                if (device.SetFastDAQTriggerSource(index) == SerialPortNative.ERROR_SUCCESS)
+                if (device.SetFastDAQTriggerSource(index) == 0)
                 {
                     currentTrigger = index;
                 }

@@ -80,7 +80,7 @@ namespace VFP.Forms.FastDAQ
             ReadFlag = true;
 
             uint GetRaw;
-            if (device.GetFastDAQRawVariables(out GetRaw) == SerialPortNative.ERROR_SUCCESS)
+            if (device.GetFastDAQRawVariables(out GetRaw) == 0)
             {
                 foreach (FastDAQVariable var in device.FastDAQVariables)
                 {
@@ -187,7 +187,7 @@ namespace VFP.Forms.FastDAQ
                 }
 
                 // Only read if the command is set unsuccessfully.
-                if (device.SetFastDAQRawVariables(GetRaw) != SerialPortNative.ERROR_SUCCESS)
+                if (device.SetFastDAQRawVariables(GetRaw) != 0)
                 {
                     // On a failed write the device state is read back, which resets the flags to
                     // what the device really holds; ReadFlag stops this from looping back here.

@@ -159,7 +159,7 @@ namespace VFP.Forms.Monitor
                 newSeries.ChartType = SeriesChartType.Line;
 
                 // apply axis and add the new object
-                if (mv.Axis == MonitorVariable.Axes.LeftYAxis)
+                if (mv.Axis == MonitorAxis.Left)
                 {
                     LeftVariablesFlowLayoutPanel.AddControl(control);
                     newSeries.ChartArea = "LeftChartArea";
@@ -288,7 +288,7 @@ namespace VFP.Forms.Monitor
                     float newVal = 0; // new value
                     // A failed read adds nothing to the data or the chart for this update, but the
                     // existing points have already been shifted.
-                    if (mv.GetValue(ref newVal) == VFP.ErrorHandling.ErrorCodes.NoError)
+                    if (mv.GetValue(ref newVal) == 0)
                     {
                         // add point to data array
                         List<float> varData = data[mv];

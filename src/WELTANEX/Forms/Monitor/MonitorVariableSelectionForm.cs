@@ -27,7 +27,7 @@ namespace VFP.Forms.Monitor
             foreach (MonitorVariable MV in MonitorVariables)
             {
                 // Any axis value other than LeftAxis goes into the right-hand list.
-                if (MV.Axis == AxisOptions.LeftAxis)
+                if (MV.Axis == MonitorAxis.Left)
                     LeftAxisVariablesCheckedListBox.Items.Add(MV, MV.Enabled);
                 else
                     RightAxisVariablesCheckedListBox.Items.Add(MV, MV.Enabled);

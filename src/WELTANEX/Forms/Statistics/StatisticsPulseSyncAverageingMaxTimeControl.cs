@@ -38,7 +38,7 @@ namespace VFP.Forms.Statistics
             // The device value counts 10 μs steps, and the box shows μs. The field is filled
             // through ref before Value is set, so ValueChanged finds them equal and clears bold.
             // Example: 12 is shown as 120 μs.
-            if (this.device.GetPulseSynchronizedAveragingMaxTime(ref this.currentSampleCount) == (int)VF_Library.Lib.Constants.VF_ArgumentError.VF_ERROR_NO_ERROR)
+            if (this.device.GetPulseSynchronizedAveragingMaxTime(ref this.currentSampleCount) == 0)
             {
                 this.AveragingMaxTimeNumUpDown.Value = this.currentSampleCount * 10;
             }
@@ -55,7 +55,7 @@ namespace VFP.Forms.Statistics
 
             // The device is called only for a changed step. If the set fails, the stored count and
             // the bold font stay.
-            if ((UInt16)this.currentSampleCount != tempUint16 && this.device.SetPulseSynchronizedAveragingMaxTime(tempUint16) == (int)VF_Library.Lib.Constants.VF_ArgumentError.VF_ERROR_NO_ERROR)
+            if ((UInt16)this.currentSampleCount != tempUint16 && this.device.SetPulseSynchronizedAveragingMaxTime(tempUint16) == 0)
             {
                 this.currentSampleCount = ((UInt16)tempUint16);
                 this.AveragingMaxTimeNumUpDown.Font = new Font(this.AveragingMaxTimeNumUpDown.Font, FontStyle.Regular);

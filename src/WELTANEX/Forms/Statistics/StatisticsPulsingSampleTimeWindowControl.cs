@@ -41,12 +41,12 @@ namespace VFP.Forms.Statistics
 
             // The field is filled through ref before Value is set, so ValueChanged finds the box
             // equal to the stored value and clears the bold font.
-            if (this.device.GetStatisticsPulseFreqDutySampleCount(ref this.currentSampleCount) == (int)VF_Library.Lib.Constants.VF_ArgumentError.VF_ERROR_NO_ERROR)
+            if (this.device.GetStatisticsPulseFreqDutySampleCount(ref this.currentSampleCount) == 0)
             {
                 this.PulsingSampleCountNumUpDown.Value = this.currentSampleCount;
             }
 
-            if (this.device.GetStatisticsTimeWindow(ref this.currentTimeWindow) == (int)VF_Library.Lib.Constants.VF_ArgumentError.VF_ERROR_NO_ERROR)
+            if (this.device.GetStatisticsTimeWindow(ref this.currentTimeWindow) == 0)
             {
                 this.TimeWindowNumUpDown.Value = this.currentTimeWindow;
             }
@@ -60,7 +60,7 @@ namespace VFP.Forms.Statistics
             // The 65535 maximum keeps the casts within UInt16. The device is called only when the
             // box differs from the last value read or sent. If the set fails, the stored value and
             // bold font stay, so Send can retry.
-            if ((UInt16)this.currentSampleCount != (UInt16)this.PulsingSampleCountNumUpDown.Value && this.device.SetStatisticsPulseFreqDutySampleCount((UInt16)this.PulsingSampleCountNumUpDown.Value) == (int)VF_Library.Lib.Constants.VF_ArgumentError.VF_ERROR_NO_ERROR)
+            if ((UInt16)this.currentSampleCount != (UInt16)this.PulsingSampleCountNumUpDown.Value && this.device.SetStatisticsPulseFreqDutySampleCount((UInt16)this.PulsingSampleCountNumUpDown.Value) == 0)
             {
                 this.currentSampleCount = (UInt16)this.PulsingSampleCountNumUpDown.Value;
                 this.PulsingSampleCountNumUpDown.Font = new Font(this.PulsingSampleCountNumUpDown.Font, FontStyle.Regular);
@@ -68,7 +68,7 @@ namespace VFP.Forms.Statistics
 
             // Runs even when the sample count was unchanged or failed; the two settings are sent
             // independently.
-            if ((UInt16)this.currentTimeWindow != (UInt16)this.TimeWindowNumUpDown.Value && this.device.SetStatisticsTimeWindow((UInt16)this.TimeWindowNumUpDown.Value) == (int)VF_Library.Lib.Constants.VF_ArgumentError.VF_ERROR_NO_ERROR)
+            if ((UInt16)this.currentTimeWindow != (UInt16)this.TimeWindowNumUpDown.Value && this.device.SetStatisticsTimeWindow((UInt16)this.TimeWindowNumUpDown.Value) == 0)
             {
                 this.currentTimeWindow = (UInt16)this.TimeWindowNumUpDown.Value;
                 this.TimeWindowNumUpDown.Font = new Font(this.TimeWindowNumUpDown.Font, FontStyle.Regular);

@@ -41,12 +41,12 @@ namespace VFP.Forms.Statistics
 
             // The field is filled through ref before Value is set, so ValueChanged finds them
             // equal and clears the bold font.
-            if (this.device.GetStatisticsSampleRate(ref this.currentSampleRate) == (int)VF_Library.Lib.Constants.VF_ArgumentError.VF_ERROR_NO_ERROR)
+            if (this.device.GetStatisticsSampleRate(ref this.currentSampleRate) == 0)
             {
                 this.SampleRateNumUpDown.Value = this.currentSampleRate;
             }
 
-            if (this.device.GetStatisticsSampleCount(ref this.currentSampleCount) == (int)VF_Library.Lib.Constants.VF_ArgumentError.VF_ERROR_NO_ERROR)
+            if (this.device.GetStatisticsSampleCount(ref this.currentSampleCount) == 0)
             {
                 this.SampleCountNumUpDown.Value = this.currentSampleCount;
             }
@@ -59,7 +59,7 @@ namespace VFP.Forms.Statistics
         {
             // A disabled sample-rate box is never sent, even when it differs, and its font is left
             // as it is. The 65535 maximum keeps the casts within UInt16.
-            if ((UInt16)this.currentSampleRate != (UInt16)this.SampleRateNumUpDown.Value && this.SampleRateNumUpDown.Enabled && this.device.SetStatisticsSampleRate((UInt16)this.SampleRateNumUpDown.Value) == (int)VF_Library.Lib.Constants.VF_ArgumentError.VF_ERROR_NO_ERROR)
+            if ((UInt16)this.currentSampleRate != (UInt16)this.SampleRateNumUpDown.Value && this.SampleRateNumUpDown.Enabled && this.device.SetStatisticsSampleRate((UInt16)this.SampleRateNumUpDown.Value) == 0)
             {
                 this.currentSampleRate = (UInt16)this.SampleRateNumUpDown.Value;
                 this.SampleRateNumUpDown.Font = new Font(this.SampleRateNumUpDown.Font, FontStyle.Regular);
@@ -67,7 +67,7 @@ namespace VFP.Forms.Statistics
 
             // Sent whether or not the sample rate was sent or failed. If this set fails, the
             // stored count and bold font stay, so Send can retry.
-            if ((UInt16)this.currentSampleCount != (UInt16)this.SampleCountNumUpDown.Value && this.device.SetStatisticsSampleCount((UInt16)this.SampleCountNumUpDown.Value) == (int)VF_Library.Lib.Constants.VF_ArgumentError.VF_ERROR_NO_ERROR)
+            if ((UInt16)this.currentSampleCount != (UInt16)this.SampleCountNumUpDown.Value && this.device.SetStatisticsSampleCount((UInt16)this.SampleCountNumUpDown.Value) == 0)
             {
                 this.currentSampleCount = (UInt16)this.SampleCountNumUpDown.Value;
                 this.SampleCountNumUpDown.Font = new Font(this.SampleCountNumUpDown.Font, FontStyle.Regular);

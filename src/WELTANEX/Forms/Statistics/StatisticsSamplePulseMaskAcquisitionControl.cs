@@ -55,7 +55,7 @@ namespace VFP.Forms.Statistics
             // The combo box is zero-based and the device mode is one-based, so mode 1 maps to
             // index 0 ("Sample"). readFlag stops the resulting SelectedIndexChanged from sending
             // the mode back.
-            if (device.GetStatisticsAcquisitionMode(ref currentAcquisitionMode) == UdpComm.OK)
+            if (device.GetStatisticsAcquisitionMode(ref currentAcquisitionMode) == 0)
                 AcquisitionModeComboBox.SelectedIndex = currentAcquisitionMode - 1;
             readFlag = false;
             base.Read();
@@ -63,10 +63,10 @@ namespace VFP.Forms.Statistics
 
         protected override void ReadSampleParams()
         {
-            Int32 errCode = UdpComm.OK;
+            Int32 errCode = 0;
             readFlag = true;
             errCode = device.GetStatisticsSampleRate(ref currentSampleRate);
-            if (errCode == UdpComm.OK)
+            if (errCode == 0)
                 SampleRateNumUpDown.Value = currentSampleRate;
 
             // Sample mode and pulse mode keep separate counts on the device, so the count shown
@@ -76,7 +76,7 @@ namespace VFP.Forms.Statistics
             else
                 errCode = device.GetStatisticsPulsingSampleCount(ref currentSampleCount);
 
-            if (errCode == UdpComm.OK)
+            if (errCode == 0)
                 SampleCountNumUpDown.Value = currentSampleCount;
             readFlag = false;
         }
@@ -91,7 +91,7 @@ namespace VFP.Forms.Statistics
         /// </summary>
         protected override void SendButton_Click(object sender, EventArgs e)
         {
-            Int32 errCode = UdpComm.OK;
+            Int32 errCode = 0;
 
             // sample rate
             if ((Decimal)currentSampleRate != SampleRateNumUpDown.Value)
@@ -100,7 +100,7 @@ namespace VFP.Forms.Statistics
                 if (SampleRateNumUpDown.Enabled == true)
                 {
                     errCode = device.SetStatisticsSampleRate((UInt16)SampleRateNumUpDown.Value);
-                    if (errCode == UdpComm.OK)
+                    if (errCode == 0)
                     {
                         currentSampleRate = (UInt16)SampleRateNumUpDown.Value;
                     }
@@ -116,7 +116,7 @@ namespace VFP.Forms.Statistics
                     errCode = device.SetStatisticsSampleCount((UInt16)SampleCountNumUpDown.Value);
                 else
                     errCode = device.SetStatisticsPulsingSampleCount((UInt16)SampleCountNumUpDown.Value);
-                if (errCode == UdpComm.OK)
+                if (errCode == 0)
                 {
                     currentSampleCount = (UInt16)SampleCountNumUpDown.Value;
                 }
@@ -129,13 +129,13 @@ namespace VFP.Forms.Statistics
             if (currentReqMaskTime != tempCurrentReqMaskTime)
             {
                 errCode = device.SetStatisticsPulseMaskTime(tempCurrentReqMaskTime);
-                if (errCode == UdpComm.OK)
+                if (errCode == 0)
                 {
                     currentReqMaskTime = tempCurrentReqMaskTime;
                     // The device may apply a different value from the one requested, so the
                     // applied value is read back and shown.
                     errCode = device.GetActualStatisticsPulseMaskTime(ref tempCurrentReqMaskTime);
-                    if (errCode == UdpComm.OK)
+                    if (errCode == 0)
                     {
                         ActualPulseMaskTextBox.Text = ((Decimal)tempCurrentReqMaskTime / 10).ToString("0.0");
                     }
@@ -153,7 +153,7 @@ namespace VFP.Forms.Statistics
                 // Rolling back the selection raises this handler again, and sendFlag makes that
                 // call return at once.
                 sendFlag = true;
-                if (device.SetStatisticsAcquisitionMode((UInt16)(AcquisitionModeComboBox.SelectedIndex + 1)) != UdpComm.OK)
+                if (device.SetStatisticsAcquisitionMode((UInt16)(AcquisitionModeComboBox.SelectedIndex + 1)) != 0)
                 {
                     // On failure the selection goes back to the last known mode, index = mode - 1.
                     AcquisitionModeComboBox.SelectedIndex = currentAcquisitionMode - 1;

@@ -44,21 +44,21 @@ namespace VFP.Forms.Statistics
             readFlag = true;
             // readFlag is set so that setting SelectedIndex here does not send the mode back to
             // the device.
-            if (device.GetStatisticsPulseMaskMode(ref currentPulseMaskMode) == UdpComm.OK)
+            if (device.GetStatisticsPulseMaskMode(ref currentPulseMaskMode) == 0)
                 PulseMaskModeComboBox.SelectedIndex = currentPulseMaskMode;
 
             // In time mode the device value is in tenths of a microsecond (123 shows as 12.3). In
             // percent mode it is a whole percent and is not scaled.
             if (PulseMaskModeComboBox.SelectedIndex == 0)
             {
-                if (device.GetRequestedStatisticsPulseMaskTime(ref currentReqMaskTime) == UdpComm.OK)
+                if (device.GetRequestedStatisticsPulseMaskTime(ref currentReqMaskTime) == 0)
                     RequestedPulseMaskNumUpDown.Value = (Decimal)currentReqMaskTime / 10;
             }
             else
             {
                 // The requested percent is cached in currentReqMaskTime, so that field holds a
                 // percent rather than tenths in this mode.
-                if (device.GetRequestedStatisticsPulseMaskPercent(ref currentReqMaskTime) == UdpComm.OK)
+                if (device.GetRequestedStatisticsPulseMaskPercent(ref currentReqMaskTime) == 0)
                     RequestedPulseMaskNumUpDown.Value = (Decimal)currentReqMaskTime;
             }
             
@@ -67,12 +67,12 @@ namespace VFP.Forms.Statistics
             // for time, a whole number for percent.
             if (PulseMaskModeComboBox.SelectedIndex == 0)
             {
-                if (device.GetActualStatisticsPulseMaskTime(ref tempCurrentReqMaskTime) == UdpComm.OK)
+                if (device.GetActualStatisticsPulseMaskTime(ref tempCurrentReqMaskTime) == 0)
                     ActualPulseMaskTextBox.Text = ((Decimal)tempCurrentReqMaskTime / 10).ToString("0.0");
             }
             else
             {
-                if (device.GetActualStatisticsPulseMaskPercent(ref tempCurrentReqMaskTime) == UdpComm.OK)
+                if (device.GetActualStatisticsPulseMaskPercent(ref tempCurrentReqMaskTime) == 0)
                     ActualPulseMaskTextBox.Text = tempCurrentReqMaskTime.ToString();
             }
             
@@ -90,14 +90,14 @@ namespace VFP.Forms.Statistics
         {
             // Repeats the parent's sample-rate and sample-count logic instead of calling it, so
             // the pulse mask is sent only once and in the right unit.
-            Int32 errCode = UdpComm.OK;
+            Int32 errCode = 0;
             // sample rate
             if ((Decimal)currentSampleRate != SampleRateNumUpDown.Value)
             {
                 if (SampleRateNumUpDown.Enabled == true)
                 {
                     errCode = device.SetStatisticsSampleRate((UInt16)SampleRateNumUpDown.Value);
-                    if (errCode == UdpComm.OK)
+                    if (errCode == 0)
                     {
                         currentSampleRate = (UInt16)SampleRateNumUpDown.Value;
                     }
@@ -111,7 +111,7 @@ namespace VFP.Forms.Statistics
                     errCode = device.SetStatisticsSampleCount((UInt16)SampleCountNumUpDown.Value);
                 else
                     errCode = device.SetStatisticsPulsingSampleCount((UInt16)SampleCountNumUpDown.Value);
-                if (errCode == UdpComm.OK)
+                if (errCode == 0)
                 {
                     currentSampleCount = (UInt16)SampleCountNumUpDown.Value;
                 }
@@ -125,11 +125,11 @@ namespace VFP.Forms.Statistics
                 // Time mode sends tenths of a microsecond. Percent mode sends the whole-number
                 // percent without scaling.
                 errCode = device.SetStatisticsPulseMaskTime(PulseMaskModeComboBox.SelectedIndex == 0 ? tempCurrentReqMaskTime : (UInt16)RequestedPulseMaskNumUpDown.Value);
-                if (errCode == UdpComm.OK)
+                if (errCode == 0)
                 {
                     currentReqMaskTime = tempCurrentReqMaskTime;
                     errCode = device.GetActualStatisticsPulseMaskTime(ref tempCurrentReqMaskTime);
-                    if (errCode == UdpComm.OK)
+                    if (errCode == 0)
                     {
                         if(PulseMaskModeComboBox.SelectedIndex == 0)
                             ActualPulseMaskTextBox.Text = ((Decimal)tempCurrentReqMaskTime / 10).ToString("0.0");
@@ -148,7 +148,7 @@ namespace VFP.Forms.Statistics
             if (readFlag == false)
             {
                 sendFlag = true;
-                if (device.SetStatisticsPulseMaskMode((UInt16)PulseMaskModeComboBox.SelectedIndex) != UdpComm.OK)
+                if (device.SetStatisticsPulseMaskMode((UInt16)PulseMaskModeComboBox.SelectedIndex) != 0)
                 {
                     // Rolls the selection back to the last mode the device accepted.
                     PulseMaskModeComboBox.SelectedIndex = currentPulseMaskMode;

@@ -58,10 +58,10 @@ namespace VFP.Forms.Statistics
         protected virtual void ReadSampleParams()
         {
             readFlag = true;
-            if (device.GetStatisticsSampleRate(ref currentSampleRate) == UdpComm.OK)
+            if (device.GetStatisticsSampleRate(ref currentSampleRate) == 0)
                 SampleRateNumUpDown.Value = currentSampleRate;
 
-            if (device.GetStatisticsSampleCount(ref currentSampleCount) == UdpComm.OK)
+            if (device.GetStatisticsSampleCount(ref currentSampleCount) == 0)
                 SampleCountNumUpDown.Value = currentSampleCount;
             readFlag = false;
         }
@@ -69,11 +69,11 @@ namespace VFP.Forms.Statistics
         protected virtual void ReadPulseMaskParams()
         {
             readFlag = true;
-            if (device.GetRequestedStatisticsPulseMaskTime(ref currentReqMaskTime) == UdpComm.OK)
+            if (device.GetRequestedStatisticsPulseMaskTime(ref currentReqMaskTime) == 0)
                 RequestedPulseMaskNumUpDown.Value = (Decimal)currentReqMaskTime / 10;
 
             UInt16 tempCurrentReqMaskTime = 0;
-            if (device.GetActualStatisticsPulseMaskTime(ref tempCurrentReqMaskTime) == UdpComm.OK)
+            if (device.GetActualStatisticsPulseMaskTime(ref tempCurrentReqMaskTime) == 0)
                 ActualPulseMaskTextBox.Text = ((Decimal)tempCurrentReqMaskTime / 10).ToString("0.0");
             readFlag = false;
         }
@@ -93,7 +93,7 @@ namespace VFP.Forms.Statistics
             // an unchanged value produces no traffic.
             if (currentReqMaskTime != tempCurrentReqMaskTime)
             {
-                if (device.SetStatisticsPulseMaskTime(tempCurrentReqMaskTime) == UdpComm.OK)
+                if (device.SetStatisticsPulseMaskTime(tempCurrentReqMaskTime) == 0)
                 {
                     currentReqMaskTime = tempCurrentReqMaskTime;
                     // Resets the bold style that marks an unsent edit, once the device accepts the
@@ -102,7 +102,7 @@ namespace VFP.Forms.Statistics
                 }
                 // The applied value is read back even when the set fails, so the box shows the
                 // device's real state.
-                if (device.GetActualStatisticsPulseMaskTime(ref tempCurrentReqMaskTime) == UdpComm.OK)
+                if (device.GetActualStatisticsPulseMaskTime(ref tempCurrentReqMaskTime) == 0)
                 {
                     ActualPulseMaskTextBox.Text = ((Decimal)tempCurrentReqMaskTime / 10).ToString("0.0");
                 }

@@ -62,7 +62,7 @@ namespace VFP.Forms.SweepLog
             {
                 // The freeze is sent only when the LED is off. The LED reflects only this form's
                 // last successful command. If the freeze fails, the read still goes ahead.
-                if (this.device.SetSweepLogFreeze(true) == ErrorCodes.RESULT_SUCCESS)
+                if (this.device.SetSweepLogFreeze(true) == 0)
                 {
                     this.SweepLogLED.On = true;
                 }
@@ -74,7 +74,7 @@ namespace VFP.Forms.SweepLog
                 // The device updates the group count on each call, and the loop test uses the
                 // latest value. For example, a count of 3 reads positions 0, 1, 2 and 3, which is
                 // four calls.
-                if (this.device.GetSweepLogContents(startPosition, ref sweepLogGroupCount, ref sweepLogEntryList) != ErrorCodes.RESULT_SUCCESS)
+                if (this.device.GetSweepLogContents(startPosition, ref sweepLogGroupCount, ref sweepLogEntryList) != 0)
                 {
                     AEMessageBox.Show("Failed to read sweep log", MessageButtons.OK);
                     return;
@@ -104,7 +104,7 @@ namespace VFP.Forms.SweepLog
 
         protected virtual void SweepLogFreezeButton_Click(object sender, System.EventArgs e)
         {
-            if (this.device.SetSweepLogFreeze(true) == ErrorCodes.RESULT_SUCCESS)
+            if (this.device.SetSweepLogFreeze(true) == 0)
             {
                 this.SweepLogLED.On = true;
             }
@@ -112,7 +112,7 @@ namespace VFP.Forms.SweepLog
 
         protected virtual void SweepLogUnfreezeButton_Click(object sender, System.EventArgs e)
         {
-            if (this.device.SetSweepLogFreeze(false) == ErrorCodes.RESULT_SUCCESS)
+            if (this.device.SetSweepLogFreeze(false) == 0)
             {
                 this.SweepLogLED.On = false;
             }
@@ -120,7 +120,7 @@ namespace VFP.Forms.SweepLog
 
         protected virtual void SingleShotOnButton_Click(object sender, System.EventArgs e)
         {
-            if (this.device.SetSweepLogSingleShotMode(true) == ErrorCodes.RESULT_SUCCESS)
+            if (this.device.SetSweepLogSingleShotMode(true) == 0)
             {
                 this.SingleShotLED.On = true;
             }
@@ -128,7 +128,7 @@ namespace VFP.Forms.SweepLog
 
         protected virtual void SingleShotOffButton_Click(object sender, System.EventArgs e)
         {
-            if (this.device.SetSweepLogSingleShotMode(false) == ErrorCodes.RESULT_SUCCESS)
+            if (this.device.SetSweepLogSingleShotMode(false) == 0)
             {
                 this.SingleShotLED.On = false;
             }
@@ -136,7 +136,7 @@ namespace VFP.Forms.SweepLog
 
         protected virtual void FreqChangeOnButton_Click(object sender, System.EventArgs e)
         {
-            if (this.device.SetSweepLogFrequencyChangeTriggerMode(true) == ErrorCodes.RESULT_SUCCESS)
+            if (this.device.SetSweepLogFrequencyChangeTriggerMode(true) == 0)
             {
                 this.FreqChangeLED.On = true;
             }
@@ -144,7 +144,7 @@ namespace VFP.Forms.SweepLog
 
         protected virtual void FreqChangeOffButton_Click(object sender, System.EventArgs e)
         {
-            if (this.device.SetSweepLogFrequencyChangeTriggerMode(false) == ErrorCodes.RESULT_SUCCESS)
+            if (this.device.SetSweepLogFrequencyChangeTriggerMode(false) == 0)
             {
                 this.FreqChangeLED.On = false;
             }

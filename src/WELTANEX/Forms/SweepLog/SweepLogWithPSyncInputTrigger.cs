@@ -42,7 +42,7 @@ namespace VFP.Forms.SweepLog
         #region Event Handlers
         protected virtual void PsyncInputOnButton_Click(object sender, System.EventArgs e)
         {
-            if (this.device.SetSweepLogPsyncInputTriggerMode(true) == ErrorCodes.RESULT_SUCCESS)
+            if (this.device.SetSweepLogPsyncInputTriggerMode(true) == 0)
             {
                 this.PsyncInputLED.On = true;
             }
@@ -50,7 +50,7 @@ namespace VFP.Forms.SweepLog
         
         protected virtual void PsyncInputOffButton_Click(object sender, System.EventArgs e)
         {
-            if (this.device.SetSweepLogPsyncInputTriggerMode(false) == ErrorCodes.RESULT_SUCCESS)
+            if (this.device.SetSweepLogPsyncInputTriggerMode(false) == 0)
             {
                 this.PsyncInputLED.On = false;
             }

@@ -4,6 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using VFP.Forms.BaseControls;
 using VFP.Forms.Common;
+using VFP.Hal;
 
 namespace VFP.Forms.Configuration.ArcManagement
 {
@@ -277,23 +278,23 @@ namespace VFP.Forms.Configuration.ArcManagement
         /// </summary>
         public virtual void Read()
         {
-            if (Device.GetPulseArcManagementMode(out ushort mode) == VFP_Status.OK)
+            if (Device.GetPulseArcManagementMode(out ushort mode) == (int)VFPStatus.SUCCESS)
                 ArcMode.DeviceValueConverted = mode;
-            if (Device.GetArcSuppressionTime(out ushort suppressionTime) == VFP_Status.OK)
+            if (Device.GetArcSuppressionTime(out ushort suppressionTime) == (int)VFPStatus.SUCCESS)
                 ArcSuppressTime.DeviceValueConverted = suppressionTime;
-            if (Device.GetArcNumberOfAttempts(out ushort numAttempts) == VFP_Status.OK)
+            if (Device.GetArcNumberOfAttempts(out ushort numAttempts) == (int)VFPStatus.SUCCESS)
                 NumAttempts.DeviceValueConverted = numAttempts;
-            if (Device.GetArcInitialDelayTime(out ushort initialDelay) == VFP_Status.OK)
+            if (Device.GetArcInitialDelayTime(out ushort initialDelay) == (int)VFPStatus.SUCCESS)
                 InitialDelayTime.DeviceValueConverted = initialDelay;
-            if (Device.GetArcSetpointDelayTime(out ushort setpointDelay) == VFP_Status.OK)
+            if (Device.GetArcSetpointDelayTime(out ushort setpointDelay) == (int)VFPStatus.SUCCESS)
                 SetpointDelayTime.DeviceValueConverted = setpointDelay;
-            if (Device.GetArcReflectedPowerDetectionMode(out ushort detectMode) == VFP_Status.OK)
+            if (Device.GetArcReflectedPowerDetectionMode(out ushort detectMode) == (int)VFPStatus.SUCCESS)
                 ReflectedPowerDetectMode.DeviceValueConverted = detectMode;
-            if (Device.GetArcExternalInputMode(out ushort inputMode) == VFP_Status.OK)
+            if (Device.GetArcExternalInputMode(out ushort inputMode) == (int)VFPStatus.SUCCESS)
                 ExternalArcInputMode.DeviceValueConverted = inputMode;
-            if (Device.GetArcRFPowerLatchState(out ushort latchState) == VFP_Status.OK)
+            if (Device.GetArcRFPowerLatchState(out ushort latchState) == (int)VFPStatus.SUCCESS)
                 RFLatchState.DeviceValueConverted = latchState;
-            if (Device.GetArcOutputSignalControl(out ushort outputSignalControl) == VFP_Status.OK)
+            if (Device.GetArcOutputSignalControl(out ushort outputSignalControl) == (int)VFPStatus.SUCCESS)
                 OutputSignalControl.DeviceValueConverted = outputSignalControl;
             SetEnabledControls();
         }
@@ -307,32 +308,32 @@ namespace VFP.Forms.Configuration.ArcManagement
         public virtual void Send()
         {
             if (ArcSuppressTime.Different && ArcSuppressTime.UserValueValid)
-                if (Device.SetArcSuppressionTime(ArcSuppressTime.UserValueConverted) == VFP_Status.OK)
+                if (Device.SetArcSuppressionTime(ArcSuppressTime.UserValueConverted) == (int)VFPStatus.SUCCESS)
                     ArcSuppressTime.UserValueSent();
             if (NumAttempts.Different && NumAttempts.UserValueValid)
-                if (Device.SetArcNumberOfAttempts(NumAttempts.UserValueConverted) == VFP_Status.OK)
+                if (Device.SetArcNumberOfAttempts(NumAttempts.UserValueConverted) == (int)VFPStatus.SUCCESS)
                     NumAttempts.UserValueSent();
             if (InitialDelayTime.Different && InitialDelayTime.UserValueValid)
-                if (Device.SetArcInitialDelayTime(InitialDelayTime.UserValueConverted) == VFP_Status.OK)
+                if (Device.SetArcInitialDelayTime(InitialDelayTime.UserValueConverted) == (int)VFPStatus.SUCCESS)
                     InitialDelayTime.UserValueSent();
             if (SetpointDelayTime.Different && SetpointDelayTime.UserValueValid)
-                if (Device.SetArcSetpointDelayTime(SetpointDelayTime.UserValueConverted) == VFP_Status.OK)
+                if (Device.SetArcSetpointDelayTime(SetpointDelayTime.UserValueConverted) == (int)VFPStatus.SUCCESS)
                     SetpointDelayTime.UserValueSent();
             if (ReflectionCoefficient.Different && ReflectionCoefficient.UserValueValid)
-                if (Device.SetArcReflectionCoefficientWindow(ReflectionCoefficient.UserValueConverted) == VFP_Status.OK)
+                if (Device.SetArcReflectionCoefficientWindow(ReflectionCoefficient.UserValueConverted) == (int)VFPStatus.SUCCESS)
                     ReflectionCoefficient.UserValueSent();
             if (ReflectedPowerDetectMode.Different && ReflectedPowerDetectMode.UserValueValid)
                 if (Device.SetArcReflectedPowerDetectionMode(ReflectedPowerDetectMode.UserValueConverted) ==
-                    VFP_Status.OK)
+                    (int)VFPStatus.SUCCESS)
                     ReflectedPowerDetectMode.UserValueSent();
             if (ExternalArcInputMode.Different && ExternalArcInputMode.UserValueValid)
-                if (Device.SetArcExternalInputMode(ExternalArcInputMode.UserValueConverted) == VFP_Status.OK)
+                if (Device.SetArcExternalInputMode(ExternalArcInputMode.UserValueConverted) == (int)VFPStatus.SUCCESS)
                     ExternalArcInputMode.UserValueSent();
             if (RFLatchState.Different && RFLatchState.UserValueValid)
-                if (Device.SetArcRFPowerLatchState(RFLatchState.UserValueConverted) == VFP_Status.OK)
+                if (Device.SetArcRFPowerLatchState(RFLatchState.UserValueConverted) == (int)VFPStatus.SUCCESS)
                     RFLatchState.UserValueSent();
             if (OutputSignalControl.Different && OutputSignalControl.UserValueValid)
-                if (Device.SetArcOutputSignalControl(OutputSignalControl.UserValueConverted) == VFP_Status.OK)
+                if (Device.SetArcOutputSignalControl(OutputSignalControl.UserValueConverted) == (int)VFPStatus.SUCCESS)
                     OutputSignalControl.UserValueSent();
         }
 
@@ -390,7 +391,7 @@ namespace VFP.Forms.Configuration.ArcManagement
         {
             ArcMode.UserValue = ArcProtectionComboBox.SelectedIndex;
             if (ArcMode.Different && ArcMode.UserValueValid)
-                if (Device.SetPulseArcManagementMode(ArcMode.UserValueConverted) == VFP_Status.OK)
+                if (Device.SetPulseArcManagementMode(ArcMode.UserValueConverted) == (int)VFPStatus.SUCCESS)
                     ArcMode.UserValueSent();
         }
 

@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
+using VFP.Hal;
 
 using VFP.Forms.Common;
 
@@ -58,7 +59,7 @@ namespace VFP.Forms.Configuration.ArcManagement
 
             // On a failed read the previous device value is kept, and the up-down shows whatever
             // it last held.
-            if (DeviceRef.GetArcMaximumEvents(out ushort availableEvents) == VI_SUCCESS)
+            if (DeviceRef.GetArcMaximumEvents(out ushort availableEvents) == (int)VFPStatus.SUCCESS)
             {
                 MaxEvents.DeviceValueConverted = availableEvents;
             }
@@ -71,7 +72,7 @@ namespace VFP.Forms.Configuration.ArcManagement
 
             if (MaxEvents.Different & MaxEvents.UserValueValid)
             {
-                if (DeviceRef.SetArcMaximumEvents(MaxEvents.UserValueConverted) == VI_SUCCESS)
+                if (DeviceRef.SetArcMaximumEvents(MaxEvents.UserValueConverted) == (int)VFPStatus.SUCCESS)
                 {
                     // This is only marked as sent after the device accepts it, so a failed set
                     // stays different and is retried on the next Send.
@@ -88,7 +89,7 @@ namespace VFP.Forms.Configuration.ArcManagement
 
             base.SetEnabledControls();
 
-            if (Device.PulseArcMode == ArcPulseMode.Fast)
+            if (Device.PulseArcMode == (int)PulseArcMode.Fast)
             {
                 MaximumEventsNumUpDown.Enabled = true;
             }

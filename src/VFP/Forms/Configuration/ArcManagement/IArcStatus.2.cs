@@ -3,7 +3,7 @@ namespace VFP.Forms.Configuration.ArcManagement
     /// <summary>
     /// Interface representing the Arc Configuration interface
     /// </summary>
-    public interface IArcStatus : IArcManagement
+    public partial interface IArcStatus : IArcManagement
     {
     }
 }

@@ -6,7 +6,7 @@ namespace VFP.Forms.Configuration.ArcManagement
     /// Arc counters are read as 32-bit unsigned values. ResetCumulativeArcEvents clears only the
     /// cumulative total, not the per-run or per-second counts.
     /// </summary>
-    public interface IArcStatus
+    public partial interface IArcStatus
     {
         ushort PulseArcMode { get; }
         event EventHandler PulseArcModeChanged;

@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+
 namespace VFP.Forms.Configuration.Frequency
 {
 	/// <summary>

@@ -7,7 +7,7 @@ using System.Windows.Forms;
 
 namespace VFP.Forms.Configuration.Frequency
 {
-    public partial class ModelBasedMultiLevelPulsingAEControl : UserControl, Configuration.Frequency.IConfigurationPageControl, VFP.Forms.Common.IPulseStateDependentControl
+    public partial class ModelBasedMultiLevelPulsingAEControl : UserControl, Configuration.IConfigurationPageControl, VFP.Forms.Common.IPulseStateDependentControl
     {
         public ModelBasedMultiLevelPulsingAEControl()
         {

@@ -3,7 +3,7 @@ namespace VFP.Forms.Configuration.General
 	/// <summary>
 	/// Combines the mask time with a setpoint tolerance given for each state.
 	/// </summary>
-	public interface ISetpointConfigDualPulsingControl
+	public partial interface ISetpointConfigDualPulsingControl
 	{
 		int SetSetpointChangeMaskTime(ushort time);
 		int GetSetpointChangeMaskTime(ref ushort time);

@@ -3,7 +3,7 @@ namespace VFP.Forms.Configuration.General
     /// <summary>
     /// Interface representing the Setpoint Configuration for Dual Level Pulsing Setpoint Control
     /// </summary>
-    public interface ISetpointConfigDualPulsingControl : ISetpointConfig
+    public partial interface ISetpointConfigDualPulsingControl : ISetpointConfig
     {
     }
 }

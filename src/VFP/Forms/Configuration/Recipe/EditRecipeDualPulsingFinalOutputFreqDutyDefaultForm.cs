@@ -1,5 +1,6 @@
 using System;
 using System.Windows.Forms;
+using VFP.Hal;
 
 namespace VFP.Forms.Configuration.Recipe
 {
@@ -48,7 +49,7 @@ namespace VFP.Forms.Configuration.Recipe
             // Items in the recipe list are byte recipe numbers; another item type would make this
             // cast throw.
             byte recipeNumber = (byte)RecipeNumberComboBox.SelectedItem;
-            if (device.SetRecipeParamsToDefault(recipeNumber) != gkInterlockCodes_t.SUCCESS)
+            if (device.SetRecipeParamsToDefault(recipeNumber) != (int)VFPStatus.SUCCESS)
             {
                 // On failure the grid keeps its current values and is not re-read.
                 AEMessageBox.Show("Failed to reset to default parameters", MessageButtons.OK, MessageBoxIcon.None);

@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using VFP.Forms.BaseControls;
 using VFP.Forms.Common;
 using GroupBox = VFP.Forms.BaseControls.AEGroupBox;
+using VFP.Hal;
 
 namespace VFP.Forms.Configuration.ReflectionCoefficient
 {
@@ -104,7 +105,7 @@ namespace VFP.Forms.Configuration.ReflectionCoefficient
         {
             ushort slewRate;
             // A failed read keeps the previous device value while still raising ValuesUpdated.
-            if (Device.GetAltZOuterLoopMultiplierSlewRate(out slewRate) == IdmStatus.StatusSuccess)
+            if (Device.GetAltZOuterLoopMultiplierSlewRate(out slewRate) == (int)VFPStatus.SUCCESS)
             {
                 SlewRate.DeviceValue = slewRate;
             }
@@ -123,7 +124,7 @@ namespace VFP.Forms.Configuration.ReflectionCoefficient
 
                 // UserValueSent runs only on success, so a rejected slew rate stays marked as
                 // different.
-                if (Device.SetAltZOuterLoopMultiplierSlewRate(slewRate) == IdmStatus.StatusSuccess)
+                if (Device.SetAltZOuterLoopMultiplierSlewRate(slewRate) == (int)VFPStatus.SUCCESS)
                 {
                     SlewRate.UserValueSent();
                 }

@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using VFP.Forms.BaseControls;
 using VFP.Forms.Common;
 using GroupBox = VFP.Forms.BaseControls.AEGroupBox;
+using VFP.Hal;
 
 namespace VFP.Forms.Configuration.ReflectionCoefficient
 {
@@ -107,7 +108,7 @@ namespace VFP.Forms.Configuration.ReflectionCoefficient
             ushort outerLoopMultiplier;
             // On a failed read the previous device value is kept and the event still fires, so
             // listeners refresh even when nothing was loaded.
-            if (Device.GetAltZOuterLoopMultiplier(out outerLoopMultiplier) == IdmStatus.StatusSuccess)
+            if (Device.GetAltZOuterLoopMultiplier(out outerLoopMultiplier) == (int)VFPStatus.SUCCESS)
             {
                 Multiplier.DeviceValue = outerLoopMultiplier;
             }
@@ -128,7 +129,7 @@ namespace VFP.Forms.Configuration.ReflectionCoefficient
 
                 // UserValueSent is called only on success, so a rejected write stays marked as
                 // different and is retried on the next Send.
-                if (Device.SetAltZOuterLoopMultiplier(multiplier) == IdmStatus.StatusSuccess)
+                if (Device.SetAltZOuterLoopMultiplier(multiplier) == (int)VFPStatus.SUCCESS)
                 {
                     Multiplier.UserValueSent();
                 }

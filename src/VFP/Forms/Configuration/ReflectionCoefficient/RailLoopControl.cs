@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using VFP.Forms.BaseControls;
 using VFP.Forms.Common;
 using GroupBox = VFP.Forms.BaseControls.AEGroupBox;
+using VFP.Hal;
 
 namespace VFP.Forms.Configuration.ReflectionCoefficient
 {
@@ -105,7 +106,7 @@ namespace VFP.Forms.Configuration.ReflectionCoefficient
             ushort delay;
             // A failed read leaves the last device value in place, but ValuesUpdated still fires
             // so listeners refresh.
-            if (Device.GetRailLoopDelay(out delay) == IdmStatus.StatusSuccess)
+            if (Device.GetRailLoopDelay(out delay) == (int)VFPStatus.SUCCESS)
             {
                 Delay.DeviceValue = delay;
             }
@@ -124,7 +125,7 @@ namespace VFP.Forms.Configuration.ReflectionCoefficient
 
                 // Only a successful write marks the value as sent; otherwise it stays different
                 // and bold and is sent again next time.
-                if (Device.SetRailLoopDelay(delay) == IdmStatus.StatusSuccess)
+                if (Device.SetRailLoopDelay(delay) == (int)VFPStatus.SUCCESS)
                 {
                     Delay.UserValueSent();
                 }

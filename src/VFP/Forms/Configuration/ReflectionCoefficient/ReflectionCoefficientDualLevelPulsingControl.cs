@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using VFP.Forms.BaseControls;
 using VFP.Forms.Common;
 using GroupBox = VFP.Forms.BaseControls.AEGroupBox;
+using VFP.Hal;
 
 namespace VFP.Forms.Configuration.ReflectionCoefficient
 {
@@ -144,7 +145,7 @@ namespace VFP.Forms.Configuration.ReflectionCoefficient
             float angle;
             // Reads the pair for the selected state only; a failure keeps both previous device
             // values.
-            if (Device.GetReflectionCoefficient(StateSelect, out magnitude, out angle) == IdmStatus.StatusSuccess)
+            if (Device.GetReflectionCoefficient(StateSelect, out magnitude, out angle) == (int)VFPStatus.SUCCESS)
             {
                 // The float-to-decimal cast can add digits beyond the two decimal places the
                 // spinners show.
@@ -166,7 +167,7 @@ namespace VFP.Forms.Configuration.ReflectionCoefficient
             var angle = Convert.ToSingle(Angle.UserValue);
 
             // Both values are marked as sent together, only when the device accepts the pair.
-            if (Device.SetReflectionCoefficient(StateSelect, magnitude, angle) == IdmStatus.StatusSuccess)
+            if (Device.SetReflectionCoefficient(StateSelect, magnitude, angle) == (int)VFPStatus.SUCCESS)
             {
                 Magnitude.UserValueSent();
                 Angle.UserValueSent();

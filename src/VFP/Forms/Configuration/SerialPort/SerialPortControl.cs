@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using VFP.Forms.BaseControls;
 using VFP.Forms.Common;
+using VFP.Hal;
 
 namespace VFP.Forms.Configuration.SerialPort
 {
@@ -231,7 +232,7 @@ namespace VFP.Forms.Configuration.SerialPort
             byte newAEBusAddress, newBaudRateSelect, newSerialInterface;
             // Port parameters and the time-out are read separately, so one of them can succeed
             // while the other fails; a failure leaves the earlier values in place.
-            if (Device.GetSerialPortParameters(SerialPortMode, out newAEBusAddress, out newBaudRateSelect, out newSerialInterface) == (int)ErrorCode.E_SUCCESS)
+            if (Device.GetSerialPortParameters(SerialPortMode, out newAEBusAddress, out newBaudRateSelect, out newSerialInterface) == (int)VFPStatus.SUCCESS)
             {
                 AEBusAddress.DeviceValue = newAEBusAddress;
                 BaudRateSelect.DeviceValue = newBaudRateSelect;
@@ -239,7 +240,7 @@ namespace VFP.Forms.Configuration.SerialPort
             }
 
             ushort newTimeout;
-            if (Device.GetAEBusTimeOut(out newTimeout) == (int)ErrorCode.E_SUCCESS)
+            if (Device.GetAEBusTimeOut(out newTimeout) == (int)VFPStatus.SUCCESS)
             {
                 // The device reports the time-out in 10 ms units; 25 becomes 250 ms in the UI.
                 AEBusTimeout.DeviceValue = newTimeout * 10;
@@ -265,7 +266,7 @@ namespace VFP.Forms.Configuration.SerialPort
                 byte serialInterfaceToSend = Convert.ToByte(SerialInterface.UserValue);
 
                 if (Device.SetSerialPortParameters(serialPortModeToSend, aeBusAddressToSend, baudRateToSend,
-                    serialInterfaceToSend) == (int)ErrorCode.E_SUCCESS)
+                    serialInterfaceToSend) == (int)VFPStatus.SUCCESS)
                 {
                     AEBusAddress.UserValueSent();
                     BaudRateSelect.UserValueSent();
@@ -279,7 +280,7 @@ namespace VFP.Forms.Configuration.SerialPort
                 // the even value: 255 ms is sent as 26 (260 ms) and 245 ms as 24 (240 ms).
                 ushort aEBusTimeoutToSend = Convert.ToUInt16(AEBusTimeout.UserValue / 10);
 
-                if (Device.SetAEBusTimeOut(aEBusTimeoutToSend) == (int)ErrorCode.E_SUCCESS)
+                if (Device.SetAEBusTimeOut(aEBusTimeoutToSend) == (int)VFPStatus.SUCCESS)
                 {
                     AEBusTimeout.UserValueSent();
                 }

@@ -5,7 +5,7 @@ namespace VFP.Forms.Configuration.SetpointRamping
     /// <summary>
     /// Interface representing the Ramping Mode
     /// </summary>
-    public interface IRampingMemoryMode : IRampingMode
+    public partial interface IRampingMemoryMode : IRampingMode
     {
     }
 }

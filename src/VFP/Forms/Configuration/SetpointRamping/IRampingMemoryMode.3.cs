@@ -6,7 +6,7 @@ namespace VFP.Forms.Configuration.SetpointRamping
     /// <summary>
     /// Ramp memory mode.
     /// </summary>
-    public interface IRampingMemoryMode
+    public partial interface IRampingMemoryMode
     {
         int SetRampMemoryMode(UInt16 mode);
         int GetRampMemoryMode(out UInt16 mode);

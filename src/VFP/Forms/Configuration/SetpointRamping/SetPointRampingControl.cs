@@ -2,6 +2,7 @@ using System;
 using System.Windows.Forms;
 using VFP.Forms.BaseControls;
 using VFP.Forms.Common;
+using VFP.Hal;
 
 namespace VFP.Forms.Configuration.SetpointRamping
 {
@@ -132,7 +133,7 @@ namespace VFP.Forms.Configuration.SetpointRamping
                 {
                     // Sent values are only marked as sent on success, so after a failure the bold
                     // highlighting remains and the next Send retries.
-                    if (device.SetRampParameters(RampMode.UserValueConverted, RampUp.UserValueConverted, RampDown.UserValueConverted) == (int)ErrorCode.E_SUCCESS)
+                    if (device.SetRampParameters(RampMode.UserValueConverted, RampUp.UserValueConverted, RampDown.UserValueConverted) == (int)VFPStatus.SUCCESS)
                     {
                         RampMode.UserValueSent();
                         RampUp.UserValueSent();
@@ -149,7 +150,7 @@ namespace VFP.Forms.Configuration.SetpointRamping
             UInt16 newRampDown;
 
             // On failure the previous device values are kept and the fields are left alone.
-            if (device.GetRampParameters(out newRampMode, out newRampUp, out newRampDown) == (int)ErrorCode.E_SUCCESS)
+            if (device.GetRampParameters(out newRampMode, out newRampUp, out newRampDown) == (int)VFPStatus.SUCCESS)
             {
                 RampMode.DeviceValueConverted = newRampMode;
                 RampUp.DeviceValueConverted = newRampUp;

@@ -2,6 +2,7 @@ using System;
 using System.Windows.Forms;
 using System.Drawing;
 using VFP.Forms.Common;
+using VFP.Hal;
 
 namespace VFP.Forms.Configuration.SpecialAlgorithms
 {
@@ -228,22 +229,22 @@ namespace VFP.Forms.Configuration.SpecialAlgorithms
             uint value;
             // Each value is read on its own; a failed read leaves the last known device value and
             // its highlighting untouched.
-            if (Device.GetLowRIgnitionRealMinThreshold(State, out value) == gkInterlockCodes_t.SUCCESS)
+            if (Device.GetLowRIgnitionRealMinThreshold(State, out value) == (int)VFPStatus.SUCCESS)
             {
                 MinimumThreshold.DeviceValueConverted = value;
             }
 
-            if (Device.GetLowRIgnitionHighPowerSetpoint(State, out value) == gkInterlockCodes_t.SUCCESS)
+            if (Device.GetLowRIgnitionHighPowerSetpoint(State, out value) == (int)VFPStatus.SUCCESS)
             {
                 Setpoint.DeviceValueConverted = value;
             }
 
-            if (Device.GetLowRIgnitionRealMonitoringDuration(State, out value) == gkInterlockCodes_t.SUCCESS)
+            if (Device.GetLowRIgnitionRealMonitoringDuration(State, out value) == (int)VFPStatus.SUCCESS)
             {
                 MonitoringDuration.DeviceValueConverted = value;
             }
 
-            if (Device.GetLowRIgnitionHighPowerSetpointDuration(State, out value) == gkInterlockCodes_t.SUCCESS)
+            if (Device.GetLowRIgnitionHighPowerSetpointDuration(State, out value) == (int)VFPStatus.SUCCESS)
             {
                 SetpointDuration.DeviceValueConverted = value;
             }
@@ -261,25 +262,25 @@ namespace VFP.Forms.Configuration.SpecialAlgorithms
             // Only changed, valid values are written, and only a successful write marks the value
             // as sent; a failure leaves it highlighted for another attempt.
             if (MinimumThreshold.Different && MinimumThreshold.UserValueValid && Device.SetLowRIgnitionRealMinThreshold(State, MinimumThreshold.UserValueConverted) ==
-                gkInterlockCodes_t.SUCCESS)
+                (int)VFPStatus.SUCCESS)
             {
                 MinimumThreshold.UserValueSent();
             }
 
             if (Setpoint.Different && Setpoint.UserValueValid && Device.SetLowRIgnitionHighPowerSetpoint(State, Setpoint.UserValueConverted) ==
-                gkInterlockCodes_t.SUCCESS)
+                (int)VFPStatus.SUCCESS)
             {
                 Setpoint.UserValueSent();
             }
 
             if (MonitoringDuration.Different && MonitoringDuration.UserValueValid && Device.SetLowRIgnitionRealMonitoringDuration(State, MonitoringDuration.UserValueConverted) ==
-                gkInterlockCodes_t.SUCCESS)
+                (int)VFPStatus.SUCCESS)
             {
                 MonitoringDuration.UserValueSent();
             }
 
             if (SetpointDuration.Different && SetpointDuration.UserValueValid && Device.SetLowRIgnitionHighPowerSetpointDuration(State, SetpointDuration.UserValueConverted) ==
-                gkInterlockCodes_t.SUCCESS)
+                (int)VFPStatus.SUCCESS)
             {
                 SetpointDuration.UserValueSent();
             }

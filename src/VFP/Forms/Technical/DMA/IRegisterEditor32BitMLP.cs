@@ -1,7 +1,6 @@
 using VFP.Devices;
 using System;
 using System.Collections.Generic;
-using System.Management.Instrumentation;
 
 namespace VFP.Forms.Technical.DMA
 {

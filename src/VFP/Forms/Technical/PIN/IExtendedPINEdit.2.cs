@@ -6,7 +6,7 @@ namespace VFP.Forms.Technical.PIN
     /// <summary>
     /// A PIN variant where each PIN belongs to a ushort region.
     /// </summary>
-    public interface IExtendedPINEdit
+    public partial interface IExtendedPINEdit
     {
         List<PINEntry> ExtendedPINEntries { get; }
 

@@ -3,7 +3,7 @@ namespace VFP.Forms.Technical.PIN
     /// <summary>
     /// Interface representing the PIN Access Technical input controls
     /// </summary>
-    public interface IPINEdit : Configuration.PIN.IPINReadOnly
+    public partial interface IPINEdit : Configuration.PIN.IPINReadOnly
     {
     }
 }

@@ -6,7 +6,7 @@ namespace VFP.Forms.Technical.PIN
     /// <summary>
     /// Reads and writes the device PIN. PINEntries lists the entries to offer.
     /// </summary>
-    public interface IPINEdit
+    public partial interface IPINEdit
     {
         List<PINEntry> PINEntries { get; }
 

@@ -3,8 +3,7 @@ namespace VFP.Forms.Technical.PIN
     /// <summary>
     /// Adds a read of a temporary PIN for a given section.
     /// </summary>
-    public interface ITemporaryPINEdit : IPINEdit
+    public partial interface ITemporaryPINEdit : IPINEdit
     {
-        int GetTemporaryPINNumber(ushort section, ref string PIN);
     }
 }

@@ -67,7 +67,7 @@ namespace VFP.Forms.Technical.SPIBusADCData
             byte[] buffer = new byte[0];
             // Needs 16 bytes, eight 16-bit channels of two bytes each. On failure or a short
             // buffer the boxes keep their last shown values and nothing is cleared.
-            if (device.GetSPIMotherboardOnboardADCData(ref buffer) == Error.SUCCESS && buffer.Length >= 16)
+            if (device.GetSPIMotherboardOnboardADCData(ref buffer) == AECommLibrary.ERROR_CODE.SUCCESS && buffer.Length >= 16)
             {
                 // Channel n sits at byte offset 2n. BitConverter uses the machine byte order,
                 // little-endian on Windows x86, so bytes 0x10 0x02 read as 0x0210 = 528.

@@ -53,7 +53,7 @@ namespace VFP.Forms.Technical.SPIBusADCData
             byte[] buffer = new byte[0];
             // Needs 4 bytes, two 16-bit channels. A failed or short read leaves both boxes showing
             // their previous text.
-            if (device.GetSPIRFCBoardADCData(ref buffer) == Error.SUCCESS && buffer.Length >= 4)
+            if (device.GetSPIRFCBoardADCData(ref buffer) == AECommLibrary.ERROR_CODE.SUCCESS && buffer.Length >= 4)
             {
                 // Each raw value is shown in machine byte order: water thermistor 0 at byte 0 and
                 // thermistor 1 at byte 2, so bytes 0xE8 0x03 display as 1000.

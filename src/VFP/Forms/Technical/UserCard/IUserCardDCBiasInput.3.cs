@@ -3,7 +3,7 @@ namespace VFP.Forms.Technical.UserCard
     /// <summary>
     /// DC bias input calibration with a signed gain.
     /// </summary>
-    public interface IUserCardDCBiasInput
+    public partial interface IUserCardDCBiasInput
     {
         int GetSPIMotherboardOnboardADCData(ref byte[] data);
         int SetUserCardDCBiasInputGainOffset(ushort destination, short gain, short offset);

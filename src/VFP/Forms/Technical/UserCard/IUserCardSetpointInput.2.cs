@@ -1,12 +1,9 @@
-using System.Windows.Forms.DataVisualization.Charting;
-using VFP.Tools;
-
 namespace VFP.Forms.Technical.UserCard
 {
     /// <summary>
     /// Interface representing the User Card
     /// </summary>
-    public interface IUserCardSetpointInput : IUserCardBase
+    public partial interface IUserCardSetpointInput : IUserCardBase
     {
     }
 }

@@ -3,7 +3,7 @@ namespace VFP.Forms.Technical.UserCard
     /// <summary>
     /// Setpoint input calibration with a signed gain.
     /// </summary>
-    public interface IUserCardSetpointInput
+    public partial interface IUserCardSetpointInput
     {
         int GetSPIMotherboardOnboardADCData(ref byte[] data);
         int SetUserCardSetpointInputGainOffset(ushort destination, short gain, short offset);

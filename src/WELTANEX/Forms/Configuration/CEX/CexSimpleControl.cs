@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
+using VFP.Hal;
 
 namespace VFP.Forms.Configuration.CEX
 {
@@ -80,7 +81,7 @@ namespace VFP.Forms.Configuration.CEX
             // reacting to those changes can tell them from user edits.
             ReadFlag = true;
 
-            if ((device.GetCexPhaseOffset(ref CurrentPhaseAngle) == MODBUS_EXCEPTION.none))
+            if ((device.GetCexPhaseOffset(ref CurrentPhaseAngle) == (int)VFPStatus.SUCCESS))
             {
                 double value = Convert.ToDouble(CurrentPhaseAngle);
                 // Setting the scroll bar raises ValueChanged, which writes the same offset
@@ -89,7 +90,7 @@ namespace VFP.Forms.Configuration.CEX
                 PhaseAngleAdjustTextBox.Text = (value / 10.0).ToString("0.0");
             }
 
-            if (device.GetCexLockMode(ref CurrentLockMode) == MODBUS_EXCEPTION.none)
+            if (device.GetCexLockMode(ref CurrentLockMode) == (int)VFPStatus.SUCCESS)
             { 
                 // Device lock modes 1, 2 and 3 all map to the single "Lock to output" entry and
                 // are stored as 1. This keeps the comparisons in Send and ValuesAreDifferent down
@@ -105,7 +106,7 @@ namespace VFP.Forms.Configuration.CEX
                 }
             }
 
-            if (device.GetCexOutputMode(ref CurrentOutputMode) == MODBUS_EXCEPTION.none)
+            if (device.GetCexOutputMode(ref CurrentOutputMode) == (int)VFPStatus.SUCCESS)
             {
                 // Device output modes 0 and 1 both map to "Lock To DDS" and are stored as 0. Any
                 // other value selects index 1, which is written back as 2.
@@ -127,15 +128,15 @@ namespace VFP.Forms.Configuration.CEX
 
         public virtual void Send()
         {
-            MODBUS_EXCEPTION rtn;
+            VFPStatus rtn;
 
             // A lock mode is only written when the zero/non-zero state differs. A stored 1 with
             // index 1 selected sends nothing.
             if (((CexLockModeComboBox.SelectedIndex == 0) && (CurrentLockMode != 0)) || 
                 ((CexLockModeComboBox.SelectedIndex == 1) && (CurrentLockMode == 0)))
             {
-                rtn = (MODBUS_EXCEPTION)device.SetCexLockMode((ushort)CexLockModeComboBox.SelectedIndex);
-                if (rtn == MODBUS_EXCEPTION.none)
+                rtn = (VFPStatus)device.SetCexLockMode((ushort)CexLockModeComboBox.SelectedIndex);
+                if (rtn == VFPStatus.SUCCESS)
                 {
                     CurrentLockMode = (ushort)CexLockModeComboBox.SelectedIndex;
                     // Clearing the bold font only after a successful write means a failed write
@@ -151,14 +152,14 @@ namespace VFP.Forms.Configuration.CEX
             {
                 if (CexOutputModeComboBox.SelectedIndex == 1)
                 {
-                    rtn = (MODBUS_EXCEPTION)device.SetCexOutputMode(2);
+                    rtn = (VFPStatus)device.SetCexOutputMode(2);
                 }
                 else
                 {
-                    rtn = (MODBUS_EXCEPTION)device.SetCexOutputMode((ushort)CexOutputModeComboBox.SelectedIndex);
+                    rtn = (VFPStatus)device.SetCexOutputMode((ushort)CexOutputModeComboBox.SelectedIndex);
                 }
 
-                if (rtn == MODBUS_EXCEPTION.none)
+                if (rtn == VFPStatus.SUCCESS)
                 {
                     if (CexOutputModeComboBox.SelectedIndex == 1)
                     {
@@ -176,8 +177,8 @@ namespace VFP.Forms.Configuration.CEX
             // that failed or were never sent.
             if (PhaseAdjustScrollBar1.Value != CurrentPhaseAngle)
             { 
-                rtn = (MODBUS_EXCEPTION)device.SetCexPhaseOffset((ushort)PhaseAdjustScrollBar1.Value);
-                if (rtn == MODBUS_EXCEPTION.none)
+                rtn = (VFPStatus)device.SetCexPhaseOffset((ushort)PhaseAdjustScrollBar1.Value);
+                if (rtn == VFPStatus.SUCCESS)
                 {
                     CurrentPhaseAngle = (ushort)PhaseAdjustScrollBar1.Value;
                 }

@@ -1,10 +1,12 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using VFP.Forms.BaseControls;
 using VFP.Forms.Common;
+using VFP.Hal;
 
 namespace VFP.Forms.Configuration.Frequency
 {
@@ -113,7 +115,7 @@ namespace VFP.Forms.Configuration.Frequency
             if (this.currentStepDirection != IgnitionStepDirectionComboBox.SelectedIndex
                 && IgnitionStepDirectionComboBox.SelectedIndex >= 0)
             {
-                if (device.SetConfigurableIgnitionStepDirection(this.state, (ushort)this.IgnitionStepDirectionComboBox.SelectedIndex) == (int)ReturnCodes.OK)
+                if (device.SetConfigurableIgnitionStepDirection(this.state, (ushort)this.IgnitionStepDirectionComboBox.SelectedIndex) == (int)VFPStatus.SUCCESS)
                 {
                     this.currentStepDirection = (ushort)this.IgnitionStepDirectionComboBox.SelectedIndex;
                     this.IgnitionStepDirectionComboBox.Font = new Font(this.IgnitionStepDirectionComboBox.Font, FontStyle.Regular);
@@ -124,7 +126,7 @@ namespace VFP.Forms.Configuration.Frequency
             // overflow. A value with a fractional part would be truncated by the cast.
             if (this.currentDetectionThreshold != this.IgnitionDetectionThresholdNumUpDown.Value)
             {
-                if (device.SetConfigurableIgnitionDetectionThreshold(this.state, (ushort)this.IgnitionDetectionThresholdNumUpDown.Value) == (int)ReturnCodes.OK)
+                if (device.SetConfigurableIgnitionDetectionThreshold(this.state, (ushort)this.IgnitionDetectionThresholdNumUpDown.Value) == (int)VFPStatus.SUCCESS)
                 {
                     this.currentDetectionThreshold = (ushort)this.IgnitionDetectionThresholdNumUpDown.Value;
                     this.IgnitionDetectionThresholdNumUpDown.Font = new Font(this.IgnitionDetectionThresholdNumUpDown.Font, FontStyle.Regular);
@@ -133,7 +135,7 @@ namespace VFP.Forms.Configuration.Frequency
 
             if (this.currentStepSize != this.IgnitionStepSizeNumUpDown.Value)
             {
-                if (device.SetConfigurableIgnitionStepSize(this.state, (ushort)this.IgnitionStepSizeNumUpDown.Value) == (int)ReturnCodes.OK)
+                if (device.SetConfigurableIgnitionStepSize(this.state, (ushort)this.IgnitionStepSizeNumUpDown.Value) == (int)VFPStatus.SUCCESS)
                 {
                     this.currentStepSize = (ushort)this.IgnitionStepSizeNumUpDown.Value;
                     this.IgnitionStepSizeNumUpDown.Font = new Font(this.IgnitionStepSizeNumUpDown.Font, FontStyle.Regular);
@@ -142,7 +144,7 @@ namespace VFP.Forms.Configuration.Frequency
 
             if (this.currentStartFrequency != this.IgnitionStartFrequencyNumUpDown.Value)
             {
-                if (device.SetConfigurableIgnitionStartFrequency(this.state, (ushort)this.IgnitionStartFrequencyNumUpDown.Value) == (int)ReturnCodes.OK)
+                if (device.SetConfigurableIgnitionStartFrequency(this.state, (ushort)this.IgnitionStartFrequencyNumUpDown.Value) == (int)VFPStatus.SUCCESS)
                 {
                     this.currentStartFrequency = (ushort)this.IgnitionStartFrequencyNumUpDown.Value;
                     this.IgnitionStartFrequencyNumUpDown.Font = new Font(this.IgnitionStartFrequencyNumUpDown.Font, FontStyle.Regular);
@@ -158,26 +160,26 @@ namespace VFP.Forms.Configuration.Frequency
         {
             this.ReadFlag = true;
 
-            if (device.GetConfigurableIgnitionStepDirection(this.state, ref this.currentStepDirection) == (int)ReturnCodes.OK)
+            if (device.GetConfigurableIgnitionStepDirection(this.state, ref this.currentStepDirection) == (int)VFPStatus.SUCCESS)
             {
                 // The device value is used directly as the index. A value outside the two items,
                 // Down and Up, makes SelectedIndex throw.
                 this.IgnitionStepDirectionComboBox.SelectedIndex = this.currentStepDirection;
             }
 
-            if (device.GetConfigurableIgnitionDetectionThreshold(this.state, ref this.currentDetectionThreshold) == (int)ReturnCodes.OK)
+            if (device.GetConfigurableIgnitionDetectionThreshold(this.state, ref this.currentDetectionThreshold) == (int)VFPStatus.SUCCESS)
             {
                 // A value above the editor's Maximum of 65535 cannot occur for a ushort. A value
                 // below the editor's Minimum would make the Value setter throw.
                 this.IgnitionDetectionThresholdNumUpDown.Value = this.currentDetectionThreshold;
             }
 
-            if (device.GetConfigurableIgnitionStepSize(this.state, ref this.currentStepSize) == (int)ReturnCodes.OK)
+            if (device.GetConfigurableIgnitionStepSize(this.state, ref this.currentStepSize) == (int)VFPStatus.SUCCESS)
             {
                 this.IgnitionStepSizeNumUpDown.Value = this.currentStepSize;
             }
 
-            if (device.GetConfigurableIgnitionStartFrequency(this.state, ref this.currentStartFrequency) == (int)ReturnCodes.OK)
+            if (device.GetConfigurableIgnitionStartFrequency(this.state, ref this.currentStartFrequency) == (int)VFPStatus.SUCCESS)
             {
                 this.IgnitionStartFrequencyNumUpDown.Value = this.currentStartFrequency;
             }

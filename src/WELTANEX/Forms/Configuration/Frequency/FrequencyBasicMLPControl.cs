@@ -5,6 +5,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using VFP.Forms.BaseControls;
 using VFP.Forms.Common;
+using VFP.Hal;
 
 namespace VFP.Forms.Configuration.Frequency
 {
@@ -120,7 +121,7 @@ namespace VFP.Forms.Configuration.Frequency
             if (this.currentFrequencyMode != FrequencyModeComboBox.SelectedIndex
                 && FrequencyModeComboBox.SelectedIndex >= 0)
             {
-                if (device.SetFrequencyMode(state, (byte)FrequencyModeComboBox.SelectedIndex) == (int)ReturnCodes.OK)
+                if (device.SetFrequencyMode(state, (byte)FrequencyModeComboBox.SelectedIndex) == (int)VFPStatus.SUCCESS)
                 {
                     this.currentFrequencyMode = (byte)FrequencyModeComboBox.SelectedIndex;
                     this.FrequencyModeComboBox.Font = new Font(FrequencyModeComboBox.Font, FontStyle.Regular);
@@ -133,14 +134,14 @@ namespace VFP.Forms.Configuration.Frequency
         /// </summary>
         public virtual void Read()
         {
-            if (device.GetFrequencyMode(state, ref this.currentFrequencyMode) == (int)ReturnCodes.OK)
+            if (device.GetFrequencyMode(state, ref this.currentFrequencyMode) == (int)VFPStatus.SUCCESS)
             {
                 FrequencyModeComboBox.SelectedIndex = this.currentFrequencyMode;
             }
 
 
             uint val = 0;
-            if (device.GetFixedFrequency(this.state, ref val) == (int)ReturnCodes.OK)
+            if (device.GetFixedFrequency(this.state, ref val) == (int)VFPStatus.SUCCESS)
             {
                 // The value is assigned to the slider as it comes from the device, without the
                 // divide by 1000 that SetBounds applies to the limits.

@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
+using VFP.Hal;
 
 
 namespace VFP.Forms.Configuration.Frequency
@@ -104,27 +105,27 @@ namespace VFP.Forms.Configuration.Frequency
             // ValueChanged handler then sees control and cache equal and leaves the font regular
             // instead of bold. On a failed read both the cache and the control keep their old
             // values.
-            if (device.GetTuningStartFrequency(State, ref currentTuningStartFrequency) == (int)FORM_STATUS_CODES.VFP_OK)
+            if (device.GetTuningStartFrequency(State, ref currentTuningStartFrequency) == (int)VFPStatus.SUCCESS)
             {
                 StartFrequencyNumUpDown.Value = currentTuningStartFrequency;
             }
 
-            if (device.GetTuneDelay(State, ref currentTuneDelay) == (int)FORM_STATUS_CODES.VFP_OK)
+            if (device.GetTuneDelay(State, ref currentTuneDelay) == (int)VFPStatus.SUCCESS)
             {
                 TuningStartDelayNumUpDown.Value = currentTuneDelay;
             }
 
-            if (device.GetMinimumTuningFrequency(state, ref currentMinTuningFrequency) == (int)FORM_STATUS_CODES.VFP_OK)
+            if (device.GetMinimumTuningFrequency(state, ref currentMinTuningFrequency) == (int)VFPStatus.SUCCESS)
             {
                 MinimumFrequencyNumUpDown.Value = currentMinTuningFrequency;
             }
 
-            if (device.GetMaximumTuningFrequency(state, ref currentMaxTuningFrequency) == (int)FORM_STATUS_CODES.VFP_OK)
+            if (device.GetMaximumTuningFrequency(state, ref currentMaxTuningFrequency) == (int)VFPStatus.SUCCESS)
             {
                 MaximumFrequencyNumUpDown.Value = currentMaxTuningFrequency;
             }
 
-            if (device.GetTuningTimeoutValues(ref currentTuningTimeout, ref currentTimeoutMode, ref currentGammaThresholdS1, ref currentGammaThresholdS0) == (int)FORM_STATUS_CODES.VFP_OK)
+            if (device.GetTuningTimeoutValues(ref currentTuningTimeout, ref currentTimeoutMode, ref currentGammaThresholdS1, ref currentGammaThresholdS0) == (int)VFPStatus.SUCCESS)
             {
                 TuningTimeoutNumUpDown.Value = currentTuningTimeout;
                 // This throws if the device reports a mode outside the combo box's items (Match =
@@ -133,7 +134,7 @@ namespace VFP.Forms.Configuration.Frequency
                 // CW (negative state) shares the S1 threshold. Send, ValuesAreDifferent and the
                 // threshold handler apply the same rule, so a change here must be made in all four
                 // places.
-                if (state < 0 || state == (int)PULSE_LEVEL.VFP_LEVEL_S1)
+                if (state < 0 || state == (int)EStateLevel.StateLevelOne)
                 {
                     TimeoutGammaThresholdNumUpDown.Value = currentGammaThresholdS1;
                 }
@@ -161,7 +162,7 @@ namespace VFP.Forms.Configuration.Frequency
                 // The decimal-to-uint cast fits because the designer sets each of these controls'
                 // Maximum to 4294967295 and Minimum defaults to 0. On failure the cache and the
                 // bold font stay as they are, so the edit still counts as pending.
-                if (device.SetTuningStartFrequency(state, (uint)StartFrequencyNumUpDown.Value) == (int)FORM_STATUS_CODES.VFP_OK)
+                if (device.SetTuningStartFrequency(state, (uint)StartFrequencyNumUpDown.Value) == (int)VFPStatus.SUCCESS)
                 {
                     currentTuningStartFrequency = (uint)StartFrequencyNumUpDown.Value;
                     StartFrequencyNumUpDown.Font = new Font(StartFrequencyNumUpDown.Font, FontStyle.Regular);
@@ -170,7 +171,7 @@ namespace VFP.Forms.Configuration.Frequency
 
             if (TuningStartDelayNumUpDown.Value != currentTuneDelay)
             {
-                if (device.SetTuneDelay(state, (uint)TuningStartDelayNumUpDown.Value) == (int)FORM_STATUS_CODES.VFP_OK)
+                if (device.SetTuneDelay(state, (uint)TuningStartDelayNumUpDown.Value) == (int)VFPStatus.SUCCESS)
                 {
                     currentTuneDelay = (uint)TuningStartDelayNumUpDown.Value;
                     TuningStartDelayNumUpDown.Font = new Font(TuningStartDelayNumUpDown.Font, FontStyle.Regular);
@@ -179,7 +180,7 @@ namespace VFP.Forms.Configuration.Frequency
 
             if (MinimumFrequencyNumUpDown.Value != currentMinTuningFrequency)
             {
-                if (device.SetMinimumTuningFrequency(state, (uint)MinimumFrequencyNumUpDown.Value) == (int)FORM_STATUS_CODES.VFP_OK)
+                if (device.SetMinimumTuningFrequency(state, (uint)MinimumFrequencyNumUpDown.Value) == (int)VFPStatus.SUCCESS)
                 {
                     currentMinTuningFrequency = (uint)MinimumFrequencyNumUpDown.Value;
                     MinimumFrequencyNumUpDown.Font = new Font(MinimumFrequencyNumUpDown.Font, FontStyle.Regular);
@@ -188,7 +189,7 @@ namespace VFP.Forms.Configuration.Frequency
 
             if (MaximumFrequencyNumUpDown.Value != currentMaxTuningFrequency)
             {
-                if (device.SetMaximumTuningFrequency(state, (uint)MaximumFrequencyNumUpDown.Value) == (int)FORM_STATUS_CODES.VFP_OK)
+                if (device.SetMaximumTuningFrequency(state, (uint)MaximumFrequencyNumUpDown.Value) == (int)VFPStatus.SUCCESS)
                 {
                     currentMaxTuningFrequency = (uint)MaximumFrequencyNumUpDown.Value;
                     MaximumFrequencyNumUpDown.Font = new Font(MaximumFrequencyNumUpDown.Font, FontStyle.Regular);
@@ -199,20 +200,20 @@ namespace VFP.Forms.Configuration.Frequency
             // triggers a single combined write. The threshold is compared only against the level
             // this control shows.
             if (TuningTimeoutNumUpDown.Value != currentTuningTimeout || TimeoutModeComboBox.SelectedIndex != currentTimeoutMode
-               || ((state < 0 || state == (int)PULSE_LEVEL.VFP_LEVEL_S1) && TimeoutGammaThresholdNumUpDown.Value != currentGammaThresholdS1)
-               || (state == (int)PULSE_LEVEL.VFP_LEVEL_S0 && TimeoutGammaThresholdNumUpDown.Value != currentGammaThresholdS0))
+               || ((state < 0 || state == (int)EStateLevel.StateLevelOne) && TimeoutGammaThresholdNumUpDown.Value != currentGammaThresholdS1)
+               || (state == (int)EStateLevel.StateLevelZero && TimeoutGammaThresholdNumUpDown.Value != currentGammaThresholdS0))
             {
                 // SelectedIndex is -1 when nothing is selected, and casting that to ushort would
                 // give 65535. The whole combined write is skipped in that case.
                 if (TimeoutModeComboBox.SelectedIndex >= 0)
                 {
-                    if (state == (int)PULSE_LEVEL.VFP_LEVEL_S0)
+                    if (state == (int)EStateLevel.StateLevelZero)
                     {
                         // The device takes both gamma thresholds in one call, so the cached S1
                         // threshold is passed back unchanged and only the S0 threshold comes from
                         // the control. The S1 control value never reaches the device from this
                         // level.
-                        if (device.SetTuningTimeoutValues((uint)TuningTimeoutNumUpDown.Value, (ushort)TimeoutModeComboBox.SelectedIndex, currentGammaThresholdS1, (ushort)TimeoutGammaThresholdNumUpDown.Value) == (int)FORM_STATUS_CODES.VFP_OK)
+                        if (device.SetTuningTimeoutValues((uint)TuningTimeoutNumUpDown.Value, (ushort)TimeoutModeComboBox.SelectedIndex, currentGammaThresholdS1, (ushort)TimeoutGammaThresholdNumUpDown.Value) == (int)VFPStatus.SUCCESS)
                         {
                             currentTuningTimeout = (uint)TuningTimeoutNumUpDown.Value;
                             TuningTimeoutNumUpDown.Font = new Font(TuningTimeoutNumUpDown.Font, FontStyle.Regular);
@@ -228,7 +229,7 @@ namespace VFP.Forms.Configuration.Frequency
                     {
                         // This branch covers CW as well as S1, so CW edits the S1 threshold. The
                         // cached S0 threshold is sent back so the other level keeps its value.
-                        if (device.SetTuningTimeoutValues((uint)TuningTimeoutNumUpDown.Value, (ushort)TimeoutModeComboBox.SelectedIndex, (ushort)TimeoutGammaThresholdNumUpDown.Value, currentGammaThresholdS0) == (int)FORM_STATUS_CODES.VFP_OK)
+                        if (device.SetTuningTimeoutValues((uint)TuningTimeoutNumUpDown.Value, (ushort)TimeoutModeComboBox.SelectedIndex, (ushort)TimeoutGammaThresholdNumUpDown.Value, currentGammaThresholdS0) == (int)VFPStatus.SUCCESS)
                         {
                             currentTuningTimeout = (uint)TuningTimeoutNumUpDown.Value;
                             TuningTimeoutNumUpDown.Font = new Font(TuningTimeoutNumUpDown.Font, FontStyle.Regular);
@@ -264,13 +265,13 @@ namespace VFP.Forms.Configuration.Frequency
             // timeout write in that case.
             if (TimeoutModeComboBox.SelectedIndex != currentTimeoutMode && TimeoutModeComboBox.SelectedIndex >= 0) { return true; }
 
-            if (state < 0 || state == (int)PULSE_LEVEL.VFP_LEVEL_S1)
+            if (state < 0 || state == (int)EStateLevel.StateLevelOne)
             {
                 if (TimeoutGammaThresholdNumUpDown.Value != currentGammaThresholdS1) { return true; }
             }
 
             // Any state that is neither negative, S1 nor S0 never reports a threshold difference.
-            if (state == (int)PULSE_LEVEL.VFP_LEVEL_S0 && TimeoutGammaThresholdNumUpDown.Value != currentGammaThresholdS0) { return true; }
+            if (state == (int)EStateLevel.StateLevelZero && TimeoutGammaThresholdNumUpDown.Value != currentGammaThresholdS0) { return true; }
 
             return false;
         }
@@ -367,7 +368,7 @@ namespace VFP.Forms.Configuration.Frequency
         {
             // For a state that is neither CW, S1 nor S0, the font is left as it was. The event is
             // still raised.
-            if (state < 0 || state == (int)PULSE_LEVEL.VFP_LEVEL_S1)
+            if (state < 0 || state == (int)EStateLevel.StateLevelOne)
             {
                 if (TimeoutGammaThresholdNumUpDown.Value != currentGammaThresholdS1)
                 {
@@ -379,7 +380,7 @@ namespace VFP.Forms.Configuration.Frequency
                 }
             }
 
-            if (state == (int)PULSE_LEVEL.VFP_LEVEL_S0)
+            if (state == (int)EStateLevel.StateLevelZero)
             {
                 if (TimeoutGammaThresholdNumUpDown.Value != currentGammaThresholdS0)
                 {

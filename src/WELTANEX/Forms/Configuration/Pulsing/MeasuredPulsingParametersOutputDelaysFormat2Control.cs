@@ -2,6 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
+using VFP.Hal;
 
 using VFP.Forms.BaseControls;
 
@@ -35,20 +36,20 @@ namespace VFP.Forms.Configuration.Pulsing {
       UInt32 psyncInFrequency, rfOutputFrequency;
       UInt16 psyncInDutyCycle, rfOutputDutyCycle;
 
-      if( this.Device.GetMeasuredPulsingParametersPSyncIn( out psyncInFrequency, out psyncInDutyCycle) == VFPErrors.VFP_OK) {
+      if( this.Device.GetMeasuredPulsingParametersPSyncIn( out psyncInFrequency, out psyncInDutyCycle) == (int)VFPStatus.SUCCESS) {
         // The device reports frequency and duty cycle in tenths, so 12345 shows as "1234.5 Hz" and
         // 505 as "50.5%". Decimal division keeps the fraction that integer division would drop.
         PSyncInFrequencyTextBox.Text = ((decimal) psyncInFrequency / new decimal( 10)).ToString() + " Hz";
         PSyncInDutyCycleTextBox.Text = ((decimal) psyncInDutyCycle / new decimal( 10)).ToString() + "%";
       }
 
-      if( this.Device.GetMeasuredPulsingParametersRFOutput( out rfOutputFrequency, out rfOutputDutyCycle) == VFPErrors.VFP_OK) {
+      if( this.Device.GetMeasuredPulsingParametersRFOutput( out rfOutputFrequency, out rfOutputDutyCycle) == (int)VFPStatus.SUCCESS) {
         RFOutputFrequencyTextBox.Text = ((decimal) rfOutputFrequency / new decimal( 10)).ToString() + " Hz";
         RFOutputDutyCycleTextBox.Text = ((decimal) rfOutputDutyCycle / new decimal( 10)).ToString() + "%";
       }
 
       UInt16 state1Port1Delay, state0Port1Delay;
-      if( this.Device.GetMeasuredPulsingParametersStateRFOutputDelays( out state1Port1Delay, out state0Port1Delay) == VFPErrors.VFP_OK) {
+      if( this.Device.GetMeasuredPulsingParametersStateRFOutputDelays( out state1Port1Delay, out state0Port1Delay) == (int)VFPStatus.SUCCESS) {
         // Delays are whole percentages, unlike the tenths used for duty cycle. State 1 goes in the
         // left box.
         RFOutputDelaysState1TextBox.Text = state1Port1Delay.ToString() + "%";

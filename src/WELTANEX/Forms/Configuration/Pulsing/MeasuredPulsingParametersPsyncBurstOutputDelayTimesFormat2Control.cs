@@ -2,6 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
+using VFP.Hal;
 
 using VFP.Forms.BaseControls;
 
@@ -32,7 +33,7 @@ namespace VFP.Forms.Configuration.Pulsing {
       base.Read();
 
       UInt32 delayTimeState1, delayTimeState0;
-      if( this.Device.GetMeasuredPulsingParametersStateRFOutputDelayTimes( out delayTimeState1, out delayTimeState0) == VFPErrors.VFP_OK) {
+      if( this.Device.GetMeasuredPulsingParametersStateRFOutputDelayTimes( out delayTimeState1, out delayTimeState0) == (int)VFPStatus.SUCCESS) {
         // Delay times are whole microseconds, shown without scaling.
         DelayTimeState1TextBox.Text = delayTimeState1.ToString() + " us";
         DelayTimeState0TextBox.Text = delayTimeState0.ToString() + " us";

@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
+using VFP.Hal;
 
 
 namespace VFP.Forms.Configuration.Pulsing
@@ -98,12 +99,12 @@ namespace VFP.Forms.Configuration.Pulsing
         {
             ReadFlag = true;
 
-            if (device.GetSlaveMaxOnTime(ref currentPulseMaxOnTime) == (uint)ErrorCodes.Success)
+            if (device.GetSlaveMaxOnTime(ref currentPulseMaxOnTime) == (uint)VFPStatus.SUCCESS)
             {
                 PulseMaxOnTimeNumUpDown.Value = currentPulseMaxOnTime;
             }
 
-            if (device.GetPulseSlaveDutyCycle(ref currentSlaveDutyCycle) == (uint)ErrorCodes.Success)
+            if (device.GetPulseSlaveDutyCycle(ref currentSlaveDutyCycle) == (uint)VFPStatus.SUCCESS)
             {
                 // The device reports tenths, so 505 is shown as 50.5.
                 SlaveDutyCycleNumUpDown.Value = (decimal)currentSlaveDutyCycle / 10;
@@ -120,7 +121,7 @@ namespace VFP.Forms.Configuration.Pulsing
             if (currentPulseMaxOnTime != PulseMaxOnTimeNumUpDown.Value)
             {
                 // Send the value and if successful make the value text plain
-                if (device.SetSlaveMaxOnTime((uint)PulseMaxOnTimeNumUpDown.Value) == (int)ErrorCodes.Success)
+                if (device.SetSlaveMaxOnTime((uint)PulseMaxOnTimeNumUpDown.Value) == (int)VFPStatus.SUCCESS)
                 {
                     PulseMaxOnTimeNumUpDown.Font = new Font(PulseMaxOnTimeNumUpDown.Font, FontStyle.Regular);
                 }
@@ -132,7 +133,7 @@ namespace VFP.Forms.Configuration.Pulsing
             if (currentSlaveDutyCycle != tempSlaveDutyCycle)
             {
                 // Send the value and if successful make the value text plain
-                if (device.SetPulseSlaveDutyCycle(tempSlaveDutyCycle) == (int)ErrorCodes.Success)
+                if (device.SetPulseSlaveDutyCycle(tempSlaveDutyCycle) == (int)VFPStatus.SUCCESS)
                 {
                     SlaveDutyCycleNumUpDown.Font = new Font(SlaveDutyCycleNumUpDown.Font, FontStyle.Regular);
                 }
@@ -178,7 +179,7 @@ namespace VFP.Forms.Configuration.Pulsing
             {
                 SlaveDutyCycleNumUpDown.Enabled = true;
 
-                if (device.GetPulseSlaveDutyCycle(ref currentSlaveDutyCycle) == (uint)ErrorCodes.Success)
+                if (device.GetPulseSlaveDutyCycle(ref currentSlaveDutyCycle) == (uint)VFPStatus.SUCCESS)
                 {
                     SlaveDutyCycleNumUpDown.Value = (decimal)currentSlaveDutyCycle / 10;
                 }

@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
+using VFP.Hal;
 
 
 namespace VFP.Forms.Configuration.Pulsing
@@ -98,22 +99,22 @@ namespace VFP.Forms.Configuration.Pulsing
         {
             ReadFlag = true;
 
-            if (device.GetPulseSyncDelay((int)SyncDelayIndex.State1, ref currentState1SyncDelay) == (uint)ErrorCodes.Success)
+            if (device.GetPulseSyncDelay((int)EStateLevel.StateLevelOne, ref currentState1SyncDelay) == (uint)VFPStatus.SUCCESS)
             {
                 State1SyncDelayNumUpDown.Value = currentState1SyncDelay;
             }
 
-            if (device.GetPulseSyncDelay((int)SyncDelayIndex.State0, ref currentState0SyncDelay) == (uint)ErrorCodes.Success)
+            if (device.GetPulseSyncDelay((int)EStateLevel.StateLevelZero, ref currentState0SyncDelay) == (uint)VFPStatus.SUCCESS)
             {
                 State0SyncDelayNumUpDown.Value = currentState0SyncDelay;
             }
 
-            if (device.GetPulseSyncInputDelay(ref currentSyncInputDelay) == (uint)ErrorCodes.Success)
+            if (device.GetPulseSyncInputDelay(ref currentSyncInputDelay) == (uint)VFPStatus.SUCCESS)
             {
                 SyncInputDelayNumUpDown.Value = currentSyncInputDelay;
             }
 
-            if (device.GetPulseSyncInputFaultTimeout(ref currentFaultTimeout) == (uint)ErrorCodes.Success)
+            if (device.GetPulseSyncInputFaultTimeout(ref currentFaultTimeout) == (uint)VFPStatus.SUCCESS)
             {
                 // Tenths of a second: 25 is shown as 2.5 s.
                 PulseSyncInputFaultTimeoutNumUpDown.Value = (decimal)currentFaultTimeout / 10;
@@ -133,7 +134,7 @@ namespace VFP.Forms.Configuration.Pulsing
         {
             if (currentState1SyncDelay != State1SyncDelayNumUpDown.Value)
             {
-                if (device.SetPulseSyncDelay((int)SyncDelayIndex.State1, (uint)State1SyncDelayNumUpDown.Value) == (uint)ErrorCodes.Success)
+                if (device.SetPulseSyncDelay((int)EStateLevel.StateLevelOne, (uint)State1SyncDelayNumUpDown.Value) == (uint)VFPStatus.SUCCESS)
                 {
                     currentState1SyncDelay = (uint)State1SyncDelayNumUpDown.Value;
                     State1SyncDelayNumUpDown.Font = new Font(State1SyncDelayNumUpDown.Font, FontStyle.Regular);
@@ -142,7 +143,7 @@ namespace VFP.Forms.Configuration.Pulsing
 
             if (currentState0SyncDelay != State0SyncDelayNumUpDown.Value)
             {
-                if (device.SetPulseSyncDelay((int)SyncDelayIndex.State0, (uint)State0SyncDelayNumUpDown.Value) == (uint)ErrorCodes.Success)
+                if (device.SetPulseSyncDelay((int)EStateLevel.StateLevelZero, (uint)State0SyncDelayNumUpDown.Value) == (uint)VFPStatus.SUCCESS)
                 {
                     currentState0SyncDelay = (uint)State0SyncDelayNumUpDown.Value;
                     State0SyncDelayNumUpDown.Font = new Font(State0SyncDelayNumUpDown.Font, FontStyle.Regular);
@@ -151,7 +152,7 @@ namespace VFP.Forms.Configuration.Pulsing
 
             if (currentSyncInputDelay != SyncInputDelayNumUpDown.Value)
             {
-                if (device.SetPulseSyncInputDelay((uint)SyncInputDelayNumUpDown.Value) == (uint)ErrorCodes.Success)
+                if (device.SetPulseSyncInputDelay((uint)SyncInputDelayNumUpDown.Value) == (uint)VFPStatus.SUCCESS)
                 {
                     currentSyncInputDelay = (uint)SyncInputDelayNumUpDown.Value;
                     SyncInputDelayNumUpDown.Font = new Font(SyncInputDelayNumUpDown.Font, FontStyle.Regular);
@@ -163,7 +164,7 @@ namespace VFP.Forms.Configuration.Pulsing
             ushort unscaledFaultTimeout = (ushort)(PulseSyncInputFaultTimeoutNumUpDown.Value * 10);
             if (currentFaultTimeout != unscaledFaultTimeout)
             {
-                if (device.SetPulseSyncInputFaultTimeout(unscaledFaultTimeout) == (uint)ErrorCodes.Success)
+                if (device.SetPulseSyncInputFaultTimeout(unscaledFaultTimeout) == (uint)VFPStatus.SUCCESS)
                 {
                     currentFaultTimeout = unscaledFaultTimeout;
                     PulseSyncInputFaultTimeoutNumUpDown.Font = new Font(PulseSyncInputFaultTimeoutNumUpDown.Font, FontStyle.Regular);

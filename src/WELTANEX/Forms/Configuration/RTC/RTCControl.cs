@@ -11,7 +11,7 @@ namespace VFP.Forms.Configuration.RTC
         protected IRealTimeClock Device { get; set; }
         protected bool TimeTicking { get; set; } = false;
 
-        public Variable<VFP.RTC> Time = new Variable<VFP.RTC>() { ValidCheck = value => value.Valid };
+        public Variable<RTC> Time = new Variable<RTC>() { ValidCheck = value => value.Valid };
 
         /// <summary>
         /// Entered and host times count as pending changes; only the device-clock mode reports
@@ -90,7 +90,7 @@ namespace VFP.Forms.Configuration.RTC
             // In host mode the display is refreshed from the computer clock instead of the device.
             if (EnterTimeBelowRadioButton.Checked || RefreshFromRTCRadioButton.Checked)
             {
-                VFP.RTC time;
+                RTC time;
                 // A return of 0 means success; on any other result the shown device value is left
                 // as it was.
                 if (Device.GetTime(out time) == 0)
@@ -125,7 +125,7 @@ namespace VFP.Forms.Configuration.RTC
 
         protected virtual void HourTextBox_TextChanged(object sender, EventArgs e)
         {
-            VFP.RTC time = Time.UserValue;
+            RTC time = Time.UserValue;
             // Field text is parsed as hex, so typed decimal digits keep one digit per nibble: "45"
             // is stored as 0x45 (69), and 0x45 shows again as "45". Empty or unparsable text
             // stores 0xFF.
@@ -134,37 +134,37 @@ namespace VFP.Forms.Configuration.RTC
         }
         protected virtual void MinutesTextBox_TextChanged(object sender, EventArgs e)
         {
-            VFP.RTC time = Time.UserValue;
+            RTC time = Time.UserValue;
             time.Minutes = (byte.TryParse(MinutesTextBox.Text, System.Globalization.NumberStyles.HexNumber, null, out byte temp) ? temp : (byte)0xFF);
             Time.UserValue = time;
         }
         protected virtual void SecondsTextBox_TextChanged(object sender, EventArgs e)
         {
-            VFP.RTC time = Time.UserValue;
+            RTC time = Time.UserValue;
             time.Seconds = (byte.TryParse(SecondsTextBox.Text, System.Globalization.NumberStyles.HexNumber, null, out byte temp) ? temp : (byte)0xFF);
             Time.UserValue = time;
         }
         protected virtual void DayOfWeekTextBox_TextChanged(object sender, EventArgs e)
         {
-            VFP.RTC time = Time.UserValue;
+            RTC time = Time.UserValue;
             time.DayOfWeek = FromDayOfWeek(DayOfWeekTextBox.Text);
             Time.UserValue = time;
         }
         protected virtual void MonthTextBox_TextChanged(object sender, EventArgs e)
         {
-            VFP.RTC time = Time.UserValue;
+            RTC time = Time.UserValue;
             time.Month = (byte.TryParse(MonthTextBox.Text, System.Globalization.NumberStyles.HexNumber, null, out byte temp) ? temp : (byte)0xFF);
             Time.UserValue = time;
         }
         protected virtual void DateTextBox_TextChanged(object sender, EventArgs e)
         {
-            VFP.RTC time = Time.UserValue;
+            RTC time = Time.UserValue;
             time.Day = (byte.TryParse(DateTextBox.Text, System.Globalization.NumberStyles.HexNumber, null, out byte temp) ? temp : (byte)0xFF);
             Time.UserValue = time;
         }
         protected virtual void YearTextBox_TextChanged(object sender, EventArgs e)
         {
-            VFP.RTC time = Time.UserValue;
+            RTC time = Time.UserValue;
             time.Year = (byte.TryParse(YearTextBox.Text, System.Globalization.NumberStyles.HexNumber, null, out byte temp) ? temp : (byte)0xFF);
             Time.UserValue = time;
         }

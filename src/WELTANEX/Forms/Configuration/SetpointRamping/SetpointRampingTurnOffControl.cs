@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using VFP.Forms.Common;
 using System.Drawing;
+using VFP.Hal;
 
 namespace VFP.Forms.Configuration.SetpointRamping
 {
@@ -145,7 +146,7 @@ namespace VFP.Forms.Configuration.SetpointRamping
             {
                 if (RampMode.UserValueValid && RampDown.UserValueValid)
                 {
-                    if (device.SetRampTurnOffParameters(RampMode.UserValueConverted, RampDown.UserValueConverted) == MODBUS_EXCEPTION.none)
+                    if (device.SetRampTurnOffParameters(RampMode.UserValueConverted, RampDown.UserValueConverted) == (int)VFPStatus.SUCCESS)
                     {
                         // Both values are marked as sent only if the device accepted the write.
                         // After a failure both stay flagged as different.
@@ -161,7 +162,7 @@ namespace VFP.Forms.Configuration.SetpointRamping
         {
             ushort mode, time;
 
-            if (device.GetRampTurnOffParameters(out mode, out time) == MODBUS_EXCEPTION.none)
+            if (device.GetRampTurnOffParameters(out mode, out time) == (int)VFPStatus.SUCCESS)
             {
                 RampMode.DeviceValueConverted = mode;
                 RampDown.DeviceValueConverted = time;

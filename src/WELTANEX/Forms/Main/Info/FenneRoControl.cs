@@ -165,7 +165,7 @@ namespace VFP.Forms.Main.Info
 			}
 		}
 		
-		public override void ParseWorkspaceDynamicSettings(Workspace.WorkspaceDynamicSettings settings)
+		public override void ParseWorkspaceDynamicSettings(VFP.Workspace.WorkspaceDynamicSettings settings)
 		{
 			base.ParseWorkspaceDynamicSettings(settings);
 

@@ -27,7 +27,7 @@ namespace VFP.Forms.Technical.Thermistor
 		{
 			float fValue = 0.0f;
 
-			short nRetVal = device.GetAirFlow(0, ref fValue);
+			int nRetVal = device.GetAirFlow(0, ref fValue);
 			// On a nonzero return code the box keeps its previous text.
 			if (nRetVal == 0)
 			{

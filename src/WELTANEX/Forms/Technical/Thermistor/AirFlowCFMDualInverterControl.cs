@@ -32,7 +32,7 @@ namespace VFP.Forms.Technical.Thermistor
 			base.Read();
 			float fValue = 0.0f;
 
-			short nRetVal = device.GetAirFlow(1, ref fValue);
+			int nRetVal = device.GetAirFlow(1, ref fValue);
 			if (nRetVal == 0)
 			{
 				AirFLowTextBox2.Text = fValue.ToString("N1");

@@ -28,7 +28,7 @@ namespace VFP.Forms.Technical.Thermistor
 		public virtual void Read()
 		{
 			short temperature = 0;
-			short returnCode = device.GetAmbientThermistorTemperature(ref temperature);
+			int returnCode = device.GetAmbientThermistorTemperature(ref temperature);
 			// The device reports tenths of a degree. Decimal division keeps the fraction: 253
 			// shows "25.3", -57 shows "-5.7". On a nonzero return code the old text stays.
 			if (returnCode == 0)

@@ -112,7 +112,7 @@ namespace VFP.Forms.Technical.UserCard
             readFlag = true;
             // Setting Checked below raises CheckedChanged, which readFlag suppresses so loaded
             // values are not marked unsent. If the read fails, the checkboxes are left unchanged.
-            if (device.GetUserCardOutputLatchData(ref currentData) == Phidget22.PhidgetReturnCode.Success)
+            if (device.GetUserCardOutputLatchData(ref currentData) == AECommLibrary.ERROR_CODE.SUCCESS)
             {
                 // Set checkbox values
                 for (int i = 0; i < 8; i++)
@@ -144,7 +144,7 @@ namespace VFP.Forms.Technical.UserCard
 
             // No call is made when nothing differs. currentData and the font change only on
             // success, so a failed send leaves the button bold.
-            if (localByteValue != currentData && device.SetUserCardOutputLatchData(localByteValue) == Phidget22.PhidgetReturnCode.Success)
+            if (localByteValue != currentData && device.SetUserCardOutputLatchData(localByteValue) == AECommLibrary.ERROR_CODE.SUCCESS)
             {
                 currentData = localByteValue;
                 // Return the font to regular weight now that the changes are sent

@@ -46,7 +46,7 @@ namespace VFP.Forms.Technical.UserCard
             // Empty start value, passed by ref so the call can return a new array.
             byte[] pnData = new byte[0];
 
-            short returnCode = device.GetSPIMotherboardOnboardADCData(ref pnData);
+            int returnCode = device.GetSPIMotherboardOnboardADCData(ref pnData);
 
             if(returnCode == 0)
             {
@@ -67,7 +67,7 @@ namespace VFP.Forms.Technical.UserCard
             }
 
             // The index selects the memory in combo box item order: 0 RAM, 1 EEPROM.
-            short returnCode = device.GetUserCardSetpointInputGainOffset(System.Convert.ToUInt16(SourceComboBox.SelectedIndex), ref currentGain, ref currentOffset);
+            int returnCode = device.GetUserCardSetpointInputGainOffset(System.Convert.ToUInt16(SourceComboBox.SelectedIndex), ref currentGain, ref currentOffset);
             if (returnCode == 0)
             {
                 // Assigning Value raises ValueChanged only when it differs, which reruns
@@ -87,7 +87,7 @@ namespace VFP.Forms.Technical.UserCard
 
             // Index 0 writes RAM, 1 writes RAM and EEPROM. Both boxes are limited to
             // -32767..32767, inside Int16 range.
-            short returnCode = device.SetUserCardSetpointInputGainOffset(System.Convert.ToUInt16(DestinationComboBox.SelectedIndex), System.Convert.ToInt16(GainNumUpDown.Value), System.Convert.ToInt16(OffsetNumUpDown.Value));
+            int returnCode = device.SetUserCardSetpointInputGainOffset(System.Convert.ToUInt16(DestinationComboBox.SelectedIndex), System.Convert.ToInt16(GainNumUpDown.Value), System.Convert.ToInt16(OffsetNumUpDown.Value));
             // The current fields change only on success, so after a failed send the changed
             // controls stay bold.
             if (returnCode == 0)

@@ -1,0 +1,51 @@
+using System;
+using System.Text;
+
+namespace AECommLibrary
+{
+    /// <summary>
+    /// AE Bus through a gateway: a computer that passes the frames between a TCP connection and
+    /// one of its serial ports. On connecting, the gateway is told which port and baud rate to
+    /// open with one text line: "COM3,19200".
+    /// </summary>
+    public class AEGatewayComm : EthernetComm
+    {
+        /// <summary>
+        /// The TCP port on which a gateway listens.
+        /// </summary>
+        public const int GatewayTcpPort = 5026;
+
+        /// <summary> True when the gateway runs on another computer (GatewayName), false for this one. </summary>
+        public bool RemoteComputer { get; set; }
+
+        /// <summary> The host name or address of the gateway computer. </summary>
+        public string GatewayName { get; set; }
+
+        /// <summary> The gateway's serial port that the unit is on. </summary>
+        public string ComPort { get; set; }
+
+        /// <summary> The baud rate of that port. </summary>
+        public int BaudRate { get; set; } = 19200;
+
+        /// <summary> e.g. "GW1 COM3". </summary>
+        public override string CommDetail
+        {
+            get { return (RemoteComputer ? GatewayName : "localhost") + " " + ComPort; }
+        }
+
+        /// <summary>
+        /// Connects to the gateway and has it open the unit's port.
+        /// </summary>
+        protected override int Open()
+        {
+            int result = OpenTcp(RemoteComputer ? GatewayName : "localhost", GatewayTcpPort);
+            if (result != 0)
+                return result;
+
+            byte[] line = Encoding.ASCII.GetBytes(ComPort + "," + BaudRate + "\n");
+            LinkStream.Write(line, 0, line.Length);
+            LinkStream.Flush();
+            return 0;
+        }
+    }
+}

@@ -1,0 +1,182 @@
+// Stand-in for a generator: the library's simulated unit. It needs no hardware and answers AE Bus
+// frames in process, as the unit set up by its settings (firmware number, revision, PIN) would.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Text;
+
+namespace AECommLibrary
+{
+    /// <summary>
+    /// The simulated unit. It answers the identification commands from its settings, keeps what
+    /// set commands write and returns it to the matching reads, and answers any other read with
+    /// zero bytes.
+    /// </summary>
+    public class SimulationComm : AEBusComm
+    {
+        #region Constants
+
+        /// <summary> Command 130: firmware part number (no data: the main application's). </summary>
+        public const byte CMD_FIRMWARE_NUMBER = 130;
+
+        /// <summary> Command 198: firmware revision (no data: the main application's). </summary>
+        public const byte CMD_REVISION_NUMBER = 198;
+
+        /// <summary> Command 221: PIN, the data is the 16-bit section number. </summary>
+        public const byte CMD_PIN_NUMBER = 221;
+
+        /// <summary> Command 99: sets the PIN; the data is the type 0x100 (plus the section) and the PIN. </summary>
+        public const byte CMD_SET_PIN = 99;
+
+        /// <summary> The number of data bytes answered to a read that nothing was written for. </summary>
+        public const int ReplyLength = AEBusPacket.MaxDataLength - 1;
+
+        #endregion
+
+        #region Fields
+
+        private bool connected;
+
+        /// <summary>
+        /// Every command with data that the unit received, by command, newest last.
+        /// </summary>
+        private readonly Dictionary<byte, List<byte[]>> written = new Dictionary<byte, List<byte[]>>();
+
+        #endregion
+
+        #region Properties
+
+        /// <summary> The firmware part number that the unit reports. </summary>
+        public string FirmwareNumber { get; set; }
+
+        /// <summary> The firmware revision that the unit reports. </summary>
+        public string RevisionNumber { get; set; }
+
+        /// <summary> The PIN that the unit reports. </summary>
+        public string PIN { get; set; } = new string('0', 31);
+
+        /// <summary> True between Connect and Close. </summary>
+        public override bool IsConnected
+        {
+            get { return connected; }
+        }
+
+        /// <summary> e.g. "Simulation 7434665 B00". </summary>
+        public override string CommDetail
+        {
+            get { return "Simulation " + FirmwareNumber + " " + RevisionNumber; }
+        }
+
+        #endregion
+
+        #region Public Methods
+
+        /// <summary>
+        /// The unit's answer to one command: the CSR (always 0) and the data read.
+        /// </summary>
+        public byte[] Answer(byte command, byte[] data)
+        {
+            byte[] answer;
+            lock (written)
+            {
+                answer = Identification(command, data) ?? Stored(command, data) ?? new byte[ReplyLength];
+
+                if (data.Length > 0)
+                {
+                    List<byte[]> list;
+                    if (!written.TryGetValue(command, out list))
+                        written[command] = list = new List<byte[]>();
+                    list.RemoveAll(d => d.SequenceEqual(data));
+                    list.Add(data);
+                }
+            }
+
+            byte[] reply = new byte[answer.Length + 1];
+            Array.Copy(answer, 0, reply, 1, answer.Length);
+            return reply;
+        }
+
+        #endregion
+
+        #region Protected Methods
+
+        /// <summary> Nothing to open. </summary>
+        protected override int Open()
+        {
+            connected = true;
+            return 0;
+        }
+
+        /// <summary> Nothing to release. </summary>
+        protected override void CloseLink()
+        {
+            connected = false;
+        }
+
+        /// <summary>
+        /// Checks the frame as a unit would and answers it with a reply frame.
+        /// </summary>
+        protected override int Transfer(byte[] frame, out byte[] reply)
+        {
+            byte address, command;
+            byte[] data;
+            reply = null;
+            int result = AEBusPacket.Parse(frame, out address, out command, out data);
+            if (result != 0)
+                return (int)CommError.Timeout;
+
+            reply = AEBusPacket.Build(address, command, Answer(command, data));
+            return 0;
+        }
+
+        #endregion
+
+        #region Private Methods
+
+        /// <summary>
+        /// The answer to an identification read, or null for other commands.
+        /// </summary>
+        private byte[] Identification(byte command, byte[] data)
+        {
+            if (command == CMD_FIRMWARE_NUMBER && data.Length == 0)
+                return Encoding.ASCII.GetBytes(FirmwareNumber ?? string.Empty);
+            if (command == CMD_REVISION_NUMBER && data.Length == 0)
+                return Encoding.ASCII.GetBytes(RevisionNumber ?? string.Empty);
+            if (command == CMD_SET_PIN && data.Length > 2 && BitConverter.ToUInt16(data, 0) == 0x100)
+                PIN = Encoding.ASCII.GetString(data, 2, data.Length - 2).TrimEnd('\0');
+            if (command == CMD_PIN_NUMBER && data.Length == 2)
+            {
+                byte[] pin = new byte[32];
+                byte[] text = Encoding.ASCII.GetBytes(PIN ?? string.Empty);
+                Array.Copy(text, pin, Math.Min(text.Length, pin.Length));
+                return pin;
+            }
+            return null;
+        }
+
+        /// <summary>
+        /// For a read whose data is the start of a command written before (the selector, with the
+        /// value after it), the rest of what was written, padded with zeros; else null.
+        /// </summary>
+        private byte[] Stored(byte command, byte[] data)
+        {
+            List<byte[]> list;
+            if (!written.TryGetValue(command, out list))
+                return null;
+
+            for (int i = list.Count - 1; i >= 0; i--)
+            {
+                byte[] previous = list[i];
+                if (previous.Length > data.Length && previous.Take(data.Length).SequenceEqual(data))
+                {
+                    byte[] answer = new byte[ReplyLength];
+                    Array.Copy(previous, data.Length, answer, 0, Math.Min(ReplyLength, previous.Length - data.Length));
+                    return answer;
+                }
+            }
+            return null;
+        }
+
+        #endregion
+    }
+}

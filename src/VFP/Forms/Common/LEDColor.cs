@@ -1,0 +1,11 @@
+namespace VFP.Forms.Common
+{
+    /// <summary>
+    /// Colour an LED indicator shows in its ON state.
+    /// </summary>
+    public enum LEDColor
+    {
+        Green,
+        Orange
+    }
+}
