@@ -1,4 +1,6 @@
 using System;
+using System.IO;
+using System.Net.Sockets;
 using System.Text;
 
 namespace AECommLibrary
@@ -6,7 +8,8 @@ namespace AECommLibrary
     /// <summary>
     /// AE Bus through a gateway: a computer that passes the frames between a TCP connection and
     /// one of its serial ports. On connecting, the gateway is told which port and baud rate to
-    /// open with one text line: "COM3,19200".
+    /// open with one text line: "COM3,19200". Asked with the line "?", it answers the names of
+    /// its ports on one line, separated by commas.
     /// </summary>
     public class AEGatewayComm : EthernetComm
     {
@@ -31,6 +34,38 @@ namespace AECommLibrary
         public override string CommDetail
         {
             get { return (RemoteComputer ? GatewayName : "localhost") + " " + ComPort; }
+        }
+
+        /// <summary>
+        /// Asks the gateway at address for the names of its serial ports.
+        /// </summary>
+        /// <returns>0 on success, else a <see cref="CommError"/> value.</returns>
+        public static int GetCommPortList(string address, out string[] ports)
+        {
+            ports = new string[0];
+            try
+            {
+                using (TcpClient client = new TcpClient())
+                {
+                    IAsyncResult pending = client.BeginConnect(address, GatewayTcpPort, null, null);
+                    if (!pending.AsyncWaitHandle.WaitOne(1000) || !client.Connected)
+                        return (int)CommError.ConnectFailed;
+                    client.EndConnect(pending);
+
+                    NetworkStream stream = client.GetStream();
+                    stream.ReadTimeout = 1000;
+                    stream.Write(new byte[] { (byte)'?', (byte)'\n' }, 0, 2);
+                    string line = new StreamReader(stream, Encoding.ASCII).ReadLine();
+                    if (line == null)
+                        return (int)CommError.LinkLost;
+                    ports = line.Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
+                    return 0;
+                }
+            }
+            catch (Exception)
+            {
+                return (int)CommError.ConnectFailed;
+            }
         }
 
         /// <summary>

@@ -9,7 +9,7 @@ namespace AECommLibrary
     /// Holds one bus command: its ID, optional sub-command and the data bytes to send, plus the
     /// reply.
     /// </summary>
-    public class AEBusCmdData
+    public partial class AEBusCmdData
     {
         // represents an empty set of command data (null command).
         public static readonly AEBusCmdData Empty;

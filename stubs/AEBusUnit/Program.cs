@@ -4,8 +4,8 @@
 //   mono AEBusUnit.exe [--firmware 7434665] [--revision B00] [--pin 0...0] [--address 1]
 //                      [--port 5025] [--gateway-port 5026]
 //
-// --port serves EthernetComm; --gateway-port serves AEGatewayComm (its first line, "COM3,19200",
-// names the port to open). For SerialComm/USBComm put a pseudo terminal in front of --port:
+// --port serves EthernetComm; --gateway-port serves AEGatewayComm (its first line, "COM1,19200",
+// names the port to open; "?" asks for the port list, which is COM1). For SerialComm/USBComm put a pseudo terminal in front of --port:
 //   socat pty,raw,echo=0,link=/tmp/ttyAEBus0 tcp:127.0.0.1:5025
 using System;
 using System.Collections.Generic;
@@ -75,7 +75,17 @@ namespace AEBusUnit
                 try
                 {
                     if (gateway)
-                        Console.WriteLine("Gateway opens {0}", ReadLine(stream));
+                    {
+                        string line = ReadLine(stream);
+                        if (line == "?")
+                        {
+                            // The gateway has one port, with this unit on it.
+                            byte[] ports = System.Text.Encoding.ASCII.GetBytes("COM1\n");
+                            stream.Write(ports, 0, ports.Length);
+                            return;
+                        }
+                        Console.WriteLine("Gateway opens {0}", line);
+                    }
 
                     while (true)
                     {

@@ -125,6 +125,57 @@ namespace VFP.Tests
         }
 
         [Fact]
+        public void ValuesSetFromWorkerThreadsChangeOnTheUIThread()
+        {
+            using (Form form = new Form())
+            {
+                AEComboBox comboBox = new AEComboBox();
+                comboBox.Items.AddRange(new object[] { "Disabled", "Enabled" });
+                AECheckBox checkBox = new AECheckBox();
+                AEScrollBar scrollBar = new AEScrollBar();
+                form.Controls.AddRange(new Control[] { comboBox, checkBox, scrollBar });
+                form.Show();
+                int uiThread = System.Threading.Thread.CurrentThread.ManagedThreadId;
+                List<int> eventThreads = new List<int>();
+                comboBox.SelectedIndexChanged += (s, e) => eventThreads.Add(System.Threading.Thread.CurrentThread.ManagedThreadId);
+                checkBox.CheckedChanged += (s, e) => eventThreads.Add(System.Threading.Thread.CurrentThread.ManagedThreadId);
+                scrollBar.ValueChanged += (s, e) => eventThreads.Add(System.Threading.Thread.CurrentThread.ManagedThreadId);
+
+                System.Threading.Tasks.Task.Run(() =>
+                {
+                    comboBox.SelectedIndex = 1;
+                    checkBox.Checked = true;
+                    scrollBar.Value = 40;
+                }).Wait();
+                for (int i = 0; i < 50 && eventThreads.Count < 3; i++)
+                {
+                    Application.DoEvents();
+                    System.Threading.Thread.Sleep(10);
+                }
+
+                Assert.Equal(1, comboBox.SelectedIndex);
+                Assert.True(checkBox.Checked);
+                Assert.Equal(40, scrollBar.Value);
+                Assert.Equal(new[] { uiThread, uiThread, uiThread }, eventThreads.ToArray());
+            }
+        }
+
+        [Fact]
+        public void RichTextBoxTakesRtfWhetherEmptyOrNot()
+        {
+            // The designer code of the front panel's info tabs sets this on a new, empty box.
+            AERichTextBox box = new AERichTextBox();
+            box.SelectedRtf = "{\\rtf1\\ansi\\ansicpg1252\\deff0\\deflang1033\\uc1 }\r\n";
+            box.SelectedRtf = "";
+            Assert.Equal("", box.Text);
+
+            box.AppendText("Fault 12");
+            box.Select(box.Text.Length, 0);
+            box.SelectedRtf = "{\\rtf1\\ansi : Over Temperature}";
+            Assert.StartsWith("Fault 12: Over Temperature", box.Text);
+        }
+
+        [Fact]
         public void FlowLayoutPanelFitsChildrenToItsWidth()
         {
             using (Form form = new Form { ClientSize = new System.Drawing.Size(400, 300) })
@@ -140,6 +191,57 @@ namespace VFP.Tests
                 Assert.Equal(400 - 7, full.Width);
                 Assert.Equal(200 - 7, half.Width);
                 Assert.Equal(50, own.Width);
+            }
+        }
+
+        [Fact]
+        public void FlowLayoutPanelGrowsOverItsWrappedRowsAndSettles()
+        {
+            using (Form form = new Form { ClientSize = new System.Drawing.Size(400, 300) })
+            {
+                AEFlowLayoutPanel panel = new AEFlowLayoutPanel { Dock = DockStyle.Fill, WrapContents = true };
+                form.Controls.Add(panel);
+                Control last = null;
+                for (int i = 0; i < 6; i++)
+                {
+                    panel.AddControl(last = new Panel { Height = 60 }, WidthAdjust.HalfWidth);
+                }
+                AERadioButton radioButton = new AERadioButton { Text = "Logic A" };
+                panel.AddControl(radioButton, WidthAdjust.None);
+                radioButton.AutoSize = true;
+                Control inner = last.Parent;
+                int resizes = 0;
+                inner.Resize += (s, e) => resizes++;
+                form.Show();
+                for (int i = 0; i < 100; i++)
+                {
+                    Application.DoEvents();
+                }
+
+                // Three rows of two, then the radio button on a fourth: the inner panel covers them all.
+                Assert.True(inner.Height >= radioButton.Bottom, inner.Height + " < " + radioButton.Bottom);
+                Assert.True(resizes < 20, resizes + " resizes");
+            }
+        }
+
+        [Fact]
+        public void TabControlCentersAnAutoSizedPage()
+        {
+            using (Form form = new Form { ClientSize = new System.Drawing.Size(800, 600) })
+            {
+                AETabControl tabControl = new AETabControl { Dock = DockStyle.Fill };
+                form.Controls.Add(tabControl);
+                UserControl page = new UserControl { AutoSize = true, MaximumSize = new System.Drawing.Size(550, 0), Size = new System.Drawing.Size(500, 128) };
+                tabControl.AddTab("Control Loop", page, true);
+                form.Show();
+                for (int i = 0; i < 100; i++)
+                {
+                    Application.DoEvents();
+                }
+
+                // Within the layout's own rounding of a half pixel.
+                Assert.InRange(page.Left, (page.Parent.Width - page.Width) / 2 - 1, (page.Parent.Width - page.Width) / 2 + 1);
+                Assert.InRange(page.Top, (page.Parent.Height - page.Height) / 2 - 1, (page.Parent.Height - page.Height) / 2 + 1);
             }
         }
     }

@@ -728,6 +728,28 @@ namespace VFP.Devices
         }
 
         /// <summary>
+        /// Command 207 (0xCF), sub-command 0x45: the latched DC fault log, one line per 16-bit
+        /// entry.
+        /// </summary>
+        public virtual List<string> GetDCFaultLogStrings()
+        {
+            List<string> strings = new List<string>();
+            AEBusCmdData data = new AEBusCmdData(0xCF);
+            data.SubCommand = 0x45;
+            data.WriteUShort(0);
+            if (Comm.Execute(data, true) != 0)
+            {
+                strings.Add("DC Fault Log: FAILED READ");
+                return strings;
+            }
+            for (int offset = 0; offset + 2 <= data.ReceivedDataLength; offset += 2)
+            {
+                strings.Add(string.Format("Entry {0} = 0x{1:X4}", offset / 2, BitConverter.ToUInt16(data.ReceivedData, offset)));
+            }
+            return strings;
+        }
+
+        /// <summary>
         /// The readings of the last snapshot, one line each.
         /// </summary>
         public virtual List<string> GetGeneratorReadingsStrings()

@@ -188,13 +188,13 @@ namespace VFP.Devices
 
             // Each optional control is added only when its feature is present. The edge-ramping
             // and drive-state controls that come before and after these checks are always shown.
-            if (VFP.Features.PulseModulation)
+            if (Features.PulseModulation)
             {
                 PulseModulationControl pulseModulationControl = new PulseModulationControl(this);
                 flowLayout.AddControl(pulseModulationControl, WA);
             }
 
-            if (VFP.Features.PulseBoost)
+            if (Features.PulseBoost)
             {
                 PulseBoostControl pulseBoostControl = new PulseBoostControl(this);
                 flowLayout.AddControl(pulseBoostControl, WA);
@@ -202,7 +202,7 @@ namespace VFP.Devices
 
             // Split CW only appears on dual-pulsing units, using the same feature flag that adds
             // the state-0 ramp table and selects the dual-pulse frequency layout.
-            if (VFP.Features.DualPulsing)
+            if (Features.DualPulsing)
             {
                 SplitCWControl splitCWControl = new SplitCWControl(this);
                 flowLayout.AddControl(splitCWControl, WA);
@@ -258,7 +258,7 @@ namespace VFP.Devices
 			// ==============================
             // DualPulsing - idle state ramps
             // ==============================
-            if (VFP.Features.DualPulsing)
+            if (Features.DualPulsing)
             {
                 // DualPulse controllers have an additional set of ramps for state 0
                 SetPointRampingMultiLevelPulsingControl setPointRampingMultiLevelPulsingState1 = new SetPointRampingMultiLevelPulsingControl(this);
@@ -282,7 +282,7 @@ namespace VFP.Devices
         {
             // Units with the MicroUSB feature get the USB serial page in place of the standard
             // serial port page; only one of the two is ever returned.
-            if (VFP.Features.MicroUSB)
+            if (Features.MicroUSB)
             {
                 return new SerialPortUSBControl(this);
             }
@@ -325,7 +325,7 @@ namespace VFP.Devices
             // standard branch pairs the reflected-power threshold configuration with plain arc
             // status. Mixing controls from the two branches would show status that does not match
             // the configuration.
-            if (VFP.Features.CustomArcManagement)
+            if (Features.CustomArcManagement)
             {
                 ArcConfigurationCustomExtendedBeforeFaultControl arcConfigurationControl = new ArcConfigurationCustomExtendedBeforeFaultControl(this);
                 flowLayout.AddControl(arcConfigurationControl, Forms.Common.WidthAdjust.HalfWidth);

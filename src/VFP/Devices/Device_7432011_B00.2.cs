@@ -37,6 +37,7 @@ using VFP.Forms.SweepLog;
 using VFP.Forms.TuningLog;
 using VFP.Forms.SmithChart;
 using VFP.Forms.EasyButton;
+using Common = VFP.Forms.Common;
 
 namespace VFP.Devices
 {

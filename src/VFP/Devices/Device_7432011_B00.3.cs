@@ -94,7 +94,7 @@ namespace VFP.Devices
         /// Sends an arbitrary command with the given parameter bytes and returns its reply for
         /// logging. Like the snapshot read, a failed command yields the single byte 0xFF.
         /// </summary>
-        protected virtual byte[] LoggingGetVarData_CmdStandard(byte cmd, byte[] param)
+        protected virtual byte[] LoggingGetVarData_CmdStandard(byte cmd, params byte[] param)
         {
             AEBusCmdData aeCmd = new AEBusCmdData(cmd);
             aeCmd.WriteByteArray(param);

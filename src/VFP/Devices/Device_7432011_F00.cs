@@ -19,7 +19,7 @@ using VFP.Lib;
 
 namespace VFP.Devices
 {
-    class Device_7432011_F00 : Device_7432011_E00, IFaultsWarnings, IFanSpeedAndOperationSingle, IResetStatistics
+    partial class Device_7432011_F00 : Device_7432011_E00, IFaultsWarnings, IFanSpeedAndOperationSingle, IResetStatistics
     {
         protected Dictionary<byte, string> systemStatisticsDescriptions { get; set; } = new Dictionary<byte, string>();
 

@@ -7,7 +7,7 @@ using VFP.Forms.Configuration.IMD;
 
 namespace VFP.Devices
 {
-    class Device_7432011_G00 : Device_7432011_F00, IIMDControl
+    partial class Device_7432011_G00 : Device_7432011_F00, IIMDControl
     {
         public Device_7432011_G00(AEBusComm _comm, CommunicationParams _commParams) : base(_comm, _commParams) { }
 

@@ -9,7 +9,7 @@ namespace VFP.Devices
     /// Adds the auto-stability parameters to the inherited model. Every member returns the bus
     /// result, where 0 means success.
     /// </summary>
-    internal class Device_7432011_K00 : Device_7432011_H00, IAutoStability
+    internal partial class Device_7432011_K00 : Device_7432011_H00, IAutoStability
     {
         public Device_7432011_K00(AEBusComm _comm, Communication.CommunicationParams _commParams)
             : base(_comm, _commParams)

@@ -9,7 +9,7 @@ namespace VFP.Devices
     /// Adds the reflected-power fault timeout and threshold on top of the auto-stability support it
     /// inherits. Unlike the auto-stability getters, these getters use out parameters.
     /// </summary>
-    internal class Device_7432011_L00 : Device_7432011_K00, IReflectedPowerTimerSimple
+    internal partial class Device_7432011_L00 : Device_7432011_K00, IReflectedPowerTimerSimple
     {
         public Device_7432011_L00(AEBusComm _comm, Communication.CommunicationParams _commParams)
             : base(_comm, _commParams)

@@ -25,7 +25,7 @@ namespace VFP.Devices
     /// to the Device_7432011_L00 behaviour. All reads and writes go through Comm as single bus
     /// commands that return a result code.
     /// </summary>
-    internal class Device_7432011_P00 : Device_7432011_L00, IPulseMeasurementDelays, IAutoStabilityRFBias, IAutoStability, IUserCardLowScale
+    internal partial class Device_7432011_P00 : Device_7432011_L00, IPulseMeasurementDelays, IAutoStabilityRFBias, IAutoStability, IUserCardLowScale
     {
         public Device_7432011_P00(AEBusComm _comm, CommunicationParams _commParams)
             : base(_comm, _commParams)

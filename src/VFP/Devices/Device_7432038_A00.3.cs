@@ -81,7 +81,7 @@ namespace VFP.Devices
 				}
 			}
 		}
-		protected virtual byte[] LoggingGetVarData_CmdStandard(byte cmd, byte[] param)
+		protected virtual byte[] LoggingGetVarData_CmdStandard(byte cmd, params byte[] param)
 		{
 			AEBusCmdData AECmd = new AEBusCmdData(cmd);
 

@@ -86,7 +86,7 @@ namespace VFP.Devices
 		/// <param name="cmd"></param>
 		/// <param name="param"></param>
 		/// <returns></returns>
-		protected virtual byte[] LoggingGetVarData_CmdStandard(byte cmd, byte[] param)
+		protected virtual byte[] LoggingGetVarData_CmdStandard(byte cmd, params byte[] param)
 		{
 			// Create
 			AECommLibrary.AEBusCmdData c = new AECommLibrary.AEBusCmdData(cmd);
@@ -1068,6 +1068,11 @@ namespace VFP.Devices
 
 
 		#region IUnitInfo
+
+		/// <summary>
+		/// True while Unlock runs.
+		/// </summary>
+		protected bool UnlockingFlag { get; set; }
 
 		/// <summary>
 		/// Unlocks the generator using an alternate method to support 3.2D / 3.5F flash

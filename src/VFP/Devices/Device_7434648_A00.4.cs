@@ -172,7 +172,7 @@ namespace VFP.Devices
         }
         // Sends an arbitrary command with the given parameter bytes and returns the reply payload.
         // Errors give the same one-byte 0xFF marker as the snapshot read.
-        protected virtual byte[] LoggingGetVarData_CmdStandard(byte cmd, byte[] param)
+        protected virtual byte[] LoggingGetVarData_CmdStandard(byte cmd, params byte[] param)
         {
             AEBusCmdData b = new AEBusCmdData(cmd);
             b.WriteByteArray(param);

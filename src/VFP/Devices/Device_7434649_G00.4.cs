@@ -81,7 +81,7 @@ namespace VFP.Devices
 			return snapshot;
 		}
 
-		protected virtual byte[] LoggingGetVarData_CmdStandard(byte cmd, byte[] param)
+		protected virtual byte[] LoggingGetVarData_CmdStandard(byte cmd, params byte[] param)
 		{
 			//Read the data set from this element
 			AEBusCmdData cmdData = new AEBusCmdData(cmd);

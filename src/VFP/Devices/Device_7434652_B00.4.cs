@@ -122,7 +122,7 @@ namespace VFP.Devices {
 
         // Sends any standard command with a caller-supplied parameter block and returns the reply
         // bytes, or the one-byte 0xFF marker on failure.
-        protected virtual byte[] LoggingGetVarData_CmdStandard(byte cmd, byte[] param) {
+        protected virtual byte[] LoggingGetVarData_CmdStandard(byte cmd, params byte[] param) {
             AECommLibrary.AEBusCmdData cmdData = new AECommLibrary.AEBusCmdData(cmd);
             cmdData.WriteByteArray(param);
             if(Comm.Execute(cmdData, true) != 0) {

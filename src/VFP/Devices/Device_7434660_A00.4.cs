@@ -159,7 +159,7 @@ namespace VFP.Devices
 
         // Sends any command with the given parameter bytes and returns the raw reply. It shares
         // the same single 0xFF byte failure result as the snapshot request.
-        protected virtual byte[] LoggingGetVarData_CmdStandard(byte cmd, byte[] param)
+        protected virtual byte[] LoggingGetVarData_CmdStandard(byte cmd, params byte[] param)
         {
             AEBusCmdData command = new AEBusCmdData(cmd);
             command.WriteByteArray(param);

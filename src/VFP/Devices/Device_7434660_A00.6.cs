@@ -1227,9 +1227,9 @@ namespace VFP.Devices
 
             limit = BitConverter.ToUInt16(cmdData.ReceivedData, 0);
 
-            // The value read is also cached in the base class's MaxPower, so later code that uses
+            // The value read is also cached in MaxPower, so later code that uses
             // the cached limit reflects the last successful read.
-            base.MaxPower = limit;
+            MaxPower = limit;
 
             return (status);
         }
@@ -1253,7 +1253,7 @@ namespace VFP.Devices
             limit = BitConverter.ToUInt16(cmdData.ReceivedData, 0);
 
             // The limit is cached in ReflectedPowerLimit, and only after a successful read.
-            base.ReflectedPowerLimit = limit;
+            ReflectedPowerLimit = limit;
 
             return (status);
         }
@@ -1301,7 +1301,7 @@ namespace VFP.Devices
             value = BitConverter.ToUInt16(cmdData.ReceivedData, 0);
             // Only selector 1 updates the cached MaxExternalLimit. The user limit read with
             // selector 0 is not cached.
-            base.MaxExternalLimit = value;
+            MaxExternalLimit = value;
 
             return (status);
         }
@@ -1332,7 +1332,7 @@ namespace VFP.Devices
 
             mode = BitConverter.ToUInt16(cmdData.ReceivedData, 0);
 
-            base.PulseMasterSlaveMode = mode;
+            PulseMasterSlaveMode = mode;
 
             return (status);
         }
@@ -1490,9 +1490,9 @@ namespace VFP.Devices
 
             mode = BitConverter.ToUInt16(cmdData.ReceivedData, 0);
 
-            // The arc mode is cached in the base class's PulseArcMode, and only after a successful
+            // The arc mode is cached in PulseArcMode, and only after a successful
             // read.
-            base.PulseArcMode = mode;
+            PulseArcMode = mode;
 
             return (status);
         }

@@ -6,6 +6,7 @@ using VFP.Forms;
 using VFP.Forms.Configuration;
 using VFP.Forms.Configuration.General;
 using VFP.Forms.Configuration.Pulsing;
+using Common = VFP.Forms.Common;
 
 namespace VFP.Devices
 {

@@ -4,6 +4,7 @@ using VFP.Communication;
 using VFP.Forms;
 using VFP.Forms.Configuration;
 using VFP.Forms.Configuration.Frequency;
+using Common = VFP.Forms.Common;
 
 namespace VFP.Devices
 {

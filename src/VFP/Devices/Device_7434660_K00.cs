@@ -113,7 +113,7 @@ namespace VFP.Devices
             // count follows as an unsigned 16-bit value.
             cmd.WriteByte(12);
             cmd.WriteUShort(events);
-            return Comm.Execute(cmd, waitingResponse: true);
+            return Comm.Execute(cmd, true);
         }
 
         /// <summary>
@@ -127,7 +127,7 @@ namespace VFP.Devices
             events = 0;
             AECommLibrary.AEBusCmdData cmd = new AECommLibrary.AEBusCmdData(199);
             cmd.WriteByte(15);
-            int ret = Comm.Execute(cmd, waitingResponse: true);
+            int ret = Comm.Execute(cmd, true);
             if (ret != 0)
             {
                 return ret;

@@ -6,7 +6,7 @@ using AECommLibrary;
 using WinForms = System.Windows.Forms;
 
 namespace VFP.Devices {
-    public class Device_7434660_xJ03a : Device_7434660_K00, IHealthTest {
+    public partial class Device_7434660_xJ03a : Device_7434660_K00, IHealthTest {
         public Device_7434660_xJ03a(AEBusComm comm, Communication.CommunicationParams param) : base(comm, param) {
 
         }

@@ -160,7 +160,7 @@ namespace VFP.Devices
 
         // Sends any command with the given parameter bytes and returns its reply, or { 255 } on
         // failure.
-        protected virtual byte[] LoggingGetVarData_CmdStandard(byte cmd, byte[] param)
+        protected virtual byte[] LoggingGetVarData_CmdStandard(byte cmd, params byte[] param)
         {
             AEBusCmdData command = new AEBusCmdData(cmd);
             command.WriteByteArray(param);

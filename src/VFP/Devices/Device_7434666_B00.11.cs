@@ -190,7 +190,7 @@ namespace VFP.Devices
             // active recipe, bytes 1 to 2 for the iteration, byte 3 for the step and byte 4 for
             // the flags.
             command.WriteByte(1);
-            int returnValue = Comm.Execute(command, statistics: true);
+            int returnValue = Comm.Execute(command, true);
             if (returnValue != (int)ErrorCode.Result_OK)
             {
                 return returnValue;
@@ -222,7 +222,7 @@ namespace VFP.Devices
             command.WriteByte(moduleID);
             command.WriteByte(blockOffset);
             command.WriteByte(3);    // Reserved byte, write 0x03
-            int returnValue = Comm.Execute(command, statistics: true);
+            int returnValue = Comm.Execute(command, true);
             if (returnValue != (int)ErrorCode.Result_OK)
             {
                 return returnValue;
@@ -248,7 +248,7 @@ namespace VFP.Devices
         {
             AEBusCmdData command = new AEBusCmdData((byte)MCTCommands.ControlLoopMode);
             command.WriteByte((byte)MCTCommands.ControlLoopMode);
-            int returnValue = Comm.Execute(command, statistics: true);
+            int returnValue = Comm.Execute(command, true);
             if (returnValue != (int)ErrorCode.Result_OK)
             {
                 return returnValue;
@@ -272,7 +272,7 @@ namespace VFP.Devices
         {
             freq = 0;
             AEBusCmdData command = new AEBusCmdData((byte)MCTCommands.PulseFrequency);
-            int returnValue = Comm.Execute(command, statistics: true);
+            int returnValue = Comm.Execute(command, true);
             if (returnValue != (int)ErrorCode.Result_OK)
             {
                 return returnValue;
@@ -293,7 +293,7 @@ namespace VFP.Devices
         {
             dutyCycle = 0;
             AEBusCmdData command = new AEBusCmdData((byte)MCTCommands.PulseDutyCycle);
-            int returnValue = Comm.Execute(command, statistics: true);
+            int returnValue = Comm.Execute(command, true);
             if (returnValue != (int)ErrorCode.Result_OK)
             {
                 return returnValue;
@@ -316,7 +316,7 @@ namespace VFP.Devices
         {
             AEBusCmdData command = new AEBusCmdData((byte)MCTCommands.FirmwareRevision);
             command.WriteByte((byte)MCTCommands.MotherboardFPGAFirmwareRevisionNumber);
-            int returnValue = Comm.Execute(command, statistics: true);
+            int returnValue = Comm.Execute(command, true);
             if (returnValue != (int)ErrorCode.Result_OK)
             {
                 return returnValue;
@@ -337,7 +337,7 @@ namespace VFP.Devices
         {
             AEBusCmdData command = new AEBusCmdData((byte)MCTCommands.FirmwareRevision);
             command.WriteByte((byte)MCTCommands.ColdfireBootloaderRevisionNumber);
-            int returnValue = Comm.Execute(command, statistics: true);
+            int returnValue = Comm.Execute(command, true);
             if (returnValue != (int)ErrorCode.Result_OK)
             {
                 return returnValue;
@@ -356,7 +356,7 @@ namespace VFP.Devices
         {
             AEBusCmdData command = new AEBusCmdData((byte)MCTCommands.FirmwareRevision);
             command.WriteByte((byte)MCTCommands.ColdfireFPGARevisionNumber);
-            int returnValue = Comm.Execute(command, statistics: true);
+            int returnValue = Comm.Execute(command, true);
             if (returnValue != (int)ErrorCode.Result_OK)
             {
                 return returnValue;
@@ -375,7 +375,7 @@ namespace VFP.Devices
         {
             AEBusCmdData command = new AEBusCmdData((byte)MCTCommands.FirmwareRevision);
             command.WriteByte((byte)MCTCommands.CommCardAppRevisionNumber);
-            int returnValue = Comm.Execute(command, statistics: true);
+            int returnValue = Comm.Execute(command, true);
             if (returnValue != (int)ErrorCode.Result_OK)
             {
                 return returnValue;
@@ -394,7 +394,7 @@ namespace VFP.Devices
         {
             AEBusCmdData command = new AEBusCmdData((byte)MCTCommands.FirmwareRevision);
             command.WriteByte((byte)MCTCommands.CommCardBootloaderRevisionNumber);
-            int returnValue = Comm.Execute(command, statistics: true);
+            int returnValue = Comm.Execute(command, true);
             if (returnValue != (int)ErrorCode.Result_OK)
             {
                 return returnValue;
@@ -413,7 +413,7 @@ namespace VFP.Devices
         {
             AEBusCmdData command = new AEBusCmdData((byte)MCTCommands.FirmwareRevision);
             command.WriteByte((byte)MCTCommands.CommCardFPGARevisionNumber);
-            int returnValue = Comm.Execute(command, statistics: true);
+            int returnValue = Comm.Execute(command, true);
             if (returnValue != (int)ErrorCode.Result_OK)
             {
                 return returnValue;
@@ -432,7 +432,7 @@ namespace VFP.Devices
         {
             AEBusCmdData command = new AEBusCmdData((byte)MCTCommands.FirmwareRevision);
             command.WriteByte((byte)MCTCommands.DCControlMainFPGARevisionNumber);
-            int returnValue = Comm.Execute(command, statistics: true);
+            int returnValue = Comm.Execute(command, true);
             if (returnValue != (int)ErrorCode.Result_OK)
             {
                 return returnValue;
@@ -451,7 +451,7 @@ namespace VFP.Devices
         {
             AEBusCmdData command = new AEBusCmdData((byte)MCTCommands.FirmwareRevision);
             command.WriteByte((byte)MCTCommands.DCControlBoostFPGARevisionNumber);
-            int returnValue = Comm.Execute(command, statistics: true);
+            int returnValue = Comm.Execute(command, true);
             if (returnValue != (int)ErrorCode.Result_OK)
             {
                 return returnValue;
@@ -470,7 +470,7 @@ namespace VFP.Devices
         {
             AEBusCmdData command = new AEBusCmdData((byte)MCTCommands.FirmwareRevision);
             command.WriteByte((byte)MCTCommands.DCControlBuckFPGARevisionNumber);
-            int returnValue = Comm.Execute(command, statistics: true);
+            int returnValue = Comm.Execute(command, true);
             if (returnValue != (int)ErrorCode.Result_OK)
             {
                 return returnValue;
@@ -489,7 +489,7 @@ namespace VFP.Devices
         {
             AEBusCmdData command = new AEBusCmdData((byte)MCTCommands.FirmwareRevision);
             command.WriteByte((byte)MCTCommands.RFControlFPGARevisionNumber);
-            int returnValue = Comm.Execute(command, statistics: true);
+            int returnValue = Comm.Execute(command, true);
             if (returnValue != (int)ErrorCode.Result_OK)
             {
                 return returnValue;
@@ -515,7 +515,7 @@ namespace VFP.Devices
             // Every arc getter sends the ArcConfiguration command with one selector byte and reads
             // a fixed-width value from offset 0 of the reply.
             command.WriteByte((byte)ArcConfigurationCommands.ArcEventsPerRun);
-            int returnValue = Comm.Execute(command, statistics: true);
+            int returnValue = Comm.Execute(command, true);
             if (returnValue != (int)ErrorCode.Result_OK)
             {
                 return returnValue;
@@ -536,7 +536,7 @@ namespace VFP.Devices
             events = 0;
             AEBusCmdData command = new AEBusCmdData((byte)MCTCommands.ArcConfiguration);
             command.WriteByte((byte)ArcConfigurationCommands.ArcEventsPerSecond);
-            int returnValue = Comm.Execute(command, statistics: true);
+            int returnValue = Comm.Execute(command, true);
             if (returnValue != (int)ErrorCode.Result_OK)
             {
                 return returnValue;
@@ -556,7 +556,7 @@ namespace VFP.Devices
             time = 0;
             AEBusCmdData command = new AEBusCmdData((byte)MCTCommands.ArcConfiguration);
             command.WriteByte((byte)ArcConfigurationCommands.ArcSuppressionTime);
-            int returnValue = Comm.Execute(command, statistics: true);
+            int returnValue = Comm.Execute(command, true);
             if (returnValue != (int)ErrorCode.Result_OK)
             {
                 return returnValue;
@@ -576,7 +576,7 @@ namespace VFP.Devices
             mode = 0;
             AEBusCmdData command = new AEBusCmdData((byte)MCTCommands.ArcConfiguration);
             command.WriteByte((byte)ArcConfigurationCommands.ReflectedPowerDetectedMode);
-            int returnValue = Comm.Execute(command, statistics: true);
+            int returnValue = Comm.Execute(command, true);
             if (returnValue != (int)ErrorCode.Result_OK)
             {
                 return returnValue;
@@ -596,7 +596,7 @@ namespace VFP.Devices
             mode = 0;
             AEBusCmdData command = new AEBusCmdData((byte)MCTCommands.ArcConfiguration);
             command.WriteByte((byte)ArcConfigurationCommands.ExternalArcDetectedMode);
-            int returnValue = Comm.Execute(command, statistics: true);
+            int returnValue = Comm.Execute(command, true);
             if (returnValue != (int)ErrorCode.Result_OK)
             {
                 return returnValue;
@@ -616,7 +616,7 @@ namespace VFP.Devices
             state = 0;
             AEBusCmdData command = new AEBusCmdData((byte)MCTCommands.ArcConfiguration);
             command.WriteByte((byte)ArcConfigurationCommands.ArcRFOffLatch);
-            int returnValue = Comm.Execute(command, statistics: true);
+            int returnValue = Comm.Execute(command, true);
             if (returnValue != (int)ErrorCode.Result_OK)
             {
                 return returnValue;
@@ -636,7 +636,7 @@ namespace VFP.Devices
             mode = 0;
             AEBusCmdData command = new AEBusCmdData((byte)MCTCommands.ArcConfiguration);
             command.WriteByte((byte)ArcConfigurationCommands.ArcOutputControlMode);
-            int returnValue = Comm.Execute(command, statistics: true);
+            int returnValue = Comm.Execute(command, true);
             if (returnValue != (int)ErrorCode.Result_OK)
             {
                 return returnValue;
@@ -656,7 +656,7 @@ namespace VFP.Devices
             time = 0;
             AEBusCmdData command = new AEBusCmdData((byte)MCTCommands.ArcConfiguration);
             command.WriteByte((byte)ArcConfigurationCommands.ArcReleaseTime);
-            int returnValue = Comm.Execute(command, statistics: true);
+            int returnValue = Comm.Execute(command, true);
             if (returnValue != (int)ErrorCode.Result_OK)
             {
                 return returnValue;
@@ -676,7 +676,7 @@ namespace VFP.Devices
             time = 0;
             AEBusCmdData command = new AEBusCmdData((byte)MCTCommands.ArcConfiguration);
             command.WriteByte((byte)ArcConfigurationCommands.ArcRestoreRampTime);
-            int returnValue = Comm.Execute(command, statistics: true);
+            int returnValue = Comm.Execute(command, true);
             if (returnValue != (int)ErrorCode.Result_OK)
             {
                 return returnValue;
@@ -696,7 +696,7 @@ namespace VFP.Devices
             attempts = 0;
             AEBusCmdData command = new AEBusCmdData((byte)MCTCommands.ArcConfiguration);
             command.WriteByte((byte)ArcConfigurationCommands.MaximumArcRestoreAttempts);
-            int returnValue = Comm.Execute(command, statistics: true);
+            int returnValue = Comm.Execute(command, true);
             if (returnValue != (int)ErrorCode.Result_OK)
             {
                 return returnValue;
@@ -716,7 +716,7 @@ namespace VFP.Devices
             window = 0;
             AEBusCmdData command = new AEBusCmdData((byte)MCTCommands.ArcConfiguration);
             command.WriteByte((byte)ArcConfigurationCommands.ReflectionCoeffcientWindow);
-            int returnValue = Comm.Execute(command, statistics: true);
+            int returnValue = Comm.Execute(command, true);
             if (returnValue != (int)ErrorCode.Result_OK)
             {
                 return returnValue;
@@ -736,7 +736,7 @@ namespace VFP.Devices
             events = 0;
             AEBusCmdData command = new AEBusCmdData((byte)MCTCommands.ArcConfiguration);
             command.WriteByte((byte)ArcConfigurationCommands.CumulativeArcEvents);
-            int returnValue = Comm.Execute(command, statistics: true);
+            int returnValue = Comm.Execute(command, true);
             if (returnValue != (int)ErrorCode.Result_OK)
             {
                 return returnValue;
@@ -757,7 +757,7 @@ namespace VFP.Devices
             mode = 0;
             AEBusCmdData command = new AEBusCmdData((byte)MCTCommands.ArcConfiguration);
             command.WriteByte((byte)ArcConfigurationCommands.GammaArcDetectionMode);
-            int returnValue = Comm.Execute(command, statistics: true);
+            int returnValue = Comm.Execute(command, true);
             if (returnValue != (int)ErrorCode.Result_OK)
             {
                 return returnValue;
@@ -783,7 +783,7 @@ namespace VFP.Devices
             // zero-filled buffer of IP-address length and not the old one.
             address = new byte[(uint)NetworkValues.IPAddressSize];
 
-            int returnValue = Comm.Execute(command, statistics: true);
+            int returnValue = Comm.Execute(command, true);
             if (returnValue != (int)ErrorCode.Result_OK)
             {
                 return returnValue;
@@ -804,7 +804,7 @@ namespace VFP.Devices
             command.WriteByte((byte)NetworkCommands.Gateway);
             address = new byte[(uint)NetworkValues.IPAddressSize];
 
-            int returnValue = Comm.Execute(command, statistics: true);
+            int returnValue = Comm.Execute(command, true);
             if (returnValue != (int)ErrorCode.Result_OK)
             {
                 return returnValue;
@@ -825,7 +825,7 @@ namespace VFP.Devices
             command.WriteByte((byte)NetworkCommands.SubnetMask);
             address = new byte[(uint)NetworkValues.IPAddressSize];
 
-            int returnValue = Comm.Execute(command, statistics: true);
+            int returnValue = Comm.Execute(command, true);
             if (returnValue != (int)ErrorCode.Result_OK)
             {
                 return returnValue;
@@ -848,7 +848,7 @@ namespace VFP.Devices
             // of MACAddressSize bytes.
             macID = new byte[(uint)NetworkValues.MACAddressSize];
 
-            int returnValue = Comm.Execute(command, statistics: true);
+            int returnValue = Comm.Execute(command, true);
             if (returnValue != (int)ErrorCode.Result_OK)
             {
                 return returnValue;
@@ -873,7 +873,7 @@ namespace VFP.Devices
             AEBusCmdData command = new AEBusCmdData((byte)MCTCommands.Network);
             command.WriteByte((byte)NetworkCommands.PHYStatus);
 
-            int returnValue = Comm.Execute(command, statistics: true);
+            int returnValue = Comm.Execute(command, true);
             if (returnValue != (int)ErrorCode.Result_OK)
             {
                 return returnValue;
@@ -918,7 +918,7 @@ namespace VFP.Devices
             command.WriteByte((byte)NetworkCommands.DHCPEnabled);
             // This is cleared first so a failed read reports DHCP as disabled.
             enabled = false;
-            int returnValue = Comm.Execute(command, statistics: true);
+            int returnValue = Comm.Execute(command, true);
             if (returnValue != (int)ErrorCode.Result_OK)
             {
                 return returnValue;
@@ -953,7 +953,7 @@ namespace VFP.Devices
                 command.WriteByte((byte)ReadInformationSubMsgID.ERROR_DESCRIPTION);
                 command.WriteUShort(faultCode);
 
-                int returnValue = Comm.Execute(command, statistics: true);
+                int returnValue = Comm.Execute(command, true);
                 if (returnValue != (int)ErrorCode.Result_OK)
                 {
                     return returnValue;
@@ -990,7 +990,7 @@ namespace VFP.Devices
                 command.WriteByte((byte)ReadInformationSubMsgID.WARNING_DESCRIPTION);
                 command.WriteUShort(warningCode);
 
-                int returnValue = Comm.Execute(command, statistics: true);
+                int returnValue = Comm.Execute(command, true);
 
                 if (returnValue != (int)ErrorCode.Result_OK)
                 {
@@ -1018,7 +1018,7 @@ namespace VFP.Devices
             AEBusCmdData command = new AEBusCmdData((byte)MCTCommands.DNS);
             command.WriteByte((byte)DNSCommands.GetDomainName);
 
-            int returnValue = Comm.Execute(command, statistics: true);
+            int returnValue = Comm.Execute(command, true);
             if (returnValue != (int)ErrorCode.Result_OK)
             {
                 return returnValue;
@@ -1039,7 +1039,7 @@ namespace VFP.Devices
             command.WriteByte((byte)DNSCommands.GetDNSAddress);
             address = new byte[(uint)NetworkValues.IPAddressSize];
 
-            int returnValue = Comm.Execute(command, statistics: true);
+            int returnValue = Comm.Execute(command, true);
             if (returnValue != (int)ErrorCode.Result_OK)
             {
                 return returnValue;
@@ -1059,7 +1059,7 @@ namespace VFP.Devices
             AEBusCmdData command = new AEBusCmdData((byte)MCTCommands.DNS);
             command.WriteByte((byte)DNSCommands.GetDNSConfigurationSetting);
 
-            int returnValue = Comm.Execute(command, statistics: true);
+            int returnValue = Comm.Execute(command, true);
             if (returnValue != (int)ErrorCode.Result_OK)
             {
                 return returnValue;
@@ -1090,7 +1090,7 @@ namespace VFP.Devices
                 command.SubCommand = (byte)TuningSubCommands.ReadLogContents;
                 command.WriteUShort(offset);
 
-                int returnValue = Comm.Execute(command, statistics: true);
+                int returnValue = Comm.Execute(command, true);
                 if (returnValue != (int)ErrorCode.Result_OK)
                 {
                     return returnValue;
@@ -1140,7 +1140,7 @@ namespace VFP.Devices
                 // difference from the overload above.
                 command.WriteUShort(state);
 
-                int returnValue = Comm.Execute(command, statistics: true);
+                int returnValue = Comm.Execute(command, true);
                 if (returnValue != (int)ErrorCode.Result_OK)
                 {
                     return returnValue;
@@ -1178,7 +1178,7 @@ namespace VFP.Devices
             command.SubCommand = (byte)PerformanceMonitorSubCommands.Read;
             command.WriteUShort((ushort)1);
 
-            int returnValue = Comm.Execute(command, statistics: true);
+            int returnValue = Comm.Execute(command, true);
 
             if (returnValue != (int)ErrorCode.Result_OK)
             {
@@ -1223,7 +1223,7 @@ namespace VFP.Devices
             // The 16-bit offset is sent widened to a 4-byte field.
             command.WriteUInt(offset);
 
-            int returnValue = Comm.Execute(command, statistics: true);
+            int returnValue = Comm.Execute(command, true);
             if (returnValue != (int)ErrorCode.Result_OK)
             {
                 return returnValue;
@@ -1244,7 +1244,7 @@ namespace VFP.Devices
             command.SubCommand = (byte)MonitorSubCommands.AirFlow;
             // ReadValue asks the device for the current measurement instead of setting one.
             command.WriteUShort((ushort)ACPointValue.ReadValue);
-            int returnValue = Comm.Execute(command, statistics: true);
+            int returnValue = Comm.Execute(command, true);
             if (returnValue != (int)ErrorCode.Result_OK)
             {
                 return returnValue;
@@ -1269,7 +1269,7 @@ namespace VFP.Devices
             AEBusCmdData command = new AEBusCmdData((byte)MCTCommands.Monitor);
             command.SubCommand = (byte)MonitorSubCommands.ACLineVolts;
             command.WriteUShort((ushort)ACPointValue.ReadValue);
-            int returnValue = Comm.Execute(command, statistics: true);
+            int returnValue = Comm.Execute(command, true);
             if (returnValue != (int)ErrorCode.Result_OK)
             {
                 return returnValue;
@@ -1298,7 +1298,7 @@ namespace VFP.Devices
             AEBusCmdData command = new AEBusCmdData((byte)MCTCommands.Monitor);
             command.SubCommand = (byte)MonitorSubCommands.UserCardSetpointInput;
             command.WriteUShort(source);
-            int returnValue = Comm.Execute(command, statistics: true);
+            int returnValue = Comm.Execute(command, true);
             if (returnValue != (int)ErrorCode.Result_OK)
             {
                 return returnValue;
@@ -1323,7 +1323,7 @@ namespace VFP.Devices
             AEBusCmdData command = new AEBusCmdData((byte)MCTCommands.Monitor);
             command.SubCommand = (byte)MonitorSubCommands.UserCardForwardPower;
             command.WriteUShort(source);
-            int returnValue = Comm.Execute(command, statistics: true);
+            int returnValue = Comm.Execute(command, true);
             if (returnValue != (int)ErrorCode.Result_OK)
             {
                 return returnValue;
@@ -1346,7 +1346,7 @@ namespace VFP.Devices
             AEBusCmdData command = new AEBusCmdData((byte)MCTCommands.Monitor);
             command.SubCommand = (byte)MonitorSubCommands.UserCardReflectedPower;
             command.WriteUShort(source);
-            int returnValue = Comm.Execute(command, statistics: true);
+            int returnValue = Comm.Execute(command, true);
             if (returnValue != (int)ErrorCode.Result_OK)
             {
                 return returnValue;
@@ -1369,7 +1369,7 @@ namespace VFP.Devices
             AEBusCmdData command = new AEBusCmdData((byte)MCTCommands.Monitor);
             command.SubCommand = (byte)MonitorSubCommands.UserCardDeliveredPower;
             command.WriteUShort(source);
-            int returnValue = Comm.Execute(command, statistics: true);
+            int returnValue = Comm.Execute(command, true);
             if (returnValue != (int)ErrorCode.Result_OK)
             {
                 return returnValue;
@@ -1392,7 +1392,7 @@ namespace VFP.Devices
             AEBusCmdData command = new AEBusCmdData((byte)MCTCommands.Monitor);
             command.SubCommand = (byte)MonitorSubCommands.UserCardDCBiasInput;
             command.WriteUShort(source);
-            int returnValue = Comm.Execute(command, statistics: true);
+            int returnValue = Comm.Execute(command, true);
             if (returnValue != (int)ErrorCode.Result_OK)
             {
                 return returnValue;

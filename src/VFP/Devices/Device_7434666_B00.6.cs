@@ -99,7 +99,7 @@ namespace VFP.Devices
                 return returnData;
             }
         }
-        protected virtual byte[] LoggingGetVarData_CmdStandard(byte cmd, byte[] param)
+        protected virtual byte[] LoggingGetVarData_CmdStandard(byte cmd, params byte[] param)
         {
             AEBusCmdData cmdObject = new AEBusCmdData(cmd);
             cmdObject.WriteByteArray(param);

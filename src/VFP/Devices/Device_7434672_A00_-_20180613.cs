@@ -214,7 +214,7 @@ namespace VFP.Devices
     }
     // Sends an arbitrary command with caller-supplied parameter bytes, with the same copy and
     // failure convention as the snapshot read.
-    protected virtual byte[] LoggingGetVarData_CmdStandard(byte cmd, byte[] param)
+    protected virtual byte[] LoggingGetVarData_CmdStandard(byte cmd, params byte[] param)
     {
       var Data = new AEBusCmdData(cmd);
       Data.WriteByteArray(param);

@@ -101,7 +101,7 @@ namespace VFP.Devices
         /// Sends any command byte with a raw parameter block and returns the reply bytes. Failures
         /// are reported with the same one-byte 0xFF marker as the snapshot read.
         /// </summary>
-        protected virtual byte[] LoggingGetVarData_CmdStandard(byte cmd, byte[] param)
+        protected virtual byte[] LoggingGetVarData_CmdStandard(byte cmd, params byte[] param)
         {
             AECommLibrary.AEBusCmdData data = new AECommLibrary.AEBusCmdData(cmd);
             data.WriteByteArray(param);

@@ -53,7 +53,7 @@ namespace VFP.Devices
             };
             // A non-zero return is the bus error code. It is passed back unchanged, and the ref
             // argument keeps the caller's value, so callers must check the result before using it.
-            int ret = Comm.Execute(cmd, waitingResponse: true);
+            int ret = Comm.Execute(cmd, true);
             if (ret != 0)
             {
                 return ret;
@@ -74,7 +74,7 @@ namespace VFP.Devices
             {
                 SubCommand = 6
             };
-            int ret = Comm.Execute(cmd, waitingResponse: true);
+            int ret = Comm.Execute(cmd, true);
             if (ret != 0)
             {
                 return ret;
@@ -89,7 +89,7 @@ namespace VFP.Devices
             {
                 SubCommand = 7
             };
-            int ret = Comm.Execute(cmd, waitingResponse: true);
+            int ret = Comm.Execute(cmd, true);
             if (ret != 0)
             {
                 return ret;
@@ -104,7 +104,7 @@ namespace VFP.Devices
             {
                 SubCommand = 8
             };
-            int ret = Comm.Execute(cmd, waitingResponse: true);
+            int ret = Comm.Execute(cmd, true);
             if (ret != 0)
             {
                 return ret;
@@ -123,7 +123,7 @@ namespace VFP.Devices
             {
                 SubCommand = 15
             };
-            int ret = Comm.Execute(cmd, waitingResponse: true);
+            int ret = Comm.Execute(cmd, true);
             if (ret != 0)
             {
                 return ret;
@@ -138,7 +138,7 @@ namespace VFP.Devices
             {
                 SubCommand = 16
             };
-            int ret = Comm.Execute(cmd, waitingResponse: true);
+            int ret = Comm.Execute(cmd, true);
             if (ret != 0)
             {
                 return ret;
@@ -157,7 +157,7 @@ namespace VFP.Devices
             {
                 SubCommand = 17
             };
-            int ret = Comm.Execute(cmd, waitingResponse: true);
+            int ret = Comm.Execute(cmd, true);
             if (ret != 0)
             {
                 return ret;
@@ -174,7 +174,7 @@ namespace VFP.Devices
             {
                 SubCommand = 20
             };
-            int ret = Comm.Execute(cmd, waitingResponse: true);
+            int ret = Comm.Execute(cmd, true);
             if (ret != 0)
             {
                 return ret;
@@ -189,7 +189,7 @@ namespace VFP.Devices
             {
                 SubCommand = 21
             };
-            int ret = Comm.Execute(cmd, waitingResponse: true);
+            int ret = Comm.Execute(cmd, true);
             if (ret != 0)
             {
                 return ret;
@@ -204,7 +204,7 @@ namespace VFP.Devices
             {
                 SubCommand = 22
             };
-            int ret = Comm.Execute(cmd, waitingResponse: true);
+            int ret = Comm.Execute(cmd, true);
             if (ret != 0)
             {
                 return ret;
@@ -219,7 +219,7 @@ namespace VFP.Devices
             {
                 SubCommand = 23
             };
-            int ret = Comm.Execute(cmd, waitingResponse: true);
+            int ret = Comm.Execute(cmd, true);
             if (ret != 0)
             {
                 return ret;
@@ -238,7 +238,7 @@ namespace VFP.Devices
             {
                 SubCommand = 44
             };
-            int ret = Comm.Execute(cmd, waitingResponse: true);
+            int ret = Comm.Execute(cmd, true);
             if (ret != 0)
             {
                 return ret;

@@ -49,6 +49,7 @@ using VFP.Forms.Statistics;
 using VFP.Forms.TuningLog;
 using VFP.Forms.EasyButton;
 using VFP.Forms.Configuration;
+using Common = VFP.Forms.Common;
 
 namespace VFP.Devices
 {

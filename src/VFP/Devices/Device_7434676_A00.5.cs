@@ -117,7 +117,7 @@ namespace VFP.Devices
 
 		// Sends an arbitrary command byte with a caller-supplied parameter block and returns the
 		// raw reply. A failed call returns the single byte 0xff.
-		protected virtual byte[] LoggingGetVarData_CmdStandard(byte cmd, byte[] param)
+		protected virtual byte[] LoggingGetVarData_CmdStandard(byte cmd, params byte[] param)
 		{
 			var cmdData = new AEBusCmdData(cmd);
 			cmdData.WriteByteArray(param);

@@ -70,7 +70,7 @@ namespace VFP.Devices
             busCmd.WriteByte(0); //Internal Log Memory Buffer Mode
             busCmd.WriteByte(4); //Get
 
-            int returnValue = this.Comm.Execute(busCmd, useMutex: true);
+            int returnValue = this.Comm.Execute(busCmd, true);
             if (returnValue != CommErrors.Success)
             {
                 return returnValue;
@@ -91,7 +91,7 @@ namespace VFP.Devices
             busCmd.WriteByte(1); //Communication Log Memory Buffer Mode
             busCmd.WriteByte(4); //Get
 
-            int returnValue = this.Comm.Execute(busCmd, useMutex: true);
+            int returnValue = this.Comm.Execute(busCmd, true);
             if (returnValue != CommErrors.Success)
             {
                 return returnValue;
@@ -112,7 +112,7 @@ namespace VFP.Devices
             busCmd.WriteByte(0); //Internal Log Event
             busCmd.WriteByte(5); //Get
 
-            int returnValue = this.Comm.Execute(busCmd, useMutex: true);
+            int returnValue = this.Comm.Execute(busCmd, true);
             if (returnValue != CommErrors.Success)
             {
                 return returnValue;
@@ -135,7 +135,7 @@ namespace VFP.Devices
             busCmd.WriteUShort(0); //Internal Log Event
             busCmd.WriteUShort(0); //Get
 
-            int returnValue = this.Comm.Execute(busCmd, useMutex: true);
+            int returnValue = this.Comm.Execute(busCmd, true);
             if (returnValue != CommErrors.Success)
             {
                 return returnValue;
@@ -165,7 +165,7 @@ namespace VFP.Devices
             busCmd.WriteUShort(1); //Internal Log Event
             busCmd.WriteUShort(eventNumber); //Get
 
-            int returnValue = this.Comm.Execute(busCmd, useMutex: true);
+            int returnValue = this.Comm.Execute(busCmd, true);
             if (returnValue != CommErrors.Success)
             {
                 return returnValue;
@@ -220,7 +220,7 @@ namespace VFP.Devices
             // Select Interface
             busCmd.WriteUShort(0x0001); // Coldfire Host Port
 
-            int returnValue = this.Comm.Execute(busCmd, useMutex: true);
+            int returnValue = this.Comm.Execute(busCmd, true);
             if (returnValue != CommErrors.Success)
             {
                 return returnValue;
@@ -240,7 +240,7 @@ namespace VFP.Devices
             // Select Interface Coldfire Flash Port
             busCmd.WriteUShort(0x0002);
 
-            int returnValue = this.Comm.Execute(busCmd, useMutex: true);
+            int returnValue = this.Comm.Execute(busCmd, true);
             if (returnValue != CommErrors.Success)
             {
                 return returnValue;
@@ -259,7 +259,7 @@ namespace VFP.Devices
             // Select Interface
             busCmd.WriteUShort(0x0004); // Ethernet Port
 
-            int returnValue = this.Comm.Execute(busCmd, useMutex: true);
+            int returnValue = this.Comm.Execute(busCmd, true);
             if (returnValue != CommErrors.Success)
             {
                 return returnValue;
@@ -288,7 +288,7 @@ namespace VFP.Devices
                 busCmd.WriteUShort(0x0000); // Internal Data Log
                 busCmd.WriteUShort(page);   // Send current Page Number
 
-                int returnValue = this.Comm.Execute(busCmd, useMutex: true);
+                int returnValue = this.Comm.Execute(busCmd, true);
                 if (returnValue != CommErrors.Success)
                 {
                     return returnValue;
@@ -358,7 +358,7 @@ namespace VFP.Devices
                 busCmd.WriteUShort(0x0001); // Communication Log
                 busCmd.WriteUShort(page);   // Send current Page Number
 
-                int returnValue = this.Comm.Execute(busCmd, useMutex: true);
+                int returnValue = this.Comm.Execute(busCmd, true);
                 if (returnValue != CommErrors.Success)
                 {
                     return returnValue;
@@ -410,7 +410,7 @@ namespace VFP.Devices
             busCmd.SubCommand = 0x19; //25;
             busCmd.WriteUShort(0x0000); // RF Drive Status command
 
-            int returnValue = this.Comm.Execute(busCmd, useMutex: true);
+            int returnValue = this.Comm.Execute(busCmd, true);
             if (returnValue != CommErrors.Success)
             {
                 return returnValue;
@@ -431,7 +431,7 @@ namespace VFP.Devices
 
             busCmd.WriteUShort(page);   // Send requested Page Number
 
-            int returnValue = this.Comm.Execute(busCmd, useMutex: true);
+            int returnValue = this.Comm.Execute(busCmd, true);
             if (returnValue != CommErrors.Success)
             {
                 return returnValue;
@@ -484,7 +484,7 @@ namespace VFP.Devices
             busCmd.WriteUShort(0x0000);   // Write (not Update) the Calibration Values
             busCmd.WriteUShort(0x0000);   // Write the Calibration offset Value
 
-            int returnValue = this.Comm.Execute(busCmd, useMutex: true);
+            int returnValue = this.Comm.Execute(busCmd, true);
             if (returnValue != CommErrors.Success)
             {
                 return returnValue;
@@ -504,7 +504,7 @@ namespace VFP.Devices
 
             busCmd.WriteUShort(source); //  0 = Drive, 1 = Secondary
 
-            int returnValue = this.Comm.Execute(busCmd, useMutex: true);
+            int returnValue = this.Comm.Execute(busCmd, true);
             if (returnValue != CommErrors.Success)
             {
                 return returnValue;
@@ -532,7 +532,7 @@ namespace VFP.Devices
                 busCmd.WriteUShort(0x3); // 3 = Secondary 2
             }
 
-            int returnValue = this.Comm.Execute(busCmd, useMutex: true);
+            int returnValue = this.Comm.Execute(busCmd, true);
             if (returnValue != CommErrors.Success)
             {
                 return returnValue;
@@ -554,7 +554,7 @@ namespace VFP.Devices
             busCmd.WriteUShort(Source);
             busCmd.WriteUShort(Thermistor);
 
-            int returnValue = this.Comm.Execute(busCmd, useMutex: true);
+            int returnValue = this.Comm.Execute(busCmd, true);
             if (returnValue != CommErrors.Success)
             {
                 return returnValue;
@@ -571,7 +571,7 @@ namespace VFP.Devices
             busCmd.SubCommand = 0x21; //33;
             busCmd.WriteUShort(Source);
 
-            int returnValue = this.Comm.Execute(busCmd, useMutex: true);
+            int returnValue = this.Comm.Execute(busCmd, true);
             if (returnValue != CommErrors.Success)
             {
                 return returnValue;
@@ -593,7 +593,7 @@ namespace VFP.Devices
             busCmd.SubCommand = 0x22; //34;
             busCmd.WriteUShort(Source);
 
-            int returnValue = this.Comm.Execute(busCmd, useMutex: true);
+            int returnValue = this.Comm.Execute(busCmd, true);
             if (returnValue != CommErrors.Success)
             {
                 return returnValue;
@@ -613,7 +613,7 @@ namespace VFP.Devices
             busCmd.SubCommand = 0x23; //35;
             busCmd.WriteUShort(Source);
 
-            int returnValue = this.Comm.Execute(busCmd, useMutex: true);
+            int returnValue = this.Comm.Execute(busCmd, true);
             if (returnValue != CommErrors.Success)
             {
                 return returnValue;
@@ -634,7 +634,7 @@ namespace VFP.Devices
             busCmd.WriteUShort(fpgaSelection);
             busCmd.WriteUShort(offset);
 
-            int returnValue = this.Comm.Execute(busCmd, useMutex: true);
+            int returnValue = this.Comm.Execute(busCmd, true);
             if (returnValue != CommErrors.Success)
             {
                 return returnValue;
@@ -652,7 +652,7 @@ namespace VFP.Devices
             busCmd.SubCommand = 0x30; //48;
             busCmd.WriteUShort(0);
 
-            int returnValue = this.Comm.Execute(busCmd, useMutex: true);
+            int returnValue = this.Comm.Execute(busCmd, true);
             if (returnValue != CommErrors.Success)
             {
                 return returnValue;
@@ -670,7 +670,7 @@ namespace VFP.Devices
             busCmd.SubCommand = 0x31; //49;
             busCmd.WriteUShort(0);
 
-            int returnValue = this.Comm.Execute(busCmd, useMutex: true);
+            int returnValue = this.Comm.Execute(busCmd, true);
             if (returnValue != CommErrors.Success)
             {
                 return returnValue;
@@ -689,7 +689,7 @@ namespace VFP.Devices
 
             busCmd.WriteUShort(source);
 
-            int returnValue = this.Comm.Execute(busCmd, useMutex: true);
+            int returnValue = this.Comm.Execute(busCmd, true);
             if (returnValue != CommErrors.Success)
             {
                 return returnValue;
@@ -710,7 +710,7 @@ namespace VFP.Devices
             busCmd.WriteUShort(0);
             busCmd.WriteUShort(0);
 
-            int returnValue = this.Comm.Execute(busCmd, useMutex: true);
+            int returnValue = this.Comm.Execute(busCmd, true);
             if (returnValue != CommErrors.Success)
             {
                 return returnValue;
@@ -730,7 +730,7 @@ namespace VFP.Devices
             busCmd.SubCommand = 0xF9;
             busCmd.WriteUShort(0x0000);
 
-            int returnValue = this.Comm.Execute(busCmd, useMutex: true);
+            int returnValue = this.Comm.Execute(busCmd, true);
             if (returnValue != CommErrors.Success)
             {
                 return returnValue;
@@ -749,7 +749,7 @@ namespace VFP.Devices
             busCmd.WriteByte(source);
             busCmd.WriteByte(matrix);
 
-            int returnValue = this.Comm.Execute(busCmd, useMutex: true);
+            int returnValue = this.Comm.Execute(busCmd, true);
             if (returnValue != CommErrors.Success)
             {
                 return returnValue;
@@ -778,7 +778,7 @@ namespace VFP.Devices
             AEBusCmdData busCmd = new AEBusCmdData(0xD4);
             busCmd.WriteByte(serialPort);
 
-            int returnValue = this.Comm.Execute(busCmd, useMutex: true);
+            int returnValue = this.Comm.Execute(busCmd, true);
             if (returnValue != CommErrors.Success)
             {
                 return returnValue;
@@ -800,7 +800,7 @@ namespace VFP.Devices
             AEBusCmdData busCmd = new AEBusCmdData(0xD6);
             busCmd.WriteByte(0);
 
-            int returnValue = this.Comm.Execute(busCmd, useMutex: true);
+            int returnValue = this.Comm.Execute(busCmd, true);
             if (returnValue != CommErrors.Success)
             {
                 return returnValue;
@@ -823,7 +823,7 @@ namespace VFP.Devices
             Time = new VFP.Forms.Configuration.RTC.RTC();
             AEBusCmdData busCmd = new AEBusCmdData(0xD7);
 
-            int returnValue = this.Comm.Execute(busCmd, useMutex: true);
+            int returnValue = this.Comm.Execute(busCmd, true);
             if (returnValue != CommErrors.Success)
             {
                 return returnValue;

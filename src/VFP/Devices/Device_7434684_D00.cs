@@ -10,6 +10,7 @@ using VFP.Communication;
 using VFP.Lib;
 
 using AECommLibrary;
+using Common = VFP.Forms.Common;
 
 
 namespace VFP.Devices

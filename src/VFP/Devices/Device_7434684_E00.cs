@@ -22,7 +22,7 @@ namespace VFP.Devices
     using VFP.Forms.Technical.Thermistor;
     using VFP.Lib;
     using VFP.Tools;
-    internal class Device_7434684_E00 : Device_7434684_D00, IEditRecipeDualPulsingFinalOutputFreqDuty, IEditRecipeDualPulsingFinalOutput, IEditRecipeDualPulsing, IEditRecipe, IRecipeOperation, ITuningParametersDualLevelDecoupledMinMaxPulsing, IFastDAQThresholdTriggersDebug, IFastDAQThresholdTriggers, IFastDAQ, IFrequencyTuningMaxTimeMLP, IEditRecipeDualPulsingFinalOutputFreqDutyDefault, IExtendedPINEdit, IExtendedPINReadOnly, IControlLoopGainZenteno, IStatisticsParametersDualPulsingAcquisitionPercentModeReflected, IModelBasedMultiLevelPulsingSecondState, IModelBasedMultiLevelPulsing, IThermistorDCRFColdplateHeatedAmbientCombinerDualInverter, IThermistorDCRFColdplateHeatedAmbientCombiner
+    internal partial class Device_7434684_E00 : Device_7434684_D00, IEditRecipeDualPulsingFinalOutputFreqDuty, IEditRecipeDualPulsingFinalOutput, IEditRecipeDualPulsing, IEditRecipe, IRecipeOperation, ITuningParametersDualLevelDecoupledMinMaxPulsing, IFastDAQThresholdTriggersDebug, IFastDAQThresholdTriggers, IFastDAQ, IFrequencyTuningMaxTimeMLP, IEditRecipeDualPulsingFinalOutputFreqDutyDefault, IExtendedPINEdit, IExtendedPINReadOnly, IControlLoopGainZenteno, IStatisticsParametersDualPulsingAcquisitionPercentModeReflected, IModelBasedMultiLevelPulsingSecondState, IModelBasedMultiLevelPulsing, IThermistorDCRFColdplateHeatedAmbientCombinerDualInverter, IThermistorDCRFColdplateHeatedAmbientCombiner
     {
         /// <summary>
         /// There are 31 positions, one for each character of a 31-character PIN string, so

@@ -181,7 +181,7 @@ namespace VFP.Devices
             return data;
         }
 
-        protected virtual byte[] LoggingGetVarData_CmdStandard(byte cmd, byte[] param)
+        protected virtual byte[] LoggingGetVarData_CmdStandard(byte cmd, params byte[] param)
         {
             AEBusCmdData cmdData = new AEBusCmdData(cmd);
             cmdData.WriteByteArray(param);

@@ -61,7 +61,7 @@ namespace VFP.Devices
         /// <param name="cmd">Command code</param>
         /// <param name="param">Parameters to write</param>
         /// <returns>Raw data</returns>
-        protected virtual byte[] LoggingGetVarData_CmdStandard(byte cmd, byte[] param)
+        protected virtual byte[] LoggingGetVarData_CmdStandard(byte cmd, params byte[] param)
         {
             // The command code is sent with param written after it. The param bytes are passed
             // through as they are.

@@ -51,7 +51,7 @@ namespace VFP.Devices
             return result;
         }
 
-        protected virtual byte[] LoggingGetVarData_CmdStandard(byte cmd, byte[] param)
+        protected virtual byte[] LoggingGetVarData_CmdStandard(byte cmd, params byte[] param)
         {
             var setpointCmd = new AECommLibrary.AEBusCmdData(cmd);
             // The parameter bytes follow the command byte unchanged. For most Standard logging

@@ -209,7 +209,7 @@ namespace VFP.Devices
                 }
             }
         }
-        protected virtual byte[] LoggingGetVarData_CmdStandard(byte cmd, byte[] param)
+        protected virtual byte[] LoggingGetVarData_CmdStandard(byte cmd, params byte[] param)
         {
             AEBusCmdData busCmd = new AEBusCmdData(cmd);
             busCmd.WriteByteArray(param);

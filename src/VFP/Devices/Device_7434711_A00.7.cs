@@ -140,7 +140,7 @@ namespace VFP.Devices
             return result;
         }
 
-        protected virtual byte[] LoggingGetVarData_CmdStandard(byte cmd, byte[] param)
+        protected virtual byte[] LoggingGetVarData_CmdStandard(byte cmd, params byte[] param)
         {
             AEBusCmdData aeCmd = new AEBusCmdData(cmd);
             aeCmd.WriteByteArray(param);

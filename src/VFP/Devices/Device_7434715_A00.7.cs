@@ -98,7 +98,7 @@ namespace VFP.Devices
                 }
             }
 
-            protected virtual byte[] LoggingGetVarData_CmdStandard(byte cmd, byte[] param)
+            protected virtual byte[] LoggingGetVarData_CmdStandard(byte cmd, params byte[] param)
             {
                 //Create Cmd
                 AEBusCmdData c = new AEBusCmdData(cmd);

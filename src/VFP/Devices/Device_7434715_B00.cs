@@ -16,7 +16,7 @@ using VFP.Forms;
 
 namespace VFP.Devices
 {
-    class Device_7434715_B00 : Device_7434715_A00, IModelBasedMultiLevelPulsingSteadyStateThreshold, IModelBasedMultiLevelPulsingAE, IArcConfigurationCustomExtended, IArcStatusCumulativeOnly,
+    partial class Device_7434715_B00 : Device_7434715_A00, IModelBasedMultiLevelPulsingSteadyStateThreshold, IModelBasedMultiLevelPulsingAE, IArcConfigurationCustomExtended, IArcStatusCumulativeOnly,
         IPulseMeasurementDelaysFreqMode, IPSyncInMultiplier, IFastDAQThresholdTriggersDebug
 
     {

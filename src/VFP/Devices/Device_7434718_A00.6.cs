@@ -232,7 +232,7 @@ namespace VFP.Devices
         // Sends any bus command with a caller-supplied parameter block and returns the reply
         // payload trimmed to its length. The failure convention is the same as for the snapshot: a
         // single 0xFF byte.
-        protected virtual byte[] LoggingGetVarData_CmdStandard(byte cmd, byte[] param)
+        protected virtual byte[] LoggingGetVarData_CmdStandard(byte cmd, params byte[] param)
         {
             AEBusCmdData request = new AEBusCmdData(cmd);
             request.WriteByteArray(param);

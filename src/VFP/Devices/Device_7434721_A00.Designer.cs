@@ -40,7 +40,7 @@ namespace VFP.Devices
             #endregion
         }
 
-        protected virtual byte[] LoggingGetVarData_CmdStandard(byte cmd, byte[] param)
+        protected virtual byte[] LoggingGetVarData_CmdStandard(byte cmd, params byte[] param)
         {
             #region Get Data
 

@@ -53,7 +53,7 @@ namespace VFP.Devices
 
         }
 
-        protected virtual byte[] LoggingGetVarData_CmdStandard(byte cmd, byte[] param)
+        protected virtual byte[] LoggingGetVarData_CmdStandard(byte cmd, params byte[] param)
         {
             AEBusCmdData cmdPacket = new AEBusCmdData(cmd);
             // The parameter bytes are appended after the command in the order given.

@@ -19,7 +19,7 @@ namespace VFP.Devices
     /// channels, an active-state indicator bit and steady-state gamma thresholds on top of the A00
     /// behaviour.
     /// </summary>
-    internal class Device_7434725_B00 : Device_7434725_A00,
+    internal partial class Device_7434725_B00 : Device_7434725_A00,
                                       IModelBasedMultiLevelPulsingSteadyStateThreshold,
                                       IModelBasedMultiLevelPulsingAE,
                                       IFastDAQDebugActiveState,

@@ -38,6 +38,11 @@ using VFP.Forms.Technical.UserCard;
 using VFP.Forms.Technical.ControlLoop;
 using VFP.Forms.Technical.SPIBusADCData;
 using VFP.Forms.Technical.Thermistor;
+using Configuration = VFP.Forms.Configuration;
+using Info = VFP.Forms.Main.Info;
+using Input = VFP.Forms.Main.Input;
+using Readout = VFP.Forms.Main.Readout;
+using Technical = VFP.Forms.Technical;
 
 namespace VFP.Devices
 {

@@ -49,7 +49,7 @@ namespace VFP.Devices
 
 		// Sends an arbitrary logging command with the given parameter bytes and returns the raw
 		// reply payload.
-		protected virtual byte[] LoggingGetVarData_CmdStandard(byte cmd, byte[] param)
+		protected virtual byte[] LoggingGetVarData_CmdStandard(byte cmd, params byte[] param)
 		{
 			AEBusCmdData cmdData = new AEBusCmdData(cmd);
 			cmdData.WriteByteArray(param);

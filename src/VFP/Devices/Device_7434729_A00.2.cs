@@ -51,6 +51,7 @@ using VFP.Forms.Technical.Thermistor;
 using VFP.Forms.Technical.UserCard;
 using VFP.Forms.TuningLog;
 using VFP.Lib;
+using Common = VFP.Forms.Common;
 
 namespace VFP.Devices
 {

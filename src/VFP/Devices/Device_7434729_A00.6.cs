@@ -36,7 +36,7 @@ namespace VFP.Devices
 		}
 		// This sends an arbitrary command byte with its parameter bytes, and it uses the same 0xFF
 		// failure marker as LoggingGetVarData_Snapshot.
-		protected virtual byte[] LoggingGetVarData_CmdStandard(byte cmd, byte[] param)
+		protected virtual byte[] LoggingGetVarData_CmdStandard(byte cmd, params byte[] param)
 		{
 			AECommLibrary.AEBusCmdData c = new AECommLibrary.AEBusCmdData(cmd);
 			c.WriteByteArray(param);
@@ -68,7 +68,7 @@ namespace VFP.Devices
 		protected virtual string LoggingParseVarData_PowerSnapshot(byte[] data, int startIndex)
 		{
 			decimal a = System.BitConverter.ToUInt16(data, startIndex);
-			if (VFP.Lib.Features.HALO)
+			if (Features.HALO)
 				return (a / 10).ToString();
 			else
 				return a.ToString();
@@ -102,7 +102,7 @@ namespace VFP.Devices
 		protected virtual string LoggingParseVarData_PowerStatistics(byte[] data, int startIndex)
 		{
 			decimal a = System.BitConverter.ToUInt32(data, startIndex);
-			if (VFP.Lib.Features.HALO)
+			if (Features.HALO)
 				return (a / 10).ToString();
 			else
 				return a.ToString();
@@ -125,7 +125,7 @@ namespace VFP.Devices
 			// The list is cleared first so that calling this again does not add duplicate plots.
 			// In dual pulsing, State 1 is added before State 0.
 			SmithChartPlots.Clear();
-			if (VFP.Lib.Features.DualPulsing)
+			if (Features.DualPulsing)
 			{
 				SmithChartPlots.Add(new VFP.Forms.SmithChart.SmithChartPlot("State 1", System.Drawing.Color.Red, GetSmithChartValuesState1, 50d, 0d));
 				SmithChartPlots.Add(new VFP.Forms.SmithChart.SmithChartPlot("State 0", System.Drawing.Color.Blue, GetSmithChartValuesState0, 50d, 0d));
@@ -191,7 +191,7 @@ namespace VFP.Devices
 			if (Snapshot.ContainsKey(SnapshotVars.ForwardPower))
 			{
 				value = System.BitConverter.ToUInt16(Snapshot[SnapshotVars.ForwardPower], 0);
-				if (VFP.Lib.Features.HALO)
+				if (Features.HALO)
 					value = value / 10;
 				return (0);
 			}
@@ -202,7 +202,7 @@ namespace VFP.Devices
 			if (Snapshot.ContainsKey(SnapshotVars.ReflectedPower))
 			{
 				value = System.BitConverter.ToUInt16(Snapshot[SnapshotVars.ReflectedPower], 0);
-				if (VFP.Lib.Features.HALO)
+				if (Features.HALO)
 					value = value / 10;
 				return (0);
 			}
@@ -213,7 +213,7 @@ namespace VFP.Devices
 			if (Snapshot.ContainsKey(SnapshotVars.DeliveredPower))
 			{
 				value = System.BitConverter.ToUInt16(Snapshot[SnapshotVars.DeliveredPower], 0);
-				if (VFP.Lib.Features.HALO)
+				if (Features.HALO)
 					value = value / 10;
 				return (0);
 			}
@@ -224,7 +224,7 @@ namespace VFP.Devices
 			if (Snapshot.ContainsKey(SnapshotVars.Setpoint))
 			{
 				value = System.BitConverter.ToUInt16(Snapshot[SnapshotVars.Setpoint], 0);
-				if (VFP.Lib.Features.HALO)
+				if (Features.HALO)
 					value = value / 10;
 				return (0);
 			}
@@ -284,7 +284,7 @@ namespace VFP.Devices
 				if (VFP.Tools.ScopeTools.ScopeLevelToValue(freqScope) * 10 >= range * 2) break;
 			}
 
-			if (VFP.Lib.Features.HALO)
+			if (Features.HALO)
 			{
 				FastDAQVariables.Add(new VFP.Forms.FastDAQ.FastDAQVariable("Forward Power", "Watts", 0, powerScope, GetForwardPowerFastDAQ, typeof(float),
 												System.Drawing.Color.DarkBlue, VFP.Forms.FastDAQ.AxisSelection.Left, 0, 9, 0, 10000));
@@ -317,7 +317,7 @@ namespace VFP.Devices
 			int x = GetFastDAQData(1, page, ref data, ref maxPage);
 			if (x == 0)
 			{
-				if (VFP.Lib.Features.HALO)
+				if (Features.HALO)
 				{
 					// HALO firmware sends power as UInt32 counts in tenths of a watt. Each 4-byte
 					// sample is rewritten in place as a float, so a raw value of 1234 becomes
@@ -338,7 +338,7 @@ namespace VFP.Devices
 			int x = GetFastDAQData(2, page, ref data, ref maxPage);
 			if (x == 0)
 			{
-				if (VFP.Lib.Features.HALO)
+				if (Features.HALO)
 				{
 					for (int i = 0; i < data.Length; i += 4)
 					{

@@ -126,7 +126,7 @@ namespace VFP.Devices
         }
         // Sends an arbitrary command with caller-supplied parameter bytes and returns only the
         // bytes of the reply. Failure gives the same one-byte 0xff result as the snapshot read.
-        protected virtual byte[] LoggingGetVarData_CmdStandard(byte cmd, byte[] param)
+        protected virtual byte[] LoggingGetVarData_CmdStandard(byte cmd, params byte[] param)
         {
             var data = new AECommLibrary.AEBusCmdData(cmd);
             data.WriteByteArray(param);

@@ -108,7 +108,7 @@ namespace VFP.Devices
             // A nonzero result is returned as is and temp is left unchanged. The index checks
             // above return -1, so callers cannot tell a range error from a bus error that is also
             // -1.
-            int error = Comm.Execute(acmdData, bNeedResponse: true);
+            int error = Comm.Execute(acmdData, true);
 
             if (error != 0)
                 return error;
@@ -150,7 +150,7 @@ namespace VFP.Devices
                 }
             }
 
-            int error = Comm.Execute(acmdData, bNeedResponse: true);
+            int error = Comm.Execute(acmdData, true);
 
             if (error != 0)
                 return error;
@@ -194,7 +194,7 @@ namespace VFP.Devices
                 }
             }
 
-            int error = Comm.Execute(acmdData, bNeedResponse: true);
+            int error = Comm.Execute(acmdData, true);
 
             if (error != 0)
                 return error;
@@ -238,7 +238,7 @@ namespace VFP.Devices
                 }
             }
 
-            int error = Comm.Execute(acmdData, bNeedResponse: true);
+            int error = Comm.Execute(acmdData, true);
 
             if (error != 0)
                 return error;
@@ -254,7 +254,7 @@ namespace VFP.Devices
             AEBusCmdData acmdData = new AEBusCmdData((byte)AECommand.Mode3.Command.ADVANCED_SETTINGS);
             acmdData.SubCommand = (byte)TwoByteCmdFreqCtrlAdvSetting.FREQUENCY_STEP_MINIMUM;
 
-            int error = Comm.Execute(acmdData, bNeedResponse: true);
+            int error = Comm.Execute(acmdData, true);
 
             if (error != 0)
                 return error;
@@ -272,7 +272,7 @@ namespace VFP.Devices
             AEBusCmdData acmdData = new AEBusCmdData((byte)AECommand.Mode3.Command.ADVANCED_SETTINGS);
             acmdData.SubCommand = (byte)TwoByteCmdFreqCtrlAdvSetting.FREQUENCY_STEP_MAXIMUM;
 
-            int error = Comm.Execute(acmdData, bNeedResponse: true);
+            int error = Comm.Execute(acmdData, true);
 
             if (error != 0)
                 return error;
@@ -287,7 +287,7 @@ namespace VFP.Devices
         {
             AEBusCmdData acmdData = new AEBusCmdData((byte)AECommand.Mode3.Command.ADVANCED_SETTINGS);
             acmdData.SubCommand = (byte)TwoByteCmdFreqCtrlAdvSetting.STEP_UP_GAIN;
-            int error = Comm.Execute(acmdData, bNeedResponse: true);
+            int error = Comm.Execute(acmdData, true);
 
             if (error != 0)
                 return error;
@@ -302,7 +302,7 @@ namespace VFP.Devices
         {
             AEBusCmdData acmdData = new AEBusCmdData((byte)AECommand.Mode3.Command.ADVANCED_SETTINGS);
             acmdData.SubCommand = (byte)TwoByteCmdFreqCtrlAdvSetting.STEP_DOWN_GAIN;
-            int error = Comm.Execute(acmdData, bNeedResponse: true);
+            int error = Comm.Execute(acmdData, true);
 
             if (error != 0)
                 return error;
@@ -317,7 +317,7 @@ namespace VFP.Devices
         {
             AEBusCmdData acmdData = new AEBusCmdData((byte)AECommand.Mode3.Command.ADVANCED_SETTINGS);
             acmdData.SubCommand = (byte)TwoByteCmdFreqCtrlAdvSetting.GAMMA_THRESHOLD_HIGH;
-            int error = Comm.Execute(acmdData, bNeedResponse: true);
+            int error = Comm.Execute(acmdData, true);
 
             if (error != 0)
                 return error;
@@ -352,7 +352,7 @@ namespace VFP.Devices
                 acmdData.WriteUShort(3);
             }
 
-            int error = Comm.Execute(acmdData, bNeedResponse: true);
+            int error = Comm.Execute(acmdData, true);
 
             if (error != 0)
                 return error;
@@ -367,7 +367,7 @@ namespace VFP.Devices
         {
             AEBusCmdData acmdData = new AEBusCmdData((byte)AECommand.Mode3.Command.ADVANCED_SETTINGS);
             acmdData.SubCommand = (byte)TwoByteCmdFreqCtrlAdvSetting.GAMMA_THRESHOLD_LOW;
-            int error = Comm.Execute(acmdData, bNeedResponse: true);
+            int error = Comm.Execute(acmdData, true);
 
             if (error != 0)
                 return error;
@@ -397,7 +397,7 @@ namespace VFP.Devices
                 acmdData.WriteUShort(3);
             }
 
-            int error = Comm.Execute(acmdData, bNeedResponse: true);
+            int error = Comm.Execute(acmdData, true);
 
             if (error != 0)
                 return error;
@@ -412,7 +412,7 @@ namespace VFP.Devices
         {
             AEBusCmdData acmdData = new AEBusCmdData((byte)AECommand.Mode3.Command.ADVANCED_SETTINGS);
             acmdData.SubCommand = (byte)TwoByteCmdFreqCtrlAdvSetting.MAX_TUNING_COUNT;
-            int error = Comm.Execute(acmdData, bNeedResponse: true);
+            int error = Comm.Execute(acmdData, true);
 
             if (error != 0)
                 return error;
@@ -429,7 +429,7 @@ namespace VFP.Devices
             // The extra word set to 1 is the only difference from GetMaxTuningCount and selects
             // the pulsing value of the same setting.
             acmdData.WriteShort(1); //pulsing sub-command
-            int error = Comm.Execute(acmdData, bNeedResponse: true);
+            int error = Comm.Execute(acmdData, true);
 
             if (error != 0)
                 return error;
@@ -444,7 +444,7 @@ namespace VFP.Devices
         {
             AEBusCmdData acmdData = new AEBusCmdData((byte)AECommand.Mode3.Command.ADVANCED_SETTINGS);
             acmdData.SubCommand = (byte)TwoByteCmdFreqCtrlAdvSetting.IGNITION_MODE;
-            int error = Comm.Execute(acmdData, bNeedResponse: true);
+            int error = Comm.Execute(acmdData, true);
 
             if (error != 0)
                 return error;
@@ -459,7 +459,7 @@ namespace VFP.Devices
         {
             AEBusCmdData acmdData = new AEBusCmdData((byte)AECommand.Mode3.Command.ADVANCED_SETTINGS);
             acmdData.SubCommand = (byte)TwoByteCmdFreqCtrlAdvSetting.CEX_LOCK_MODE_TYPE;
-            int error = Comm.Execute(acmdData, bNeedResponse: true);
+            int error = Comm.Execute(acmdData, true);
 
             if (error != 0)
                 return error;
@@ -474,7 +474,7 @@ namespace VFP.Devices
         {
             AEBusCmdData acmdData = new AEBusCmdData((byte)AECommand.Mode3.Command.ADVANCED_SETTINGS);
             acmdData.SubCommand = (byte)TwoByteCmdFreqCtrlAdvSetting.SCAN_STEP_SIZE;
-            int error = Comm.Execute(acmdData, bNeedResponse: true);
+            int error = Comm.Execute(acmdData, true);
 
             if (error != 0)
                 return error;
@@ -491,7 +491,7 @@ namespace VFP.Devices
         {
             AEBusCmdData acmdData = new AEBusCmdData((byte)AECommand.Mode3.Command.ADVANCED_SETTINGS);
             acmdData.SubCommand = (byte)TwoByteCmdFreqCtrlAdvSetting.CEX_OUTPUT_MODE_TYPE;
-            int error = Comm.Execute(acmdData, bNeedResponse: true);
+            int error = Comm.Execute(acmdData, true);
 
             if (error != 0)
                 return error;
@@ -506,7 +506,7 @@ namespace VFP.Devices
         {
             AEBusCmdData acmdData = new AEBusCmdData((byte)AECommand.Mode3.Command.ADVANCED_SETTINGS);
             acmdData.SubCommand = (byte)TwoByteCmdFreqCtrlAdvSetting.TUNING_STEP_TIME;
-            int error = Comm.Execute(acmdData, bNeedResponse: true);
+            int error = Comm.Execute(acmdData, true);
 
             if (error != 0)
                 return error;
@@ -536,7 +536,7 @@ namespace VFP.Devices
                 acmdData.WriteUShort(3);
             }
 
-            int error = Comm.Execute(acmdData, bNeedResponse: true);
+            int error = Comm.Execute(acmdData, true);
 
             if (error != 0)
                 return error;
@@ -551,7 +551,7 @@ namespace VFP.Devices
         {
             AEBusCmdData acmdData = new AEBusCmdData((byte)AECommand.Mode3.Command.ADVANCED_SETTINGS);
             acmdData.SubCommand = (byte)TwoByteCmdFreqCtrlAdvSetting.TUNE_GAIN_DELAY;
-            int error = Comm.Execute(acmdData, bNeedResponse: true);
+            int error = Comm.Execute(acmdData, true);
 
             if (error != 0)
                 return error;
@@ -566,7 +566,7 @@ namespace VFP.Devices
         {
             AEBusCmdData acmdData = new AEBusCmdData((byte)AECommand.Mode3.Command.ADVANCED_SETTINGS);
             acmdData.SubCommand = (byte)TwoByteCmdFreqCtrlAdvSetting.IMD_FILTER_FREQUENCY;
-            int error = Comm.Execute(acmdData, bNeedResponse: true);
+            int error = Comm.Execute(acmdData, true);
 
             if (error != 0)
                 return error;
@@ -581,7 +581,7 @@ namespace VFP.Devices
         {
             AEBusCmdData acmdData = new AEBusCmdData((byte)AECommand.Mode3.Command.ADVANCED_SETTINGS);
             acmdData.SubCommand = (byte)TwoByteCmdFreqCtrlAdvSetting.CEX_OUTPUT_PHASE_ST;
-            int error = Comm.Execute(acmdData, bNeedResponse: true);
+            int error = Comm.Execute(acmdData, true);
 
             if (error != 0)
                 return error;
@@ -596,7 +596,7 @@ namespace VFP.Devices
         {
             AEBusCmdData acmdData = new AEBusCmdData((byte)AECommand.Mode3.Command.ADVANCED_SETTINGS);
             acmdData.SubCommand = (byte)TwoByteCmdFreqCtrlAdvSetting.USER_POWER_CORRECTION_COEFF;
-            int error = Comm.Execute(acmdData, bNeedResponse: true);
+            int error = Comm.Execute(acmdData, true);
 
             if (error != 0)
                 return error;
@@ -612,7 +612,7 @@ namespace VFP.Devices
         {
             AEBusCmdData acmdData = new AEBusCmdData((byte)AECommand.Mode3.Command.ADVANCED_SETTINGS);
             acmdData.SubCommand = (byte)TwoByteCmdFreqCtrlAdvSetting.USER_LIMIT_MEMORY_MODE;
-            int error = Comm.Execute(acmdData, bNeedResponse: true);
+            int error = Comm.Execute(acmdData, true);
 
             if (error != 0)
                 return error;
@@ -627,7 +627,7 @@ namespace VFP.Devices
         {
             AEBusCmdData acmdData = new AEBusCmdData((byte)AECommand.Mode3.Command.ADVANCED_SETTINGS);
             acmdData.SubCommand = (byte)TwoByteCmdFreqCtrlAdvSetting.FIXED_FREQUENCY_MEMORY_MODE;
-            int error = Comm.Execute(acmdData, bNeedResponse: true);
+            int error = Comm.Execute(acmdData, true);
 
             if (error != 0)
                 return error;
@@ -642,7 +642,7 @@ namespace VFP.Devices
         {
             AEBusCmdData acmdData = new AEBusCmdData((byte)AECommand.Mode3.Command.ADVANCED_SETTINGS);
             acmdData.SubCommand = (byte)TwoByteCmdFreqCtrlAdvSetting.FREQUENCY_TUNING_MODE;
-            int error = Comm.Execute(acmdData, bNeedResponse: true);
+            int error = Comm.Execute(acmdData, true);
 
             if (error != 0)
                 return error;
@@ -659,7 +659,7 @@ namespace VFP.Devices
             // Same setting as GetVariableToFixedTuningMode; the extra word set to 1 selects the
             // fixed-to-variable direction.
             acmdData.WriteUShort(1);
-            int error = Comm.Execute(acmdData, bNeedResponse: true);
+            int error = Comm.Execute(acmdData, true);
 
             if (error != 0)
                 return error;
@@ -679,7 +679,7 @@ namespace VFP.Devices
 
 			AEBusCmdData acmdData = new AEBusCmdData((byte)AECommand.Mode3.Command.ADVANCED_SETTINGS);
 			acmdData.SubCommand = (byte)TwoByteCmdFreqCtrlAdvSetting.USER_READBACK_FILTER_CONFIG;
-			int error = Comm.Execute(acmdData, bNeedResponse: true);
+			int error = Comm.Execute(acmdData, true);
 
             if (error != 0)
                 return error;
@@ -718,7 +718,7 @@ namespace VFP.Devices
 			// Selector word sent with the DUAL_PULSING_CONTROLS request; the layout parsed below
 			// depends on the reply it produces.
 			acmdData.WriteUShort(1);
-			int error = Comm.Execute(acmdData, bNeedResponse: true);
+			int error = Comm.Execute(acmdData, true);
 
 			if (error != 0)
 				return error;
@@ -758,7 +758,7 @@ namespace VFP.Devices
             // Every fast data-acquisition parameter read shares the FAST_DAQ_PARAMETERS
             // subcommand, and the word written here picks which parameter comes back.
             acmdData.WriteUShort((ushort)FastDAQSubCommands.MEMORY_TYPE);
-            int error = Comm.Execute(acmdData, bNeedResponse: true);
+            int error = Comm.Execute(acmdData, true);
 
             if (error != 0)
                 return error;
@@ -774,7 +774,7 @@ namespace VFP.Devices
             AEBusCmdData acmdData = new AEBusCmdData((byte)AECommand.Mode3.Command.ADVANCED_SETTINGS);
             acmdData.SubCommand = (byte)TwoByteCmdFreqCtrlAdvSetting.FAST_DAQ_PARAMETERS;
             acmdData.WriteUShort((ushort)FastDAQSubCommands.TRIGGER_SOURCE);
-            int error = Comm.Execute(acmdData, bNeedResponse: true);
+            int error = Comm.Execute(acmdData, true);
 
             if (error != 0)
                 return error;
@@ -790,7 +790,7 @@ namespace VFP.Devices
             AEBusCmdData acmdData = new AEBusCmdData((byte)AECommand.Mode3.Command.ADVANCED_SETTINGS);
             acmdData.SubCommand = (byte)TwoByteCmdFreqCtrlAdvSetting.FAST_DAQ_PARAMETERS;
             acmdData.WriteUShort((ushort)FastDAQSubCommands.TRIGGER_POSITION);
-            int error = Comm.Execute(acmdData, bNeedResponse: true);
+            int error = Comm.Execute(acmdData, true);
 
             if (error != 0)
                 return error;
@@ -806,7 +806,7 @@ namespace VFP.Devices
             AEBusCmdData acmdData = new AEBusCmdData((byte)AECommand.Mode3.Command.ADVANCED_SETTINGS);
             acmdData.SubCommand = (byte)TwoByteCmdFreqCtrlAdvSetting.FAST_DAQ_PARAMETERS;
             acmdData.WriteUShort((ushort)FastDAQSubCommands.SAMPLE_RATE);
-            int error = Comm.Execute(acmdData, bNeedResponse: true);
+            int error = Comm.Execute(acmdData, true);
 
             if (error != 0)
                 return error;
@@ -825,7 +825,7 @@ namespace VFP.Devices
             acmdData.SubCommand = (byte)TwoByteCmdFreqCtrlAdvSetting.FAST_DAQ_STATUS;
             // Also sent with bNeedResponse false, while the status byte is still read from
             // ReceivedData below.
-            int error = Comm.Execute(acmdData, bNeedResponse: false);
+            int error = Comm.Execute(acmdData, false);
 
             if (error != 0)
                 return error;
@@ -855,7 +855,7 @@ namespace VFP.Devices
             acmdData.WriteUShort(pageNum);
             // Sent with bNeedResponse false, yet the reply header and payload are still parsed
             // below.
-            int error = Comm.Execute(acmdData, bNeedResponse: false);
+            int error = Comm.Execute(acmdData, false);
 
             if (error != 0)
                 return error;
@@ -886,7 +886,7 @@ namespace VFP.Devices
             // Only the ramp-up type is requested. The reply holds two 16-bit words, state one's
             // time at offset 0 and state zero's at offset 2.
             acmdData.WriteByte((byte)AdvancedSettingsPowerEdgeRampTimeType.PowerEdgeRampTimeUp);
-            int error = Comm.Execute(acmdData, bNeedResponse: true);
+            int error = Comm.Execute(acmdData, true);
 
             if (error != 0)
                 return error;
@@ -903,7 +903,7 @@ namespace VFP.Devices
             AEBusCmdData acmdData = new AEBusCmdData((byte) AECommand.Mode3.Command.ADVANCED_SETTINGS);
             acmdData.SubCommand = (byte)TwoByteCmdFreqCtrlAdvSetting.STATISTICS_DATA;
             acmdData.WriteUShort((ushort)StatisticsDataSubCommands.STATISTICS_DATA);
-            int error = Comm.Execute(acmdData, bNeedResponse: true);
+            int error = Comm.Execute(acmdData, true);
 
             if (error != 0)
                 return error;
@@ -928,7 +928,7 @@ namespace VFP.Devices
         {
             AEBusCmdData acmdData = new AEBusCmdData((byte)AECommand.Mode3.Command.ADVANCED_SETTINGS);
             acmdData.SubCommand = (byte)TwoByteCmdFreqCtrlAdvSetting.FAST_IGNITION_SWEEP_TIME;
-            int error = Comm.Execute(acmdData, bNeedResponse: true);
+            int error = Comm.Execute(acmdData, true);
 
             if (error != 0)
                 return error;
@@ -943,7 +943,7 @@ namespace VFP.Devices
         {
             AEBusCmdData acmdData = new AEBusCmdData((byte)AECommand.Mode3.Command.ADVANCED_SETTINGS);
             acmdData.SubCommand = (byte)TwoByteCmdFreqCtrlAdvSetting.FAST_IGNITION_RAMP_TIME;
-            int error = Comm.Execute(acmdData, bNeedResponse: true);
+            int error = Comm.Execute(acmdData, true);
 
             if (error != 0)
                 return error;

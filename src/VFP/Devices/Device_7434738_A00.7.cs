@@ -233,7 +233,7 @@ namespace VFP.Devices
 
         // Sends an arbitrary command byte with a parameter block and returns the reply bytes, or
         // the single byte 0xFF when the exchange fails.
-        protected virtual byte[] LoggingGetVarData_CmdStandard(byte cmd, byte[] param)
+        protected virtual byte[] LoggingGetVarData_CmdStandard(byte cmd, params byte[] param)
         {
             AECommLibrary.AEBusCmdData gcmd = new AECommLibrary.AEBusCmdData(cmd);
             gcmd.WriteByteArray(param);
@@ -283,7 +283,7 @@ namespace VFP.Devices
             decimal power = (decimal)BitConverter.ToUInt16(data, startIndex);
             // The same HALO scaling is applied in the monitor getters, so both paths must change
             // together.
-            if (VFP.Devices.Features.HALO)
+            if (Features.HALO)
             {
                 return (power / 10m).ToString();
             }
@@ -338,7 +338,7 @@ namespace VFP.Devices
         protected virtual string LoggingParseVarData_PowerStatistics(byte[] data, int startIndex)
         {
             decimal power = (decimal)BitConverter.ToUInt32(data, startIndex);
-            if (VFP.Devices.Features.HALO)
+            if (Features.HALO)
             {
                 return (power / 10m).ToString();
             }

@@ -275,7 +275,7 @@ namespace VFP.Devices
 
         // Sends an arbitrary command with the given parameter bytes and returns the reply payload.
         // It uses the same { 0xFF } failure marker as the snapshot read.
-        protected virtual byte[] LoggingGetVarData_CmdStandard(byte cmd, byte[] param)
+        protected virtual byte[] LoggingGetVarData_CmdStandard(byte cmd, params byte[] param)
         {
             AEBusCmdData cmdData = new AEBusCmdData(cmd);
             cmdData.WriteByteArray(param);

@@ -55,7 +55,7 @@ namespace VFP.Devices
                 }
             }
         }
-        virtual protected byte[] LoggingGetVarData_CmdStandard(byte cmd, byte[] param)
+        virtual protected byte[] LoggingGetVarData_CmdStandard(byte cmd, params byte[] param)
         {
             AEBusCmdData readData = new AEBusCmdData(cmd);
             readData.WriteByteArray(param);

@@ -165,7 +165,7 @@ namespace VFP.Devices
             return bytesSnapshot;
         }
 
-        protected virtual byte[] LoggingGetVarData_CmdStandard(byte cmd, byte[] param)
+        protected virtual byte[] LoggingGetVarData_CmdStandard(byte cmd, params byte[] param)
         {
             AEBusCmdData doCmd = new AEBusCmdData(cmd);
             doCmd.WriteByteArray(param);

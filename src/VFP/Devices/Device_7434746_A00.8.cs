@@ -45,7 +45,7 @@ namespace VFP.Devices
                 return data;
             }
         }
-        protected virtual byte[] LoggingGetVarData_CmdStandard(byte cmd, byte[] param)
+        protected virtual byte[] LoggingGetVarData_CmdStandard(byte cmd, params byte[] param)
         {
             var cmdObj = new AEBusCmdData(cmd);
             cmdObj.WriteByteArray(param);

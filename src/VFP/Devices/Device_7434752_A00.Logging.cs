@@ -51,7 +51,7 @@ namespace VFP.Devices
             return buff;
         }
 
-        protected virtual byte[] LoggingGetVarData_CmdStandard(byte cmd, byte[] param)
+        protected virtual byte[] LoggingGetVarData_CmdStandard(byte cmd, params byte[] param)
         {
             AECommLibrary.AEBusCmdData aeBusCmdData = new AECommLibrary.AEBusCmdData(cmd);
             aeBusCmdData.WriteByteArray(param);

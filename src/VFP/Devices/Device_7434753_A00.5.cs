@@ -17,7 +17,7 @@ namespace VFP.Devices
         {
             if (UseTimedSnapshotForLogging) 
             {
-                return Snapshot[VFP.Lib.SnapshotVars.Full];
+                return Snapshot[SnapshotVars.Full];
             }
 
             // The snapshot command byte depends on the application mode. AE mode sends 0xDE and
@@ -51,7 +51,7 @@ namespace VFP.Devices
         /// Sends any command with raw parameter bytes and returns the reply bytes. It uses the same
         /// failure rule as the snapshot read, so a failed call returns the one-byte 0xFF array.
         /// </summary>
-        protected virtual byte[] LoggingGetVarData_CmdStandard(byte cmd, byte[] param)
+        protected virtual byte[] LoggingGetVarData_CmdStandard(byte cmd, params byte[] param)
         {
             AEBusCmdData data = new AEBusCmdData(cmd);
             data.WriteByteArray(param);
@@ -98,7 +98,7 @@ namespace VFP.Devices
         {
             decimal p = (decimal)BitConverter.ToUInt16(data, startIndex);
 
-            if (VFP.Features.HALO)
+            if (Features.HALO)
                 return (p/10).ToString();
 
             return p.ToString();
@@ -150,7 +150,7 @@ namespace VFP.Devices
         {
             decimal p = (decimal)BitConverter.ToUInt32(data, startIndex);
 
-            if (VFP.Features.HALO)
+            if (Features.HALO)
                 return (p/10).ToString();
 
             return p.ToString();
@@ -188,8 +188,8 @@ namespace VFP.Devices
             // 5000 gives 50.00.
             try
             {
-                real = BitConverter.ToInt32(this.Snapshot[VFP.Lib.SnapshotVars.RealImpedance], 0) / 100f;
-                imaginary = BitConverter.ToInt32(this.Snapshot[VFP.Lib.SnapshotVars.ReactiveImpedance], 0) / 100f;
+                real = BitConverter.ToInt32(this.Snapshot[SnapshotVars.RealImpedance], 0) / 100f;
+                imaginary = BitConverter.ToInt32(this.Snapshot[SnapshotVars.ReactiveImpedance], 0) / 100f;
                 return 0;
             }
             catch { return -1; }
@@ -222,12 +222,12 @@ namespace VFP.Devices
         /// </summary>
         public virtual int MonitorGetForwardPower(ref float value)
         {
-            if (Snapshot.ContainsKey(VFP.Lib.SnapshotVars.ForwardPower))
+            if (Snapshot.ContainsKey(SnapshotVars.ForwardPower))
             {
-                value = (float)BitConverter.ToUInt16(Snapshot[VFP.Lib.SnapshotVars.ForwardPower], 0);
+                value = (float)BitConverter.ToUInt16(Snapshot[SnapshotVars.ForwardPower], 0);
 
                 // HALO power values are in tenths of a watt, as in the logging parsers.
-                if (VFP.Features.HALO)
+                if (Features.HALO)
                     value = value / 10;
 
                 return 0;
@@ -237,11 +237,11 @@ namespace VFP.Devices
 
         public virtual int MonitorGetReflectedPower(ref float value)
         {
-            if (Snapshot.ContainsKey(VFP.Lib.SnapshotVars.ReflectedPower))
+            if (Snapshot.ContainsKey(SnapshotVars.ReflectedPower))
             {
-                value = (float)BitConverter.ToUInt16(Snapshot[VFP.Lib.SnapshotVars.ReflectedPower], 0);
+                value = (float)BitConverter.ToUInt16(Snapshot[SnapshotVars.ReflectedPower], 0);
 
-                if (VFP.Features.HALO)
+                if (Features.HALO)
                     value = value / 10;
 
                 return 0;
@@ -251,11 +251,11 @@ namespace VFP.Devices
 
         public virtual int MonitorGetDeliveredPower(ref float value)
         {
-            if (Snapshot.ContainsKey(VFP.Lib.SnapshotVars.DeliveredPower))
+            if (Snapshot.ContainsKey(SnapshotVars.DeliveredPower))
             {
-                value = (float)BitConverter.ToUInt16(Snapshot[VFP.Lib.SnapshotVars.DeliveredPower], 0);
+                value = (float)BitConverter.ToUInt16(Snapshot[SnapshotVars.DeliveredPower], 0);
 
-                if (VFP.Features.HALO)
+                if (Features.HALO)
                     value = value / 10;
 
                 return 0;
@@ -265,11 +265,11 @@ namespace VFP.Devices
 
         public virtual int MonitorGetSetpoint(ref float value)
         {
-            if (Snapshot.ContainsKey(VFP.Lib.SnapshotVars.Setpoint))
+            if (Snapshot.ContainsKey(SnapshotVars.Setpoint))
             {
-                value = (float)BitConverter.ToUInt16(Snapshot[VFP.Lib.SnapshotVars.Setpoint], 0);
+                value = (float)BitConverter.ToUInt16(Snapshot[SnapshotVars.Setpoint], 0);
 
-                if (VFP.Features.HALO)
+                if (Features.HALO)
                     value = value / 10;
 
                 return 0;
@@ -279,9 +279,9 @@ namespace VFP.Devices
 
         public virtual int MonitorGetFrequency(ref float value)
         {
-            if (Snapshot.ContainsKey(VFP.Lib.SnapshotVars.Frequency))
+            if (Snapshot.ContainsKey(SnapshotVars.Frequency))
             {
-                value = (float)BitConverter.ToUInt32(Snapshot[VFP.Lib.SnapshotVars.Frequency], 0);
+                value = (float)BitConverter.ToUInt32(Snapshot[SnapshotVars.Frequency], 0);
                 return 0;
             }
             return -1;
@@ -289,11 +289,11 @@ namespace VFP.Devices
 
         public virtual int MonitorGetRealImpedance(ref float value)
         {
-            if (Snapshot.ContainsKey(VFP.Lib.SnapshotVars.RealImpedance))
+            if (Snapshot.ContainsKey(SnapshotVars.RealImpedance))
             {
                 // The monitor reads impedance as signed 16-bit, while the Smith chart and the
                 // logging parser read the same keys as signed 32-bit.
-                value = (float)BitConverter.ToInt16(Snapshot[VFP.Lib.SnapshotVars.RealImpedance], 0) / 100;
+                value = (float)BitConverter.ToInt16(Snapshot[SnapshotVars.RealImpedance], 0) / 100;
                 return 0;
             }
             return -1;
@@ -301,9 +301,9 @@ namespace VFP.Devices
 
         public virtual int MonitorGetReactiveImpedance(ref float value)
         {
-            if (Snapshot.ContainsKey(VFP.Lib.SnapshotVars.ReactiveImpedance))
+            if (Snapshot.ContainsKey(SnapshotVars.ReactiveImpedance))
             {
-                value = (float)BitConverter.ToInt16(Snapshot[VFP.Lib.SnapshotVars.ReactiveImpedance], 0) / 100;
+                value = (float)BitConverter.ToInt16(Snapshot[SnapshotVars.ReactiveImpedance], 0) / 100;
                 return 0;
             }
             return -1;

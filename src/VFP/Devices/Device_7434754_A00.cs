@@ -20,7 +20,7 @@ namespace VFP.Devices
     /// controls built below call back into through "this", so a control added to a tab needs its
     /// matching interface here.
     /// </summary>
-    class Device_7434754_A00 : Device_7434693_A00,
+    partial class Device_7434754_A00 : Device_7434693_A00,
         IMeasuredPulsingParametersPsyncBurstOutputDelaysFormat2,
         IReflectionCoefficientDualLevelPulsing,
         IRailLoop,

@@ -16,7 +16,7 @@ namespace VFP.Devices
 	/// Device variant that adds raw-value capture channels and, in service mode, debug channels on
 	/// top of the A00 driver.
 	/// </summary>
-	internal class Device_7434759_B00
+	internal partial class Device_7434759_B00
 		: Device_7434759_A00, IFastDAQThresholdTriggersRawData, IFastDAQThresholdTriggersDebugRawData
 	{
 

@@ -241,7 +241,7 @@ namespace VFP.Devices
             return data;
         }
 
-        protected virtual byte[] LoggingGetVarData_CmdStandard(byte cmd, byte[] param)
+        protected virtual byte[] LoggingGetVarData_CmdStandard(byte cmd, params byte[] param)
         {
             AECommLibrary.AEBusCmdData AECmd;
             AECmd = new AECommLibrary.AEBusCmdData(cmd);

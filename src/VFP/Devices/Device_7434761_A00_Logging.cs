@@ -62,7 +62,7 @@ namespace VFP.Devices
             return b;
         }
 
-        protected virtual byte[] LoggingGetVarData_CmdStandard(byte cmd, byte[] param)
+        protected virtual byte[] LoggingGetVarData_CmdStandard(byte cmd, params byte[] param)
         {
             AECommLibrary.AEBusCmdData d = new AECommLibrary.AEBusCmdData(cmd);
             d.WriteByteArray(param);

@@ -224,7 +224,7 @@ namespace VFP.Devices
         }
 
         // Send standard format commands
-        protected virtual byte[] LoggingGetVarData_CmdStandard(byte cmd, byte[] param)
+        protected virtual byte[] LoggingGetVarData_CmdStandard(byte cmd, params byte[] param)
         {
             // The command byte and the param bytes are sent as given, with nothing added. The
             // caller builds the full payload for the standard-format command.

@@ -15,7 +15,7 @@ namespace VFP.Devices
     /// Extends the A00 device with raw threshold-trigger FastDAQ plots, a debug variant of them,
     /// and burst output delay times in measured pulsing format 2.
     /// </summary>
-    internal class Device_7434762_B00 : Device_7434762_A00, IFastDAQThresholdTriggersRawData, IFastDAQThresholdTriggersDebugRawData, IMeasuredPulsingParametersPsyncBurstOutputDelayTimesFormat2
+    internal partial class Device_7434762_B00 : Device_7434762_A00, IFastDAQThresholdTriggersRawData, IFastDAQThresholdTriggersDebugRawData, IMeasuredPulsingParametersPsyncBurstOutputDelayTimesFormat2
     {
         public Device_7434762_B00(AECommLibrary.AEBusComm _comm, Communication.CommunicationParams _commParams) :
             base(_comm, _commParams)

@@ -121,7 +121,7 @@ namespace VFP.Devices
 
         // Sends an arbitrary bus command with the given parameter bytes and returns just the reply
         // bytes, or { 0xFF } on failure.
-        protected virtual byte[] LoggingGetVarData_CmdStandard(byte cmd, byte[] param)
+        protected virtual byte[] LoggingGetVarData_CmdStandard(byte cmd, params byte[] param)
         {
             AECommLibrary.AEBusCmdData aCmd = new AECommLibrary.AEBusCmdData(cmd);
             aCmd.WriteByteArray(param);

@@ -155,7 +155,7 @@ namespace VFP.Devices
 
         // Sends any command with its parameter bytes and returns the reply trimmed to its real
         // length. On failure it returns the same one-byte 0xFF marker as the snapshot fetch.
-        protected virtual byte[] LoggingGetVarData_CmdStandard(byte cmd, byte[] param)
+        protected virtual byte[] LoggingGetVarData_CmdStandard(byte cmd, params byte[] param)
         {
             AEBusCmdData cmdData = new AEBusCmdData(cmd);
             cmdData.WriteByteArray(param);

@@ -269,7 +269,7 @@ namespace VFP.Devices
             }
         }
 
-        protected virtual byte[] LoggingGetVarData_CmdStandard(byte cmd, byte[] param)
+        protected virtual byte[] LoggingGetVarData_CmdStandard(byte cmd, params byte[] param)
         {
             AEBusCmdData cmd_1BA = new AEBusCmdData(cmd);
             cmd_1BA.WriteByteArray(param);

@@ -102,7 +102,7 @@ namespace VFP.Devices
 
         // Sends an arbitrary command with caller-supplied parameter bytes. On failure it returns
         // the same one-byte 0xFF marker as the snapshot read.
-        protected virtual byte[] LoggingGetVarData_CmdStandard(byte cmd, byte[] param)
+        protected virtual byte[] LoggingGetVarData_CmdStandard(byte cmd, params byte[] param)
         {
             AECommLibrary.AEBusCmdData aeCmd = new AECommLibrary.AEBusCmdData(cmd);
             aeCmd.WriteByteArray(param);

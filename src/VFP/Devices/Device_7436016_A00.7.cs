@@ -148,7 +148,7 @@ namespace VFP.Devices
         /// <summary>
         /// Gets the logging variable data by sending the given command with its parameters.
         /// </summary>
-        protected virtual byte[] LoggingGetVarData_CmdStandard(byte cmd, byte[] param)
+        protected virtual byte[] LoggingGetVarData_CmdStandard(byte cmd, params byte[] param)
         {
                 AEBusCmdData aeBusCmd = new AEBusCmdData(cmd);
                 aeBusCmd.WriteByteArray(param);

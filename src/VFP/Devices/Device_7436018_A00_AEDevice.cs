@@ -143,7 +143,7 @@ namespace VFP.Devices
             return tempData;
         }
 
-        protected virtual byte[] LoggingGetVarData_CmdStandard(byte cmd, byte[] param)
+        protected virtual byte[] LoggingGetVarData_CmdStandard(byte cmd, params byte[] param)
         {
             AEBusCmdData cmdData = new AEBusCmdData(cmd);
             cmdData.WriteByteArray(param);

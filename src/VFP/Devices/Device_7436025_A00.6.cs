@@ -269,7 +269,7 @@ namespace VFP.Devices
 
         // Execute's the device's variable that is specified by the given command code. This protected virtual has
         // some parameters which some devices may not use, and thus can be ignored.
-        protected virtual byte[] LoggingGetVarData_CmdStandard(byte cmd, byte[] param)
+        protected virtual byte[] LoggingGetVarData_CmdStandard(byte cmd, params byte[] param)
         {
             AEBusCmdData packet = new AEBusCmdData(cmd);
             // The command code goes in the constructor and the caller's parameter bytes follow it

@@ -64,7 +64,7 @@ namespace VFP.Devices {
             {
                 // With timed snapshots on, this returns the stored full snapshot and sends no bus
                 // command, so logged values are only as fresh as the last snapshot taken.
-                return this.Snapshot[VFP.Forms.Monitor.SnapshotVars.Full];
+                return this.Snapshot[SnapshotVars.Full];
             }
             AECommLibrary.AEBusCmdData cmdData;
             // The command byte and its parameter depend on the application mode. Both branches
@@ -92,7 +92,7 @@ namespace VFP.Devices {
             return data;
         }
 
-        protected virtual byte[] LoggingGetVarData_CmdStandard(byte cmd, byte[] param)
+        protected virtual byte[] LoggingGetVarData_CmdStandard(byte cmd, params byte[] param)
         {
             AECommLibrary.AEBusCmdData cmdData = new AECommLibrary.AEBusCmdData(cmd);
             cmdData.WriteByteArray(param);
@@ -234,7 +234,7 @@ namespace VFP.Devices {
                 // Real is set from the snapshot before the mode check. On the tuning-plane path it
                 // is overwritten only if both reads succeed. If either read fails, real keeps this
                 // snapshot value and imaginary is left unchanged.
-                real = BitConverter.ToInt32(this.Snapshot[VFP.Forms.Monitor.SnapshotVars.RealImpedance], 0) / 100.0f;
+                real = BitConverter.ToInt32(this.Snapshot[SnapshotVars.RealImpedance], 0) / 100.0f;
                 if (this.PhaseAngleReadingMode == PhaseAngleMode.TuningPlane)
                 {
                     int result;
@@ -259,8 +259,8 @@ namespace VFP.Devices {
                 }
                 else
                 {
-                    real = BitConverter.ToInt32(this.Snapshot[VFP.Forms.Monitor.SnapshotVars.RealImpedance], 0) / 100.0f;
-                    imaginary = BitConverter.ToInt32(this.Snapshot[VFP.Forms.Monitor.SnapshotVars.ReactiveImpedance], 0) / 100.0f;
+                    real = BitConverter.ToInt32(this.Snapshot[SnapshotVars.RealImpedance], 0) / 100.0f;
+                    imaginary = BitConverter.ToInt32(this.Snapshot[SnapshotVars.ReactiveImpedance], 0) / 100.0f;
                     return 0;
                 }
             }
@@ -300,8 +300,8 @@ namespace VFP.Devices {
                 {
                     // In snapshot mode, state 0 uses its own impedance entries, which are signed
                     // hundredths of an ohm.
-                    real = BitConverter.ToInt32(this.Snapshot[VFP.Forms.Monitor.SnapshotVars.State0RealImpedance], 0) / 100.0f;
-                    imaginary = BitConverter.ToInt32(this.Snapshot[VFP.Forms.Monitor.SnapshotVars.State0ReactiveImpedance], 0) / 100.0f;
+                    real = BitConverter.ToInt32(this.Snapshot[SnapshotVars.State0RealImpedance], 0) / 100.0f;
+                    imaginary = BitConverter.ToInt32(this.Snapshot[SnapshotVars.State0ReactiveImpedance], 0) / 100.0f;
                     return 0;
                 }
             }
@@ -363,11 +363,11 @@ namespace VFP.Devices {
         {
             // Every monitor reader follows the same rule. If the snapshot has no entry, it returns
             // -1 and leaves value unchanged. Otherwise it returns 0.
-            if (this.Snapshot.ContainsKey(VFP.Forms.Monitor.SnapshotVars.ForwardPower))
+            if (this.Snapshot.ContainsKey(SnapshotVars.ForwardPower))
             {
                 // Power is unsigned 16-bit. With HALO it is in tenths, and float division keeps
                 // them: raw 1234 becomes 123.4.
-                value = BitConverter.ToUInt16(this.Snapshot[VFP.Forms.Monitor.SnapshotVars.ForwardPower], 0);
+                value = BitConverter.ToUInt16(this.Snapshot[SnapshotVars.ForwardPower], 0);
                 if (Features.HALO)
                 {
                     value = value / 10;
@@ -382,9 +382,9 @@ namespace VFP.Devices {
 
         public virtual int MonitorGetReflectedPower(ref float value)
         {
-            if (this.Snapshot.ContainsKey(VFP.Forms.Monitor.SnapshotVars.ReflectedPower))
+            if (this.Snapshot.ContainsKey(SnapshotVars.ReflectedPower))
             {
-                value = BitConverter.ToUInt16(this.Snapshot[VFP.Forms.Monitor.SnapshotVars.ReflectedPower], 0);
+                value = BitConverter.ToUInt16(this.Snapshot[SnapshotVars.ReflectedPower], 0);
                 if (Features.HALO)
                 {
                     value = value / 10;
@@ -399,9 +399,9 @@ namespace VFP.Devices {
 
         public virtual int MonitorGetDeliveredPower(ref float value)
         {
-            if (this.Snapshot.ContainsKey(VFP.Forms.Monitor.SnapshotVars.DeliveredPower))
+            if (this.Snapshot.ContainsKey(SnapshotVars.DeliveredPower))
             {
-                value = BitConverter.ToUInt16(this.Snapshot[VFP.Forms.Monitor.SnapshotVars.DeliveredPower], 0);
+                value = BitConverter.ToUInt16(this.Snapshot[SnapshotVars.DeliveredPower], 0);
                 if (Features.HALO)
                 {
                     value = value / 10;
@@ -416,9 +416,9 @@ namespace VFP.Devices {
 
         public virtual int MonitorGetSetpoint(ref float value)
         {
-            if (this.Snapshot.ContainsKey(VFP.Forms.Monitor.SnapshotVars.Setpoint))
+            if (this.Snapshot.ContainsKey(SnapshotVars.Setpoint))
             {
-                value = BitConverter.ToUInt16(this.Snapshot[VFP.Forms.Monitor.SnapshotVars.Setpoint], 0);
+                value = BitConverter.ToUInt16(this.Snapshot[SnapshotVars.Setpoint], 0);
                 if (Features.HALO)
                 {
                     value = value / 10;
@@ -433,11 +433,11 @@ namespace VFP.Devices {
 
         public virtual int MonitorGetFrequency(ref float value)
         {
-            if (this.Snapshot.ContainsKey(VFP.Forms.Monitor.SnapshotVars.Frequency))
+            if (this.Snapshot.ContainsKey(SnapshotVars.Frequency))
             {
                 // Frequency is unsigned 32-bit, but float holds integers exactly only up to
                 // 16,777,216. Larger raw values may be rounded.
-                value = BitConverter.ToUInt32(this.Snapshot[VFP.Forms.Monitor.SnapshotVars.Frequency], 0);
+                value = BitConverter.ToUInt32(this.Snapshot[SnapshotVars.Frequency], 0);
                 return 0;
             }
             else
@@ -448,11 +448,11 @@ namespace VFP.Devices {
 
         public virtual int MonitorGetRealImpedance(ref float value)
         {
-            if (this.Snapshot.ContainsKey(VFP.Forms.Monitor.SnapshotVars.RealImpedance))
+            if (this.Snapshot.ContainsKey(SnapshotVars.RealImpedance))
             {
                 // Impedance is signed hundredths of an ohm, so negative values are possible: raw
                 // -350 gives -3.5.
-                value = BitConverter.ToInt32(this.Snapshot[VFP.Forms.Monitor.SnapshotVars.RealImpedance], 0) / 100.0f;
+                value = BitConverter.ToInt32(this.Snapshot[SnapshotVars.RealImpedance], 0) / 100.0f;
                 return 0;
             }
             else
@@ -463,10 +463,10 @@ namespace VFP.Devices {
 
         public virtual int MonitorGetReactiveImpedance(ref float value)
         {
-            if (this.Snapshot.ContainsKey(VFP.Forms.Monitor.SnapshotVars.ReactiveImpedance))
+            if (this.Snapshot.ContainsKey(SnapshotVars.ReactiveImpedance))
             {
                 // Reactive impedance keeps its sign, so a capacitive reading plots below zero.
-                value = BitConverter.ToInt32(this.Snapshot[VFP.Forms.Monitor.SnapshotVars.ReactiveImpedance], 0) / 100.0f;
+                value = BitConverter.ToInt32(this.Snapshot[SnapshotVars.ReactiveImpedance], 0) / 100.0f;
                 return 0;
             }
             return -1;
@@ -474,11 +474,11 @@ namespace VFP.Devices {
 
         public virtual int MonitorGetForwardPowerState0(ref float value)
         {
-            if (this.Snapshot.ContainsKey(VFP.Forms.Monitor.SnapshotVars.State0ForwardPower))
+            if (this.Snapshot.ContainsKey(SnapshotVars.State0ForwardPower))
             {
                 // State 0 power entries use the same unsigned 16-bit layout and HALO tenths as
                 // state 1.
-                value = BitConverter.ToUInt16(this.Snapshot[VFP.Forms.Monitor.SnapshotVars.State0ForwardPower], 0);
+                value = BitConverter.ToUInt16(this.Snapshot[SnapshotVars.State0ForwardPower], 0);
                 if (Features.HALO)
                 {
                     value = value / 10;
@@ -493,9 +493,9 @@ namespace VFP.Devices {
 
         public virtual int MonitorGetReflectedPowerState0(ref float value)
         {
-            if (this.Snapshot.ContainsKey(VFP.Forms.Monitor.SnapshotVars.State0ReflectedPower))
+            if (this.Snapshot.ContainsKey(SnapshotVars.State0ReflectedPower))
             {
-                value = BitConverter.ToUInt16(this.Snapshot[VFP.Forms.Monitor.SnapshotVars.State0ReflectedPower], 0);
+                value = BitConverter.ToUInt16(this.Snapshot[SnapshotVars.State0ReflectedPower], 0);
                 if (Features.HALO)
                 {
                     value = value / 10;
@@ -510,9 +510,9 @@ namespace VFP.Devices {
 
         public virtual int MonitorGetDeliveredPowerState0(ref float value)
         {
-            if (this.Snapshot.ContainsKey(VFP.Forms.Monitor.SnapshotVars.State0DeliveredPower))
+            if (this.Snapshot.ContainsKey(SnapshotVars.State0DeliveredPower))
             {
-                value = BitConverter.ToUInt16(this.Snapshot[VFP.Forms.Monitor.SnapshotVars.State0DeliveredPower], 0);
+                value = BitConverter.ToUInt16(this.Snapshot[SnapshotVars.State0DeliveredPower], 0);
                 if (Features.HALO)
                 {
                     value = value / 10;
@@ -527,9 +527,9 @@ namespace VFP.Devices {
 
         public virtual int MonitorGetSetpointState0(ref float value)
         {
-            if (this.Snapshot.ContainsKey(VFP.Forms.Monitor.SnapshotVars.State0Setpoint))
+            if (this.Snapshot.ContainsKey(SnapshotVars.State0Setpoint))
             {
-                value = BitConverter.ToUInt16(this.Snapshot[VFP.Forms.Monitor.SnapshotVars.State0Setpoint], 0);
+                value = BitConverter.ToUInt16(this.Snapshot[SnapshotVars.State0Setpoint], 0);
                 if (Features.HALO)
                 {
                     value = value / 10;
@@ -544,10 +544,10 @@ namespace VFP.Devices {
 
         public virtual int MonitorGetFrequencyState0(ref float value)
         {
-            if (this.Snapshot.ContainsKey(VFP.Forms.Monitor.SnapshotVars.State0Frequency))
+            if (this.Snapshot.ContainsKey(SnapshotVars.State0Frequency))
             {
                 // State 0 frequency has the same float precision limit as state 1.
-                value = BitConverter.ToUInt32(this.Snapshot[VFP.Forms.Monitor.SnapshotVars.State0Frequency], 0);
+                value = BitConverter.ToUInt32(this.Snapshot[SnapshotVars.State0Frequency], 0);
                 return 0;
             }
             else
@@ -558,9 +558,9 @@ namespace VFP.Devices {
 
         public virtual int MonitorGetRealImpedanceState0(ref float value)
         {
-            if (this.Snapshot.ContainsKey(VFP.Forms.Monitor.SnapshotVars.State0RealImpedance))
+            if (this.Snapshot.ContainsKey(SnapshotVars.State0RealImpedance))
             {
-                value = BitConverter.ToInt32(this.Snapshot[VFP.Forms.Monitor.SnapshotVars.State0RealImpedance], 0) / 100.0f;
+                value = BitConverter.ToInt32(this.Snapshot[SnapshotVars.State0RealImpedance], 0) / 100.0f;
                 return 0;
             }
             else
@@ -571,9 +571,9 @@ namespace VFP.Devices {
 
         public virtual int MonitorGetReactiveImpedanceState0(ref float value)
         {
-            if (this.Snapshot.ContainsKey(VFP.Forms.Monitor.SnapshotVars.State0ReactiveImpedance))
+            if (this.Snapshot.ContainsKey(SnapshotVars.State0ReactiveImpedance))
             {
-                value = BitConverter.ToInt32(this.Snapshot[VFP.Forms.Monitor.SnapshotVars.State0ReactiveImpedance], 0) / 100.0f;
+                value = BitConverter.ToInt32(this.Snapshot[SnapshotVars.State0ReactiveImpedance], 0) / 100.0f;
                 return 0;
             }
             else
@@ -584,10 +584,10 @@ namespace VFP.Devices {
 
         public virtual int MonitorGetDCPower(ref float value)
         {
-            if (this.Snapshot.ContainsKey(VFP.Forms.Monitor.SnapshotVars.DCPower))
+            if (this.Snapshot.ContainsKey(SnapshotVars.DCPower))
             {
                 // DC power is read as signed 16-bit with no scaling, and HALO does not affect it.
-                value = BitConverter.ToInt16(this.Snapshot[VFP.Forms.Monitor.SnapshotVars.DCPower], 0);
+                value = BitConverter.ToInt16(this.Snapshot[SnapshotVars.DCPower], 0);
                 return 0;
             }
             else
@@ -598,10 +598,10 @@ namespace VFP.Devices {
 
         public virtual int MonitorGetDCCurrent(ref float value)
         {
-            if (this.Snapshot.ContainsKey(VFP.Forms.Monitor.SnapshotVars.DCCurrent))
+            if (this.Snapshot.ContainsKey(SnapshotVars.DCCurrent))
             {
                 // DC current is signed tenths: raw 57 gives 5.7.
-                value = BitConverter.ToInt16(this.Snapshot[VFP.Forms.Monitor.SnapshotVars.DCCurrent], 0) / 10.0f;
+                value = BitConverter.ToInt16(this.Snapshot[SnapshotVars.DCCurrent], 0) / 10.0f;
                 return 0;
             }
             else
@@ -612,10 +612,10 @@ namespace VFP.Devices {
 
         public virtual int MonitorGetDCVoltage(ref float value)
         {
-            if (this.Snapshot.ContainsKey(VFP.Forms.Monitor.SnapshotVars.DCVoltage))
+            if (this.Snapshot.ContainsKey(SnapshotVars.DCVoltage))
             {
                 // DC voltage is signed 16-bit and is used without scaling.
-                value = BitConverter.ToInt16(this.Snapshot[VFP.Forms.Monitor.SnapshotVars.DCVoltage], 0);
+                value = BitConverter.ToInt16(this.Snapshot[SnapshotVars.DCVoltage], 0);
                 return 0;
             }
             else
@@ -626,10 +626,10 @@ namespace VFP.Devices {
 
         public virtual int MonitorGetOutputVoltage(ref float value)
         {
-            if (this.Snapshot.ContainsKey(VFP.Forms.Monitor.SnapshotVars.OutputVoltage))
+            if (this.Snapshot.ContainsKey(SnapshotVars.OutputVoltage))
             {
                 // Output voltage is stored as a raw IEEE single and is used without scaling.
-                value = BitConverter.ToSingle(this.Snapshot[VFP.Forms.Monitor.SnapshotVars.OutputVoltage], 0);
+                value = BitConverter.ToSingle(this.Snapshot[SnapshotVars.OutputVoltage], 0);
                 return 0;
             }
             else

@@ -216,7 +216,7 @@ namespace VFP.Devices
 
         // Sends any command byte with the caller's raw parameter bytes and returns the reply
         // bytes. On failure it returns the same 0xFF marker as the snapshot readers.
-        protected virtual byte[] LoggingGetVarData_CmdStandard(byte cmd, byte[] param)
+        protected virtual byte[] LoggingGetVarData_CmdStandard(byte cmd, params byte[] param)
         {
             AEBusCmdData command = new AEBusCmdData(cmd);
             command.WriteByteArray(param);

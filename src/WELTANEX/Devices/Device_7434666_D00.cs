@@ -15,7 +15,7 @@ using VFP.Forms.Statistics;
 
 namespace VFP.Devices
 {
-    internal class Device_7434666_D00 : Device_7434666_B00,
+    internal partial class Device_7434666_D00 : Device_7434666_B00,
                                 IFrequencyBasicAndMemoryModeMultiLevelPulsing,
                                 IPulseWarningErrorThreshold,
                                 IPulseWarningFaultStatus,

@@ -107,7 +107,7 @@ namespace VFP.Forms.Configuration
             Read();
         }
 
-        public override void ParseWorkspaceDynamicSettings(Workspace.WorkspaceDynamicSettings settings)
+        public override void ParseWorkspaceDynamicSettings(VFP.Workspace.WorkspaceDynamicSettings settings)
         {
             base.ParseWorkspaceDynamicSettings(settings);
 

@@ -181,6 +181,7 @@ namespace VFP.Forms.BaseControls
 
             if (this.Parent.Size != currentParentSize)
             {
+                PerformLayout();
                 SetSizeBounds();
                 RealignControl();
 
@@ -223,12 +224,10 @@ namespace VFP.Forms.BaseControls
                 if (widthAdjustments[control] == WidthAdjust.HalfWidth)
                 {
                     newWidth = (adjust / 2) - (control.Margin.Left + control.Margin.Right + 1);
-                    FlowLayoutPanel.Width = adjust;
                 }
                 else if (widthAdjustments[control] == WidthAdjust.None)
                 {
                     newWidth = adjust - (control.Margin.Left + control.Margin.Right + 1);
-                    FlowLayoutPanel.Width = adjust;
                 }
                 else
                     continue;
@@ -240,7 +239,8 @@ namespace VFP.Forms.BaseControls
                     control.MinimumSize = new Size(newWidth, control.MinimumSize.Height);
                     control.MaximumSize = new Size(newWidth, control.MaximumSize.Height);
                 }
-                else
+                // Other auto-sized controls keep the size their own layout gives them.
+                else if (!control.AutoSize)
                     control.Size = new Size(newWidth, control.Height);
             }
         }
@@ -450,6 +450,19 @@ namespace VFP.Forms.BaseControls
 
         }
 
+        /// <summary>
+        /// Measures its preferred size within MaximumSize when no size is proposed, so the
+        /// auto-sized panel wraps its children at the maximum width (or height) instead of
+        /// measuring them as one row.
+        /// </summary>
+        private class WrappingFlowLayoutPanel : FlowLayoutPanel
+        {
+            public override Size GetPreferredSize(Size proposedSize)
+            {
+                return base.GetPreferredSize(proposedSize == Size.Empty ? MaximumSize : proposedSize);
+            }
+        }
+
         protected override void Dispose(bool disposing)
         {
             if (disposing && (components != null))
@@ -461,7 +474,7 @@ namespace VFP.Forms.BaseControls
         private void InitializeComponent()
         {
             components = new Container();
-            FlowLayoutPanel = new FlowLayoutPanel();
+            FlowLayoutPanel = new WrappingFlowLayoutPanel();
             OuterPanel = new Panel();
             HorizontalScrollBar = new AEScrollBar();
             VerticalScrollBar = new AEScrollBar();

@@ -120,7 +120,13 @@ namespace VFP.Forms.BaseControls {
 		[System.ComponentModel.Browsable( false )]
 		public string SelectedRtf {
 			get { return RichTextBox.SelectedRtf; }
-			set { RichTextBox.SelectedRtf = value; }
+			set {
+				// In an empty box the selection is the whole (empty) text, so replacing the document
+				// gives the same result, and an empty value changes nothing; Mono's RichTextBox throws
+				// from SelectedRtf while it holds no text.
+				if ( RichTextBox.TextLength > 0 ) RichTextBox.SelectedRtf = value;
+				else if ( !string.IsNullOrEmpty( value ) ) RichTextBox.Rtf = value;
+			}
 		}
 
 		[System.ComponentModel.Browsable( false )]

@@ -54,6 +54,9 @@ namespace VFP.Forms.BaseControls
             // gets a negative offset.
             if (center && control.Dock != DockStyle.Fill)
             {
+                // Makes the size in force (scaled, then capped by MaximumSize) the control's own, so the
+                // layout does not shift an auto-sized control by the capped difference on each pass.
+                control.Size = control.Size;
                 control.Location = new Point((aETabPage.Width - control.Width) / 2, (aETabPage.Height - control.Height) / 2);
                 // With no anchors, resizing the page leaves the position to the code here.
                 control.Anchor = AnchorStyles.None;

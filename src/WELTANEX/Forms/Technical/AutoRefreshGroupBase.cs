@@ -117,6 +117,16 @@ namespace VFP.Forms.Technical
             Read();
         }
 
+        /// <summary>
+        /// Keeps the refresh buttons 10 px below the flow panel as it grows. Anchored to the bottom
+        /// of the auto-sized group box instead, they push it down again on every layout under Mono,
+        /// and the box grows without end.
+        /// </summary>
+        protected virtual void AutoRefreshFlowLayoutPanel_SizeChanged(object sender, System.EventArgs e)
+        {
+            RefreshManagementPanel.Top = AutoRefreshFlowLayoutPanel.Bottom + 10;
+        }
+
         protected override void Dispose(bool disposing)
         {
             if (disposing && components != null)
@@ -139,7 +149,7 @@ namespace VFP.Forms.Technical
             // 
             // RefreshManagementPanel
             // 
-            RefreshManagementPanel.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
+            RefreshManagementPanel.Anchor = AnchorStyles.Top | AnchorStyles.Right;
             RefreshManagementPanel.Controls.Add(RefreshButton);
             RefreshManagementPanel.Controls.Add(AutoRefreshCheckBox);
             RefreshManagementPanel.Location = new Point(222, 88);
@@ -192,6 +202,7 @@ namespace VFP.Forms.Technical
             AutoRefreshFlowLayoutPanel.Name = "AutoRefreshFlowLayoutPanel";
             AutoRefreshFlowLayoutPanel.Size = new Size(391, 70);
             AutoRefreshFlowLayoutPanel.TabIndex = 2;
+            AutoRefreshFlowLayoutPanel.SizeChanged += new System.EventHandler(AutoRefreshFlowLayoutPanel_SizeChanged);
             // 
             // AutoRefreshGroupBase
             // 

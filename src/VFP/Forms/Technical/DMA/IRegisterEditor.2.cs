@@ -12,7 +12,7 @@ namespace VFP.Forms.Technical.DMA
         /// <value>
         /// The logic registers.
         /// </value>
-        Dictionary<UInt32, string> LogicRegisters
+        Map<UInt32, string> LogicRegisters
         {
             // Keys are register addresses and values their descriptions, for the register picker.
             get;

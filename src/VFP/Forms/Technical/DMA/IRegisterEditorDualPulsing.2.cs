@@ -15,7 +15,7 @@ namespace VFP.Forms.Technical.DMA
         /// <value>
         /// The logic registers.
         /// </value>
-        Dictionary<UInt32, string> LogicRegisters { get; }
+        Map<UInt32, string> LogicRegisters { get; }
 
         /// <summary>
         /// Sets the memory address value.

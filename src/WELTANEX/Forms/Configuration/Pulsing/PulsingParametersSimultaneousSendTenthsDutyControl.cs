@@ -40,7 +40,7 @@ namespace VFP.Forms.Configuration.Pulsing
 
         #region Workspace Data Methods
 
-        public override void ParseWorkspaceDynamicSettings(Workspace.WorkspaceDynamicSettings settings)
+        public override void ParseWorkspaceDynamicSettings(VFP.Workspace.WorkspaceDynamicSettings settings)
         {
             base.ParseWorkspaceDynamicSettings(settings);
 

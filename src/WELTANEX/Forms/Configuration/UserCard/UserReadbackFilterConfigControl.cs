@@ -6,7 +6,7 @@ namespace VFP.Forms.Configuration.UserCard
     using VFP.Forms.BaseControls;
     using VFP.Forms.Common;
 
-    //using static VFP.Forms.FormStyles;
+    using static VFP.Forms.FormStyles;
 
     #region Classes
 

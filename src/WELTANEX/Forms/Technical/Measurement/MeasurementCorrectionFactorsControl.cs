@@ -53,7 +53,7 @@ namespace VFP.Forms.Technical.Measurement
         /// text that is not a number, or an index the combo box rejects all fall back to index 0. A
         /// stored -1 is accepted and leaves the box with no selection.
         /// </summary>
-        public override void ParseWorkspaceDynamicSettings(Workspace.WorkspaceDynamicSettings settings)
+        public override void ParseWorkspaceDynamicSettings(VFP.Workspace.WorkspaceDynamicSettings settings)
         {
             base.ParseWorkspaceDynamicSettings(settings);
 

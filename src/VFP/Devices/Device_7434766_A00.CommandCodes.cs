@@ -1,0 +1,249 @@
+namespace VFP.Devices
+{
+    partial class Device_7434766_A00
+    {
+        /// <summary>
+        /// AE Bus codes of this device that its methods name as ADDR_SUB.
+        /// </summary>
+        internal static class ADDR_SUB
+        {
+            internal const int GET_SET_MEMORY_ADDRESS_VALUE = 5;
+            internal const int GET_ACLINE_PHASE_VOLTAGES = 9;
+            internal const int GET_SET_USERCARD_GAIN_OFFSET = 0x0C;
+            internal const int GET_SET_USERCARD_FORWARD_POWER_GAIN_OFFSET = 0x0D;
+            internal const int GET_SET_USERCARD_REFLECTED_POWER_GAIN_OFFSET = 0x0E;
+            internal const int GET_SET_USERCARD_DELIVERED_POWER_GAIN_OFFSET = 0x0F;
+            internal const int GET_SET_USERCARD_DCBIAS_GAIN_OFFSET = 0x11;
+            internal const int GET_SET_LOGGING_MODE_CFG = 0x15;
+            internal const int GET_SET_LOGGING_EVENT_CFG = 0x16;
+            internal const int GET_SET_LOGGING_COMM_IF_CONFIG = 0x17;
+            internal const int GET_INTERNAL_DATA_LOGGING_INFORMATION = 0x18;
+            internal const int READ_RFDRIVE_STATUS_REGISTER = 0x19;
+            internal const int GET_SWEEP_LOG_CONTENTS = 0x1B;
+            internal const int GET_PHASE_OFFSET_CALIBRATION = 0x1D;
+            internal const int READ_RFBIAS_DAC_CAL_ADC_CHANNELS_FREQ_RANGE = 0x1E;
+            internal const int READ_DC_VOLTAGE_OFFSET_VALUE = 0x22;
+            internal const int READ_DC_CURRENT_OFFSET_VALUE = 0x23;
+            internal const int GET_NONVOLATILE_FAULTS = 0x30;
+            internal const int GET_CEXI_AMPLITUDE_SCALE_FACTOR = 0x32;
+            internal const int GET_SET_CEXI_PHASE_CALIBRATION_VALUE = 0x33;
+            internal const int GET_ACTUAL_MEASUREMENT_DELAY_TIME = 0x34;
+            internal const int READ_DC_VOLTAGE = 0x42;
+        }
+
+        /// <summary>
+        /// AE Bus codes of this device that its methods name as AEBusCmd.
+        /// </summary>
+        internal static class AEBusCmd
+        {
+            internal const int DGCMD_COMBINED_CONTROL_STATUS = 0x76;
+        }
+
+        /// <summary>
+        /// AE Bus codes of this device that its methods name as AEBusCommands.
+        /// </summary>
+        internal static class AEBusCommands
+        {
+            internal const int CMDAEBUS_CONFIG_FILES_REV_NUMBERS = 0xC6;
+            internal const int CMDAEBUS_ARC_METER = 0xC7;
+            internal const int CMDAEBUS_NETWORK_PORT = 0xCC;
+            internal const int CMDAEBUS_TECHNICAL_DATA = 0xCF;
+        }
+
+        /// <summary>
+        /// AE Bus codes of this device that its methods name as AEBusDefs.
+        /// </summary>
+        internal static class AEBusDefs
+        {
+            internal const int q_SC_FREQ_SET_GAMMA_THRESHOLD_HIGH = 6;
+            internal const int q_SC_FREQ_SET_GAMMA_THRESHOLD_LOW = 7;
+            internal const int q_SC_FREQ_SET_MAX_TUNING = 8;
+            internal const int q_SC_FREQ_SET_CEX_LOCK_MODE = 0x10;
+            internal const int q_SC_FREQ_SET_SCAN_STEP_SIZE = 0x11;
+            internal const int q_SC_FREQ_SET_CEX_OUTPUT_MODE = 0x14;
+            internal const int q_SC_FREQ_SET_TUNING_GAIN_DELAY = 0x17;
+            internal const int q_SC_FREQ_SET_CEX_POWER_CORRECTION_COEFF = 0x2D;
+            internal const int aecFAC_MFG_EE_WRITE = 0x5A;
+            internal const int aecSET_PULSE_FREQ = 0x5D;
+            internal const int aecSET_PULSE_DUTY_CYCLE = 0x60;
+            internal const int aecFD_WRITE_MEAS_CORRECTIONS = 0x62;
+            internal const int apcFD_CONFIG_PIN = 0x63;
+            internal const int aecFREQ_SKIP = 0x76;
+            internal const int aplFD_EE_BLOCK_DATA = 0xBE;
+            internal const int aqcFD_PLATFORM_SERIAL_NO = 0xCC;
+        }
+
+        /// <summary>
+        /// AE Bus codes of this device that its methods name as ALL_AUDIENCES.
+        /// </summary>
+        internal static class ALL_AUDIENCES
+        {
+            internal const int FAULTS_CODES = 1;
+            internal const int WARNINGS_CODES = 2;
+        }
+
+        /// <summary>
+        /// AE Bus codes of this device that its methods name as CommandCode.
+        /// </summary>
+        internal static class CommandCode
+        {
+            internal const int CMD_ExecuteStatistics = 0xDC;
+            internal const int CMD_ReadEEPROM = 0xDD;
+            internal const int CMD_ReadFaultsWarnings = 0xDF;
+            internal const int CMD_ReadTemperatures = 0xE4;
+            internal const int CMD_RequestRegister = 0xF8;
+        }
+
+        /// <summary>
+        /// AE Bus codes of this device that its methods name as FastDAQDebugVariableNames.
+        /// </summary>
+        internal static class FastDAQDebugVariableNames
+        {
+            internal const int AE_DEBUG_VAR_0 = 0;
+            internal const int AE_DEBUG_VAR_1 = 1;
+            internal const int AE_DEBUG_VAR_3 = 3;
+        }
+
+        /// <summary>
+        /// AE Bus codes of this device that its methods name as Limits.
+        /// </summary>
+        internal static class Limits
+        {
+            internal const int EEPROM_FRAME_SHIFT = 0;
+            internal const int EEPROM_SUB_BLOCK_SIZE = 3;
+            internal const int PIN_LENGTH_MAX = 0x20;
+            internal const int EEPROM_MAX_BYTES = 0xF8;
+        }
+
+        /// <summary>
+        /// AE Bus codes of this device that its methods name as M6XX.
+        /// </summary>
+        internal static class M6XX
+        {
+            internal static class Ignition
+            {
+                internal static class IgnitionMode
+                {
+                    internal const int Fixed = 0;
+                    internal const int Variable = 1;
+                    internal const int Sweep = 2;
+                    internal const int Fast = 3;
+                    internal const int Configurable = 4;
+                }
+            }
+            internal static class VFGenManager
+            {
+                internal static class VFGenControlMode
+                {
+                    internal const int Host = 2;
+                    internal const int User = 4;
+                    internal const int DeviceNet = 0x10;
+                    internal const int EtherCAT = 0x20;
+                }
+            }
+        }
+
+        /// <summary>
+        /// AE Bus codes of this device that its methods name as MESSAGE_SUB.
+        /// </summary>
+        internal static class MESSAGE_SUB
+        {
+            internal const int LOG_DATA_UPLOAD = 0;
+            internal const int COMMUNICATION_LOG_UPLOAD = 1;
+        }
+
+        /// <summary>
+        /// AE Bus codes of this device that its methods name as PinDigit.
+        /// </summary>
+        internal static class PinDigit
+        {
+            internal const int Options = 8;
+        }
+
+        /// <summary>
+        /// AE Bus codes of this device that its methods name as PulseFormat.
+        /// </summary>
+        internal static class PulseFormat
+        {
+            internal const int PulseFormatOff = 0;
+            internal const int PulseFormatOn = 1;
+        }
+
+        /// <summary>
+        /// AE Bus codes of this device that its methods name as RFGeneratorVFP.
+        /// </summary>
+        internal static class RFGeneratorVFP
+        {
+            internal static class AEError
+            {
+                internal const int NO_ERROR = 0;
+            }
+            internal static class CommandId
+            {
+                internal const int GET_RAMP_PARAMETERS = 0x97;
+                internal const int GET_TUNING_THRESHOLD = 0x9E;
+                internal const int GET_TUNE_TIME_DELAY = 0x9F;
+                internal const int GET_RETUNE_DELAY = 0xA0;
+                internal const int GET_FIXED_FREQUENCY = 0xA1;
+                internal const int GET_PROCESS_STATUS = 0xA2;
+                internal const int GET_FAN_SPEEDS = 0xA3;
+                internal const int GET_EXTERNAL_FEEDBACK = 0xA8;
+                internal const int GET_USER_POWER_LIMIT = 0xA9;
+                internal const int GET_USER_REFLECTED_LIMIT = 0xAA;
+                internal const int GET_USER_EXTERNAL_FEEDBACK_LIMIT = 0xAB;
+                internal const int GET_PULSE_MASTER_SLAVE = 0xAC;
+                internal const int GET_POWER_DISSIPATION = 0xAD;
+                internal const int GET_DAC_STATE = 0xAE;
+                internal const int GET_USER_CARD_DATA_ADC = 0xB4;
+                internal const int GET_SPI_BUS_ADC_DATA = 0xB5;
+            }
+        }
+
+        /// <summary>
+        /// AE Bus codes of this device that its methods name as RequestRegisterSubCommand.
+        /// </summary>
+        internal static class RequestRegisterSubCommand
+        {
+            internal const int FREQUENCY_STEP_MIN = 1;
+            internal const int FREQUENCY_STEP_MAX = 2;
+            internal const int FREQUENCY_STEP_UP_GAIN = 3;
+            internal const int FREQUENCY_STEP_DOWN_GAIN = 4;
+            internal const int GAMMA_WARNING_THRESHOLD_HIGH = 6;
+            internal const int GAMMA_WARNING_THRESHOLD_LOW = 7;
+            internal const int FREQUENCY_TUNE_MAX_ADJUST_COUNTER = 8;
+            internal const int FREQUENCY_IGNITION_MODE = 0x0F;
+            internal const int FREQUENCY_CEX_LOCK_MODE_STATE = 0x10;
+            internal const int FREQUENCY_SCAN_STEP_SIZE = 0x11;
+            internal const int FREQUENCY_CEX_OUTPUT_MODE = 0x14;
+            internal const int FREQUENCY_TUNING_STEP_TIME = 0x16;
+            internal const int FREQUENCY_TUNING_GAIN_DELAY = 0x17;
+            internal const int IMD_FILTER_FREQUENCY = 0x2B;
+            internal const int CEX_OUTPUT_PHASE_OFFSET = 0x2C;
+            internal const int USER_POWER_CAL = 0x2D;
+            internal const int AUTO_STABILITY_CONSTANTS = 0x2F;
+        }
+
+        /// <summary>
+        /// AE Bus codes of this device that its methods name as RequestRegisterSubCommandAutoStability.
+        /// </summary>
+        internal static class RequestRegisterSubCommandAutoStability
+        {
+            internal const int AUTO_STABILITY_MODE = 1;
+            internal const int AUTO_STABILITY_START_DELAY = 2;
+            internal const int AUTO_STABILITY_ENTER_THRESHOLD = 3;
+        }
+
+        /// <summary>
+        /// AE Bus codes of this device that its methods name as SUBCMD_TEMPERATURE.
+        /// </summary>
+        internal static class SUBCMD_TEMPERATURE
+        {
+            internal const int THERM_COLDPLATE = 0;
+            internal const int THERM_WATERIN = 1;
+            internal const int THERM_WATEROUT = 2;
+            internal const int THERM_AMBIENT = 3;
+            internal const int THERM_RFCONTROL_A = 0x0C;
+            internal const int THERM_RFCONTROL_B = 0x0D;
+        }
+    }
+}
