@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 using System.Diagnostics;
 using System.IO;
 using System.Net.Sockets;
@@ -52,9 +53,9 @@ namespace AECommLibrary
         public enum LogParamID : byte
         {
             LogEnabled = 0,
-            LogMemoryMode = 1,
-            LogMemoryBufferMode = 2,
-            LogProcessStatusMask = 3
+            LogMemoryMode = 3,
+            LogMemoryBufferMode = 4,
+            LogProcessStatusMask = 5
         }
 
         #endregion
@@ -72,6 +73,9 @@ namespace AECommLibrary
 
         /// <summary> Raised when the link is opened. </summary>
         public event EventHandler Connected;
+
+        /// <summary> Raised by Close before the link is closed; a handler may cancel it (e.Cancel). </summary>
+        public event CancelEventHandler Disconnecting;
 
         /// <summary> Raised when the link is closed. </summary>
         public event EventHandler Disconnected;
@@ -174,9 +178,25 @@ namespace AECommLibrary
         }
 
         /// <summary>
-        /// Closes the link; raises Disconnected if it was open.
+        /// Closes the link unless a Disconnecting handler cancels; raises Disconnected if it was
+        /// open.
         /// </summary>
         public virtual void Close()
+        {
+            if (IsConnected && Disconnecting != null)
+            {
+                CancelEventArgs e = new CancelEventArgs();
+                Disconnecting(this, e);
+                if (e.Cancel)
+                    return;
+            }
+            CloseAndNotify();
+        }
+
+        /// <summary>
+        /// Closes the link; raises Disconnected if it was open.
+        /// </summary>
+        private void CloseAndNotify()
         {
             bool wasConnected;
             lock (executeLock)
@@ -195,6 +215,7 @@ namespace AECommLibrary
         public void ClearEventSubscriptions()
         {
             Connected = null;
+            Disconnecting = null;
             Disconnected = null;
             BadDisconnect = null;
             CommandExecuted = null;
@@ -244,7 +265,7 @@ namespace AECommLibrary
             {
                 BadDisconnectFlag = true;
                 BadDisconnect?.Invoke(this, new BadDisconnectEventArgs { Error = (CommError)result });
-                Close();
+                CloseAndNotify();
             }
 
             return result;

@@ -9,8 +9,9 @@ namespace AECommLibrary
 {
     /// <summary>
     /// The simulated unit. It answers the identification commands from its settings, keeps what
-    /// set commands write and returns it to the matching reads, and answers any other read with
-    /// zero bytes.
+    /// set commands write and returns it to the matching reads (the same command with the start
+    /// of the data written, or the read paired with the set command), and answers any other read
+    /// with zero bytes.
     /// </summary>
     public class SimulationComm : AEBusComm
     {
@@ -30,6 +31,19 @@ namespace AECommLibrary
 
         /// <summary> The number of data bytes answered to a read that nothing was written for. </summary>
         public const int ReplyLength = AEBusPacket.MaxDataLength - 1;
+
+        /// <summary>
+        /// Set commands and the reads that report what they set, as the device classes pair them
+        /// (e.g. the setpoint is set by 8 and read by 164; parameters set by 118 are read by 248
+        /// with the same sub-command).
+        /// </summary>
+        private static readonly Dictionary<byte, byte> readOfSet = new Dictionary<byte, byte>
+        {
+            { 3, 154 }, { 4, 169 }, { 5, 170 }, { 6, 171 }, { 8, 164 }, { 14, 155 },
+            { 38, 138 }, { 39, 139 }, { 40, 140 }, { 44, 144 }, { 45, 145 }, { 46, 146 },
+            { 48, 148 }, { 58, 158 }, { 60, 160 }, { 61, 161 }, { 69, 212 }, { 70, 215 },
+            { 80, 174 }, { 118, 248 }
+        };
 
         #endregion
 
@@ -83,11 +97,10 @@ namespace AECommLibrary
 
                 if (data.Length > 0)
                 {
-                    List<byte[]> list;
-                    if (!written.TryGetValue(command, out list))
-                        written[command] = list = new List<byte[]>();
-                    list.RemoveAll(d => d.SequenceEqual(data));
-                    list.Add(data);
+                    Keep(command, data);
+                    byte read;
+                    if (readOfSet.TryGetValue(command, out read))
+                        Keep(read, data);
                 }
             }
 
@@ -152,6 +165,18 @@ namespace AECommLibrary
                 return pin;
             }
             return null;
+        }
+
+        /// <summary>
+        /// Keeps the data of a command, newest last.
+        /// </summary>
+        private void Keep(byte command, byte[] data)
+        {
+            List<byte[]> list;
+            if (!written.TryGetValue(command, out list))
+                written[command] = list = new List<byte[]>();
+            list.RemoveAll(d => d.SequenceEqual(data));
+            list.Add(data);
         }
 
         /// <summary>

@@ -127,6 +127,14 @@ namespace VFP.Tests
             other.WriteByte(3);
             Assert.Equal(0, comm.Execute(other, true));
             Assert.Equal(0f, BitConverter.ToSingle(other.ReceivedData, 0));
+
+            // The setpoint is set by command 8 and read by command 164.
+            AEBusCmdData setpoint = new AEBusCmdData(8);
+            setpoint.WriteUShort(1500);
+            Assert.Equal(0, comm.Execute(setpoint, true));
+            AEBusCmdData readSetpoint = new AEBusCmdData(164);
+            Assert.Equal(0, comm.Execute(readSetpoint, true));
+            Assert.Equal(1500, BitConverter.ToUInt16(readSetpoint.ReceivedData, 0));
         }
 
         [Fact]

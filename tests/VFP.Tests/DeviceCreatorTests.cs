@@ -41,19 +41,40 @@ namespace VFP.Tests
         }
 
         [Theory]
-        [InlineData("D00", "Device_7432011_C00")]
-        [InlineData("C.00.15", "Device_7432011_C00")]
-        [InlineData("A00", "Device_7432011_B00")]
-        [InlineData("Z99", "Device_7432011_Q00")]
+        [InlineData("C00", "Device_7434666_B00")]
+        [InlineData("E.00.15", "Device_7434666_E00")]
+        [InlineData("A00", "Device_7434666_B00")]
+        [InlineData("Z99", "Device_7434666_F00")]
         public void MissingRevisionTakesTheNearestOfThatPart(string revision, string expected)
         {
             DeviceInfo info = new DeviceInfo("unit");
             AEDevice device = null;
 
-            Assert.Equal(0, Create("7432011", revision, info, ref device));
+            Assert.Equal(0, Create("7434666", revision, info, ref device));
             Assert.Equal(expected, device.GetType().Name);
             Assert.Equal(revision, info.FirmwareRev);
             Assert.Equal(expected.Substring(expected.Length - 3), info.MappedFirmwareRev);
+        }
+
+        [Fact]
+        public void ForcedMappingCreatesTheClassTheUserPicks()
+        {
+            DeviceInfo info = new DeviceInfo("unit");
+            AEDevice device = null;
+            using (new DialogAnswerer(form =>
+            {
+                TreeView tree = (TreeView)form.Controls.Find("PartNumberTreeView", true).Single();
+                tree.SelectedNode = tree.Nodes.Cast<TreeNode>().Single(n => n.Text == "7434666").Nodes.Cast<TreeNode>().Single(n => n.Text == "D00");
+                return DialogResult.OK;
+            }))
+            {
+                SimulationComm unit = new SimulationComm { FirmwareNumber = "7434665", RevisionNumber = "B00" };
+                unit.Connect();
+                Assert.Equal(0, DeviceCreator.CreateDevice(info, unit, ref device, true));
+            }
+
+            Assert.Equal("Device_7434666_D00", device.GetType().Name);
+            Assert.Equal(new[] { "7434665", "B00", "7434666", "D00" }, new[] { info.FirmwareNum, info.FirmwareRev, info.MappedFirmwareNum, info.MappedFirmwareRev });
         }
 
         [Fact]

@@ -4,14 +4,17 @@ using VFP.Forms;
 using VFP.Forms.Common;
 using VFP.Forms.Configuration;
 using VFP.Forms.Configuration.ArcManagement;
+using VFP.Forms.Configuration.AutoStability;
 using VFP.Forms.Configuration.CEX;
 using VFP.Forms.Configuration.ConfigFile;
 using VFP.Forms.Configuration.ControlLoopGain;
+using VFP.Forms.Configuration.Frequency;
 using VFP.Forms.Configuration.General;
 using VFP.Forms.Configuration.IMD;
 using VFP.Forms.Configuration.Limits;
 using VFP.Forms.Configuration.Network;
 using VFP.Forms.Configuration.PIN;
+using VFP.Forms.Configuration.Pulsing;
 using VFP.Forms.Configuration.ReflectedPower;
 using VFP.Forms.Configuration.ReflectionCoefficient;
 using VFP.Forms.Configuration.RTC;
@@ -35,7 +38,7 @@ namespace VFP.Devices
         /// The configuration window with one page for each configuration interface this device
         /// implements; pages that the device has none for are left out.
         /// </summary>
-        protected virtual ElvoZo GetConfigurationForm()
+        protected virtual ConfigurationForm GetConfigurationForm()
         {
             ConfigurationForm configForm = new ConfigurationForm();
             int pages = 0;
@@ -52,6 +55,12 @@ namespace VFP.Devices
             {
                 pages += AddPage(configForm, "CEX", GetCexTabControl(), true);
             }
+            if (Features.Pulsing)
+            {
+                pages += AddPage(configForm, "Pulsing", GetPulsingTabControl(), false);
+            }
+            pages += AddPage(configForm, "Frequency", GetFrequencyTabControl(), false);
+            pages += AddPage(configForm, "Auto Stability", GetAutoStabilityTabControl(), true);
             pages += AddPage(configForm, "Reflected Power", GetReflectedPowerTimerTabControl(), true);
             pages += AddPage(configForm, "Control Loop Gain", GetControlLoopGainTabControl(), true);
             pages += AddPage(configForm, "Reflection Coefficient", GetReflectionCoefficientTabControl(), true);
@@ -128,6 +137,105 @@ namespace VFP.Devices
             layout.AddControl(new ArcConfigurationControl((IArcConfiguration)this), WidthAdjust.HalfWidth);
             layout.AddControl(new ArcStatusControl((IArcStatus)this), WidthAdjust.HalfWidth);
             return layout;
+        }
+
+        /// <summary>
+        /// The basic frequency page, and the advanced one on units with tuning.
+        /// </summary>
+        protected virtual Control GetFrequencyTabControl()
+        {
+            ConfigurationSubTabControl subTabs = new ConfigurationSubTabControl();
+            int pages = AddSubTab(subTabs, "Basic", GetBasicFrequencySubTab());
+            if (Features.Tuning)
+            {
+                pages += AddSubTab(subTabs, "Advanced", GetAdvancedFrequencySubTab());
+            }
+            return pages > 0 ? subTabs : null;
+        }
+
+        protected virtual Control GetBasicFrequencySubTab()
+        {
+            return this is IFrequencyBasic ? new FrequencyBasicControl((IFrequencyBasic)this) : null;
+        }
+
+        /// <summary>
+        /// The ignition mode beside the frequency step gain.
+        /// </summary>
+        protected virtual Control GetAdvancedFrequencySubTab()
+        {
+            if (!(this is IIgnitionMode) || !(this is IFrequencyStepGain))
+            {
+                return null;
+            }
+            ConfigurationPageFlowLayout layout = new ConfigurationPageFlowLayout();
+            layout.FlowDirection = FlowDirection.LeftToRight;
+            layout.AddControl(new IgnitionModeControl((IIgnitionMode)this), WidthAdjust.HalfWidth);
+            layout.AddControl(new FrequencyStepGainControl((IFrequencyStepGain)this), WidthAdjust.HalfWidth);
+            return layout;
+        }
+
+        /// <summary>
+        /// The pulsing configuration, status and shaping pages.
+        /// </summary>
+        protected virtual Control GetPulsingTabControl()
+        {
+            ConfigurationSubTabControl subTabs = new ConfigurationSubTabControl();
+            int pages = AddSubTab(subTabs, "Pulsing Configuration", GetPulsingConfigurationSubTabControl());
+            pages += AddSubTab(subTabs, "Pulsing Status", GetPulsingStatusSubTabControl());
+            pages += AddSubTab(subTabs, "Pulse Shaping", GetPulseShapingSubTabControl());
+            return pages > 0 ? subTabs : null;
+        }
+
+        /// <summary>
+        /// The pulsing mode beside the pulsing output.
+        /// </summary>
+        protected virtual Control GetPulsingConfigurationSubTabControl()
+        {
+            if (!(this is IPulsingMode) || !(this is IPulsingOutput))
+            {
+                return null;
+            }
+            ConfigurationPageFlowLayout layout = new ConfigurationPageFlowLayout();
+            layout.FlowDirection = FlowDirection.LeftToRight;
+            layout.AddControl(new PulsingModeControl((IPulsingMode)this), WidthAdjust.HalfWidth);
+            layout.AddControl(new PulsingOutputControl((IPulsingOutput)this), WidthAdjust.HalfWidth);
+            return layout;
+        }
+
+        /// <summary>
+        /// The pulsing capabilities beside the pulse warning and fault status.
+        /// </summary>
+        protected virtual Control GetPulsingStatusSubTabControl()
+        {
+            if (!(this is IPulsingCapabilities) || !(this is IPulseWarningFaultStatus))
+            {
+                return null;
+            }
+            ConfigurationPageFlowLayout layout = new ConfigurationPageFlowLayout();
+            layout.FlowDirection = FlowDirection.LeftToRight;
+            layout.AddControl(new PulsingCapabilitiesControl((IPulsingCapabilities)this), WidthAdjust.HalfWidth);
+            layout.AddControl(new PulseWarningFaultStatusControl((IPulseWarningFaultStatus)this), WidthAdjust.HalfWidth);
+            return layout;
+        }
+
+        protected virtual Control GetPulseShapingSubTabControl()
+        {
+            return this is IFrequencyEdgeRampingDualPulsing ? new FrequencyEdgeRampingDualPulsingControl((IFrequencyEdgeRampingDualPulsing)this) : null;
+        }
+
+        protected virtual Control GetAutoStabilityTabControl()
+        {
+            return this is IAutoStability ? new AutoStabilityControl((IAutoStability)this) : null;
+        }
+
+        private static int AddSubTab(ConfigurationSubTabControl subTabs, string name, Control page)
+        {
+            if (page == null)
+            {
+                return 0;
+            }
+            subTabs.AddTab(name, page, false);
+            return 1;
         }
 
         protected virtual Control GetCexTabControl()

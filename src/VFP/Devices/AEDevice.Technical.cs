@@ -14,7 +14,9 @@ using VFP.Forms.Technical.MaskedFaults;
 using VFP.Forms.Technical.Measurement;
 using VFP.Forms.Technical.PerformanceMonitor;
 using VFP.Forms.Technical.PIN;
+using VFP.Forms.Technical.Pulsing;
 using VFP.Forms.Technical.SPIBusADCData;
+using VFP.Forms.Technical.Thermistor;
 using VFP.Forms.Technical.UserCard;
 
 namespace VFP.Devices
@@ -41,7 +43,12 @@ namespace VFP.Devices
             pages += AddPage(form, "SPI Bus ADC Data", GetSPIBusDataTechnicalControl(), false);
             pages += AddPage(form, "Measurement", GetMeasurementTechnicalControl(), false);
             pages += AddPage(form, "User Card", GetUserCardTechnicalControl(), false);
+            pages += AddPage(form, "Thermistor", GetThermistorTechnicalControl(), false);
             pages += AddPage(form, "DMA", GetDMATechnicalControl(), false);
+            if (Features.DualPulsing)
+            {
+                pages += AddPage(form, "Pulsing", GetPulsingTechnicalControl(), false);
+            }
             pages += AddPage(form, "Masked Faults", GetMaskedFaultsTechnicalControl(), true);
             pages += AddPage(form, "Performance Monitor", GetPerformanceMonitorTechnicalControl(), true);
             pages += AddPage(form, "Fan", GetFanTechnicalControl(), false);
@@ -120,9 +127,19 @@ namespace VFP.Devices
             return layout;
         }
 
+        protected virtual Control GetThermistorTechnicalControl()
+        {
+            return this is IColdplateWaterThermistor ? new ColdplateWaterThermistorControl((IColdplateWaterThermistor)this) : null;
+        }
+
         protected virtual Control GetDMATechnicalControl()
         {
             return this is IRegisterEditor ? new RegisterEditorControl((IRegisterEditor)this) : null;
+        }
+
+        protected virtual Control GetPulsingTechnicalControl()
+        {
+            return this is IMeasurementDelayTimeDualPulsing ? new MeasurementDelayTimeDualPulsingControl((IMeasurementDelayTimeDualPulsing)this) : null;
         }
 
         protected virtual Control GetMaskedFaultsTechnicalControl()

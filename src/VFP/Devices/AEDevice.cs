@@ -80,7 +80,8 @@ namespace VFP.Devices
         #region Properties
 
         /// <summary>
-        /// The communication object of the unit. Setting a new one raises CommObjectChanged.
+        /// The communication object of the unit. Setting a new one moves the disconnect handler to
+        /// it and raises CommObjectChanged.
         /// </summary>
         public AEBusComm Comm
         {
@@ -91,7 +92,15 @@ namespace VFP.Devices
                 {
                     return;
                 }
+                if (comm != null)
+                {
+                    comm.Disconnecting -= Comm_Disconnecting;
+                }
                 comm = value;
+                if (comm != null)
+                {
+                    comm.Disconnecting += Comm_Disconnecting;
+                }
                 if (commObjectChanged != null)
                 {
                     commObjectChanged(this, EventArgs.Empty);
@@ -135,7 +144,7 @@ namespace VFP.Devices
         /// <summary>
         /// The snapshot values of each pulse state, for the multi-level pulsing units.
         /// </summary>
-        public Dictionary<int, Dictionary<SnapshotVars, byte[]>> StateSnapshots { get; protected set; } = new Dictionary<int, Dictionary<SnapshotVars, byte[]>>();
+        protected Dictionary<int, Dictionary<SnapshotVars, byte[]>> StateSnapshots { get; set; } = new Dictionary<int, Dictionary<SnapshotVars, byte[]>>();
 
         #endregion
 
@@ -633,7 +642,7 @@ namespace VFP.Devices
 
         /// <summary>
         /// Command 223: the active fault codes (selector 1) and warning codes (selector 2), each
-        /// a little-endian ushort, as a "Faults:" and a "Warnings:" section.
+        /// a little-endian ushort; code 0 is no entry. One "Faults:" and one "Warnings:" section.
         /// </summary>
         public virtual List<string> GetFaultWarningStrings()
         {
@@ -652,16 +661,22 @@ namespace VFP.Devices
                     strings.Add(kinds[selector - 1] + ": FAILED READ");
                     continue;
                 }
-                if (data.ReceivedDataLength < 2)
+                List<string> codes = new List<string>();
+                for (int index = 0; index < data.ReceivedDataLength - 1; index += 2)
+                {
+                    ushort code = BitConverter.ToUInt16(data.ReceivedData, index);
+                    if (code != 0)
+                    {
+                        codes.Add(string.Format("({0})", code));
+                    }
+                }
+                if (codes.Count == 0)
                 {
                     strings.Add("No " + kinds[selector - 1].ToLower() + " Detected");
                     continue;
                 }
                 strings.Add(kinds[selector - 1] + ": ");
-                for (int index = 0; index < data.ReceivedDataLength - 1; index += 2)
-                {
-                    strings.Add(string.Format("({0})", BitConverter.ToUInt16(data.ReceivedData, index)));
-                }
+                strings.AddRange(codes);
             }
             return strings;
         }

@@ -1,9 +1,8 @@
 using System;
-using System.IO;
 using System.Windows.Forms;
 using AECommLibrary;
 using VFP.Forms;
-using VFP.Forms.EasyButton;
+using VFP.Forms.Workspace;
 using VFP.Workspace;
 
 namespace VFP.Devices
@@ -79,20 +78,19 @@ namespace VFP.Devices
         }
 
         /// <summary>
-        /// Lets the user pick the firmware class (folder &lt;part&gt;\&lt;revision&gt; of the
-        /// template picker); the first checked folder is taken. False when nothing was picked.
+        /// Lets the user pick the firmware part number and revision whose class drives the unit.
+        /// False when nothing was picked.
         /// </summary>
         private static bool SelectMapping(ref string firmwareNum, ref string firmwareRev)
         {
-            using (TemplateFirmwareSelectForm selectForm = new TemplateFirmwareSelectForm())
+            using (DeviceMapSelectionForm selectForm = new DeviceMapSelectionForm(true))
             {
-                if (selectForm.ShowDialog() != DialogResult.OK || selectForm.SelectedTemplateFolders.Count == 0)
+                if (selectForm.ShowDialog() != DialogResult.OK)
                 {
                     return false;
                 }
-                string folder = selectForm.SelectedTemplateFolders[0].TrimEnd('\\', '/');
-                firmwareRev = Path.GetFileName(folder.Replace('\\', Path.DirectorySeparatorChar));
-                firmwareNum = Path.GetFileName(Path.GetDirectoryName(folder.Replace('\\', Path.DirectorySeparatorChar)));
+                firmwareNum = selectForm.SelectedFirmwareNum;
+                firmwareRev = selectForm.SelectedFirmwareRev;
                 return true;
             }
         }

@@ -18,7 +18,6 @@ namespace VFP.Devices
     using VFP.Forms.Logging;
     using VFP.Lib;
 
-    using static VFP.Lib.Extensions;
 
     /// <summary>
     /// Adds the pulse measurement delay, RF bias, auto stability and user card low scale features

@@ -228,8 +228,8 @@ namespace VFP.Devices
 				cmd.SubCommand = (byte)TechSubCmd.GetLoggingSettings;
 				// The request names the log first (internal or communication) and then the
 				// parameter, each as one byte. All the logging settings getters share this form.
-				cmd.WriteByte((byte)Comm.LogID.InternalLog);
-				cmd.WriteByte((byte)Comm.LogParamID.LogEnabled);
+				cmd.WriteByte((byte)AEBusComm.LogID.InternalLog);
+				cmd.WriteByte((byte)AEBusComm.LogParamID.LogEnabled);
 				int result = Comm.Execute(cmd, true);
 				if (result != Result_OK)
 				{
@@ -244,8 +244,8 @@ namespace VFP.Devices
 			{
 				AEBusCmdData cmd = new AEBusCmdData((byte)Cmd_CmdIndex.CmdIndexTechnical);
 				cmd.SubCommand = (byte)TechSubCmd.GetLoggingSettings;
-				cmd.WriteByte((byte)Comm.LogID.CommLog);
-				cmd.WriteByte((byte)Comm.LogParamID.LogEnabled);
+				cmd.WriteByte((byte)AEBusComm.LogID.CommLog);
+				cmd.WriteByte((byte)AEBusComm.LogParamID.LogEnabled);
 				int result = Comm.Execute(cmd, true);
 				if (result != Result_OK)
 				{
@@ -259,8 +259,8 @@ namespace VFP.Devices
 			{
 				AEBusCmdData cmd = new AEBusCmdData((byte)Cmd_CmdIndex.CmdIndexTechnical);
 				cmd.SubCommand = (byte)TechSubCmd.GetLoggingSettings;
-				cmd.WriteByte((byte)Comm.LogID.InternalLog);
-				cmd.WriteByte((byte)Comm.LogParamID.LogMemoryMode);
+				cmd.WriteByte((byte)AEBusComm.LogID.InternalLog);
+				cmd.WriteByte((byte)AEBusComm.LogParamID.LogMemoryMode);
 				int result = Comm.Execute(cmd, true);
 				if (result != Result_OK)
 				{
@@ -276,8 +276,8 @@ namespace VFP.Devices
 			{
 				AEBusCmdData cmd = new AEBusCmdData((byte)Cmd_CmdIndex.CmdIndexTechnical);
 				cmd.SubCommand = (byte)TechSubCmd.GetLoggingSettings;
-				cmd.WriteByte((byte)Comm.LogID.CommLog);
-				cmd.WriteByte((byte)Comm.LogParamID.LogMemoryMode);
+				cmd.WriteByte((byte)AEBusComm.LogID.CommLog);
+				cmd.WriteByte((byte)AEBusComm.LogParamID.LogMemoryMode);
 				int result = Comm.Execute(cmd, true);
 				if (result != Result_OK)
 				{
@@ -291,8 +291,8 @@ namespace VFP.Devices
 			{
 				AEBusCmdData cmd = new AEBusCmdData((byte)Cmd_CmdIndex.CmdIndexTechnical);
 				cmd.SubCommand = (byte)TechSubCmd.GetLoggingSettings;
-				cmd.WriteByte((byte)Comm.LogID.InternalLog);
-				cmd.WriteByte((byte)Comm.LogParamID.LogMemoryBufferMode);
+				cmd.WriteByte((byte)AEBusComm.LogID.InternalLog);
+				cmd.WriteByte((byte)AEBusComm.LogParamID.LogMemoryBufferMode);
 				int result = Comm.Execute(cmd, true);
 				if (result != Result_OK)
 				{
@@ -306,8 +306,8 @@ namespace VFP.Devices
 			{
 				AEBusCmdData cmd = new AEBusCmdData((byte)Cmd_CmdIndex.CmdIndexTechnical);
 				cmd.SubCommand = (byte)TechSubCmd.GetLoggingSettings;
-				cmd.WriteByte((byte)Comm.LogID.CommLog);
-				cmd.WriteByte((byte)Comm.LogParamID.LogMemoryBufferMode);
+				cmd.WriteByte((byte)AEBusComm.LogID.CommLog);
+				cmd.WriteByte((byte)AEBusComm.LogParamID.LogMemoryBufferMode);
 				int result = Comm.Execute(cmd, true);
 				if (result != Result_OK)
 				{
@@ -321,8 +321,8 @@ namespace VFP.Devices
 			{
 				AEBusCmdData cmd = new AEBusCmdData((byte)Cmd_CmdIndex.CmdIndexTechnical);
 				cmd.SubCommand = (byte)TechSubCmd.GetLoggingSettings;
-				cmd.WriteByte((byte)Comm.LogID.InternalLog);
-				cmd.WriteByte((byte)Comm.LogParamID.LogProcessStatusMask);
+				cmd.WriteByte((byte)AEBusComm.LogID.InternalLog);
+				cmd.WriteByte((byte)AEBusComm.LogParamID.LogProcessStatusMask);
 				int result = Comm.Execute(cmd, true);
 				if (result != Result_OK)
 				{
@@ -472,7 +472,7 @@ namespace VFP.Devices
 					AEBusCmdData cmd = new AEBusCmdData((byte)Cmd_CmdIndex.CmdIndexTechnical);
 					cmd.SubCommand = (byte)TechSubCmd.GetLogs;
 					// The log ID and chunk index are both sent as 16-bit fields.
-					cmd.WriteUShort((ushort)Comm.LogID.InternalLog);
+					cmd.WriteUShort((ushort)AEBusComm.LogID.InternalLog);
 					cmd.WriteUShort(chunk);
 					int result = Comm.Execute(cmd, true);
 					if (result != Result_OK)
@@ -545,7 +545,7 @@ namespace VFP.Devices
 				{
 					AEBusCmdData cmd = new AEBusCmdData((byte)Cmd_CmdIndex.CmdIndexTechnical);
 					cmd.SubCommand = (byte)TechSubCmd.GetLogs;
-					cmd.WriteUShort((ushort)Comm.LogID.CommLog);
+					cmd.WriteUShort((ushort)AEBusComm.LogID.CommLog);
 					cmd.WriteUShort(chunk);
 					int result = Comm.Execute(cmd, true);
 					if (result != Result_OK)

@@ -50,7 +50,6 @@ using VFP.Forms.Configuration.Watchdog;
 using VFP.Forms.Configuration.CEX;
 using VFP.Forms.Configuration.DualPulsing;
 using VFP.Forms.Configuration.ArcManagement;
-using static VFP.Lib.VFPRegister;
 
 namespace VFP.Devices
 {

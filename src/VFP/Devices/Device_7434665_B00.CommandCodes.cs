@@ -3,6 +3,12 @@ namespace VFP.Devices
     partial class Device_7434665_B00
     {
         /// <summary>
+        /// Codes that this device sends or compares under these names.
+        /// </summary>
+        internal const int ERROR_SUCCESS = 0;
+        internal const int Result_OK = 0;
+
+        /// <summary>
         /// AE Bus codes of this device that its methods name as AECommCmd.
         /// </summary>
         internal static class AECommCmd

@@ -49,7 +49,6 @@ using VFP.Forms.Technical.Measurement;
 using VFP.Forms.Common;
 using static VFP.Forms.Common.WidthAdjust;
 
-using static VFP.Settings.Singleton_Settings;
 
 namespace VFP.Devices
 {

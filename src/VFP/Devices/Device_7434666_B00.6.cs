@@ -85,7 +85,7 @@ namespace VFP.Devices
 
                 // On any communication error the caller gets a single 0xFF byte instead of the
                 // reply, without an error dialog.
-                if (Comm.Execute(cmd, supressErrorDialog: true) != (int)VFPError.NoError)
+                if (Comm.Execute(cmd, true) != (int)VFPError.NoError)
                 {
                     // Callers see this one-byte marker instead of snapshot data.
                     return new byte[] { 0xFF };
@@ -103,7 +103,7 @@ namespace VFP.Devices
         {
             AEBusCmdData cmdObject = new AEBusCmdData(cmd);
             cmdObject.WriteByteArray(param);
-            if (Comm.Execute(cmdObject, supressErrorDialog: true) != (int)VFPError.NoError)
+            if (Comm.Execute(cmdObject, true) != (int)VFPError.NoError)
             {
                 // Same one-byte 0xFF marker as the snapshot read when the command fails.
                 return new byte[] { 0xFF };

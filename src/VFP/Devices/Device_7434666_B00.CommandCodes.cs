@@ -167,6 +167,7 @@ namespace VFP.Devices
             internal const int READ_FAIL = 1;
             internal const int AUTONEG_FAIL = 2;
             internal const int LINK_DOWN = 3;
+            internal const int REMOTE_FAULT = 3;
             internal const int SPEED_START = 4;
             internal const int FULLDUPLEX = 6;
         }
@@ -215,5 +216,16 @@ namespace VFP.Devices
         {
             internal const int NoError = 0;
         }
+    }
+}
+
+namespace VFP.Forms.TuningLog
+{
+    /// <summary>
+    /// AE Bus codes of this device that its methods name as MessageConstants.
+    /// </summary>
+    internal static class MessageConstants
+    {
+        internal const int TUNING_LOG_SIZE = 0x40;
     }
 }

@@ -160,6 +160,7 @@ namespace VFP.Devices
         /// </summary>
         internal static class ResultCode
         {
+            internal const int ResCode_Error = -1;
             internal const int ResCode_OK = 0;
         }
 

@@ -279,7 +279,7 @@ namespace VFP.Devices
                 { 0x09, "VA Limit" }
             };
 
-        public System.Collections.Generic.Map<UInt16, String> IgnitionModes { get; protected set; } = new Collections.Generic.Map<ushort, string>() {
+        public System.Collections.Generic.Map<UInt16, String> IgnitionModes { get; protected set; } = new System.Collections.Generic.Map<ushort, string>() {
                 { 0x00, "Fixed" },
                 { 0x01, "Variable" },
                 { 0x02, "Scan" }

@@ -1,3 +1,4 @@
+using System;
 using System.Windows.Forms;
 using VFP.Forms.Main.Input;
 using VFP.Forms.Main.Readout;
@@ -21,6 +22,29 @@ namespace VFP.Devices
             SetupThermistors();
             SetupIgnitionModes();
         }
+
+        // Sensor index and display name of each reported temperature sensor; the second inverter
+        // adds its four sensors on channels 8 to 11.
+        protected virtual void SetupThermistors()
+        {
+            Thermistors.Clear();
+            Thermistors.Add(new Tuple<ushort, string>(0, "Ambient Inverter 1"));
+            Thermistors.Add(new Tuple<ushort, string>(1, "Heated Inverter 1"));
+            Thermistors.Add(new Tuple<ushort, string>(2, "DC Coldplate Inverter 1"));
+            Thermistors.Add(new Tuple<ushort, string>(3, "RF Coldplate Inverter 1"));
+            if (Features.TwoInverters)
+            {
+                Thermistors.Add(new Tuple<ushort, string>(8, "DC Coldplate 2"));
+                Thermistors.Add(new Tuple<ushort, string>(9, "RF Coldplate 2"));
+                Thermistors.Add(new Tuple<ushort, string>(10, "Ambient Inverter 2"));
+                Thermistors.Add(new Tuple<ushort, string>(11, "Heated Inverter 2"));
+            }
+        }
+
+        /// <summary>
+        /// If true, logging reads its values from the timed snapshot.
+        /// </summary>
+        public bool UseTimedSnapshotForLogging { get; set; }
 
         protected virtual void SetupControlModes()
         {

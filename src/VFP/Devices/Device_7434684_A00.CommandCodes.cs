@@ -3,6 +3,11 @@ namespace VFP.Devices
     partial class Device_7434684_A00
     {
         /// <summary>
+        /// Codes that this device sends or compares under these names.
+        /// </summary>
+        internal const int State = 1;
+
+        /// <summary>
         /// AE Bus codes of this device that its methods name as AEBusCMD.
         /// </summary>
         internal static class AEBusCMD

@@ -281,3 +281,33 @@ namespace VFP.Devices
         }
     }
 }
+
+namespace VFP
+{
+    /// <summary>
+    /// AE Bus codes of this device that its methods name as HAL.
+    /// </summary>
+    internal static class HAL
+    {
+        internal static class ResultCode
+        {
+            internal const int SUCCESS = 0;
+        }
+    }
+}
+
+namespace VFP.Lib
+{
+    /// <summary>
+    /// AE Bus codes of this device that its methods name as Enumeration.
+    /// </summary>
+    internal static class Enumeration
+    {
+        internal static class Ethernet
+        {
+            internal const int Rebooting = 0;
+            internal const int ConfigExitMode = 1;
+            internal const int ConfigurationStart = 5;
+        }
+    }
+}

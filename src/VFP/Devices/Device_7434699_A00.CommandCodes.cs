@@ -3,6 +3,12 @@ namespace VFP.Devices
     partial class Device_7434699_A00
     {
         /// <summary>
+        /// Codes that this device sends or compares under these names.
+        /// </summary>
+        internal const int STATE_0 = 0;
+        internal const int STATE_1 = 1;
+
+        /// <summary>
         /// AE Bus codes of this device that its methods name as AEBusCommAPIResponseCode.
         /// </summary>
         internal static class AEBusCommAPIResponseCode

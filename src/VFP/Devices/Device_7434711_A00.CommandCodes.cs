@@ -3,6 +3,14 @@ namespace VFP.Devices
     partial class Device_7434711_A00
     {
         /// <summary>
+        /// Codes that this device sends or compares under these names.
+        /// </summary>
+        internal const int id_PID = 3;
+        internal const int TABLE_CHECKSUM_SIZE = 4;
+        internal const int DIGITAL_SIGNATURE_SIZE = 0x10;
+        internal const int MAX_EEPROM_DATA_SIZE = 0xF8;
+
+        /// <summary>
         /// AE Bus codes of this device that its methods name as AuthenticationLevel.
         /// </summary>
         internal static class AuthenticationLevel

@@ -352,3 +352,16 @@ namespace VFP.Devices
         }
     }
 }
+
+namespace VFP.Forms.Configuration
+{
+    /// <summary>
+    /// AE Bus codes of this device that its methods name as ePulsingState.
+    /// </summary>
+    internal static class ePulsingState
+    {
+        internal const int STATE_1 = 1;
+        internal const int STATE_0 = 2;
+        internal const int BOTH_STATES = 3;
+    }
+}

@@ -263,3 +263,14 @@ namespace VFP.Devices
         }
     }
 }
+
+namespace VFP.Lib
+{
+    /// <summary>
+    /// AE Bus codes of this device that its methods name as ComLib.
+    /// </summary>
+    internal static class ComLib
+    {
+        internal const int OK = 0;
+    }
+}

@@ -151,3 +151,18 @@ namespace VFP.Devices
         }
     }
 }
+
+namespace VFP
+{
+    /// <summary>
+    /// AE Bus codes of this device that its methods name as Commands.
+    /// </summary>
+    internal static class Commands
+    {
+        internal static class CommandList
+        {
+            internal const int ExtendedNetworkConfigWithArgs = 0xCC;
+            internal const int AEConfigurationTestSetupWithArgs = 0xCF;
+        }
+    }
+}

@@ -419,3 +419,38 @@ namespace VFP.Devices
         }
     }
 }
+
+namespace VFP
+{
+    /// <summary>
+    /// AE Bus codes of this device that its methods name as Definitions.
+    /// </summary>
+    internal static class Definitions
+    {
+        internal static class TestCommands
+        {
+            internal static class FastDAQConfiguration
+            {
+                internal const int MemoryType = 1;
+                internal const int TriggerSource = 2;
+                internal const int TriggerPosition = 3;
+                internal const int SampleRate = 4;
+            }
+            internal static class PulsingControl
+            {
+                internal const int Retrieve = 1;
+            }
+        }
+    }
+}
+
+namespace VFP.Forms.Configuration
+{
+    /// <summary>
+    /// AE Bus codes of this device that its methods name as Level.
+    /// </summary>
+    internal static class Level
+    {
+        internal const int BASE = 0;
+    }
+}

@@ -55,7 +55,6 @@ using VFP.Forms.Technical.SPIBusADCData;
 using VFP.Forms.Technical.Thermistor;
 using VFP.Forms.Technical.UserCard;
 using VFP.Forms.TuningLog;
-using static VFP.Forms.Configuration.Pulsing.PulsingParameters;
 
 namespace VFP.Devices
 {

@@ -64,7 +64,6 @@ using VFP.Forms.Main.Readout;
 using VFP.Forms.Main;
 using VFP.Forms.Technical.UserCard;
 
-using System.Windows.Forms.DataVisualization.Charting.Utilities;
 
 using System.IO.Compression;
 

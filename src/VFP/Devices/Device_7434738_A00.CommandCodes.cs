@@ -269,3 +269,14 @@ namespace VFP.Devices
         }
     }
 }
+
+namespace VFP
+{
+    /// <summary>
+    /// AE Bus codes of this device that its methods name as UserCommSubCmds.
+    /// </summary>
+    internal static class UserCommSubCmds
+    {
+        internal const int USER_CMD_SUB_SYNC_AUTO_DATA = 0x012E;
+    }
+}

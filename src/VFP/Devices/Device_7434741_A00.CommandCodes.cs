@@ -70,3 +70,149 @@ namespace VFP.Devices
         }
     }
 }
+
+namespace VFP
+{
+    /// <summary>
+    /// AE Bus codes of this device that its methods name as Globals.
+    /// </summary>
+    internal static class Globals
+    {
+        internal static class ModelBasedTuningMode
+        {
+            internal const int InitialGammaThreshold = 4;
+            internal const int GammaReferencePoint = 0x0A;
+            internal const int GammaReferenceReal = 0x0B;
+            internal const int GammaReferenceImaginary = 0x0C;
+            internal const int SecondStateGammaThreshold = 0x16;
+            internal const int InitialGammaThresholdTimer = 0x17;
+        }
+        internal static class PulsingState
+        {
+            internal const int LowState = 0;
+            internal const int HighState = 1;
+        }
+        internal static class StatisticsPulseMaskMode
+        {
+            internal const int Range = 0;
+        }
+    }
+}
+
+namespace VFP.Forms.Configuration.Recipe
+{
+    /// <summary>
+    /// AE Bus codes of this device that its methods name as Panel.
+    /// </summary>
+    internal static class Panel
+    {
+        internal static class RecipeMessage
+        {
+            internal const int NUM_STEPS = 0;
+            internal const int NUM_ITERATIONS = 1;
+            internal const int FINAL_OUTPUT_STATE = 2;
+            internal const int IS_DEFAULT_PARAMS = 3;
+        }
+        internal static class RecipeRequestMessage
+        {
+            internal const int NV_RECIPE = 0;
+            internal const int NV_STEP = 1;
+            internal const int NV_STEP_2 = 2;
+        }
+        internal static class RecipeStatusMessage
+        {
+            internal const int ACTIVE_RECIPE = 1;
+            internal const int ALL = 2;
+        }
+        internal static class RecipeStepMessage
+        {
+            internal const int TYPE = 0;
+            internal const int DURATION = 1;
+            internal const int SETPOINT = 2;
+            internal const int RAMP_MODE = 3;
+            internal const int RAMP_RATE = 4;
+            internal const int FREQ_MODE = 5;
+            internal const int FREQUENCY = 6;
+            internal const int PULSE_FREQ = 9;
+            internal const int PULSE_DUTY_CYCLE = 0x0A;
+        }
+    }
+}
+
+namespace VFP.Forms.EEPROM
+{
+    /// <summary>
+    /// AE Bus codes of this device that its methods name as Panel.
+    /// </summary>
+    internal static class Panel
+    {
+        internal const int MODE_READ = 3;
+    }
+}
+
+namespace VFP.Forms.Technical.ControlLoop
+{
+    /// <summary>
+    /// AE Bus codes of this device that its methods name as Panel.
+    /// </summary>
+    internal static class Panel
+    {
+        internal static class ControlLoopMode
+        {
+            internal const int GET_LOOP_CONTROL_MODE = 0xC0;
+        }
+    }
+}
+
+namespace VFP.Forms.Technical.Measurement
+{
+    /// <summary>
+    /// AE Bus codes of this device that its methods name as Panel.
+    /// </summary>
+    internal static class Panel
+    {
+        internal static class InternalMeasurementsMode
+        {
+            internal const int UNCORRECTED_VOLTAGE = 0;
+            internal const int CORRECTED_VOLTAGE = 1;
+            internal const int CORRECTED_POWER = 2;
+        }
+    }
+}
+
+namespace VFP.Forms.Technical.SPIBusADCData
+{
+    /// <summary>
+    /// AE Bus codes of this device that its methods name as Panel.
+    /// </summary>
+    internal static class Panel
+    {
+        internal static class SPIOperationMode
+        {
+            internal const int MOTHERBOARD_ONBOARD = 0;
+            internal const int USER_CARD = 2;
+            internal const int DC_SECTION_ADC2 = 3;
+            internal const int DC_SECTION_ADC1 = 4;
+            internal const int RFC_BOARD = 5;
+        }
+    }
+}
+
+namespace VFP.Forms.Technical.UserCard
+{
+    /// <summary>
+    /// AE Bus codes of this device that its methods name as Panel.
+    /// </summary>
+    internal static class Panel
+    {
+        internal static class UserCardUtilityMode
+        {
+            internal const int INPUT_LATCH = 0;
+        }
+        internal static class UserCardUtilityOutputLatchMode
+        {
+            internal const int OUTPUT_LATCH = 0;
+            internal const int LED_PANEL = 1;
+        }
+    }
+}

@@ -3,6 +3,20 @@ namespace VFP.Devices
     partial class Device_7434743_A00
     {
         /// <summary>
+        /// Codes that this device sends or compares under these names.
+        /// </summary>
+        internal const int tuningLogSubCmd = 1;
+        internal const int perfMonitorSubCmd = 4;
+        internal const int systemDisplayMemoryAddressValueSubCmd = 5;
+        internal const int systemGetAirFlowSubCmd = 8;
+        internal const int systemGetACLineVoltages = 9;
+        internal const int systemGetUserCardGainOffsets = 0x0C;
+        internal const int configFileDNLDSubCmd = 0xC6;
+        internal const int arcManagementSubCmd = 0xC7;
+        internal const int networkSubCmd = 0xCC;
+        internal const int systemSubCmd = 0xCF;
+
+        /// <summary>
         /// AE Bus codes of this device that its methods name as AEBusCmdFrequencyRead.
         /// </summary>
         internal static class AEBusCmdFrequencyRead
@@ -418,5 +432,16 @@ namespace VFP.Devices
         {
             internal const int FaultName = 0x5C;
         }
+    }
+}
+
+namespace VFP
+{
+    /// <summary>
+    /// AE Bus codes of this device that its methods name as PulseState.
+    /// </summary>
+    internal static class PulseState
+    {
+        internal const int LOW = 0;
     }
 }

@@ -248,3 +248,14 @@ namespace VFP.Devices
         }
     }
 }
+
+namespace VFP
+{
+    /// <summary>
+    /// AE Bus codes of this device that its methods name as Status1.
+    /// </summary>
+    internal static class Status1
+    {
+        internal const int Success = 0;
+    }
+}

@@ -3,6 +3,37 @@ namespace VFP.Devices
     partial class Device_7434752_A00
     {
         /// <summary>
+        /// Codes that this device sends or compares under these names.
+        /// </summary>
+        internal const int RECIPE_NUMSTEPS = 0;
+        internal const int RECIPE_TYPE = 0;
+        internal const int DATA_CHANNEL1 = 1;
+        internal const int PULSE_EXTENDED_COMMAND_SET_PARAMETER = 1;
+        internal const int RECIPE_DURATION = 1;
+        internal const int RECIPE_ITERATIONS = 1;
+        internal const int RECIPE_MULTISTEP_COMMON = 1;
+        internal const int RECIPE_SINGLESTEP = 1;
+        internal const int DATA_CHANNEL2 = 2;
+        internal const int PULSE_EXTENDED_COMMAND_SYNCOUTPUTENABLED = 2;
+        internal const int RECIPE_MULTISTEP_STATE0 = 2;
+        internal const int RECIPE_SETPOINT = 2;
+        internal const int DATA_CHANNEL3 = 3;
+        internal const int RECIPE_RAMP_MODE = 3;
+        internal const int DATA_CHANNEL4 = 4;
+        internal const int PULSE_EXTENDED_COMMAND_SYNCINPUTDELAY = 4;
+        internal const int RECIPE_RAMP_RATE = 4;
+        internal const int DATA_CHANNEL5 = 5;
+        internal const int PULSE_EXTENDED_COMMAND_MEMORY_MODE = 5;
+        internal const int RECIPE_FREQ_MODE = 5;
+        internal const int PULSE_EXTENDED_COMMAND_EXPLICIT_ENABLE = 6;
+        internal const int RECIPE_FREQUENCY = 6;
+        internal const int PULSE_EXTENDED_COMMAND_PULSE_ENABLE = 7;
+        internal const int PULSE_EXTENDED_COMMAND_ARC_MGMT_MODE = 8;
+        internal const int PULSE_EXTENDED_COMMAND_MAX_ON_TIME_SLAVE = 9;
+        internal const int PULSE_EXTENDED_COMMAND_SYNC_OUTPUT_MODE = 0x0A;
+        internal const int PULSE_EXTENDED_COMMAND_MAX_ON_TIME_SLAVE_STATE0 = 0x13;
+
+        /// <summary>
         /// AE Bus codes of this device that its methods name as AEBusCommand.
         /// </summary>
         internal static class AEBusCommand

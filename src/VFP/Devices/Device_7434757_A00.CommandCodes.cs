@@ -91,6 +91,14 @@ namespace VFP.Devices
         }
 
         /// <summary>
+        /// AE Bus codes of this device that its methods name as FIXED_VARIABLE_FIXED_VARIABLE_TUNING_TYPES.
+        /// </summary>
+        internal static class FIXED_VARIABLE_FIXED_VARIABLE_TUNING_TYPES
+        {
+            internal const int FIXED_TO_VARIABLE = 1;
+        }
+
+        /// <summary>
         /// AE Bus codes of this device that its methods name as FREQ_SUB_CMD.
         /// </summary>
         internal static class FREQ_SUB_CMD

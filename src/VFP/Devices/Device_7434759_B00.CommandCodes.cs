@@ -13,6 +13,17 @@ namespace VFP.Devices
         }
 
         /// <summary>
+        /// AE Bus codes of this device that its methods name as FastDAQ.
+        /// </summary>
+        internal static class FastDAQ
+        {
+            internal static class SubCommands
+            {
+                internal const int RAW_VARIABLES = 0x37;
+            }
+        }
+
+        /// <summary>
         /// AE Bus codes of this device that its methods name as SubCommands.
         /// </summary>
         internal static class SubCommands

@@ -193,7 +193,7 @@ namespace VFP.Devices
             cmd.WriteUInt(address);
             cmd.WriteUShort(offset);
             cmd.WriteUShort(0);  //placeholder
-            int retVal = AEDevice.Comm.Execute(cmd, true);
+            int retVal = Comm.Execute(cmd, true);
 
             if (retVal != 0)
             {
@@ -213,7 +213,7 @@ namespace VFP.Devices
             AEBusCmdData cmd = new AEBusCmdData(ADDRESS);
             cmd.SubCommand = (byte)ADDR_SUB.GET_ACLINE_PHASE_VOLTAGES;
             cmd.WriteUShort(0);  //placeholder
-            int retVal = AEDevice.Comm.Execute(cmd, true);
+            int retVal = Comm.Execute(cmd, true);
 
             if (retVal != 0)
             {
@@ -236,7 +236,7 @@ namespace VFP.Devices
             AEBusCmdData cmd = new AEBusCmdData(ADDRESS);
             cmd.SubCommand = (byte)ADDR_SUB.GET_SET_USERCARD_GAIN_OFFSET;
             cmd.WriteUShort(source);
-            int retVal = AEDevice.Comm.Execute(cmd, true);
+            int retVal = Comm.Execute(cmd, true);
 
             if (retVal != 0)
             {
@@ -255,7 +255,7 @@ namespace VFP.Devices
             AEBusCmdData cmd = new AEBusCmdData(ADDRESS);
             cmd.SubCommand = (byte)ADDR_SUB.GET_SET_USERCARD_FORWARD_POWER_GAIN_OFFSET;
             cmd.WriteUShort(source);
-            int retVal = AEDevice.Comm.Execute(cmd, true);
+            int retVal = Comm.Execute(cmd, true);
 
             if (retVal != 0)
             {
@@ -273,7 +273,7 @@ namespace VFP.Devices
             AEBusCmdData cmd = new AEBusCmdData(ADDRESS);
             cmd.SubCommand = (byte)ADDR_SUB.GET_SET_USERCARD_REFLECTED_POWER_GAIN_OFFSET;
             cmd.WriteUShort(source);
-            int retVal = AEDevice.Comm.Execute(cmd, true);
+            int retVal = Comm.Execute(cmd, true);
 
             if (retVal != 0)
             {
@@ -291,7 +291,7 @@ namespace VFP.Devices
             AEBusCmdData cmd = new AEBusCmdData(ADDRESS);
             cmd.SubCommand = (byte)ADDR_SUB.GET_SET_USERCARD_DELIVERED_POWER_GAIN_OFFSET;
             cmd.WriteUShort(source);
-            int retVal = AEDevice.Comm.Execute(cmd, true);
+            int retVal = Comm.Execute(cmd, true);
 
             if (retVal != 0)
             {
@@ -309,7 +309,7 @@ namespace VFP.Devices
             AEBusCmdData cmd = new AEBusCmdData(ADDRESS);
             cmd.SubCommand = (byte)ADDR_SUB.GET_SET_USERCARD_DCBIAS_GAIN_OFFSET;
             cmd.WriteUShort(source);
-            int retVal = AEDevice.Comm.Execute(cmd, true);
+            int retVal = Comm.Execute(cmd, true);
 
             if (retVal != 0)
             {
@@ -331,7 +331,7 @@ namespace VFP.Devices
             cmd.SubCommand = (byte)ADDR_SUB.GET_SET_LOGGING_MODE_CFG;
             cmd.WriteByte(0);  //Selects Internal Logging
             cmd.WriteByte(0);  //Selects Enabled parameter
-            int retVal = AEDevice.Comm.Execute(cmd, true);
+            int retVal = Comm.Execute(cmd, true);
 
             if (retVal != 0)
             {
@@ -349,7 +349,7 @@ namespace VFP.Devices
             cmd.SubCommand = (byte)ADDR_SUB.GET_SET_LOGGING_MODE_CFG;
             cmd.WriteByte(1);  //Selects Communicatuion Logging
             cmd.WriteByte(0);  //Selects Enabled parameter
-            int retVal = AEDevice.Comm.Execute(cmd, true);
+            int retVal = Comm.Execute(cmd, true);
 
             if (retVal != 0)
             {
@@ -366,7 +366,7 @@ namespace VFP.Devices
             cmd.SubCommand = (byte)ADDR_SUB.GET_SET_LOGGING_MODE_CFG;
             cmd.WriteByte(0);  //Selects Internal Logging
             cmd.WriteByte(3);  //Selects Memory mode parameter
-            int retVal = AEDevice.Comm.Execute(cmd, true);
+            int retVal = Comm.Execute(cmd, true);
 
             if (retVal != 0)
             {
@@ -385,7 +385,7 @@ namespace VFP.Devices
             cmd.SubCommand = (byte)ADDR_SUB.GET_SET_LOGGING_MODE_CFG;
             cmd.WriteByte(1);  //Selects Communicatuion Logging
             cmd.WriteByte(3);  //Selects Memory mode parameter
-            int retVal = AEDevice.Comm.Execute(cmd, true);
+            int retVal = Comm.Execute(cmd, true);
 
             if (retVal != 0)
             {
@@ -402,7 +402,7 @@ namespace VFP.Devices
             cmd.SubCommand = (byte)ADDR_SUB.GET_SET_LOGGING_MODE_CFG;
             cmd.WriteByte(0);  //Selects Internal Logging
             cmd.WriteByte(4);  //Selects memory buffer mode parameter
-            int retVal = AEDevice.Comm.Execute(cmd, true);
+            int retVal = Comm.Execute(cmd, true);
 
             if (retVal != 0)
             {
@@ -419,7 +419,7 @@ namespace VFP.Devices
             cmd.SubCommand = (byte)ADDR_SUB.GET_SET_LOGGING_MODE_CFG;
             cmd.WriteByte(1);  //Selects Communicatuion Logging
             cmd.WriteByte(4);  //Selects memory buffer mode parameter
-            int retVal = AEDevice.Comm.Execute(cmd, true);
+            int retVal = Comm.Execute(cmd, true);
 
             if (retVal != 0)
             {
@@ -437,7 +437,7 @@ namespace VFP.Devices
             cmd.SubCommand = (byte)ADDR_SUB.GET_SET_LOGGING_MODE_CFG;
             cmd.WriteByte(0);  //Selects Internal Logging
             cmd.WriteByte(5);  //Selects process status trigger mask
-            int retVal = AEDevice.Comm.Execute(cmd, true);
+            int retVal = Comm.Execute(cmd, true);
 
             if (retVal != 0)
             {
@@ -455,7 +455,7 @@ namespace VFP.Devices
             cmd.SubCommand = (byte)ADDR_SUB.GET_SET_LOGGING_EVENT_CFG;
             cmd.WriteUShort(0);  //Selets read event list
             cmd.WriteUShort(0);  //Dummy parameter
-            int retVal = AEDevice.Comm.Execute(cmd, true);
+            int retVal = Comm.Execute(cmd, true);
 
             if (retVal != 0)
             {
@@ -494,7 +494,7 @@ namespace VFP.Devices
             // list.
             cmd.WriteUShort(1);  //Selets read event configuration
             cmd.WriteUShort(eventNumber);  //Event number to read
-            int retVal = AEDevice.Comm.Execute(cmd, true);
+            int retVal = Comm.Execute(cmd, true);
 
             if (retVal != 0)
             {
@@ -543,7 +543,7 @@ namespace VFP.Devices
             AEBusCmdData cmd = new AEBusCmdData(ADDRESS);
             cmd.SubCommand = (byte)ADDR_SUB.GET_SET_LOGGING_COMM_IF_CONFIG;
             cmd.WriteUShort(1);  //Selects coldfire host port
-            int retVal = AEDevice.Comm.Execute(cmd, true);
+            int retVal = Comm.Execute(cmd, true);
 
             if (retVal != 0)
             {
@@ -562,7 +562,7 @@ namespace VFP.Devices
             cmd.SubCommand = (byte)ADDR_SUB.GET_SET_LOGGING_COMM_IF_CONFIG;
             // The port selectors are 1, 2 and 4, which lets them act as separate bits.
             cmd.WriteUShort(2);  //Selects coldfire flash port
-            int retVal = AEDevice.Comm.Execute(cmd, true);
+            int retVal = Comm.Execute(cmd, true);
 
             if (retVal != 0)
             {
@@ -578,7 +578,7 @@ namespace VFP.Devices
             AEBusCmdData cmd = new AEBusCmdData(ADDRESS);
             cmd.SubCommand = (byte)ADDR_SUB.GET_SET_LOGGING_COMM_IF_CONFIG;
             cmd.WriteUShort(4);  //Selects Ethernet port
-            int retVal = AEDevice.Comm.Execute(cmd, true);
+            int retVal = Comm.Execute(cmd, true);
 
             if (retVal != 0)
             {
@@ -610,7 +610,7 @@ namespace VFP.Devices
                 cmd.SubCommand = (byte)ADDR_SUB.GET_INTERNAL_DATA_LOGGING_INFORMATION;
                 cmd.WriteUShort((ushort)MESSAGE_SUB.LOG_DATA_UPLOAD);
                 cmd.WriteUShort(entry);
-                int retVal = AEDevice.Comm.Execute(cmd, true);
+                int retVal = Comm.Execute(cmd, true);
 
                 if (retVal != 0)
                 {
@@ -693,7 +693,7 @@ namespace VFP.Devices
                 cmd.SubCommand = (byte)ADDR_SUB.GET_INTERNAL_DATA_LOGGING_INFORMATION;
                 cmd.WriteUShort((ushort)MESSAGE_SUB.COMMUNICATION_LOG_UPLOAD);
                 cmd.WriteUShort(entry);
-                int retVal = AEDevice.Comm.Execute(cmd, true);
+                int retVal = Comm.Execute(cmd, true);
 
                 if (retVal != 0)
                 {
@@ -755,7 +755,7 @@ namespace VFP.Devices
             AEBusCmdData cmd = new AEBusCmdData(ADDRESS);
             cmd.SubCommand = (byte)ADDR_SUB.READ_RFDRIVE_STATUS_REGISTER;
             cmd.WriteUShort(0); // placeholder
-            int retVal = AEDevice.Comm.Execute(cmd, true);
+            int retVal = Comm.Execute(cmd, true);
 
             if (retVal != 0)
             {
@@ -774,7 +774,7 @@ namespace VFP.Devices
             AEBusCmdData cmd = new AEBusCmdData(ADDRESS);
             cmd.SubCommand = (byte)ADDR_SUB.GET_SWEEP_LOG_CONTENTS;
             cmd.WriteUShort(page);
-            int retVal = AEDevice.Comm.Execute(cmd, true);
+            int retVal = Comm.Execute(cmd, true);
 
             if (retVal != 0)
             {
@@ -823,7 +823,7 @@ namespace VFP.Devices
             cmd.WriteUShort(source);
             cmd.WriteUShort(0);  //Placeholder
             cmd.WriteUShort(0);  //Placeholder
-            int retVal = AEDevice.Comm.Execute(cmd, true);
+            int retVal = Comm.Execute(cmd, true);
 
             if (retVal != 0)
             {
@@ -841,7 +841,7 @@ namespace VFP.Devices
             cmd.SubCommand = (byte)ADDR_SUB.READ_RFBIAS_DAC_CAL_ADC_CHANNELS_FREQ_RANGE;
             // Both the min and the max frequency come back as 16-bit values at offsets 0 and 2.
             cmd.WriteUShort(source); // 0 for RF Generator and 1 for RF Drive Board... 2 to 3 for second RF Drive Board
-            int retVal = AEDevice.Comm.Execute(cmd, true);
+            int retVal = Comm.Execute(cmd, true);
 
             if (retVal != 0)
             {
@@ -863,7 +863,7 @@ namespace VFP.Devices
                 cmd.WriteUShort(2);
             else
                 cmd.WriteUShort(3);
-            int retVal = AEDevice.Comm.Execute(cmd, true);
+            int retVal = Comm.Execute(cmd, true);
 
             if (retVal != 0)
             {
@@ -882,7 +882,7 @@ namespace VFP.Devices
             cmd.SubCommand = (byte)ADDR_SUB.READ_DC_VOLTAGE_OFFSET_VALUE;
             cmd.WriteUShort(Source);
 
-            int retVal = AEDevice.Comm.Execute(cmd, true);
+            int retVal = Comm.Execute(cmd, true);
 
             if (retVal != 0)
             {
@@ -902,7 +902,7 @@ namespace VFP.Devices
             cmd.SubCommand = (byte)ADDR_SUB.READ_DC_CURRENT_OFFSET_VALUE;
             cmd.WriteUShort(Source);
 
-            int retVal = AEDevice.Comm.Execute(cmd, true);
+            int retVal = Comm.Execute(cmd, true);
 
             if (retVal != 0)
             {
@@ -921,7 +921,7 @@ namespace VFP.Devices
             cmd.SubCommand = (byte)ADDR_SUB.GET_NONVOLATILE_FAULTS;
             cmd.WriteUShort(0);  //Dummy parameter
 
-            int retVal = AEDevice.Comm.Execute(cmd, true);
+            int retVal = Comm.Execute(cmd, true);
 
             if (retVal != 0)
             {
@@ -938,7 +938,7 @@ namespace VFP.Devices
             AEBusCmdData cmd = new AEBusCmdData(ADDRESS);
             cmd.SubCommand = (byte)ADDR_SUB.GET_CEXI_AMPLITUDE_SCALE_FACTOR;
             cmd.WriteUShort(source);
-            int retVal = AEDevice.Comm.Execute(cmd, true);
+            int retVal = Comm.Execute(cmd, true);
 
             if (retVal != 0)
             {
@@ -959,7 +959,7 @@ namespace VFP.Devices
             cmd.WriteUShort(0); // placeholder
             cmd.WriteUShort(0); // placeholder
 
-            int retVal = AEDevice.Comm.Execute(cmd, true);
+            int retVal = Comm.Execute(cmd, true);
 
             if (retVal != 0)
             {
@@ -979,7 +979,7 @@ namespace VFP.Devices
             // is sent as 65535.
             cmd.WriteUShort((ushort)state);
 
-            int retVal = AEDevice.Comm.Execute(cmd, true);
+            int retVal = Comm.Execute(cmd, true);
 
             if (retVal != 0)
             {
@@ -999,7 +999,7 @@ namespace VFP.Devices
             cmd.SubCommand = (byte)ADDR_SUB.READ_DC_VOLTAGE;
             cmd.WriteUShort(0);  //Dummy parameter
 
-            int retVal = AEDevice.Comm.Execute(cmd, true);
+            int retVal = Comm.Execute(cmd, true);
 
             if (retVal != 0)
             {

@@ -3,6 +3,88 @@ namespace VFP.Devices
     partial class Device_7434766_A00
     {
         /// <summary>
+        /// Codes that this device sends or compares under these names.
+        /// </summary>
+        internal const int cCEX_PHASE_OFFSET_CORRECTOR = 0;
+        internal const int cGEN_CFG_GET_WATCHDOG = 0;
+        internal const int cGET_FREQ_MODE = 0;
+        internal const int cGET_TUNING_DELAY = 0;
+        internal const int cPSYNC_DUTY_CYCLE = 0;
+        internal const int cPSYNC_FREQ = 0;
+        internal const int SET = 1;
+        internal const int cGEN_CFG_FULL_TIMEOUT_SET = 1;
+        internal const int cPSYNC_BURST_DUTY_CYCLE = 1;
+        internal const int cPSYNC_BURST_FREQ = 1;
+        internal const int cPULSING_ITEM_FREQ = 1;
+        internal const int cSTATE_1 = 1;
+        internal const int q_SC_FREQ_SET_STEP_MIN = 1;
+        internal const int cFREQ_AND_DUTY_ONLY_SEND = 2;
+        internal const int cPULSING_ITEM_DUTY_CYCLE = 2;
+        internal const int cSTATE_0 = 2;
+        internal const int q_SC_FREQ_SET_STEP_MAX = 2;
+        internal const int cPART_NUM_ITEM_COLDFIRE_BOOT = 3;
+        internal const int q_SC_FREQ_SET_STEP_UP_GAIN = 3;
+        internal const int cPART_NUM_ITEM_ARM_APP = 4;
+        internal const int q_SC_FREQ_SET_STEP_DOWN_GAIN = 4;
+        internal const int cPART_NUM_ITEM_ARM_BOOT = 5;
+        internal const int cPART_NUM_ITEM_FPGA = 6;
+        internal const int cPART_NUM_ITEM_FRONT_APP = 0x0D;
+        internal const int cPART_NUM_ITEM_FRONT_BOOT = 0x0E;
+        internal const int cPART_NUM_ITEM_CFG_1 = 0x0F;
+        internal const int q_SC_FREQ_SET_IGNITION_MODE = 0x0F;
+        internal const int cPART_NUM_ITEM_CFG_2 = 0x10;
+        internal const int cPART_NUM_ITEM_ARM_CFG_1 = 0x11;
+        internal const int cPART_NUM_ITEM_ARM_CFG_2 = 0x12;
+        internal const int q_SC_FREQ_SET_TUNING_TIME = 0x16;
+        internal const int q_SC_FREQ_SET_OUT_PHASE_OFFSET = 0x2C;
+        internal const int q_SC_FREQ_SET_AS_STABILITY_CONTROL = 0x2F;
+        internal const int q_SC_FD_CLEAR_FAULTS_NV = 0x30;
+        internal const int q_SC_FD_FAULT_WARNING_LATCH_STATE = 0x31;
+        internal const int q_SC_FD_CEX_CAL_COEFFS = 0x32;
+        internal const int q_SC_CEX_PHASE_OFFSET_CALIBRATION = 0x33;
+        internal const int q_SC_FREQ_SET_FIXED_TO_VARIABLE_MODE = 0x33;
+        internal const int q_SC_FREQ_SET_TUNING_MODE = 0x34;
+        internal const int q_SC_FREQ_SET_USER_DAC_FILTER = 0x35;
+        internal const int q_SC_FAST_DAQ_SET_PARAM = 0x4E;
+        internal const int aecOPC_DATA_ACQUIRE = 0x57;
+        internal const int cSET_GAMMA_REFERENCE = 0x59;
+        internal const int aecFD_LOOP_SET_CONTROL_MODE = 0x5C;
+        internal const int aecSET_PULSE_FREQ = 0x5D;
+        internal const int cSET_FIXED_FREQUENCY_RAMP_TIME = 0x5D;
+        internal const int cSET_FREQUENCY_TUNING_MASK_TIME = 0x5E;
+        internal const int aecSET_PULSE_DUTY_CYCLE = 0x60;
+        internal const int q_SC_FD_INTERNAL_CMD = 0x63;
+        internal const int cSET_TUNING_DELAY_PARAMETERS = 0x6F;
+        internal const int cSET_TUNING_DELAY_MODE = 0x70;
+        internal const int cSET_PULSING_MODULATION = 0x72;
+        internal const int cSET_SETPOINT_CHANGE_MASK_TIME = 0x75;
+        internal const int aecFREQ_SKIP = 0x76;
+        internal const int cGENERATOR_CONFIG_COMMAND = 0x76;
+        internal const int cGENERATOR_CONTROL_COMMAND = 0x77;
+        internal const int cSET_INTERNAL_DATA_LOG = 0x78;
+        internal const int cRESET_FAULT_LOG = 0x7B;
+        internal const int cGENERATOR_RESET_STAT_COMMAND = 0x7E;
+        internal const int cSET_PULSING_RAMP_TIME = 0x7E;
+        internal const int cPULSING_FREQ_DUTYCYCLE_TENTHS_COMBO = 0x7F;
+        internal const int cSET_EXPECTED_PSYNC_PARAMETERS = 0x80;
+        internal const int cSET_EXPECTD_PSYNC_PARAM_16_BIT = 0x81;
+        internal const int cPART_NUMBER_COMMAND = 0x82;
+        internal const int cSET_REFLECTION_COEFFICIENT = 0x83;
+        internal const int cEEPROM_PACKET_COMMAND = 0x84;
+        internal const int cSET_SETPOINT_TOLERANCE = 0x87;
+        internal const int cSET_FAST_IGNITION_MODE = 0x88;
+        internal const int cGENERATOR_CONFIG_REQUEST = 0x8A;
+        internal const int cSET_CONTINUOUS_SWEEP_ENABLE = 0x8A;
+        internal const int cGET_MIN_TUNING_FREQUENCY = 0x90;
+        internal const int cSET_STATE_OVERRIDE_THRESHOLD = 0x90;
+        internal const int cGET_MAX_TUNING_FREQUENCY = 0x91;
+        internal const int cSTART_TUNING_FREQUENCY = 0x92;
+        internal const int cFREQ_MODE = 0x94;
+        internal const int ADDRESS = 0xCF;
+        internal const int q_SC_FD_SET_CALIBRATION_MODE = 0xF9;
+        internal const int cSET_SYNCTECH = 0x012E;
+
+        /// <summary>
         /// AE Bus codes of this device that its methods name as ADDR_SUB.
         /// </summary>
         internal static class ADDR_SUB
@@ -244,6 +326,24 @@ namespace VFP.Devices
             internal const int THERM_AMBIENT = 3;
             internal const int THERM_RFCONTROL_A = 0x0C;
             internal const int THERM_RFCONTROL_B = 0x0D;
+        }
+    }
+}
+
+namespace VFP.Forms
+{
+    /// <summary>
+    /// AE Bus codes of this device that its methods name as RTLib.
+    /// </summary>
+    internal static class RTLib
+    {
+        internal static class Types
+        {
+            internal static class State
+            {
+                internal const int S0 = 0;
+                internal const int S1 = 1;
+            }
         }
     }
 }

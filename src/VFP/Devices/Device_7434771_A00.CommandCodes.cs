@@ -3,6 +3,11 @@ namespace VFP.Devices
     partial class Device_7434771_A00
     {
         /// <summary>
+        /// Codes that this device sends or compares under these names.
+        /// </summary>
+        internal const int ERROR_OK = 0;
+
+        /// <summary>
         /// AE Bus codes of this device that its methods name as AEBusCmd.
         /// </summary>
         internal static class AEBusCmd

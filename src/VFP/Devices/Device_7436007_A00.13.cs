@@ -123,7 +123,7 @@ namespace VFP.Devices
 			cmd.WriteUShort(index);
 
 			int returnCode = Comm.Execute(cmd);
-			if (returnCode != Comm.STAT_SUCCESS)
+			if (returnCode != AEBusComm.STAT_SUCCESS)
 				return returnCode;
 
 			// The fixed header is 8 bytes: bytes 2-3 hold the last index and bytes 4-7 hold the
@@ -151,7 +151,7 @@ namespace VFP.Devices
 			cmd.WriteUShort(1);
 
 			int returnCode = Comm.Execute(cmd);
-			if (returnCode != Comm.STAT_SUCCESS)
+			if (returnCode != AEBusComm.STAT_SUCCESS)
 				return returnCode;
 
 			// Unlike GetIndividualSystemStatistic, the reply length is not checked here. A reply
@@ -169,7 +169,7 @@ namespace VFP.Devices
 			if (systemStatisticsDescriptions.ContainsKey(index))
 			{
 				description = systemStatisticsDescriptions[index];
-				return Comm.STAT_SUCCESS;
+				return AEBusComm.STAT_SUCCESS;
 			}
 
 			AEBusCmdData cmd = new AEBusCmdData((byte)220);
@@ -178,7 +178,7 @@ namespace VFP.Devices
 			cmd.WriteUShort(index);
 
 			int returnCode = Comm.Execute(cmd);
-			if (returnCode != Comm.STAT_SUCCESS)
+			if (returnCode != AEBusComm.STAT_SUCCESS)
 				return returnCode;
 
 			// The whole reply is decoded and then the 8-byte header is cut off as characters. This
@@ -205,7 +205,7 @@ namespace VFP.Devices
 			cmd.WriteUShort(section);
 
 			int returnCode = Comm.Execute(cmd);
-			if (returnCode != Comm.STAT_SUCCESS)
+			if (returnCode != AEBusComm.STAT_SUCCESS)
 			{
 				pinNum = new String('0', 31);
 				return returnCode;
@@ -230,7 +230,7 @@ namespace VFP.Devices
 			cmd.WriteByte(1);
 
 			int returnCode = Comm.Execute(cmd);
-			if (returnCode != Comm.STAT_SUCCESS)
+			if (returnCode != AEBusComm.STAT_SUCCESS)
 				return returnCode;
 
 			// The bound ReceivedDataLength - 1 stops at the last full 16-bit code. An odd trailing
@@ -255,7 +255,7 @@ namespace VFP.Devices
 			cmd.WriteByte(2);
 
 			int returnCode = Comm.Execute(cmd);
-			if (returnCode != Comm.STAT_SUCCESS)
+			if (returnCode != AEBusComm.STAT_SUCCESS)
 				return returnCode;
 
 			for (int x = 0; x < cmd.ReceivedDataLength - 1; x += 2)
@@ -275,7 +275,7 @@ namespace VFP.Devices
 			cmd.WriteByte(0);
 
 			int returnCode = Comm.Execute(cmd);
-			if (returnCode != Comm.STAT_SUCCESS)
+			if (returnCode != AEBusComm.STAT_SUCCESS)
 				return returnCode;
 
 			coldplateTemp = BitConverter.ToInt16(cmd.ReceivedData, 0);
@@ -292,7 +292,7 @@ namespace VFP.Devices
 			cmd.WriteByte(itemNum);
 
 			int returnCode = Comm.Execute(cmd);
-			if (returnCode != Comm.STAT_SUCCESS)
+			if (returnCode != AEBusComm.STAT_SUCCESS)
 				return returnCode;
 
 			temp = BitConverter.ToInt16(cmd.ReceivedData, 0);
@@ -307,7 +307,7 @@ namespace VFP.Devices
 			cmd.WriteByte(1);
 
 			int returnCode = Comm.Execute(cmd);
-			if (returnCode != Comm.STAT_SUCCESS)
+			if (returnCode != AEBusComm.STAT_SUCCESS)
 				return returnCode;
 
 			temp = BitConverter.ToInt16(cmd.ReceivedData, 0);
@@ -322,7 +322,7 @@ namespace VFP.Devices
 			cmd.WriteByte(2);
 
 			int returnCode = Comm.Execute(cmd);
-			if (returnCode != Comm.STAT_SUCCESS)
+			if (returnCode != AEBusComm.STAT_SUCCESS)
 				return returnCode;
 
 			temp = BitConverter.ToInt16(cmd.ReceivedData, 0);
@@ -337,7 +337,7 @@ namespace VFP.Devices
 			cmd.WriteByte(3);
 
 			int returnCode = Comm.Execute(cmd);
-			if (returnCode != Comm.STAT_SUCCESS)
+			if (returnCode != AEBusComm.STAT_SUCCESS)
 				return returnCode;
 
 			temp = BitConverter.ToInt16(cmd.ReceivedData, 0);
@@ -352,7 +352,7 @@ namespace VFP.Devices
 			cmd.WriteByte(4);
 
 			int returnCode = Comm.Execute(cmd);
-			if (returnCode != Comm.STAT_SUCCESS)
+			if (returnCode != AEBusComm.STAT_SUCCESS)
 				return returnCode;
 
 			temp = BitConverter.ToInt16(cmd.ReceivedData, 0);
@@ -369,7 +369,7 @@ namespace VFP.Devices
 			cmd.WriteByte(17);
 
 			int returnCode = Comm.Execute(cmd);
-			if (returnCode != Comm.STAT_SUCCESS)
+			if (returnCode != AEBusComm.STAT_SUCCESS)
 				return returnCode;
 
 			temp = BitConverter.ToInt16(cmd.ReceivedData, 0);
@@ -384,7 +384,7 @@ namespace VFP.Devices
 			cmd.WriteByte(18);
 
 			int returnCode = Comm.Execute(cmd);
-			if (returnCode != Comm.STAT_SUCCESS)
+			if (returnCode != AEBusComm.STAT_SUCCESS)
 				return returnCode;
 
 			temp = BitConverter.ToInt16(cmd.ReceivedData, 0);
@@ -399,7 +399,7 @@ namespace VFP.Devices
 			cmd.WriteByte(19);
 
 			int returnCode = Comm.Execute(cmd);
-			if (returnCode != Comm.STAT_SUCCESS)
+			if (returnCode != AEBusComm.STAT_SUCCESS)
 				return returnCode;
 
 			temp = BitConverter.ToInt16(cmd.ReceivedData, 0);
@@ -414,7 +414,7 @@ namespace VFP.Devices
 			cmd.WriteByte(20);
 
 			int returnCode = Comm.Execute(cmd);
-			if (returnCode != Comm.STAT_SUCCESS)
+			if (returnCode != AEBusComm.STAT_SUCCESS)
 				return returnCode;
 
 			temp = BitConverter.ToInt16(cmd.ReceivedData, 0);
@@ -430,7 +430,7 @@ namespace VFP.Devices
 			AEBusCmdData cmd = new AEBusCmdData((byte)248);
 			cmd.SubCommand = 1;
 			int returnCode = Comm.Execute(cmd);
-			if (returnCode != Comm.STAT_SUCCESS)
+			if (returnCode != AEBusComm.STAT_SUCCESS)
 				return returnCode;
 			min = BitConverter.ToUInt32(cmd.ReceivedData, 0);
 			return returnCode;
@@ -441,7 +441,7 @@ namespace VFP.Devices
 			AEBusCmdData cmd = new AEBusCmdData((byte)248);
 			cmd.SubCommand = 2;
 			int returnCode = Comm.Execute(cmd);
-			if (returnCode != Comm.STAT_SUCCESS)
+			if (returnCode != AEBusComm.STAT_SUCCESS)
 				return returnCode;
 			max = BitConverter.ToUInt32(cmd.ReceivedData, 0);
 			return returnCode;
@@ -452,7 +452,7 @@ namespace VFP.Devices
 			AEBusCmdData cmd = new AEBusCmdData((byte)248);
 			cmd.SubCommand = 3;
 			int returnCode = Comm.Execute(cmd);
-			if (returnCode != Comm.STAT_SUCCESS)
+			if (returnCode != AEBusComm.STAT_SUCCESS)
 				return returnCode;
 			gain = BitConverter.ToUInt16(cmd.ReceivedData, 0);
 			return returnCode;
@@ -463,7 +463,7 @@ namespace VFP.Devices
 			AEBusCmdData cmd = new AEBusCmdData((byte)248);
 			cmd.SubCommand = 4;
 			int returnCode = Comm.Execute(cmd);
-			if (returnCode != Comm.STAT_SUCCESS)
+			if (returnCode != AEBusComm.STAT_SUCCESS)
 				return returnCode;
 			gain = BitConverter.ToUInt16(cmd.ReceivedData, 0);
 			return returnCode;
@@ -474,7 +474,7 @@ namespace VFP.Devices
 			AEBusCmdData cmd = new AEBusCmdData((byte)248);
 			cmd.SubCommand = 6;
 			int returnCode = Comm.Execute(cmd);
-			if (returnCode != Comm.STAT_SUCCESS)
+			if (returnCode != AEBusComm.STAT_SUCCESS)
 				return returnCode;
 			threshold = BitConverter.ToUInt16(cmd.ReceivedData, 0);
 			return returnCode;
@@ -485,7 +485,7 @@ namespace VFP.Devices
 			AEBusCmdData cmd = new AEBusCmdData((byte)248);
 			cmd.SubCommand = 7;
 			int returnCode = Comm.Execute(cmd);
-			if (returnCode != Comm.STAT_SUCCESS)
+			if (returnCode != AEBusComm.STAT_SUCCESS)
 				return returnCode;
 			threshold = BitConverter.ToUInt16(cmd.ReceivedData, 0);
 			return returnCode;
@@ -496,7 +496,7 @@ namespace VFP.Devices
 			AEBusCmdData cmd = new AEBusCmdData((byte)248);
 			cmd.SubCommand = 8;
 			int returnCode = Comm.Execute(cmd);
-			if (returnCode != Comm.STAT_SUCCESS)
+			if (returnCode != AEBusComm.STAT_SUCCESS)
 				return returnCode;
 			count = BitConverter.ToUInt16(cmd.ReceivedData, 0);
 			return returnCode;
@@ -510,7 +510,7 @@ namespace VFP.Devices
 			cmd.SubCommand = 8;
 			cmd.WriteShort(1);
 			int returnCode = Comm.Execute(cmd);
-			if (returnCode != Comm.STAT_SUCCESS)
+			if (returnCode != AEBusComm.STAT_SUCCESS)
 				return returnCode;
 			count = BitConverter.ToUInt16(cmd.ReceivedData, 0);
 			return returnCode;
@@ -521,7 +521,7 @@ namespace VFP.Devices
 			AEBusCmdData cmd = new AEBusCmdData((byte)248);
 			cmd.SubCommand = 15;
 			int returnCode = Comm.Execute(cmd);
-			if (returnCode != Comm.STAT_SUCCESS)
+			if (returnCode != AEBusComm.STAT_SUCCESS)
 				return returnCode;
 			mode = BitConverter.ToUInt16(cmd.ReceivedData, 0);
 			return returnCode;
@@ -532,7 +532,7 @@ namespace VFP.Devices
 			AEBusCmdData cmd = new AEBusCmdData((byte)248);
 			cmd.SubCommand = 16;
 			int returnCode = Comm.Execute(cmd);
-			if (returnCode != Comm.STAT_SUCCESS)
+			if (returnCode != AEBusComm.STAT_SUCCESS)
 				return returnCode;
 			LockMode = BitConverter.ToUInt16(cmd.ReceivedData, 0);
 			return returnCode;
@@ -545,7 +545,7 @@ namespace VFP.Devices
 			AEBusCmdData cmd = new AEBusCmdData((byte)248);
 			cmd.SubCommand = 17;
 			int returnCode = Comm.Execute(cmd);
-			if (returnCode != Comm.STAT_SUCCESS)
+			if (returnCode != AEBusComm.STAT_SUCCESS)
 				return returnCode;
 			stepSize = BitConverter.ToUInt16(cmd.ReceivedData, 0);
 			return returnCode;
@@ -556,7 +556,7 @@ namespace VFP.Devices
 			AEBusCmdData cmd = new AEBusCmdData((byte)248);
 			cmd.SubCommand = 20;
 			int returnCode = Comm.Execute(cmd);
-			if (returnCode != Comm.STAT_SUCCESS)
+			if (returnCode != AEBusComm.STAT_SUCCESS)
 				return returnCode;
 			OutputMode = BitConverter.ToUInt16(cmd.ReceivedData, 0);
 			return returnCode;
@@ -567,7 +567,7 @@ namespace VFP.Devices
 			AEBusCmdData cmd = new AEBusCmdData((byte)248);
 			cmd.SubCommand = 21;
 			int returnCode = Comm.Execute(cmd);
-			if (returnCode != Comm.STAT_SUCCESS)
+			if (returnCode != AEBusComm.STAT_SUCCESS)
 				return returnCode;
 			mode = BitConverter.ToUInt16(cmd.ReceivedData, 0);
 			return returnCode;
@@ -578,7 +578,7 @@ namespace VFP.Devices
 			AEBusCmdData cmd = new AEBusCmdData((byte)248);
 			cmd.SubCommand = 22;
 			int returnCode = Comm.Execute(cmd);
-			if (returnCode != Comm.STAT_SUCCESS)
+			if (returnCode != AEBusComm.STAT_SUCCESS)
 				return returnCode;
 			time = BitConverter.ToUInt16(cmd.ReceivedData, 0);
 			return returnCode;
@@ -589,7 +589,7 @@ namespace VFP.Devices
 			AEBusCmdData cmd = new AEBusCmdData((byte)248);
 			cmd.SubCommand = 23;
 			int returnCode = Comm.Execute(cmd);
-			if (returnCode != Comm.STAT_SUCCESS)
+			if (returnCode != AEBusComm.STAT_SUCCESS)
 				return returnCode;
 			delay = BitConverter.ToUInt16(cmd.ReceivedData, 0);
 			return returnCode;
@@ -600,7 +600,7 @@ namespace VFP.Devices
 			AEBusCmdData cmd = new AEBusCmdData((byte)248);
 			cmd.SubCommand = 43;
 			int returnCode = Comm.Execute(cmd);
-			if (returnCode != Comm.STAT_SUCCESS)
+			if (returnCode != AEBusComm.STAT_SUCCESS)
 				return returnCode;
 			IMDFilterFrequency = BitConverter.ToUInt16(cmd.ReceivedData, 0);
 			return returnCode;
@@ -611,7 +611,7 @@ namespace VFP.Devices
 			AEBusCmdData cmd = new AEBusCmdData((byte)248);
 			cmd.SubCommand = 44;
 			int returnCode = Comm.Execute(cmd);
-			if (returnCode != Comm.STAT_SUCCESS)
+			if (returnCode != AEBusComm.STAT_SUCCESS)
 				return returnCode;
 			OutputPhaseOffset = BitConverter.ToUInt16(cmd.ReceivedData, 0);
 			return returnCode;
@@ -622,7 +622,7 @@ namespace VFP.Devices
 			AEBusCmdData cmd = new AEBusCmdData((byte)248);
 			cmd.SubCommand = 45;
 			int returnCode = Comm.Execute(cmd);
-			if (returnCode != Comm.STAT_SUCCESS)
+			if (returnCode != AEBusComm.STAT_SUCCESS)
 				return returnCode;
 			coeff = BitConverter.ToInt16(cmd.ReceivedData, 0);
 			return returnCode;
@@ -636,7 +636,7 @@ namespace VFP.Devices
 			cmd.SubCommand = 47;
 			cmd.WriteUShort(1);
 			int returnCode = Comm.Execute(cmd);
-			if (returnCode != Comm.STAT_SUCCESS)
+			if (returnCode != AEBusComm.STAT_SUCCESS)
 				return returnCode;
 			StabilityMode = BitConverter.ToUInt16(cmd.ReceivedData, 0);
 			return returnCode;
@@ -648,7 +648,7 @@ namespace VFP.Devices
 			cmd.SubCommand = 47;
 			cmd.WriteUShort(2);
 			int returnCode = Comm.Execute(cmd);
-			if (returnCode != Comm.STAT_SUCCESS)
+			if (returnCode != AEBusComm.STAT_SUCCESS)
 				return returnCode;
 			StartDelay = BitConverter.ToUInt16(cmd.ReceivedData, 0);
 			return returnCode;
@@ -660,7 +660,7 @@ namespace VFP.Devices
 			cmd.SubCommand = 47;
 			cmd.WriteUShort(3);
 			int returnCode = Comm.Execute(cmd);
-			if (returnCode != Comm.STAT_SUCCESS)
+			if (returnCode != AEBusComm.STAT_SUCCESS)
 				return returnCode;
 			EnterThreshold = BitConverter.ToUInt16(cmd.ReceivedData, 0);
 			return returnCode;
@@ -672,7 +672,7 @@ namespace VFP.Devices
 			cmd.SubCommand = 47;
 			cmd.WriteUShort(4);
 			int returnCode = Comm.Execute(cmd);
-			if (returnCode != Comm.STAT_SUCCESS)
+			if (returnCode != AEBusComm.STAT_SUCCESS)
 				return returnCode;
 			ExitThreshold = BitConverter.ToUInt16(cmd.ReceivedData, 0);
 			return returnCode;
@@ -684,7 +684,7 @@ namespace VFP.Devices
 			cmd.SubCommand = 47;
 			cmd.WriteUShort(5);
 			int returnCode = Comm.Execute(cmd);
-			if (returnCode != Comm.STAT_SUCCESS)
+			if (returnCode != AEBusComm.STAT_SUCCESS)
 				return returnCode;
 			rampRate = BitConverter.ToUInt16(cmd.ReceivedData, 0);
 			return returnCode;
@@ -696,7 +696,7 @@ namespace VFP.Devices
 			cmd.SubCommand = 47;
 			cmd.WriteUShort(6);
 			int returnCode = Comm.Execute(cmd);
-			if (returnCode != Comm.STAT_SUCCESS)
+			if (returnCode != AEBusComm.STAT_SUCCESS)
 				return returnCode;
 			stepSize = BitConverter.ToUInt16(cmd.ReceivedData, 0);
 			return returnCode;
@@ -708,7 +708,7 @@ namespace VFP.Devices
 			cmd.SubCommand = 47;
 			cmd.WriteUShort(7);
 			int returnCode = Comm.Execute(cmd);
-			if (returnCode != Comm.STAT_SUCCESS)
+			if (returnCode != AEBusComm.STAT_SUCCESS)
 				return returnCode;
 			threshold = BitConverter.ToUInt16(cmd.ReceivedData, 0);
 			return returnCode;
@@ -720,7 +720,7 @@ namespace VFP.Devices
 			cmd.SubCommand = 47;
 			cmd.WriteUShort(8);
 			int returnCode = Comm.Execute(cmd);
-			if (returnCode != Comm.STAT_SUCCESS)
+			if (returnCode != AEBusComm.STAT_SUCCESS)
 				return returnCode;
 			threshold = BitConverter.ToUInt16(cmd.ReceivedData, 0);
 			return returnCode;
@@ -732,7 +732,7 @@ namespace VFP.Devices
 			cmd.SubCommand = 47;
 			cmd.WriteUShort(9);
 			int returnCode = Comm.Execute(cmd);
-			if (returnCode != Comm.STAT_SUCCESS)
+			if (returnCode != AEBusComm.STAT_SUCCESS)
 				return returnCode;
 			monitor = BitConverter.ToUInt16(cmd.ReceivedData, 0);
 			return returnCode;
@@ -746,7 +746,7 @@ namespace VFP.Devices
             cmd.SubCommand = 52;
             cmd.WriteUShort(0);
             int returnCode = Comm.Execute(cmd);
-            if (returnCode != Comm.STAT_SUCCESS)
+            if (returnCode != AEBusComm.STAT_SUCCESS)
                 return returnCode;
             mode = BitConverter.ToUInt16(cmd.ReceivedData, 0);
             return returnCode;
@@ -758,7 +758,7 @@ namespace VFP.Devices
             cmd.SubCommand = 52;
             cmd.WriteUShort(1);
             int returnCode = Comm.Execute(cmd);
-            if (returnCode != Comm.STAT_SUCCESS)
+            if (returnCode != AEBusComm.STAT_SUCCESS)
                 return returnCode;
             mode = BitConverter.ToUInt16(cmd.ReceivedData, 0);
             return returnCode;
@@ -775,7 +775,7 @@ namespace VFP.Devices
 			cmd.SubCommand = 53;
 
 			int returnCode = Comm.Execute(cmd);
-			if (returnCode != Comm.STAT_SUCCESS)
+			if (returnCode != AEBusComm.STAT_SUCCESS)
 				return returnCode;
 
             UserReadbackDAC = cmd.ReceivedData[0];
@@ -789,7 +789,7 @@ namespace VFP.Devices
 			cmd.WriteUShort(1);
 
 			int returnCode = Comm.Execute(cmd);
-			if (returnCode != Comm.STAT_SUCCESS)
+			if (returnCode != AEBusComm.STAT_SUCCESS)
 				return returnCode;
 
 			// The buffer is only reallocated when it is too small; a larger caller buffer is kept.
@@ -809,7 +809,7 @@ namespace VFP.Devices
             AEBusCmdData cmd = new AEBusCmdData((byte)248);
             cmd.SubCommand = 62;
             int returnCode = Comm.Execute(cmd);
-            if (returnCode != Comm.STAT_SUCCESS)
+            if (returnCode != AEBusComm.STAT_SUCCESS)
                 return returnCode;
             CurrentSweepTime = BitConverter.ToUInt16(cmd.ReceivedData, 0);
             return returnCode;
@@ -819,7 +819,7 @@ namespace VFP.Devices
             AEBusCmdData cmd = new AEBusCmdData((byte)248);
             cmd.SubCommand = 63;
             int returnCode = Comm.Execute(cmd);
-            if (returnCode != Comm.STAT_SUCCESS)
+            if (returnCode != AEBusComm.STAT_SUCCESS)
                 return returnCode;
             CurrentRampTime = BitConverter.ToUInt16(cmd.ReceivedData, 0);
             return returnCode;
@@ -836,7 +836,7 @@ namespace VFP.Devices
 			cmd.SubCommand = 65;
 			cmd.WriteUShort(0);
 			int returnCode = Comm.Execute(cmd);
-			if (returnCode != Comm.STAT_SUCCESS)
+			if (returnCode != AEBusComm.STAT_SUCCESS)
 				return returnCode;
 			frequency = BitConverter.ToUInt32(cmd.ReceivedData, 0);
 			dutyCycle = BitConverter.ToUInt16(cmd.ReceivedData, 4);
@@ -851,7 +851,7 @@ namespace VFP.Devices
 			cmd.SubCommand = 65;
 			cmd.WriteUShort(1);
 			int returnCode = Comm.Execute(cmd);
-			if (returnCode != Comm.STAT_SUCCESS)
+			if (returnCode != AEBusComm.STAT_SUCCESS)
 				return returnCode;
 			frequency = BitConverter.ToUInt32(cmd.ReceivedData, 0);
 			dutyCycle = BitConverter.ToUInt16(cmd.ReceivedData, 4);
@@ -867,7 +867,7 @@ namespace VFP.Devices
 			cmd.SubCommand = 66;
 			cmd.WriteUShort(1);
 			int returnCode = Comm.Execute(cmd);
-			if (returnCode != Comm.STAT_SUCCESS)
+			if (returnCode != AEBusComm.STAT_SUCCESS)
 				return returnCode;
 			FaultTimeout = BitConverter.ToUInt16(cmd.ReceivedData, 0);
 			return returnCode;
@@ -880,7 +880,7 @@ namespace VFP.Devices
 			cmd.SubCommand = 66;
 			cmd.WriteUShort(2);
 			int returnCode = Comm.Execute(cmd);
-			if (returnCode != Comm.STAT_SUCCESS)
+			if (returnCode != AEBusComm.STAT_SUCCESS)
 				return returnCode;
 			FaultThreshold = BitConverter.ToUInt16(cmd.ReceivedData, 0);
 			return returnCode;

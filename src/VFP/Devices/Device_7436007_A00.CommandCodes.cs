@@ -3,6 +3,18 @@ namespace VFP.Devices
     partial class Device_7436007_A00
     {
         /// <summary>
+        /// Codes that this device sends or compares under these names.
+        /// </summary>
+        internal const int UserCard_RF_PWR_ON = 0;
+        internal const int UserCard_SETPOINT_STATUS = 0;
+        internal const int UserCard_BIAS_PWR_REG = 1;
+        internal const int UserCard_OVERTEMP2_VOLINFO2_DROP_FAULT = 1;
+        internal const int UserCard_AC_ON_OUTPUT = 2;
+        internal const int UserCard_FWD_LOAD_REG = 2;
+        internal const int UserCard_CEX_LOCK = 3;
+        internal const int UserCard_RF_ON_STATUS = 4;
+
+        /// <summary>
         /// AE Bus codes of this device that its methods name as Commands.
         /// </summary>
         internal static class Commands

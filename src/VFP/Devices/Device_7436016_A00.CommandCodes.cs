@@ -3,6 +3,19 @@ namespace VFP.Devices
     partial class Device_7436016_A00
     {
         /// <summary>
+        /// Codes that this device sends or compares under these names.
+        /// </summary>
+        internal const int CONTROL_LOOP_MODE = 0x5C;
+        internal const int PULSING_FREQUENCY = 0x5D;
+        internal const int PULSING_DUTY_CYCLE = 0x60;
+        internal const int MEASUREMENT_CORRECTION_FACTORS = 0x62;
+        internal const int CONFIG_COMMAND = 0x63;
+        internal const int FREQUENCY_STEPPING = 0x76;
+        internal const int READ_EEPROM_DIGITAL_SIGNATURE = 0xBE;
+        internal const int READ_EEPROM_BLOCK = 0xCC;
+        internal const int CONFIG_SECTION_PIN = 0x0100;
+
+        /// <summary>
         /// AE Bus codes of this device that its methods name as AEBusCommandSystem.
         /// </summary>
         internal static class AEBusCommandSystem

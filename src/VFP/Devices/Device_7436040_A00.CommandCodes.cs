@@ -57,3 +57,17 @@ namespace VFP.Devices
         }
     }
 }
+
+namespace VFP
+{
+    /// <summary>
+    /// AE Bus codes of this device that its methods name as Hardware.
+    /// </summary>
+    internal static class Hardware
+    {
+        internal static class CommStatus
+        {
+            internal const int STATUS_OK = 0;
+        }
+    }
+}

@@ -1,4 +1,6 @@
 using System.Windows.Forms;
+using AECommLibrary;
+using VFP.Communication;
 using VFP.Forms.AutoRun;
 using VFP.Forms.Common;
 using VFP.Forms.Configuration.ConfigFile;
@@ -43,6 +45,11 @@ namespace VFP.Devices
     /// </summary>
     class Device_7434757_B00 : Device_7434757_A00
     {
+        public Device_7434757_B00(AEBusComm _comm, CommunicationParams _commParams)
+            : base(_comm, _commParams)
+        {
+        }
+
         #region  Configuration GUI
         /// <summary>
         /// Same control as the A00 base. Repeating the override here keeps B00 and the B30/B40
@@ -56,12 +63,24 @@ namespace VFP.Devices
     /// Extended Sweep 
     /// No Dual Pulsing
     /// </summary>
-    class Device_7434757_B10 : Device_7434757_A00 { }
+    class Device_7434757_B10 : Device_7434757_A00
+    {
+        public Device_7434757_B10(AEBusComm _comm, CommunicationParams _commParams)
+            : base(_comm, _commParams)
+        {
+        }
+    }
     /// <summary>
     /// 1000 W > 1200 W
     /// No Dual Pulsing
     /// </summary>
-    class Device_7434757_B20 : Device_7434757_A00 { }
+    class Device_7434757_B20 : Device_7434757_A00
+    {
+        public Device_7434757_B20(AEBusComm _comm, CommunicationParams _commParams)
+            : base(_comm, _commParams)
+        {
+        }
+    }
     /// <summary>
     /// 2500 W > 3150 W
     /// Dual Pulsing
@@ -69,7 +88,13 @@ namespace VFP.Devices
     /// 1000 W > 5000 W GUI Measurement
     /// Penning Sputter Power
     /// </summary>
-    class Device_7434757_B30 : Device_7434757_B00 { }
+    class Device_7434757_B30 : Device_7434757_B00
+    {
+        public Device_7434757_B30(AEBusComm _comm, CommunicationParams _commParams)
+            : base(_comm, _commParams)
+        {
+        }
+    }
     /// <summary>
     /// 3150 W > 3300 W
     /// Dual Pulsing
@@ -77,5 +102,11 @@ namespace VFP.Devices
     /// 1000 W > 5000 W GUI Measurement
     /// Penning Sputter Power
     /// </summary>
-    class Device_7434757_B40 : Device_7434757_B30 { }
+    class Device_7434757_B40 : Device_7434757_B30
+    {
+        public Device_7434757_B40(AEBusComm _comm, CommunicationParams _commParams)
+            : base(_comm, _commParams)
+        {
+        }
+    }
 }

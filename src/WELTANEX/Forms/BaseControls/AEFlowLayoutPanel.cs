@@ -181,6 +181,8 @@ namespace VFP.Forms.BaseControls
 
             if (this.Parent.Size != currentParentSize)
             {
+                // A derived panel that takes its MaximumSize from the parent in its own Layout
+                // handler does so first, so the bounds and widths below use the new size.
                 PerformLayout();
                 SetSizeBounds();
                 RealignControl();

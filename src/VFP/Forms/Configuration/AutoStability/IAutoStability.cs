@@ -23,7 +23,7 @@ namespace VFP.Forms.Configuration.AutoStability
     /// <summary>
     /// The extended set plus RF bias DAC control. The oscillation monitor is read only.
     /// </summary>
-    public interface IAutoStabilityExtended : IAutoStability
+    public interface IAutoStabilityExtended : IAutoStabilityExtendedMinusDAC, IAutoStabilityRFBias
     {
         int SetAutoStabilityRampRate(ushort rampRate);
         int GetAutoStabilityRampRate(ref ushort rampRate);

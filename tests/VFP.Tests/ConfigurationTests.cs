@@ -1,0 +1,222 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using AECommLibrary;
+using VFP.Devices;
+using VFP.Forms;
+using VFP.Forms.Configuration;
+using VFP.Forms.Configuration.ArcManagement;
+using VFP.Forms.Configuration.Frequency;
+using VFP.Forms.Configuration.Limits;
+using VFP.Forms.Configuration.Network;
+using VFP.Forms.Configuration.Pulsing;
+using VFP.Forms.Configuration.SerialPort;
+using VFP.Forms.Configuration.SetpointRamping;
+using VFP.Workspace;
+using Xunit;
+
+namespace VFP.Tests
+{
+    /// <summary>
+    /// The configuration window of the simulated unit 7434665 B00: a value set in a page's control
+    /// reaches the unit as the AE Bus command of the device call the page makes.
+    /// </summary>
+    [Collection("Workspace")]
+    public class ConfigurationTests : IDisposable
+    {
+        private readonly SimulationComm unit = new SimulationComm { FirmwareNumber = "7434665", RevisionNumber = "B00" };
+        private readonly List<AEBusCmdData> sent = new List<AEBusCmdData>();
+        private readonly AEDevice device;
+
+        public ConfigurationTests()
+        {
+            unit.Connect();
+            // The unit's frequency range, 12 to 15 MHz, as command 161 reports it (2 = max, 3 = min).
+            unit.Answer(161, new byte[] { 2 }.Concat(BitConverter.GetBytes(15000000u)).ToArray());
+            unit.Answer(161, new byte[] { 3 }.Concat(BitConverter.GetBytes(12000000u)).ToArray());
+            AEDevice created = null;
+            Assert.Equal(0, DeviceCreator.CreateDevice(new DeviceInfo("unit"), unit, ref created, false));
+            device = created;
+            unit.CommandExecuted += (s, e) => { lock (sent) sent.Add(e.CommandData); };
+        }
+
+        public void Dispose()
+        {
+            unit.Close();
+        }
+
+        private static T Find<T>(Control parent, string name = null) where T : Control
+        {
+            foreach (Control child in parent.Controls)
+            {
+                T found = (child as T != null && (name == null || child.Name == name)) ? (T)child : Find<T>(child, name);
+                if (found != null)
+                    return found;
+            }
+            return null;
+        }
+
+        /// <summary>
+        /// The data of the last command sent with this number (and this first byte, if given).
+        /// </summary>
+        private byte[] Last(byte command, int selector = -1)
+        {
+            lock (sent)
+                return sent.LastOrDefault(c => c.Command == command && (selector < 0 || c.SendData[0] == selector))?.SendData;
+        }
+
+        /// <summary>
+        /// The device's configuration window, shown, with the tab of the given name selected.
+        /// </summary>
+        private ConfigurationForm Window(string tab)
+        {
+            ConfigurationForm form = device.GetStandardToolForms().OfType<ConfigurationForm>().Single();
+            form.Show();
+            TabControl tabs = Find<TabControl>(form, "ConfigurationTabControl");
+            tabs.SelectedTab = tabs.TabPages.Cast<TabPage>().Single(page => page.Text == tab);
+            return form;
+        }
+
+        private static void Send(ConfigurationForm form)
+        {
+            Find<Button>(form, "SendButton").PerformClick();
+        }
+
+        /// <summary>
+        /// Runs the action and answers the message box it opens; true if one opened.
+        /// </summary>
+        private static bool MessageShown(Action action)
+        {
+            bool shown = false;
+            using (Timer timer = new Timer { Interval = 50 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    foreach (AEMessageBox box in Application.OpenForms.OfType<AEMessageBox>().ToList())
+                    {
+                        shown = true;
+                        box.DialogResult = DialogResult.OK;
+                    }
+                };
+                timer.Start();
+                action();
+            }
+            return shown;
+        }
+
+        [Fact]
+        public void FixedFrequencyIsSentAsCommand61WithinTheUnitsRange()
+        {
+            using (ConfigurationForm form = Window("Frequency"))
+            {
+                NumericUpDown frequency = Find<NumericUpDown>(Find<FrequencyBasicControl>(form), "FixedFrequencyNumUpDown");
+                Assert.Equal(12000, frequency.Minimum);
+                Assert.Equal(15000, frequency.Maximum);
+
+                frequency.Value = 13560;
+                Assert.Equal(BitConverter.GetBytes(13560u), Last(61));
+            }
+        }
+
+        [Fact]
+        public void PulseFrequencyAndDutyAreSentAsCommands93And96()
+        {
+            using (PulsingParametersControl page = new PulsingParametersControl((IPulsingParameters)device))
+            {
+                Find<NumericUpDown>(page, "FrequencyNumUpDown").Value = 2000;
+                Find<NumericUpDown>(page, "MasterDutyCycleNumUpDown").Value = 40;
+                page.Send();
+
+                Assert.Equal(BitConverter.GetBytes(2000u), Last(0x5D));
+                Assert.Equal(BitConverter.GetBytes((ushort)40), Last(0x60));
+            }
+        }
+
+        [Fact]
+        public void PowerLimitIsSentAsCommand4()
+        {
+            using (ConfigurationForm form = Window("Power Limits"))
+            {
+                Find<NumericUpDown>(Find<PowerLimitsControl>(form), "ForwardPowerNumUpDown").Value = 300;
+                Send(form);
+
+                Assert.Equal(BitConverter.GetBytes((ushort)300), Last(4));
+            }
+        }
+
+        [Fact]
+        public void ArcSuppressionTimeIsSentAsCommand36()
+        {
+            using (ArcConfigurationControl page = new ArcConfigurationControl((IArcConfiguration)device))
+            {
+                Find<NumericUpDown>(page, "ArcSuppressTimeNumUpDown").Value = 120;
+                page.Send();
+
+                Assert.Equal(new byte[] { 0, 120, 0 }, Last(36));
+            }
+        }
+
+        [Fact]
+        public void NetworkAndSerialPortValuesAreSent()
+        {
+            using (ConfigurationForm form = Window("Network"))
+            {
+                NetworkControl network = Find<NetworkControl>(form);
+                Find<TextBox>(network, "IPAddress0TextBox").Text = "77";
+                Send(form);
+
+                Assert.Equal(77, Last(0x47, 0)[1]);
+
+                // A part of the address that is not a byte is refused with a message and not sent.
+                lock (sent) sent.Clear();
+                Find<TextBox>(network, "IPAddress0TextBox").Text = "300";
+                Assert.True(MessageShown(() => network.Send()));
+                Assert.Null(Last(0x47, 0));
+            }
+
+            using (ConfigurationForm form = Window("Serial Port"))
+            {
+                Find<NumericUpDown>(Find<SerialPortControl>(form), "AEBusAddressNumUpDown").Value = 9;
+                Send(form);
+
+                Assert.Equal(9, Last(0x45)[1]);
+            }
+        }
+
+        [Fact]
+        public void SetpointRampIsSentAsCommand31ForItsState()
+        {
+            using (ConfigurationForm form = Window("Setpoint Ramping"))
+            {
+                SetPointRampingMultiLevelPulsingControl page = Find<SetPointRampingMultiLevelPulsingControl>(form);
+                Find<NumericUpDown>(page, "UpRampNumUpDown").Value = 50;
+                Send(form);
+
+                byte[] data = Last(31);
+                Assert.Equal(new byte[] { 1, 0 }, data.Take(2));
+                Assert.Equal(50, BitConverter.ToUInt16(data, 4));
+            }
+        }
+
+        [Fact]
+        public void RecipeStepDurationIsSentAsCommand21AndBadTextIsRefused()
+        {
+            using (EditRecipeDualPulsingForm editor = new EditRecipeDualPulsingForm((IEditRecipeDualPulsing)device))
+            {
+                editor.Show();
+                Find<ComboBox>(editor, "RecipeNumberComboBox").SelectedIndex = 0;
+                Find<ComboBox>(editor, "NumStepsComboBox").SelectedIndex = 1;
+                DataGridView grid = Find<DataGridView>(editor, "StepParametersDataGridView");
+
+                grid.Rows[1].Cells[2].Value = 500;
+                Assert.Equal(new byte[] { 1, 1, 2, 1 }.Concat(BitConverter.GetBytes(500)), Last(0x15));
+
+                lock (sent) sent.Clear();
+                Assert.True(MessageShown(() => grid.Rows[0].Cells[2].Value = "ten"));
+                Assert.Equal(System.Drawing.Color.Red, grid.Rows[0].Cells[2].Style.ForeColor);
+                Assert.Null(Last(0x15));
+            }
+        }
+    }
+}

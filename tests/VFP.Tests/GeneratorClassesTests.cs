@@ -1,0 +1,74 @@
+using System;
+using System.Collections.Generic;
+using AECommLibrary;
+using VFP.Devices;
+using VFP.Forms.Main;
+using VFP.Workspace;
+using Xunit;
+
+namespace VFP.Tests
+{
+    /// <summary>
+    /// The generator classes in the build, each created by DeviceCreator for a simulated unit that
+    /// reports its firmware part number and revision.
+    /// </summary>
+    [Collection("Workspace")]
+    public class GeneratorClassesTests
+    {
+        private static AEDevice Create(string firmware, string revision)
+        {
+            SimulationComm unit = new SimulationComm { FirmwareNumber = firmware, RevisionNumber = revision };
+            unit.Connect();
+            AEDevice device = null;
+            Assert.Equal(0, DeviceCreator.CreateDevice(new DeviceInfo(firmware + " " + revision), unit, ref device, false));
+            return device;
+        }
+
+        [Fact]
+        public void EveryGeneratorClassConnectsAndOpensItsFrontPanel()
+        {
+            List<string> failed = new List<string>();
+            int count = 0;
+            foreach (KeyValuePair<string, List<string>> part in DeviceFirmwareClasses.ValidDevices)
+            {
+                foreach (string revision in part.Value)
+                {
+                    count++;
+                    try
+                    {
+                        AEDevice device = Create(part.Key, revision);
+                        Assert.Equal("Device_" + part.Key + "_" + revision, device.GetType().Name);
+                        using (MainVFPForm panel = device.GetMainForm())
+                        {
+                            panel.Show();
+                        }
+                        device.Comm.Close();
+                    }
+                    catch (Exception e)
+                    {
+                        failed.Add(part.Key + " " + revision + ": " + e.GetType().Name + " " + e.Message);
+                    }
+                }
+            }
+
+            Assert.True(count >= 10, count + " classes");
+            Assert.Empty(failed);
+        }
+
+        [Theory]
+        [InlineData("7432048", "A00")]
+        [InlineData("7434660", "A00")]
+        [InlineData("7434757", "A00")]
+        [InlineData("7436025", "A00")]
+        public void TimedUpdateReadsTheSnapshotThatTheReadoutsShow(string firmware, string revision)
+        {
+            AEDevice device = Create(firmware, revision);
+            device.Update();
+
+            byte[] forward;
+            Assert.True(device.GetSnapshotValue(SnapshotVars.ForwardPower, out forward));
+            Assert.True(forward.Length >= 2);
+            device.Comm.Close();
+        }
+    }
+}

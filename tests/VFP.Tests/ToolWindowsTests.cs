@@ -1,0 +1,244 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using System.Windows.Forms.DataVisualization.Charting;
+using AECommLibrary;
+using VFP.Devices;
+using VFP.Forms;
+using VFP.Forms.AEBusCmd;
+using VFP.Forms.AEBusLog;
+using VFP.Forms.AutoRun;
+using VFP.Forms.BaseControls;
+using VFP.Forms.Common;
+using VFP.Forms.EEPROM;
+using VFP.Forms.Logging;
+using VFP.Forms.Monitor;
+using VFP.Workspace;
+using Xunit;
+
+namespace VFP.Tests
+{
+    /// <summary>
+    /// The tool windows of the simulated unit 7432048 A00 doing their jobs over SimulationComm.
+    /// </summary>
+    [Collection("Workspace")]
+    public class ToolWindowsTests : IDisposable
+    {
+        private readonly SimulationComm unit = new SimulationComm { FirmwareNumber = "7432048", RevisionNumber = "A00" };
+        private readonly List<AEBusCmdData> sent = new List<AEBusCmdData>();
+        private readonly AEDevice device;
+        private readonly string folder = Path.Combine(Path.GetTempPath(), "VFP.ToolWindowsTests." + Guid.NewGuid().ToString("N"));
+
+        public ToolWindowsTests()
+        {
+            unit.Connect();
+            AEDevice created = null;
+            Assert.Equal(0, DeviceCreator.CreateDevice(new DeviceInfo("unit"), unit, ref created, false));
+            device = created;
+            unit.CommandExecuted += (s, e) => { lock (sent) sent.Add(e.CommandData); };
+            Directory.CreateDirectory(folder);
+        }
+
+        public void Dispose()
+        {
+            unit.Close();
+            Directory.Delete(folder, true);
+        }
+
+        /// <summary>
+        /// A protected field or property of a window, found on its class or a base class.
+        /// </summary>
+        private static T Get<T>(object form, string name)
+        {
+            for (Type type = form.GetType(); type != null; type = type.BaseType)
+            {
+                FieldInfo field = type.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly);
+                if (field != null)
+                    return (T)field.GetValue(form);
+                PropertyInfo property = type.GetProperty(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly);
+                if (property != null)
+                    return (T)property.GetValue(form);
+            }
+            throw new MissingMemberException(form.GetType().Name, name);
+        }
+
+        private static object Call(object form, string name, params object[] args)
+        {
+            return form.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(form, args);
+        }
+
+        /// <summary>
+        /// Pumps the window messages until the condition holds or five seconds pass.
+        /// </summary>
+        private static bool Until(Func<bool> condition)
+        {
+            Stopwatch watch = Stopwatch.StartNew();
+            while (!condition() && watch.ElapsedMilliseconds < 5000)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
+            return condition();
+        }
+
+        private List<byte> Commands()
+        {
+            lock (sent)
+                return sent.Select(c => c.Command).ToList();
+        }
+
+        [Fact]
+        public void LoggingWritesTheCheckedVariablesToAFileThatReadsBack()
+        {
+            string logFile;
+            using (LoggingForm form = new LoggingForm((ILogging)device))
+            {
+                form.SetSimpleMonitor(new SimpleDeviceMonitor { Device = (ISimpleDeviceMonitor)device });
+                form.Show();
+                Get<TextBox>(form, "PathTextBox").Text = folder;
+                TextBox baseName = Get<TextBox>(form, "BaseFileNameTextBox");
+                baseName.Text = "";
+                Call(form, "CheckParameters");
+                Assert.False(Get<Button>(form, "RecordButton").Enabled);
+
+                baseName.Text = "run";
+                Call(form, "CheckParameters");
+                Assert.True(Get<Button>(form, "RecordButton").Enabled);
+                Call(form, "StartLogging");
+                Call(form, "GetLoggingSample");
+                Call(form, "GetLoggingSample");
+                Assert.True(Until(() => Get<System.Collections.Concurrent.ConcurrentQueue<string>>(form, "newLines").IsEmpty));
+                Call(form, "StopLogging");
+                logFile = Get<string>(form, "CurrentLogFile");
+            }
+
+            Assert.EndsWith("run_0.csv", logFile);
+            string[] lines = File.ReadAllLines(logFile);
+            int header = Array.FindIndex(lines, l => l.StartsWith("Sample Number,"));
+            Assert.True(header > 0);
+            string[] columns = lines[header].TrimEnd(',').Split(',');
+            Assert.Contains("Forward Power", columns);
+            Assert.Equal(new[] { "1", "2" }, lines.Skip(header + 1).Take(2).Select(l => l.Split(',')[0]));
+            Assert.All(lines.Skip(header + 1).Take(2), l => Assert.Equal(columns.Length, l.Split(',').Length));
+            Assert.StartsWith("Logging End", lines.Last());
+            File.Delete(logFile);
+        }
+
+        [Fact]
+        public void MonitorAddsAPointPerUpdateForEachShownVariable()
+        {
+            using (MonitorForm form = new MonitorForm((IMonitor)device))
+            {
+                form.Show();
+                form.UpdateForm();
+                form.UpdateForm();
+
+                Dictionary<MonitorVariable, Series> series = Get<Dictionary<MonitorVariable, Series>>(form, "seriesDictionary");
+                List<Series> shown = series.Where(p => p.Key.Enabled).Select(p => p.Value).ToList();
+                Assert.NotEmpty(shown);
+                Assert.True(Until(() => shown.All(s => s.Points.Count == 2)));
+                // New samples enter at the right edge and older ones move left.
+                Assert.All(shown, s => Assert.True(s.Points[0].XValue < s.Points[1].XValue && s.Points[1].XValue == 10));
+                Assert.All(series.Where(p => !p.Key.Enabled), p => Assert.Empty(p.Value.Points));
+            }
+        }
+
+        [Fact]
+        public void AEBusCommandSendsTheTypedCommandAndShowsTheReply()
+        {
+            using (AEBusCmdForm form = new AEBusCmdForm((IAEBusCmd)device))
+            {
+                TextBox command = Get<TextBox>(form, "CommandTextBox");
+                command.Text = "0x82";
+                Assert.False(Get<Button>(form, "ExecuteButton").Enabled);
+
+                command.Text = "130";
+                Assert.True(Get<Button>(form, "ExecuteButton").Enabled);
+                Call(form, "ExecuteCommand");
+
+                Assert.Equal(130, Commands().Last());
+                Assert.StartsWith("7432048", Get<TextBox>(form, "StringValueTextBox").Text);
+            }
+        }
+
+        [Fact]
+        public void AEBusLogListsTheExecutedPackets()
+        {
+            using (AEBusLogForm form = new AEBusLogForm((IAEBusLog)device))
+            {
+                form.Show();
+                AEBusCmdData data = new AEBusCmdData(8);
+                data.WriteUShort(123);
+                device.Comm.Execute(data, true);
+
+                RichTextBox log = Get<AERichTextBox>(form, "LogTextBox").GetRichTextBoxElement();
+                Assert.True(Until(() => log.Text.Contains("Wr: Cmd = 8, Bytes = 2, Data = 123 0")));
+            }
+        }
+
+        [Fact]
+        public void AutoRunRunsATwoStepSequence()
+        {
+            using (AutoRunForm form = new AutoRunForm((IAutoRun)device))
+            {
+                form.Show();
+                DataGridView script = Get<DataGridView>(form, "AutoRunScriptDataGridView");
+                script.Rows[0].Cells[1].Value = "ON";
+                script.Rows.Add();
+                script.Rows[1].Cells[1].Value = "OFF";
+                Get<NumericUpDown>(form, "StepTimerNumUpDown").Value = 10;
+
+                Call(form, "StartAutoRunThread");
+
+                // On is command 2 and Off command 1 on this unit.
+                Assert.True(Until(() => Commands().Contains(1)));
+                List<byte> commands = Commands();
+                Assert.True(commands.IndexOf(2) < commands.IndexOf(1));
+                Assert.True(Until(() => Get<Button>(form, "RunStopButton").Text == "Run"));
+            }
+        }
+
+        [Fact]
+        public void EEPROMTabFileReadsTheUnitAndSavesAFileThatLoadsAgain()
+        {
+            string tab = Path.Combine(folder, "module.tab");
+            File.WriteAllLines(tab, new[]
+            {
+                "#Module ID", "ADDR 0x00", "VALUE 1 0x14",
+                "#Block Offset", "ADDR 0x01", "VALUE 1 0",
+                "#Actual Data Size", "ADDR 0x02", "VALUE 2 248",
+                "#Gain (calibrated)", "ADDR 0x04", "VALUE 4 1.5",
+            });
+            TabFile file = new TabFile { Endian = Endian.Big };
+            Assert.Equal(0, file.ParseTabFile(tab));
+            Assert.Equal(0x14, file.ModuleID);
+            Assert.Equal(new byte[] { 0x3F, 0xC0, 0, 0 }, file.GetDataArray().Skip(4).Take(4));
+
+            // The unit answers zeros, so the read replaces the gain with 0.
+            byte[] eeprom = null;
+            Assert.Equal(0, ((IEEPROM)device).GetEEPROM(file.ModuleID, file.BlockOffset, ref eeprom));
+            Assert.True(file.SetEEPROMData(eeprom));
+            string saved = Path.Combine(folder, "saved.tab");
+            file.CreateTabFile(saved);
+
+            TabFile again = new TabFile { Endian = Endian.Big };
+            Assert.Equal(0, again.ParseTabFile(saved));
+            Assert.Equal(new[] { "Module ID", "Block Offset", "Actual Data Size", "Gain " }, again.Entries.Select(e => e.Name));
+            Assert.Equal(0f, float.Parse(again.Entries[3].ValueString));
+        }
+
+        [Theory]
+        [InlineData("")]
+        [InlineData("missing.tab")]
+        [InlineData("notatab.txt")]
+        public void EEPROMTabFileRefusesAMissingOrForeignFile(string name)
+        {
+            File.WriteAllText(Path.Combine(folder, "notatab.txt"), "hello\nworld\nagain\n");
+            Assert.Equal(-1, new TabFile().ParseTabFile(name == "" ? "" : Path.Combine(folder, name)));
+        }
+    }
+}
