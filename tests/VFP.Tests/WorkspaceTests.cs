@@ -324,7 +324,7 @@ namespace VFP.Tests
 
                     simulated.Comm.Close();
                     Assert.False(simulated.IsConnected);
-                    Assert.Equal(new[] { ConnectionStatus.Connected, ConnectionStatus.Disconnected }, statuses);
+                    Assert.Equal(new List<ConnectionStatus> { ConnectionStatus.Connected, ConnectionStatus.Disconnected }, statuses);
                 }
                 finally
                 {
