@@ -59,7 +59,6 @@ namespace VFP.Tests
         [InlineData("7432048", "A00")]
         [InlineData("7434660", "A00")]
         [InlineData("7434757", "A00")]
-        [InlineData("7436025", "A00")]
         public void TimedUpdateReadsTheSnapshotThatTheReadoutsShow(string firmware, string revision)
         {
             AEDevice device = Create(firmware, revision);

@@ -24,8 +24,9 @@ namespace VFP.Devices
         #region Tool Windows
 
         /// <summary>
-        /// The standard tool windows: AE Bus command and log, logging, Smith chart, monitor,
-        /// statistics (Features.Statistics), Fast DAQ (Features.FastDAQ) and AutoRun.
+        /// The standard tool windows: AE Bus command and log, logging, Smith chart, monitor, Fast
+        /// DAQ (Features.FastDAQ) and AutoRun. The statistics window is not among them: the
+        /// classes that have one add it to this list themselves.
         /// </summary>
         partial void AddStandardToolForms(List<ElvoZo> forms)
         {
@@ -34,10 +35,6 @@ namespace VFP.Devices
             forms.Add(GetLoggingForm());
             forms.Add(GetSmithChartForm());
             forms.Add(GetMonitorForm());
-            if (Features.Statistics)
-            {
-                forms.Add(GetStatisticsForm());
-            }
             if (Features.FastDAQ)
             {
                 forms.Add(GetFastDAQForm());

@@ -79,9 +79,9 @@ namespace VFP.Devices
         protected virtual System.Windows.Forms.Control GetPulsingTabControl()
         {
             ConfigurationSubTabControl subTabControl = new ConfigurationSubTabControl();
-            subTabControl.AddTab("Pulsing Configuration", GetPulsingConfigurationSubTabControl(), isPageHelpAvailable: false);
-            subTabControl.AddTab("Pulsing Status", GetPulsingStatusSubTabControl(), isPageHelpAvailable: false);
-            subTabControl.AddTab("Pulse Shaping", GetPulseShapingSubTabControl(), isPageHelpAvailable: false);
+            subTabControl.AddTab("Pulsing Configuration", GetPulsingConfigurationSubTabControl());
+            subTabControl.AddTab("Pulsing Status", GetPulsingStatusSubTabControl());
+            subTabControl.AddTab("Pulse Shaping", GetPulseShapingSubTabControl());
             return subTabControl;
         }
 

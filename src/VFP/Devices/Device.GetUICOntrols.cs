@@ -197,7 +197,7 @@ namespace VFP.Devices
 			// on it reads as off until the first snapshot arrives. The shift and modulo pick one
 			// bit: with byte 0x24 and bit 5, 0x24 >> 5 is 1, and 1 % 2 is 1, so the bit is set.
 			// valByte must be inside the snapshot array, or indexing throws.
-			return this.GetSnapshotValue<byte[]>(SnapshotVars.ProcessStatus, out array) && (byte)(array[valByte] >> valBit) % 2 == 1;
+			return this.GetSnapshotValue(SnapshotVars.ProcessStatus, out array) && (byte)(array[valByte] >> valBit) % 2 == 1;
 		}
 
 		protected virtual bool GetControlLoopStatusBitValue(int valByte, int valBit)
@@ -205,7 +205,7 @@ namespace VFP.Devices
 			byte[] array;
 			// Same bit test as GetProcessStatusBitValue, but reads the ControlLoopStatus snapshot.
 			// It also returns false when that snapshot is missing.
-			return this.GetSnapshotValue<byte[]>(SnapshotVars.ControlLoopStatus, out array) && (byte)(array[valByte] >> valBit) % 2 == 1;
+			return this.GetSnapshotValue(SnapshotVars.ControlLoopStatus, out array) && (byte)(array[valByte] >> valBit) % 2 == 1;
 		}
 
 		protected virtual bool GetTuningIndicatorOn()

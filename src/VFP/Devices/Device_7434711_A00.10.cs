@@ -315,8 +315,8 @@ namespace VFP.Devices
             eepromWriteCmd.WriteBool(writeCalibrated); //Calibrated(T/F)
             // The trailing two bytes carry the CFG subcommand and then the formatted-module EEPROM
             // subcommand, in that order.
-            eepromWriteCmd.WriteByte((byte)(CFGSubCommand.ProductPlatformFileCodeVersions.ToByte())); //Config Sub command
-            eepromWriteCmd.WriteByte(GPIntHwSubCommand.FormattedModuleEEPROM.ToByte()); //Modex Sub command
+            eepromWriteCmd.WriteByte((byte)(CFGSubCommand.ProductPlatformFileCodeVersions)); //Config Sub command
+            eepromWriteCmd.WriteByte(GPIntHwSubCommand.FormattedModuleEEPROM); //Modex Sub command
             int errorCode = Comm.Execute(eepromWriteCmd, true); //Send command to device
 
             return errorCode;
@@ -343,8 +343,8 @@ namespace VFP.Devices
             eepromWriteCmd.WriteByte(moduleID); //Module ID
             eepromWriteCmd.WriteByte(blockOffset); //Block ID
             eepromWriteCmd.WriteBool(writeCalibrated); //Calibrated(T/F)
-            eepromWriteCmd.WriteByte((byte)(CFGSubCommand.ProductPlatformFileCodeVersions.ToByte())); //Config Sub command
-            eepromWriteCmd.WriteByte(GPIntHwSubCommand.FormattedModuleEEPROM.ToByte()); //ModelEX Sub command
+            eepromWriteCmd.WriteByte((byte)(CFGSubCommand.ProductPlatformFileCodeVersions)); //Config Sub command
+            eepromWriteCmd.WriteByte(GPIntHwSubCommand.FormattedModuleEEPROM); //ModelEX Sub command
             // Everything after this runs only when the data write succeeded. On failure the method
             // returns that error and the signature is left as it was.
             int errorCode = Comm.Execute(eepromWriteCmd, true); //Send command to device
@@ -408,7 +408,7 @@ namespace VFP.Devices
                 // writeCalibrated was for the data.
                 eepromWriteCmd.WriteByte(0x00);
                 eepromWriteCmd.WriteByte((byte)(CFGSubCommand.ProductPlatformFileCodeVersions)); //Config Sub command
-                eepromWriteCmd.WriteByte(GPIntHwSubCommand.FormattedModuleEEPROM.ToByte()); //ModelEX Sub command
+                eepromWriteCmd.WriteByte(GPIntHwSubCommand.FormattedModuleEEPROM); //ModelEX Sub command
 
                 errorCode = Comm.Execute(eepromWriteCmd, true); //Send command to device
             }

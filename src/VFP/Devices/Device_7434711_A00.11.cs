@@ -46,7 +46,6 @@ using VFP.Forms.SmithChart;
 using VFP.Forms.Statistics;
 using VFP.Forms.SweepLog;
 using VFP.Forms.TuningLog;
-using static VFP.Configuration.DSPProtocol;
 using VFP.Forms.Technical.PIN;
 using VFP.Forms.Technical.PerformanceMonitor;
 using VFP.Forms.Technical.Measurement;

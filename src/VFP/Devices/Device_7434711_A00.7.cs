@@ -112,7 +112,7 @@ namespace VFP.Devices
         {
             // When timed snapshots are in use, the cached full snapshot is returned and no bus
             // command is sent.
-            if (UseTimedSnapshotForLogging) return Snapshot[Lib.SnapshotVars.Full];
+            if (UseTimedSnapshotForLogging) return Snapshot[SnapshotVars.Full];
 
             AEBusCmdData cmd;
             // The snapshot request depends on the application mode. In ALTEVEL mode it is command
@@ -327,9 +327,9 @@ namespace VFP.Devices
         {
             // Returns -1 when the snapshot does not yet hold this variable, and leaves the value
             // unchanged. Returns 0 on success.
-            if (Snapshot.ContainsKey(Lib.SnapshotVars.ForwardPower))
+            if (Snapshot.ContainsKey(SnapshotVars.ForwardPower))
             {
-                byte[] data = Snapshot[Lib.SnapshotVars.ForwardPower];
+                byte[] data = Snapshot[SnapshotVars.ForwardPower];
                 value = BitConverter.ToUInt16(data, 0);
 
                 // HALO units report power in tenths of a watt. Example: a raw value of 2505
@@ -345,9 +345,9 @@ namespace VFP.Devices
 
         public virtual int MonitorGetReflectedPower(ref float value)
         {
-            if (Snapshot.ContainsKey(Lib.SnapshotVars.ReflectedPower))
+            if (Snapshot.ContainsKey(SnapshotVars.ReflectedPower))
             {
-                byte[] data = Snapshot[Lib.SnapshotVars.ReflectedPower];
+                byte[] data = Snapshot[SnapshotVars.ReflectedPower];
                 value = BitConverter.ToUInt16(data, 0);
 
                 if (Features.HALO)
@@ -361,9 +361,9 @@ namespace VFP.Devices
 
         public virtual int MonitorGetDeliveredPower(ref float value)
         {
-            if (Snapshot.ContainsKey(Lib.SnapshotVars.DeliveredPower))
+            if (Snapshot.ContainsKey(SnapshotVars.DeliveredPower))
             {
-                byte[] data = Snapshot[Lib.SnapshotVars.DeliveredPower];
+                byte[] data = Snapshot[SnapshotVars.DeliveredPower];
                 value = BitConverter.ToUInt16(data, 0);
 
                 if (Features.HALO)
@@ -377,9 +377,9 @@ namespace VFP.Devices
 
         public virtual int MonitorGetSetpoint(ref float value)
         {
-            if (Snapshot.ContainsKey(Lib.SnapshotVars.Setpoint))
+            if (Snapshot.ContainsKey(SnapshotVars.Setpoint))
             {
-                byte[] data = Snapshot[Lib.SnapshotVars.Setpoint];
+                byte[] data = Snapshot[SnapshotVars.Setpoint];
                 value = BitConverter.ToUInt16(data, 0);
 
                 if (Features.HALO)
@@ -393,9 +393,9 @@ namespace VFP.Devices
 
         public virtual int MonitorGetFrequency(ref float value)
         {
-            if (Snapshot.ContainsKey(Lib.SnapshotVars.Frequency))
+            if (Snapshot.ContainsKey(SnapshotVars.Frequency))
             {
-                byte[] data = Snapshot[Lib.SnapshotVars.Frequency];
+                byte[] data = Snapshot[SnapshotVars.Frequency];
                 // Frequency is stored as a 32-bit unsigned value and passed on without scaling.
                 value = BitConverter.ToUInt32(data, 0);
                 return 0;
@@ -405,9 +405,9 @@ namespace VFP.Devices
 
         public virtual int MonitorGetRealImpedance(ref float value)
         {
-            if (Snapshot.ContainsKey(Lib.SnapshotVars.RealImpedance))
+            if (Snapshot.ContainsKey(SnapshotVars.RealImpedance))
             {
-                byte[] data = Snapshot[Lib.SnapshotVars.RealImpedance];
+                byte[] data = Snapshot[SnapshotVars.RealImpedance];
                 // The single-state impedance is read as a 16-bit signed value. The State 0
                 // impedance getters read 32-bit values, so the two snapshot layouts are not
                 // interchangeable. Example: the raw value -250 gives -2.5 ohms.
@@ -419,9 +419,9 @@ namespace VFP.Devices
 
         public virtual int MonitorGetReactiveImpedance(ref float value)
         {
-            if (Snapshot.ContainsKey(Lib.SnapshotVars.ReactiveImpedance))
+            if (Snapshot.ContainsKey(SnapshotVars.ReactiveImpedance))
             {
-                byte[] data = Snapshot[Lib.SnapshotVars.ReactiveImpedance];
+                byte[] data = Snapshot[SnapshotVars.ReactiveImpedance];
                 value = BitConverter.ToInt16(data, 0) / 100f;
                 return 0;
             }
@@ -430,9 +430,9 @@ namespace VFP.Devices
 
         public virtual int MonitorGetForwardPowerState0(ref float value)
         {
-            if (Snapshot.ContainsKey(Lib.SnapshotVars.State0ForwardPower))
+            if (Snapshot.ContainsKey(SnapshotVars.State0ForwardPower))
             {
-                byte[] data = Snapshot[Lib.SnapshotVars.State0ForwardPower];
+                byte[] data = Snapshot[SnapshotVars.State0ForwardPower];
                 value = BitConverter.ToUInt16(data, 0);
 
                 if (Features.HALO)
@@ -446,9 +446,9 @@ namespace VFP.Devices
 
         public virtual int MonitorGetReflectedPowerState0(ref float value)
         {
-            if (Snapshot.ContainsKey(Lib.SnapshotVars.State0ReflectedPower))
+            if (Snapshot.ContainsKey(SnapshotVars.State0ReflectedPower))
             {
-                byte[] data = Snapshot[Lib.SnapshotVars.State0ReflectedPower];
+                byte[] data = Snapshot[SnapshotVars.State0ReflectedPower];
                 value = BitConverter.ToUInt16(data, 0);
 
                 if (Features.HALO)
@@ -462,9 +462,9 @@ namespace VFP.Devices
 
         public virtual int MonitorGetDeliveredPowerState0(ref float value)
         {
-            if (Snapshot.ContainsKey(Lib.SnapshotVars.State0DeliveredPower))
+            if (Snapshot.ContainsKey(SnapshotVars.State0DeliveredPower))
             {
-                byte[] data = Snapshot[Lib.SnapshotVars.State0DeliveredPower];
+                byte[] data = Snapshot[SnapshotVars.State0DeliveredPower];
                 value = BitConverter.ToUInt16(data, 0);
 
                 if (Features.HALO)
@@ -478,9 +478,9 @@ namespace VFP.Devices
 
         public virtual int MonitorGetSetpointState0(ref float value)
         {
-            if (Snapshot.ContainsKey(Lib.SnapshotVars.State0Setpoint))
+            if (Snapshot.ContainsKey(SnapshotVars.State0Setpoint))
             {
-                byte[] data = Snapshot[Lib.SnapshotVars.State0Setpoint];
+                byte[] data = Snapshot[SnapshotVars.State0Setpoint];
                 value = BitConverter.ToUInt16(data, 0);
 
                 if (Features.HALO)
@@ -494,9 +494,9 @@ namespace VFP.Devices
 
         public virtual int MonitorGetFrequencyState0(ref float value)
         {
-            if (Snapshot.ContainsKey(Lib.SnapshotVars.State0Frequency))
+            if (Snapshot.ContainsKey(SnapshotVars.State0Frequency))
             {
-                byte[] data = Snapshot[Lib.SnapshotVars.State0Frequency];
+                byte[] data = Snapshot[SnapshotVars.State0Frequency];
                 value = BitConverter.ToUInt32(data, 0);
                 return 0;
             }
@@ -505,9 +505,9 @@ namespace VFP.Devices
 
         public virtual int MonitorGetRealImpedanceState0(ref float value)
         {
-            if (Snapshot.ContainsKey(Lib.SnapshotVars.State0RealImpedance))
+            if (Snapshot.ContainsKey(SnapshotVars.State0RealImpedance))
             {
-                byte[] data = Snapshot[Lib.SnapshotVars.State0RealImpedance];
+                byte[] data = Snapshot[SnapshotVars.State0RealImpedance];
                 // This reads a 32-bit signed value in hundredths of an ohm, unlike the 16-bit read
                 // in MonitorGetRealImpedance.
                 value = BitConverter.ToInt32(data, 0) / 100f;
@@ -518,9 +518,9 @@ namespace VFP.Devices
 
         public virtual int MonitorGetReactiveImpedanceState0(ref float value)
         {
-            if (Snapshot.ContainsKey(Lib.SnapshotVars.State0ReactiveImpedance))
+            if (Snapshot.ContainsKey(SnapshotVars.State0ReactiveImpedance))
             {
-                byte[] data = Snapshot[Lib.SnapshotVars.State0ReactiveImpedance];
+                byte[] data = Snapshot[SnapshotVars.State0ReactiveImpedance];
                 value = BitConverter.ToInt32(data, 0) / 100f;
                 return 0;
             }

@@ -19,6 +19,24 @@ namespace VFP.Devices
         }
 
         /// <summary>
+        /// Config sub command of the EEPROM (CFG) commands: 3 selects the product platform table,
+        /// as GetEEPROM (0xBE) sends it.
+        /// </summary>
+        internal static class CFGSubCommand
+        {
+            internal const byte ProductPlatformFileCodeVersions = 3;
+        }
+
+        /// <summary>
+        /// Module sub command that follows the config sub command of an EEPROM write: 0 for the
+        /// formatted module EEPROM.
+        /// </summary>
+        internal static class GPIntHwSubCommand
+        {
+            internal const byte FormattedModuleEEPROM = 0;
+        }
+
+        /// <summary>
         /// AE Bus codes of this device that its methods name as BootSubCommand.
         /// </summary>
         internal static class BootSubCommand

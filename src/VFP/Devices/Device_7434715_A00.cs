@@ -473,7 +473,8 @@ namespace VFP.Devices
         {
             // Only asks when the output state could be read and RF is on; if the read fails or RF
             // is off, the disconnect goes ahead with no prompt.
-            if ((GetOutputIsOn(out bool on) == Response.RSP_OK) && on)
+            bool on = false;
+            if ((GetOutputIsOn(ref on) == Response.RSP_OK) && on)
             {
                 // Yes switches RF off and then lets the disconnect continue. No leaves RF on and
                 // still disconnects. Cancel stops the disconnect. No explicit case handles No, so

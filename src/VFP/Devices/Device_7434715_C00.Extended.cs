@@ -18,6 +18,21 @@ namespace VFP.Devices
 	class Device_7434715_C00: Device_7434715_B00, IArcConfigurationCustomExtendedBeforeFault, IArcStatusCumulativeBeforeFault,
 		IMeasuredPulsingParametersPsyncBurstOutputDelayTimesFormat2
 	{
+		/// <summary>
+		/// AE Bus command numbers used by this class, as its logging entries give them
+		/// ("144", "145", "146", "158", "248-n", "223-n", "228-n").
+		/// </summary>
+		private static class Device
+		{
+			public const byte COMMAND__AE_LDMOS__PARAMETER_SET__MIN_FREQ = 144;
+			public const byte COMMAND__AE_LDMOS__PARAMETER_SET__MAX_FREQ = 145;
+			public const byte COMMAND__AE_LDMOS__PARAMETER_SET__START_FREQ = 146;
+			public const byte COMMAND__AE_LDMOS__PARAMETER_SET__RETUNE_THRESHOLD = 158;
+			public const byte COMMAND__AE_STATUS = 223;
+			public const byte COMMAND__AE_GENERATOR_INFORMATION = 228;
+			public const byte COMMAND__AE_CUSTOM = 248;
+		}
+
 		public Device_7434715_C00(AEBusComm _comm, CommunicationParams _commParams)
 			: base(_comm, _commParams)
 		{

@@ -799,7 +799,7 @@ namespace VFP.Devices
             enabled = false;
             AEBusCmdData readCmd = new AEBusCmdData((byte)AEB_PACKET_ID.PROPIETARY);
 
-            readCmd.SubCommand = (byte)AEB_PROPIETARY_CMD_IDS.SYNCHRONOUS_TECH_AUTO_READASE_INPUT_CMD;
+            readCmd.SubCommand = (ushort)AEB_PROPIETARY_CMD_IDS.SYNCHRONOUS_TECH_AUTO_READASE_INPUT_CMD;
             // The three sync-tech getters share this subcommand, and only the selector decides
             // what the reply holds.
             readCmd.WriteUShort((ushort)AEB_SYNCHRONOUS_TECH_AUTO_READBACK_INPUT_CMD_IDS.AUTO_READBACK_ENABLE_GET);//Auto Data Enable
@@ -820,7 +820,7 @@ namespace VFP.Devices
             address = 0;
             AEBusCmdData readCmd = new AEBusCmdData((byte)AEB_PACKET_ID.PROPIETARY);
 
-            readCmd.SubCommand = (byte)AEB_PROPIETARY_CMD_IDS.SYNCHRONOUS_TECH_AUTO_READASE_INPUT_CMD;
+            readCmd.SubCommand = (ushort)AEB_PROPIETARY_CMD_IDS.SYNCHRONOUS_TECH_AUTO_READASE_INPUT_CMD;
             readCmd.WriteUShort((ushort)AEB_SYNCHRONOUS_TECH_AUTO_READBACK_INPUT_CMD_IDS.AUTO_READBACK_ADDRESS_GET);
             int rst = Comm.Execute(readCmd);
 
@@ -837,7 +837,7 @@ namespace VFP.Devices
         {
             on = false;
             AEBusCmdData termCmd = new AEBusCmdData((byte)AEB_PACKET_ID.PROPIETARY);
-            termCmd.SubCommand = (byte)AEB_PROPIETARY_CMD_IDS.SYNCHRONOUS_TECH_AUTO_READASE_INPUT_CMD;
+            termCmd.SubCommand = (ushort)AEB_PROPIETARY_CMD_IDS.SYNCHRONOUS_TECH_AUTO_READASE_INPUT_CMD;
             termCmd.WriteUShort((ushort)AEB_SYNCHRONOUS_TECH_AUTO_READBACK_INPUT_CMD_IDS.AUTO_READBACK_CABLE_TERMINATION_GET);
 
             int rst = Comm.Execute(termCmd);

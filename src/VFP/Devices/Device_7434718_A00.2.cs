@@ -410,44 +410,45 @@ namespace VFP.Devices {
                 state_dependent_container.AddControl(configIgnTuneDelayControl, WidthAdjust.HalfWidth);
 
                 return state_dependent_container;
+            } else {
+                ConfigurationPageFlowLayout container =
+                    new ConfigurationPageFlowLayout {
+                        FlowDirection = FlowDirection.TopDown
+                    };
+
+                IgnitionModeControl ignModeControl = new IgnitionModeControl(this);
+                container.AddControl(ignModeControl, WidthAdjust.HalfWidth);
+
+                FrequencyStepMultiLevelPulsingControl freqStepControl =
+                    new FrequencyStepMultiLevelPulsingControl(this);
+                container.AddControl(freqStepControl, WidthAdjust.HalfWidth);
+
+                FrequencyStepGainControl freqStepGainControl = new FrequencyStepGainControl(this);
+                container.AddControl(freqStepGainControl, WidthAdjust.HalfWidth);
+
+                FrequencyTuningModeControl freqTuningModControl = new FrequencyTuningModeControl(this);
+                container.AddControl(freqTuningModControl, WidthAdjust.HalfWidth);
+
+                FrequencyTuningMaskTimeMultiLevelPulsingControl freqTuningMaskControl =
+                    new FrequencyTuningMaskTimeMultiLevelPulsingControl(this);
+                container.AddControl(freqTuningMaskControl, WidthAdjust.HalfWidth);
+
+                container.AddFlowBreakDummy();
+
+                SweepParametersFreqStepDirectionMultiLevelPulsingControl sweepParamControl =
+                    new SweepParametersFreqStepDirectionMultiLevelPulsingControl(this);
+                container.AddControl(sweepParamControl, WidthAdjust.HalfWidth);
+
+                FrequencySkipControl frequencySkipControl = new FrequencySkipControl(this);
+                container.AddControl(frequencySkipControl, WidthAdjust.HalfWidth);
+
+                ConfigurableIgnitionTuneDelayModeMultiLevelPulsingControl configIgnTuneDelayControl =
+                    new ConfigurableIgnitionTuneDelayModeMultiLevelPulsingControl(this);
+
+                container.AddControl(configIgnTuneDelayControl, WidthAdjust.HalfWidth);
+
+                return container;
             }
-            ConfigurationPageFlowLayout container =
-                new ConfigurationPageFlowLayout {
-                    FlowDirection = FlowDirection.TopDown
-                };
-
-            IgnitionModeControl ignModeControl = new IgnitionModeControl(this);
-            container.AddControl(ignModeControl, WidthAdjust.HalfWidth);
-
-            FrequencyStepMultiLevelPulsingControl freqStepControl =
-                new FrequencyStepMultiLevelPulsingControl(this);
-            container.AddControl(freqStepControl, WidthAdjust.HalfWidth);
-
-            FrequencyStepGainControl freqStepGainControl = new FrequencyStepGainControl(this);
-            container.AddControl(freqStepGainControl, WidthAdjust.HalfWidth);
-
-            FrequencyTuningModeControl freqTuningModControl = new FrequencyTuningModeControl(this);
-            container.AddControl(freqTuningModControl, WidthAdjust.HalfWidth);
-
-            FrequencyTuningMaskTimeMultiLevelPulsingControl freqTuningMaskControl =
-                new FrequencyTuningMaskTimeMultiLevelPulsingControl(this);
-            container.AddControl(freqTuningMaskControl, WidthAdjust.HalfWidth);
-
-            container.AddFlowBreakDummy();
-
-            SweepParametersFreqStepDirectionMultiLevelPulsingControl sweepParamControl =
-                new SweepParametersFreqStepDirectionMultiLevelPulsingControl(this);
-            container.AddControl(sweepParamControl, WidthAdjust.HalfWidth);
-
-            FrequencySkipControl frequencySkipControl = new FrequencySkipControl(this);
-            container.AddControl(frequencySkipControl, WidthAdjust.HalfWidth);
-
-            ConfigurableIgnitionTuneDelayModeMultiLevelPulsingControl configIgnTuneDelayControl =
-                new ConfigurableIgnitionTuneDelayModeMultiLevelPulsingControl(this);
-
-            container.AddControl(configIgnTuneDelayControl, WidthAdjust.HalfWidth);
-
-            return container;
         }
 
         // The extra ALTEVEL panel is added only when the application runs in ALTEVEL mode, on both

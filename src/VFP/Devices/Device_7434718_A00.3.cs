@@ -139,28 +139,28 @@ namespace VFP.Devices
 			// Tabs appear in the order they are added. The LED Panel and CEX tabs are added only
 			// when their feature flags are set, so the tabs after them move up when a flag is off.
 			TechnicalForm technicalForm = new TechnicalForm();
-			// useNewGroupButtons is chosen per tab, and this mix is kept exactly as passed.
+			// The center flag is chosen per tab, and this mix is kept exactly as passed.
 			// Changing it for one tab does not affect the others.
-			technicalForm.AddTab("PIN", GetPINTechnicalControl(), useNewGroupButtons: false);
-			technicalForm.AddTab("Control Loop", GetControlLoopTechnicalControl(), useNewGroupButtons: true);
-			technicalForm.AddTab("SPI Bus ADC Data", GetSPIBusDataTechnicalControl(), useNewGroupButtons: false);
-			technicalForm.AddTab("Measurement", GetMeasurementTechnicalControl(), useNewGroupButtons: false);
-			technicalForm.AddTab("User Card", GetUserCardTechnicalControl(), useNewGroupButtons: false);
-			technicalForm.AddTab("Thermistor", GetThermistorTechnicalControl(), useNewGroupButtons: false);
-			technicalForm.AddTab("DMA", GetDMATechnicalControl(), useNewGroupButtons: false);
-			technicalForm.AddTab("Masked Faults", GetMaskedFaultsTechnicalControl(), useNewGroupButtons: true);
-			technicalForm.AddTab("Performance Monitor", GetPerformanceMonitorTechnicalControl(), useNewGroupButtons: true);
-			technicalForm.AddTab("Fan", GetFanTechnicalControl(), useNewGroupButtons: false);
+			technicalForm.AddTab("PIN", GetPINTechnicalControl(), false);
+			technicalForm.AddTab("Control Loop", GetControlLoopTechnicalControl(), true);
+			technicalForm.AddTab("SPI Bus ADC Data", GetSPIBusDataTechnicalControl(), false);
+			technicalForm.AddTab("Measurement", GetMeasurementTechnicalControl(), false);
+			technicalForm.AddTab("User Card", GetUserCardTechnicalControl(), false);
+			technicalForm.AddTab("Thermistor", GetThermistorTechnicalControl(), false);
+			technicalForm.AddTab("DMA", GetDMATechnicalControl(), false);
+			technicalForm.AddTab("Masked Faults", GetMaskedFaultsTechnicalControl(), true);
+			technicalForm.AddTab("Performance Monitor", GetPerformanceMonitorTechnicalControl(), true);
+			technicalForm.AddTab("Fan", GetFanTechnicalControl(), false);
 			if (Features.LED)
 			{
-				technicalForm.AddTab("LED Panel", GetLEDPanelTechnicalControl(), useNewGroupButtons: true);
+				technicalForm.AddTab("LED Panel", GetLEDPanelTechnicalControl(), true);
 			}
-			technicalForm.AddTab("DC Section", GetDCSectionTechnicalControl(), useNewGroupButtons: false);
+			technicalForm.AddTab("DC Section", GetDCSectionTechnicalControl(), false);
 			if (Features.CEX)
 			{
-				technicalForm.AddTab("CEX", GetCEXTechnicalControl(), useNewGroupButtons: false);
+				technicalForm.AddTab("CEX", GetCEXTechnicalControl(), false);
 			}
-			technicalForm.AddTab("DC Fault Log", GetDCFaultLogTechnicalControl(), useNewGroupButtons: true);
+			technicalForm.AddTab("DC Fault Log", GetDCFaultLogTechnicalControl(), true);
 			return technicalForm;
 		}
 

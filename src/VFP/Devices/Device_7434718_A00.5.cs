@@ -57,8 +57,6 @@ using VFP.Forms.AutoRun;
 
 using VFP.Lib;
 
-using Metric = VFP.Lib.AppStatus.Metric;
-
 
 namespace VFP.Devices
 {

@@ -230,6 +230,16 @@ namespace VFP.Devices
         }
 
         /// <summary>
+        /// Attribute bits of an EEPROM write and read: together 3, the public read/write binary
+        /// data that the 0xBE read (module, block, 3) and the write trailer send.
+        /// </summary>
+        internal static class EEPROMAttributes
+        {
+            internal const int DATA_READ_WRITE = 0x01;
+            internal const int DATA_BINARY = 0x02;
+        }
+
+        /// <summary>
         /// AE Bus codes of this device that its methods name as EEPROMOptions.
         /// </summary>
         internal static class EEPROMOptions

@@ -363,7 +363,7 @@ namespace VFP.Devices
             bool isOn = false;
             // The disconnect prompt appears only when the output-state query returns 0 and reports
             // the output on; on any other return code the disconnect goes ahead without asking.
-            if (GetOutputIsOn(out isOn) == 0 && isOn)
+            if (GetOutputIsOn(ref isOn) == 0 && isOn)
             {
                 DialogResult result = Forms.AEMessageBox.Show("RF is turned on. Do you wish to turn it off before disconnecting?", Forms.MessageButtons.YesNoCancel, MessageBoxIcon.None);
                 if (result == DialogResult.Yes)
@@ -665,14 +665,14 @@ namespace VFP.Devices
             // The values returned into temp are discarded; these three reads are made for their
             // effect on the device state the GUI binds to, with temp only as a required out
             // target.
-            GetUserPowerLimit(out temp);
-            GetUserReflectedLimit(out temp);
-            GetMaxExternalFeedbackValue(out temp);
+            GetUserPowerLimit(ref temp);
+            GetUserReflectedLimit(ref temp);
+            GetMaxExternalFeedbackValue(ref temp);
 
             uint frequency = 0;
             // The device bound is used only when the read succeeds and is non-zero, so a failed or
             // zero reply keeps the 57 MHz default.
-            if (GetMinFrequency(out frequency) == 0 && frequency != 0)
+            if (GetMinFrequency(ref frequency) == 0 && frequency != 0)
             {
                 MinFrequency = frequency;
             }
@@ -680,7 +680,7 @@ namespace VFP.Devices
             // Same rule as the minimum: a failed read or a zero reply keeps the 63 MHz default.
             // The same variable is reused, which is harmless since the minimum has already been
             // stored.
-            if (GetMaxFrequency(out frequency) == 0 && frequency != 0)
+            if (GetMaxFrequency(ref frequency) == 0 && frequency != 0)
             {
                 MaxFrequency = frequency;
             }

@@ -195,7 +195,7 @@ namespace VFP.Devices
             AEBusCmdData cd = new AEBusCmdData((byte)CmdSetId.PulseConfig);
             // PulseConfig parameter ids are sent as 16 bits, while the other command sets in this
             // class use a single byte. Writing one byte here would shift the request layout.
-            cd.WriteShort((UInt16)Generic_7434721_ParameterId.PulseConfig_MasterSlaveControl);
+            cd.WriteShort((short)Generic_7434721_ParameterId.PulseConfig_MasterSlaveControl);
 
             int retStatus = Comm.Execute(cd, true);
             if (retStatus != 0)
@@ -215,7 +215,7 @@ namespace VFP.Devices
         {
             onOff = 0;
             AEBusCmdData cd = new AEBusCmdData((byte)CmdSetId.PulseConfig);
-            cd.WriteShort((UInt16)Generic_7434721_ParameterId.PulseConfig_SyncOutputControl);
+            cd.WriteShort((short)Generic_7434721_ParameterId.PulseConfig_SyncOutputControl);
 
             int retStatus = Comm.Execute(cd, true);
             if (retStatus != 0)
@@ -233,7 +233,7 @@ namespace VFP.Devices
         public virtual int GetPulseSyncInputDelay(ref UInt32 delay)
         {
             AEBusCmdData cd = new AEBusCmdData((byte)CmdSetId.PulseConfig);
-            cd.WriteShort((UInt16)Generic_7434721_ParameterId.PulseConfig_SyncInputDelay);
+            cd.WriteShort((short)Generic_7434721_ParameterId.PulseConfig_SyncInputDelay);
 
             int retStatus = Comm.Execute(cd, true);
             if (retStatus != 0)
@@ -250,7 +250,7 @@ namespace VFP.Devices
         {
             mode = 0;
             AEBusCmdData cd = new AEBusCmdData((byte)CmdSetId.PulseConfig);
-            cd.WriteShort((UInt16)Generic_7434721_ParameterId.PulseConfig_MemoryMode);
+            cd.WriteShort((short)Generic_7434721_ParameterId.PulseConfig_MemoryMode);
 
             int retStatus = Comm.Execute(cd, true);
             if (retStatus != 0)
@@ -266,7 +266,7 @@ namespace VFP.Devices
         {
             mode = 0;
             AEBusCmdData cd = new AEBusCmdData((byte)CmdSetId.PulseConfig);
-            cd.WriteShort((UInt16)Generic_7434721_ParameterId.PulseConfig_ExplicitEnableMode);
+            cd.WriteShort((short)Generic_7434721_ParameterId.PulseConfig_ExplicitEnableMode);
 
             int retStatus = Comm.Execute(cd, true);
             if (retStatus != 0)
@@ -285,7 +285,7 @@ namespace VFP.Devices
         {
             enabled = false;
             AEBusCmdData cd = new AEBusCmdData((byte)CmdSetId.PulseConfig);
-            cd.WriteShort((UInt16)Generic_7434721_ParameterId.PulseConfig_PulseEnabled);
+            cd.WriteShort((short)Generic_7434721_ParameterId.PulseConfig_PulseEnabled);
 
             int retStatus = Comm.Execute(cd, true);
             if (retStatus != 0)
@@ -304,7 +304,7 @@ namespace VFP.Devices
         {
             mode = 0;
             AEBusCmdData cd = new AEBusCmdData((byte)CmdSetId.PulseConfig);
-            cd.WriteShort((UInt16)Generic_7434721_ParameterId.PulseConfig_ArcManagementMode);
+            cd.WriteShort((short)Generic_7434721_ParameterId.PulseConfig_ArcManagementMode);
 
             int retStatus = Comm.Execute(cd, true);
             if (retStatus != 0)
@@ -323,7 +323,7 @@ namespace VFP.Devices
         public virtual int GetSlaveMaxOnTime(ref UInt32 time)
         {
             AEBusCmdData cd = new AEBusCmdData((byte)CmdSetId.PulseConfig);
-            cd.WriteShort((UInt16)Generic_7434721_ParameterId.PulseConfig_SlaveMaximumOnTime);
+            cd.WriteShort((short)Generic_7434721_ParameterId.PulseConfig_SlaveMaximumOnTime);
 
             int retStatus = Comm.Execute(cd, true);
             if (retStatus != 0)
@@ -342,9 +342,9 @@ namespace VFP.Devices
         {
             AEBusCmdData cd = new AEBusCmdData((byte)CmdSetId.PulseConfig);
             if (state == 0)
-                cd.WriteShort((UInt16)Generic_7434721_ParameterId.PulseConfig_SlaveMaximumProtectedOnTime);
+                cd.WriteShort((short)Generic_7434721_ParameterId.PulseConfig_SlaveMaximumProtectedOnTime);
             else
-                cd.WriteShort((UInt16)Generic_7434721_ParameterId.PulseConfig_SlaveMaximumOnTime);
+                cd.WriteShort((short)Generic_7434721_ParameterId.PulseConfig_SlaveMaximumOnTime);
 
             int retStatus = Comm.Execute(cd, true);
             if (retStatus != 0)
@@ -361,7 +361,7 @@ namespace VFP.Devices
         {
             mode = 0;
             AEBusCmdData cd = new AEBusCmdData((byte)CmdSetId.PulseConfig);
-            cd.WriteShort((UInt16)Generic_7434721_ParameterId.PulseConfig_SyncOutputMode);
+            cd.WriteShort((short)Generic_7434721_ParameterId.PulseConfig_SyncOutputMode);
 
             int retStatus = Comm.Execute(cd, true);
             if (retStatus != 0)
@@ -377,7 +377,7 @@ namespace VFP.Devices
         public virtual int GetPulseSlaveDutyCycle(ref UInt32 cycle)
         {
             AEBusCmdData cd = new AEBusCmdData((byte)CmdSetId.PulseConfig);
-            cd.WriteShort((UInt16)Generic_7434721_ParameterId.PulseConfig_SlaveMaximumDutyCycle);
+            cd.WriteShort((short)Generic_7434721_ParameterId.PulseConfig_SlaveMaximumDutyCycle);
 
             int retStatus = Comm.Execute(cd, true);
             if (retStatus != 0)
@@ -397,7 +397,7 @@ namespace VFP.Devices
             AEBusCmdData cd = new AEBusCmdData((byte)CmdSetId.PulseConfig);
 
             if (state == 0) // on
-                cd.WriteShort((UInt16)Generic_7434721_ParameterId.PulseConfig_SyncOutputOnDelay);
+                cd.WriteShort((short)Generic_7434721_ParameterId.PulseConfig_SyncOutputOnDelay);
 
             else // off
                 cd.WriteUShort((UInt16)Generic_7434721_ParameterId.PulseConfig_SyncOutputOffDelay);
@@ -419,7 +419,7 @@ namespace VFP.Devices
         {
             frequency = 0;
             AEBusCmdData cd = new AEBusCmdData((byte)CmdSetId.PulseConfig);
-            cd.WriteShort((UInt16)Generic_7434721_ParameterId.PulseConfig_MinimumPulsingFrequency);
+            cd.WriteShort((short)Generic_7434721_ParameterId.PulseConfig_MinimumPulsingFrequency);
 
             int retStatus = Comm.Execute(cd, true);
             if (retStatus != 0)
@@ -436,7 +436,7 @@ namespace VFP.Devices
         {
             frequency = 0;
             AEBusCmdData cd = new AEBusCmdData((byte)CmdSetId.PulseConfig);
-            cd.WriteShort((UInt16)Generic_7434721_ParameterId.PulseConfig_MaximumPulsingFrequency);
+            cd.WriteShort((short)Generic_7434721_ParameterId.PulseConfig_MaximumPulsingFrequency);
 
             int retStatus = Comm.Execute(cd, true);
             if (retStatus != 0)
@@ -455,7 +455,7 @@ namespace VFP.Devices
         {
             dutyCycle = 0;
             AEBusCmdData cd = new AEBusCmdData((byte)CmdSetId.PulseConfig);
-            cd.WriteShort((UInt16)Generic_7434721_ParameterId.PulseConfig_MinimumDutyCycle);
+            cd.WriteShort((short)Generic_7434721_ParameterId.PulseConfig_MinimumDutyCycle);
 
             int retStatus = Comm.Execute(cd, true);
             if (retStatus != 0)
@@ -472,7 +472,7 @@ namespace VFP.Devices
         {
             dutyCycle = 0;
             AEBusCmdData cd = new AEBusCmdData((byte)CmdSetId.PulseConfig);
-            cd.WriteShort((UInt16)Generic_7434721_ParameterId.PulseConfig_MaximumDutyCycle);
+            cd.WriteShort((short)Generic_7434721_ParameterId.PulseConfig_MaximumDutyCycle);
 
             int retStatus = Comm.Execute(cd, true);
             if (retStatus != 0)
@@ -490,7 +490,7 @@ namespace VFP.Devices
         public virtual int GetPulseSyncInputFaultTimeout(ref UInt16 timeout)
         {
             AEBusCmdData cd = new AEBusCmdData((byte)CmdSetId.PulseConfig);
-            cd.WriteShort((UInt16)Generic_7434721_ParameterId.PulseConfig_SyncInputFaultTimeOut);
+            cd.WriteShort((short)Generic_7434721_ParameterId.PulseConfig_SyncInputFaultTimeOut);
 
             int retStatus = Comm.Execute(cd, true);
             if (retStatus != 0)

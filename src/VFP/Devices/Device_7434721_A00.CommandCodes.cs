@@ -230,6 +230,7 @@ namespace VFP.Devices
             internal const int SubCommandWriteTuningDelayEvent = 0x74;
             internal const int SubCommandResetFaultLog = 0x7B;
             internal const int SubCommandPulsingRampTime = 0x7E;
+            internal const int SubCommandStateSetpointDuration = 0x96;
             internal const int SubCommandRFBiasDACManualMode = 0x012C;
             internal const int SubCommandRFBiasDACOffset = 0x012D;
         }

@@ -309,7 +309,7 @@ namespace VFP.Devices
       { (byte)MODE_AE.RM_VA_LIMIT, "VA Limit" }
     };
 
-    public VFP.Map<ushort, string> IgnitionModes { get; protected set; } = new Map<ushort, string>();
+    public Map<ushort, string> IgnitionModes { get; protected set; } = new Map<ushort, string>();
 
     // Each value is a single bit mask of the main FPGA fault word. A set bit shows the paired
     // name; bits not listed have no label.
@@ -350,7 +350,7 @@ namespace VFP.Devices
       new Tuple<ushort, string>( 0x0200, "RF Control Comm Active" )
     };
 
-    public VFP.Map<uint, string> LogicRegisters { get; protected set; } = new Map<uint, string>();
+    public Map<uint, string> LogicRegisters { get; protected set; } = new Map<uint, string>();
     public Dictionary<int, string> InputLatchEntries { get; protected set; } = new Dictionary<int, string>();
     public Dictionary<int, string> OutputLatchEntries { get; protected set; } = new Dictionary<int, string>();
     // Keys are bit positions 0 to 7 of the LED latch, not masks.

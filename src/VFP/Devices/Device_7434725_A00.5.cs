@@ -92,10 +92,10 @@ namespace VFP.Devices
             ConfigurationSubTabControl panel = new ConfigurationSubTabControl();
 
             PINReadOnlyControl pinControl = new PINReadOnlyControl(this);
-            panel.AddTab("Primary PIN", pinControl, autoRefresh: false);
+            panel.AddTab("Primary PIN", pinControl, false);
 
             ExtendedPINReadOnlyControl extendedPinControl = new ExtendedPINReadOnlyControl(this);
-            panel.AddTab("Extended PIN", extendedPinControl, autoRefresh: false);
+            panel.AddTab("Extended PIN", extendedPinControl, false);
 
             return panel;
         }
@@ -206,10 +206,10 @@ namespace VFP.Devices
             TechnicalSubTabControl panel = new TechnicalSubTabControl();
 
             PINControl pinControl = new PINControl(this);
-            panel.AddTab("Primary PIN", pinControl, autoRefresh: false);
+            panel.AddTab("Primary PIN", pinControl, false);
 
             ExtendedPINControl extendedPinControl = new ExtendedPINControl(this);
-            panel.AddTab("Extended PIN", extendedPinControl, autoRefresh: false);
+            panel.AddTab("Extended PIN", extendedPinControl, false);
 
             return panel;
         }

@@ -43,6 +43,19 @@ using Info = VFP.Forms.Main.Info;
 using Input = VFP.Forms.Main.Input;
 using Readout = VFP.Forms.Main.Readout;
 using Technical = VFP.Forms.Technical;
+using AutoRun = VFP.Forms.AutoRun;
+using ConfigFileEditor = VFP.Forms.ConfigFileEditor;
+using DataLogging = VFP.Forms.DataLogging;
+using EEPROM = VFP.Forms.EEPROM;
+using EasyButton = VFP.Forms.EasyButton;
+using FastDAQ = VFP.Forms.FastDAQ;
+using Logging = VFP.Forms.Logging;
+using Main = VFP.Forms.Main;
+using Monitor = VFP.Forms.Monitor;
+using ResetStatistics = VFP.Forms.ResetStatistics;
+using SmithChart = VFP.Forms.SmithChart;
+using Statistics = VFP.Forms.Statistics;
+using SweepLog = VFP.Forms.SweepLog;
 
 namespace VFP.Devices
 {

@@ -372,7 +372,7 @@ namespace VFP.Devices
             if (AppStatus.VFP_MODE == VFPMode.AE)
             {
                 AEBusCmdData cmd = new AEBusCmdData(0xDE);
-                int result = Comm.Execute(cmd, waitForReply: true);
+                int result = Comm.Execute(cmd, true);
                 if (result != 0)
                 {
                     return result;
@@ -447,7 +447,7 @@ namespace VFP.Devices
                 // below assume.
                 cmd.WriteByte(7);
 
-                int result = Comm.Execute(cmd, waitForReply: true);
+                int result = Comm.Execute(cmd, true);
                 if (result != 0)
                 {
                     return result;

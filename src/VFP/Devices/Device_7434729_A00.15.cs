@@ -1210,5 +1210,648 @@ namespace VFP.Devices
         }
 
         #endregion
+
+        #region Readbacks of the configuration set with command 0x76 (read with 248, same sub command)
+
+        /// <summary>
+        /// Gets the model based tuning mode of the state (see SetModelBasedTuningMode).
+        /// </summary>
+        public virtual int GetModelBasedTuningMode(int state, ref uint mode)
+        {
+            AEBusCmdData cmd = new AEBusCmdData(248);
+            cmd.SubCommand = (ushort)AEBusCfgReadbackSubCmds.MODEL_BASED_CONFIG;
+            cmd.WriteByte((byte)AEBusModelBasedParameterIndex.TUNING_MODE);
+            // As in the setters: state 0 reads the REGARDLESS set, any other state the BOTH set.
+            cmd.WriteByte((byte)(state == 0 ? AEBusModelBasedParameterPulsingOption.REGARDLESS : AEBusModelBasedParameterPulsingOption.BOTH));
+
+            int ret = Comm.Execute(cmd, true);
+
+            if (ret == AEBus.Error.NO_ERROR)
+            {
+                mode = BitConverter.ToUInt32(cmd.ReceivedData, 0);
+            }
+
+            return ret;
+        }
+
+        /// <summary>
+        /// Gets the model based reference angle of the state.
+        /// </summary>
+        public virtual int GetModelBasedReferenceAngle(int state, ref uint angle)
+        {
+            AEBusCmdData cmd = new AEBusCmdData(248);
+            cmd.SubCommand = (ushort)AEBusCfgReadbackSubCmds.MODEL_BASED_CONFIG;
+            cmd.WriteByte((byte)AEBusModelBasedParameterIndex.REFERENCE_ANGLE);
+            // As in the setters: state 0 reads the REGARDLESS set, any other state the BOTH set.
+            cmd.WriteByte((byte)(state == 0 ? AEBusModelBasedParameterPulsingOption.REGARDLESS : AEBusModelBasedParameterPulsingOption.BOTH));
+
+            int ret = Comm.Execute(cmd, true);
+
+            if (ret == AEBus.Error.NO_ERROR)
+            {
+                angle = BitConverter.ToUInt32(cmd.ReceivedData, 0);
+            }
+
+            return ret;
+        }
+
+        /// <summary>
+        /// Gets the model based loop coefficient of the state.
+        /// </summary>
+        public virtual int GetModelBasedLoopCoefficient(int state, ref uint coefficient)
+        {
+            AEBusCmdData cmd = new AEBusCmdData(248);
+            cmd.SubCommand = (ushort)AEBusCfgReadbackSubCmds.MODEL_BASED_CONFIG;
+            cmd.WriteByte((byte)AEBusModelBasedParameterIndex.LOOP_COEFFICIENT);
+            // As in the setters: state 0 reads the REGARDLESS set, any other state the BOTH set.
+            cmd.WriteByte((byte)(state == 0 ? AEBusModelBasedParameterPulsingOption.REGARDLESS : AEBusModelBasedParameterPulsingOption.BOTH));
+
+            int ret = Comm.Execute(cmd, true);
+
+            if (ret == AEBus.Error.NO_ERROR)
+            {
+                coefficient = BitConverter.ToUInt32(cmd.ReceivedData, 0);
+            }
+
+            return ret;
+        }
+
+        /// <summary>
+        /// Gets the model based detune angle of the state (signed).
+        /// </summary>
+        public virtual int GetModelBasedDetuneAngle(int state, ref int angle)
+        {
+            AEBusCmdData cmd = new AEBusCmdData(248);
+            cmd.SubCommand = (ushort)AEBusCfgReadbackSubCmds.MODEL_BASED_CONFIG;
+            cmd.WriteByte((byte)AEBusModelBasedParameterIndex.DETUNE_ANGLE);
+            // As in the setters: state 0 reads the REGARDLESS set, any other state the BOTH set.
+            cmd.WriteByte((byte)(state == 0 ? AEBusModelBasedParameterPulsingOption.REGARDLESS : AEBusModelBasedParameterPulsingOption.BOTH));
+
+            int ret = Comm.Execute(cmd, true);
+
+            if (ret == AEBus.Error.NO_ERROR)
+            {
+                angle = BitConverter.ToInt32(cmd.ReceivedData, 0);
+            }
+
+            return ret;
+        }
+
+        /// <summary>
+        /// Gets the model based initial gamma threshold of the state.
+        /// </summary>
+        public virtual int GetModelBasedInitialGammaThreshold(int state, ref uint threshold)
+        {
+            AEBusCmdData cmd = new AEBusCmdData(248);
+            cmd.SubCommand = (ushort)AEBusCfgReadbackSubCmds.MODEL_BASED_CONFIG;
+            cmd.WriteByte((byte)AEBusModelBasedParameterIndex.INITIAL_GAMMA_THRESHOLD);
+            // As in the setters: state 0 reads the REGARDLESS set, any other state the BOTH set.
+            cmd.WriteByte((byte)(state == 0 ? AEBusModelBasedParameterPulsingOption.REGARDLESS : AEBusModelBasedParameterPulsingOption.BOTH));
+
+            int ret = Comm.Execute(cmd, true);
+
+            if (ret == AEBus.Error.NO_ERROR)
+            {
+                threshold = BitConverter.ToUInt32(cmd.ReceivedData, 0);
+            }
+
+            return ret;
+        }
+
+        /// <summary>
+        /// Gets the model based gamma reference point of the state.
+        /// </summary>
+        public virtual int GetGammaReferencePoint(int state, ref uint point)
+        {
+            AEBusCmdData cmd = new AEBusCmdData(248);
+            cmd.SubCommand = (ushort)AEBusCfgReadbackSubCmds.MODEL_BASED_CONFIG;
+            cmd.WriteByte((byte)AEBusModelBasedParameterIndex.GAMMA_REFERENCE_POINT);
+            // As in the setters: state 0 reads the REGARDLESS set, any other state the BOTH set.
+            cmd.WriteByte((byte)(state == 0 ? AEBusModelBasedParameterPulsingOption.REGARDLESS : AEBusModelBasedParameterPulsingOption.BOTH));
+
+            int ret = Comm.Execute(cmd, true);
+
+            if (ret == AEBus.Error.NO_ERROR)
+            {
+                point = BitConverter.ToUInt32(cmd.ReceivedData, 0);
+            }
+
+            return ret;
+        }
+
+        /// <summary>
+        /// Gets the real part of the complex gamma reference of the state.
+        /// </summary>
+        public virtual int GetGammaReferenceReal(int state, ref int reference)
+        {
+            AEBusCmdData cmd = new AEBusCmdData(248);
+            cmd.SubCommand = (ushort)AEBusCfgReadbackSubCmds.MODEL_BASED_CONFIG;
+            cmd.WriteByte((byte)AEBusModelBasedParameterIndex.COMPLEX_GAMMA_REFERENCE_REAL);
+            // As in the setters: state 0 reads the REGARDLESS set, any other state the BOTH set.
+            cmd.WriteByte((byte)(state == 0 ? AEBusModelBasedParameterPulsingOption.REGARDLESS : AEBusModelBasedParameterPulsingOption.BOTH));
+
+            int ret = Comm.Execute(cmd, true);
+
+            if (ret == AEBus.Error.NO_ERROR)
+            {
+                reference = BitConverter.ToInt32(cmd.ReceivedData, 0);
+            }
+
+            return ret;
+        }
+
+        /// <summary>
+        /// Gets the imaginary part of the complex gamma reference of the state.
+        /// </summary>
+        public virtual int GetGammaReferenceImaginary(int state, ref int reference)
+        {
+            AEBusCmdData cmd = new AEBusCmdData(248);
+            cmd.SubCommand = (ushort)AEBusCfgReadbackSubCmds.MODEL_BASED_CONFIG;
+            cmd.WriteByte((byte)AEBusModelBasedParameterIndex.COMPLEX_GAMMA_REFERENCE_IMAGINARY);
+            // As in the setters: state 0 reads the REGARDLESS set, any other state the BOTH set.
+            cmd.WriteByte((byte)(state == 0 ? AEBusModelBasedParameterPulsingOption.REGARDLESS : AEBusModelBasedParameterPulsingOption.BOTH));
+
+            int ret = Comm.Execute(cmd, true);
+
+            if (ret == AEBus.Error.NO_ERROR)
+            {
+                reference = BitConverter.ToInt32(cmd.ReceivedData, 0);
+            }
+
+            return ret;
+        }
+
+        /// <summary>
+        /// Gets the pulse measurement delays: minimum, maximum and inflection, in the order
+        /// SetPulsingMeasurementDelays sends them.
+        /// </summary>
+        public virtual int GetPulsingMeasurementDelays(out ushort minimum, out ushort maximum, out ushort inflection)
+        {
+            minimum = 0;
+            maximum = 0;
+            inflection = 0;
+            AEBusCmdData cmd = new AEBusCmdData(248);
+            cmd.SubCommand = (ushort)AEBusCfgReadbackSubCmds.PULSE_MEASURE_DELAY;
+
+            int ret = Comm.Execute(cmd, true);
+
+            if (ret == AEBus.Error.NO_ERROR)
+            {
+                minimum = BitConverter.ToUInt16(cmd.ReceivedData, 0);
+                maximum = BitConverter.ToUInt16(cmd.ReceivedData, 2);
+                inflection = BitConverter.ToUInt16(cmd.ReceivedData, 4);
+            }
+
+            return ret;
+        }
+
+        /// <summary>
+        /// Gets the frequency step direction of the state.
+        /// </summary>
+        public virtual int GetFrequencyStepDirection(int state, ref ushort dir)
+        {
+            AEBusCmdData cmd = new AEBusCmdData(248);
+            cmd.SubCommand = (ushort)AEBusCfgReadbackSubCmds.FREQUENCY_STEP_DIRECTION;
+            // Same selector as SetFrequencyStepDirection: 1 for state 1, 2 for state 0, else 0 (both).
+            cmd.WriteUShort((ushort)(state == 1 ? 1 : (state == 0 ? 2 : 0)));
+
+            int ret = Comm.Execute(cmd, true);
+
+            if (ret == AEBus.Error.NO_ERROR)
+            {
+                dir = BitConverter.ToUInt16(cmd.ReceivedData, 0);
+            }
+
+            return ret;
+        }
+
+        /// <summary>
+        /// Gets the control loop gain.
+        /// </summary>
+        public virtual int GetControlLoopGain(ref ushort gain)
+        {
+            AEBusCmdData cmd = new AEBusCmdData(248);
+            cmd.SubCommand = (ushort)AEBusCfgReadbackSubCmds.CONTROL_LOOP_GAIN;
+
+            int ret = Comm.Execute(cmd, true);
+
+            if (ret == AEBus.Error.NO_ERROR)
+            {
+                gain = BitConverter.ToUInt16(cmd.ReceivedData, 0);
+            }
+
+            return ret;
+        }
+
+        /// <summary>
+        /// Gets the gamma average mask mode.
+        /// </summary>
+        public virtual int GetGammaAverageMaskMode(ref ushort mode)
+        {
+            AEBusCmdData cmd = new AEBusCmdData(248);
+            cmd.SubCommand = (ushort)AEBusCfgReadbackSubCmds.GAMMA_AVERAGE_MASKING;
+
+            int ret = Comm.Execute(cmd, true);
+
+            if (ret == AEBus.Error.NO_ERROR)
+            {
+                mode = BitConverter.ToUInt16(cmd.ReceivedData, 0);
+            }
+
+            return ret;
+        }
+
+        /// <summary>
+        /// Gets the sweep skip frequency range, minimum first.
+        /// </summary>
+        public virtual int GetSweepSkipFrequencyRange(ref uint minimum, ref uint maximum)
+        {
+            AEBusCmdData cmd = new AEBusCmdData(248);
+            cmd.SubCommand = (ushort)AEBusCfgReadbackSubCmds.SWEEP_SKIP_RANGE;
+            cmd.WriteUShort(1);	//Skip Configuration
+
+            int ret = Comm.Execute(cmd, true);
+
+            if (ret == AEBus.Error.NO_ERROR)
+            {
+                minimum = BitConverter.ToUInt32(cmd.ReceivedData, 0);
+                maximum = BitConverter.ToUInt32(cmd.ReceivedData, 4);
+            }
+
+            return ret;
+        }
+
+        /// <summary>
+        /// Gets the statistics acquisition mode.
+        /// </summary>
+        public virtual int GetStatisticsAcquisitionMode(ref ushort mode)
+        {
+            AEBusCmdData cmd = new AEBusCmdData(248);
+            cmd.SubCommand = (ushort)AEBusCfgReadbackSubCmds.STATISTICS_ACQUISITION_MODE;
+
+            int ret = Comm.Execute(cmd, true);
+
+            if (ret == AEBus.Error.NO_ERROR)
+            {
+                mode = BitConverter.ToUInt16(cmd.ReceivedData, 0);
+            }
+
+            return ret;
+        }
+
+        /// <summary>
+        /// Gets the user card number of external feedback inputs of the register selector.
+        /// </summary>
+        public virtual int GetUserCardNumberExternalFeedbackInputs(ushort externalReg, out uint num)
+        {
+            num = 0;
+            AEBusCmdData cmd = new AEBusCmdData(248);
+            cmd.SubCommand = (ushort)AEBusCfgReadbackSubCmds.USER_CARD_NUMBER_EXT_FDBK_INPUT;
+            cmd.WriteUShort(externalReg);
+
+            int ret = Comm.Execute(cmd, true);
+
+            if (ret == AEBus.Error.NO_ERROR)
+            {
+                num = BitConverter.ToUInt32(cmd.ReceivedData, 0);
+            }
+
+            return ret;
+        }
+
+        /// <summary>
+        /// Gets the fixed frequency ramp time of the state.
+        /// </summary>
+        public virtual int GetFixedFrequencyRampTime(int state, ref ushort time)
+        {
+            AEBusCmdData cmd = new AEBusCmdData(248);
+            cmd.SubCommand = (ushort)AEBusCfgReadbackSubCmds.FIXED_FREQ_RAMP_CONFIG;
+            cmd.WriteShort((short)(state == 0 ? 0 : 1));
+
+            int ret = Comm.Execute(cmd, true);
+
+            if (ret == AEBus.Error.NO_ERROR)
+            {
+                time = BitConverter.ToUInt16(cmd.ReceivedData, 0);
+            }
+
+            return ret;
+        }
+
+        /// <summary>
+        /// Gets the requested tuning mask time of the state.
+        /// </summary>
+        public virtual int GetRequestedTuningMaskTime(int state, ref ushort maskTime)
+        {
+            AEBusCmdData cmd = new AEBusCmdData(248);
+            cmd.SubCommand = (ushort)AEBusCfgReadbackSubCmds.SWEEP_SETTINGS;
+            // Selectors 0 and 2 read the requested mask time of state 0 and of the other state.
+            cmd.WriteShort((short)(state == 0 ? 0 : 2));
+
+            int ret = Comm.Execute(cmd, true);
+
+            if (ret == AEBus.Error.NO_ERROR)
+            {
+                maskTime = BitConverter.ToUInt16(cmd.ReceivedData, 0);
+            }
+
+            return ret;
+        }
+
+        /// <summary>
+        /// Gets the actual tuning mask time of the state.
+        /// </summary>
+        public virtual int GetActualTuningMaskTime(int state, ref ushort maskTime)
+        {
+            AEBusCmdData cmd = new AEBusCmdData(248);
+            cmd.SubCommand = (ushort)AEBusCfgReadbackSubCmds.SWEEP_SETTINGS;
+            // Selectors 1 and 3 read the actual mask time of state 0 and of the other state.
+            cmd.WriteShort((short)(state == 0 ? 1 : 3));
+
+            int ret = Comm.Execute(cmd, true);
+
+            if (ret == AEBus.Error.NO_ERROR)
+            {
+                maskTime = BitConverter.ToUInt16(cmd.ReceivedData, 0);
+            }
+
+            return ret;
+        }
+
+        /// <summary>
+        /// Gets the configurable ignition parameters of the state, in the order SetConfigurableIgnitionParameters sends them.
+        /// </summary>
+        public virtual int GetConfigurableIgnitionParameters(int state, ref ushort stepDirection, ref ushort detectionThreshold, ref uint stepSize, ref uint startFrequency)
+        {
+            AEBusCmdData cmd = new AEBusCmdData(248);
+            cmd.SubCommand = (ushort)AEBusCfgReadbackSubCmds.CONFIGURABLE_IGNITION_CFG;
+            cmd.WriteShort((short)(state == 0 ? 0 : 1));
+
+            int ret = Comm.Execute(cmd, true);
+
+            if (ret == AEBus.Error.NO_ERROR)
+            {
+                stepDirection = BitConverter.ToUInt16(cmd.ReceivedData, 0);
+                detectionThreshold = BitConverter.ToUInt16(cmd.ReceivedData, 2);
+                stepSize = BitConverter.ToUInt32(cmd.ReceivedData, 4);
+                startFrequency = BitConverter.ToUInt32(cmd.ReceivedData, 8);
+            }
+
+            return ret;
+        }
+
+        /// <summary>
+        /// Gets the tuning delay mode.
+        /// </summary>
+        public virtual int GetTuningDelayMode(ref ushort mode)
+        {
+            AEBusCmdData cmd = new AEBusCmdData(248);
+            cmd.SubCommand = (ushort)AEBusCfgReadbackSubCmds.TUNING_TIMEOUT;
+
+            int ret = Comm.Execute(cmd, true);
+
+            if (ret == AEBus.Error.NO_ERROR)
+            {
+                mode = BitConverter.ToUInt16(cmd.ReceivedData, 0);
+            }
+
+            return ret;
+        }
+
+        /// <summary>
+        /// Gets the tuning delay event of the state.
+        /// </summary>
+        public virtual int GetTuningDelayEvent(int state, ref ushort workingState, ref ushort eventType, ref uint eventValue)
+        {
+            AEBusCmdData cmd = new AEBusCmdData(248);
+            cmd.SubCommand = (ushort)AEBusCfgReadbackSubCmds.TUNING_DELAY_EVENT;
+            cmd.WriteUShort((ushort)state);
+
+            int ret = Comm.Execute(cmd, true);
+
+            if (ret == AEBus.Error.NO_ERROR)
+            {
+                workingState = BitConverter.ToUInt16(cmd.ReceivedData, 0);
+                eventType = BitConverter.ToUInt16(cmd.ReceivedData, 2);
+                eventValue = BitConverter.ToUInt32(cmd.ReceivedData, 4);
+            }
+
+            return ret;
+        }
+
+        /// <summary>
+        /// Gets the pulsing ramp time.
+        /// </summary>
+        public virtual int GetPulsingRampTime(ref ushort time)
+        {
+            AEBusCmdData cmd = new AEBusCmdData(248);
+            cmd.SubCommand = (ushort)AEBusCfgReadbackSubCmds.PULSING_MODE;
+
+            int ret = Comm.Execute(cmd, true);
+
+            if (ret == AEBus.Error.NO_ERROR)
+            {
+                time = BitConverter.ToUInt16(cmd.ReceivedData, 0);
+            }
+
+            return ret;
+        }
+
+        /// <summary>
+        /// Gets the RF bias DAC manual mode.
+        /// </summary>
+        public virtual int GetRFBiasDACManualMode(ref ushort mode)
+        {
+            AEBusCmdData cmd = new AEBusCmdData(248);
+            cmd.SubCommand = (ushort)AEBusCfgReadbackSubCmds.RFBIAS_DAC_MODE;
+
+            int ret = Comm.Execute(cmd, true);
+
+            if (ret == AEBus.Error.NO_ERROR)
+            {
+                mode = BitConverter.ToUInt16(cmd.ReceivedData, 0);
+            }
+
+            return ret;
+        }
+
+        /// <summary>
+        /// Gets the RF bias DAC offset.
+        /// </summary>
+        public virtual int GetRFBiasDACOffset(ref ushort offset)
+        {
+            AEBusCmdData cmd = new AEBusCmdData(248);
+            cmd.SubCommand = (ushort)AEBusCfgReadbackSubCmds.RFBIAS_DAC_OFFSET;
+
+            int ret = Comm.Execute(cmd, true);
+
+            if (ret == AEBus.Error.NO_ERROR)
+            {
+                offset = BitConverter.ToUInt16(cmd.ReceivedData, 0);
+            }
+
+            return ret;
+        }
+
+        /// <summary>
+        /// Gets the internal data logging capture mode.
+        /// </summary>
+        public virtual int GetInternalDataLoggingCaptureModeCustomer(ref uint mode)
+        {
+            AEBusCmdData cmd = new AEBusCmdData(248);
+            cmd.SubCommand = (ushort)AEBusCfgReadbackSubCmds.INTERNAL_DATA_LOGGING;
+            cmd.WriteUShort((byte)AEBusInternalDataLogIndex.CAPTURE_MODE);
+
+            int ret = Comm.Execute(cmd, true);
+
+            if (ret == AEBus.Error.NO_ERROR)
+            {
+                mode = BitConverter.ToUInt32(cmd.ReceivedData, 0);
+            }
+
+            return ret;
+        }
+
+        /// <summary>
+        /// Gets the internal data logging time base.
+        /// </summary>
+        public virtual int GetInternalDataLoggingTimeBaseCustomer(ref uint timeBase)
+        {
+            AEBusCmdData cmd = new AEBusCmdData(248);
+            cmd.SubCommand = (ushort)AEBusCfgReadbackSubCmds.INTERNAL_DATA_LOGGING;
+            cmd.WriteUShort((byte)AEBusInternalDataLogIndex.TIME_BASE);
+
+            int ret = Comm.Execute(cmd, true);
+
+            if (ret == AEBus.Error.NO_ERROR)
+            {
+                timeBase = BitConverter.ToUInt32(cmd.ReceivedData, 0);
+            }
+
+            return ret;
+        }
+
+        // Reads the same value as the customer variant, as SetInternalLoggingCaptureMode does.
+        public virtual int GetInternalLoggingCaptureMode(ref uint mode)
+        {
+            return GetInternalDataLoggingCaptureModeCustomer(ref mode);
+        }
+
+        /// <summary>
+        /// Gets the internal data logging status bits: enabled, armed, triggered, data available.
+        /// </summary>
+        public virtual int GetDataLoggingStatus(ref bool enabled, ref bool armed, ref bool triggered, ref bool dataAvailable)
+        {
+            AEBusCmdData cmd = new AEBusCmdData(248);
+            cmd.SubCommand = (ushort)AEBusCfgReadbackSubCmds.INTERNAL_DATA_LOGGING;
+            cmd.WriteUShort((ushort)AEBusInternalDataLogIndex.STATUS);
+
+            int ret = Comm.Execute(cmd, true);
+
+            if (ret == AEBus.Error.NO_ERROR)
+            {
+                byte value = cmd.ReceivedData[0];
+                enabled = (value & 0x01) == 0x01;
+                armed = (value & 0x02) == 0x02;
+                triggered = (value & 0x04) == 0x04;
+                dataAvailable = (value & 0x08) == 0x08;
+            }
+
+            return ret;
+        }
+
+        /// <summary>
+        /// Reads the pages of a customer log (sub command 121 data log, 122 fault log): bytes 2-3 of
+        /// each reply hold the last page index, the data follows a 6-byte header.
+        /// </summary>
+        private int ReadCustomerLogPages(ushort subCommand, List<byte> data)
+        {
+            ushort page = 0;
+            ushort lastPage = 0;
+            do
+            {
+                AEBusCmdData cmd = new AEBusCmdData(248);
+                cmd.SubCommand = subCommand;
+                cmd.WriteUShort(0);
+                cmd.WriteUShort(page);
+
+                int ret = Comm.Execute(cmd, true);
+                if (ret != AEBus.Error.NO_ERROR)
+                {
+                    return ret;
+                }
+
+                lastPage = BitConverter.ToUInt16(cmd.ReceivedData, 2);
+                for (int i = 6; i < cmd.ReceivedDataLength; i++)
+                {
+                    data.Add(cmd.ReceivedData[i]);
+                }
+                page++;
+            } while (page <= lastPage);
+
+            return AEBus.Error.NO_ERROR;
+        }
+
+        /// <summary>
+        /// Gets the customer internal data log, split into entries at each 0xFF marker.
+        /// </summary>
+        public virtual int GetInternalDataLogContentsCustomer(ref List<DataLogEntry> logEntries)
+        {
+            logEntries.Clear();
+            List<byte> data = new List<byte>();
+            int ret = ReadCustomerLogPages(121, data);
+            if (ret != AEBus.Error.NO_ERROR)
+            {
+                return ret;
+            }
+
+            int startIndex = 0;
+            while (data.Count > 0)
+            {
+                int endIndex = data.IndexOf(0xFF, startIndex + 1);
+                if (endIndex > 0)
+                {
+                    logEntries.Add(new DataLogEntry(data, startIndex, endIndex - startIndex));
+                }
+                else
+                {
+                    logEntries.Add(new DataLogEntry(data, startIndex, data.Count - startIndex));
+                    break;
+                }
+                startIndex = endIndex;
+            }
+
+            return ret;
+        }
+
+        /// <summary>
+        /// Gets the fault log: fixed 14-byte records; a trailing partial record is dropped.
+        /// </summary>
+        public virtual int GetFaultLogContents(ref List<FaultLogEntry> logEntries)
+        {
+            logEntries.Clear();
+            List<byte> data = new List<byte>();
+            int ret = ReadCustomerLogPages(122, data);
+            if (ret != AEBus.Error.NO_ERROR)
+            {
+                return ret;
+            }
+
+            for (int startIndex = 0; startIndex <= data.Count - 14; startIndex += 14)
+            {
+                // A record that does not parse is skipped; the next one stays aligned.
+                try
+                {
+                    logEntries.Add(new FaultLogEntry(data, startIndex));
+                }
+                catch
+                {
+                }
+            }
+
+            return ret;
+        }
+
+        #endregion
     }
 }

@@ -9,7 +9,7 @@ namespace VFP.Devices
 			// Otherwise a fresh read is issued, so values may be newer than those in the shared
 			// Snapshot.
 			if (UseTimedSnapshotForLogging)
-				return Snapshot[AEDevice.SnapshotVars.Full];
+				return Snapshot[SnapshotVars.Full];
 			else
 			{
 				AECommLibrary.AEBusCmdData cmd;

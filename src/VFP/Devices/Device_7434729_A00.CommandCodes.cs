@@ -83,6 +83,7 @@ namespace VFP.Devices
             internal const int CAPTURE_MODE = 0;
             internal const int TIME_BASE = 1;
             internal const int RESET = 2;
+            internal const int STATUS = 10;
         }
 
         /// <summary>

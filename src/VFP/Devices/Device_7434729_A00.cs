@@ -574,10 +574,10 @@ namespace VFP.Devices
         // This runs before the link is dropped, while the unit can still be queried and commanded.
         protected override void Comm_Disconnecting(object sender, CancelEventArgs e)
         {
-            bool isRfOn;
+            bool isRfOn = false;
             // The prompt appears only when the query returns 0 and reports RF on. If the query
             // returns anything else, the prompt is skipped and disconnection goes ahead.
-            if(GetOutputIsOn(out isRfOn) == 0 && isRfOn)
+            if(GetOutputIsOn(ref isRfOn) == 0 && isRfOn)
             {
                 // This is a three-way choice. Yes switches RF off and then disconnects. No
                 // disconnects with RF left on. Cancel keeps the connection.

@@ -920,7 +920,7 @@ namespace VFP.Devices
       mode = 0;
       AECommLibrary.AEBusCmdData cmd = new AECommLibrary.AEBusCmdData((Byte)Commands.CmdPulsing);
       // Pulsing sub-commands are sent as a 2-byte selector through WriteShort.
-      cmd.WriteShort((ushort)Commands.PulsingPara.GetMasterSlaveMode);
+      cmd.WriteShort((short)Commands.PulsingPara.GetMasterSlaveMode);
 
       int res = Comm.Execute(cmd, true);
       if (res == 0)
@@ -941,7 +941,7 @@ namespace VFP.Devices
     {
       onOff = 0;
       AECommLibrary.AEBusCmdData cmd = new AECommLibrary.AEBusCmdData((Byte)Commands.CmdPulsing);
-      cmd.WriteShort((ushort)Commands.PulsingPara.SyncOutput);
+      cmd.WriteShort((short)Commands.PulsingPara.SyncOutput);
 
       int res = Comm.Execute(cmd, true);
       if (res == 0)
@@ -958,7 +958,7 @@ namespace VFP.Devices
     public virtual int GetPulseSyncInputDelay(ref UInt32 delay)
     {
       AECommLibrary.AEBusCmdData cmd = new AECommLibrary.AEBusCmdData((Byte)Commands.CmdPulsing);
-      cmd.WriteShort((ushort)Commands.PulsingPara.GetSyncDelay);
+      cmd.WriteShort((short)Commands.PulsingPara.GetSyncDelay);
 
       int res = Comm.Execute(cmd, true);
       if (res == 0)
@@ -976,7 +976,7 @@ namespace VFP.Devices
     {
       mode = 0;
       AECommLibrary.AEBusCmdData cmd = new AECommLibrary.AEBusCmdData((Byte)Commands.CmdPulsing);
-      cmd.WriteShort((ushort)Commands.PulsingPara.MemoryMode);
+      cmd.WriteShort((short)Commands.PulsingPara.MemoryMode);
 
       int res = Comm.Execute(cmd, true);
       if (res == 0)
@@ -994,7 +994,7 @@ namespace VFP.Devices
     {
       mode = 0;
       AECommLibrary.AEBusCmdData cmd = new AECommLibrary.AEBusCmdData((Byte)Commands.CmdPulsing);
-      cmd.WriteShort((ushort)Commands.PulsingPara.ExplicitEnableMode);
+      cmd.WriteShort((short)Commands.PulsingPara.ExplicitEnableMode);
 
       int res = Comm.Execute(cmd, true);
       if (res == 0)
@@ -1012,7 +1012,7 @@ namespace VFP.Devices
     {
       enabled = false;
       AECommLibrary.AEBusCmdData cmd = new AECommLibrary.AEBusCmdData((Byte)Commands.CmdPulsing);
-      cmd.WriteShort((ushort)Commands.PulsingPara.Enabled);
+      cmd.WriteShort((short)Commands.PulsingPara.Enabled);
 
       int res = Comm.Execute(cmd, true);
       if (res == 0)
@@ -1032,7 +1032,7 @@ namespace VFP.Devices
     {
       mode = 0;
       AECommLibrary.AEBusCmdData cmd = new AECommLibrary.AEBusCmdData((Byte)Commands.CmdPulsing);
-      cmd.WriteShort((ushort)Commands.PulsingPara.ArcManagementMode);
+      cmd.WriteShort((short)Commands.PulsingPara.ArcManagementMode);
 
       int res = Comm.Execute(cmd, true);
       if (res == 0)
@@ -1051,7 +1051,7 @@ namespace VFP.Devices
     public virtual int GetSlaveMaxOnTime(ref UInt32 time)
     {
       AECommLibrary.AEBusCmdData cmd = new AECommLibrary.AEBusCmdData((Byte)Commands.CmdPulsing);
-      cmd.WriteShort((ushort)Commands.PulsingPara.SlaveMaxOnTimeSolo);
+      cmd.WriteShort((short)Commands.PulsingPara.SlaveMaxOnTimeSolo);
 
       int res = Comm.Execute(cmd, true);
       if (res == 0)
@@ -1077,11 +1077,11 @@ namespace VFP.Devices
       // nonzero state returns the same value as the parameterless overload.
       if (state == 0)
       {
-        cmd.WriteShort((ushort)Commands.PulsingPara.SlaveMaxOnTimeState0);
+        cmd.WriteShort((short)Commands.PulsingPara.SlaveMaxOnTimeState0);
       }
       else
       {
-        cmd.WriteShort((ushort)Commands.PulsingPara.SlaveMaxOnTimeSolo);
+        cmd.WriteShort((short)Commands.PulsingPara.SlaveMaxOnTimeSolo);
       }
 
       int res = Comm.Execute(cmd, true);

@@ -53,8 +53,6 @@ using VFP.Forms.Technical.Thermistor;
 using VFP.Forms.Technical.UserCard;
 using VFP.Forms.TuningLog;
 
-using static VFP.Messages;
-
 namespace VFP.Devices
 {
     partial class Device_7434730_A00 : AEDevice,

@@ -367,48 +367,51 @@ namespace VFP.Devices
                 return pages;
             }
 
-            // Same control list as the dual-pulsing branch. Keep the two lists in step when adding
-            // or removing a control.
-            var page = new ConfigurationPageFlowLayout() { FlowDirection = System.Windows.Forms.FlowDirection.TopDown };
+            else
+            {
+                // Same control list as the dual-pulsing branch. Keep the two lists in step when adding
+                // or removing a control.
+                var page = new ConfigurationPageFlowLayout() { FlowDirection = System.Windows.Forms.FlowDirection.TopDown };
 
-            // Frequency Ignition Mode
-            var ignitionMode = new IgnitionModeControl(this);
-            page.AddControl(ignitionMode, VFP.Forms.Common.WidthAdjust.HalfWidth);
+                // Frequency Ignition Mode
+                var ignitionMode = new IgnitionModeControl(this);
+                page.AddControl(ignitionMode, VFP.Forms.Common.WidthAdjust.HalfWidth);
 
-            // Frequency Step
-            var freqStep = new FrequencyStepMultiLevelPulsingControl(this);
-            page.AddControl(freqStep, VFP.Forms.Common.WidthAdjust.HalfWidth);
+                // Frequency Step
+                var freqStep = new FrequencyStepMultiLevelPulsingControl(this);
+                page.AddControl(freqStep, VFP.Forms.Common.WidthAdjust.HalfWidth);
 
-            // Frequency Step/Freq Gain equation
-            var freqGain = new FrequencyStepGainControl(this);
-            page.AddControl(freqGain, VFP.Forms.Common.WidthAdjust.HalfWidth);
+                // Frequency Step/Freq Gain equation
+                var freqGain = new FrequencyStepGainControl(this);
+                page.AddControl(freqGain, VFP.Forms.Common.WidthAdjust.HalfWidth);
 
-            // Frequency Tuning Mode
-            var freqTuningMode = new FrequencyTuningModeControl(this);
-            page.AddControl(freqTuningMode, VFP.Forms.Common.WidthAdjust.HalfWidth);
+                // Frequency Tuning Mode
+                var freqTuningMode = new FrequencyTuningModeControl(this);
+                page.AddControl(freqTuningMode, VFP.Forms.Common.WidthAdjust.HalfWidth);
 
-            // Frequency Tuning Mask Time
-            var freqTuningMTMLP = new FrequencyTuningMaskTimeMultiLevelPulsingControl(this);
-            page.AddControl(freqTuningMTMLP, VFP.Forms.Common.WidthAdjust.HalfWidth);
+                // Frequency Tuning Mask Time
+                var freqTuningMTMLP = new FrequencyTuningMaskTimeMultiLevelPulsingControl(this);
+                page.AddControl(freqTuningMTMLP, VFP.Forms.Common.WidthAdjust.HalfWidth);
 
-            page.AddFlowBreakDummy();
+                page.AddFlowBreakDummy();
 
-            // Sweep Parameters
-            var sweepParams = new SweepParametersMultiLevelPulsingControl(this);
-            page.AddControl(sweepParams, VFP.Forms.Common.WidthAdjust.HalfWidth);
+                // Sweep Parameters
+                var sweepParams = new SweepParametersMultiLevelPulsingControl(this);
+                page.AddControl(sweepParams, VFP.Forms.Common.WidthAdjust.HalfWidth);
 
-            // Frequency Skip
-            var skip = new FrequencySkipControl(this);
-            page.AddControl(skip, VFP.Forms.Common.WidthAdjust.HalfWidth);
+                // Frequency Skip
+                var skip = new FrequencySkipControl(this);
+                page.AddControl(skip, VFP.Forms.Common.WidthAdjust.HalfWidth);
 
-            // Configurable Ignition Tuning Delay Mode
-            var configIgnitionDelay = new ConfigurableIgnitionTuneDelayModeMultiLevelPulsingControl(this);
-            page.AddControl(configIgnitionDelay, VFP.Forms.Common.WidthAdjust.HalfWidth);
+                // Configurable Ignition Tuning Delay Mode
+                var configIgnitionDelay = new ConfigurableIgnitionTuneDelayModeMultiLevelPulsingControl(this);
+                page.AddControl(configIgnitionDelay, VFP.Forms.Common.WidthAdjust.HalfWidth);
 
-            // Frequency Tuning Max Time
-            var freqTuningMaxTimeMLP = new FrequencyTuningMaxTimeMLPControl(this);
-            page.AddControl(freqTuningMaxTimeMLP, VFP.Forms.Common.WidthAdjust.HalfWidth);
-            return page;
+                // Frequency Tuning Max Time
+                var freqTuningMaxTimeMLP = new FrequencyTuningMaxTimeMLPControl(this);
+                page.AddControl(freqTuningMaxTimeMLP, VFP.Forms.Common.WidthAdjust.HalfWidth);
+                return page;
+            }
         }
 
         // Builds the Tuning Delay Event sub-tab. With dual pulsing the control is wrapped in a

@@ -54,7 +54,6 @@ using VFP.Forms.Technical.PIN;
 using VFP.Forms.Configuration.AutoStability;
 using VFP.Forms.Technical.PerformanceMonitor;
 using VFP.Forms.EEPROM;
-using static VFP.Forms.Configuration.ConfigFile.DeviceConfig;
 
 namespace VFP.Devices
 {

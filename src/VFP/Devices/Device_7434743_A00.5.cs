@@ -298,17 +298,17 @@ namespace VFP.Devices
         {
             return new DualPulsingParamConsolidatedControl(this);
         }
-        // Both PIN sub tabs pass ForceRead false, so selecting them does not force a read; this
+        // Both PIN sub tabs are added uncentered (center false); this
         // tab holds the read-only views and the Technical window holds the editable ones.
         protected virtual Control GetPINTabControl()
         {
             var subtab = new ConfigurationSubTabControl();
 
             var subtabPINReadOnly = new PINReadOnlyControl(this);
-            subtab.AddTab("Primary PIN", subtabPINReadOnly, ForceRead: false);
+            subtab.AddTab("Primary PIN", subtabPINReadOnly, center: false);
 
             var subtabExtendedPINReadOnly = new ExtendedPINReadOnlyControl(this);
-            subtab.AddTab("Extended PIN", subtabExtendedPINReadOnly, ForceRead: false);
+            subtab.AddTab("Extended PIN", subtabExtendedPINReadOnly, center: false);
 
             return subtab;
         }
@@ -394,21 +394,21 @@ namespace VFP.Devices
 
             form.AddTab("PIN", this.GetPINTechnicalControl(), false);
             // Control Loop, Masked Faults, Performance Monitor, LED Panel and DC Fault Log are
-            // added with showRedBorder set, which sets them apart from the read-mostly tabs passed
+            // added centered (center true), which sets them apart from the read-mostly tabs passed
             // false.
-            form.AddTab("Control Loop", this.GetControlLoopTechnicalControl(), showRedBorder: true);
+            form.AddTab("Control Loop", this.GetControlLoopTechnicalControl(), center: true);
             form.AddTab("SPI Bus ADC Data", this.GetSPIBusDataTechnicalControl(), false);
             form.AddTab("Measurement", this.GetMeasurementTechnicalControl(), false);
             form.AddTab("User Card", this.GetUserCardTechnicalControl(), false);
             form.AddTab("Thermistor", this.GetThermistorTechnicalControl(), false);
             form.AddTab("DMA", this.GetDMATechnicalControl(), false);
-            form.AddTab("Masked Faults", this.GetMaskedFaultsTechnicalControl(), showRedBorder: true);
-            form.AddTab("Performance Monitor", this.GetPerformanceMonitorTechnicalControl(), showRedBorder: true);
+            form.AddTab("Masked Faults", this.GetMaskedFaultsTechnicalControl(), center: true);
+            form.AddTab("Performance Monitor", this.GetPerformanceMonitorTechnicalControl(), center: true);
             // Fan and DC Section pass no border flag, so they take whatever default AddTab uses.
             form.AddTab("Fan", this.GetFanTechnicalControl());
 
             if (Features.LED) {
-                form.AddTab("LED Panel", this.GetLEDPanelTechnicalControl(), showRedBorder: true);
+                form.AddTab("LED Panel", this.GetLEDPanelTechnicalControl(), center: true);
             }
 
             form.AddTab("DC Section", this.GetDCSectionTechnicalControl());
@@ -417,21 +417,21 @@ namespace VFP.Devices
                 form.AddTab("CEX", this.GetCEXTechnicalControl());
             }
 
-            form.AddTab("DC Fault Log", this.GetDCFaultLogTechnicalControl(), showRedBorder: true);
+            form.AddTab("DC Fault Log", this.GetDCFaultLogTechnicalControl(), center: true);
 
             return form;
         }
         // These are the editable PIN views, unlike the read-only ones on the configuration PIN
-        // tab; neither sub tab forces a read when selected.
+        // tab; neither sub tab is centered.
         protected virtual Control GetPINTechnicalControl()
         {
             var subtab = new TechnicalSubTabControl();
 
             var subtabPIN = new PINControl(this);
-            subtab.AddTab("Primary PIN", subtabPIN, ForceRead: false);
+            subtab.AddTab("Primary PIN", subtabPIN, center: false);
 
             var subtabExtendedPIN = new ExtendedPINControl(this);
-            subtab.AddTab("Extended PIN", subtabExtendedPIN, ForceRead: false);
+            subtab.AddTab("Extended PIN", subtabExtendedPIN, center: false);
 
             return subtab;
         }

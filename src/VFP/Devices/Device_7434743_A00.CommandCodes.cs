@@ -339,6 +339,7 @@ namespace VFP.Devices
         internal static class RetVal_CSerMaster
         {
             internal const int AE_RTN_OK = 0;
+            internal const int AE_RTN_FAIL = -1;
         }
 
         /// <summary>

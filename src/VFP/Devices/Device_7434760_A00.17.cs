@@ -266,11 +266,11 @@ namespace VFP.Devices
             // sub-command 0x59. State 0 sends 0 and any other state sends 1.
             if (state == 0)
             {
-                Cmd.WriteShort((ushort)0x0);
+                Cmd.WriteUShort((ushort)0x0);
             }
             else
             {
-                Cmd.WriteShort((ushort)0x1);
+                Cmd.WriteUShort((ushort)0x1);
             }
 
             int Res = Comm.Execute(Cmd, true);
@@ -293,11 +293,11 @@ namespace VFP.Devices
             // treated alike.
             if (state == 0)
             {
-                Cmd.WriteShort((ushort)0x0);
+                Cmd.WriteUShort((ushort)0x0);
             }
             else
             {
-                Cmd.WriteShort((ushort)0x2);
+                Cmd.WriteUShort((ushort)0x2);
             }
 
             int Res = Comm.Execute(Cmd, true);
@@ -321,11 +321,11 @@ namespace VFP.Devices
             // pairs would swap requested and actual values.
             if (state == 0)
             {
-                Cmd.WriteShort((ushort)0x1);
+                Cmd.WriteUShort((ushort)0x1);
             }
             else
             {
-                Cmd.WriteShort((ushort)0x3);
+                Cmd.WriteUShort((ushort)0x3);
             }
 
             int Res = Comm.Execute(Cmd, true);
@@ -346,11 +346,11 @@ namespace VFP.Devices
 
             if (state == 0)
             {
-                Cmd.WriteShort((ushort)0x0);
+                Cmd.WriteUShort((ushort)0x0);
             }
             else
             {
-                Cmd.WriteShort((ushort)0x1);
+                Cmd.WriteUShort((ushort)0x1);
             }
 
             int Res = Comm.Execute(Cmd, true);

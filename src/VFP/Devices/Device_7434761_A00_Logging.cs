@@ -182,7 +182,7 @@ namespace VFP.Devices
                 // In tuning-plane mode the reactive part comes from a device query instead of the
                 // snapshot. That query's error code is returned as is, and 'imaginary' keeps its
                 // old value on failure, while 'real' has already been updated.
-                if (PhaseAngleReadingMode == Forms.Main.Input.PhaseAngleMode.Tuning_Plane)
+                if (PhaseAngleReadingMode == Forms.Main.Input.PhaseAngleMode.TuningPlane)
                 {
                     int PhaseAngle;
                     // The first argument picks the pulse state: 1 here and 0 in the state-0
@@ -208,7 +208,7 @@ namespace VFP.Devices
             try
             {
                 real = (float)BitConverter.ToInt32(Snapshot[SnapshotVars.State0RealImpedance], 0) / 100;
-                if (PhaseAngleReadingMode == Forms.Main.Input.PhaseAngleMode.Tuning_Plane)
+                if (PhaseAngleReadingMode == Forms.Main.Input.PhaseAngleMode.TuningPlane)
                 {
                     int PhaseAngle;
                     int ret = GetTuningPlaneReactiveImpedance(0, out PhaseAngle);

@@ -979,7 +979,7 @@ namespace VFP.Devices
         {
             enabled = false;
             AEBusCmdData cmd = new AEBusCmdData((byte)AECommandSet.GET_PARAMETERS);
-            cmd.SubCommand = (byte)AEGetCommandSet.SYNC_TECH;
+            cmd.SubCommand = (ushort)AEGetCommandSet.SYNC_TECH;
             cmd.WriteUShort((ushort)InfoCommandSet.SyncTechSubCommands.AUTODATA_ENABLE);
             int retVal = this.Comm.Execute(cmd, true);
             if (retVal != 0)
@@ -996,7 +996,7 @@ namespace VFP.Devices
         {
             address = 0;
             AEBusCmdData cmd = new AEBusCmdData((byte)AECommandSet.GET_PARAMETERS);
-            cmd.SubCommand = (byte)AEGetCommandSet.SYNC_TECH;
+            cmd.SubCommand = (ushort)AEGetCommandSet.SYNC_TECH;
             cmd.WriteUShort((ushort)InfoCommandSet.SyncTechSubCommands.AUTODATA_ADDRESS);
             int retVal = this.Comm.Execute(cmd, true);
             if (retVal != 0)
@@ -1014,7 +1014,7 @@ namespace VFP.Devices
         {
             on = false;
             AEBusCmdData cmd = new AEBusCmdData((byte)AECommandSet.GET_PARAMETERS);
-            cmd.SubCommand = (byte)AEGetCommandSet.SYNC_TECH;
+            cmd.SubCommand = (ushort)AEGetCommandSet.SYNC_TECH;
             cmd.WriteUShort((ushort)InfoCommandSet.SyncTechSubCommands.CABLE_TERMINATION);
             int retVal = this.Comm.Execute(cmd, true);
             if (retVal != 0)

@@ -357,8 +357,8 @@ namespace VFP.Devices
 			FrequencyTuningModeVarToFixedRampOptionControl tuningControl2 = new FrequencyTuningModeVarToFixedRampOptionControl(this);
 			layout.AddControl(tuningControl2, WidthAdjust.HalfWidth);
 
-			FrequencyTuningMaskTimeMultiLevelPulsingControl tuningMaskTimeControl = new FrequencyTuningMaskTimeMultiLevelPulsingControl(this);
-			layout.AddControl(tuningMaskTimeControl, WidthAdjust.HalfWidth);
+			FrequencyTuningMaskTimeMultiLevelPulsingControl tuningMaskTimeControl2 = new FrequencyTuningMaskTimeMultiLevelPulsingControl(this);
+			layout.AddControl(tuningMaskTimeControl2, WidthAdjust.HalfWidth);
 
 			// Same column split as in the dual-pulsing branch: the controls after this break start
 			// a new column.
@@ -367,11 +367,11 @@ namespace VFP.Devices
 			SweepParametersMultiLevelPulsingControl sweepControl2 = new SweepParametersMultiLevelPulsingControl(this);
 			layout.AddControl(sweepControl2, WidthAdjust.HalfWidth);
 
-			FrequencySkipControl frequencySkipControl = new FrequencySkipControl(this);
-			layout.AddControl(frequencySkipControl, WidthAdjust.HalfWidth);
+			FrequencySkipControl frequencySkipControl2 = new FrequencySkipControl(this);
+			layout.AddControl(frequencySkipControl2, WidthAdjust.HalfWidth);
 
-			ConfigurableIgnitionTuneDelayModeMultiLevelPulsingControl configurableIgnitionControl = new ConfigurableIgnitionTuneDelayModeMultiLevelPulsingControl(this);
-			layout.AddControl(configurableIgnitionControl, WidthAdjust.HalfWidth);
+			ConfigurableIgnitionTuneDelayModeMultiLevelPulsingControl configurableIgnitionControl2 = new ConfigurableIgnitionTuneDelayModeMultiLevelPulsingControl(this);
+			layout.AddControl(configurableIgnitionControl2, WidthAdjust.HalfWidth);
 
 			return layout;
 		}

@@ -182,6 +182,7 @@ namespace VFP.Devices
             internal const int FASTDAQ_TRIGGER_SOURCE = 2;
             internal const int MAXIMUM_TUNING_COUNT = 2;
             internal const int PULSE_DUTY_CYCLE_THRESHOLD = 2;
+            internal const int REFLECTED_POWER_THRESHOLD = 2;
             internal const int STATE0_APPLY_GRADIENT_COMPENSATION = 2;
             internal const int FASTDAQ_TRIGGER_POSITION = 3;
             internal const int PSYNC_BURST_PULSE_FREQUENCY_THRESHOLD = 3;
@@ -232,5 +233,36 @@ namespace VFP.Devices
             internal const int SET_STATISTICS_ACQUISITION_MODE = 0x56;
             internal const int SET_PULSEBOOST_MODE = 0x57;
         }
+    }
+}
+
+namespace VFP.Devices
+{
+    /// <summary>
+    /// AE Bus command numbers that Device_7434762_A00 reads under these names.
+    /// </summary>
+    internal static class AEBusCmdCodes
+    {
+        internal const int HiddenBusDeviceDescription = 0x82;
+        internal const int CEX = 0x84;
+        internal const int TuningTimeout = 0x8A;
+        internal const int Watchdog = 0x8B;
+        internal const int AEBusTimeout = 0x8C;
+        internal const int TuneFrequencyMin = 0x90;
+        internal const int TuneFrequencyMax = 0x91;
+        internal const int TuneStartFrequency = 0x92;
+        internal const int FrequencyMode = 0x94;
+        internal const int FrequencyRamping = 0x97;
+        internal const int RetuningThreshold = 0x9E;
+        internal const int TuneTime = 0x9F;
+        internal const int TuneDelay = 0xA0;
+        internal const int FixedFrequency = 0xA1;
+        internal const int ProcessStatus = 0xA2;
+        internal const int Fan = 0xA3;
+        internal const int ReadExternalFeedback = 0xA8;
+        internal const int ReadUserForwardPowerLimit = 0xA9;
+        internal const int ReadUserReflectedPowerLimit = 0xAA;
+        internal const int ReadUserExternalFeedbackLimit = 0xAB;
+        internal const int PulsingParameters = 0xAC;
     }
 }

@@ -667,7 +667,7 @@ namespace VFP.Devices
             AEBusCmdData bus = new AEBusCmdData((byte)AE_COMMAND.GET_PULSING_PARAMETERS);
             // Every pulsing query sends its sub-command as a 16-bit word. A single byte here would
             // give a different request payload.
-            bus.WriteShort((ushort)PulsingParameters.GET_MASTER_SLAVE_MODE);
+            bus.WriteUShort((ushort)PulsingParameters.GET_MASTER_SLAVE_MODE);
 
             int result = Comm.Execute(bus, true);
             if (result != (int)Constants.APP_ERR.APP_ERR_OK)
@@ -694,7 +694,7 @@ namespace VFP.Devices
         {
             onOff = 0;
             AEBusCmdData bus = new AEBusCmdData((byte)AE_COMMAND.GET_PULSING_PARAMETERS);
-            bus.WriteShort((ushort)PulsingParameters.GET_SYNC_OUTPUT);
+            bus.WriteUShort((ushort)PulsingParameters.GET_SYNC_OUTPUT);
 
             int result = Comm.Execute(bus, true);
             if (result != (int)Constants.APP_ERR.APP_ERR_OK)
@@ -719,7 +719,7 @@ namespace VFP.Devices
         public virtual int GetPulseSyncInputDelay(ref uint delay)
         {
             AEBusCmdData bus = new AEBusCmdData((byte)AE_COMMAND.GET_PULSING_PARAMETERS);
-            bus.WriteShort((ushort)PulsingParameters.GET_SYNC_INPUT_DELAY);
+            bus.WriteUShort((ushort)PulsingParameters.GET_SYNC_INPUT_DELAY);
 
             int result = Comm.Execute(bus, true);
             if (result != (int)Constants.APP_ERR.APP_ERR_OK)
@@ -745,7 +745,7 @@ namespace VFP.Devices
         {
             mode = 0;
             AEBusCmdData bus = new AEBusCmdData((byte)AE_COMMAND.GET_PULSING_PARAMETERS);
-            bus.WriteShort((ushort)PulsingParameters.QUERY_MODE);
+            bus.WriteUShort((ushort)PulsingParameters.QUERY_MODE);
 
             int result = Comm.Execute(bus, true);
             if (result != (int)Constants.APP_ERR.APP_ERR_OK)
@@ -770,7 +770,7 @@ namespace VFP.Devices
         {
             mode = 0;
             AEBusCmdData bus = new AEBusCmdData((byte)AE_COMMAND.GET_PULSING_PARAMETERS);
-            bus.WriteShort((ushort)PulsingParameters.GET_EXPLICIT_ENABLE);
+            bus.WriteUShort((ushort)PulsingParameters.GET_EXPLICIT_ENABLE);
 
             int result = Comm.Execute(bus, true);
             if (result != (int)Constants.APP_ERR.APP_ERR_OK)
@@ -795,7 +795,7 @@ namespace VFP.Devices
         {
             enabled = false;
             AEBusCmdData bus = new AEBusCmdData((byte)AE_COMMAND.GET_PULSING_PARAMETERS);
-            bus.WriteShort((ushort)PulsingParameters.QUERY_PULSE_ENABLED);
+            bus.WriteUShort((ushort)PulsingParameters.QUERY_PULSE_ENABLED);
 
             int result = Comm.Execute(bus, true);
             if (result != (int)Constants.APP_ERR.APP_ERR_OK)
@@ -819,7 +819,7 @@ namespace VFP.Devices
         {
             mode = 0;
             AEBusCmdData bus = new AEBusCmdData((byte)AE_COMMAND.GET_PULSING_PARAMETERS);
-            bus.WriteShort((ushort)PulsingParameters.QUERY_ARC_MODE);
+            bus.WriteUShort((ushort)PulsingParameters.QUERY_ARC_MODE);
 
             int result = Comm.Execute(bus, true);
             if (result != (int)Constants.APP_ERR.APP_ERR_OK)
@@ -843,7 +843,7 @@ namespace VFP.Devices
         public virtual int GetSlaveMaxOnTime(ref uint time)
         {
             AEBusCmdData bus = new AEBusCmdData((byte)AE_COMMAND.GET_PULSING_PARAMETERS);
-            bus.WriteShort((ushort)PulsingParameters.QUERY_SLAVE_MAXONTIME);
+            bus.WriteUShort((ushort)PulsingParameters.QUERY_SLAVE_MAXONTIME);
 
             int result = Comm.Execute(bus, true);
             if (result != (int)Constants.APP_ERR.APP_ERR_OK)
@@ -875,7 +875,7 @@ namespace VFP.Devices
             }
             else
             {
-                bus.WriteShort((ushort)PulsingParameters.QUERY_SLAVE_MAXONTIME);
+                bus.WriteUShort((ushort)PulsingParameters.QUERY_SLAVE_MAXONTIME);
             }
 
             /* status */
@@ -900,7 +900,7 @@ namespace VFP.Devices
         {
             mode = 0;
             AEBusCmdData bus = new AEBusCmdData((byte)AE_COMMAND.GET_PULSING_PARAMETERS);
-            bus.WriteShort((ushort)PulsingParameters.GET_SYNC_OUTPUT_TYPE);
+            bus.WriteUShort((ushort)PulsingParameters.GET_SYNC_OUTPUT_TYPE);
 
             int result = Comm.Execute(bus, true);
             if (result != (int)Constants.APP_ERR.APP_ERR_OK)
@@ -924,7 +924,7 @@ namespace VFP.Devices
         public virtual int GetPulseSlaveDutyCycle(ref uint cycle)
         {
             AEBusCmdData bus = new AEBusCmdData((byte)AE_COMMAND.GET_PULSING_PARAMETERS);
-            bus.WriteShort((ushort)PulsingParameters.QUERY_SLAVE_DUTYCYCLE);
+            bus.WriteUShort((ushort)PulsingParameters.QUERY_SLAVE_DUTYCYCLE);
 
             int result = Comm.Execute(bus, true);
             if (result != (int)Constants.APP_ERR.APP_ERR_OK)
@@ -953,7 +953,7 @@ namespace VFP.Devices
             // delay. The reply is a 32-bit value at offset 0.
             if (state == 0)
             {
-                bus.WriteShort((ushort)PulsingParameters.GET_SYNC_DELAY_PULSE_HIGH);
+                bus.WriteUShort((ushort)PulsingParameters.GET_SYNC_DELAY_PULSE_HIGH);
             }
             else
             {
@@ -981,7 +981,7 @@ namespace VFP.Devices
         {
             frequency = 0;
             AEBusCmdData bus = new AEBusCmdData((byte)AE_COMMAND.GET_PULSING_PARAMETERS);
-            bus.WriteShort((ushort)PulsingParameters.GET_MINIMUM_FREQUENCY);
+            bus.WriteUShort((ushort)PulsingParameters.GET_MINIMUM_FREQUENCY);
 
             int result = Comm.Execute(bus, true);
             if (result != (int)Constants.APP_ERR.APP_ERR_OK)
@@ -1006,7 +1006,7 @@ namespace VFP.Devices
         {
             frequency = 0;
             AEBusCmdData bus = new AEBusCmdData((byte)AE_COMMAND.GET_PULSING_PARAMETERS);
-            bus.WriteShort((ushort)PulsingParameters.GET_MAXIMUM_FREQUENCY);
+            bus.WriteUShort((ushort)PulsingParameters.GET_MAXIMUM_FREQUENCY);
 
             int result = Comm.Execute(bus, true);
             if (result != (int)Constants.APP_ERR.APP_ERR_OK)
@@ -1032,7 +1032,7 @@ namespace VFP.Devices
         {
             dutyCycle = 0;
             AEBusCmdData bus = new AEBusCmdData((byte)AE_COMMAND.GET_PULSING_PARAMETERS);
-            bus.WriteShort((ushort)PulsingParameters.GET_MINIMUM_DUTY_CYCLE);
+            bus.WriteUShort((ushort)PulsingParameters.GET_MINIMUM_DUTY_CYCLE);
 
             int result = Comm.Execute(bus, true);
             if (result != (int)Constants.APP_ERR.APP_ERR_OK)
@@ -1057,7 +1057,7 @@ namespace VFP.Devices
         {
             dutyCycle = 0;
             AEBusCmdData bus = new AEBusCmdData((byte)AE_COMMAND.GET_PULSING_PARAMETERS);
-            bus.WriteShort((ushort)PulsingParameters.GET_MAXIMUM_DUTY_CYCLE);
+            bus.WriteUShort((ushort)PulsingParameters.GET_MAXIMUM_DUTY_CYCLE);
 
             int result = Comm.Execute(bus, true);
             if (result != (int)Constants.APP_ERR.APP_ERR_OK)
@@ -1079,7 +1079,7 @@ namespace VFP.Devices
         public virtual int GetPulseSyncInputFaultTimeout(ref ushort timeout)
         {
             AEBusCmdData bus = new AEBusCmdData((byte)AE_COMMAND.GET_PULSING_PARAMETERS);
-            bus.WriteShort((ushort)PulsingParameters.GET_SYNC_INPUT_FAULT_TIMEOUT);
+            bus.WriteUShort((ushort)PulsingParameters.GET_SYNC_INPUT_FAULT_TIMEOUT);
 
             int result = Comm.Execute(bus, true);
             if (result != (int)Constants.APP_ERR.APP_ERR_OK)

@@ -235,9 +235,9 @@ namespace VFP.Devices
             // The function code names are the write codes, but they are sent with the read
             // subcommand.
             if (state == 0)
-                cmd.WriteShort((ushort)FunctionCode07612.Fixed_Frequency_Ramp_Write);
+                cmd.WriteUShort((ushort)FunctionCode07612.Fixed_Frequency_Ramp_Write);
             else
-                cmd.WriteShort((ushort)FunctionCode07612.Second_State_Fixed_Frequency_Ramp_Write);
+                cmd.WriteUShort((ushort)FunctionCode07612.Second_State_Fixed_Frequency_Ramp_Write);
 
             var rc = Comm.Execute(cmd, true);
             if (rc == AEStatusCodes.AE_OK)
@@ -256,9 +256,9 @@ namespace VFP.Devices
                 SubCommand = (byte)SubCommands_30251.GET_TUNING_MASK_TIME
             };
             if (state == 0)
-                cmd.WriteShort((ushort)FunctionCode07612.TUNING_MASK_TIME_READ);
+                cmd.WriteUShort((ushort)FunctionCode07612.TUNING_MASK_TIME_READ);
             else
-                cmd.WriteShort((ushort)FunctionCode07612.SECOND_STATE_TUNING_MASK_TIME_READ);
+                cmd.WriteUShort((ushort)FunctionCode07612.SECOND_STATE_TUNING_MASK_TIME_READ);
             var rc = Comm.Execute(cmd, true);
             if (rc == AEStatusCodes.AE_OK)
                 maskTime = BitConverter.ToUInt16(cmd.ReceivedData, 0);
@@ -274,9 +274,9 @@ namespace VFP.Devices
                 SubCommand = (byte)SubCommands_30251.GET_TUNING_MASK_TIME
             };
             if (state == 0)
-                cmd.WriteShort((ushort)FunctionCode07612.FIRST_STATE_ACTUAL_TUNING_MASK_TIME_READ);
+                cmd.WriteUShort((ushort)FunctionCode07612.FIRST_STATE_ACTUAL_TUNING_MASK_TIME_READ);
             else
-                cmd.WriteShort((ushort)FunctionCode07612.SECOND_STATE_ACTUAL_TUNING_MASK_TIME_READ);
+                cmd.WriteUShort((ushort)FunctionCode07612.SECOND_STATE_ACTUAL_TUNING_MASK_TIME_READ);
             var rc = Comm.Execute(cmd, true);
             if (rc == AEStatusCodes.AE_OK)
                 maskTime = BitConverter.ToUInt16(cmd.ReceivedData, 0);
@@ -294,9 +294,9 @@ namespace VFP.Devices
                 SubCommand = (byte)SubCommands_30251.GET_CONFIGURABLE_IGNITION_PARAMETERS
             };
             if (state == 0)
-                cmd.WriteShort((ushort)FunctionCode07612.FIRST_STATE_CONFIGURABLE_IGNITION_PARAMETERS);
+                cmd.WriteUShort((ushort)FunctionCode07612.FIRST_STATE_CONFIGURABLE_IGNITION_PARAMETERS);
             else
-                cmd.WriteShort((ushort)FunctionCode07612.SECOND_STATE_CONFIGURABLE_IGNITION_PARAMETERS);
+                cmd.WriteUShort((ushort)FunctionCode07612.SECOND_STATE_CONFIGURABLE_IGNITION_PARAMETERS);
 
             var rc = Comm.Execute(cmd, true);
             if (rc != AEStatusCodes.AE_OK) return rc;

@@ -285,6 +285,7 @@ namespace VFP.Devices
         {
             internal const int FIRST_STATE_CONFIGURABLE_IGNITION_PARAMETERS = 0;
             internal const int FIRST_STATE_FAST_IGNITION_MODE_READ = 0;
+            internal const int FIRST_STATE_TUNING_MAX_TIME_READ = 0;
             internal const int Fixed_Frequency_Ramp_Write = 0;
             internal const int GET_CONFIG_CHECKSUM = 0;
             internal const int TUNING_MASK_TIME_READ = 0;
@@ -434,12 +435,22 @@ namespace VFP.Devices
         /// </summary>
         internal static class SubCommands_30251
         {
+            internal const int Get_Model_Based = 0x59;
+            internal const int GET_MODEL_BASED_DETUNE_ANGLE = 0x59;
+            internal const int GET_MODEL_BASED_INITIAL_GAMMA_THRESHOLD = 0x59;
+            internal const int FixedRampRead = 0x5D;
             internal const int GET_TUNING_MASK_TIME = 0x5E;
             internal const int GET_CONFIGURABLE_IGNITION_PARAMETERS = 0x6F;
             internal const int GET_TUNING_DELAY = 0x70;
             internal const int GET_FAULT_LOG_TUNING_DELAY = 0x74;
+            internal const int SPT_MASK = 0x75;
             internal const int GET_PULSING_RAMP_TIME = 0x7E;
+            internal const int GET_PULSE_FREQUENCY_DUTY_CYCLE_COMBO = 0x7F;
+            internal const int GET_STATE_FAST_IGNITION_MODE = 0x88;
+            internal const int GET_CONTINUOUS_SWEEP_ENABLED = 0x8A;
             internal const int GET_TUNING_MAX_TIME = 0xA5;
+            internal const int GET_CONFIG_CHECKSUM = 0xE3;
+            internal const int GET_SYNC_TECH = 0x12E;
         }
     }
 }

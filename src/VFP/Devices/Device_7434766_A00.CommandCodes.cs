@@ -177,6 +177,25 @@ namespace VFP.Devices
         }
 
         /// <summary>
+        /// Record types of the statistics command (CMD_ExecuteStatistics).
+        /// </summary>
+        internal static class StatisticsType
+        {
+            internal const int ConstantFaultStatistics = 1;
+            internal const int ConstantWarningStatistics = 2;
+            internal const int MaximumStats = 3;
+            internal const int SystemStats = 4;
+        }
+
+        /// <summary>
+        /// EEPROM sections of the PIN read (CMD_ReadEEPROM).
+        /// </summary>
+        internal static class PINSection
+        {
+            internal const int PINSection1 = 0;
+        }
+
+        /// <summary>
         /// AE Bus codes of this device that its methods name as FastDAQDebugVariableNames.
         /// </summary>
         internal static class FastDAQDebugVariableNames

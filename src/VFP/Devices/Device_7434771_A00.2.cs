@@ -170,11 +170,11 @@ namespace VFP.Devices
             {
                 BasicViewDualPulsingControl control = new BasicViewDualPulsingControl(this);
 
-                control.AddIndicator("RF Status", LEDColor.Green, delegate() { return GetProcessStatusBitValue(0, 5); }, blink: false);
-                control.AddIndicator("Interlock Status", LEDColor.Green, delegate() { return GetProcessStatusBitValue(1, 7); }, blink: false);
-                control.AddIndicator("Faults", LEDColor.Orange, delegate() { return GetProcessStatusBitValue(3, 5); }, blink: true);
-                control.AddIndicator("Warnings", LEDColor.Orange, delegate() { return GetProcessStatusBitValue(3, 6); }, blink: true);
-                control.AddDualIndicator("Out Of Setpoint", LEDColor.Green, delegate() { return GetProcessStatusBitValue(0, 7); }, delegate() { return GetProcessStatusBitValue(2, 6); }, blink: false);
+                control.AddIndicator("RF Status", LEDColor.Green, delegate() { return GetProcessStatusBitValue(0, 5); }, flashing: false);
+                control.AddIndicator("Interlock Status", LEDColor.Green, delegate() { return GetProcessStatusBitValue(1, 7); }, flashing: false);
+                control.AddIndicator("Faults", LEDColor.Orange, delegate() { return GetProcessStatusBitValue(3, 5); }, flashing: true);
+                control.AddIndicator("Warnings", LEDColor.Orange, delegate() { return GetProcessStatusBitValue(3, 6); }, flashing: true);
+                control.AddDualIndicator("Out Of Setpoint", LEDColor.Green, delegate() { return GetProcessStatusBitValue(0, 7); }, delegate() { return GetProcessStatusBitValue(2, 6); }, flashing: false);
 
                 return control;
             }
@@ -182,11 +182,11 @@ namespace VFP.Devices
             {
                 BasicViewStandardControl control = new BasicViewStandardControl(this);
 
-                control.AddIndicator("RF Status", LEDColor.Green, delegate() { return GetProcessStatusBitValue(0, 5); }, blink: false);
-                control.AddIndicator("Interlock Status", LEDColor.Green, delegate() { return GetProcessStatusBitValue(1, 7); }, blink: false);
-                control.AddIndicator("Faults", LEDColor.Orange, delegate() { return GetProcessStatusBitValue(3, 5); }, blink: true);
-                control.AddIndicator("Warnings", LEDColor.Orange, delegate() { return GetProcessStatusBitValue(3, 6); }, blink: true);
-                control.AddIndicator("Out Of Setpoint", LEDColor.Green, delegate() { return GetProcessStatusBitValue(0, 7); }, blink: false);
+                control.AddIndicator("RF Status", LEDColor.Green, delegate() { return GetProcessStatusBitValue(0, 5); }, flashing: false);
+                control.AddIndicator("Interlock Status", LEDColor.Green, delegate() { return GetProcessStatusBitValue(1, 7); }, flashing: false);
+                control.AddIndicator("Faults", LEDColor.Orange, delegate() { return GetProcessStatusBitValue(3, 5); }, flashing: true);
+                control.AddIndicator("Warnings", LEDColor.Orange, delegate() { return GetProcessStatusBitValue(3, 6); }, flashing: true);
+                control.AddIndicator("Out Of Setpoint", LEDColor.Green, delegate() { return GetProcessStatusBitValue(0, 7); }, flashing: false);
 
                 return control;
             }
@@ -201,13 +201,13 @@ namespace VFP.Devices
             List<UserControl> indicatorBoxes = new List<UserControl>();
 
             IndicatorBoxBaseControl commStatusBox = new IndicatorBoxBaseControl("RF Status");
-            commStatusBox.AddIndicator("RF Status", LEDColor.Green, delegate() { return GetProcessStatusBitValue(0, 5); }, blink: false);
-            commStatusBox.AddIndicator("Interlock Status", LEDColor.Green, delegate() { return GetProcessStatusBitValue(1, 7); }, blink: false);
+            commStatusBox.AddIndicator("RF Status", LEDColor.Green, delegate() { return GetProcessStatusBitValue(0, 5); }, flashing: false);
+            commStatusBox.AddIndicator("Interlock Status", LEDColor.Green, delegate() { return GetProcessStatusBitValue(1, 7); }, flashing: false);
             indicatorBoxes.Add(commStatusBox);
 
             IndicatorBoxBaseControl operationStatusBox = new IndicatorBoxBaseControl("Operation Status");
-            operationStatusBox.AddIndicator("Faults", LEDColor.Orange, delegate() { return GetProcessStatusBitValue(3, 5); }, blink: true);
-            operationStatusBox.AddIndicator("Warnings", LEDColor.Orange, delegate() { return GetProcessStatusBitValue(3, 6); }, blink: true);
+            operationStatusBox.AddIndicator("Faults", LEDColor.Orange, delegate() { return GetProcessStatusBitValue(3, 5); }, flashing: true);
+            operationStatusBox.AddIndicator("Warnings", LEDColor.Orange, delegate() { return GetProcessStatusBitValue(3, 6); }, flashing: true);
             if (Features.CEX)
             {
                 operationStatusBox.AddIndicator("CEX Locked", LEDColor.Green, delegate() { return GetProcessStatusBitValue(3, 7); });

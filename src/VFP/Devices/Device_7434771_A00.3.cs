@@ -427,9 +427,9 @@ namespace VFP.Devices
 			// Without dual pulsing only one frequency memory panel is created, and its State is
 			// left as the control sets it.
 			ConfigurationPageFlowLayout lFreqBasicSubtab_OFF = new ConfigurationPageFlowLayout();
-			FrequencyBasicMemoryAndRampTimeMultiLevelPulsingControl lFreqBasicMemControl_OFF =
+			FrequencyBasicMemoryAndRampTimeMultiLevelPulsingControl lFreqBasicMemControlSingle =
 					new FrequencyBasicMemoryAndRampTimeMultiLevelPulsingControl((IFrequencyBasicMemoryAndRampingMultiLevelPulsing)this);
-			lFreqBasicSubtab_OFF.AddControl(lFreqBasicMemControl_OFF, WidthAdjust.HalfWidth);
+			lFreqBasicSubtab_OFF.AddControl(lFreqBasicMemControlSingle, WidthAdjust.HalfWidth);
 
 
 			// The tuning panels are added only when the tuning feature is present, in both

@@ -50,7 +50,6 @@ using VFP.Forms.Configuration.RTC;
 using VFP.Forms.Main.Info;
 using VFP.Forms.ResetStatistics;
 using VFP.Forms.Main;
-using static VFP.Devices.VFPCommandTables;
 using System.Collections.Concurrent;
 
 namespace VFP.Devices

@@ -379,7 +379,7 @@ namespace VFP.Devices
             AEBusCmdData comm = new AEBusCmdData((byte)PacketCommands.ReadFirmwareNumber);
             comm.WriteByte(3); //Subcommand Ctrl
             int ret = Comm.Execute(comm, true);
-            if (ret != (int)AEDevice.CommReturns.RETURN_OK)
+            if (ret != (int)CommReturns.RETURN_OK)
                 return ret;
 
             // The reply is decoded with the system's ANSI code page, and only ReceivedDataLength
@@ -402,7 +402,7 @@ namespace VFP.Devices
             // bootloader.
             comm.WriteByte(4); //Subcommand Ctrl
             int ret = Comm.Execute(comm, true);
-            if (ret != (int)AEDevice.CommReturns.RETURN_OK)
+            if (ret != (int)CommReturns.RETURN_OK)
                 return ret;
 
             firmwareNum = System.Text.Encoding.Default.GetString(comm.ReceivedData, 0, comm.ReceivedDataLength).Trim();
@@ -422,7 +422,7 @@ namespace VFP.Devices
             // config 1 and EtherCAT config 2, in that order.
             comm.WriteByte(15); //Subcommand Ctrl
             int ret = Comm.Execute(comm, true);
-            if (ret != (int)AEDevice.CommReturns.RETURN_OK)
+            if (ret != (int)CommReturns.RETURN_OK)
                 return ret;
 
             // The reply is decoded as ANSI text and trimmed. On failure the ref argument is left
@@ -442,7 +442,7 @@ namespace VFP.Devices
             AEBusCmdData comm = new AEBusCmdData((byte)PacketCommands.ReadConfigFileInfo);
             comm.WriteByte(16); //Subcommand Ctrl
             int ret = Comm.Execute(comm, true);
-            if (ret != (int)AEDevice.CommReturns.RETURN_OK)
+            if (ret != (int)CommReturns.RETURN_OK)
                 return ret;
 
             partNum = System.Text.Encoding.Default.GetString(comm.ReceivedData, 0, comm.ReceivedDataLength).Trim();
@@ -459,7 +459,7 @@ namespace VFP.Devices
             AEBusCmdData comm = new AEBusCmdData((byte)PacketCommands.ReadConfigFileInfo);
             comm.WriteByte(17); //Subcommand Ctrl
             int ret = Comm.Execute(comm, true);
-            if (ret != (int)AEDevice.CommReturns.RETURN_OK)
+            if (ret != (int)CommReturns.RETURN_OK)
                 return ret;
 
             partNum = System.Text.Encoding.Default.GetString(comm.ReceivedData, 0, comm.ReceivedDataLength).Trim();
@@ -477,7 +477,7 @@ namespace VFP.Devices
             AEBusCmdData comm = new AEBusCmdData((byte)PacketCommands.ReadConfigFileInfo);
             comm.WriteByte(18); //Subcommand Ctrl
             int ret = Comm.Execute(comm, true);
-            if (ret != (int)AEDevice.CommReturns.RETURN_OK)
+            if (ret != (int)CommReturns.RETURN_OK)
                 return ret;
 
             partNum = System.Text.Encoding.Default.GetString(comm.ReceivedData, 0, comm.ReceivedDataLength).Trim();
@@ -498,7 +498,7 @@ namespace VFP.Devices
             // The single zero subcommand byte asks for a read of the phase offset.
             comm.WriteByte(0);          // Subcommand Control
             int ret = Comm.Execute(comm, true);
-            if (ret != (int)AEDevice.CommReturns.RETURN_OK)
+            if (ret != (int)CommReturns.RETURN_OK)
                 return ret;
 
             // BitConverter uses the host byte order, which is little-endian on Windows x86/x64. So
@@ -517,7 +517,7 @@ namespace VFP.Devices
         {
             AEBusCmdData comm = new AEBusCmdData((byte)PacketCommands.GetTuningTimeout);
             int ret = Comm.Execute(comm, true);
-            if (ret != (int)AEDevice.CommReturns.RETURN_OK)
+            if (ret != (int)CommReturns.RETURN_OK)
                 return ret;
 
             timeout = BitConverter.ToUInt32(comm.ReceivedData, 0);
@@ -538,7 +538,7 @@ namespace VFP.Devices
             comm.WriteByte(0);
 
             int ret = Comm.Execute(comm, true);
-            if (ret != (int)AEDevice.CommReturns.RETURN_OK)
+            if (ret != (int)CommReturns.RETURN_OK)
             {
                 return ret;
             }
@@ -560,7 +560,7 @@ namespace VFP.Devices
             AEBusCmdData comm = new AEBusCmdData((byte)PacketCommands.AEBusCmdIncompleteTimeout);
 
             int ret = Comm.Execute(comm, true);
-            if (ret != (int)AEDevice.CommReturns.RETURN_OK)
+            if (ret != (int)CommReturns.RETURN_OK)
             {
                 return ret;
             }
@@ -579,7 +579,7 @@ namespace VFP.Devices
         {
             AEBusCmdData comm = new AEBusCmdData((byte)PacketCommands.GetMinimumTuningFrequency);
             int ret = Comm.Execute(comm, true);
-            if (ret != (int)AEDevice.CommReturns.RETURN_OK)
+            if (ret != (int)CommReturns.RETURN_OK)
                 return ret;
 
             // The first four reply bytes are read as a little-endian 32-bit value. A reply shorter
@@ -597,7 +597,7 @@ namespace VFP.Devices
         {
             AEBusCmdData comm = new AEBusCmdData((byte)PacketCommands.GetMaximumTuningFrequency);
             int ret = Comm.Execute(comm, true);
-            if (ret != (int)AEDevice.CommReturns.RETURN_OK)
+            if (ret != (int)CommReturns.RETURN_OK)
                 return ret;
 
             frequency = BitConverter.ToUInt32(comm.ReceivedData, 0);
@@ -613,7 +613,7 @@ namespace VFP.Devices
         {
             AEBusCmdData comm = new AEBusCmdData((byte)PacketCommands.GetTuningStartFrequency);
             int ret = Comm.Execute(comm, true);
-            if (ret != (int)AEDevice.CommReturns.RETURN_OK)
+            if (ret != (int)CommReturns.RETURN_OK)
                 return ret;
 
             frequency = BitConverter.ToUInt32(comm.ReceivedData, 0);
@@ -632,7 +632,7 @@ namespace VFP.Devices
             comm.WriteByte(0);
 
             int ret = Comm.Execute(comm, true);
-            if (ret != (int)AEDevice.CommReturns.RETURN_OK)
+            if (ret != (int)CommReturns.RETURN_OK)
             {
                 return ret;
             }
@@ -658,7 +658,7 @@ namespace VFP.Devices
 
             AEBusCmdData comm = new AEBusCmdData((byte)PacketCommands.SetpointRampMode);
             int ret = Comm.Execute(comm, true);
-            if (ret != (int)AEDevice.CommReturns.RETURN_OK)
+            if (ret != (int)CommReturns.RETURN_OK)
             {
                 return ret;
             }
@@ -686,7 +686,7 @@ namespace VFP.Devices
             comm.WriteUShort(2);    //Subcommand for reading the memory mode
 
             int ret = Comm.Execute(comm, true);
-            if (ret != (int)AEDevice.CommReturns.RETURN_OK)
+            if (ret != (int)CommReturns.RETURN_OK)
             {
                 return ret;
             }
@@ -707,7 +707,7 @@ namespace VFP.Devices
         {
             AEBusCmdData comm = new AEBusCmdData((byte)PacketCommands.RetuningThreshold);
             int ret = Comm.Execute(comm, true);
-            if (ret != (int)AEDevice.CommReturns.RETURN_OK)
+            if (ret != (int)CommReturns.RETURN_OK)
                 return ret;
 
             threshold = BitConverter.ToUInt32(comm.ReceivedData, 0);
@@ -723,7 +723,7 @@ namespace VFP.Devices
         {
             AEBusCmdData comm = new AEBusCmdData( (byte)PacketCommands.TuningTime);
             int ret = Comm.Execute(comm, true);
-            if (ret != (int)AEDevice.CommReturns.RETURN_OK)
+            if (ret != (int)CommReturns.RETURN_OK)
                 return ret;
 
             time = BitConverter.ToUInt32(comm.ReceivedData, 0);
@@ -739,7 +739,7 @@ namespace VFP.Devices
         {
             AEBusCmdData comm = new AEBusCmdData( (byte)PacketCommands.TuningDelay);
             int ret = Comm.Execute(comm, true);
-            if (ret != (int)AEDevice.CommReturns.RETURN_OK)
+            if (ret != (int)CommReturns.RETURN_OK)
                 return ret;
 
             delay = BitConverter.ToUInt32(comm.ReceivedData, 0);
@@ -756,7 +756,7 @@ namespace VFP.Devices
             // the same command pick the maximum and minimum.
             AEBusCmdData comm = new AEBusCmdData((byte)PacketCommands.FixedFrequency);
             int ret = Comm.Execute(comm, true);
-            if (ret != (int)AEDevice.CommReturns.RETURN_OK)
+            if (ret != (int)CommReturns.RETURN_OK)
                 return ret;
 
             frequency = BitConverter.ToUInt32(comm.ReceivedData, 0);
@@ -775,7 +775,7 @@ namespace VFP.Devices
             comm.WriteByte(2);
 
             int ret = Comm.Execute(comm, true);
-            if (ret != (int)AEDevice.CommReturns.RETURN_OK)
+            if (ret != (int)CommReturns.RETURN_OK)
                 return ret;
 
             frequency = BitConverter.ToUInt32(comm.ReceivedData, 0);
@@ -794,7 +794,7 @@ namespace VFP.Devices
             comm.WriteByte(3);
 
             int ret = Comm.Execute(comm, true);
-            if (ret != (int)AEDevice.CommReturns.RETURN_OK)
+            if (ret != (int)CommReturns.RETURN_OK)
                 return ret;
 
             frequency = BitConverter.ToUInt32(comm.ReceivedData, 0);
@@ -813,7 +813,7 @@ namespace VFP.Devices
 
             AEBusCmdData comm = new AEBusCmdData((byte)PacketCommands.ProcessStatus);
             int ret = Comm.Execute(comm, true);
-            if (ret != (int)AEDevice.CommReturns.RETURN_OK)
+            if (ret != (int)CommReturns.RETURN_OK)
                 return ret;
 
             // Only the first four status bytes are copied. ReceivedData must hold at least four,
@@ -837,7 +837,7 @@ namespace VFP.Devices
             comm.WriteByte(0);
 
             int ret = Comm.Execute(comm, true);
-            if (ret != (int)AEDevice.CommReturns.RETURN_OK)
+            if (ret != (int)CommReturns.RETURN_OK)
                 return ret;
 
             FanData = BitConverter.ToUInt16(comm.ReceivedData, 0);
@@ -858,7 +858,7 @@ namespace VFP.Devices
             comm.WriteByte(1);
 
             int ret = Comm.Execute(comm, true);
-            if (ret != (int)AEDevice.CommReturns.RETURN_OK)
+            if (ret != (int)CommReturns.RETURN_OK)
                 return ret;
 
             FanData = BitConverter.ToUInt16(comm.ReceivedData, 0);
@@ -874,7 +874,7 @@ namespace VFP.Devices
         {
             AEBusCmdData comm = new AEBusCmdData((byte)PacketCommands.ExternalFeedback);
             int ret = Comm.Execute(comm, true);
-            if (ret != (int)AEDevice.CommReturns.RETURN_OK)
+            if (ret != (int)CommReturns.RETURN_OK)
                 return ret;
 
             value = BitConverter.ToUInt16(comm.ReceivedData, 0);
@@ -891,7 +891,7 @@ namespace VFP.Devices
             AEBusCmdData comm = new AEBusCmdData((byte)PacketCommands.UserPowerLimit);
             int ret = Comm.Execute(comm, true);
             // The single-line early return keeps limit and MaxPower unchanged on failure.
-            if( ret != (int)AEDevice.CommReturns.RETURN_OK ) return ret;
+            if( ret != (int)CommReturns.RETURN_OK ) return ret;
 
             limit = BitConverter.ToUInt16(comm.ReceivedData, 0);
             // A successful read also updates the device's MaxPower. A failed read leaves MaxPower
@@ -910,7 +910,7 @@ namespace VFP.Devices
         {
             AEBusCmdData comm = new AEBusCmdData((byte)PacketCommands.UserReflectedLimit);
             int ret = Comm.Execute(comm, true);
-            if (ret != (int)AEDevice.CommReturns.RETURN_OK) return ret;
+            if (ret != (int)CommReturns.RETURN_OK) return ret;
 
             limit = BitConverter.ToUInt16(comm.ReceivedData, 0);
             // A successful read also updates ReflectedPowerLimit.
@@ -932,7 +932,7 @@ namespace VFP.Devices
             comm.WriteByte(0);
 
             int ret = Comm.Execute(comm, true);
-            if (ret != (int)AEDevice.CommReturns.RETURN_OK)
+            if (ret != (int)CommReturns.RETURN_OK)
                 return ret;
 
             limit = BitConverter.ToUInt16(comm.ReceivedData, 0);
@@ -950,7 +950,7 @@ namespace VFP.Devices
             comm.WriteByte(1);
 
             int ret = Comm.Execute(comm, true);
-            if (ret != (int)AEDevice.CommReturns.RETURN_OK)
+            if (ret != (int)CommReturns.RETURN_OK)
                 return ret;
 
             value = BitConverter.ToUInt16(comm.ReceivedData, 0);
@@ -973,7 +973,7 @@ namespace VFP.Devices
             comm.WriteShort(1);
 
             int ret = Comm.Execute(comm, true);
-            if (ret != (int)AEDevice.CommReturns.RETURN_OK)
+            if (ret != (int)CommReturns.RETURN_OK)
                 return ret;
 
             mode = BitConverter.ToUInt16(comm.ReceivedData, 0);
@@ -994,7 +994,7 @@ namespace VFP.Devices
             comm.WriteShort(2);
 
             int ret = Comm.Execute(comm, true);
-            if (ret != (int)AEDevice.CommReturns.RETURN_OK)
+            if (ret != (int)CommReturns.RETURN_OK)
                 return ret;
 
             onOff = BitConverter.ToUInt16(comm.ReceivedData, 0);
@@ -1015,7 +1015,7 @@ namespace VFP.Devices
             comm.WriteShort(4);
 
             int ret = Comm.Execute(comm, true);
-            if (ret != (int)AEDevice.CommReturns.RETURN_OK)
+            if (ret != (int)CommReturns.RETURN_OK)
                 return ret;
 
             delay = BitConverter.ToUInt32(comm.ReceivedData, 0);
@@ -1034,7 +1034,7 @@ namespace VFP.Devices
             comm.WriteShort(5);
 
             int ret = Comm.Execute(comm, true);
-            if (ret != (int)AEDevice.CommReturns.RETURN_OK)
+            if (ret != (int)CommReturns.RETURN_OK)
                 return ret;
 
             mode = BitConverter.ToUInt16(comm.ReceivedData, 0);
@@ -1053,7 +1053,7 @@ namespace VFP.Devices
             comm.WriteShort(6);
 
             int ret = Comm.Execute(comm, true);
-            if (ret != (int)AEDevice.CommReturns.RETURN_OK)
+            if (ret != (int)CommReturns.RETURN_OK)
                 return ret;
 
             mode = BitConverter.ToUInt16(comm.ReceivedData, 0);
@@ -1072,7 +1072,7 @@ namespace VFP.Devices
             comm.WriteShort(7);
 
             int ret = Comm.Execute(comm, true);
-            if (ret != (int)AEDevice.CommReturns.RETURN_OK)
+            if (ret != (int)CommReturns.RETURN_OK)
                 return ret;
 
             // Only the first reply byte is tested: any nonzero value means enabled.
@@ -1092,7 +1092,7 @@ namespace VFP.Devices
             comm.WriteShort(8);
 
             int ret = Comm.Execute(comm, true);
-            if (ret != (int)AEDevice.CommReturns.RETURN_OK)
+            if (ret != (int)CommReturns.RETURN_OK)
                 return ret;
 
             mode = BitConverter.ToUInt16(comm.ReceivedData, 0);
@@ -1113,7 +1113,7 @@ namespace VFP.Devices
             comm.WriteShort(9);
 
             int ret = Comm.Execute(comm, true);
-            if (ret != (int)AEDevice.CommReturns.RETURN_OK)
+            if (ret != (int)CommReturns.RETURN_OK)
                 return ret;
 
             time = BitConverter.ToUInt32(comm.ReceivedData, 0);
@@ -1132,7 +1132,7 @@ namespace VFP.Devices
             comm.WriteShort(10);
 
             int ret = Comm.Execute(comm, true);
-            if (ret != (int)AEDevice.CommReturns.RETURN_OK)
+            if (ret != (int)CommReturns.RETURN_OK)
                 return ret;
 
             mode = BitConverter.ToUInt16(comm.ReceivedData, 0);
@@ -1151,7 +1151,7 @@ namespace VFP.Devices
             comm.WriteShort(11);
 
             int ret = Comm.Execute(comm, true);
-            if (ret != (int)AEDevice.CommReturns.RETURN_OK)
+            if (ret != (int)CommReturns.RETURN_OK)
                 return ret;
 
             cycle = BitConverter.ToUInt32(comm.ReceivedData, 0);
@@ -1172,7 +1172,7 @@ namespace VFP.Devices
             comm.WriteShort(14);
 
             int ret = Comm.Execute(comm, true);
-            if (ret != (int)AEDevice.CommReturns.RETURN_OK)
+            if (ret != (int)CommReturns.RETURN_OK)
                 return ret;
 
             frequency = BitConverter.ToUInt32(comm.ReceivedData, 0);
@@ -1191,7 +1191,7 @@ namespace VFP.Devices
             comm.WriteShort(15);
 
             int ret = Comm.Execute(comm, true);
-            if (ret != (int)AEDevice.CommReturns.RETURN_OK)
+            if (ret != (int)CommReturns.RETURN_OK)
                 return ret;
 
             frequency = BitConverter.ToUInt32(comm.ReceivedData, 0);
@@ -1212,7 +1212,7 @@ namespace VFP.Devices
             comm.WriteShort(16);
 
             int ret = Comm.Execute(comm, true);
-            if (ret != (int)AEDevice.CommReturns.RETURN_OK)
+            if (ret != (int)CommReturns.RETURN_OK)
                 return ret;
 
             dutyCycle = BitConverter.ToUInt16(comm.ReceivedData, 0);

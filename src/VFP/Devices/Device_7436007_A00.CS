@@ -673,8 +673,8 @@ namespace VFP.Devices
 
         protected override void Comm_Disconnecting(object sender, CancelEventArgs e)
         {
-            bool output;
-            if (GetOutputIsOn(out output) == 0 && output)
+            bool output = false;
+            if (GetOutputIsOn(ref output) == 0 && output)
             {
                 DialogResult msgBoxResult = AEMessageBox.Show("RF is turned on. Do you wish to turn it off before disconnecting?", MessageButtons.YesNoCancel);
                 if (msgBoxResult == DialogResult.Yes) { Off(); }
@@ -694,9 +694,9 @@ namespace VFP.Devices
 
         protected override void SetupDeviceInfo()
         {
-            GetPINNumber(out pin);
-            string pin2;
-            if (GetPINNumber(1, out pin2) == 0) { PIN += "-" + pin2; }
+            GetPINNumber(ref pin);
+            string pin2 = "";
+            if (GetPINNumber(1, ref pin2) == 0) { PIN += "-" + pin2; }
             else { PIN += "-".PadRight(32, '0'); }
 
             GetEnabledFeatures();

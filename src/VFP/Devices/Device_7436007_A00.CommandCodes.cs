@@ -3,6 +3,14 @@ namespace VFP.Devices
     partial class Device_7436007_A00
     {
         /// <summary>
+        /// Results of Comm.Execute that this device compares under these names.
+        /// </summary>
+        internal static class CommReturns
+        {
+            internal const int RETURN_OK = 0;
+        }
+
+        /// <summary>
         /// Codes that this device sends or compares under these names.
         /// </summary>
         internal const int UserCard_RF_PWR_ON = 0;
@@ -61,5 +69,44 @@ namespace VFP.Devices
         {
             internal const int OK = 0;
         }
+    }
+}
+
+namespace VFP.Forms.Technical.PerformanceMonitor
+{
+    /// <summary>
+    /// Sub-commands of the technical parameter command 0xCF that Device_7436007_A00 reads.
+    /// </summary>
+    internal static class TechSubcommands
+    {
+        internal const int PERFORMANCE_MONITOR_STATISTICS = 4;
+        internal const int READ_WRITE_MEMORY_ADDRESS = 5;
+        internal const int AIR_FLOW = 8;
+        internal const int AC_LINE_VOLTAGES = 9;
+        internal const int USER_CARD_SETPOINT_INPUT_GAIN_OFFSET = 12;
+        internal const int USER_CARD_FORWARD_POWER_GAIN_OFFSET = 13;
+        internal const int USER_CARD_REFLECTED_POWER_GAIN_OFFSET = 14;
+        internal const int USER_CARD_DELIVERED_POWER_GAIN_OFFSET = 15;
+        internal const int USER_CARD_DC_BIAS_INPUT_GAIN_OFFSET = 17;
+        internal const int LOGGING_ENABLE_PARAMETER = 21;
+        internal const int LOGGING_EVENT_CONFIG = 22;
+        internal const int COMMUNICATION_INTERFACE_CONTROL = 23;
+        internal const int READ_LOG_PARAMETER = 24;
+        internal const int RF_DRIVE_STATUS = 25;
+        internal const int READ_SWEEP_LOG = 27;
+        internal const int CEX_PHASE_OFFSET = 29;
+        internal const int RF_BIAS_DAC_CAL_VALUES = 30;
+        internal const int THERMISTOR_RESISTANCE_CORRECTION = 32;
+    }
+}
+
+namespace VFP.Forms.Technical
+{
+    /// <summary>
+    /// Read/write flag word of the technical parameter command 0xCF.
+    /// </summary>
+    internal static class TechnicalReadWriteInterface
+    {
+        internal const int Read = 0;
     }
 }

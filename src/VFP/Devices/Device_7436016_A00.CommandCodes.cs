@@ -14,6 +14,7 @@ namespace VFP.Devices
         internal const int READ_EEPROM_DIGITAL_SIGNATURE = 0xBE;
         internal const int READ_EEPROM_BLOCK = 0xCC;
         internal const int CONFIG_SECTION_PIN = 0x0100;
+        internal const int EEPROM = 0x5A;
 
         /// <summary>
         /// AE Bus codes of this device that its methods name as AEBusCommandSystem.
@@ -45,14 +46,17 @@ namespace VFP.Devices
                 internal const int PULSE = 0x1A;
                 internal const int RAMP = 0x1F;
                 internal const int ARC = 0x24;
+                internal const int CLOCK = 0x46;
                 internal const int NETWORK = 0x47;
                 internal const int DAC = 0x50;
                 internal const int MASKEDFAULTS = 0x52;
+                internal const int MODULEOUTPUTLATCH = 0x53;
                 internal const int PERFMON = 0x57;
             }
             internal static class AEBusSubCommandModuleOutputLatch
             {
                 internal const int USERCARDOUTPUTLATCH = 0;
+                internal const int LEDPANELOUTPUTLATCH = 1;
             }
             internal static class AEBusSubCommandNetwork
             {
@@ -91,7 +95,10 @@ namespace VFP.Devices
             {
                 internal const int RECIPE = 0x1C;
                 internal const int CEX = 0x20;
+                internal const int ARC = 0x24;
                 internal const int TUNER = 0x26;
+                internal const int WATCHDOGTIMER = 0x27;
+                internal const int SETCOMMSTIMEOUT = 0x28;
             }
             internal static class AEBusSubCommandArc
             {
@@ -233,10 +240,23 @@ namespace VFP.Devices
         /// </summary>
         internal static class FunctionParameterIdentifiers
         {
+            internal const int DO_CEX_SUBCMD = 0x2C;
+            internal const int USER_POWER_CORRECTION_COEFF = 0x2D;
+            internal const int AUTO_STABILITY_SUBCMD = 0x2F;
+            internal const int FIXED_FREQUENCY_MEMORY_MODE_SUBCMD = 0x33;
             internal const int VARIABLE_FREQUENCY_CONVERGENCE_SUBCMD = 0x34;
             internal const int READBACK_SUBCMD = 0x35;
             internal const int DUAL_PULSING_CONTROLS_SUBCMD = 0x36;
+            internal const int FAST_DAQ_PARAMETERS_SUBCMD = 0x37;
+            internal const int FAST_DAQ_STATUS_SUBCMD = 0x38;
+            internal const int FAST_DAQ_DATA_SUBCMD = 0x39;
+            internal const int POWER_EDGE_RAMPING_DUAL_PULSING_SUBCMD = 0x3A;
             internal const int STATISTICS_DATA_SUBCMD = 0x3C;
+            internal const int GET_FAST_IGNITION_SWEEP_TIME_SUBCMD = 0x3E;
+            internal const int GET_FAST_IGNITION_RAMP_TIME_SUBCMD = 0x3F;
+            internal const int FREQUENCY_EDGE_RAMPING_DUAL_PULSING_SUBCMD = 0x40;
+            internal const int MEASURED_PULSING_PARAMETERS_SUBCMD = 0x41;
+            internal const int REFLECTED_PROTECTION_PARAMETERS_SUBCMD = 0x42;
         }
 
         /// <summary>
@@ -255,6 +275,29 @@ namespace VFP.Devices
             internal const int REFLECTED_WARNING_THRESHOLD = 5;
             internal const int REFLECTED_WARNING_COUNT = 6;
             internal const int REFLECTED_FAULT_COUNT = 7;
+            internal const int AUTO_STABILITY_MODE = 1;
+            internal const int AUTO_STABILITY_ENABLE_DELAY = 2;
+            internal const int AUTO_STABILITY_ENTER_THRESHOLD = 3;
+            internal const int AUTO_STABILITY_EXIT_THRESHOLD = 4;
+            internal const int AUTO_STABILITY_RAMP_RATE = 5;
+            internal const int AUTO_STABILITY_STEP_SIZE = 6;
+            internal const int AUTO_STABILITY_TUNING_THRESHOLD_1 = 7;
+            internal const int AUTO_STABILITY_TUNING_THRESHOLD_2 = 8;
+            internal const int AUTO_STABILITY_OSCILLATION_MONITOR = 9;
+            internal const int FAST_DAQ_MEMORY_TYPE_SUBCMD = 1;
+            internal const int FAST_DAQ_TRIGGER_SOURCE_SUBCMD = 2;
+            internal const int FAST_DAQ_TRIGGER_POSITION_SUBCMD = 3;
+            internal const int FAST_DAQ_SAMPLE_RATE_SUBCMD = 4;
+            internal const int POWER_EDGE_RAMPING_DUAL_PULSING_TIME = 1;
+            internal const int FREQUENCY_EDGE_RAMPING_DUAL_PULSING_TIME = 1;
+        }
+
+        /// <summary>
+        /// Item word of the measured pulsing parameters reads (format 2).
+        /// </summary>
+        internal static class MeasuredPulsingParametersPSyncIn
+        {
+            internal const int MEASURED_PULSING_PARAMETERS_FORMAT2_SUBCMD = 2;
         }
 
         /// <summary>

@@ -26,7 +26,6 @@ namespace VFP.Devices
     using global::VFP.Forms.TuningLog;
     using System;
     using System.Windows.Forms;
-    using static global::VFP.Forms.Configuration.Recipe.RecipeOperation;
     using MainForm = global::VFP.Forms.Main;
     using Configuration = global::VFP.Forms.Configuration;
     using Technical = global::VFP.Forms.Technical;

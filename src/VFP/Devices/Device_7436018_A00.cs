@@ -439,7 +439,7 @@ namespace VFP.Devices
 		public Map<UInt16, string> IgnitionModes { get; protected set; } = new Map<UInt16, string>();
 
 		// Map is used so that a code can be looked up from its label and a label from its code.
-		public Map<UInt16, string> PulseSyncOutputModes { get; protected set; } = new Map<UInt16, string>() { { 1, "Pass-Thru Mode" }, { 2, "Toggle Between States" }, { 3, "Logic High State 0" }, { 4, "MLP Signaling" } };
+		public Dictionary<UInt16, string> PulseSyncOutputModes { get; protected set; } = new Dictionary<UInt16, string>() { { 1, "Pass-Thru Mode" }, { 2, "Toggle Between States" }, { 3, "Logic High State 0" }, { 4, "MLP Signaling" } };
 
 		// Code 2 is not offered as a tuning start mode for this model.
 		public Map<UInt16, string> TuningStartModes { get; protected set; } = new Map<UInt16, string>() { { 0, "Continuous" }, { 1, "Start Frequency" }, { 3, "Tracking" } };

@@ -126,29 +126,27 @@ namespace VFP.Devices
         {
             TechnicalForm frmTechnical = new TechnicalForm();
 
-            // isLockSensitive marks the tabs that depend on the lock state. PIN, SPI, Measurement,
-            // User Card, Thermistor, Fan and CEX are not lock-sensitive.
-            frmTechnical.AddTab("PIN", GetPINTechnicalControl(), isLockSensitive: false);
-            frmTechnical.AddTab("Control Loop", GetControlLoopTechnicalControl(), isLockSensitive: true);
-            frmTechnical.AddTab("SPI Bus ADC Data", GetSPIBusDataTechnicalControl(), isLockSensitive: false);
-            frmTechnical.AddTab("Measurement", GetMeasurementTechnicalControl(), isLockSensitive: false);
+            frmTechnical.AddTab("PIN", GetPINTechnicalControl());
+            frmTechnical.AddTab("Control Loop", GetControlLoopTechnicalControl());
+            frmTechnical.AddTab("SPI Bus ADC Data", GetSPIBusDataTechnicalControl());
+            frmTechnical.AddTab("Measurement", GetMeasurementTechnicalControl());
             if (Features.UserCard)
             {
-                frmTechnical.AddTab("User Card", GetUserCardTechnicalControl(), isLockSensitive: false);
+                frmTechnical.AddTab("User Card", GetUserCardTechnicalControl());
             }
-            frmTechnical.AddTab("Thermistor", GetThermistorTechnicalControl(), isLockSensitive: false);
-            frmTechnical.AddTab("DMA", GetDMATechnicalControl(), isLockSensitive: true);
-            frmTechnical.AddTab("Masked Faults", GetMaskedFaultsTechnicalControl(), isLockSensitive: true);
-            frmTechnical.AddTab("Performance Monitor", GetPerformanceMonitorStatisticsTechnicalControl(), isLockSensitive: true);
-            frmTechnical.AddTab("Fan", GetFanTechnicalControl(), isLockSensitive: false);
+            frmTechnical.AddTab("Thermistor", GetThermistorTechnicalControl());
+            frmTechnical.AddTab("DMA", GetDMATechnicalControl());
+            frmTechnical.AddTab("Masked Faults", GetMaskedFaultsTechnicalControl());
+            frmTechnical.AddTab("Performance Monitor", GetPerformanceMonitorStatisticsTechnicalControl());
+            frmTechnical.AddTab("Fan", GetFanTechnicalControl());
             if (Features.LED)
             {
-                frmTechnical.AddTab("LED Panel", GetLEDPanelTechnicalControl(), isLockSensitive: true);
+                frmTechnical.AddTab("LED Panel", GetLEDPanelTechnicalControl());
             }
-            frmTechnical.AddTab("DC Section", GetDCSectionTechnicalControl(), isLockSensitive: true);
+            frmTechnical.AddTab("DC Section", GetDCSectionTechnicalControl());
             if (Features.CEX)
             {
-                frmTechnical.AddTab("CEX", GetCEXTechnicalControl(), isLockSensitive: false);
+                frmTechnical.AddTab("CEX", GetCEXTechnicalControl());
             }
 
             return frmTechnical;
@@ -156,15 +154,13 @@ namespace VFP.Devices
 
         protected virtual Control GetPINTechnicalControl()
         {
-            // The primary and extended PIN sub-tabs both show no lock icon, which matches the
-            // non-lock-sensitive PIN tab.
             TechnicalSubTabControl tabSub = new TechnicalSubTabControl();
 
             PINControl cntPIN = new PINControl(this);
-            tabSub.AddTab("Primary PIN", cntPIN, showLockIcon: false);
+            tabSub.AddTab("Primary PIN", cntPIN);
 
             ExtendedPINControl cntExtPIN = new ExtendedPINControl(this);
-            tabSub.AddTab("Extended PIN", cntExtPIN, showLockIcon: false);
+            tabSub.AddTab("Extended PIN", cntExtPIN);
 
             return tabSub;
         }

@@ -152,7 +152,7 @@ namespace VFP.Devices
 
         public Map<ushort, string> IgnitionModes { get; protected set; } = new Map<ushort, string>();//2170 IFrequencyBasicMLP
         // The keys are the mode codes and are not contiguous from 0. Code 0 has no entry.
-        public Map<ushort, string> PulseSyncOutputModes { get; protected set; } = new Map<ushort, string> { //2187 IMeasuredPulseStateDuration
+        public Dictionary<ushort, string> PulseSyncOutputModes { get; protected set; } = new Dictionary<ushort, string> { //2187 IMeasuredPulseStateDuration
             { 1, "Pass-Thru Mode" }, { 2, "Toggle Between States" },
             { 3, "Logic High State 0" }, { 4, "MLP Signaling" }};
         // Code 2 has no entry, so only 0, 1 and 3 can be selected or displayed.
@@ -205,7 +205,7 @@ namespace VFP.Devices
         public List<MonitorVariable> MonitorVariables { get; protected set; } = new List<MonitorVariable>();
 
         public List<FastDAQVariable> FastDAQVariables { get; protected set; } = new List<FastDAQVariable>(); //11018
-        // The keys are FastDAQSegmentSampleControlByte flag values cast to ushort. Key 0 is no
+        // The keys are FastDAQSegmentControlByte codes cast to ushort. Key 0 is no
         // flag set, which is shown as a manual trigger.
         public Dictionary<ushort, string> FastDAQTriggers { get; protected set; } = new Dictionary<ushort, string> { { (ushort)(FastDAQSegmentControlByte)0, "Manual" },
             { (ushort)(FastDAQSegmentControlByte)FastDAQSegmentControlByte.RF_ENABLED, "RF ON" }, { (ushort)(FastDAQSegmentControlByte)FastDAQSegmentControlByte.FREQUENCY_CHANGED, "Frequency Change" },

@@ -45,7 +45,6 @@ using VFP.Forms.Technical.PerformanceMonitor;
 using VFP.Forms.Technical.SPIBusADCData;
 using VFP.Forms.Technical.Thermistor;
 using VFP.Lib;
-using static VFP.GlobalStrings;
 
 namespace VFP.Devices
 {
@@ -283,7 +282,7 @@ namespace VFP.Devices
 
         protected override ElvoZo GetSmithChartForm()
         {
-            SmithChartForm scForm = new SmithChartFormNew(50);
+            SmithChartFormNew scForm = new SmithChartFormNew(50);
 
             // The item is given 50.0 and 0.0 to match the 50 passed to the chart form.
             // GetSmithChartValues is passed as the delegate that feeds each state's point.

@@ -361,7 +361,7 @@ namespace VFP.Devices
             // Each monitor getter reads a 16-bit value from the per-state snapshot. It returns 0
             // on success and -1 when the variable cannot be read, leaving value unchanged on
             // failure.
-            if (GetStateSnapshotValue(state, global::SnapshotVars.ForwardPower, out data))
+            if (GetStateSnapshotValue(state, SnapshotVars.ForwardPower, out data))
             {
                 value = System.BitConverter.ToUInt16(data, 0);
                 // HALO reports power in tenths of a watt, so the value is scaled to watts.
@@ -380,7 +380,7 @@ namespace VFP.Devices
         public virtual int MonitorGetReflectedPower(int state, ref float value)
         {
             byte[] data = new byte[0];
-            if (GetStateSnapshotValue(state, global::SnapshotVars.ReflectedPower, out data))
+            if (GetStateSnapshotValue(state, SnapshotVars.ReflectedPower, out data))
             {
                 value = System.BitConverter.ToUInt16(data, 0);
                 if (this.Features.HALO)
@@ -398,7 +398,7 @@ namespace VFP.Devices
         public virtual int MonitorGetDeliveredPower(int state, ref float value)
         {
             byte[] data = new byte[0];
-            if (GetStateSnapshotValue(state, global::SnapshotVars.DeliveredPower, out data))
+            if (GetStateSnapshotValue(state, SnapshotVars.DeliveredPower, out data))
             {
                 value = System.BitConverter.ToUInt16(data, 0);
                 if (this.Features.HALO)
@@ -416,7 +416,7 @@ namespace VFP.Devices
         public virtual int MonitorGetSetpoint(int state, ref float value)
         {
             byte[] data = new byte[0];
-            if (GetStateSnapshotValue(state, global::SnapshotVars.Setpoint, out data))
+            if (GetStateSnapshotValue(state, SnapshotVars.Setpoint, out data))
             {
                 value = System.BitConverter.ToUInt16(data, 0);
                 if (this.Features.HALO)
@@ -434,7 +434,7 @@ namespace VFP.Devices
         public virtual int MonitorGetFrequency(int state, ref float value)
         {
             byte[] data = new byte[0];
-            if (GetStateSnapshotValue(state, global::SnapshotVars.Frequency, out data))
+            if (GetStateSnapshotValue(state, SnapshotVars.Frequency, out data))
             {
                 // Frequency and impedance are passed through unscaled. The impedance variables
                 // declare a 0.01 multiplier in their monitor setup, and the scaling is applied
@@ -451,7 +451,7 @@ namespace VFP.Devices
         public virtual int MonitorGetRealImpedance(int state, ref float value)
         {
             byte[] data = new byte[0];
-            if (GetStateSnapshotValue(state, global::SnapshotVars.RealImpedance, out data))
+            if (GetStateSnapshotValue(state, SnapshotVars.RealImpedance, out data))
             {
                 value = System.BitConverter.ToUInt16(data, 0);
                 return 0;
@@ -465,7 +465,7 @@ namespace VFP.Devices
         public virtual int MonitorGetReactiveImpedance(int state, ref float value)
         {
             byte[] data = new byte[0];
-            if (GetStateSnapshotValue(state, global::SnapshotVars.ReactiveImpedance, out data))
+            if (GetStateSnapshotValue(state, SnapshotVars.ReactiveImpedance, out data))
             {
                 value = System.BitConverter.ToUInt16(data, 0);
                 return 0;

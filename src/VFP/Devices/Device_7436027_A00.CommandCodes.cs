@@ -58,6 +58,20 @@ namespace VFP.Devices
         }
 
         /// <summary>
+        /// Fast DAQ trigger source codes.
+        /// </summary>
+        internal enum FastDAQSegmentControlByte : ushort
+        {
+            RF_ENABLED = 1,
+            PWM_STATE_START = 2,
+            FREQUENCY_CHANGED = 4,
+            SETPOINT_CHANGED = 5,
+            POWER_SAVE_ON = 6,
+            FWD_PWR_THRESHOLD = 7,
+            RFL_PWR_THRESHOLD = 8
+        }
+
+        /// <summary>
         /// AE Bus codes of this device that its methods name as FastDAQSegmentSampleTimeByte.
         /// </summary>
         internal static class FastDAQSegmentSampleTimeByte

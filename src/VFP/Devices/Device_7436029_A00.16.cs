@@ -420,7 +420,7 @@ namespace VFP.Devices
                 // queries instead of the snapshot buffer. Argument 1 fills the main entries and 0
                 // fills the State0 entries. The return codes of these calls are overwritten and do
                 // not affect the result.
-                if (phaseAngleReadingMode == Forms.Main.Input.PhaseAngleMode.PhaseAngle)
+                if (phaseAngleReadingMode == Forms.Main.Input.PhaseAngleMode.TuningPlane)
                 {
                     Single value;
 

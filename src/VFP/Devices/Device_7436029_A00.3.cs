@@ -60,14 +60,14 @@ namespace VFP.Devices
         }
 
         /// <summary>
-        /// Builds the pulsing page as three sub tabs in fixed order; none of them may overflow.
+        /// Builds the pulsing page as three sub tabs in fixed order.
         /// </summary>
         protected virtual System.Windows.Forms.Control GetPulsingTabControl()
         {
             var subTabControl = new Forms.Configuration.ConfigurationSubTabControl();
-            subTabControl.AddTab("Pulsing Configuration", GetPulsingConfigurationSubTabControl(), overflow: false);
-            subTabControl.AddTab("Pulsing Status", GetPulsingStatusSubTabControl(), overflow: false);
-            subTabControl.AddTab("Pulse Shaping", GetPulseShapingSubTabControl(), overflow: false);
+            subTabControl.AddTab("Pulsing Configuration", GetPulsingConfigurationSubTabControl());
+            subTabControl.AddTab("Pulsing Status", GetPulsingStatusSubTabControl());
+            subTabControl.AddTab("Pulse Shaping", GetPulseShapingSubTabControl());
             return subTabControl;
         }
 
@@ -185,15 +185,15 @@ namespace VFP.Devices
         protected virtual System.Windows.Forms.Control GetFrequencyTabControl()
         {
             var subTabControl = new Forms.Configuration.ConfigurationSubTabControl();
-            subTabControl.AddTab("Basic", GetFrequencyBasicSubTabControl(), overflow: false);
+            subTabControl.AddTab("Basic", GetFrequencyBasicSubTabControl());
             // Advanced and Model Based tabs exist only on tuning units; Model Based additionally
-            // needs TuningAlgorithm8 and is the one tab allowed to overflow.
+            // needs TuningAlgorithm8.
             if (Features.Tuning)
             {
-                subTabControl.AddTab("Advanced", GetFrequencyAdvancedSubTabControl(), overflow: false);
+                subTabControl.AddTab("Advanced", GetFrequencyAdvancedSubTabControl());
                 if (Features.TuningAlgorithm8)
                 {
-                    subTabControl.AddTab("Model Based", GetFrequencyModelBasedSubTabControl(), overflow: true);
+                    subTabControl.AddTab("Model Based", GetFrequencyModelBasedSubTabControl());
                 }
             }
             return subTabControl;

@@ -59,9 +59,6 @@ using VFP.Lib;
 
 
 
-using static VFP.Devices.ConfigEntry;
-using static VFP.Devices.HAL.DevConfig;
-using static VFP.Devices.LatchEntry;
 using VFP.Forms.Technical.UserCard;
 
 namespace VFP.Devices

@@ -64,11 +64,30 @@ namespace VFP.Devices
         }
 
         /// <summary>
+        /// Ignition mode numbers of the non-configurable modes.
+        /// </summary>
+        internal static class IgnitionModeNonCtrl
+        {
+            internal const int Fix = 0;
+            internal const int Var = 1;
+            internal const int Scan = 2;
+        }
+
+        /// <summary>
+        /// Ignition mode number of the configurable mode.
+        /// </summary>
+        internal static class IgnitionMode
+        {
+            internal const int Config = 4;
+        }
+
+        /// <summary>
         /// AE Bus codes of this device that its methods name as PulseState.
         /// </summary>
         internal static class PulseState
         {
-            internal const int Pulsing = 0;
+            internal const int Cooling = 0;
+            internal const int Pulsing = 1;
         }
 
         /// <summary>

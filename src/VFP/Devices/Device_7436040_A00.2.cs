@@ -313,7 +313,7 @@ namespace VFP.Devices
         /// <summary>
         /// PulseSync Output Modes
         /// </summary>
-        public Map<ushort, string> PulseSyncOutputModes { get; protected set; } = new Map<ushort, string>
+        public Dictionary<ushort, string> PulseSyncOutputModes { get; protected set; } = new Dictionary<ushort, string>
         {
             { 1, "Pass-Thru Mode" },
             { 2, "Toggle Between States" },

@@ -127,6 +127,18 @@ namespace VFP.Devices
 		protected virtual void OnPulseMemoryModeChanged() => PulseMemoryModeChanged?.Invoke(this, EventArgs.Empty);
 		protected virtual void OnRegulationModeChanged() => RegulationModeChanged?.Invoke(this, EventArgs.Empty);
 		protected virtual void OnPulseStateCountChanged() => PulseStateCountChanged?.Invoke(this, EventArgs.Empty);
+		/// <summary>
+		/// The readouts and the setpoint of one pulse state, as one group of the front panel.
+		/// </summary>
+		public virtual System.Windows.Forms.Control GetStateMainControlGroup(ushort state)
+		{
+			Forms.Main.MainFormFlowLayout stateLayout = new Forms.Main.MainFormFlowLayout() { Dock = System.Windows.Forms.DockStyle.None, AutoSize = true, Text = "State " + state, ControlName = "State " + state };
+			stateLayout.AddControl(new Forms.Main.Readout.PowerReadoutMLPControl(this) { State = state }, Forms.Common.WidthAdjust.FullWidth);
+			stateLayout.AddControl(new Forms.Main.Readout.FrequencyReadoutMLPControl(this) { State = state }, Forms.Common.WidthAdjust.FullWidth);
+			stateLayout.AddControl(new Forms.Main.Input.SetpointMLPControl(this, state), Forms.Common.WidthAdjust.FullWidth);
+			return stateLayout;
+		}
+
 		public ushort PulseStateCount
 		{
 			get { return pulseStateCount; }
@@ -138,7 +150,7 @@ namespace VFP.Devices
 					// The count may be set from a non-UI thread. Handlers are then posted to the
 					// UI thread with BeginInvoke, so they run later and may see a newer count than
 					// the one that caused the event. On the UI thread they run at once.
-					if (AppStatus.UI.InvokeRequired) { AppStatus.UI.BeginInvoke(new MethodInvoker(() => { OnPulseStateCountChanged(); })); }
+					if (AppStatus.UI.InvokeRequired) { AppStatus.UI.BeginInvoke(new MethodInvoker(() => { OnPulseStateCountChanged(); }), null); }
 					else { OnPulseStateCountChanged(); }
 				}
 			}

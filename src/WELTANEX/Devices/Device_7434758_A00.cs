@@ -8,7 +8,7 @@ using VFP.Forms.Configuration.SetpointRamping;
 
 namespace VFP.Devices
 {
-    class Device_7434758_A00 : Device_7434660_E00, ISetPointRampingTurnOff
+    partial class Device_7434758_A00 : Device_7434660_E00, ISetPointRampingTurnOff
     {
         public Device_7434758_A00(AEBusComm comm, CommunicationParams param) : base(comm, param) { }
 
