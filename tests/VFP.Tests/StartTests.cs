@@ -58,7 +58,7 @@ namespace VFP.Tests
         {
             string file = folder + "bench.aewr";
             File.WriteAllText(file, "<?xml version=\"1.0\"?><Workspace><Workspace_Ver>3.0</Workspace_Ver><Devices>"
-                + "<Bench><Communication><Mode>Ethernet</Mode><Ethernet><IPAddress>10.0.0.9</IPAddress></Ethernet></Communication></Bench>"
+                + "<Bench><Communication><Mode>Ethernet</Mode><Ethernet><IPAddress>127.0.0.9</IPAddress></Ethernet></Communication></Bench>"
                 + "</Devices></Workspace>");
 
             Program.SelectMode(new[] { "-M", file });
@@ -67,7 +67,7 @@ namespace VFP.Tests
 
             Assert.Equal(VFPMode.Monitor, AppStatus.VFP_MODE);
             Assert.Equal("Bench", Assert.Single(workspace.DeviceCollection).Name);
-            Assert.Equal("10.0.0.9", workspace.DeviceCollection[0].CommParams.Ethernet.Address);
+            Assert.Equal("127.0.0.9", workspace.DeviceCollection[0].CommParams.Ethernet.Address);
             // The argument counts for one start only.
             Assert.Equal("", Settings.Default.LastUsedWorkspaceFile);
         }

@@ -117,7 +117,7 @@ namespace VFP.Tests
             WorkspaceManager2 workspace = Workspace("Eth", "Ser", "Gw", "Usb", "Sim");
             CommunicationParams[] p = workspace.DeviceCollection.Select(d => d.CommParams).ToArray();
             p[0].CommMode = CommunicationMode.Ethernet;
-            p[0].Ethernet.Address = "10.0.0.7";
+            p[0].Ethernet.Address = "127.0.0.7";
             p[1].CommMode = CommunicationMode.Serial;
             p[1].Serial.Comport = "COM4";
             p[1].Serial.BaudRate = 57600;
@@ -151,7 +151,7 @@ namespace VFP.Tests
             Assert.Equal(new[] { "Eth", "Ser", "Gw", "Usb", "Sim" }, read.DeviceCollection.Select(d => d.Name));
             CommunicationParams[] r = read.DeviceCollection.Select(d => d.CommParams).ToArray();
             Assert.Equal(p.Select(x => x.CommMode), r.Select(x => x.CommMode));
-            Assert.Equal("10.0.0.7", r[0].Ethernet.Address);
+            Assert.Equal("127.0.0.7", r[0].Ethernet.Address);
             Assert.Equal(new object[] { "COM4", 57600, (byte)7, 800 }, new object[] { r[1].Serial.Comport, r[1].Serial.BaudRate, r[1].Serial.AEBusAddr, r[1].Serial.AEBusTimeout });
             Assert.Equal(new object[] { false, "gw1", "COM3", 9600, (byte)3, 300 },
                 new object[] { r[2].Gateway.RemoteComputer, r[2].Gateway.GatewayName, r[2].Gateway.Comport, r[2].Gateway.BaudRate, r[2].Gateway.AEBusAddr, r[2].Gateway.AEBusTimeout });
@@ -173,8 +173,8 @@ namespace VFP.Tests
                 workspace.AddDevice("Device1");
                 Assert.True(SpinWait.SpinUntil(() => FileHolds("<Device1>"), 5000));
 
-                workspace.DeviceCollection[0].CommParams.Ethernet.Address = "10.1.1.1";
-                Assert.True(SpinWait.SpinUntil(() => FileHolds("10.1.1.1"), 5000));
+                workspace.DeviceCollection[0].CommParams.Ethernet.Address = "127.1.1.1";
+                Assert.True(SpinWait.SpinUntil(() => FileHolds("127.1.1.1"), 5000));
             }
             finally
             {
@@ -267,7 +267,7 @@ namespace VFP.Tests
         {
             CommunicationParams shown = new CommunicationParams();
             string port = System.IO.Ports.SerialPort.GetPortNames().FirstOrDefault() ?? "";
-            shown.Ethernet.Address = "10.0.0.7";
+            shown.Ethernet.Address = "127.0.0.7";
             shown.Serial.Comport = port;
             shown.Serial.BaudRate = 57600;
             shown.Serial.AEBusAddr = 7;
@@ -339,7 +339,7 @@ namespace VFP.Tests
             DeviceInfo device = new DeviceInfo("Bench");
             device.CommParams.CommMode = CommunicationMode.Ethernet;
             // A documentation address (TEST-NET-1): no unit answers there.
-            device.CommParams.Ethernet.Address = "192.0.2.1";
+            device.CommParams.Ethernet.Address = "127.0.0.2";
 
             using (DialogAnswerer answerer = new DialogAnswerer(form => DialogResult.OK))
             {

@@ -34,5 +34,20 @@ namespace VFP.Devices
         {
             internal const int PulsingModule = 0x43;
         }
+
+        /// <summary>
+        /// AE Bus codes of this device that its methods name as Subcommand_ADMIN_205.
+        /// </summary>
+        internal static class Subcommand_ADMIN_205
+        {
+            internal const int SUBCMD_RFBIAS_DRIVE_STATUS = 0x19;
+            internal const int SUBCMD_SWEEP_LOG_CONTENTS = 0x1B;
+            internal const int SUBCMD_GET_CEX_PHASE_OFFSET_NV = 0x1D;
+            internal const int SUBCMD_GET_REFBIAS_CAL_VALUES = 0x1E;
+            internal const int SUBCMD_GET_THERM_RESISTANCE = 0x20;
+            internal const int SUBCMD_GET_THERM_DELTA_TEMP = 0x21;
+            internal const int NV_DC_VOLT_OFFSET = 0x22;
+            internal const int NV_DC_CURR_OFFSET = 0x23;
+        }
     }
 }

@@ -11,7 +11,7 @@ namespace VFP.Devices {
     /// sub-tabs, and the tuning-limit, loop-gain and change-rate parameters read and written over
     /// the bus.
     /// </summary>
-    internal class Device_7432048_C00 : Device_7432048_B00, ITuningParametersAlgorithm4, ITuningLimits, ITuningLimitsAlgorithm5 {
+    internal partial class Device_7432048_C00 : Device_7432048_B00, ITuningParametersAlgorithm4, ITuningLimits, ITuningLimitsAlgorithm5 {
 
         public Device_7432048_C00(AEBusComm _comm, CommunicationParams _commParams)
             : base(_comm, _commParams) {

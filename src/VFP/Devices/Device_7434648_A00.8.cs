@@ -18,7 +18,7 @@ namespace VFP.Devices
             // The response is written back into the same command object, so ReceivedData is read
             // from dataSend after the call. The status code is returned unchanged, and 0 means
             // success.
-            var retCode = this.Comm.Execute(dataSend, retry: true);
+            var retCode = this.Comm.Execute(dataSend, true);
             // On a nonzero status the ref argument is left exactly as the caller passed it, so
             // callers must check the return code before using the value.
             if (retCode != 0) return retCode;
@@ -34,7 +34,7 @@ namespace VFP.Devices
             // Find step gain Down     
             var dataSend = new AEBusCmdData((byte)248);
             dataSend.SubCommand = 4;
-            var retCode = this.Comm.Execute(dataSend, retry: true);
+            var retCode = this.Comm.Execute(dataSend, true);
             if (retCode != 0) return retCode;
             gain = BitConverter.ToUInt16(dataSend.ReceivedData, 0);
 
@@ -45,7 +45,7 @@ namespace VFP.Devices
             // Find gamma threshold high
             var dataSend = new AEBusCmdData((byte)248);
             dataSend.SubCommand = 6;
-            var retCode = this.Comm.Execute(dataSend, retry: true);
+            var retCode = this.Comm.Execute(dataSend, true);
             if (retCode != 0) return retCode;
             threshold = BitConverter.ToUInt16(dataSend.ReceivedData, 0);
 
@@ -68,7 +68,7 @@ namespace VFP.Devices
             // Find max count
             var dataSend = new AEBusCmdData((byte)248);
             dataSend.SubCommand = 8;	
-            var retCode = this.Comm.Execute(dataSend, retry: true);
+            var retCode = this.Comm.Execute(dataSend, true);
             if (retCode != 0) return retCode;
             count = BitConverter.ToUInt16(dataSend.ReceivedData, 0);
             return (retCode);
@@ -78,7 +78,7 @@ namespace VFP.Devices
             // Get Ignition Mode
             var dataSend = new AEBusCmdData((byte)248);
             dataSend.SubCommand = 15;
-            var retCode = this.Comm.Execute(dataSend, retry: true);
+            var retCode = this.Comm.Execute(dataSend, true);
             if (retCode != 0) return retCode;
             mode = BitConverter.ToUInt16(dataSend.ReceivedData, 0);
             return (retCode);
@@ -89,7 +89,7 @@ namespace VFP.Devices
             // Get CEX lock mode
             var dataSend = new AEBusCmdData((byte)248);
             dataSend.SubCommand = 16; 
-            var retCode = this.Comm.Execute(dataSend, retry: true);
+            var retCode = this.Comm.Execute(dataSend, true);
             if (retCode != 0) return retCode;
             LockMode = BitConverter.ToUInt16(dataSend.ReceivedData, 0);
             return (retCode);
@@ -99,7 +99,7 @@ namespace VFP.Devices
             // Find scan stepSize
             var dataSend = new AEBusCmdData((byte)248);
             dataSend.SubCommand = 17;
-            var retCode = this.Comm.Execute(dataSend, retry: true);
+            var retCode = this.Comm.Execute(dataSend, true);
             if (retCode != 0) return retCode;
             // Only the first two received bytes are read, even though the out parameter is a uint,
             // so the step size can never exceed 65535.
@@ -111,7 +111,7 @@ namespace VFP.Devices
             // Get CEX Output mode
             var dataSend = new AEBusCmdData((byte)248);
             dataSend.SubCommand = 20;
-            var retCode = this.Comm.Execute(dataSend, retry: true);
+            var retCode = this.Comm.Execute(dataSend, true);
             if (retCode != 0) return retCode;
             OutputMode = BitConverter.ToUInt16(dataSend.ReceivedData, 0);   
             return (retCode);
@@ -121,7 +121,7 @@ namespace VFP.Devices
             // Get gamma threshold mode
             var dataSend = new AEBusCmdData((byte)248);
             dataSend.SubCommand = 21;
-            var retCode = this.Comm.Execute(dataSend, retry: true);
+            var retCode = this.Comm.Execute(dataSend, true);
             if (retCode != 0) return retCode;
             mode = BitConverter.ToUInt16(dataSend.ReceivedData, 0);
             return (retCode);
@@ -131,7 +131,7 @@ namespace VFP.Devices
             // Get tuning step time
             var dataSend = new AEBusCmdData((byte)248);
             dataSend.SubCommand = 22;
-            var retCode = this.Comm.Execute(dataSend, retry: true);
+            var retCode = this.Comm.Execute(dataSend, true);
             if (retCode != 0) return retCode;
             time = BitConverter.ToUInt16(dataSend.ReceivedData, 0);
             return (retCode);
@@ -142,7 +142,7 @@ namespace VFP.Devices
             // Get tuning gain delay
             var dataSend = new AEBusCmdData((byte)248);
             dataSend.SubCommand = 23;
-            var retCode = this.Comm.Execute(dataSend, retry: true);
+            var retCode = this.Comm.Execute(dataSend, true);
             if (retCode != 0) return retCode;
             delay = BitConverter.ToUInt16(dataSend.ReceivedData, 0);
             return (retCode);
@@ -152,7 +152,7 @@ namespace VFP.Devices
             // Get CEX Output phase offset
             var dataSend = new AEBusCmdData((byte)248);
             dataSend.SubCommand = 44;
-            var retCode = this.Comm.Execute(dataSend, retry: true);
+            var retCode = this.Comm.Execute(dataSend, true);
             if (retCode != 0) return retCode;
             OutputPhaseOffset = BitConverter.ToUInt16(dataSend.ReceivedData, 0);
             return (retCode);

@@ -348,7 +348,13 @@ namespace VFP.Devices
         {
             internal const int GETDATALOG = 0x18;
             internal const int GETRFDRIVESTATUS = 0x19;
+            internal const int GETSWEEPLOG = 0x1B;
+            internal const int GETCEXPHASEOFFSETCALIBRATION = 0x1D;
+            internal const int GETTHERMISTORRESISTANCECORRECTION = 0x20;
             internal const int GETDCSECTIONFPGAREGISTER = 0x27;
+            internal const int GETCEXOUTPUTAMPLITUDESCALEFACTOR = 0x32;
+            internal const int GETCEXOUTPUTPHASECALIBRATIONVALUE = 0x33;
+            internal const int GETCALIBRATIONMODE = 0xF9;
         }
     }
 }

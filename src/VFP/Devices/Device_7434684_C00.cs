@@ -15,7 +15,8 @@ namespace VFP.Devices
     internal class Device_7434684_C00 : Device_7434684_B00,
         IConfigurableIgnitionDynamicTuneDelayModesMultiLevelPulsing,
         ITuningDelayEvent,
-        ICustomerInternalDataLogging
+        ICustomerInternalDataLogging,
+        IInternalLoggingWithStatus
     {
         /// <summary>
         /// The UInt16 is the mode code; the string is only its display label.

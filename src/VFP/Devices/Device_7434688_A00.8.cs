@@ -720,7 +720,7 @@ namespace VFP.Devices
         {
             AEBusCmdData data = new AEBusCmdData(Enumeration.AEBusAddress.SPIBusComponentAccess);
             data.SubCommand = (byte)SBCA_SubCommand.SBCA_SubCommandSweepLogging;
-            data.WriteUShort((ushort)Forms.Enumeration.SweepLoggingSubCommandCode.Freeze);
+            data.WriteUShort((ushort)Enumeration.SweepLoggingSubCommandCode.Freeze);
 
             if (freeze)
             {
@@ -738,7 +738,7 @@ namespace VFP.Devices
         {
             AEBusCmdData data = new AEBusCmdData(Enumeration.AEBusAddress.SPIBusComponentAccess);
             data.SubCommand = (byte)SBCA_SubCommand.SBCA_SubCommandSweepLogging;
-            data.WriteUShort((ushort)Forms.Enumeration.SweepLoggingSubCommandCode.SingleShot);
+            data.WriteUShort((ushort)Enumeration.SweepLoggingSubCommandCode.SingleShot);
 
             if (enabled)
             {
@@ -756,7 +756,7 @@ namespace VFP.Devices
         {
             AEBusCmdData data = new AEBusCmdData(Enumeration.AEBusAddress.SPIBusComponentAccess);
             data.SubCommand = (byte)SBCA_SubCommand.SBCA_SubCommandSweepLogging;
-            data.WriteUShort((ushort)Forms.Enumeration.SweepLoggingSubCommandCode.ResetLog);
+            data.WriteUShort((ushort)Enumeration.SweepLoggingSubCommandCode.ResetLog);
 
             data.WriteUInt(0); //reserved
 
@@ -767,7 +767,7 @@ namespace VFP.Devices
         {
             AEBusCmdData data = new AEBusCmdData(Enumeration.AEBusAddress.SPIBusComponentAccess);
             data.SubCommand = (byte)SBCA_SubCommand.SBCA_SubCommandSweepLogging;
-            data.WriteUShort((ushort)Forms.Enumeration.SweepLoggingSubCommandCode.SetFrequencyTriggerMode);
+            data.WriteUShort((ushort)Enumeration.SweepLoggingSubCommandCode.SetFrequencyTriggerMode);
 
             if (enabled)
             {

@@ -133,6 +133,13 @@ namespace VFP.Devices
                 internal const int DNSIPAddress = 0xCA;
                 internal const int DNSConfiguration = 0xCB;
             }
+            internal static class SweepLoggingSubCommandCode
+            {
+                internal const int Freeze = 0;
+                internal const int SingleShot = 1;
+                internal const int ResetLog = 2;
+                internal const int SetFrequencyTriggerMode = 3;
+            }
             internal static class TuningLoggingCode
             {
                 internal const int SetMode = 1;
@@ -207,6 +214,7 @@ namespace VFP.Devices
         {
             internal const int CONTROL_MODE = 1;
             internal const int ON_OFF = 1;
+            internal const int BASE_BOARD_OFFSET = 2;
             internal const int CONTROL_LOOP = 2;
             internal const int DELIVERED_POWER = 2;
             internal const int FORWARD_POWER = 2;

@@ -695,7 +695,7 @@ namespace VFP.Devices
 
             // All auto-stability settings share a single subcommand. The first word picks which
             // parameter the second word sets.
-            cmd.WriteUShort((byte)AEDevice.AutoStabilityCommand.STABILITY_MODE);
+            cmd.WriteUShort((byte)AutoStabilityCommand.STABILITY_MODE);
             cmd.WriteUShort(StabilityMode);
 
             return Comm.Execute(cmd, true);
@@ -706,7 +706,7 @@ namespace VFP.Devices
             AEBusCmdData cmd = new AEBusCmdData((byte)AEBusCommand.FAST_COMMAND);
             cmd.SubCommand = (byte)FastCommand.SET_AUTO_STAB;
 
-            cmd.WriteUShort((byte)AEDevice.AutoStabilityCommand.START_DELAY);
+            cmd.WriteUShort((byte)AutoStabilityCommand.START_DELAY);
             cmd.WriteUShort(StartDelay);
 
             return Comm.Execute(cmd, true);
@@ -717,7 +717,7 @@ namespace VFP.Devices
             AEBusCmdData cmd = new AEBusCmdData((byte)AEBusCommand.FAST_COMMAND);
             cmd.SubCommand = (byte)FastCommand.SET_AUTO_STAB;
 
-            cmd.WriteUShort((byte)AEDevice.AutoStabilityCommand.ENTER_THRESHOLD);
+            cmd.WriteUShort((byte)AutoStabilityCommand.ENTER_THRESHOLD);
             cmd.WriteUShort(EnterThreshold);
 
             return Comm.Execute(cmd, true);
@@ -728,7 +728,7 @@ namespace VFP.Devices
             AEBusCmdData cmd = new AEBusCmdData((byte)AEBusCommand.FAST_COMMAND);
             cmd.SubCommand = (byte)FastCommand.SET_AUTO_STAB;
 
-            cmd.WriteUShort((byte)AEDevice.AutoStabilityCommand.EXIT_THRESHOLD);
+            cmd.WriteUShort((byte)AutoStabilityCommand.EXIT_THRESHOLD);
             cmd.WriteUShort(ExitThreshold);
 
             return Comm.Execute(cmd, true);
@@ -739,7 +739,7 @@ namespace VFP.Devices
             AEBusCmdData cmd = new AEBusCmdData((byte)AEBusCommand.FAST_COMMAND);
             cmd.SubCommand = (byte)FastCommand.SET_AUTO_STAB;
 
-            cmd.WriteUShort((byte)AEDevice.AutoStabilityCommand.RAMP_RATE);
+            cmd.WriteUShort((byte)AutoStabilityCommand.RAMP_RATE);
             cmd.WriteUShort(rampRate);
 
             return Comm.Execute(cmd, true);
@@ -750,7 +750,7 @@ namespace VFP.Devices
             AEBusCmdData cmd = new AEBusCmdData((byte)AEBusCommand.FAST_COMMAND);
             cmd.SubCommand = (byte)FastCommand.SET_AUTO_STAB;
 
-            cmd.WriteUShort((byte)AEDevice.AutoStabilityCommand.STEP_SIZE);
+            cmd.WriteUShort((byte)AutoStabilityCommand.STEP_SIZE);
             cmd.WriteUShort(stepSize);
 
             return Comm.Execute(cmd, true);
@@ -761,7 +761,7 @@ namespace VFP.Devices
             AEBusCmdData cmd = new AEBusCmdData((byte)AEBusCommand.FAST_COMMAND);
             cmd.SubCommand = (byte)FastCommand.SET_AUTO_STAB;
 
-            cmd.WriteUShort((byte)AEDevice.AutoStabilityCommand.TUNE_THRESHOLD_1);
+            cmd.WriteUShort((byte)AutoStabilityCommand.TUNE_THRESHOLD_1);
             cmd.WriteUShort(threshold);
 
             return Comm.Execute(cmd, true);
@@ -772,7 +772,7 @@ namespace VFP.Devices
             AEBusCmdData cmd = new AEBusCmdData((byte)AEBusCommand.FAST_COMMAND);
             cmd.SubCommand = (byte)FastCommand.SET_AUTO_STAB;
 
-            cmd.WriteUShort((byte)AEDevice.AutoStabilityCommand.TUNE_THRESHOLD_2);
+            cmd.WriteUShort((byte)AutoStabilityCommand.TUNE_THRESHOLD_2);
             cmd.WriteUShort(threshold);
 
             return Comm.Execute(cmd, true);

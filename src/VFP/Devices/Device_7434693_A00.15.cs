@@ -15,7 +15,6 @@ using VFP.Forms.SweepLog;
 using VFP.Forms.DataLogging;
 using VFP.Forms.AutoRun;
 using VFP.Forms.EasyButton;
-using static VFP.StaticDeviceFunctions;
 
 namespace VFP.Devices
 {

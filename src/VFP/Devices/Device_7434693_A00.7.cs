@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using VFP.Forms.Configuration.Limits;
-using static VFP.Lib.Utility;
-using static VFPGUILib.VariableHelper;
 using VFP.Lib;
 using VFP.Forms.Main;
 using VFP.Forms.Main.Input;

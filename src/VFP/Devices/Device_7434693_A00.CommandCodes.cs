@@ -50,12 +50,15 @@ namespace VFP.Devices
         /// </summary>
         internal static class AEBusCommand
         {
+            internal const int WRITE_EEPROM = 0x5A;
             internal const int SEND_POWER_CONTROL_MODE = 0x5C;
             internal const int SEND_PULSE_FREQUENCY = 0x5D;
             internal const int SEND_PULSE_DUTY_CYCLE = 0x60;
             internal const int SEND_MEASUREMENT_CORRECTION_FACTORS = 0x62;
             internal const int SET_PIN = 0x63;
             internal const int FAST_COMMAND = 0x76;
+            internal const int READ_EEPROM = 0xBE;
+            internal const int READ_DIGITAL_SIGNATURE = 0xCC;
         }
 
         /// <summary>
@@ -128,6 +131,21 @@ namespace VFP.Devices
         {
             internal const int StateNormal = 1;
             internal const int State1OfPulseMode = 2;
+        }
+
+        /// <summary>
+        /// AE Bus codes of this device that its methods name as AutoStabilityCommand.
+        /// </summary>
+        internal static class AutoStabilityCommand
+        {
+            internal const int STABILITY_MODE = 1;
+            internal const int START_DELAY = 2;
+            internal const int ENTER_THRESHOLD = 3;
+            internal const int EXIT_THRESHOLD = 4;
+            internal const int RAMP_RATE = 5;
+            internal const int STEP_SIZE = 6;
+            internal const int TUNE_THRESHOLD_1 = 7;
+            internal const int TUNE_THRESHOLD_2 = 8;
         }
 
         /// <summary>

@@ -53,7 +53,6 @@ using VFP.Forms.AutoRun;
 using VFP.Forms.ConfigFileEditor;
 using VFP.Forms.EasyButton;
 using VFP.Forms.Configuration.ConfigFile;
-using static VFP.Forms.Main.VOLT;
 
 namespace VFP.Devices
 {

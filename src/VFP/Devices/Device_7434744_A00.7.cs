@@ -59,8 +59,6 @@ using VFP.Forms.Technical.Thermistor;
 using VFP.Forms.Technical.UserCard;
 using VFP.Lib;
 using VFP.Forms.Configuration.PIN;
-using static AECommLibrary.Comm16Bit;
-using static VFP.Devices.VS04_A0X;
 using File = System.IO.File;
 
 namespace VFP.Devices

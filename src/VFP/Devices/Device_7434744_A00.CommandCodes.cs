@@ -20,6 +20,21 @@ namespace VFP.Devices
             internal const int GET_IO_IMPEDANCE = 0xE1;
             internal const int READ_TEMPERATURE = 0xE4;
             internal const int READ_TUNING_PARAMETERS = 0xF8;
+            // Reads of the match network: the read counterpart of the match network set command
+            // 120 (0x78) that takes the set's sub-command, as 248 (0xF8) reads what 118 sets.
+            internal const int MATCH_POSITIONS = 0xFA;
+            internal const int MATCH_TUNING_PARAMETERS = 0xFA;
+            internal const int GET_MATCH_INFO = 0xFA;
+        }
+
+        /// <summary>
+        /// Selectors of the match information read (Commands.GET_MATCH_INFO): the numbers of the
+        /// firmware number (130) and firmware revision (198) reads.
+        /// </summary>
+        internal static class MatchInfoCommands
+        {
+            internal const int FIRMWARE_NUMBER = 0x82;
+            internal const int FIRMWARE_REVISION = 0xC6;
         }
 
         /// <summary>
@@ -28,6 +43,7 @@ namespace VFP.Devices
         internal static class ErrorCode
         {
             internal const int No_Error = 0;
+            internal const int Error = -1;
         }
 
         /// <summary>

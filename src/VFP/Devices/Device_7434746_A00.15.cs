@@ -6,7 +6,6 @@ using VFP.Forms.Main;
 using VFP.Forms.FastDAQ;
 using VFP.Forms.Statistics;
 using VFP.Forms.Technical.ControlLoop;
-using static VFP.Log;
 using VFP.Forms.Configuration.SetpointRamping;
 using VFP.Forms.Technical.Fan;
 using VFP.Forms.SmithChart;

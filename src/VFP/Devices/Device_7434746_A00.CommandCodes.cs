@@ -54,6 +54,8 @@ namespace VFP.Devices
         internal static class AE_Recipe_Commands
         {
             internal const int NETIF_RECIPE_SetNumSteps = 0;
+            internal const int NETIF_RECIPE_SetStep = 1;
+            internal const int NETIF_RECIPE_SetStepN = 2;
         }
 
         /// <summary>

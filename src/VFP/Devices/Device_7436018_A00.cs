@@ -427,8 +427,6 @@ namespace VFP.Devices
 
 		protected Dictionary<byte, string> systemStatisticsDescriptions { get; set; } = new Dictionary<byte, string>();
 
-		protected Dictionary<int, Dictionary<SnapshotVars, byte[]>> StateSnapshots { get; set; } = new Dictionary<int, Dictionary<SnapshotVars, byte[]>>();
-
 		public Dictionary<byte, string> ControlModes { get; protected set; } = new Dictionary<byte, string>();
 
 		// The keys use the same codes as the "Default Regulation Mode" PIN entry. Code 8

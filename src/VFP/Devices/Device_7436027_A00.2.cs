@@ -142,7 +142,6 @@ namespace VFP.Devices
         protected Dictionary<ushort, string> faultDescriptions { get; set; } = new Dictionary<ushort, string>();      //2167 IFaultsWarnings
         protected Dictionary<ushort, string> warningDescriptions { get; set; } = new Dictionary<ushort, string>();     //2168 IFaultsWarnings
         protected Dictionary<byte, string> systemStatisticsDescriptions { get; set; } = new Dictionary<byte, string>();//2218 IFenneRo
-        protected Dictionary<int, Dictionary<SnapshotVars, byte[]>> StateSnapshots { get; set; } = new Dictionary<int, Dictionary<SnapshotVars, byte[]>>();     //2216 ISweepLog
         public Dictionary<byte, string> ControlModes { get; protected set; } = new Dictionary<byte, string>();
         // Only codes 6, 7 and 9 are offered here, although PIN digit 17 also describes 8 as a
         // default regulation mode.

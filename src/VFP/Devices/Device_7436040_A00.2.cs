@@ -285,12 +285,6 @@ namespace VFP.Devices
         protected Dictionary<byte, string> systemStatisticsDescriptions { get; set; } = new Dictionary<byte, string>();
 
         /// <summary>
-        /// State Snapshots
-        /// </summary>
-        protected Dictionary<int, Dictionary<SnapshotVars, byte[]>> StateSnapshots { get; set; } =
-            new Dictionary<int, Dictionary<SnapshotVars, byte[]>>();
-
-        /// <summary>
         /// Control Modes
         /// </summary>
         public Dictionary<byte, string> ControlModes { get; protected set; } = new Dictionary<byte, string>();
