@@ -46,19 +46,20 @@ namespace VFP.Tests
                     }
                     catch (Exception e)
                     {
-                        failed.Add(part.Key + " " + revision + ": " + e.GetType().Name + " " + e.Message);
+                        failed.Add(part.Key + " " + revision + ": " + e.GetType().Name + " " + e.Message + e.StackTrace.Split('\n')[0]);
                     }
                 }
             }
 
             Assert.True(count >= 10, count + " classes");
-            Assert.Empty(failed);
+            Assert.True(failed.Count == 0, string.Join("\n", failed));
         }
 
         [Theory]
         [InlineData("7432048", "A00")]
         [InlineData("7434660", "A00")]
         [InlineData("7434757", "A00")]
+        [InlineData("7436025", "A00")]
         public void TimedUpdateReadsTheSnapshotThatTheReadoutsShow(string firmware, string revision)
         {
             AEDevice device = Create(firmware, revision);

@@ -120,7 +120,7 @@ namespace VFP.Devices
         public virtual int SetUserCardReflectedPowerGainOffset(ushort destination, short gain, short offset)
         {
             AEBusCmdData cmdData = new AEBusCmdData((byte)BusCommand.AE_ADDRESSED_TEST_COMMAND);
-            cmdData.SubCommand = (uint)TestSubCommand.SET_USER_CARD_REFLECTED_POWER_GAIN_OFFSET;
+            cmdData.SubCommand = (ushort)TestSubCommand.SET_USER_CARD_REFLECTED_POWER_GAIN_OFFSET;
             cmdData.WriteUShort(destination);
             cmdData.WriteShort(gain);
             cmdData.WriteShort(offset);
@@ -129,7 +129,7 @@ namespace VFP.Devices
         public virtual int SetUserCardDeliveredPowerGainOffset(ushort destination, short gain, short offset)
         {
             AEBusCmdData cmdData = new AEBusCmdData((byte)BusCommand.AE_ADDRESSED_TEST_COMMAND);
-            cmdData.SubCommand = (uint)TestSubCommand.SET_USER_CARD_DELIVERED_POWER_GAIN_OFFSET;
+            cmdData.SubCommand = (ushort)TestSubCommand.SET_USER_CARD_DELIVERED_POWER_GAIN_OFFSET;
             cmdData.WriteUShort(destination);
             cmdData.WriteShort(gain);
             cmdData.WriteShort(offset);
@@ -138,7 +138,7 @@ namespace VFP.Devices
         public virtual int SetUserCardDCBiasInputGainOffset(ushort destination, short gain, short offset)
         {
             AEBusCmdData cmdData = new AEBusCmdData((byte)BusCommand.AE_ADDRESSED_TEST_COMMAND);
-            cmdData.SubCommand = (uint)TestSubCommand.SET_USER_CARD_DC_BIAS_INPUT_GAIN_OFFSET;
+            cmdData.SubCommand = (ushort)TestSubCommand.SET_USER_CARD_DC_BIAS_INPUT_GAIN_OFFSET;
             cmdData.WriteUShort(destination);
             cmdData.WriteShort(gain);
             cmdData.WriteShort(offset);
@@ -154,7 +154,7 @@ namespace VFP.Devices
             // Data Word Argument 2
             //      Empty . Placeholder for future command configuration
             AEBusCmdData cmdData = new AEBusCmdData((byte)BusCommand.AE_ADDRESSED_TEST_COMMAND);
-            cmdData.SubCommand = (uint)TestSubCommand.TUNING_LOG_MODE;
+            cmdData.SubCommand = (ushort)TestSubCommand.TUNING_LOG_MODE;
             // The first word selects the tuning-log action: 1 sets the mode, 2 starts capture, 3
             // stops capture.
             cmdData.WriteUShort(1);
@@ -173,7 +173,7 @@ namespace VFP.Devices
             // Data Word Argument 2
             //      Empty . Placeholder for future command configuration
             AEBusCmdData cmdData = new AEBusCmdData((byte)BusCommand.AE_ADDRESSED_TEST_COMMAND);
-            cmdData.SubCommand = (uint)TestSubCommand.TUNING_LOG_MODE;
+            cmdData.SubCommand = (ushort)TestSubCommand.TUNING_LOG_MODE;
             cmdData.WriteUShort(2);
             cmdData.WriteUShort(mode);
             cmdData.WriteUShort(0);
@@ -187,7 +187,7 @@ namespace VFP.Devices
             // DataWord Argument 
             //      Empty
             AEBusCmdData cmdData = new AEBusCmdData((byte)BusCommand.AE_ADDRESSED_TEST_COMMAND);
-            cmdData.SubCommand = (uint)TestSubCommand.TUNING_LOG_MODE;
+            cmdData.SubCommand = (ushort)TestSubCommand.TUNING_LOG_MODE;
             cmdData.WriteUShort(3);
             // Stop has no mode argument, so one 4-byte zero takes the place of the two zero words
             // that set and start send.
@@ -200,7 +200,7 @@ namespace VFP.Devices
             // LOG_BUFFER_CTRL frame: a log selector byte (0 internal, 1 communication), an action
             // byte (0 control, 1 reset, 2 restore defaults, 3 memory mode, 4 buffer mode, 5 status
             // mask), then one 4-byte argument.
-            cmdData.SubCommand = (uint)TestSubCommand.LOG_BUFFER_CTRL;
+            cmdData.SubCommand = (ushort)TestSubCommand.LOG_BUFFER_CTRL;
             cmdData.WriteByte(0x00);							/* Select Internal Logging */
             cmdData.WriteByte(0x00);							/* Set Logging Control */
             if (enabled)
@@ -216,7 +216,7 @@ namespace VFP.Devices
         public virtual int SetCommunicationLoggingEnabled(bool enabled)
         {
             AEBusCmdData cmdData = new AEBusCmdData((byte)BusCommand.AE_ADDRESSED_TEST_COMMAND);
-            cmdData.SubCommand = (uint)TestSubCommand.LOG_BUFFER_CTRL;
+            cmdData.SubCommand = (ushort)TestSubCommand.LOG_BUFFER_CTRL;
             cmdData.WriteByte(0x01);							/* Select Communication Logging */
             cmdData.WriteByte(0x00);							/* Set Logging Control */
             if (enabled)
@@ -232,7 +232,7 @@ namespace VFP.Devices
         public virtual int ResetInternalLogDataRAM()
         {
             AEBusCmdData cmdData = new AEBusCmdData((byte)BusCommand.AE_ADDRESSED_TEST_COMMAND);
-            cmdData.SubCommand = (uint)TestSubCommand.LOG_BUFFER_CTRL;
+            cmdData.SubCommand = (ushort)TestSubCommand.LOG_BUFFER_CTRL;
             cmdData.WriteByte(0x00);							/* Select Internal Logging */
             cmdData.WriteByte(0x01);							/* Reset Logging */
             cmdData.WriteUInt(0);
@@ -241,7 +241,7 @@ namespace VFP.Devices
         public virtual int ResetCommunicationLogDataRAM()
         {
             AEBusCmdData cmdData = new AEBusCmdData((byte)BusCommand.AE_ADDRESSED_TEST_COMMAND);
-            cmdData.SubCommand = (uint)TestSubCommand.LOG_BUFFER_CTRL;
+            cmdData.SubCommand = (ushort)TestSubCommand.LOG_BUFFER_CTRL;
             cmdData.WriteByte(0x01);							/* Select Communication Logging */
             cmdData.WriteByte(0x01);							/* Reset Logging */
             cmdData.WriteUInt(0);
@@ -250,7 +250,7 @@ namespace VFP.Devices
         public virtual int ResetInternalLogDataNVSRAM()
         {
             AEBusCmdData cmdData = new AEBusCmdData((byte)BusCommand.AE_ADDRESSED_TEST_COMMAND);
-            cmdData.SubCommand = (uint)TestSubCommand.LOG_BUFFER_CTRL;
+            cmdData.SubCommand = (ushort)TestSubCommand.LOG_BUFFER_CTRL;
             cmdData.WriteByte(0x00);							/* Select Internal Logging */
             cmdData.WriteByte(0x01);							/* Reset Logging */
             // Argument 1 with the reset action targets the NVSRAM copy; argument 0 targets RAM.
@@ -260,7 +260,7 @@ namespace VFP.Devices
         public virtual int ResetCommunicationLogDataNVSRAM()
         {
             AEBusCmdData cmdData = new AEBusCmdData((byte)BusCommand.AE_ADDRESSED_TEST_COMMAND);
-            cmdData.SubCommand = (uint)TestSubCommand.LOG_BUFFER_CTRL;
+            cmdData.SubCommand = (ushort)TestSubCommand.LOG_BUFFER_CTRL;
             cmdData.WriteByte(0x01);							/* Select Communication Logging */
             cmdData.WriteByte(0x01);							/* Reset Logging */
             cmdData.WriteUInt(1);
@@ -269,7 +269,7 @@ namespace VFP.Devices
         public virtual int RestoreInternalLoggingDefaultConfiguration()
         {
             AEBusCmdData cmdData = new AEBusCmdData((byte)BusCommand.AE_ADDRESSED_TEST_COMMAND);
-            cmdData.SubCommand = (uint)TestSubCommand.LOG_BUFFER_CTRL;
+            cmdData.SubCommand = (ushort)TestSubCommand.LOG_BUFFER_CTRL;
             cmdData.WriteByte(0x00);							/* Select Internal Logging */
             cmdData.WriteByte(0x02);							/* Restore Default Logging Configuration */
             // Restoring defaults sends argument 1.
@@ -279,7 +279,7 @@ namespace VFP.Devices
         public virtual int RestoreCommunicationLoggingDefaultConfiguration()
         {
             AEBusCmdData cmdData = new AEBusCmdData((byte)BusCommand.AE_ADDRESSED_TEST_COMMAND);
-            cmdData.SubCommand = (uint)TestSubCommand.LOG_BUFFER_CTRL;
+            cmdData.SubCommand = (ushort)TestSubCommand.LOG_BUFFER_CTRL;
             cmdData.WriteByte(0x01);							/* Select Communication Logging */
             cmdData.WriteByte(0x02);							/* Restore Default Logging Configuration */
             cmdData.WriteUInt(1);
@@ -288,7 +288,7 @@ namespace VFP.Devices
         public virtual int SetInternalLoggingMemoryMode(uint mode)
         {
             AEBusCmdData cmdData = new AEBusCmdData((byte)BusCommand.AE_ADDRESSED_TEST_COMMAND);
-            cmdData.SubCommand = (uint)TestSubCommand.LOG_BUFFER_CTRL;
+            cmdData.SubCommand = (ushort)TestSubCommand.LOG_BUFFER_CTRL;
             cmdData.WriteByte(0x00);							/* Select Internal Logging */
             cmdData.WriteByte(0x03);							/* Set Logging Memory Mode */
             cmdData.WriteUInt(mode);
@@ -297,7 +297,7 @@ namespace VFP.Devices
         public virtual int SetCommunicationLoggingMemoryMode(uint mode)
         {
             AEBusCmdData cmdData = new AEBusCmdData((byte)BusCommand.AE_ADDRESSED_TEST_COMMAND);
-            cmdData.SubCommand = (uint)TestSubCommand.LOG_BUFFER_CTRL;
+            cmdData.SubCommand = (ushort)TestSubCommand.LOG_BUFFER_CTRL;
             cmdData.WriteByte(0x01);							/* Select Communication Logging */
             cmdData.WriteByte(0x03);							/* Set Logging Memory Mode */
             cmdData.WriteUInt(mode);
@@ -306,7 +306,7 @@ namespace VFP.Devices
         public virtual int SetInternalLoggingMemoryBufferMode(uint mode)
         {
             AEBusCmdData cmdData = new AEBusCmdData((byte)BusCommand.AE_ADDRESSED_TEST_COMMAND);
-            cmdData.SubCommand = (uint)TestSubCommand.LOG_BUFFER_CTRL;
+            cmdData.SubCommand = (ushort)TestSubCommand.LOG_BUFFER_CTRL;
             cmdData.WriteByte(0x00);							/* Select Internal Logging */
             cmdData.WriteByte(0x04);							/* Set Logging Memory Buffer Mode */
             cmdData.WriteUInt(mode);
@@ -315,7 +315,7 @@ namespace VFP.Devices
         public virtual int SetCommunicationLoggingMemoryBufferMode(uint mode)
         {
             AEBusCmdData cmdData = new AEBusCmdData((byte)BusCommand.AE_ADDRESSED_TEST_COMMAND);
-            cmdData.SubCommand = (uint)TestSubCommand.LOG_BUFFER_CTRL;
+            cmdData.SubCommand = (ushort)TestSubCommand.LOG_BUFFER_CTRL;
             cmdData.WriteByte(0x01);							/* Select Communication Logging */
             cmdData.WriteByte(0x04);							/* Set Logging Memory Buffer Mode */
             cmdData.WriteUInt(mode);
@@ -324,7 +324,7 @@ namespace VFP.Devices
         public virtual int SetInternalLoggingProcessStatusMask(uint mask)
         {
             AEBusCmdData cmdData = new AEBusCmdData((byte)BusCommand.AE_ADDRESSED_TEST_COMMAND);
-            cmdData.SubCommand = (uint)TestSubCommand.LOG_BUFFER_CTRL;
+            cmdData.SubCommand = (ushort)TestSubCommand.LOG_BUFFER_CTRL;
             cmdData.WriteByte(0x00);							/* Select Internal Logging */
             cmdData.WriteByte(0x05);							/* Set Process Status Mask */
             cmdData.WriteUInt(mask);
@@ -341,7 +341,7 @@ namespace VFP.Devices
                 return -1;       // invalid data buffer length
             }
             AEBusCmdData cmdData = new AEBusCmdData((byte)BusCommand.AE_ADDRESSED_TEST_COMMAND);
-            cmdData.SubCommand = (uint)TestSubCommand.LOG_EVENT_DEF;
+            cmdData.SubCommand = (ushort)TestSubCommand.LOG_EVENT_DEF;
             cmdData.WriteByte(eventNumber);
             cmdData.WriteBool(enabled);
             cmdData.WriteByte(polarity);
@@ -361,7 +361,7 @@ namespace VFP.Devices
         public virtual int SetCommunicationInterfaceColdfireHostPortEnabled(bool enabled)
         {
             AEBusCmdData cmdData = new AEBusCmdData((byte)BusCommand.AE_ADDRESSED_TEST_COMMAND);
-            cmdData.SubCommand = (uint)TestSubCommand.COMM_INTERFACE_CTRL;
+            cmdData.SubCommand = (ushort)TestSubCommand.COMM_INTERFACE_CTRL;
             cmdData.WriteByte(0x01);							/* Select ColdFire Host Port */
             // Port selector byte: 1 host port, 2 flash port, 4 Ethernet. The enable byte that
             // follows is 1 or 0.
@@ -378,7 +378,7 @@ namespace VFP.Devices
         public virtual int SetCommunicationInterfaceColdfireFlashPortEnabled(bool enabled)
         {
             AEBusCmdData cmdData = new AEBusCmdData((byte)BusCommand.AE_ADDRESSED_TEST_COMMAND);
-            cmdData.SubCommand = (uint)TestSubCommand.COMM_INTERFACE_CTRL;
+            cmdData.SubCommand = (ushort)TestSubCommand.COMM_INTERFACE_CTRL;
             cmdData.WriteByte(0x02);							/* Select ColdFire Flash Port */
             if (enabled)
             {
@@ -393,7 +393,7 @@ namespace VFP.Devices
         public virtual int SetCommunicationInterfaceEthernetPortEnabled(bool enabled)
         {
             AEBusCmdData cmdData = new AEBusCmdData((byte)BusCommand.AE_ADDRESSED_TEST_COMMAND);
-            cmdData.SubCommand = (uint)TestSubCommand.COMM_INTERFACE_CTRL;
+            cmdData.SubCommand = (ushort)TestSubCommand.COMM_INTERFACE_CTRL;
             cmdData.WriteByte(0x04);							/* Select Ethernet Port */
             if (enabled)
             {
@@ -408,7 +408,7 @@ namespace VFP.Devices
         public virtual int SetRFDriveStatus(ushort RFDriveStatus)
         {
             AEBusCmdData cmdData = new AEBusCmdData((byte)BusCommand.AE_ADDRESSED_TEST_COMMAND);
-            cmdData.SubCommand = (uint)TestSubCommand.RF_DRIVE_STATUS_OVERRIDE;
+            cmdData.SubCommand = (ushort)TestSubCommand.RF_DRIVE_STATUS_OVERRIDE;
             cmdData.WriteUShort(RFDriveStatus);
             return Comm.Execute(cmdData, true);
         }
@@ -421,7 +421,7 @@ namespace VFP.Devices
             //      0x00 0x00 
             // Data Word Argument Boolean for True or False
             AEBusCmdData cmdData = new AEBusCmdData((byte)BusCommand.AE_ADDRESSED_TEST_COMMAND);
-            cmdData.SubCommand = (uint)TestSubCommand.SWEEP_LOG;
+            cmdData.SubCommand = (ushort)TestSubCommand.SWEEP_LOG;
             // Sweep-log action word: 0 freeze, 1 single shot, 2 clear, 3 frequency-change trigger.
             // The 4-byte argument that follows is 1 or 0.
             cmdData.WriteUShort(0);
@@ -442,7 +442,7 @@ namespace VFP.Devices
             //      0x00 0x01 
             // Data Word Argument Boolean for True or False
             AEBusCmdData cmdData = new AEBusCmdData((byte)BusCommand.AE_ADDRESSED_TEST_COMMAND);
-            cmdData.SubCommand = (uint)TestSubCommand.SWEEP_LOG;
+            cmdData.SubCommand = (ushort)TestSubCommand.SWEEP_LOG;
             cmdData.WriteUShort(1);
             if (enabled)
             {
@@ -461,7 +461,7 @@ namespace VFP.Devices
             //      0x00 0x02 
             // DataWord Argument Blank (4 bytes) 
             AEBusCmdData cmdData = new AEBusCmdData((byte)BusCommand.AE_ADDRESSED_TEST_COMMAND);
-            cmdData.SubCommand = (uint)TestSubCommand.SWEEP_LOG;
+            cmdData.SubCommand = (ushort)TestSubCommand.SWEEP_LOG;
             cmdData.WriteUShort(2);
             // Clearing takes no argument, but a 4-byte zero still fills the argument slot.
             cmdData.WriteUInt(0);
@@ -474,7 +474,7 @@ namespace VFP.Devices
             //      0x00 0x03 
             // Data Word Argument Boolean for True or False
             AEBusCmdData cmdData = new AEBusCmdData((byte)BusCommand.AE_ADDRESSED_TEST_COMMAND);
-            cmdData.SubCommand = (uint)TestSubCommand.SWEEP_LOG;
+            cmdData.SubCommand = (ushort)TestSubCommand.SWEEP_LOG;
             cmdData.WriteUShort(3);
             if (enabled)
             {
@@ -491,7 +491,7 @@ namespace VFP.Devices
         public virtual int SetCEXPhaseOffsetCalibration(ushort destination, ushort offset)
         {
             AEBusCmdData cmdData = new AEBusCmdData((byte)BusCommand.AE_ADDRESSED_TEST_COMMAND);
-            cmdData.SubCommand = (uint)TestSubCommand.SET_CEX_PHASE_OFFSET;
+            cmdData.SubCommand = (ushort)TestSubCommand.SET_CEX_PHASE_OFFSET;
             cmdData.WriteUShort(destination);
             // A zero word sits between destination and offset in this frame.
             cmdData.WriteUShort(0);
@@ -502,7 +502,7 @@ namespace VFP.Devices
         public virtual int SetRFBiasDACCalValues(ushort Destination, ushort MinFrequency, ushort MaxFrequency)
         {
             AEBusCmdData cmdData = new AEBusCmdData((byte)BusCommand.AE_ADDRESSED_TEST_COMMAND);
-            cmdData.SubCommand = (uint)TestSubCommand.SET_RF_BIAS_DAC_CAL_VALUES;
+            cmdData.SubCommand = (ushort)TestSubCommand.SET_RF_BIAS_DAC_CAL_VALUES;
             cmdData.WriteUShort(Destination);
             cmdData.WriteUShort(MinFrequency);
             cmdData.WriteUShort(MaxFrequency);
@@ -512,7 +512,7 @@ namespace VFP.Devices
         public virtual int SetThermistorResistanceCorrection(ushort Destination, ushort Thermistor, short ResistanceCorrection)
         {
             AEBusCmdData cmdData = new AEBusCmdData((byte)BusCommand.AE_ADDRESSED_TEST_COMMAND);
-            cmdData.SubCommand = (uint)TestSubCommand.SET_THERMISTOR_RESISTANCE_CORRECTION;
+            cmdData.SubCommand = (ushort)TestSubCommand.SET_THERMISTOR_RESISTANCE_CORRECTION;
             cmdData.WriteUShort(Destination);
             cmdData.WriteUShort(Thermistor);
             cmdData.WriteShort(ResistanceCorrection);
@@ -522,7 +522,7 @@ namespace VFP.Devices
         public virtual int SetThermistorDeltaTemperature(ushort Destination, float ThermistorDeltaTemperature)
         {
             AEBusCmdData cmdData = new AEBusCmdData((byte)BusCommand.AE_ADDRESSED_TEST_COMMAND);
-            cmdData.SubCommand = (uint)TestSubCommand.SET_THERMISTOR_DELTA_TEMPERATURE;
+            cmdData.SubCommand = (ushort)TestSubCommand.SET_THERMISTOR_DELTA_TEMPERATURE;
             cmdData.WriteUShort(Destination);
             // Dividing by 2^8 and multiplying by 2^16 scales by 256 overall, so 1.5 becomes 384 on
             // the wire. Convert.ToInt32 rounds half to even and throws OverflowException for
@@ -554,7 +554,7 @@ namespace VFP.Devices
             // Data order for Test Command 34 (AEBusCommand 87): 
             // Destination (2), DC Voltage Offset (2), Extra Data (2)
             AEBusCmdData cmdData = new AEBusCmdData((byte)BusCommand.AE_ADDRESSED_TEST_COMMAND);
-            cmdData.SubCommand = (uint)TestSubCommand.DC_VOLTAGE_OFFSET_CALIBRATION;
+            cmdData.SubCommand = (ushort)TestSubCommand.DC_VOLTAGE_OFFSET_CALIBRATION;
             cmdData.WriteUShort(Destination);
             // Only the first two bytes of the conversion are sent, in the order returned, followed
             // by a zero extra-data word.
@@ -585,7 +585,7 @@ namespace VFP.Devices
             // Data order for Test Command 35 (AEBusCommand 87): 
             // Destination (2), DC Current Offset (2), Extra Data (2)
             AEBusCmdData cmdData = new AEBusCmdData((byte)BusCommand.AE_ADDRESSED_TEST_COMMAND);
-            cmdData.SubCommand = (uint)TestSubCommand.DC_CURRENT_OFFSET_CALIBRATION;
+            cmdData.SubCommand = (ushort)TestSubCommand.DC_CURRENT_OFFSET_CALIBRATION;
             cmdData.WriteUShort(Destination);
             cmdData.WriteByte(bytes[0]);
             cmdData.WriteByte(bytes[1]);
@@ -761,7 +761,7 @@ namespace VFP.Devices
         public virtual int SetFrequencyStepMinimum(uint min)
         {
             AEBusCmdData cmdData = new AEBusCmdData((byte)BusCommand.AE_FREQUENCY_CONFIG);
-            cmdData.SubCommand = (uint)FrequencyConfigSubCommand.FREQUENCY_STEP_MINIMUM;
+            cmdData.SubCommand = (ushort)FrequencyConfigSubCommand.FREQUENCY_STEP_MINIMUM;
             cmdData.WriteUInt(min);
             return Comm.Execute(cmdData, true);
         }
@@ -769,7 +769,7 @@ namespace VFP.Devices
         public virtual int SetFrequencyStepMaximum(uint max)
         {
             AEBusCmdData cmdData = new AEBusCmdData((byte)BusCommand.AE_FREQUENCY_CONFIG);
-            cmdData.SubCommand = (uint)FrequencyConfigSubCommand.FREQUENCY_STEP_MAXIMUM;
+            cmdData.SubCommand = (ushort)FrequencyConfigSubCommand.FREQUENCY_STEP_MAXIMUM;
             cmdData.WriteUInt(max);
             return Comm.Execute(cmdData, true);
         }
@@ -781,7 +781,7 @@ namespace VFP.Devices
         public virtual int SetStepUpGain(ushort gain)
         {
             AEBusCmdData cmdData = new AEBusCmdData((byte)BusCommand.AE_FREQUENCY_CONFIG);
-            cmdData.SubCommand = (uint)FrequencyConfigSubCommand.FREQUENCY_STEP_GAIN_UP;
+            cmdData.SubCommand = (ushort)FrequencyConfigSubCommand.FREQUENCY_STEP_GAIN_UP;
             cmdData.WriteUShort(gain);
             return Comm.Execute(cmdData, true);
         }
@@ -789,7 +789,7 @@ namespace VFP.Devices
         public virtual int SetStepDownGain(ushort gain)
         {
             AEBusCmdData cmdData = new AEBusCmdData((byte)BusCommand.AE_FREQUENCY_CONFIG);
-            cmdData.SubCommand = (uint)FrequencyConfigSubCommand.FREQUENCY_STEP_GAIN_DOWN;
+            cmdData.SubCommand = (ushort)FrequencyConfigSubCommand.FREQUENCY_STEP_GAIN_DOWN;
             cmdData.WriteUShort(gain);
             return Comm.Execute(cmdData, true);
         }
@@ -801,7 +801,7 @@ namespace VFP.Devices
         public virtual int SetGammaThresholdHigh(ushort threshold)
         {
             AEBusCmdData cmdData = new AEBusCmdData((byte)BusCommand.AE_FREQUENCY_CONFIG);
-            cmdData.SubCommand = (uint)FrequencyConfigSubCommand.GAMMA_THRESHOLD;
+            cmdData.SubCommand = (ushort)FrequencyConfigSubCommand.GAMMA_THRESHOLD;
             cmdData.WriteUShort(threshold);
             return Comm.Execute(cmdData, true);
         }
@@ -811,7 +811,7 @@ namespace VFP.Devices
         public virtual int SetGammaThresholdLow(ushort threshold)
         {
             AEBusCmdData cmdData = new AEBusCmdData((byte)BusCommand.AE_FREQUENCY_CONFIG);
-            cmdData.SubCommand = (uint)FrequencyConfigSubCommand.GAMMA_THRESHOLD;
+            cmdData.SubCommand = (ushort)FrequencyConfigSubCommand.GAMMA_THRESHOLD;
             cmdData.WriteUShort(threshold);
             return Comm.Execute(cmdData, true);
         }
@@ -819,7 +819,7 @@ namespace VFP.Devices
         public virtual int SetMaxTuningCount(ushort count)
         {
             AEBusCmdData cmdData = new AEBusCmdData((byte)BusCommand.AE_FREQUENCY_CONFIG);
-            cmdData.SubCommand = (uint)FrequencyConfigSubCommand.MAX_TUNING_COUNT;
+            cmdData.SubCommand = (ushort)FrequencyConfigSubCommand.MAX_TUNING_COUNT;
             cmdData.WriteUShort(count);
             return Comm.Execute(cmdData, true);
         }
@@ -828,14 +828,14 @@ namespace VFP.Devices
         public virtual int SetIgnitionMode(ushort mode)
         {
             AEBusCmdData cmdData = new AEBusCmdData((byte)BusCommand.AE_FREQUENCY_CONFIG);
-            cmdData.SubCommand = (uint)FrequencyConfigSubCommand.IGNITION_TUNING_MODE;
+            cmdData.SubCommand = (ushort)FrequencyConfigSubCommand.IGNITION_TUNING_MODE;
             cmdData.WriteUShort(mode);
             return Comm.Execute(cmdData, true);
         }
         public virtual int SetCexLockMode(ushort LockMode)
         {
             AEBusCmdData cmdData = new AEBusCmdData((byte)BusCommand.AE_FREQUENCY_CONFIG);
-            cmdData.SubCommand = (uint)FrequencyConfigSubCommand.LOCK_MODE;
+            cmdData.SubCommand = (ushort)FrequencyConfigSubCommand.LOCK_MODE;
             cmdData.WriteUShort(LockMode);
             return Comm.Execute(cmdData, true);
         }
@@ -843,35 +843,35 @@ namespace VFP.Devices
         public virtual int SetScanStepSize(uint stepSize)
         {
             AEBusCmdData cmdData = new AEBusCmdData((byte)BusCommand.AE_FREQUENCY_CONFIG);
-            cmdData.SubCommand = (uint)FrequencyConfigSubCommand.MAXIMUM_STEP_SIZE;
+            cmdData.SubCommand = (ushort)FrequencyConfigSubCommand.MAXIMUM_STEP_SIZE;
             cmdData.WriteUInt(stepSize);
             return Comm.Execute(cmdData, true);
         }
         public virtual int SetCexOutputMode(ushort OutputMode)
         {
             AEBusCmdData cmdData = new AEBusCmdData((byte)BusCommand.AE_FREQUENCY_CONFIG);
-            cmdData.SubCommand = (uint)FrequencyConfigSubCommand.CEX_OUTPUT_MODE;
+            cmdData.SubCommand = (ushort)FrequencyConfigSubCommand.CEX_OUTPUT_MODE;
             cmdData.WriteUShort(OutputMode);
             return Comm.Execute(cmdData, true);
         }
         public virtual int SetGammaThresholdMode(ushort mode)
         {
             AEBusCmdData cmdData = new AEBusCmdData((byte)BusCommand.AE_FREQUENCY_CONFIG);
-            cmdData.SubCommand = (uint)FrequencyConfigSubCommand.GAMMA_THRESHOLD_LABEL;
+            cmdData.SubCommand = (ushort)FrequencyConfigSubCommand.GAMMA_THRESHOLD_LABEL;
             cmdData.WriteUShort(mode);
             return Comm.Execute(cmdData, true);
         }
         public virtual int SetTuningStepTime(ushort time)
         {
             AEBusCmdData cmdData = new AEBusCmdData((byte)BusCommand.AE_FREQUENCY_CONFIG);
-            cmdData.SubCommand = (uint)FrequencyConfigSubCommand.TUNING_STEP_TIME;
+            cmdData.SubCommand = (ushort)FrequencyConfigSubCommand.TUNING_STEP_TIME;
             cmdData.WriteUShort(time);
             return Comm.Execute(cmdData, true);
         }
         public virtual int SetTuningGainDelay(ushort delay)
         {
             AEBusCmdData cmdData = new AEBusCmdData((byte)BusCommand.AE_FREQUENCY_CONFIG);
-            cmdData.SubCommand = (uint)FrequencyConfigSubCommand.TUNING_GAIN_DELAY;
+            cmdData.SubCommand = (ushort)FrequencyConfigSubCommand.TUNING_GAIN_DELAY;
             cmdData.WriteUShort(delay);
             return Comm.Execute(cmdData, true);
         }

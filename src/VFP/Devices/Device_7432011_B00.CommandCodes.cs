@@ -62,6 +62,7 @@ namespace VFP.Devices
         internal static class ErrorCodes
         {
             internal const int NoError = 0;
+            internal const int Fault = 1;
         }
 
         /// <summary>

@@ -224,7 +224,7 @@ namespace VFP.Devices
         {
             mode = 0;
             AECommLibrary.AEBusCmdData busCmd = new AECommLibrary.AEBusCmdData((byte)GeneratorCommand.UserPulsingConfig);
-            busCmd.WriteShort((ushort)SubCommand.PulseMasterSlaveMode);
+            busCmd.WriteUShort((ushort)SubCommand.PulseMasterSlaveMode);
             int retVal = Comm.Execute(busCmd, true);
             if (retVal == (int)ErrorCodes.NoError)
             {
@@ -239,7 +239,7 @@ namespace VFP.Devices
         {
             onOff = 0;
             AECommLibrary.AEBusCmdData busCmd = new AECommLibrary.AEBusCmdData((byte)GeneratorCommand.UserPulsingConfig);
-            busCmd.WriteShort((ushort)SubCommand.PulseSyncOut);
+            busCmd.WriteUShort((ushort)SubCommand.PulseSyncOut);
             int retVal = Comm.Execute(busCmd, true);
             if (retVal == (int)ErrorCodes.NoError)
             {
@@ -252,7 +252,7 @@ namespace VFP.Devices
         public virtual int GetPulseSyncInputDelay(ref uint delay)
         {
             AECommLibrary.AEBusCmdData busCmd = new AECommLibrary.AEBusCmdData((byte)GeneratorCommand.UserPulsingConfig);
-            busCmd.WriteShort((ushort)SubCommand.PulseSyncInputDelay);
+            busCmd.WriteUShort((ushort)SubCommand.PulseSyncInputDelay);
             int retVal = Comm.Execute(busCmd, true);
             if (retVal == (int)ErrorCodes.NoError)
             {
@@ -266,7 +266,7 @@ namespace VFP.Devices
         {
             mode = 0;
             AECommLibrary.AEBusCmdData busCmd = new AECommLibrary.AEBusCmdData((byte)GeneratorCommand.UserPulsingConfig);
-            busCmd.WriteShort((ushort)SubCommand.PulseMemoryMode);
+            busCmd.WriteUShort((ushort)SubCommand.PulseMemoryMode);
             int retVal = Comm.Execute(busCmd, true);
             if (retVal == (int)ErrorCodes.NoError)
             {
@@ -280,7 +280,7 @@ namespace VFP.Devices
         {
             mode = 0;
             AECommLibrary.AEBusCmdData busCmd = new AECommLibrary.AEBusCmdData((byte)GeneratorCommand.UserPulsingConfig);
-            busCmd.WriteShort((ushort)SubCommand.PulseExplicitEnableMode);
+            busCmd.WriteUShort((ushort)SubCommand.PulseExplicitEnableMode);
             int retVal = Comm.Execute(busCmd, true);
             if (retVal == (int)ErrorCodes.NoError)
             {
@@ -295,7 +295,7 @@ namespace VFP.Devices
         {
             enabled = false;
             AECommLibrary.AEBusCmdData busCmd = new AECommLibrary.AEBusCmdData((byte)GeneratorCommand.UserPulsingConfig);
-            busCmd.WriteShort((ushort)SubCommand.PulseEnabled);
+            busCmd.WriteUShort((ushort)SubCommand.PulseEnabled);
             int retVal = Comm.Execute(busCmd, true);
             if (retVal == (int)ErrorCodes.NoError)
             {
@@ -310,7 +310,7 @@ namespace VFP.Devices
         {
             mode = 0;
             AECommLibrary.AEBusCmdData busCmd = new AECommLibrary.AEBusCmdData((byte)GeneratorCommand.UserPulsingConfig);
-            busCmd.WriteShort((ushort)SubCommand.PulseArcManagementMode);
+            busCmd.WriteUShort((ushort)SubCommand.PulseArcManagementMode);
             int retVal = Comm.Execute(busCmd, true);
             if (retVal == (int)ErrorCodes.NoError)
             {

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using VFP.Forms.Logging;
 using VFP.Lib;
-using static VFP.Lib.Comm.Modbus;
 
 namespace VFP.Devices {
   /// <summary>

@@ -119,7 +119,7 @@ namespace VFP.Devices
 
         public override MainVFPForm GetMainForm()
         {
-            MainVFPForm main_form = new StandardLayoutMainVFPForm(this);
+            StandardLayoutMainVFPForm main_form = new StandardLayoutMainVFPForm(this);
 
             PowerOnOffUserControl PowerControl = new PowerOnOffUserControl(this);
             main_form.SetPowerPanelControl(PowerControl);

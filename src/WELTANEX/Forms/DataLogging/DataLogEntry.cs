@@ -7,6 +7,11 @@ namespace VFP.Forms.DataLogging
     public class DataLogEntry
     {
         /// <summary>
+        ///  Index of the first log byte in a data log reply; the bytes before it are the reply header.
+        /// </summary>
+        public const int CalculatedDataIndexStart = 6;
+
+        /// <summary>
         ///  Gets or protected sets the raw data for the log entry.
         /// </summary>
         public byte[] RawData { get; protected set; }
