@@ -1,8 +1,10 @@
 using System;
 using System.Collections.Generic;
+using System.Windows.Forms;
 using AECommLibrary;
 using VFP.Devices;
 using VFP.Forms.Main;
+using VFP.Lib;
 using VFP.Workspace;
 using Xunit;
 
@@ -17,6 +19,9 @@ namespace VFP.Tests
     {
         private static AEDevice Create(string firmware, string revision)
         {
+            // The program hands the workspace window to the devices as their UI thread target.
+            if (AppStatus.UI == null)
+                AppStatus.UI = new Control();
             SimulationComm unit = new SimulationComm { FirmwareNumber = firmware, RevisionNumber = revision };
             unit.Connect();
             AEDevice device = null;

@@ -132,7 +132,7 @@ namespace VFP.Devices
         /// Instantiates a 'RecipeControl' object to return.
         /// </summary>
         /// <returns>A RecipeControl to be used in the form.</returns>
-        protected override Control GetRecipeTabControl()
+        protected virtual Control GetRecipeTabControl()
         {
             // The recipe tab is given its edit form when the tab is built, so it is tied to the
             // dual pulsing final output editor returned below.
