@@ -13,6 +13,7 @@ using VFP.Forms.Configuration.Network;
 using VFP.Forms.Configuration.Pulsing;
 using VFP.Forms.Configuration.SerialPort;
 using VFP.Forms.Configuration.SetpointRamping;
+using VFP.Forms.Configuration.Test;
 using VFP.Workspace;
 using Xunit;
 
@@ -217,6 +218,46 @@ namespace VFP.Tests
                 Assert.Equal(System.Drawing.Color.Red, grid.Rows[0].Cells[2].Style.ForeColor);
                 Assert.Null(Last(0x15));
             }
+        }
+
+        [Fact]
+        public void ChamberTestModeIsSentAndEveryPointIsReadByIndex()
+        {
+            SimulationComm chamberUnit = new SimulationComm { FirmwareNumber = "7436029", RevisionNumber = "A00" };
+            chamberUnit.Connect();
+            // Two data points (248/162 selector 1), the first holding 0xAB 0xCD (248/163).
+            chamberUnit.Answer(248, new byte[] { 162, 0, 1, 0, 2, 0 });
+            chamberUnit.Answer(248, new byte[] { 163, 0, 0, 0, 0xAB, 0xCD });
+            chamberUnit.Answer(248, new byte[] { 163, 0, 1, 0, 0xAB, 0xCD });
+            List<byte[]> set = new List<byte[]>();
+            chamberUnit.CommandExecuted += (s, e) => { if (e.CommandData.Command == 118) lock (set) set.Add(e.CommandData.SendData); };
+            AEDevice chamberDevice = null;
+            Assert.Equal(0, DeviceCreator.CreateDevice(new DeviceInfo("chamber"), chamberUnit, ref chamberDevice, false));
+            Assert.Equal("Device_7436029_A00", chamberDevice.GetType().Name);
+
+            using (ConfigurationForm form = chamberDevice.GetStandardToolForms().OfType<ConfigurationForm>().Single())
+            {
+                form.Show();
+                TabControl tabs = Find<TabControl>(form, "ConfigurationTabControl");
+                tabs.SelectedTab = tabs.TabPages.Cast<TabPage>().Single(page => page.Text == "Chamber Test");
+                ChamberTestControl page = Find<ChamberTestControl>(form);
+
+                lock (set) set.Clear();
+                Find<Button>(form, "ReadButton").PerformClick();
+                lock (set)
+                    Assert.Equal(new[] { new byte[] { 162, 0, 2, 0, 0, 0 }, new byte[] { 162, 0, 2, 0, 1, 0 } }, set);
+                DataGridView grid = Find<DataGridView>(page, "ChamberTestDataGridView");
+                Assert.Equal(2, grid.RowCount);
+                Assert.StartsWith("AB-CD-00", (string)grid.Rows[0].Cells[1].Value);
+
+                Find<NumericUpDown>(page, "ModeNumUpDown").Value = 3;
+                Assert.True(page.ValuesAreDifferent());
+                Send(form);
+                lock (set)
+                    Assert.Equal(new byte[] { 162, 0, 0, 0, 3, 0 }, set.Last());
+                Assert.False(page.ValuesAreDifferent());
+            }
+            chamberUnit.Close();
         }
     }
 }
