@@ -576,12 +576,12 @@ namespace VFP
 
             #region Standard Tools
 
-            protected virtual ElvoZo GetAEBusLogForm()
+            protected override ElvoZo GetAEBusLogForm()
             {
                 return new AEBusLogForm(this);
             }
             
-            protected virtual ElvoZo GetAEBusCmdForm()
+            protected override ElvoZo GetAEBusCmdForm()
             {
                 return new AEBusCmdForm(this);
             }
@@ -640,22 +640,22 @@ namespace VFP
 
             #region Configuration Form Controls
 
-            protected virtual Control GetSerialPortTabControl()
+            protected override Control GetSerialPortTabControl()
             {
                 return new SerialPortControl(this);
             }
 
-            protected virtual Control GetNetworkTabControl()
+            protected override Control GetNetworkTabControl()
             {
                 return new NetworkControl(this);
             }
 
-            protected virtual Control GetWatchDogTabControl()
+            protected override Control GetWatchDogTabControl()
             {
                 return new WatchdogControl(this);
             }
             
-            protected virtual Control GetPowerLimitsTabControl()
+            protected override Control GetPowerLimitsTabControl()
             {
                 // Power Limits always uses the user-memory-mode correction-coefficient control,
                 // which matches the IPowerLimitsCorrectionCoeffUserMemoryMode interface this class

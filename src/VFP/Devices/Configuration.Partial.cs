@@ -76,7 +76,7 @@ namespace VFP.Devices
         /// The order of the AddTab calls sets the order of the sub-tabs: configuration, status,
         /// then shaping. None of the three offers page help.
         /// </summary>
-        protected virtual System.Windows.Forms.Control GetPulsingTabControl()
+        protected override System.Windows.Forms.Control GetPulsingTabControl()
         {
             ConfigurationSubTabControl subTabControl = new ConfigurationSubTabControl();
             subTabControl.AddTab("Pulsing Configuration", GetPulsingConfigurationSubTabControl());
@@ -85,7 +85,7 @@ namespace VFP.Devices
             return subTabControl;
         }
 
-        protected virtual System.Windows.Forms.Control GetPulsingConfigurationSubTabControl()
+        protected override System.Windows.Forms.Control GetPulsingConfigurationSubTabControl()
         {
             const Forms.Common.WidthAdjust WA = Forms.Common.WidthAdjust.HalfWidth;
 
@@ -136,7 +136,7 @@ namespace VFP.Devices
             return flowLayout;
         }
 
-        protected virtual System.Windows.Forms.Control GetPulsingStatusSubTabControl()
+        protected override System.Windows.Forms.Control GetPulsingStatusSubTabControl()
         {
             const Forms.Common.WidthAdjust WA = Forms.Common.WidthAdjust.HalfWidth;
             // The status page uses the auto-refresh layout, not the plain page layout the other
@@ -169,7 +169,7 @@ namespace VFP.Devices
             return flowLayout;
         }
 
-        protected virtual System.Windows.Forms.Control GetPulseShapingSubTabControl()
+        protected override System.Windows.Forms.Control GetPulseShapingSubTabControl()
         {
             const Forms.Common.WidthAdjust WA = Forms.Common.WidthAdjust.HalfWidth;
 
@@ -223,7 +223,7 @@ namespace VFP.Devices
             return flowLayout;
         }
 
-        protected virtual System.Windows.Forms.Control GetPINTabControl()
+        protected override System.Windows.Forms.Control GetPINTabControl()
         {
             ConfigurationSubTabControl subTabControl = new ConfigurationSubTabControl();
 
@@ -278,7 +278,7 @@ namespace VFP.Devices
             return flowLayout;
         }
 
-        protected virtual System.Windows.Forms.Control GetSerialPortTabControl()
+        protected override System.Windows.Forms.Control GetSerialPortTabControl()
         {
             // Units with the MicroUSB feature get the USB serial page in place of the standard
             // serial port page; only one of the two is ever returned.
@@ -303,17 +303,17 @@ namespace VFP.Devices
         /// The default editor is the dual-pulsing final-output recipe form. It is returned even on
         /// units without the DualPulsing feature.
         /// </summary>
-        protected virtual ElvoZo GetEditRecipeForm()
+        protected override ElvoZo GetEditRecipeForm()
         {
             return new EditRecipeDualPulsingFinalOutputForm(this);
         }
 
-        protected virtual System.Windows.Forms.Control GetIMDTabControl()
+        protected override System.Windows.Forms.Control GetIMDTabControl()
         {
             return new Forms.Configuration.IMD.IMDControl(this);
         }
 
-        protected virtual System.Windows.Forms.Control GetArcManagementTabControl()
+        protected override System.Windows.Forms.Control GetArcManagementTabControl()
         {
             ConfigurationPageFlowLayout flowLayout = new ConfigurationPageFlowLayout();
 
@@ -344,22 +344,22 @@ namespace VFP.Devices
             return flowLayout;
         }
 
-        protected virtual System.Windows.Forms.Control GetUserCardTabControl()
+        protected override System.Windows.Forms.Control GetUserCardTabControl()
         {
             return new UserReadbackFilterConfigControl(this);
         }
 
-        protected virtual System.Windows.Forms.Control GetReflectedPowerTimerTabControl()
+        protected override System.Windows.Forms.Control GetReflectedPowerTimerTabControl()
         {
             return new ReflectedPowerTimerControl(this);
         }
 
-        protected virtual System.Windows.Forms.Control GetRTCTabControl()
+        protected override System.Windows.Forms.Control GetRTCTabControl()
         {
             return new RTCControl(this);
         }
 
-        protected virtual System.Windows.Forms.Control GetCexTabControl()
+        protected override System.Windows.Forms.Control GetCexTabControl()
         {
             return new CexControl(this);
         }

@@ -231,12 +231,12 @@ namespace VFP.Devices
 			return Features.HALO;
 		}
 
-		protected virtual ElvoZo GetAEBusLogForm()
+		protected override ElvoZo GetAEBusLogForm()
 		{
 			return new AEBusLogForm(this);
 		}
 
-		protected virtual ElvoZo GetAEBusCmdForm()
+		protected override ElvoZo GetAEBusCmdForm()
 		{
 			return new AEBusCmdForm(this);
 		}
@@ -244,7 +244,7 @@ namespace VFP.Devices
 		// Adds the configuration tabs in display order. Pulsing and User Card appear only when
 		// their features are enabled. The last AddTab argument differs per tab, and the same
 		// pairing is used for the sub-tabs below.
-		protected virtual ConfigurationForm GetConfigurationForm()
+		protected override ConfigurationForm GetConfigurationForm()
 		{
 			ConfigurationMLPForm configurationMLPForm = new ConfigurationMLPForm(this);
 			configurationMLPForm.AddTab("Serial Port", this.GetSerialPortTabControl(), true);
@@ -267,12 +267,12 @@ namespace VFP.Devices
 			return configurationMLPForm;
 		}
 
-		protected virtual Control GetWatchDogTabControl()
+		protected override Control GetWatchDogTabControl()
 		{
 			return new WatchdogControl(this);
 		}
 
-		protected virtual Control GetPowerLimitsTabControl()
+		protected override Control GetPowerLimitsTabControl()
 		{
 			// The limits editor depends on the byte at index 8 of pin. Only the value 48 selects
 			// the variant without the external limit; any other value gets the
@@ -284,7 +284,7 @@ namespace VFP.Devices
 			return new PowerLimitsCorrectionCoeffControl(this);
 		}
 
-		protected virtual Control GetNetworkTabControl()
+		protected override Control GetNetworkTabControl()
 		{
 			return new NetworkControl(this);
 		}
@@ -292,7 +292,7 @@ namespace VFP.Devices
 		// Basic is always present. The Advanced and Model Based sub-tabs appear only with the
 		// Tuning feature, and GetBasicFrequencySubTab checks that flag again for its own tuning
 		// panel.
-		protected virtual Control GetFrequencyTabControl()
+		protected override Control GetFrequencyTabControl()
 		{
 			ConfigurationMLPTabControl configurationMLPTabControl = new ConfigurationMLPTabControl();
 			configurationMLPTabControl.AddTab("Basic", this.GetBasicFrequencySubTab(), false);
@@ -304,7 +304,7 @@ namespace VFP.Devices
 			return configurationMLPTabControl;
 		}
 
-		protected virtual Control GetBasicFrequencySubTab()
+		protected override Control GetBasicFrequencySubTab()
 		{
 			ConfigurationMLPFlowLayout configurationMLPFlowLayout = new ConfigurationMLPFlowLayout();
 			configurationMLPFlowLayout.FlowDirection = FlowDirection.TopDown;
@@ -320,7 +320,7 @@ namespace VFP.Devices
 			return configurationMLPFlowLayout;
 		}
 
-		protected virtual Control GetAdvancedFrequencySubTab()
+		protected override Control GetAdvancedFrequencySubTab()
 		{
 			ConfigurationMLPFlowLayout configurationMLPFlowLayout = new ConfigurationMLPFlowLayout
 			{
@@ -354,7 +354,7 @@ namespace VFP.Devices
 
 		// Sub-tab order is configuration, status, then shaping. Only status passes false for the
 		// final AddTab argument.
-		protected virtual Control GetPulsingTabControl()
+		protected override Control GetPulsingTabControl()
 		{
 			ConfigurationMLPTabControl configurationMLPTabControl = new ConfigurationMLPTabControl();
 			configurationMLPTabControl.AddTab("Pulsing Configuration", this.GetPulsingConfigurationSubTabControl(), true);
@@ -363,7 +363,7 @@ namespace VFP.Devices
 			return configurationMLPTabControl;
 		}
 
-		protected virtual Control GetPulsingConfigurationSubTabControl()
+		protected override Control GetPulsingConfigurationSubTabControl()
 		{
 			ConfigurationMLPFlowLayout configurationMLPFlowLayout = new ConfigurationMLPFlowLayout
 			{
@@ -377,7 +377,7 @@ namespace VFP.Devices
 			return configurationMLPFlowLayout;
 		}
 
-		protected virtual Control GetPulsingStatusSubTabControl()
+		protected override Control GetPulsingStatusSubTabControl()
 		{
 			ConfigurationMLPFlowLayout configurationMLPFlowLayout = new ConfigurationMLPFlowLayout
 			{
@@ -390,7 +390,7 @@ namespace VFP.Devices
 			return configurationMLPFlowLayout;
 		}
 
-		protected virtual Control GetPulseShapingSubTabControl()
+		protected override Control GetPulseShapingSubTabControl()
 		{
 			ConfigurationMLPFlowLayout configurationMLPFlowLayout = new ConfigurationMLPFlowLayout
 			{
@@ -406,7 +406,7 @@ namespace VFP.Devices
 
 		// The configuration form shows the PIN data read-only. The technical form's PIN tab, built
 		// in GetPINTechnicalControl, uses the temporary PIN editors instead.
-		protected virtual Control GetPINTabControl()
+		protected override Control GetPINTabControl()
 		{
 			ConfigurationSubTabControl configurationSubTabControl = new ConfigurationSubTabControl();
 			PINReadOnlyControl control = new PINReadOnlyControl(this);
@@ -417,7 +417,7 @@ namespace VFP.Devices
 		}
 
 		// Not used by GetConfigurationForm; any caller must add this tab itself.
-		protected virtual Control GetIMDTabControl()
+		protected override Control GetIMDTabControl()
 		{
 			return new IMDControl(this);
 		}
@@ -429,7 +429,7 @@ namespace VFP.Devices
 
 		// With the MicroUSB feature the USB variant of the serial control replaces the plain
 		// serial port control. Only one of the two is ever built.
-		protected virtual Control GetSerialPortTabControl()
+		protected override Control GetSerialPortTabControl()
 		{
 			if (!Features.MicroUSB)
 			{
@@ -439,12 +439,12 @@ namespace VFP.Devices
 		}
 
 		// Not added to the configuration form here, even when the CEX feature is set.
-		protected virtual Control GetCexTabControl()
+		protected override Control GetCexTabControl()
 		{
 			return new CexControl(this);
 		}
 
-		protected virtual Control GetUserCardTabControl()
+		protected override Control GetUserCardTabControl()
 		{
 			ConfigurationPageFlowLayout configurationPageFlowLayout = new ConfigurationPageFlowLayout();
 			configurationPageFlowLayout.FlowDirection = FlowDirection.TopDown;
@@ -457,14 +457,14 @@ namespace VFP.Devices
 			return configurationPageFlowLayout;
 		}
 
-		protected virtual Control GetRTCTabControl()
+		protected override Control GetRTCTabControl()
 		{
 			return new RTCControl(this);
 		}
 
 		// Not added to the configuration form here. It lays out a single half-width arc status
 		// control.
-		protected virtual Control GetArcManagementTabControl()
+		protected override Control GetArcManagementTabControl()
 		{
 			ConfigurationPageFlowLayout configurationPageFlowLayout = new ConfigurationPageFlowLayout();
 			configurationPageFlowLayout.FlowDirection = FlowDirection.LeftToRight;
@@ -474,7 +474,7 @@ namespace VFP.Devices
 			return configurationPageFlowLayout;
 		}
 
-		protected virtual Control GetReflectedPowerTimerTabControl()
+		protected override Control GetReflectedPowerTimerTabControl()
 		{
 			return new ReflectedPowerTimerControl(this);
 		}
@@ -497,7 +497,7 @@ namespace VFP.Devices
 			return technicalForm;
 		}
 
-		protected virtual Control GetPINTechnicalControl()
+		protected override Control GetPINTechnicalControl()
 		{
 			TechnicalSubTabControl technicalSubTabControl = new TechnicalSubTabControl();
 			TemporaryPINControl control = new TemporaryPINControl(this);
@@ -515,7 +515,7 @@ namespace VFP.Devices
 		// The fan page stacks the operation control above a group holding the speed and
 		// smoke-detector controls. Both use AnchorStyles.None so the centred flow layout can
 		// position them, and the grouped pair share one auto-refresh container.
-		protected virtual Control GetFanTechnicalControl()
+		protected override Control GetFanTechnicalControl()
 		{
 			TechnicalPageFlowLayout technicalPageFlowLayout = new TechnicalPageFlowLayout
 			{

@@ -524,7 +524,7 @@ namespace VFP.Devices
         /// <remarks>Set single PIN number </remarks>
         ///
         /// <param name="PIN">PIN Number</param>
-        public virtual int SetPINNumber(string PIN)
+        public override int SetPINNumber(string PIN)
         {
             // The PIN field is 32 in total. The filler count is taken from PIN.Length, so the
             // padding assumes WriteString writes one byte per character.
@@ -546,7 +546,7 @@ namespace VFP.Devices
         ///
         /// <param name="section">PIN section to be changed from the complete 32 byte code</param>
         /// <param name="PIN">PIN Number</param>
-        public virtual int SetPINNumber(ushort section, string PIN)
+        public override int SetPINNumber(ushort section, string PIN)
         {
             AECommLibrary.AEBusCmdData testComm = new AECommLibrary.AEBusCmdData((byte)0x63);
             // The section is added to the 0x100 base, so section 3 is sent as type 0x103. The cast

@@ -85,25 +85,25 @@ namespace VFP.Devices
             return setpointRampingControl;
         }
 
-        protected virtual Control GetSerialPortTabControl()
+        protected override Control GetSerialPortTabControl()
         {
             SerialPortControl serialPortControl = new SerialPortControl(this);
             return serialPortControl;
         }
 
-        protected virtual Control GetCexTabControl()
+        protected override Control GetCexTabControl()
         {
             CexSimpleControl cexSimpleControl = new CexSimpleControl(this);
             return cexSimpleControl;
         }
 
-        protected virtual Control GetRTCTabControl()
+        protected override Control GetRTCTabControl()
         {
             RTCControl rtcControl = new RTCControl(this);
             return rtcControl;
         }
 
-        protected virtual Control GetArcManagementTabControl()
+        protected override Control GetArcManagementTabControl()
         {
             // This layout places the arc configuration view and the arc status view side by side,
             // each at half width.
@@ -145,7 +145,7 @@ namespace VFP.Devices
             return technicalForm;
         }
 
-        protected virtual Control GetPINTechnicalControl()
+        protected override Control GetPINTechnicalControl()
         {
             PINControl pinControl = new PINControl(this);
             return pinControl;
@@ -157,13 +157,13 @@ namespace VFP.Devices
             return performanceMonitorStatisticsControl;
         }
 
-        protected virtual Control GetLEDPanelTechnicalControl()
+        protected override Control GetLEDPanelTechnicalControl()
         {
             LEDPanelControlMinusCalibration ledPanelControl = new LEDPanelControlMinusCalibration(this);
             return ledPanelControl;
         }    
 
-        protected virtual Control GetDCSectionTechnicalControl()
+        protected override Control GetDCSectionTechnicalControl()
         {
             TechnicalPageFlowLayout control = new TechnicalPageFlowLayout();
             control.Alignment = Common.PanelAlignment.Center;
@@ -174,7 +174,7 @@ namespace VFP.Devices
             return control;
         }
 
-        protected virtual Control GetCEXTechnicalControl()
+        protected override Control GetCEXTechnicalControl()
         {
             TechnicalPageFlowLayout control = new TechnicalPageFlowLayout();
             control.Alignment = Common.PanelAlignment.Center;
@@ -183,7 +183,7 @@ namespace VFP.Devices
             return control;
         }
 
-        protected virtual Control GetControlLoopTechnicalControl()
+        protected override Control GetControlLoopTechnicalControl()
         {
             LoopOperationSendOnlyRFBiasDriveControl control = new LoopOperationSendOnlyRFBiasDriveControl(this);
             DACSliderBaseControl dacSlider = new DACSliderBaseControl(this);
@@ -204,7 +204,7 @@ namespace VFP.Devices
             return control;
         }
 
-        protected virtual Control GetSPIBusDataTechnicalControl()
+        protected override Control GetSPIBusDataTechnicalControl()
         {
             AutoRefreshFlowLayoutBase autoRefreshControl = new AutoRefreshFlowLayoutBase();
             MotherboardOnboardADC1Control motherboardOnboardADC1Control = new MotherboardOnboardADC1Control(this);
@@ -223,7 +223,7 @@ namespace VFP.Devices
             return autoRefreshControl;
         }
 
-        protected virtual Control GetMeasurementTechnicalControl()
+        protected override Control GetMeasurementTechnicalControl()
         {
             TechnicalPageFlowLayout control = new TechnicalPageFlowLayout();
             control.Alignment = Common.PanelAlignment.Center;
@@ -234,13 +234,13 @@ namespace VFP.Devices
             return control;
         }
 
-        protected virtual Control GetDMATechnicalControl()
+        protected override Control GetDMATechnicalControl()
         {
             RegisterEditorControl dmaControl = new RegisterEditorControl(this);
             return dmaControl;
         }
 
-        protected virtual Control GetThermistorTechnicalControl()
+        protected override Control GetThermistorTechnicalControl()
         {
             TechnicalPageFlowLayout control = new TechnicalPageFlowLayout();
             control.Alignment = Common.PanelAlignment.Center;
@@ -259,7 +259,7 @@ namespace VFP.Devices
             return control;
         }
 
-        protected virtual Control GetUserCardTechnicalControl()
+        protected override Control GetUserCardTechnicalControl()
         {
             TechnicalSubTabControl subtabControl = new TechnicalSubTabControl();
 
@@ -300,7 +300,7 @@ namespace VFP.Devices
         #endregion
 
         #region Form Buildup Methods
-        protected virtual Forms.ElvoZo GetEEPROMForm()
+        protected override Forms.ElvoZo GetEEPROMForm()
         {
             // The EEPROM form is built with big-endian byte order, and the Easy Button form below
             // uses the same order.
@@ -308,13 +308,13 @@ namespace VFP.Devices
             return eepromForm;
         }
 
-        protected virtual Forms.ElvoZo GetLoggingForm()
+        protected override Forms.ElvoZo GetLoggingForm()
         {
             LoggingForm loggingForm = new LoggingForm(this);
             return loggingForm;
         }
 
-        protected virtual Forms.ElvoZo GetSmithChartForm()
+        protected override Forms.ElvoZo GetSmithChartForm()
         {
             // The Smith chart is built with 50 and 0 as its impedance arguments, which the form
             // uses as its reference values.
@@ -322,13 +322,13 @@ namespace VFP.Devices
             return smithChartForm;
         }
 
-        protected virtual Forms.ElvoZo GetMonitorForm()
+        protected override Forms.ElvoZo GetMonitorForm()
         {
             MonitorForm monitorForm = new MonitorForm(this);
             return monitorForm;
         }
 
-        protected virtual Forms.ElvoZo GetDataLoggingForm()
+        protected override Forms.ElvoZo GetDataLoggingForm()
         {
             DataLoggingForm dataLoggingForm = new DataLoggingForm(this);
             InternalDataLoggingControl internalLogControl = new InternalDataLoggingControl(this);
@@ -341,25 +341,25 @@ namespace VFP.Devices
             return dataLoggingForm;
         }
 
-        protected virtual Forms.ElvoZo GetSweepLogForm()
+        protected override Forms.ElvoZo GetSweepLogForm()
         {
             SweepLogForm sweepLogForm = new SweepLogForm(this);
             return sweepLogForm;
         }
 
-        protected virtual Forms.ElvoZo GetTuningLogForm()
+        protected override Forms.ElvoZo GetTuningLogForm()
         {
             TuningLogForm tuningLogForm = new TuningLogForm(this);
             return tuningLogForm;
         }
 
-        protected virtual Forms.ElvoZo GetAutoRunForm()
+        protected override Forms.ElvoZo GetAutoRunForm()
         {
             AutoRunForm autoRunForm = new AutoRunForm(this);
             return autoRunForm;
         }
 
-        protected virtual Forms.ElvoZo GetEasyButtonForm()
+        protected override Forms.ElvoZo GetEasyButtonForm()
         {
             EasyButtonForm easyButtonForm = new EasyButtonForm(this, Endian.Big);
             return easyButtonForm;
@@ -367,7 +367,7 @@ namespace VFP.Devices
         #endregion
 
         #region Configuration Format Support
-        protected virtual void SetupConfigurationVariables()
+        protected override void SetupConfigurationVariables()
         {
             // Logic registers are set up before latch entries. Both read only from PIN and have no
             // dependency on each other, but each one replaces its own collections completely.

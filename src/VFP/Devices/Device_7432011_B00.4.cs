@@ -622,7 +622,7 @@ namespace VFP.Devices
         }
         // The PIN must be exactly 31 characters; any other length returns -1 with nothing sent. It
         // is stored in the main block of the control card at the PIN code location, uncalibrated.
-        public virtual int SetPINNumber(string pin)
+        public override int SetPINNumber(string pin)
         {
             if (pin.Length != 31) 
                 return -1;

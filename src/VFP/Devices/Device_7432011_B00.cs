@@ -643,7 +643,7 @@ namespace VFP.Devices
             if (PIN[20] == '1') { Features.HALO = true; }
         }
 
-        public virtual List<string> GetDeviceInfoStrings()
+        public override List<string> GetDeviceInfoStrings()
         {
             List<string> strings = new List<string>();
             string tempString = "";
@@ -668,7 +668,7 @@ namespace VFP.Devices
             return strings;
         }
 
-        public virtual List<string> GetGeneratorReadingsStrings()
+        public override List<string> GetGeneratorReadingsStrings()
         {
             List<string> strings = new List<string>();
             byte[] readData = new byte[] { };
@@ -726,7 +726,7 @@ namespace VFP.Devices
             return strings;
         }
 
-        public virtual List<string> GetFaultWarningStrings()
+        public override List<string> GetFaultWarningStrings()
         {
             List<string> strings = new List<string>();
             List<ushort> faults = new List<ushort>();

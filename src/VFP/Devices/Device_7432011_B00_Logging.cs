@@ -18,7 +18,7 @@ namespace VFP.Devices {
     /// sub-argument behind each value: "182-2" is command 182 sent with the byte 2, and "228-0" is
     /// command 228 sent with a single zero byte.
     /// </summary>
-    protected virtual void SetupLoggingEntries() {
+    protected override void SetupLoggingEntries() {
       // Empties the current list first. Both branches then assign a new list anyway, so any caller
       // holding the old list reference sees it emptied rather than left with stale entries.
       this.LoggingEntries.Clear();

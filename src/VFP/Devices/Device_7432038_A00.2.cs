@@ -46,7 +46,7 @@ namespace VFP.Devices
                                    ISerialPort, IRealTimeClock, IEEPROMDigitalSignature, IEEPROM, ILogging, ISmithChart, IMonitor,
                                    IDataLogging, IInternalLogging, ILoggingEvent, ICommunicationLogging, ISweepLog, ITuningLog, IEasyButton
     {
-        protected virtual ElvoZo GetTechnicalForm()
+        protected override ElvoZo GetTechnicalForm()
         {
             TechnicalForm technicalForm = new TechnicalForm();
 
@@ -71,7 +71,7 @@ namespace VFP.Devices
             return technicalForm;
         }
 
-        protected virtual Control GetPINTechnicalControl()
+        protected override Control GetPINTechnicalControl()
         {
             PINControl pinControl = new PINControl(this);
             return pinControl;
@@ -83,13 +83,13 @@ namespace VFP.Devices
             return perfMonControl;
         }
 
-        protected virtual Control GetLEDPanelTechnicalControl()
+        protected override Control GetLEDPanelTechnicalControl()
         {
             LEDPanelControlMinusCalibration ledPanelControl = new LEDPanelControlMinusCalibration(this);
             return ledPanelControl;
         }
 
-        protected virtual Control GetDCSectionTechnicalControl()
+        protected override Control GetDCSectionTechnicalControl()
         {
             TechnicalPageFlowLayout dcSectionFlowLayout = new TechnicalPageFlowLayout() { Alignment = PanelAlignment.Center };
             DCVoltageOffsetCalibrationControl dcVoltageOffsetCalibrationControl = new DCVoltageOffsetCalibrationControl(this);
@@ -99,7 +99,7 @@ namespace VFP.Devices
             return dcSectionFlowLayout;
         }
 
-        protected virtual Control GetControlLoopTechnicalControl()
+        protected override Control GetControlLoopTechnicalControl()
         {
             // The loop-operation control also acts as the container for the two DAC sliders added
             // below.
@@ -123,7 +123,7 @@ namespace VFP.Devices
             return controlLoopFlowLayout;
         }
 
-        protected virtual Control GetSPIBusDataTechnicalControl()
+        protected override Control GetSPIBusDataTechnicalControl()
         {
             AutoRefreshFlowLayoutBase spiBusFlowLayout = new AutoRefreshFlowLayoutBase();
             
@@ -149,7 +149,7 @@ namespace VFP.Devices
             return spiBusFlowLayout;
         }
 
-        protected virtual Control GetMeasurementTechnicalControl()
+        protected override Control GetMeasurementTechnicalControl()
         {
             TechnicalPageFlowLayout measurementFlowLayout = new TechnicalPageFlowLayout() { Alignment = PanelAlignment.Center };
 
@@ -162,13 +162,13 @@ namespace VFP.Devices
             return measurementFlowLayout;
         }
 
-        protected virtual Control GetDMATechnicalControl()
+        protected override Control GetDMATechnicalControl()
         {
             RegisterEditorControl dmaControl = new RegisterEditorControl(this);
             return dmaControl;
         }
 
-        protected virtual Control GetThermistorTechnicalControl()
+        protected override Control GetThermistorTechnicalControl()
         {
             // TopDown stacks the thermistor group and the two correction controls vertically
             // instead of letting them wrap across.
@@ -190,7 +190,7 @@ namespace VFP.Devices
             return thermistorLayout;
         }
 
-        protected virtual Control GetUserCardTechnicalControl()
+        protected override Control GetUserCardTechnicalControl()
         {
             TechnicalSubTabControl subtabControl = new TechnicalSubTabControl();
 
@@ -232,30 +232,30 @@ namespace VFP.Devices
             return subtabControl;
         }
 
-        protected virtual ElvoZo GetEEPROMForm()
+        protected override ElvoZo GetEEPROMForm()
         {
             // The EEPROM form is given big-endian byte order, and the easy-button form below uses
             // the same setting.
             return new EEPROMForm(this, Endian.Big);
         }
 
-        protected virtual ElvoZo GetLoggingForm()
+        protected override ElvoZo GetLoggingForm()
         {
             return new LoggingForm(this);
         }
         
-        protected virtual ElvoZo GetSmithChartForm()
+        protected override ElvoZo GetSmithChartForm()
         {
             // The Smith chart is built with 50 and 0 as its two numeric arguments.
             return new SmithChartForm(this, 50d, 0d);
         }
 
-        protected virtual ElvoZo GetMonitorForm()
+        protected override ElvoZo GetMonitorForm()
         {
             return new MonitorForm(this);
         }
 
-        protected virtual ElvoZo GetDataLoggingForm()
+        protected override ElvoZo GetDataLoggingForm()
         {
             // Both log controls are created with this device and attached to the form before it is
             // returned.
@@ -267,27 +267,27 @@ namespace VFP.Devices
             return dataLoggingForm;
         }
 
-        protected virtual ElvoZo GetSweepLogForm()
+        protected override ElvoZo GetSweepLogForm()
         {
             return new SweepLogForm(this);
         }
 
-        protected virtual ElvoZo GetTuningLogForm()
+        protected override ElvoZo GetTuningLogForm()
         {
             return new TuningLogForm(this);
         }
 
-        protected virtual ElvoZo GetAutoRunForm()
+        protected override ElvoZo GetAutoRunForm()
         {
             return new AutoRunForm(this);
         }
 
-        protected virtual ElvoZo GetEasyButtonForm()
+        protected override ElvoZo GetEasyButtonForm()
         {
             return new EasyButtonForm(this, Endian.Big);
         }
 
-        protected virtual void SetupConfigurationVariables()
+        protected override void SetupConfigurationVariables()
         {
             // Logic registers are set up before latch entries. Both read PIN, so PIN must already
             // be set, with at least nine characters, before this runs.

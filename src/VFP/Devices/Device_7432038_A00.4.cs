@@ -430,7 +430,7 @@ namespace VFP.Devices
         // Requires exactly 31 characters, otherwise returns -1. The bytes come from
         // Encoding.Default, so characters outside the code page can make the byte count differ
         // from 31. Any result over 248 bytes is still rejected by WriteEEPROM. A null pin throws.
-        public virtual int SetPINNumber(string pin)
+        public override int SetPINNumber(string pin)
         {
             if (pin.Length != 31)
             {return -1;}

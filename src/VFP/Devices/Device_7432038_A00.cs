@@ -579,7 +579,7 @@ namespace VFP.Devices
         /// without failing the list. The firmware and bootloader lines need both of their reads to
         /// succeed.
         /// </summary>
-        public virtual List<string> GetDeviceInfoStrings()
+        public override List<string> GetDeviceInfoStrings()
         {
             List<string> deviceInfo = new List<string> ();
 
@@ -622,7 +622,7 @@ namespace VFP.Devices
         /// Only the coldplate temperature is reported outside ALTEVEL mode, and everything after it
         /// is skipped.
         /// </summary>
-        public virtual List<string> GetGeneratorReadingsStrings()
+        public override List<string> GetGeneratorReadingsStrings()
         {
             List<string> generatorReadings = new List<string>();
 
@@ -685,7 +685,7 @@ namespace VFP.Devices
         /// Faults and warnings are handled alike: a failed read, an empty list and a populated list
         /// each give a different line. A blank line separates the two sections.
         /// </summary>
-        public virtual List<string> GetFaultWarningStrings()
+        public override List<string> GetFaultWarningStrings()
         {
             List<string> tempList = new List<string>();
 

@@ -144,7 +144,7 @@ namespace VFP.Devices {
         }
 
         // Returns a list of strings that describe the device
-        public virtual List<string> GetDeviceInfoStrings() {
+        public override List<string> GetDeviceInfoStrings() {
             // A line is added only when its read returns 0. A failed read drops just that line, so
             // the list may be shorter than the full set, or empty.
             List<string> info = new List<string>();
@@ -178,7 +178,7 @@ namespace VFP.Devices {
         }
 
         // Returns a list of strings that describe the generator readings
-        public virtual List<string> GetGeneratorReadingsStrings() {
+        public override List<string> GetGeneratorReadingsStrings() {
             // The coldplate temperature is always tried. The other readings are added only in
             // VFPMode.AE.
             List<string> readings = new List<string>();
@@ -232,7 +232,7 @@ namespace VFP.Devices {
         }
 
         // Returns a list of strings that describe the faults and warnings
-        public virtual List<string> GetFaultWarningStrings() {
+        public override List<string> GetFaultWarningStrings() {
             List<string> mu = new List<string>();
             List<ushort> codes = new List<ushort>();
             List<ushort> warningCodes = new List<ushort>();

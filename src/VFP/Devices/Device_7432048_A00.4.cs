@@ -56,7 +56,7 @@ namespace VFP.Devices
     {
         // This builds the list of logged readings for this device. Derived device classes can
         // override it to supply their own list.
-        protected virtual void SetupLoggingEntries()
+        protected override void SetupLoggingEntries()
         {
             // Clearing the current list first means entries are never carried over from an earlier
             // setup. In both branches the field is then reassigned to a new list, so an entry

@@ -583,7 +583,7 @@ namespace VFP.Devices
             return retVal;
         }
 
-        public virtual int SetPINNumber(string pin)
+        public override int SetPINNumber(string pin)
         {
             // Make sure the pin is the exact length required by the device.
             if (pin.Length != 31)

@@ -48,7 +48,7 @@ namespace VFP.Devices
         /// Each page builder is virtual so a derived device variant can replace one page and keep
         /// the rest of the layout unchanged.
         /// </summary>
-        protected virtual Control GetPulsingTabControl()
+        protected override Control GetPulsingTabControl()
         {
             ConfigurationPageFlowLayout configurationPageFlowLayout = new ConfigurationPageFlowLayout { FlowDirection = FlowDirection.TopDown };
             PulsingModeControl pulsingModeControl = new PulsingModeControl(this);
@@ -65,7 +65,7 @@ namespace VFP.Devices
             return configurationPageFlowLayout;
         }
 
-        protected virtual Control GetPINTabControl()
+        protected override Control GetPINTabControl()
         {
             return new PINReadOnlyControl(this);
         }
@@ -80,22 +80,22 @@ namespace VFP.Devices
             return configurationPageFlowLayout;
         }
 
-        protected virtual Control GetSerialPortTabControl()
+        protected override Control GetSerialPortTabControl()
         {
             return new SerialPortControl(this);
         }
 
-        protected virtual Control GetCexTabControl()
+        protected override Control GetCexTabControl()
         {
             return new CexControl(this);
         }
 
-        protected virtual Control GetRTCTabControl()
+        protected override Control GetRTCTabControl()
         {
             return new RTCControl(this);
         }
 
-        protected virtual Control GetArcManagementTabControl()
+        protected override Control GetArcManagementTabControl()
         {
             // This page flows left to right, unlike the other configuration pages, so arc
             // configuration and arc status sit side by side at half width each.
@@ -115,7 +115,7 @@ namespace VFP.Devices
             return new RecipeControl(this, GetEditRecipeForm());
         }
 
-        protected virtual ElvoZo GetEditRecipeForm()
+        protected override ElvoZo GetEditRecipeForm()
         {
             return new EditRecipeForm(this);
         }
@@ -148,7 +148,7 @@ namespace VFP.Devices
             return t;
         }
 
-        protected virtual Control GetPINTechnicalControl()
+        protected override Control GetPINTechnicalControl()
         {
             return new PINControl(this);
         }
@@ -158,12 +158,12 @@ namespace VFP.Devices
             return new PerformanceMonitorExtendedStatisticsControl(this);
         }
 
-        protected virtual Control GetLEDPanelTechnicalControl()
+        protected override Control GetLEDPanelTechnicalControl()
         {
             return new LEDPanelControl(this);
         }
 
-        protected virtual Control GetCEXTechnicalControl()
+        protected override Control GetCEXTechnicalControl()
         {
             TechnicalPageFlowLayout tl = new TechnicalPageFlowLayout { Alignment = Forms.Common.PanelAlignment.Center };
 
@@ -179,7 +179,7 @@ namespace VFP.Devices
             return tl;
         }
 
-        protected virtual Control GetControlLoopTechnicalControl()
+        protected override Control GetControlLoopTechnicalControl()
         {
             LoopOperationControl loopOp = new LoopOperationControl(this);
             // The slider is tied to DAC device 1, channel 0; changing these numbers points the
@@ -191,7 +191,7 @@ namespace VFP.Devices
             return loopOp;
         }
 
-        protected virtual Control GetSPIBusDataTechnicalControl()
+        protected override Control GetSPIBusDataTechnicalControl()
         {
             AutoRefreshFlowLayoutBase spiBusData = new AutoRefreshFlowLayoutBase();
             MotherboardOnboardADC6ThermistorControl mob = new MotherboardOnboardADC6ThermistorControl(this);
@@ -216,7 +216,7 @@ namespace VFP.Devices
             return spiBusData;
         }
 
-        protected virtual Control GetMeasurementTechnicalControl()
+        protected override Control GetMeasurementTechnicalControl()
         {
             TechnicalPageFlowLayout measurement = new TechnicalPageFlowLayout() { Alignment = Forms.Common.PanelAlignment.Center };
             MeasurementDataControl md = new MeasurementDataControl(this);
@@ -227,12 +227,12 @@ namespace VFP.Devices
             return measurement;
         }
 
-        protected virtual Control GetDMATechnicalControl()
+        protected override Control GetDMATechnicalControl()
         {
             return new RegisterEditorControl(this);
         }
 
-        protected virtual Control GetThermistorTechnicalControl()
+        protected override Control GetThermistorTechnicalControl()
         {
             TechnicalPageFlowLayout thermistor = new TechnicalPageFlowLayout() { Alignment = Forms.Common.PanelAlignment.Center, FlowDirection = FlowDirection.TopDown };
             // The coldplate water control is wrapped in its own auto-refresh group, while the
@@ -250,7 +250,7 @@ namespace VFP.Devices
             return thermistor;
         }
 
-        protected virtual Control GetUserCardTechnicalControl()
+        protected override Control GetUserCardTechnicalControl()
         {
             // The three sub-tab panels are registered before they are filled; controls added
             // afterwards still appear because the tabs hold references to the same panel objects.
@@ -290,36 +290,36 @@ namespace VFP.Devices
             return ucc;
         }
 
-        protected virtual Control GetFanTechnicalControl()
+        protected override Control GetFanTechnicalControl()
         {
             return new FanSpeed4SingleCommandControl(this);
         }
 
-        protected virtual ElvoZo GetEEPROMForm()
+        protected override ElvoZo GetEEPROMForm()
         {
             // The EEPROM form is given big endian byte order; the easy button form below uses the
             // same, and the two should stay matched to how the unit stores multi-byte values.
             return new EEPROMForm(this, Endian.Big);
         }
 
-        protected virtual ElvoZo GetLoggingForm()
+        protected override ElvoZo GetLoggingForm()
         {
             return new LoggingForm(this);
         }
 
-        protected virtual ElvoZo GetSmithChartForm()
+        protected override ElvoZo GetSmithChartForm()
         {
             // The Smith chart is created with 50 and 0 as its reference values; every plotted
             // point is relative to these, so changing them shifts the whole chart.
             return new SmithChartForm(this, 50, 0);
         }
 
-        protected virtual ElvoZo GetMonitorForm()
+        protected override ElvoZo GetMonitorForm()
         {
             return new MonitorForm(this);
         }
 
-        protected virtual ElvoZo GetDataLoggingForm()
+        protected override ElvoZo GetDataLoggingForm()
         {
             // Both log controls are created against this device and handed to the form; the form
             // itself does not build them.
@@ -333,27 +333,27 @@ namespace VFP.Devices
             return f;
         }
 
-        protected virtual ElvoZo GetSweepLogForm()
+        protected override ElvoZo GetSweepLogForm()
         {
             return new SweepLogForm(this);
         }
 
-        protected virtual ElvoZo GetTuningLogForm()
+        protected override ElvoZo GetTuningLogForm()
         {
             return new TuningLogForm(this);
         }
 
-        protected virtual ElvoZo GetAutoRunForm()
+        protected override ElvoZo GetAutoRunForm()
         {
             return new AutoRunForm(this);
         }
 
-        protected virtual ElvoZo GetResetStatisticsForm()
+        protected override ElvoZo GetResetStatisticsForm()
         {
             return new ResetStatisticsForm(this);
         }
 
-        protected virtual ElvoZo GetEasyButtonForm()
+        protected override ElvoZo GetEasyButtonForm()
         {
             return new EasyButtonForm(this, Endian.Big);
         }
@@ -361,7 +361,7 @@ namespace VFP.Devices
         /// Order of setup is register map, then latch labels, then control modes. Each step clears
         /// and rebuilds its own table, so the three do not depend on one another's results.
         /// </summary>
-        protected virtual void SetupConfigurationVariables()
+        protected override void SetupConfigurationVariables()
         {
             SetupLogicRegisters();
             SetupLatchEntries();

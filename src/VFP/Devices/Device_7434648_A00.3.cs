@@ -66,7 +66,7 @@ namespace VFP.Devices
         // offsets in the parsers must match the reply layout field for field. Moving one offset
         // silently logs a neighbouring field rather than failing, because the parsers only take a
         // position and a width.
-        protected virtual void SetupLoggingEntries()
+        protected override void SetupLoggingEntries()
         {
             // Either branch below assigns a new list anyway. Clearing first also empties the
             // previous list object, so any code still holding that old reference sees no entries

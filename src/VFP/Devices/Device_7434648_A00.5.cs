@@ -588,7 +588,7 @@ namespace VFP.Devices
         // Only a PIN of exactly 31 characters (0x1F) is accepted; anything else returns -1 without
         // writing. It is encoded with the system default code page and written to module 0x43 at
         // address 0x18 without a signature.
-        public virtual int SetPINNumber(string pin)
+        public override int SetPINNumber(string pin)
         {
             if (pin.Length != 0x1F)
                 return -1;

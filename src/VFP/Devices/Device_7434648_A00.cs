@@ -727,7 +727,7 @@ namespace VFP.Devices
         /// failed read simply leaves that line out instead of adding an error entry. The result can
         /// be empty.
         /// </summary>
-        public virtual List<string> GetDeviceInfoStrings()
+        public override List<string> GetDeviceInfoStrings()
         {
             List<string> infoStrings = new List<string>();
             // ret and strTemp are shared by every read below. A failed call can leave a value from
@@ -791,7 +791,7 @@ namespace VFP.Devices
             return infoStrings;
         }
 
-        public virtual List<string> GetGeneratorReadingsStrings()
+        public override List<string> GetGeneratorReadingsStrings()
         {
             List<string> readingsStrings = new List<string>();
             byte[] DCData = new byte[0];
@@ -858,7 +858,7 @@ namespace VFP.Devices
         /// them. Each section reports a failed read, a "none detected" line, or one "(code)
         /// description" line per code.
         /// </summary>
-        public virtual List<string> GetFaultWarningStrings()
+        public override List<string> GetFaultWarningStrings()
         {
             List<string> faultsWarningStrings = new List<string>();
             List<ushort> faultCodeList = new List<ushort>();

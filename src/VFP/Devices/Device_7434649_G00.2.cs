@@ -122,7 +122,7 @@ namespace VFP.Devices
         // Builds the pulsing configuration page in a top-down flow. The flow break splits the page
         // into two groups: pulsing mode and pulsing parameters first, then sync delay and slave
         // max on-time.
-        protected virtual Control GetPulsingTabControl()
+        protected override Control GetPulsingTabControl()
         {
             ConfigurationPageFlowLayout parent = new ConfigurationPageFlowLayout
             {
@@ -141,12 +141,12 @@ namespace VFP.Devices
             return parent;
         }
 
-        protected virtual Control GetPINTabControl()
+        protected override Control GetPINTabControl()
         {
             return new PINReadOnlyControl(this);
         }
 
-        protected virtual Control GetIMDTabControl()
+        protected override Control GetIMDTabControl()
         {
             return new IMDControl(this);
         }
@@ -168,22 +168,22 @@ namespace VFP.Devices
             return parent;
         }
 
-        protected virtual Control GetSerialPortTabControl()
+        protected override Control GetSerialPortTabControl()
         {
             return new SerialPortControl(this);
         }
 
-        protected virtual Control GetCexTabControl()
+        protected override Control GetCexTabControl()
         {
             return new CexControl(this);
         }
 
-        protected virtual Control GetRTCTabControl()
+        protected override Control GetRTCTabControl()
         {
             return new RTCControl(this);
         }
 
-        protected virtual Control GetArcManagementTabControl()
+        protected override Control GetArcManagementTabControl()
         {
             ConfigurationPageFlowLayout parent = new ConfigurationPageFlowLayout
             {
@@ -205,7 +205,7 @@ namespace VFP.Devices
             return new RecipeControl(this, GetEditRecipeForm());
         }
 
-        protected virtual ElvoZo GetEditRecipeForm()
+        protected override ElvoZo GetEditRecipeForm()
         {
             return new EditRecipeForm(this);
         }
@@ -234,7 +234,7 @@ namespace VFP.Devices
             return technicalForm;
         }
 
-        protected virtual Control GetPINTechnicalControl()
+        protected override Control GetPINTechnicalControl()
         {
             return new PINControl(this);
         }
@@ -244,12 +244,12 @@ namespace VFP.Devices
             return new PerformanceMonitorExtendedStatisticsControl(this);
         }
 
-        protected virtual Control GetLEDPanelTechnicalControl()
+        protected override Control GetLEDPanelTechnicalControl()
         {
             return new LEDPanelControl(this);
         }
 
-        protected virtual Control GetCEXTechnicalControl()
+        protected override Control GetCEXTechnicalControl()
         {
             TechnicalPageFlowLayout retval = new TechnicalPageFlowLayout()
             {
@@ -272,7 +272,7 @@ namespace VFP.Devices
         // Builds the control-loop page. It has a three-channel RF bias slider on DAC device 0,
         // where channel 0 drives both PRI and SEC, channel 1 drives PRI and channel 2 drives SEC.
         // It also has a single DC rail slider on DAC device 1, channel 0.
-        protected virtual Control GetControlLoopTechnicalControl()
+        protected override Control GetControlLoopTechnicalControl()
         {
             LoopOperationControl loopOperation = new LoopOperationControl(this);
             DACSliderTripleControl biasSliders = new DACSliderTripleControl(this)
@@ -300,7 +300,7 @@ namespace VFP.Devices
 
         // Builds the SPI bus ADC page. Motherboard, measurement and user-card ADC readouts go on
         // the first row, and the flow break puts the two DC section ADC readouts on a second row.
-        protected virtual Control GetSPIBusDataTechnicalControl()
+        protected override Control GetSPIBusDataTechnicalControl()
         {
             AutoRefreshFlowLayoutBase parent = new AutoRefreshFlowLayoutBase();
 
@@ -320,7 +320,7 @@ namespace VFP.Devices
             return parent;
         }
 
-        protected virtual Control GetMeasurementTechnicalControl()
+        protected override Control GetMeasurementTechnicalControl()
         {
             TechnicalPageFlowLayout parent = new TechnicalPageFlowLayout
             {
@@ -337,14 +337,14 @@ namespace VFP.Devices
             return parent;
         }
 
-        protected virtual Control GetDMATechnicalControl()
+        protected override Control GetDMATechnicalControl()
         {
             return new RegisterEditorControl(this);
         }
 
         // Builds the thermistor page. The temperature readout is wrapped in an auto-refresh group,
         // while the correction control is added directly and sits below it.
-        protected virtual Control GetThermistorTechnicalControl()
+        protected override Control GetThermistorTechnicalControl()
         {
             TechnicalPageFlowLayout parent = new TechnicalPageFlowLayout()
             {
@@ -367,7 +367,7 @@ namespace VFP.Devices
 
         // Builds the User Card page with three sub-tabs: Latch, Input and Output. The layouts are
         // registered as tabs first and filled afterwards.
-        protected virtual Control GetUserCardTechnicalControl()
+        protected override Control GetUserCardTechnicalControl()
         {
             TechnicalSubTabControl retval = new TechnicalSubTabControl();
 
@@ -407,37 +407,37 @@ namespace VFP.Devices
             return retval;
         }
 
-        protected virtual Control GetFanTechnicalControl()
+        protected override Control GetFanTechnicalControl()
         {
             return new FanSpeed4Control(this);
         }
 
-        protected virtual ElvoZo GetEEPROMForm()
+        protected override ElvoZo GetEEPROMForm()
         {
             // The EEPROM form reads this model as big-endian. The Easy Button form below uses the
             // same byte order and should stay consistent with it.
             return new EEPROMForm(this, Endian.Big);
         }
 
-        protected virtual ElvoZo GetLoggingForm()
+        protected override ElvoZo GetLoggingForm()
         {
             return new LoggingForm(this);
         }
 
         // The Smith chart is built with the values 50 and 0 for this model.
-        protected virtual ElvoZo GetSmithChartForm()
+        protected override ElvoZo GetSmithChartForm()
         {
             return new SmithChartForm(this, 50, 0);
         }
 
-        protected virtual ElvoZo GetMonitorForm()
+        protected override ElvoZo GetMonitorForm()
         {
             return new MonitorForm(this);
         }
 
         // The data logging form gets both an internal log control and a communication log control
         // before it is returned.
-        protected virtual ElvoZo GetDataLoggingForm()
+        protected override ElvoZo GetDataLoggingForm()
         {
             DataLoggingForm result = new DataLoggingForm(this);
 
@@ -450,27 +450,27 @@ namespace VFP.Devices
             return result;
         }
 
-        protected virtual ElvoZo GetSweepLogForm()
+        protected override ElvoZo GetSweepLogForm()
         {
             return new SweepLogForm(this);
         }
 
-        protected virtual ElvoZo GetTuningLogForm()
+        protected override ElvoZo GetTuningLogForm()
         {
             return new TuningLogForm(this);
         }
 
-        protected virtual ElvoZo GetAutoRunForm()
+        protected override ElvoZo GetAutoRunForm()
         {
             return new AutoRunForm(this);
         }
 
-        protected virtual ElvoZo GetResetStatisticsForm()
+        protected override ElvoZo GetResetStatisticsForm()
         {
             return new ResetStatisticsForm(this);
         }
 
-        protected virtual ElvoZo GetEasyButtonForm()
+        protected override ElvoZo GetEasyButtonForm()
         {
             return new EasyButtonForm(this, Endian.Big);
         }
@@ -478,7 +478,7 @@ namespace VFP.Devices
         // Runs the three setup steps in a fixed order: logic registers, then latch names, then
         // control modes. Each step clears its own collection before filling it, so the whole
         // method can be run again.
-        protected virtual void SetupConfigurationVariables()
+        protected override void SetupConfigurationVariables()
         {
             // Logic
             SetupLogicRegisters();

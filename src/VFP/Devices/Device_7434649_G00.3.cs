@@ -46,7 +46,7 @@ namespace VFP.Devices
 		/// fetch delegate and a parse delegate that reads the entry's own slice of the returned
 		/// bytes.
 		/// </summary>
-		protected virtual void SetupLoggingEntries()
+		protected override void SetupLoggingEntries()
 		{
 			// The list is cleared here but then replaced by a new list in both branches below.
 			// Anything else holding a reference to the old list sees it empty rather than the new

@@ -760,7 +760,7 @@ namespace VFP.Devices
         #region IPINEdit
         // The PIN must be exactly 31 characters, or -1 is returned and nothing is sent. A null pin
         // throws.
-        public virtual int SetPINNumber(string pin)
+        public override int SetPINNumber(string pin)
         {
             if (pin.Length != 31)
                 return -1;

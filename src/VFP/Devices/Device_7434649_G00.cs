@@ -572,7 +572,7 @@ namespace VFP.Devices
             if (this.PIN[20] == '1') { this.Features.HALO = true; }
             if (this.PIN[23] == '1') { this.Features.IMD = true; }
         }
-        public virtual List<string> GetDeviceInfoStrings()
+        public override List<string> GetDeviceInfoStrings()
         {
             List<String> infoStrings = new List<String>();
             String str = "";
@@ -598,7 +598,7 @@ namespace VFP.Devices
             if(this.GetColdfireFPGARevisionNumber(ref str) == 0) { infoStrings.Add("Coldfire FPGA FW Rev            = " + str); }
             return infoStrings;
         }
-        public virtual List<String> GetGeneratorReadingsStrings()
+        public override List<String> GetGeneratorReadingsStrings()
         {
             List<String> readings = new List<String>();
 
@@ -651,7 +651,7 @@ namespace VFP.Devices
 
             return readings;
         }
-        public virtual List<string> GetFaultWarningStrings()
+        public override List<string> GetFaultWarningStrings()
         {
             List<String> faultWarning = new List<string>();
             List<UInt16> faults = new List<ushort>();

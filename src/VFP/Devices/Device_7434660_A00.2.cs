@@ -95,7 +95,7 @@ namespace VFP.Devices
         // Builds the basic frequency page. The base frequency control always appears; the tuning
         // parameters and gamma threshold panels are added only when the unit reports the Tuning
         // feature.
-        protected virtual Control GetBasicFrequencySubTab()
+        protected override Control GetBasicFrequencySubTab()
         {
             ConfigurationPageFlowLayout mFrequencyTabLayoutPanel = new ConfigurationPageFlowLayout();
             mFrequencyTabLayoutPanel.FlowDirection = FlowDirection.LeftToRight;
@@ -120,7 +120,7 @@ namespace VFP.Devices
 
         // Builds the advanced frequency page as a top-down column of ignition mode, frequency step
         // and frequency step gain. It is built whatever the feature flags say.
-        protected virtual Control GetAdvancedFrequencySubTab()
+        protected override Control GetAdvancedFrequencySubTab()
         {
             ConfigurationPageFlowLayout mAdvancedFrequencyTabLayout = new ConfigurationPageFlowLayout() { FlowDirection = FlowDirection.TopDown };
 
@@ -139,7 +139,7 @@ namespace VFP.Devices
 
         // Builds the pulsing tab with two sub tabs: configuration first and the read-only
         // capabilities view second. The order of the AddTab calls sets the order of the sub tabs.
-        protected virtual Control GetPulsingTabControl()
+        protected override Control GetPulsingTabControl()
         {
             ConfigurationSubTabControl subTabControl = new ConfigurationSubTabControl();
             subTabControl.AddTab("Pulsing Configuration", GetPulsingConfigurationSubTabControl(), false);
@@ -151,7 +151,7 @@ namespace VFP.Devices
         // Builds the pulsing configuration page in a top-down flow. The flow break after the sync
         // delay control starts a second column, so the slave and output controls sit apart from
         // the mode, parameter and delay controls.
-        protected virtual Control GetPulsingConfigurationSubTabControl()
+        protected override Control GetPulsingConfigurationSubTabControl()
         {
             ConfigurationPageFlowLayout mPulsingTabLayout = new ConfigurationPageFlowLayout() { FlowDirection = FlowDirection.TopDown };
             PulsingModeControl pulsingModeControl = new PulsingModeControl(this);
@@ -175,12 +175,12 @@ namespace VFP.Devices
 
         // This unit shows the PIN in read-only form on the configuration tab. The editable PIN
         // control appears only on the technical form, through GetPINTechnicalControl.
-        protected virtual Control GetPINTabControl()
+        protected override Control GetPINTabControl()
         {
             return new PINReadOnlyControl(this);
         }
 
-        protected virtual Control GetIMDTabControl()
+        protected override Control GetIMDTabControl()
         {
             return new IMDControl(this);
         }
@@ -201,7 +201,7 @@ namespace VFP.Devices
             return mSetpointRampingTabLayout;
         }
 
-        protected virtual Control GetSerialPortTabControl()
+        protected override Control GetSerialPortTabControl()
         {
             return new SerialPortControl(this);
         }
@@ -213,31 +213,31 @@ namespace VFP.Devices
             return new RecipeControl(this, GetEditRecipeForm());
         }
 
-        protected virtual Control GetCexTabControl()
+        protected override Control GetCexTabControl()
         {
             return new CexControl(this);
         }
 
-        protected virtual Control GetUserCardTabControl()
+        protected override Control GetUserCardTabControl()
         {
             return new UserReadbackFilterConfigControl(this);
         }
 
-        protected virtual Control GetRTCTabControl()
+        protected override Control GetRTCTabControl()
         {
             return new RTCControl(this);
         }
 
         // Returns the final-output variant of the recipe edit form. This is the form the recipe
         // tab opens when a recipe is edited.
-        protected virtual ElvoZo GetEditRecipeForm()
+        protected override ElvoZo GetEditRecipeForm()
         {
             return new EditRecipeFinalOutputForm(this);
         }
 
         // Builds the arc management page from the reflected-power-threshold configuration and the
         // arc status panels, placed side by side and centred.
-        protected virtual Control GetArcManagementTabControl()
+        protected override Control GetArcManagementTabControl()
         {
             ConfigurationPageFlowLayout mArcManagementTabLayout = new ConfigurationPageFlowLayout() { FlowDirection = FlowDirection.LeftToRight, Alignment = PanelAlignment.Center };
             ArcConfigurationReflectedPowerThresholdControl arcConfigurationReflectedPowerThresholdControl = new ArcConfigurationReflectedPowerThresholdControl(this);
@@ -281,7 +281,7 @@ namespace VFP.Devices
             return form;
         }
 
-        protected virtual Control GetPINTechnicalControl()
+        protected override Control GetPINTechnicalControl()
         {
             return new PINControl(this);
         }
@@ -294,7 +294,7 @@ namespace VFP.Devices
         // Builds the fan page: the operation control on top, then a group box holding the speed
         // and smoke detector readouts. Both use AnchorStyles.None and WidthAdjust.None, so they
         // keep their own widths and stay centred instead of stretching to the page.
-        protected virtual Control GetFanTechnicalControl()
+        protected override Control GetFanTechnicalControl()
         {
             TechnicalPageFlowLayout fanControl = new TechnicalPageFlowLayout() { FlowDirection = FlowDirection.TopDown, Alignment = PanelAlignment.Center };
             FanOperation4Control fanOperationControl = new FanOperation4Control(this);
@@ -318,14 +318,14 @@ namespace VFP.Devices
             return fanControl;
         }
 
-        protected virtual Control GetLEDPanelTechnicalControl()
+        protected override Control GetLEDPanelTechnicalControl()
         {
             return new LEDPanelControl(this);
         }
 
         // Builds the DC section page from the voltage offset calibration panel followed by the
         // current offset calibration panel.
-        protected virtual Control GetDCSectionTechnicalControl()
+        protected override Control GetDCSectionTechnicalControl()
         {
             TechnicalPageFlowLayout control = new TechnicalPageFlowLayout() { Alignment = PanelAlignment.Center };
             DCVoltageOffsetCalibrationControl dcSectionControl = new DCVoltageOffsetCalibrationControl(this);
@@ -339,7 +339,7 @@ namespace VFP.Devices
 
         // Builds the CEX calibration page: phase offset, amplitude scale factor and output phase
         // calibration, in that order. It is reached only when the CEX feature is present.
-        protected virtual Control GetCEXTechnicalControl()
+        protected override Control GetCEXTechnicalControl()
         {
             TechnicalPageFlowLayout cexControl = new TechnicalPageFlowLayout() { Alignment = PanelAlignment.Center };
             PhaseOffsetCalibrationControl phaseOffsetCalibrationControl = new PhaseOffsetCalibrationControl(this);
@@ -358,7 +358,7 @@ namespace VFP.Devices
         // 2 of DAC device 0 through one double-lock slider, one channel per inverter, under the
         // secondary loop control. With one inverter, only channel 1 is used, under the drive loop
         // control. In both cases the DC rail DAC is channel 0 of DAC device 1.
-        protected virtual Control GetControlLoopTechnicalControl()
+        protected override Control GetControlLoopTechnicalControl()
         {
             if (Features.TwoInverters)
             {
@@ -408,7 +408,7 @@ namespace VFP.Devices
         // Builds the SPI bus ADC page. The motherboard and RFC board ADC readouts form the first
         // row. After the flow break, the two DC section ADC readouts form the second row, using
         // the dual-inverter variants when the unit has two inverters.
-        protected virtual Control GetSPIBusDataTechnicalControl()
+        protected override Control GetSPIBusDataTechnicalControl()
         {
             AutoRefreshFlowLayoutBase spiDataControl = new AutoRefreshFlowLayoutBase();
             HFMotherboardOnboardADCControl hfMotherboardOnboardADCControl = new HFMotherboardOnboardADCControl(this);
@@ -438,7 +438,7 @@ namespace VFP.Devices
             return spiDataControl;
         }
 
-        protected virtual Control GetMeasurementTechnicalControl()
+        protected override Control GetMeasurementTechnicalControl()
         {
             TechnicalPageFlowLayout measurementDataControl = new TechnicalPageFlowLayout() { Alignment = PanelAlignment.Center };
             MeasurementDataControl measurementDataControlItem = new MeasurementDataControl(this);
@@ -450,12 +450,12 @@ namespace VFP.Devices
             return measurementDataControl;
         }
 
-        protected virtual Control GetMaskedFaultsTechnicalControl()
+        protected override Control GetMaskedFaultsTechnicalControl()
         {
             return new MaskedFaultsNVControl(this);
         }
 
-        protected virtual Control GetDMATechnicalControl()
+        protected override Control GetDMATechnicalControl()
         {
             return new RegisterEditorControl(this);
         }
@@ -464,7 +464,7 @@ namespace VFP.Devices
         // auto-refresh group box, and both switch to their dual-inverter variants together. The
         // resistance and delta-temperature correction panels are the same for both hardware types
         // and are stacked below the group.
-        protected virtual Control GetThermistorTechnicalControl()
+        protected override Control GetThermistorTechnicalControl()
         {
             TechnicalPageFlowLayout thermistorControl = new TechnicalPageFlowLayout() { Alignment = PanelAlignment.Center, FlowDirection = FlowDirection.TopDown };
             AutoRefreshGroupBase thermistorGroupBox = new AutoRefreshGroupBase();

@@ -186,7 +186,7 @@ namespace VFP.Devices {
         // Builds the user-card technical panel. The two latch views share a row at half width, and
         // each input and output panel takes a full row; controls appear in the order they are
         // added.
-        protected virtual System.Windows.Forms.Control GetUserCardTechnicalControl() {
+        protected override System.Windows.Forms.Control GetUserCardTechnicalControl() {
             UserCardBaseControl control = new UserCardBaseControl(this);
 
             InputLatchDataControl inputControl = new InputLatchDataControl(this);            
@@ -219,30 +219,30 @@ namespace VFP.Devices {
             return control;
         }
 
-        protected virtual Forms.ElvoZo GetResetStatisticsForm() {
+        protected override Forms.ElvoZo GetResetStatisticsForm() {
             return new ResetStatisticsForm(this);
         }
 
-        protected virtual Forms.ElvoZo GetEEPROMForm() {
+        protected override Forms.ElvoZo GetEEPROMForm() {
             // The EEPROM view is created with big-endian byte order; the easy-button form below
             // uses the same order.
             return new EEPROMForm(this, Endian.Big);
         }
 
-        protected virtual Forms.ElvoZo GetLoggingForm() {
+        protected override Forms.ElvoZo GetLoggingForm() {
             return new LoggingForm(this);
         }
 
-        protected virtual Forms.ElvoZo GetSmithChartForm() {
+        protected override Forms.ElvoZo GetSmithChartForm() {
             // The Smith chart is opened with the arguments 50 and 0.
             return new SmithChartForm(this, 50, 0);
         }
 
-        protected virtual Forms.ElvoZo GetMonitorForm() {
+        protected override Forms.ElvoZo GetMonitorForm() {
             return new MonitorForm(this);
         }
 
-        protected virtual Forms.ElvoZo GetDataLoggingForm() {
+        protected override Forms.ElvoZo GetDataLoggingForm() {
             // The internal and communication logging controls are made here and attached to the
             // form, so each data logging window gets its own pair.
             DataLoggingForm form = new DataLoggingForm(this);
@@ -255,26 +255,26 @@ namespace VFP.Devices {
             return form;
         }
 
-        protected virtual Forms.ElvoZo GetSweepLogForm() {
+        protected override Forms.ElvoZo GetSweepLogForm() {
             return new SweepLogForm(this);
         }
 
-        protected virtual Forms.ElvoZo GetTuningLogForm() {
+        protected override Forms.ElvoZo GetTuningLogForm() {
             return new TuningLogForm(this);
         }
 
-        protected virtual Forms.ElvoZo GetAutoRunForm() {
+        protected override Forms.ElvoZo GetAutoRunForm() {
             return new AutoRunForm(this);
         }
 
-        protected virtual Forms.ElvoZo GetEasyButtonForm() {
+        protected override Forms.ElvoZo GetEasyButtonForm() {
             return new EasyButtonForm(this, Endian.Big);
         }
 
         // Each setup step clears its own collection before filling it, so this can run again after
         // PIN or Features change without leaving stale entries. The steps do not depend on one
         // another, so their order is free.
-        protected virtual void SetupConfigurationVariables() {
+        protected override void SetupConfigurationVariables() {
             SetupControlModes();
             SetupLogicRegisters();
             SetupLatchEntries();

@@ -252,7 +252,7 @@ namespace VFP.Devices
         /// </summary>
         /// <param name="PIN"></param>
         /// <returns></returns>
-        public virtual int SetPINNumber(string PIN)
+        public override int SetPINNumber(string PIN)
         {
             // The PIN is padded with spaces to 32 characters and written at address 40 of module
             // 67, block 0, with its signature placed at offset 24. A PIN longer than 32 characters

@@ -668,7 +668,7 @@ namespace VFP.Devices
 
         // Builds the unit details as padded "label = value" lines. An item whose read fails is
         // simply left out, so the list can be shorter than the full set and can even be empty.
-        public virtual List<string> GetDeviceInfoStrings()
+        public override List<string> GetDeviceInfoStrings()
         {
             List<string> info = new List<string>();
             {
@@ -789,7 +789,7 @@ namespace VFP.Devices
 
         // Builds the live readings list. Outside ALTEVEL mode only the coldplate temperature is
         // returned.
-        public virtual List<string> GetGeneratorReadingsStrings()
+        public override List<string> GetGeneratorReadingsStrings()
         {
             List<string> info = new List<string>();
             {

@@ -9,7 +9,7 @@ namespace VFP.Devices
         /// <summary>
         /// Populate the LoggingEntries variable.
         /// </summary>
-        protected virtual void SetupLoggingEntries()
+        protected override void SetupLoggingEntries()
         {
             // Clear empties the current list instance before a new list replaces it, so any other
             // holder of that old reference also sees it empty. It throws if LoggingEntries is null

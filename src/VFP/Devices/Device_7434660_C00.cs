@@ -159,7 +159,7 @@ namespace VFP.Devices
             return control;
         }
 
-        protected virtual Control GetReflectedPowerTimerTabControl()
+        protected override Control GetReflectedPowerTimerTabControl()
         {
             return new ReflectedPowerTimerSimpleControl(this);
         }
@@ -200,7 +200,7 @@ namespace VFP.Devices
         /// Top-down flow with a break gives two columns: the threshold and measured-parameter
         /// controls first, then fault status and capabilities.
         /// </summary>
-        protected virtual Control GetPulsingStatusSubTabControl()
+        protected override Control GetPulsingStatusSubTabControl()
         {
             ConfigurationAutoRefreshFlowLayoutBase tabPanel = new ConfigurationAutoRefreshFlowLayoutBase();
             tabPanel.Flow = FlowDirection.TopDown;
@@ -236,7 +236,7 @@ namespace VFP.Devices
             return tabPanel;
         }
 
-        protected virtual ElvoZo GetStatisticsForm()
+        protected override ElvoZo GetStatisticsForm()
         {
             return new StatisticsForm(new StatisticsDisplayControl(this), new StatisticsSampleParamsControl(this));
         }

@@ -135,7 +135,7 @@ namespace VFP.Devices
 		/// Configuration tab for control loop gains
 		/// </summary>
 		/// <returns></returns>
-		protected virtual Control GetControlLoopGainTabControl()
+		protected override Control GetControlLoopGainTabControl()
 		{
 			// Virtual so a later protocol version can supply a different control loop gain tab.
 			return new ControlLoopGainControl(this);

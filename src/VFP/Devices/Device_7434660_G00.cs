@@ -82,7 +82,7 @@ namespace VFP.Devices
         /// <summary>
         /// Virtual so later revisions can swap or extend the General tab contents.
         /// </summary>
-        protected virtual Control GetGeneralTabControl()
+        protected override Control GetGeneralTabControl()
         {
             return new SetpointChangeMaskTimeControl(this);
         }

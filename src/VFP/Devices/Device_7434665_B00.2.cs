@@ -325,12 +325,12 @@ namespace VFP.Devices
             };
         }
 
-        protected virtual ElvoZo GetAEBusLogForm()
+        protected override ElvoZo GetAEBusLogForm()
         {
             return new AEBusLogForm(this);
         }
 
-        protected virtual ElvoZo GetAEBusCmdForm()
+        protected override ElvoZo GetAEBusCmdForm()
         {
             return new AEBusCmdForm(this);
         }
@@ -375,22 +375,22 @@ namespace VFP.Devices
             return configurationForm;
         }
 
-        protected virtual Control GetSerialPortTabControl()
+        protected override Control GetSerialPortTabControl()
         {
             return new SerialPortControl(this);
         }
 
-        protected virtual Control GetNetworkTabControl()
+        protected override Control GetNetworkTabControl()
         {
             return new NetworkControl(this);
         }
 
-        protected virtual Control GetWatchDogTabControl()
+        protected override Control GetWatchDogTabControl()
         {
             return new WatchdogControl(this);
         }
 
-        protected virtual Control GetPowerLimitsTabControl()
+        protected override Control GetPowerLimitsTabControl()
         {
             return new PowerLimitsControl(this);
         }
@@ -419,12 +419,12 @@ namespace VFP.Devices
             return pageFL;
         }
 
-        protected virtual Control GetRTCTabControl()
+        protected override Control GetRTCTabControl()
         {
             return new RTCControl(this);
         }
 
-        protected virtual Control GetArcManagementTabControl()
+        protected override Control GetArcManagementTabControl()
         {
             ConfigurationPageFlowLayout pageFL = new ConfigurationPageFlowLayout();
             ArcConfigurationControl arcConfigurationControl = new ArcConfigurationControl(this);
@@ -437,12 +437,12 @@ namespace VFP.Devices
             return pageFL;
         }
 
-        protected virtual Control GetCexTabControl()
+        protected override Control GetCexTabControl()
         {
             return new CexControl(this);
         }
 
-        protected virtual Control GetPulsingTabControl()
+        protected override Control GetPulsingTabControl()
         {
             ConfigurationSubTabControl subTabs = new ConfigurationSubTabControl();
             subTabs.AddTab("Pulsing Configuration", GetPulsingConfigurationSubTabControl(), false);
@@ -453,7 +453,7 @@ namespace VFP.Devices
 
         // The sync-delay and slave dual-pulsing controls are added even when dual pulsing is off,
         // because this sub-tab does not check Features.DualPulsing.
-        protected virtual Control GetPulsingConfigurationSubTabControl()
+        protected override Control GetPulsingConfigurationSubTabControl()
         {
             ConfigurationPageFlowLayout pageFL = new ConfigurationPageFlowLayout();
             pageFL.FlowDirection = FlowDirection.TopDown;
@@ -481,7 +481,7 @@ namespace VFP.Devices
 
         // This page uses the auto-refresh layout so measured pulse values keep updating; the other
         // pages use the static ConfigurationPageFlowLayout.
-        protected virtual Control GetPulsingStatusSubTabControl()
+        protected override Control GetPulsingStatusSubTabControl()
         {
             ConfigurationAutoRefreshFlowLayoutBase pageFL = new ConfigurationAutoRefreshFlowLayoutBase();
             pageFL.Flow = FlowDirection.TopDown;
@@ -494,7 +494,7 @@ namespace VFP.Devices
             return pageFL;
         }
 
-        protected virtual Control GetPulseShapingSubTabControl()
+        protected override Control GetPulseShapingSubTabControl()
         {
             ConfigurationPageFlowLayout pageFL = new ConfigurationPageFlowLayout();
             pageFL.FlowDirection = FlowDirection.LeftToRight;
@@ -509,7 +509,7 @@ namespace VFP.Devices
 
         // The Advanced sub-tab is shown only when the unit supports tuning. Fast Ignition
         // additionally needs FastIgnition, and Basic is always present.
-        protected virtual Control GetFrequencyTabControl()
+        protected override Control GetFrequencyTabControl()
         {
             ConfigurationSubTabControl subTabs = new ConfigurationSubTabControl();
             subTabs.AddTab("Basic", GetFrequencyBasicSubTabControl(), false);

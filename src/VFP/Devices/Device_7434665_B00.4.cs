@@ -61,7 +61,7 @@ namespace VFP.Devices
         // from one reply, a delegate that fetches the raw bytes, and a parser that reads one field
         // at a fixed byte offset with a fixed width. The offsets must match the reply layout of
         // the connected unit exactly.
-        protected virtual void SetupLoggingEntries()
+        protected override void SetupLoggingEntries()
         {
             // The list is rebuilt from scratch on each call, so calling this again after a mode or
             // feature change replaces the previous set instead of adding to it.

@@ -487,7 +487,7 @@ namespace VFP.Devices
 
         // Picks the first scope level whose value times 10 reaches twice MaxPower, capped at 20
         // when none does.
-        protected virtual void SetupFastDAQVariables()
+        protected override void SetupFastDAQVariables()
         {
             FastDAQVariables.Clear();
 

@@ -726,7 +726,7 @@ namespace VFP.Devices {
         }
 
         // The PIN field is padded with zeros to 32 characters.
-        public virtual int SetPINNumber(string PIN)
+        public override int SetPINNumber(string PIN)
         {
             AEBusCmdData aeData = new AEBusCmdData((byte)0x63);
             aeData.WriteString(PIN);

@@ -295,7 +295,7 @@ namespace VFP.Devices
         // Recipe editing always uses the dual pulsing form, whatever Features.DualPulsing is. A
         // derived device that needs the single-level form overrides this method;
         // GetRecipeTabControl picks up the override.
-        protected virtual ElvoZo GetEditRecipeForm()
+        protected override ElvoZo GetEditRecipeForm()
         {
             return new EditRecipeDualPulsingForm((IEditRecipeDualPulsing)this);
         }
@@ -305,12 +305,12 @@ namespace VFP.Devices
             return new DualPulsingParamConsolidatedControl((IDualPulsingParamConsolidated)this);
         }
 
-        protected virtual Control GetPINTabControl()
+        protected override Control GetPINTabControl()
         {
             return new PINReadOnlyControl((IPINReadOnly)this);
         }
 
-        protected virtual Control GetUserCardTabControl()
+        protected override Control GetUserCardTabControl()
         {
             // Top-down flow with WidthAdjust.None keeps both user card panels at their own size,
             // stacked in a single column.
@@ -324,28 +324,28 @@ namespace VFP.Devices
         #endregion
 
         #region Main Menu Functionalities
-        protected virtual ElvoZo GetSmithChartForm()
+        protected override ElvoZo GetSmithChartForm()
         {
             return new SmithChartForm(this, 50, 0);
         }
 
-        protected virtual ElvoZo GetLoggingForm()
+        protected override ElvoZo GetLoggingForm()
         {
             return new LoggingForm((ILogging)this);
         }
 
-        protected virtual ElvoZo GetMonitorForm()
+        protected override ElvoZo GetMonitorForm()
         {
             return new MonitorForm((IMonitor)this);
         }
 
-        protected virtual ElvoZo GetStatisticsForm()
+        protected override ElvoZo GetStatisticsForm()
         {
             return new StatisticsForm(new StatisticsDisplayDualPulsingControl((IStatisticsDisplay)this),
                 new StatisticsParametersDualPulsingTimeWindowControl((IStatisticsParametersDualPulsingTimeWindow)this));
         }
 
-        protected virtual ElvoZo GetFastDAQForm()
+        protected override ElvoZo GetFastDAQForm()
         {
             return new FastDAQForm((IFastDAQ)this);
         }
@@ -356,7 +356,7 @@ namespace VFP.Devices
         // Tab order here is the order shown in the technical form. "LED Panel" is added only with
         // Features.LED and "CEX" only with Features.CEX. When a feature is off, its builder method
         // is never called, so its control is not created.
-        protected virtual ElvoZo GetTechnicalForm()
+        protected override ElvoZo GetTechnicalForm()
         {
             TechnicalForm technical = new TechnicalForm();
             technical.AddTab("PIN", GetPINTechnicalControl(), false);
@@ -382,12 +382,12 @@ namespace VFP.Devices
             return technical;
         }
 
-        protected virtual Control GetPINTechnicalControl()
+        protected override Control GetPINTechnicalControl()
         {
             return new PINControl((IPINEdit)this);
         }
 
-        protected virtual Control GetControlLoopTechnicalControl()
+        protected override Control GetControlLoopTechnicalControl()
         {
             // Each slider is added in this order and appears in this order under the loop
             // operation panel. All three share one Maximum. The two RF drive sliders share
@@ -419,7 +419,7 @@ namespace VFP.Devices
             return operations;
         }
 
-        protected virtual Control GetSPIBusDataTechnicalControl()
+        protected override Control GetSPIBusDataTechnicalControl()
         {
             // AutoRefreshFlowLayoutBase is used here and on the DC section page instead of the
             // plain technical layout. The onboard ADC is placed first, then the two buck ADC
@@ -438,7 +438,7 @@ namespace VFP.Devices
             return SPIBusData;
         }
 
-        protected virtual Control GetMeasurementTechnicalControl()
+        protected override Control GetMeasurementTechnicalControl()
         {
             TechnicalPageFlowLayout bench = new TechnicalPageFlowLayout() { Alignment = PanelAlignment.Center };
             MeasurementDataControl data = new MeasurementDataControl((IMeasurementData)this);
@@ -448,7 +448,7 @@ namespace VFP.Devices
             return bench;
         }
 
-        protected virtual Control GetUserCardTechnicalControl()
+        protected override Control GetUserCardTechnicalControl()
         {
             // Latched controls go into the latch area and input and output controls into their own
             // areas. Within each area, the order of the Add calls sets the display order.
@@ -479,7 +479,7 @@ namespace VFP.Devices
             return userCard;
         }
 
-        protected virtual Control GetThermistorTechnicalControl()
+        protected override Control GetThermistorTechnicalControl()
         {
             TechnicalPageFlowLayout thermActual = new TechnicalPageFlowLayout();
             thermActual.Alignment = PanelAlignment.Center;
@@ -515,7 +515,7 @@ namespace VFP.Devices
             return thermActual;
         }
 
-        protected virtual Control GetDMATechnicalControl()
+        protected override Control GetDMATechnicalControl()
         {
             TechnicalPageFlowLayout DMAdebug = new TechnicalPageFlowLayout() { Alignment = PanelAlignment.Center };
             RegisterEditorControl editor = new RegisterEditorControl((IRegisterEditor)this);
@@ -525,17 +525,17 @@ namespace VFP.Devices
             return DMAdebug;
         }
 
-        protected virtual Control GetMaskedFaultsTechnicalControl()
+        protected override Control GetMaskedFaultsTechnicalControl()
         {
             return new MaskedFaultsNVControl((IMaskedFaultsNV)this);
         }
 
-        protected virtual Control GetPerformanceMonitorTechnicalControl()
+        protected override Control GetPerformanceMonitorTechnicalControl()
         {
             return new PerformanceMonitorStatisticsControl((IPerformanceMonitorStatistics)this);
         }
 
-        protected virtual Control GetFanTechnicalControl()
+        protected override Control GetFanTechnicalControl()
         {
             // Both children get AnchorStyles.None so that, within the centred top-down layout,
             // they stay centred instead of stretching to an edge. Fan speed and air flow share one
@@ -556,12 +556,12 @@ namespace VFP.Devices
             return FanLayout;
         }
 
-        protected virtual Control GetLEDPanelTechnicalControl()
+        protected override Control GetLEDPanelTechnicalControl()
         {
             return new LEDPanelControl((ILEDPanel)this);
         }
 
-        protected virtual Control GetDCSectionTechnicalControl()
+        protected override Control GetDCSectionTechnicalControl()
         {
             AutoRefreshFlowLayoutBase DCSectionMonitor = new AutoRefreshFlowLayoutBase();
 

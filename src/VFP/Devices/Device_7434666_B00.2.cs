@@ -363,9 +363,9 @@ namespace VFP.Devices
 
         #region Common Tool Forms and Registration Functions
 
-        protected virtual ElvoZo GetAEBusLogForm() { return new AEBusLogForm(this); }
+        protected override ElvoZo GetAEBusLogForm() { return new AEBusLogForm(this); }
         
-        protected virtual ElvoZo GetAEBusCmdForm() { return new AEBusCmdForm(this); }
+        protected override ElvoZo GetAEBusCmdForm() { return new AEBusCmdForm(this); }
 
         // Tabs appear in the order they are added. The third argument passed to AddTab differs per
         // tab and is kept as given.
@@ -403,13 +403,13 @@ namespace VFP.Devices
             return configForm;
         }
 
-        protected virtual Control GetSerialPortTabControl() { return new SerialPortControl(this); }
+        protected override Control GetSerialPortTabControl() { return new SerialPortControl(this); }
 
-        protected virtual Control GetNetworkTabControl() { return new NetworkControl(this); }
+        protected override Control GetNetworkTabControl() { return new NetworkControl(this); }
 
-        protected virtual Control GetWatchDogTabControl() { return new WatchdogControl(this); }
+        protected override Control GetWatchDogTabControl() { return new WatchdogControl(this); }
 
-        protected virtual Control GetPowerLimitsTabControl() { return new PowerLimitsControl(this); }
+        protected override Control GetPowerLimitsTabControl() { return new PowerLimitsControl(this); }
 
         protected virtual Control GetSetpointRampingTabControl()
         {
@@ -429,9 +429,9 @@ namespace VFP.Devices
             return flow;
         }
         
-        protected virtual Control GetRTCTabControl() { return new RTCControl(this); }
+        protected override Control GetRTCTabControl() { return new RTCControl(this); }
 
-        protected virtual Control GetArcManagementTabControl()
+        protected override Control GetArcManagementTabControl()
         {
             ConfigurationPageFlowLayout flow = new ConfigurationPageFlowLayout();
             flow.FlowDirection = FlowDirection.LeftToRight;
@@ -443,9 +443,9 @@ namespace VFP.Devices
             return flow;
         }
 
-        protected virtual Control GetCexTabControl() { return new CexControl(this); }
+        protected override Control GetCexTabControl() { return new CexControl(this); }
 
-        protected virtual Control GetPulsingTabControl()
+        protected override Control GetPulsingTabControl()
         {
             ConfigurationSubTabControl subTabs = new ConfigurationSubTabControl();
 
@@ -456,7 +456,7 @@ namespace VFP.Devices
             return subTabs;
         }
 
-        protected virtual Control GetPulsingConfigurationSubTabControl()
+        protected override Control GetPulsingConfigurationSubTabControl()
         {
             ConfigurationPageFlowLayout flow = new ConfigurationPageFlowLayout();
             flow.FlowDirection = FlowDirection.TopDown;
@@ -471,7 +471,7 @@ namespace VFP.Devices
             return flow;
         }
 
-        protected virtual Control GetPulsingStatusSubTabControl()
+        protected override Control GetPulsingStatusSubTabControl()
         {
             // Uses an auto-refresh layout because the measured values change at run time. The flow
             // break puts capabilities in a separate column.
@@ -485,7 +485,7 @@ namespace VFP.Devices
             return flow;
         }
 
-        protected virtual Control GetPulseShapingSubTabControl()
+        protected override Control GetPulseShapingSubTabControl()
         {
             ConfigurationPageFlowLayout flow = new ConfigurationPageFlowLayout();
             flow.FlowDirection = FlowDirection.LeftToRight;
@@ -496,7 +496,7 @@ namespace VFP.Devices
             return flow;
         }
 
-        protected virtual Control GetFrequencyTabControl()
+        protected override Control GetFrequencyTabControl()
         {
             ConfigurationSubTabControl subTabs = new ConfigurationSubTabControl();
 

@@ -206,7 +206,7 @@ namespace VFP.Devices
             return new RecipeControl(this, GetEditRecipeForm());
         }
 
-        protected virtual ElvoZo GetEditRecipeForm()
+        protected override ElvoZo GetEditRecipeForm()
         {
             // The dual-pulsing recipe editor is returned whether or not Features.DualPulsing is
             // set.
@@ -220,39 +220,39 @@ namespace VFP.Devices
             return new DualPulsingParamConsolidatedControl(this);
         }
 
-        protected virtual Control GetPINTabControl()
+        protected override Control GetPINTabControl()
         {
             return new PINReadOnlyControl(this);
         }
 
-        protected virtual ElvoZo GetSmithChartForm()
+        protected override ElvoZo GetSmithChartForm()
         {
             return new SmithChartForm(this, 50, 0);
         }
 
-        protected virtual ElvoZo GetLoggingForm()
+        protected override ElvoZo GetLoggingForm()
         {
             return new LoggingForm(this);
         }
 
-        protected virtual ElvoZo GetMonitorForm()
+        protected override ElvoZo GetMonitorForm()
         {
             return new MonitorForm(this);
         }
 
-        protected virtual ElvoZo GetStatisticsForm()
+        protected override ElvoZo GetStatisticsForm()
         {
             // Statistics combines a dual-pulsing display with the pulsing sample-time-window
             // control. Both are created fresh for each form.
             return new StatisticsForm(new StatisticsDisplayDualPulsingControl(this), new StatisticsPulsingSampleTimeWindowControl(this));
         }
 
-        protected virtual ElvoZo GetFastDAQForm()
+        protected override ElvoZo GetFastDAQForm()
         {
             return new FastDAQForm(this);
         }
 
-        protected virtual ElvoZo GetTechnicalForm()
+        protected override ElvoZo GetTechnicalForm()
         {
             var form = new TechnicalForm();
             // Tabs appear in the order they are added here. LED Panel and CEX are inserted only
@@ -282,12 +282,12 @@ namespace VFP.Devices
             return form;
         }
 
-        protected virtual Control GetPINTechnicalControl()
+        protected override Control GetPINTechnicalControl()
         {
             return new PINControl(this);
         }
 
-        protected virtual Control GetControlLoopTechnicalControl()
+        protected override Control GetControlLoopTechnicalControl()
         {
             var result = new LoopOperationControl(this);
             // Both sliders address DAC device 1. This one sets Channel = 1 for state 1, while the
@@ -310,7 +310,7 @@ namespace VFP.Devices
             return result;
         }
 
-        protected virtual Control GetSPIBusDataTechnicalControl()
+        protected override Control GetSPIBusDataTechnicalControl()
         {
             var result = new AutoRefreshFlowLayoutBase();
             var motherboardOnboardADC = new MotherboardOnboardADCControl(this);
@@ -324,7 +324,7 @@ namespace VFP.Devices
             return result;
         }
 
-        protected virtual Control GetMeasurementTechnicalControl()
+        protected override Control GetMeasurementTechnicalControl()
         {
             var layout = new TechnicalPageFlowLayout() { Alignment = PanelAlignment.Center };
 
@@ -337,7 +337,7 @@ namespace VFP.Devices
             return layout;
         }
 
-        protected virtual Control GetUserCardTechnicalControl()
+        protected override Control GetUserCardTechnicalControl()
         {
             var result = new UserCardBaseControl(this);
             var inputLatchDataControl = new InputLatchDataControl(this);
@@ -363,7 +363,7 @@ namespace VFP.Devices
             return result;
         }
 
-        protected virtual Control GetThermistorTechnicalControl()
+        protected override Control GetThermistorTechnicalControl()
         {
             var result = new VFP.Forms.Technical.TechnicalPageFlowLayout();
             result.Alignment = VFP.Forms.Common.PanelAlignment.Center;
@@ -404,7 +404,7 @@ namespace VFP.Devices
             return result;
         }
 
-        protected virtual Control GetDMATechnicalControl()
+        protected override Control GetDMATechnicalControl()
         {
             var layout = new TechnicalPageFlowLayout() { Alignment = PanelAlignment.Center };
 
@@ -417,17 +417,17 @@ namespace VFP.Devices
             return layout;
         }
 
-        protected virtual Control GetMaskedFaultsTechnicalControl()
+        protected override Control GetMaskedFaultsTechnicalControl()
         {
             return new MaskedFaultsNVControl(this);
         }
 
-        protected virtual Control GetPerformanceMonitorTechnicalControl()
+        protected override Control GetPerformanceMonitorTechnicalControl()
         {
             return new PerformanceMonitorStatisticsControl(this);
         }
 
-        protected virtual Control GetFanTechnicalControl()
+        protected override Control GetFanTechnicalControl()
         {
             var result = new TechnicalPageFlowLayout() { FlowDirection = FlowDirection.TopDown, Alignment = PanelAlignment.Center };
             var commandControl = new FanOperation4Control(this);
@@ -449,12 +449,12 @@ namespace VFP.Devices
             return result;
         }
 
-        protected virtual Control GetLEDPanelTechnicalControl()
+        protected override Control GetLEDPanelTechnicalControl()
         {
             return new LEDPanelControl(this);
         }
 
-        protected virtual Control GetDCSectionTechnicalControl()
+        protected override Control GetDCSectionTechnicalControl()
         {
             var result = new AutoRefreshFlowLayoutBase();
             var aCLine = new ACLine3PhaseControl(this);
@@ -469,7 +469,7 @@ namespace VFP.Devices
             return result;
         }
 
-        protected virtual Control GetCEXTechnicalControl()
+        protected override Control GetCEXTechnicalControl()
         {
             var result = new TechnicalPageFlowLayout() { Alignment = PanelAlignment.Center };
 
@@ -485,19 +485,19 @@ namespace VFP.Devices
             return result;
         }
 
-        protected virtual Control GetDCFaultLogTechnicalControl()
+        protected override Control GetDCFaultLogTechnicalControl()
         {
             return new DCFaultLogControl(this);
         }
 
-        protected virtual ElvoZo GetEEPROMForm()
+        protected override ElvoZo GetEEPROMForm()
         {
             // The EEPROM view is built for big-endian data, matching the easy-button form below.
             // Both must change together if the device byte order differs.
             return new EEPROMForm(this, Endian.Big);
         }
 
-        protected virtual ElvoZo GetTuningLogForm()
+        protected override ElvoZo GetTuningLogForm()
         {
             // The tuning log follows Features.DualPulsing. Recipe editing and auto-run always use
             // their dual-pulsing forms.
@@ -508,17 +508,17 @@ namespace VFP.Devices
             return new TuningLogForm(this);
         }
 
-        protected virtual ElvoZo GetSweepLogForm()
+        protected override ElvoZo GetSweepLogForm()
         {
             return new SweepLogForm(this);
         }
 
-        protected virtual ElvoZo GetResetStatisticsForm()
+        protected override ElvoZo GetResetStatisticsForm()
         {
             return new ResetStatisticsForm(this);
         }
 
-        protected virtual ElvoZo GetDataLoggingForm()
+        protected override ElvoZo GetDataLoggingForm()
         {
             // The internal and communication log controls are created here and handed to the form.
             // Each call builds a separate set.
@@ -530,19 +530,19 @@ namespace VFP.Devices
             return form;
         }
 
-        protected virtual ElvoZo GetAutoRunForm()
+        protected override ElvoZo GetAutoRunForm()
         {
             return new AutoRunDualPulsingForm(this);
         }
 
-        protected virtual ElvoZo GetEasyButtonForm()
+        protected override ElvoZo GetEasyButtonForm()
         {
             return new EasyButtonForm(this, Endian.Big);
         }
 
         // Order matters only as far as later setup reads these lists. Control modes and ignition
         // modes are rebuilt before the latch entries.
-        protected virtual void SetupConfigurationVariables()
+        protected override void SetupConfigurationVariables()
         {
             SetupControlModes();
             SetupIgnitionModes();

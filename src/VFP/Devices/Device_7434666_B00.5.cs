@@ -190,7 +190,7 @@ namespace VFP.Devices
         /// <summary>
         /// Sets the value of LoggingEntries with the default logging variables.
         /// </summary>
-        protected virtual void SetupLoggingEntries()
+        protected override void SetupLoggingEntries()
         {
             // Every branch below assigns a new list, so this Clear empties only the list instance
             // held before the call. Any other holder of that instance sees it become empty.

@@ -477,7 +477,7 @@ namespace VFP.Devices
         {
             get { return 396000000; }
         }
-        protected virtual void SetupFastDAQVariables()
+        protected override void SetupFastDAQVariables()
         {
             // Cleared first so that repeated setup does not add channels twice.
             FastDAQVariables.Clear();

@@ -872,7 +872,7 @@ namespace VFP.Devices
             return this.Comm.Execute(busCmdArray, true);
         } 
         
-        public virtual int SetPINNumber (string PIN)
+        public override int SetPINNumber (string PIN)
         {
             AECommLibrary.AEBusCmdData busCmdArray = new AECommLibrary.AEBusCmdData(0x63);
             busCmdArray.WriteString(PIN);

@@ -95,7 +95,7 @@ namespace VFP.Devices
 			return advancedTab;
 		}
 
-		protected virtual Control GetGeneralTabControl()
+		protected override Control GetGeneralTabControl()
 		{
 			return new SetpointChangeMaskTimeControl(this);
 		}

@@ -523,12 +523,12 @@ namespace VFP.Devices
             };
         }
 
-        protected virtual ElvoZo GetAEBusLogForm()
+        protected override ElvoZo GetAEBusLogForm()
         {
             return new AEBusLogForm(this);
         }
 
-        protected virtual ElvoZo GetAEBusCmdForm()
+        protected override ElvoZo GetAEBusCmdForm()
         {
             return new AEBusCmdForm(this);
         }
@@ -571,7 +571,7 @@ namespace VFP.Devices
             return ret;
         }
 
-        protected virtual Control GetSerialPortTabControl()
+        protected override Control GetSerialPortTabControl()
         {
             // Units with the MicroUSB feature get the USB variant of the serial port page.
             if (Features.MicroUSB)
@@ -581,17 +581,17 @@ namespace VFP.Devices
             return new SerialPortControl(this);
         }
 
-        protected virtual Control GetNetworkTabControl()
+        protected override Control GetNetworkTabControl()
         {
             return new NetworkControl(this);
         }
 
-        protected virtual Control GetWatchDogTabControl()
+        protected override Control GetWatchDogTabControl()
         {
             return new WatchdogControl(this);
         }
 
-        protected virtual Control GetPowerLimitsTabControl()
+        protected override Control GetPowerLimitsTabControl()
         {
             return new PowerLimitsCorrectionCoeffUserMemoryModeControl(this);
         }

@@ -40,11 +40,11 @@ namespace VFP.Devices {
         /// <summary>
         /// The RTC control fills the page by itself, without a flow layout.
         /// </summary>
-        protected virtual Control GetRTCTabControl() {
+        protected override Control GetRTCTabControl() {
             return new RTCControl(this);
         }
 
-        protected virtual Control GetArcManagementTabControl() {
+        protected override Control GetArcManagementTabControl() {
             // The arc configuration and arc status boxes are centred side by side, each at half
             // width.
             ConfigurationPageFlowLayout flpArcManagement = new ConfigurationPageFlowLayout() { FlowDirection = System.Windows.Forms.FlowDirection.LeftToRight, Alignment = PanelAlignment.Center };
@@ -58,7 +58,7 @@ namespace VFP.Devices {
         /// <summary>
         /// The CEX control likewise fills the page on its own.
         /// </summary>
-        protected virtual Control GetCexTabControl() {
+        protected override Control GetCexTabControl() {
             return new CexControl(this);
         }
 
@@ -66,7 +66,7 @@ namespace VFP.Devices {
         /// The three pulsing sub-tabs are always present. The PSYNC-IN multiplier tab depends on
         /// its feature flag and is added last, after the other tabs.
         /// </summary>
-        protected virtual Control GetPulsingTabControl() {
+        protected override Control GetPulsingTabControl() {
             ConfigurationSubTabControl stc = new ConfigurationSubTabControl();
             stc.AddTab("Pulsing Configuration", GetPulsingConfigurationSubTabControl());
             stc.AddTab("Pulsing Status", GetPulsingStatusSubTabControl());
@@ -81,7 +81,7 @@ namespace VFP.Devices {
         /// This page lays its controls out top-down. The order of the AddControl calls therefore
         /// sets their order within each column, and moving a call shifts the boxes around.
         /// </summary>
-        protected virtual Control GetPulsingConfigurationSubTabControl() {
+        protected override Control GetPulsingConfigurationSubTabControl() {
             ConfigurationPageFlowLayout flpPulsingConfiguration = new ConfigurationPageFlowLayout() { FlowDirection = System.Windows.Forms.FlowDirection.TopDown };
             PulsingModeControl pulsingModeControl = new PulsingModeControl(this);
             flpPulsingConfiguration.AddControl(pulsingModeControl, WidthAdjust.HalfWidth);
@@ -107,7 +107,7 @@ namespace VFP.Devices {
         /// The status page uses the auto-refresh base instead of the static page layout. That base
         /// is configured through Flow rather than FlowDirection.
         /// </summary>
-        protected virtual Control GetPulsingStatusSubTabControl() {
+        protected override Control GetPulsingStatusSubTabControl() {
             ConfigurationAutoRefreshFlowLayoutBase flpPulsingStatus = new ConfigurationAutoRefreshFlowLayoutBase() { Flow = System.Windows.Forms.FlowDirection.TopDown };
             flpPulsingStatus.AddControl(new PulseWarningErrorThresholdControl(this), WidthAdjust.HalfWidth);
             flpPulsingStatus.AddControl(new MeasuredPulsingParametersControl(this), WidthAdjust.HalfWidth);
@@ -122,7 +122,7 @@ namespace VFP.Devices {
         /// <summary>
         /// Both edge-ramping controls sit side by side at half width on this page.
         /// </summary>
-        protected virtual Control GetPulseShapingSubTabControl() {
+        protected override Control GetPulseShapingSubTabControl() {
             ConfigurationPageFlowLayout flpPulseShaping = new ConfigurationPageFlowLayout() { FlowDirection = System.Windows.Forms.FlowDirection.LeftToRight };
             PowerEdgeRampingDualPulsingOffStateControl edgeRampingControl = new PowerEdgeRampingDualPulsingOffStateControl(this);
             flpPulseShaping.AddControl(edgeRampingControl, WidthAdjust.HalfWidth);
@@ -131,7 +131,7 @@ namespace VFP.Devices {
             return flpPulseShaping;
         }
 
-        protected virtual Control GetFrequencyTabControl() {
+        protected override Control GetFrequencyTabControl() {
             ConfigurationSubTabControl stc = new ConfigurationSubTabControl();
             stc.AddTab("Basic", GetFrequencyBasicSubTabControl());
             if (Features.Tuning) {
@@ -280,7 +280,7 @@ namespace VFP.Devices {
         /// <summary>
         /// Creates a new form on each call, so every recipe page built here gets its own instance.
         /// </summary>
-        protected virtual ElvoZo GetEditRecipeForm() {
+        protected override ElvoZo GetEditRecipeForm() {
             return new EditRecipeDualPulsingForm(this);
         }
 
@@ -294,7 +294,7 @@ namespace VFP.Devices {
         /// <summary>
         /// Both PIN tabs are read-only views and are always shown, primary first.
         /// </summary>
-        protected virtual Control GetPINTabControl() {
+        protected override Control GetPINTabControl() {
             ConfigurationSubTabControl stc = new ConfigurationSubTabControl();
             PINReadOnlyControl cPIN = new PINReadOnlyControl(this);
             stc.AddTab("Primary PIN", cPIN);
@@ -308,7 +308,7 @@ namespace VFP.Devices {
         /// The user card boxes are added at their own width, not half width, and stack top-down
         /// with the readback filter first.
         /// </summary>
-        protected virtual Control GetUserCardTabControl() {
+        protected override Control GetUserCardTabControl() {
             ConfigurationPageFlowLayout flpUserCard = new ConfigurationPageFlowLayout() { FlowDirection = System.Windows.Forms.FlowDirection.TopDown };
             UserReadbackFilterConfigControl cUserReadbackFilterConfig = new UserReadbackFilterConfigControl(this);
             flpUserCard.AddControl(cUserReadbackFilterConfig, WidthAdjust.None);
@@ -320,7 +320,7 @@ namespace VFP.Devices {
         /// <summary>
         /// The general page currently holds only the setpoint change mask time control.
         /// </summary>
-        protected virtual Control GetGeneralTabControl() {
+        protected override Control GetGeneralTabControl() {
             return new SetpointChangeMaskTimeControl(this);
         }
 
@@ -328,7 +328,7 @@ namespace VFP.Devices {
         /// The two numeric arguments are passed to the chart form as fixed values. A derived device
         /// overrides this method to use other values.
         /// </summary>
-        protected virtual ElvoZo GetSmithChartForm() {
+        protected override ElvoZo GetSmithChartForm() {
             return new SmithChartForm(this, 50d, 0d);
         }
     }

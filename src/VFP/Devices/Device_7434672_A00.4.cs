@@ -196,17 +196,17 @@ namespace VFP.Devices
 		// Forms
 		//=====================================================================
 
-        protected virtual ElvoZo GetLoggingForm()
+        protected override ElvoZo GetLoggingForm()
 		{
 			return new LoggingForm(this);
 		}
 
-        protected virtual ElvoZo GetMonitorForm()
+        protected override ElvoZo GetMonitorForm()
         {
             return new MonitorForm(this);
         }
 
-        protected virtual ElvoZo GetStatisticsForm()
+        protected override ElvoZo GetStatisticsForm()
         {
             // The display and parameters controls are built separately against this device and
             // passed into the form, which only hosts them.
@@ -215,12 +215,12 @@ namespace VFP.Devices
             return new StatisticsForm(StatisticsDisplayDualPulsingUserControl, StatisticsParametersDualPulsingAcquisitionPercentModeTimeWindowUserControl);
         }
 
-        protected virtual ElvoZo GetFastDAQForm()         
+        protected override ElvoZo GetFastDAQForm()         
         {
             return new FastDAQForm(this);
         }
 
-		protected virtual ElvoZo GetTechnicalForm()
+		protected override ElvoZo GetTechnicalForm()
 		{
 			TechnicalForm TechnicalFormInstance = new TechnicalForm();
 
@@ -259,7 +259,7 @@ namespace VFP.Devices
 			return TechnicalFormInstance;
 		}
 
-		protected virtual Control GetPINTechnicalControl()
+		protected override Control GetPINTechnicalControl()
 		{
 			TechnicalSubTabControl PINTechnicalControl = new TechnicalSubTabControl();
 
@@ -271,7 +271,7 @@ namespace VFP.Devices
 			return PINTechnicalControl;
 		}
 
-		protected virtual Control GetControlLoopTechnicalControl()
+		protected override Control GetControlLoopTechnicalControl()
 		{
 			LoopOperationControl ControlLoopTechnicalControl = new LoopOperationControl(this);
 
@@ -292,7 +292,7 @@ namespace VFP.Devices
 			return ControlLoopTechnicalControl;
 		}
 
-		protected virtual Control GetSPIBusDataTechnicalControl()
+		protected override Control GetSPIBusDataTechnicalControl()
 		{
 			AutoRefreshFlowLayoutBase SPIBusADCDataTechnicalControl = new AutoRefreshFlowLayoutBase();
 
@@ -304,7 +304,7 @@ namespace VFP.Devices
 			return SPIBusADCDataTechnicalControl;
 		}
 
-		protected virtual Control GetMeasurementTechnicalControl()
+		protected override Control GetMeasurementTechnicalControl()
 		{
 			TechnicalPageFlowLayout MeasurementTechnicalControl = new TechnicalPageFlowLayout();
             MeasurementTechnicalControl.Alignment = PanelAlignment.Center;
@@ -316,7 +316,7 @@ namespace VFP.Devices
 			return MeasurementTechnicalControl;
 		}
 
-		protected virtual Control GetUserCardTechnicalControl()
+		protected override Control GetUserCardTechnicalControl()
 		{
 			UserCardBaseControl UserCardTechnicalControl = new UserCardBaseControl(this);
 
@@ -344,7 +344,7 @@ namespace VFP.Devices
 			return UserCardTechnicalControl;
 		}
 
-		protected virtual Control GetThermistorTechnicalControl()
+		protected override Control GetThermistorTechnicalControl()
 		{
 			TechnicalPageFlowLayout ThermistorTechnicalControl = new TechnicalPageFlowLayout();
 			ThermistorTechnicalControl.Alignment = PanelAlignment.Center;
@@ -365,7 +365,7 @@ namespace VFP.Devices
 			return ThermistorTechnicalControl;
 		}
 
-		protected virtual Control GetDMATechnicalControl()
+		protected override Control GetDMATechnicalControl()
 		{
 			TechnicalPageFlowLayout DMATechnicalControl = new TechnicalPageFlowLayout();
 			DMATechnicalControl.Alignment = PanelAlignment.Center;
@@ -378,19 +378,19 @@ namespace VFP.Devices
 			return DMATechnicalControl;
 		}
 
-		protected virtual Control GetMaskedFaultsTechnicalControl()
+		protected override Control GetMaskedFaultsTechnicalControl()
 		{
 			MaskedFaultsNVSetStateControl MaskedFaultsTechnicalControl = new MaskedFaultsNVSetStateControl(this);
 			return MaskedFaultsTechnicalControl;
 		}
 
-        protected virtual Control GetPerformanceMonitorTechnicalControl()
+        protected override Control GetPerformanceMonitorTechnicalControl()
         {
             PerformanceMonitorStatisticsControl PerformanceMonitorTechnicalControl = new PerformanceMonitorStatisticsControl(this);
             return PerformanceMonitorTechnicalControl;
         }
 
-		protected virtual Control GetFanTechnicalControl()
+		protected override Control GetFanTechnicalControl()
 		{
 			TechnicalPageFlowLayout FanTechnicalControl = new TechnicalPageFlowLayout();
             FanTechnicalControl.FlowDirection = FlowDirection.TopDown;
@@ -412,14 +412,14 @@ namespace VFP.Devices
 			return FanTechnicalControl;
 		}
 
-		protected virtual Control GetLEDPanelTechnicalControl()
+		protected override Control GetLEDPanelTechnicalControl()
 		{
 			LEDPanelControl LEDPanelTechnicalControl = new LEDPanelControl(this);
 
 			return LEDPanelTechnicalControl;
 		}
 
-		protected virtual Control GetDCSectionTechnicalControl()
+		protected override Control GetDCSectionTechnicalControl()
 		{
 			AutoRefreshGroupBase DCSectionTechnicalControl = new AutoRefreshGroupBase();
 
@@ -429,7 +429,7 @@ namespace VFP.Devices
 			return DCSectionTechnicalControl;
 		}
 
-		protected virtual Control GetCEXTechnicalControl()
+		protected override Control GetCEXTechnicalControl()
 		{
 			TechnicalPageFlowLayout CEXTechnicalControl = new TechnicalPageFlowLayout();
 			CEXTechnicalControl.Alignment = PanelAlignment.Center;
@@ -444,14 +444,14 @@ namespace VFP.Devices
 			return CEXTechnicalControl;
 		}
 
-		protected virtual Control GetDCFaultLogTechnicalControl()
+		protected override Control GetDCFaultLogTechnicalControl()
 		{
 			DCFaultLogControl DCFaultLogTechnicalControl = new DCFaultLogControl(this);
 
 			return DCFaultLogTechnicalControl;
 		}
 
-		protected virtual Control GetPulsingTechnicalControl()
+		protected override Control GetPulsingTechnicalControl()
 		{
 			MeasurementDelayTimeDualPulsingControl MeasurementDelayTimeDualPulsingTechnicalControl = new MeasurementDelayTimeDualPulsingControl(this);
 
@@ -462,14 +462,14 @@ namespace VFP.Devices
 		// Logging IAE forms
 		//=====================================================================
 
-		protected virtual ElvoZo GetEEPROMForm()
+		protected override ElvoZo GetEEPROMForm()
 		{
 			// The EEPROM view is built with big-endian byte order; the easy button form below uses
 			// the same order, so keep the two in step.
 			return new EEPROMForm(this, Endian.Big);
 		}
 
-		protected virtual ElvoZo GetTuningLogForm()
+		protected override ElvoZo GetTuningLogForm()
 		{
 			// The dual pulsing tuning log is used only on units with the dual pulsing feature;
 			// others get the single-level form.
@@ -483,17 +483,17 @@ namespace VFP.Devices
 			}
 		}
 
-		protected virtual ElvoZo GetSweepLogForm()
+		protected override ElvoZo GetSweepLogForm()
 		{
 			return new VFP.Forms.SweepLog.SweepLogForm(this);
 		}
 
-		protected virtual ElvoZo GetResetStatisticsForm()
+		protected override ElvoZo GetResetStatisticsForm()
 		{
 			return new VFP.Forms.ResetStatistics.ResetStatisticsForm(this);
 		}
 
-		protected virtual ElvoZo GetDataLoggingForm()
+		protected override ElvoZo GetDataLoggingForm()
 		{
 			// Both child controls are created against this device and handed to the form before it
 			// is returned, so the form never shows without its internal and communication logging
@@ -508,21 +508,21 @@ namespace VFP.Devices
 			return DataLogForm;
 		}
 
-		protected virtual ElvoZo GetAutoRunForm()
+		protected override ElvoZo GetAutoRunForm()
 		{
 			// The dual pulsing auto-run form is always returned here, whether or not the unit
 			// reports the dual pulsing feature.
 			return new VFP.Forms.AutoRun.AutoRunDualPulsingForm(this);
 		}
 
-		protected virtual ElvoZo GetEasyButtonForm()
+		protected override ElvoZo GetEasyButtonForm()
 		{
 			return new VFP.Forms.EasyButton.EasyButtonForm(this, Endian.Big);
 		}
 
         // Order matters only in that each step clears and rebuilds its own table; the steps do not
         // depend on one another's results.
-        protected virtual void SetupConfigurationVariables()
+        protected override void SetupConfigurationVariables()
         {
             SetupControlModes();
             SetupIgnitionModes();

@@ -208,7 +208,7 @@ namespace VFP.Devices
         // method is virtual, so a derived device can replace the whole list. An override that only
         // appends must call this first, because this method discards whatever was in the list
         // before.
-        protected virtual void SetupLoggingEntries()
+        protected override void SetupLoggingEntries()
         {
             // Clear empties the list instance that was in use before this call. Every branch below
             // then assigns a new List, so the field never keeps the cleared instance. Any other

@@ -221,7 +221,7 @@ namespace VFP.Devices
             return Comm.Execute(aeBusCmdData, true);
         }
 
-        public virtual Int32 SetPINNumber(String PIN)
+        public override Int32 SetPINNumber(String PIN)
         {
             AEBusCmdData aeBusCmdData = new AEBusCmdData(99);
             
@@ -234,7 +234,7 @@ namespace VFP.Devices
             return Comm.Execute(aeBusCmdData, true);
         }
 
-        public virtual Int32 SetPINNumber(UInt16 section, String PIN)
+        public override Int32 SetPINNumber(UInt16 section, String PIN)
         {
             AEBusCmdData aeBusCmdData = new AEBusCmdData(99);
 

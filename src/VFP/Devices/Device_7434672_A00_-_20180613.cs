@@ -553,7 +553,7 @@ namespace VFP.Devices
 
     // IFastDAQ
     public virtual int DDSClockFrequency { get { return 396000000; } }
-    protected virtual void SetupFastDAQVariables()
+    protected override void SetupFastDAQVariables()
     {
       FastDAQVariables.Clear();
 

@@ -15,7 +15,7 @@ namespace VFP.Devices
         /// only the core snapshot fields plus warnings, faults and the coldplate temperature are
         /// logged.
         /// </summary>
-        protected virtual void SetupLoggingEntries()
+        protected override void SetupLoggingEntries()
         {
             // Clearing first empties the list that other code may still hold a reference to,
             // before a new list replaces it below. Without the clear, a holder of the old list

@@ -643,7 +643,7 @@ namespace VFP.Devices
             return Comm.Execute(cmd, true);
         }
 
-        public virtual int SetPINNumber(string pin)
+        public override int SetPINNumber(string pin)
         {
             // Exactly 31 characters are required, and any other length returns -1 without touching
             // the EEPROM. A null pin throws. Encoding.Default is the system ANSI code page, so the

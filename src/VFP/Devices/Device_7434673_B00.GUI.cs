@@ -152,7 +152,7 @@ namespace VFP.Devices
     {
         // Builds the pulsing configuration page. The four half width controls flow top down into
         // two columns.
-        protected virtual Control GetPulsingTabControl()
+        protected override Control GetPulsingTabControl()
         {
             ConfigurationPageFlowLayout resultLayout = new ConfigurationPageFlowLayout { FlowDirection = FlowDirection.TopDown };
 
@@ -175,7 +175,7 @@ namespace VFP.Devices
             return resultLayout;
         }
 
-        protected virtual Control GetPINTabControl()
+        protected override Control GetPINTabControl()
         {
             return new PINReadOnlyControl(this);
         }
@@ -199,24 +199,24 @@ namespace VFP.Devices
             return resultLayout;
         }
 
-        protected virtual Control GetSerialPortTabControl()
+        protected override Control GetSerialPortTabControl()
         {
             return new SerialPortControl(this);
         }
 
-        protected virtual Control GetCexTabControl()
+        protected override Control GetCexTabControl()
         {
             return new CexControl(this);
         }
 
-        protected virtual Control GetRTCTabControl()
+        protected override Control GetRTCTabControl()
         {
             return new RTCControl(this);
         }
 
         // Arc configuration and live arc status are placed side by side, each half width, in a
         // centered left to right layout.
-        protected virtual Control GetArcManagementTabControl()
+        protected override Control GetArcManagementTabControl()
         {
             ConfigurationPageFlowLayout resultLayout = new ConfigurationPageFlowLayout
             {
@@ -240,7 +240,7 @@ namespace VFP.Devices
             return new RecipeControl(this, GetEditRecipeForm());
         }
 
-        protected virtual ElvoZo GetEditRecipeForm()
+        protected override ElvoZo GetEditRecipeForm()
         {
             return new EditRecipeForm(this);
         }
@@ -272,7 +272,7 @@ namespace VFP.Devices
             return resultForm;
         }
 
-        protected virtual Control GetPINTechnicalControl()
+        protected override Control GetPINTechnicalControl()
         {
             return new PINControl(this);
         }
@@ -282,14 +282,14 @@ namespace VFP.Devices
             return new PerformanceMonitorExtendedStatisticsControl(this);
         }
 
-        protected virtual Control GetLEDPanelTechnicalControl()
+        protected override Control GetLEDPanelTechnicalControl()
         {
             return new LEDPanelControl(this);
         }
 
         // The three CEX calibration controls share one centered technical page. This method is
         // only reached when the CEX feature is enabled.
-        protected virtual Control GetCEXTechnicalControl()
+        protected override Control GetCEXTechnicalControl()
         {
             TechnicalPageFlowLayout resultPanel = new TechnicalPageFlowLayout
             {
@@ -308,7 +308,7 @@ namespace VFP.Devices
             return resultPanel;
         }
 
-        protected virtual Control GetControlLoopTechnicalControl()
+        protected override Control GetControlLoopTechnicalControl()
         {
             LoopOperationControl loopControl = new LoopOperationControl(this);
 
@@ -328,7 +328,7 @@ namespace VFP.Devices
 
         // The flow break splits the page into rows: motherboard, measurement and user card ADCs
         // first, then the two DC section ADC blocks.
-        protected virtual Control GetSPIBusDataTechnicalControl()
+        protected override Control GetSPIBusDataTechnicalControl()
         {
             AutoRefreshFlowLayoutBase resultPanel = new AutoRefreshFlowLayoutBase();
 
@@ -352,7 +352,7 @@ namespace VFP.Devices
             return resultPanel;
         }
 
-        protected virtual Control GetMeasurementTechnicalControl()
+        protected override Control GetMeasurementTechnicalControl()
         {
             TechnicalPageFlowLayout resultPanel = new TechnicalPageFlowLayout
             {
@@ -368,12 +368,12 @@ namespace VFP.Devices
             return resultPanel;
         }
 
-        protected virtual Control GetDMATechnicalControl()
+        protected override Control GetDMATechnicalControl()
         {
             return new RegisterEditorControl(this);
         }
 
-        protected virtual Control GetThermistorTechnicalControl()
+        protected override Control GetThermistorTechnicalControl()
         {
             TechnicalPageFlowLayout surroundingControl = new TechnicalPageFlowLayout
             {
@@ -396,7 +396,7 @@ namespace VFP.Devices
             return surroundingControl;
         }
 
-        protected virtual Control GetUserCardTechnicalControl()
+        protected override Control GetUserCardTechnicalControl()
         {
             TechnicalSubTabControl resultControl = new TechnicalSubTabControl();
 
@@ -443,38 +443,38 @@ namespace VFP.Devices
             return resultControl;
         }
 
-        protected virtual Control GetFanTechnicalControl()
+        protected override Control GetFanTechnicalControl()
         {
             return new FanSpeed4SingleCommandControl(this);
         }
 
-        protected virtual ElvoZo GetEEPROMForm()
+        protected override ElvoZo GetEEPROMForm()
         {
             // The register image is read in big endian byte order; the easy button form below uses
             // the same order.
             return new EEPROMForm(this, Endian.Big);
         }
 
-        protected virtual ElvoZo GetLoggingForm()
+        protected override ElvoZo GetLoggingForm()
         {
             return new LoggingForm(this);
         }
 
-        protected virtual ElvoZo GetSmithChartForm()
+        protected override ElvoZo GetSmithChartForm()
         {
             // The 50 is passed as the chart's reference impedance, the usual 50 ohm RF system
             // value; the 0 is its second parameter as SmithChartForm defines it.
             return new SmithChartForm(this, 50, 0);
         }
 
-        protected virtual ElvoZo GetMonitorForm()
+        protected override ElvoZo GetMonitorForm()
         {
             return new MonitorForm(this);
         }
 
         // The internal and communication logging controls are built here and handed to the form,
         // so subclasses can replace either one.
-        protected virtual ElvoZo GetDataLoggingForm()
+        protected override ElvoZo GetDataLoggingForm()
         {
             DataLoggingForm resultForm = new DataLoggingForm(this);
             InternalDataLoggingControl dataLoggingControl = new InternalDataLoggingControl(this);
@@ -486,34 +486,34 @@ namespace VFP.Devices
             return resultForm;
         }
 
-        protected virtual ElvoZo GetSweepLogForm()
+        protected override ElvoZo GetSweepLogForm()
         {
             return new SweepLogForm(this);
         }
 
-        protected virtual ElvoZo GetTuningLogForm()
+        protected override ElvoZo GetTuningLogForm()
         {
             return new TuningLogForm(this);
         }
 
-        protected virtual ElvoZo GetAutoRunForm()
+        protected override ElvoZo GetAutoRunForm()
         {
             return new AutoRunForm(this);
         }
 
-        protected virtual ElvoZo GetResetStatisticsForm()
+        protected override ElvoZo GetResetStatisticsForm()
         {
             return new ResetStatisticsForm(this);
         }
 
-        protected virtual ElvoZo GetEasyButtonForm()
+        protected override ElvoZo GetEasyButtonForm()
         {
             return new EasyButtonForm(this, Endian.Big);
         }
 
         // Register areas and latch names are both derived from the part number, so PIN has to be
         // valid before this runs.
-        protected virtual void SetupConfigurationVariables()
+        protected override void SetupConfigurationVariables()
         {
             SetupLogicRegisters();
             SetupLatchEntries();

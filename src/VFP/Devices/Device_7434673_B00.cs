@@ -493,7 +493,7 @@ namespace VFP.Devices
             }
         }
 
-        public virtual List<string> GetDeviceInfoStrings()
+        public override List<string> GetDeviceInfoStrings()
         {
             var text = new List<string>();
             string s = "";
@@ -556,7 +556,7 @@ namespace VFP.Devices
 
         }
 
-        public virtual List<string> GetGeneratorReadingsStrings()
+        public override List<string> GetGeneratorReadingsStrings()
         {
             var text = new List<string>();
             byte[] data = new byte[0];
@@ -612,7 +612,7 @@ namespace VFP.Devices
             return text;
         }
 
-        public virtual List<string> GetFaultWarningStrings()
+        public override List<string> GetFaultWarningStrings()
         {
             var text = new List<string>();
             List<UInt16> faults = new List<ushort>();

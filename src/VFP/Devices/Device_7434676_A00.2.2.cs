@@ -12,7 +12,7 @@ namespace VFP.Devices
         // Setup Device Specific Configuration Variables
         //---------------------------------------------------------
         #region Setup Device Specific Configuration Variables
-        protected virtual void SetupConfigurationVariables()
+        protected override void SetupConfigurationVariables()
         {
             // Runs every per-model setup table in one place. The latch and logic register tables
             // read the PIN, so the PIN must be loaded before this runs.

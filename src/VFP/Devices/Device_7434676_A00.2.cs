@@ -182,7 +182,7 @@ namespace VFP.Devices
         /// <summary>
         /// Return the bus log form for this device type
         /// </summary>
-        protected virtual Forms.ElvoZo GetAEBusLogForm()
+        protected override Forms.ElvoZo GetAEBusLogForm()
         {
             return new Forms.AEBusLog.AEBusLogForm(this);
         }
@@ -190,7 +190,7 @@ namespace VFP.Devices
         /// <summary>
         /// Return the bus command form for this device type
         /// </summary>
-        protected virtual Forms.ElvoZo GetAEBusCmdForm()
+        protected override Forms.ElvoZo GetAEBusCmdForm()
         {
             return new Forms.AEBusCmd.AEBusCmdForm(this);
         }
@@ -198,7 +198,7 @@ namespace VFP.Devices
         /// <summary>
         /// Get the generic configuration form containing the sub controls
         /// </summary>
-        protected virtual ConfigurationForm GetConfigurationForm()
+        protected override ConfigurationForm GetConfigurationForm()
         {
             // Tabs appear in the order they are added. Some are added only when the matching
             // feature flag is set, so the tab count and positions vary by device.
@@ -251,7 +251,7 @@ namespace VFP.Devices
         /// <summary>
         /// Gets the user control used to edit the watchdog parameters.
         /// </summary>
-        protected virtual Control GetWatchDogTabControl()
+        protected override Control GetWatchDogTabControl()
         {
             return new WatchdogControl(this);
         }
@@ -259,22 +259,22 @@ namespace VFP.Devices
         /// <summary>
         /// Gets the user control used to configure the power limits
         /// </summary>
-        protected virtual Control GetPowerLimitsTabControl()
+        protected override Control GetPowerLimitsTabControl()
         {
             return new PowerLimitsCorrectionCoeffControl(this);
         }
 
-        protected virtual Control GetAutoStabilityTabControl()
+        protected override Control GetAutoStabilityTabControl()
         {
             return new AutoStabilityExtendedControl(this);
         }
 
-        protected virtual Control GetNetworkTabControl()
+        protected override Control GetNetworkTabControl()
         {
             return new NetworkControl(this);
         }
 
-        protected virtual Control GetFrequencyTabControl()
+        protected override Control GetFrequencyTabControl()
         {
             var frequencyTabControl = new ConfigurationSubTabControl();
 
@@ -290,7 +290,7 @@ namespace VFP.Devices
             return frequencyTabControl;
         }
 
-        protected virtual Control GetBasicFrequencySubTab()
+        protected override Control GetBasicFrequencySubTab()
         {
             var basicPanel = new ConfigurationPageFlowLayout() { FlowDirection = FlowDirection.LeftToRight };
 
@@ -314,7 +314,7 @@ namespace VFP.Devices
             return basicPanel;
         }
 
-        protected virtual Control GetAdvancedFrequencySubTab()
+        protected override Control GetAdvancedFrequencySubTab()
         {
             var advancedPanel = new ConfigurationPageFlowLayout() { FlowDirection = FlowDirection.TopDown };
 
@@ -337,7 +337,7 @@ namespace VFP.Devices
             return advancedPanel;
         }
 
-        protected virtual Control GetPulsingTabControl()
+        protected override Control GetPulsingTabControl()
         {
             var pulsingTabControl = new ConfigurationSubTabControl();
 
@@ -347,7 +347,7 @@ namespace VFP.Devices
             return pulsingTabControl;
         }
 
-        protected virtual Control GetPulsingConfigurationSubTabControl()
+        protected override Control GetPulsingConfigurationSubTabControl()
         {
             var pulsingConfigurationPanel = new ConfigurationPageFlowLayout() { FlowDirection = FlowDirection.TopDown };
 
@@ -373,7 +373,7 @@ namespace VFP.Devices
             return pulsingConfigurationPanel;
         }
 
-        protected virtual Control GetPulsingStatusSubTabControl()
+        protected override Control GetPulsingStatusSubTabControl()
         {
             // This panel uses the auto-refresh layout because its controls show measured and
             // status values. It sets Flow rather than FlowDirection.
@@ -398,12 +398,12 @@ namespace VFP.Devices
             return pulsingStatusPanel;
         }
 
-        protected virtual Control GetPINTabControl()
+        protected override Control GetPINTabControl()
         {
             return new PINReadOnlyControl(this);
         }
 
-        protected virtual Control GetIMDTabControl()
+        protected override Control GetIMDTabControl()
         {
             return new IMDControl(this);
         }
@@ -424,7 +424,7 @@ namespace VFP.Devices
             return rampingMemoryModePanel;
         }
 
-        protected virtual Control GetSerialPortTabControl()
+        protected override Control GetSerialPortTabControl()
         {
             return new SerialPortControl(this);
         }
@@ -436,12 +436,12 @@ namespace VFP.Devices
             return new RecipeControl(this, GetEditRecipeForm());
         }
 
-        protected virtual Control GetCexTabControl()
+        protected override Control GetCexTabControl()
         {
             return new CexControl(this);
         }
 
-        protected virtual Control GetUserCardTabControl()
+        protected override Control GetUserCardTabControl()
         {
             var flowLayoutControl = new ConfigurationPageFlowLayout() { FlowDirection = FlowDirection.TopDown };
 
@@ -455,17 +455,17 @@ namespace VFP.Devices
             return flowLayoutControl;
         }
 
-        protected virtual Control GetRTCTabControl()
+        protected override Control GetRTCTabControl()
         {
             return new RTCControl(this);
         }
 
-        protected virtual Forms.ElvoZo GetEditRecipeForm()
+        protected override Forms.ElvoZo GetEditRecipeForm()
         {
             return new EditRecipeFinalOutputForm(this);
         }
 
-        protected virtual Control GetArcManagementTabControl()
+        protected override Control GetArcManagementTabControl()
         {
             // Arc controls flow left to right and are centred, so the threshold and status
             // controls sit side by side.
@@ -480,7 +480,7 @@ namespace VFP.Devices
             return arcManagementPanel;
         }
 
-        protected virtual Control GetReflectedPowerTimerTabControl()
+        protected override Control GetReflectedPowerTimerTabControl()
         {
             return new ReflectedPowerTimerSimpleControl(this);
         }

@@ -65,7 +65,7 @@ namespace VFP.Devices
         /// Builds the reset-statistics form for this device. It is virtual so a derived model can
         /// supply a different form.
         /// </summary>
-        protected virtual ElvoZo GetResetStatisticsForm()
+        protected override ElvoZo GetResetStatisticsForm()
         {
             return new ResetStatisticsForm(this);
         }
@@ -215,7 +215,7 @@ namespace VFP.Devices
             return tf;
         }
 
-        protected virtual Control GetPINTechnicalControl()
+        protected override Control GetPINTechnicalControl()
         {
             return new PINControl(this);
         }
@@ -229,7 +229,7 @@ namespace VFP.Devices
         /// The fan page stacks two rows top-down. The operation control sits alone. Speed and smoke
         /// detector share one auto-refresh group, so they update together.
         /// </summary>
-        protected virtual Control GetFanTechnicalControl()
+        protected override Control GetFanTechnicalControl()
         {
             TechnicalPageFlowLayout flp = new TechnicalPageFlowLayout()
             {
@@ -254,7 +254,7 @@ namespace VFP.Devices
             return flp;
         }
 
-        protected virtual Control GetLEDPanelTechnicalControl()
+        protected override Control GetLEDPanelTechnicalControl()
         {
             return new LEDPanelControl(this);
         }
@@ -263,7 +263,7 @@ namespace VFP.Devices
         /// The DC Section page holds the voltage and current offset calibrations side by side,
         /// centred.
         /// </summary>
-        protected virtual Control GetDCSectionTechnicalControl()
+        protected override Control GetDCSectionTechnicalControl()
         {
             TechnicalPageFlowLayout flp = new TechnicalPageFlowLayout()
             {
@@ -282,7 +282,7 @@ namespace VFP.Devices
         /// The CEX page groups phase offset, output amplitude scale and output phase calibration.
         /// It is only reached when Features.CEX is set.
         /// </summary>
-        protected virtual Control GetCEXTechnicalControl()
+        protected override Control GetCEXTechnicalControl()
         {
             TechnicalPageFlowLayout flp = new TechnicalPageFlowLayout()
             {
@@ -305,7 +305,7 @@ namespace VFP.Devices
         /// inverters the bias slider is a double-lock control that also drives channel 2 for the
         /// second inverter.
         /// </summary>
-        protected virtual Control GetControlLoopTechnicalControl()
+        protected override Control GetControlLoopTechnicalControl()
         {
             if (Features.TwoInverters)
             {
@@ -358,7 +358,7 @@ namespace VFP.Devices
         /// break forces the two DC section ADC panels onto a second row. The dual-inverter build
         /// swaps in the DualInverter versions of both DC section panels.
         /// </summary>
-        protected virtual Control GetSPIBusDataTechnicalControl()
+        protected override Control GetSPIBusDataTechnicalControl()
         {
             AutoRefreshFlowLayoutBase flp = new AutoRefreshFlowLayoutBase();
 
@@ -387,7 +387,7 @@ namespace VFP.Devices
             return flp;
         }
 
-        protected virtual Control GetMeasurementTechnicalControl()
+        protected override Control GetMeasurementTechnicalControl()
         {
             TechnicalPageFlowLayout flp = new TechnicalPageFlowLayout()
             {
@@ -402,13 +402,13 @@ namespace VFP.Devices
             return flp;
         }
 
-        protected virtual Control GetMaskedFaultsTechnicalControl()
+        protected override Control GetMaskedFaultsTechnicalControl()
         {
             MaskedFaultsNVSetStateControl mfsss = new MaskedFaultsNVSetStateControl(this);
             return mfsss;
         }
 
-        protected virtual Control GetDMATechnicalControl()
+        protected override Control GetDMATechnicalControl()
         {
             RegisterEditorControl dma = new RegisterEditorControl(this);
             return dma;
@@ -419,7 +419,7 @@ namespace VFP.Devices
         /// share one auto-refresh group, then the two correction controls follow. Dual-inverter
         /// units get the DualInverter readouts; the correction controls are the same for both.
         /// </summary>
-        protected virtual Control GetThermistorTechnicalControl()
+        protected override Control GetThermistorTechnicalControl()
         {
             TechnicalPageFlowLayout flp = new TechnicalPageFlowLayout()
             {
@@ -462,7 +462,7 @@ namespace VFP.Devices
         /// by side; setpoint and DC bias inputs at full width; and the power DAC outputs at full
         /// width.
         /// </summary>
-        protected virtual Control GetUserCardTechnicalControl()
+        protected override Control GetUserCardTechnicalControl()
         {
             UserCardBaseControl basic = new UserCardBaseControl(this);
 
@@ -533,7 +533,7 @@ namespace VFP.Devices
         : IEEPROMDigitalSignature
         , IEEPROM
     {
-        protected virtual ElvoZo GetEEPROMForm()
+        protected override ElvoZo GetEEPROMForm()
         {
             // EEPROM contents for this model are handled as big-endian.
             return new EEPROMForm(this, Endian.Big);
@@ -545,7 +545,7 @@ namespace VFP.Devices
     partial class Device_7434676_A00
         : ILogging
     {
-        protected virtual ElvoZo GetLoggingForm()
+        protected override ElvoZo GetLoggingForm()
         {
             return new LoggingForm(this);
         }
@@ -556,7 +556,7 @@ namespace VFP.Devices
     partial class Device_7434676_A00
         : ISmithChart
     {
-        protected virtual ElvoZo GetSmithChartForm()
+        protected override ElvoZo GetSmithChartForm()
         {
             // The chart is given 50 as its real reference and 0 as its imaginary reference, which
             // fits the usual 50-ohm resistive normalisation.
@@ -569,7 +569,7 @@ namespace VFP.Devices
     partial class Device_7434676_A00
         : IMonitor
     {
-        protected virtual ElvoZo GetMonitorForm()
+        protected override ElvoZo GetMonitorForm()
         {
             return new MonitorForm(this);
         }
@@ -587,7 +587,7 @@ namespace VFP.Devices
         /// The data logging form gets its internal and communication log controls after it is
         /// built. Both are created against this device.
         /// </summary>
-        protected virtual ElvoZo GetDataLoggingForm()
+        protected override ElvoZo GetDataLoggingForm()
         {
             DataLoggingForm dllf = new DataLoggingForm(this);
 
@@ -606,7 +606,7 @@ namespace VFP.Devices
     partial class Device_7434676_A00
         : ISweepLog
     {
-        protected virtual ElvoZo GetSweepLogForm()
+        protected override ElvoZo GetSweepLogForm()
         {
             return new SweepLogForm(this);
         }
@@ -617,7 +617,7 @@ namespace VFP.Devices
     partial class Device_7434676_A00
         : ITuningLog
     {
-        protected virtual ElvoZo GetTuningLogForm()
+        protected override ElvoZo GetTuningLogForm()
         {
             return new TuningLogForm(this);
         }
@@ -627,7 +627,7 @@ namespace VFP.Devices
     #region AutoRun
     partial class Device_7434676_A00
     {
-        protected virtual ElvoZo GetAutoRunForm()
+        protected override ElvoZo GetAutoRunForm()
         {
             return new AutoRunForm(this);
         }
@@ -643,7 +643,7 @@ namespace VFP.Devices
         /// The statistics form is given its display and sample-parameter controls rather than the
         /// device itself.
         /// </summary>
-        protected virtual ElvoZo GetStatisticsForm()
+        protected override ElvoZo GetStatisticsForm()
         {
             StatisticsDisplayControl dc = new StatisticsDisplayControl(this);
             StatisticsSampleParamsControl spc = new StatisticsSampleParamsControl(this);
@@ -656,7 +656,7 @@ namespace VFP.Devices
     partial class Device_7434676_A00
         : IEasyButton
     {
-        protected virtual ElvoZo GetEasyButtonForm()
+        protected override ElvoZo GetEasyButtonForm()
         {
             // Easy button data uses the same big-endian byte order as the EEPROM form.
             return new EasyButtonForm(this, Endian.Big);

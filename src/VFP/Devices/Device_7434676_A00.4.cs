@@ -13,7 +13,7 @@ namespace VFP.Devices
         /// changes. The Statistics category is appended last, after the mode-specific list, and
         /// only when the device reports that feature.
         /// </summary>
-        protected virtual void SetupLoggingEntries()
+        protected override void SetupLoggingEntries()
         {
             // Empties the current list before either branch assigns a new one. Both branches then
             // replace LoggingEntries with a fresh list, so no entry from an earlier setup survives

@@ -320,7 +320,7 @@ namespace VFP.Devices
             return Comm.Execute(commandObject, true);
         }
 
-        public virtual int SetPINNumber(string PIN)
+        public override int SetPINNumber(string PIN)
         {
             // Pads the PIN to 32 characters before encoding it with the system ANSI code page,
             // then writes it at address 40 of module 67 through the re-signing write, with the

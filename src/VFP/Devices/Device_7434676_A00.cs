@@ -547,7 +547,7 @@ namespace VFP.Devices
         /// Gets a list of strings that contain all device attribute values
         /// </summary>
         /// <returns>String list which contains all device attributes and their values</returns>
-        public virtual List<string> GetDeviceInfoStrings()
+        public override List<string> GetDeviceInfoStrings()
         {
             List<string> infoList = new List<string>();
             // value and value2 are reused for every query. A line is added only when the queries

@@ -883,7 +883,7 @@ namespace VFP.Devices
         /// </summary>
         /// <param name="PIN">New key. As string</param>
         /// <returns>0: No Error</returns>
-        public virtual int SetPINNumber(string PIN)
+        public override int SetPINNumber(string PIN)
         {
             AEBusCmdData oCMD = new AEBusCmdData(99);//0x63
             oCMD.WriteString(PIN);

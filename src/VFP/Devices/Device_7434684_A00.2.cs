@@ -363,19 +363,19 @@ namespace VFP.Devices
             return Features.HALO;
         }
 
-        protected virtual ElvoZo GetAEBusLogForm()
+        protected override ElvoZo GetAEBusLogForm()
         {
             return new AEBusLogForm(this);
         }
 
-        protected virtual ElvoZo GetAEBusCmdForm()
+        protected override ElvoZo GetAEBusCmdForm()
         {
             return new AEBusCmdForm(this);
         }
 
         // Tabs appear in the order they are added, with feature-gated tabs keeping their fixed
         // place between the others.
-        protected virtual ConfigurationForm GetConfigurationForm()
+        protected override ConfigurationForm GetConfigurationForm()
         {
             ConfigurationForm form = new ConfigurationForm();
             form.AddTab("Serial Port", GetSerialPortTabControl(), true);
@@ -404,27 +404,27 @@ namespace VFP.Devices
             return form;
         }
 
-        protected virtual Control GetWatchDogTabControl()
+        protected override Control GetWatchDogTabControl()
         {
             return new WatchdogControl(this);
         }
 
-        protected virtual Control GetPowerLimitsTabControl()
+        protected override Control GetPowerLimitsTabControl()
         {
             return new PowerLimitsCorrectionCoeffControl(this);
         }
 
-        protected virtual Control GetAutoStabilityTabControl()
+        protected override Control GetAutoStabilityTabControl()
         {
             return new AutoStabilityExtendedControl(this);
         }   
 
-        protected virtual Control GetNetworkTabControl()
+        protected override Control GetNetworkTabControl()
         {
             return new NetworkControl(this);
         }
 
-        protected virtual Control GetFrequencyTabControl()
+        protected override Control GetFrequencyTabControl()
         {
             // Advanced, Fast Ignition and Model Based are nested under Tuning, so a unit without
             // tuning shows only the Basic sub tab even if it has the other flags.
@@ -442,7 +442,7 @@ namespace VFP.Devices
         }
         
 
-        protected virtual Control GetBasicFrequencySubTab()
+        protected override Control GetBasicFrequencySubTab()
         {
             if (Features.DualPulsing)
             {

@@ -165,7 +165,7 @@ namespace VFP.Devices
         #region Frequency and subtabs...
 
         //@override
-        protected virtual Control GetAdvancedFrequencySubTab()
+        protected override Control GetAdvancedFrequencySubTab()
         {
             // Dual-level pulsing uses a layout whose content depends on the pulse state; otherwise
             // a plain page flow layout holds the same controls. Both branches must add the same
@@ -287,7 +287,7 @@ namespace VFP.Devices
         #region Pulsing and subtabs...
 
         //@override
-        protected virtual Control GetPulsingTabControl()
+        protected override Control GetPulsingTabControl()
         {
             ConfigurationSubTabControl configurationSubTabControl = new ConfigurationSubTabControl();
 
@@ -301,7 +301,7 @@ namespace VFP.Devices
         }
 
         //@override
-        protected virtual Control GetPulsingConfigurationSubTabControl()
+        protected override Control GetPulsingConfigurationSubTabControl()
         {
             ConfigurationPageFlowLayout flowLayout = new ConfigurationPageFlowLayout() { FlowDirection = FlowDirection.TopDown };
 
@@ -328,7 +328,7 @@ namespace VFP.Devices
         }
 
         //@override
-        protected virtual Control GetPulsingStatusSubTabControl()
+        protected override Control GetPulsingStatusSubTabControl()
         {
             // The status page uses an auto-refresh layout, so the measured values and warning or
             // fault states it holds are re-read while shown, unlike the static configuration
@@ -355,7 +355,7 @@ namespace VFP.Devices
         }
 
         //@override
-        protected virtual Control GetPulseShapingSubTabControl()
+        protected override Control GetPulseShapingSubTabControl()
         {
             ConfigurationPageFlowLayout flowLayout = new ConfigurationPageFlowLayout() { FlowDirection = FlowDirection.LeftToRight };
 
@@ -373,7 +373,7 @@ namespace VFP.Devices
         #region PIN tab...
 
         //@override
-        protected virtual Control GetPINTabControl()
+        protected override Control GetPINTabControl()
         {
             // The configuration PIN tab is read-only. The editable PIN control is on the technical
             // form (see GetPINTechnicalControl).
@@ -385,7 +385,7 @@ namespace VFP.Devices
         #region IMD tab...
 
         //@override
-        protected virtual Control GetIMDTabControl()
+        protected override Control GetIMDTabControl()
         {
             return new IMDControl(this);
         }
@@ -432,7 +432,7 @@ namespace VFP.Devices
         #region Serial port tab...
 
         //@override
-        protected virtual Control GetSerialPortTabControl()
+        protected override Control GetSerialPortTabControl()
         {
             return new SerialPortControl(this);
         }
@@ -454,7 +454,7 @@ namespace VFP.Devices
         #region CEX tab...
 
         //@override
-        protected virtual Control GetCexTabControl()
+        protected override Control GetCexTabControl()
         {
             return new CexControl(this);
         }
@@ -464,7 +464,7 @@ namespace VFP.Devices
         #region User card tab...
 
         //@override
-        protected virtual Control GetUserCardTabControl()
+        protected override Control GetUserCardTabControl()
         {
             // The user card panels keep their natural width (WidthAdjust.None) and stack top-down
             // in the order readback filter, low scale, configuration.
@@ -487,7 +487,7 @@ namespace VFP.Devices
         #region RTC tab...
 
         //@override
-        protected virtual Control GetRTCTabControl()
+        protected override Control GetRTCTabControl()
         {
             return new RTCControl(this);
         }
@@ -504,7 +504,7 @@ namespace VFP.Devices
         //
         // These are used similar to the GetXxxxTabControl methods in the above section for Configuration Tabs
 
-        protected virtual ElvoZo GetEditRecipeForm()
+        protected override ElvoZo GetEditRecipeForm()
         {
             // This model always edits recipes with the dual-pulsing final-output form, whether or
             // not dual-level pulsing is supported.
@@ -513,7 +513,7 @@ namespace VFP.Devices
 
         // Unlike its neighbours, this loader has no //@override marker, though it is virtual like
         // the rest.
-        protected virtual Control GetArcManagementTabControl()
+        protected override Control GetArcManagementTabControl()
         {
             // The arc threshold configuration and the arc status panels are centered side by side
             // at half width each.
@@ -533,13 +533,13 @@ namespace VFP.Devices
         }
 
         //@override
-        protected virtual Control GetControlLoopGainTabControl()
+        protected override Control GetControlLoopGainTabControl()
         {
             return new ControlLoopGainControl(this);
         }
 
         //@override
-        protected virtual Control GetReflectedPowerTimerTabControl()
+        protected override Control GetReflectedPowerTimerTabControl()
         {
             return new ReflectedPowerTimerControl(this);
         }
@@ -590,7 +590,7 @@ namespace VFP.Devices
         }
 
         //@override
-        protected virtual Control GetPINTechnicalControl()
+        protected override Control GetPINTechnicalControl()
         {
             return new PINControl(this);
         }

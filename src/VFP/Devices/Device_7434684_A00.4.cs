@@ -138,7 +138,7 @@ namespace VFP.Devices
 
 		// Each technical page getter is virtual so a derived model can replace one page while
 		// keeping the rest.
-		protected virtual Control GetFanTechnicalControl()
+		protected override Control GetFanTechnicalControl()
 		{
 			// TopDown stacks the fan operation control above the auto-refresh group.
 			var layout = new Forms.Technical.TechnicalPageFlowLayout
@@ -163,12 +163,12 @@ namespace VFP.Devices
 			return layout;
 		}
 
-		protected virtual Control GetLEDPanelTechnicalControl()
+		protected override Control GetLEDPanelTechnicalControl()
 		{
 			return new Forms.Technical.LEDPanel.LEDPanelControl(this);
 		}
 
-		protected virtual Control GetDCSectionTechnicalControl()
+		protected override Control GetDCSectionTechnicalControl()
 		{
 			var layout = new Forms.Technical.TechnicalPageFlowLayout { Alignment = Forms.Common.PanelAlignment.Center };
 
@@ -181,7 +181,7 @@ namespace VFP.Devices
 			return layout;
 		}
 
-		protected virtual Control GetCEXTechnicalControl()
+		protected override Control GetCEXTechnicalControl()
 		{
 			var layout = new Forms.Technical.TechnicalPageFlowLayout { Alignment = Forms.Common.PanelAlignment.Center};
 
@@ -197,7 +197,7 @@ namespace VFP.Devices
 			return layout;
 		}
 
-		protected virtual Control GetControlLoopTechnicalControl()
+		protected override Control GetControlLoopTechnicalControl()
 		{
 			// The dual-inverter build uses the secondary loop control and a double-lock RF bias
 			// slider that drives channels 1 and 2 of DAC device 0, one per inverter.
@@ -254,7 +254,7 @@ namespace VFP.Devices
 			}
 		}
 
-		protected virtual Control GetSPIBusDataTechnicalControl()
+		protected override Control GetSPIBusDataTechnicalControl()
 		{
 			var layout = new Forms.Technical.AutoRefreshFlowLayoutBase();
 
@@ -288,7 +288,7 @@ namespace VFP.Devices
 			return layout;
 		}
 
-		protected virtual Control GetMeasurementTechnicalControl()
+		protected override Control GetMeasurementTechnicalControl()
 		{
 			var layout = new Forms.Technical.TechnicalPageFlowLayout { Alignment = Forms.Common.PanelAlignment.Center};
 
@@ -301,17 +301,17 @@ namespace VFP.Devices
 			return layout;
 		}
 
-		protected virtual Control GetMaskedFaultsTechnicalControl()
+		protected override Control GetMaskedFaultsTechnicalControl()
 		{
 			return new Forms.Technical.MaskedFaults.MaskedFaultsNVSetStateControl(this);
 		}
 
-		protected virtual Control GetDMATechnicalControl()
+		protected override Control GetDMATechnicalControl()
 		{
 			return new Forms.Technical.DMA.RegisterEditorControlDualPulsing(this);
 		}
 
-		protected virtual Control GetThermistorTechnicalControl()
+		protected override Control GetThermistorTechnicalControl()
 		{
 			var layout = new Forms.Technical.TechnicalPageFlowLayout {
 				 Alignment = Forms.Common.PanelAlignment.Center,
@@ -348,7 +348,7 @@ namespace VFP.Devices
 			return layout;
 		}
 
-		protected virtual Control GetUserCardTechnicalControl()
+		protected override Control GetUserCardTechnicalControl()
 		{
 			var layout = new Forms.Technical.UserCard.UserCardBaseControl(this);
 
@@ -383,36 +383,36 @@ namespace VFP.Devices
 			return layout;
 		}
 
-		protected virtual Forms.ElvoZo GetResetStatisticsForm()
+		protected override Forms.ElvoZo GetResetStatisticsForm()
 		{
 			return new Forms.ResetStatistics.ResetStatisticsForm(this);
 		}
 
-		protected virtual Forms.ElvoZo GetEEPROMForm()
+		protected override Forms.ElvoZo GetEEPROMForm()
 		{
 			// The EEPROM image is read and written as big-endian for this device; the easy button
 			// form uses the same byte order.
 			return new Forms.EEPROM.EEPROMForm(this, Forms.EEPROM.Endian.Big);
 		}
 
-		protected virtual Forms.ElvoZo GetLoggingForm()
+		protected override Forms.ElvoZo GetLoggingForm()
 		{
 			return new Forms.Logging.LoggingForm(this);
 		}
 
-		protected virtual Forms.ElvoZo GetSmithChartForm()
+		protected override Forms.ElvoZo GetSmithChartForm()
 		{
 			// The Smith chart is built with 50.0 and 0.0, matching a 50 ohm real reference
 			// impedance with no imaginary part.
 			return new Forms.SmithChart.SmithChartForm(this, 50.0, 0.0);
 		}
 
-		protected virtual Forms.ElvoZo GetMonitorForm()
+		protected override Forms.ElvoZo GetMonitorForm()
 		{
 			return new Forms.Monitor.MonitorForm(this);
 		}
 
-		protected virtual Forms.ElvoZo GetDataLoggingForm()
+		protected override Forms.ElvoZo GetDataLoggingForm()
 		{
 			Forms.DataLogging.DataLoggingForm form = new Forms.DataLogging.DataLoggingForm(this);
 
@@ -427,11 +427,11 @@ namespace VFP.Devices
 			return form;
 		}
 
-		protected virtual Forms.ElvoZo GetSweepLogForm() 
+		protected override Forms.ElvoZo GetSweepLogForm() 
 		{
             return new Forms.SweepLog.SweepLogWithPSyncInputTrigger(this);
 		}
-		protected virtual Forms.ElvoZo GetTuningLogForm()
+		protected override Forms.ElvoZo GetTuningLogForm()
 		{
             // Dual pulsing units get the dual pulsing tuning log; all others fall back to the
             // standard one.
@@ -442,7 +442,7 @@ namespace VFP.Devices
             return new Forms.TuningLog.TuningLogForm(this);
 		}
 
-		protected virtual Forms.ElvoZo GetStatisticsForm()
+		protected override Forms.ElvoZo GetStatisticsForm()
 		{
 			// Statistics always use the dual pulsing display and percent-mode acquisition
 			// parameters, whether or not dual pulsing is enabled.
@@ -450,24 +450,24 @@ namespace VFP.Devices
 													   new Forms.Statistics.StatisticsParametersDualPulsingAcquisitionPercentModeControl(this));
 		}
 
-		protected virtual Forms.ElvoZo GetFastDAQForm()
+		protected override Forms.ElvoZo GetFastDAQForm()
 		{
 			return new Forms.FastDAQ.FastDAQForm(this);
 		}
 
-		protected virtual Forms.ElvoZo GetAutoRunForm()
+		protected override Forms.ElvoZo GetAutoRunForm()
 		{
 			return new Forms.AutoRun.AutoRunForm(this);
 		}
 
-		protected virtual Forms.ElvoZo GetEasyButtonForm()
+		protected override Forms.ElvoZo GetEasyButtonForm()
 		{
 			return new Forms.EasyButton.EasyButtonForm(this, Forms.EEPROM.Endian.Big);
 		}
 
 		// Order of setup steps: each step clears and refills its own table, so the tables do not
 		// depend on each other, and calling this again rebuilds them without duplicate keys.
-		protected virtual void SetupConfigurationVariables()
+		protected override void SetupConfigurationVariables()
 		{
 			SetupControlModes();
 			SetupIgnitionModes();

@@ -217,7 +217,7 @@ namespace VFP.Devices
         // beside it. When a field is added or moved, its offset, its width (byte 1, ushort 2,
         // int/uint 4, power 2, impedance 4) and its request must all change together. If they
         // don't, the entry decodes neighbouring bytes without any error.
-        protected virtual void SetupLoggingEntries()
+        protected override void SetupLoggingEntries()
         {
             // Empties the list object held before this call; every branch below then assigns a new
             // list. Any code still holding the old list reference sees it empty rather than stale.

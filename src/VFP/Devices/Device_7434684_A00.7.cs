@@ -223,7 +223,7 @@ namespace VFP.Devices
             return result;
         }
 
-        public virtual List<string> GetLoggingStatisticsValues()
+        public override List<string> GetLoggingStatisticsValues()
         {
             List<string> values = new List<string>();
 

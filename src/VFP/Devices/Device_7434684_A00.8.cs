@@ -18,7 +18,7 @@ namespace VFP.Devices
         // Fast DAQ
         //////////////////////////////////////////////////////////////////////////
         #region FastDAQ
-        protected virtual void SetupFastDAQVariables()
+        protected override void SetupFastDAQVariables()
         {
             // Rebuilds the fast-capture channel list from the current MaxPower and frequency
             // range, so it must run again after those change. Channel order here is the order the

@@ -70,7 +70,7 @@ namespace VFP.Devices
             return (forms);
         }
 
-        protected virtual ElvoZo GetCustomerDataLoggingForm()
+        protected override ElvoZo GetCustomerDataLoggingForm()
         {
             return (new CustomerInternalDataLoggingForm(this));
         }

@@ -916,7 +916,7 @@ namespace VFP.Devices
         /// The PIN field is fixed at 32 bytes on the bus, so the text is followed by zero fill up
         /// to that size. PIN must be at most 32 characters, or the filler count becomes negative.
         /// </summary>
-        public virtual int SetPINNumber(ushort section, string PIN)
+        public override int SetPINNumber(ushort section, string PIN)
         {
             var dataContainer = new AEBusCmdData((byte)CommandCodes.SetPINNumber);
 

@@ -322,7 +322,7 @@ namespace VFP.Devices
         /// <summary>
         /// This form logs all commands to and from the generator. For new devices, override this function for advanced commands used by new form elements.
         /// </summary>
-        protected virtual ElvoZo GetAEBusLogForm()
+        protected override ElvoZo GetAEBusLogForm()
         {
             return new AEBusLogForm(this);
         }
@@ -330,7 +330,7 @@ namespace VFP.Devices
         /// <summary>
         /// This form allows sending basic commands to the generator. For new devices, override this function for advanced commands used by new form elements.
         /// </summary>
-        protected virtual ElvoZo GetAEBusCmdForm()
+        protected override ElvoZo GetAEBusCmdForm()
         {
             return new AEBusCmdForm(this);
         }
@@ -367,7 +367,7 @@ namespace VFP.Devices
         /// <summary>
         /// Override if you wish to change the configuration of the serial port tab.
         /// </summary>
-        protected virtual Control GetSerialPortTabControl()
+        protected override Control GetSerialPortTabControl()
         {
             return new SerialPortControl(this);
         }
@@ -375,7 +375,7 @@ namespace VFP.Devices
         /// <summary>
         /// Override if you wish to change the configuration of the network tab.
         /// </summary>
-        protected virtual Control GetNetworkTabControl()
+        protected override Control GetNetworkTabControl()
         {
             return new NetworkControl(this);
         }
@@ -383,7 +383,7 @@ namespace VFP.Devices
         /// <summary>
         /// Override if you wish to change the configuration of the watchdog tab.
         /// </summary>
-        protected virtual Control GetWatchDogTabControl()
+        protected override Control GetWatchDogTabControl()
         {
             return new WatchdogControl(this);
         }
@@ -391,7 +391,7 @@ namespace VFP.Devices
         /// <summary>
         /// Override if you wish to change the configuration of the power limits tab.
         /// </summary>
-        protected virtual Control GetPowerLimitsTabControl()
+        protected override Control GetPowerLimitsTabControl()
         {
             return new PowerLimitsControl(this);
         }
@@ -426,7 +426,7 @@ namespace VFP.Devices
         /// <summary>
         /// Override if you wish to change the configuration of the real-time clock configuration tab.
         /// </summary>
-        protected virtual Control GetRTCTabControl()
+        protected override Control GetRTCTabControl()
         {
             return new RTCControl(this);
         }
@@ -434,7 +434,7 @@ namespace VFP.Devices
         /// <summary>
         /// Override if you wish to change the configuration of the arc management tab.
         /// </summary>
-        protected virtual Control GetArcManagementTabControl()
+        protected override Control GetArcManagementTabControl()
         {
             ConfigurationPageFlowLayout arcMngmt = new ConfigurationPageFlowLayout();
 
@@ -452,7 +452,7 @@ namespace VFP.Devices
         /// <summary>
         /// Override if you wish to change the configuration of the CEX tab.
         /// </summary>
-        protected virtual Control GetCexTabControl()
+        protected override Control GetCexTabControl()
         {
             return new CexControl(this);
         }
@@ -460,7 +460,7 @@ namespace VFP.Devices
         /// <summary>
         /// Override if you wish to change the configuration of the pulsing tab.
         /// </summary>
-        protected virtual Control GetPulsingTabControl()
+        protected override Control GetPulsingTabControl()
         {
             ConfigurationSubTabControl pulsingTab = new ConfigurationSubTabControl();
 
@@ -474,7 +474,7 @@ namespace VFP.Devices
         /// <summary>
         /// Override if you wish to change the configuration of the pulsing configuration subtab.
         /// </summary>
-        protected virtual Control GetPulsingConfigurationSubTabControl()
+        protected override Control GetPulsingConfigurationSubTabControl()
         {
             ConfigurationPageFlowLayout pulsControl = new ConfigurationPageFlowLayout();
             pulsControl.FlowDirection = FlowDirection.TopDown;
@@ -505,7 +505,7 @@ namespace VFP.Devices
         /// <summary>
         /// Override if you wish to change the configuration of the pulsing status subtab.
         /// </summary>
-        protected virtual Control GetPulsingStatusSubTabControl()
+        protected override Control GetPulsingStatusSubTabControl()
         {
             ConfigurationAutoRefreshFlowLayoutBase pulsStatus = new ConfigurationAutoRefreshFlowLayoutBase();
             pulsStatus.Flow = FlowDirection.TopDown;
@@ -525,7 +525,7 @@ namespace VFP.Devices
         /// <summary>
         /// Override if you wish to change the configuration of the pulse shaping subtab.
         /// </summary>
-        protected virtual Control GetPulseShapingSubTabControl()
+        protected override Control GetPulseShapingSubTabControl()
         {
             ConfigurationPageFlowLayout pulseShaping = new ConfigurationPageFlowLayout();
             pulseShaping.FlowDirection = FlowDirection.LeftToRight;
@@ -542,7 +542,7 @@ namespace VFP.Devices
         /// <summary>
         /// Override if you wish to change the configuration of the frequency tab.
         /// </summary>
-        protected virtual Control GetFrequencyTabControl ()
+        protected override Control GetFrequencyTabControl ()
         {
             ConfigurationSubTabControl frequencyTab = new ConfigurationSubTabControl();
 

@@ -197,7 +197,7 @@ namespace VFP.Devices
 
         // Recipe editing always uses the dual-pulsing edit form, even when Features.DualPulsing is
         // off. A subclass overrides this method to change it.
-        protected virtual ElvoZo GetEditRecipeForm()
+        protected override ElvoZo GetEditRecipeForm()
         {
             return new EditRecipeDualPulsingForm(this);
         }
@@ -207,12 +207,12 @@ namespace VFP.Devices
             return new DualPulsingParamConsolidatedControl(this);
         }
 
-        protected virtual Control GetPINTabControl()
+        protected override Control GetPINTabControl()
         {
             return new PINReadOnlyControl(this);
         }
 
-        protected virtual Control GetUserCardTabControl()
+        protected override Control GetUserCardTabControl()
         {
             var panel = new ConfigurationPageFlowLayout() { FlowDirection = FlowDirection.TopDown };
 
@@ -225,35 +225,35 @@ namespace VFP.Devices
             return panel;
         }
 
-        protected virtual ElvoZo GetSmithChartForm()
+        protected override ElvoZo GetSmithChartForm()
         {
             // The Smith chart gets 50d and 0d as fixed arguments for every unit of this model.
             return new SmithChartForm(this, 50d, 0d);
         }
 
-        protected virtual ElvoZo GetLoggingForm()
+        protected override ElvoZo GetLoggingForm()
         {
             return new LoggingForm(this);
         }
 
-        protected virtual ElvoZo GetMonitorForm()
+        protected override ElvoZo GetMonitorForm()
         {
             return new MonitorForm(this);
         }
 
-        protected virtual ElvoZo GetStatisticsForm()
+        protected override ElvoZo GetStatisticsForm()
         {
             // Statistics always pairs the dual-pulsing display with the dual-pulsing time-window
             // parameters, whatever the feature flags say.
             return new StatisticsForm(new StatisticsDisplayDualPulsingControl(this), new StatisticsParametersDualPulsingTimeWindowControl(this));
         }
 
-        protected virtual ElvoZo GetFastDAQForm()
+        protected override ElvoZo GetFastDAQForm()
         {
             return new FastDAQForm(this);
         }
 
-        protected virtual ElvoZo GetTechnicalForm()
+        protected override ElvoZo GetTechnicalForm()
         {
             var form = new Forms.Technical.TechnicalForm();
 
@@ -282,12 +282,12 @@ namespace VFP.Devices
             return form;
         }
 
-        protected virtual Control GetPINTechnicalControl()
+        protected override Control GetPINTechnicalControl()
         {
             return new PINControl(this);
         }
 
-        protected virtual Control GetControlLoopTechnicalControl()
+        protected override Control GetControlLoopTechnicalControl()
         {
             var panel = new LoopOperationControl(this);
 
@@ -320,7 +320,7 @@ namespace VFP.Devices
             return panel;
         }
 
-        protected virtual Control GetSPIBusDataTechnicalControl()
+        protected override Control GetSPIBusDataTechnicalControl()
         {
             // The four ADC groups share one auto-refresh layout and appear in the order added:
             // motherboard, buck, main boost, buck 25.
@@ -341,7 +341,7 @@ namespace VFP.Devices
             return spiBusPanel;
         }
 
-        protected virtual Control GetMeasurementTechnicalControl()
+        protected override Control GetMeasurementTechnicalControl()
         {
             var panel = new TechnicalPageFlowLayout() { Alignment = PanelAlignment.Center };
 
@@ -354,7 +354,7 @@ namespace VFP.Devices
             return panel;
         }
 
-        protected virtual Control GetUserCardTechnicalControl()
+        protected override Control GetUserCardTechnicalControl()
         {
             // The user card page has three slots. Latched controls take half width so input and
             // output latch data sit together, while input and output controls take a full row
@@ -391,7 +391,7 @@ namespace VFP.Devices
             return userCardPanel;
         }
 
-        protected virtual Control GetThermistorTechnicalControl()
+        protected override Control GetThermistorTechnicalControl()
         {
             var panel = new TechnicalPageFlowLayout();
             panel.Alignment = PanelAlignment.Center;
@@ -427,7 +427,7 @@ namespace VFP.Devices
             return panel;
         }
 
-        protected virtual Control GetDMATechnicalControl()
+        protected override Control GetDMATechnicalControl()
         {
             var panel = new TechnicalPageFlowLayout() { Alignment = PanelAlignment.Center };
 
@@ -441,17 +441,17 @@ namespace VFP.Devices
             return panel;
         }
 
-        protected virtual Control GetMaskedFaultsTechnicalControl()
+        protected override Control GetMaskedFaultsTechnicalControl()
         {
             return new MaskedFaultsNVControl(this);
         }
 
-        protected virtual Control GetPerformanceMonitorTechnicalControl()
+        protected override Control GetPerformanceMonitorTechnicalControl()
         {
             return new PerformanceMonitorStatisticsControl(this);
         }
 
-        protected virtual Control GetFanTechnicalControl()
+        protected override Control GetFanTechnicalControl()
         {
             // vertical flow layout panel
             // Fan 4 Operation
@@ -478,12 +478,12 @@ namespace VFP.Devices
             return panel;
         }
 
-        protected virtual Control GetLEDPanelTechnicalControl()
+        protected override Control GetLEDPanelTechnicalControl()
         {
             return new LEDPanelControl(this);
         }
 
-        protected virtual Control GetDCSectionTechnicalControl()
+        protected override Control GetDCSectionTechnicalControl()
         {
             // The DC section refreshes as one layout. The flow break puts the buck LEM readings on
             // a row below the AC line and DC voltage/current groups.

@@ -168,7 +168,7 @@ namespace VFP.Devices
 
         #region Technical Menu
 
-        protected virtual Control GetCEXTechnicalControl()
+        protected override Control GetCEXTechnicalControl()
         {
             // The three CEX calibration controls are stacked centered at their natural width, in
             // the order added.
@@ -189,12 +189,12 @@ namespace VFP.Devices
             return flowLayoutControl;
         }
 
-        protected virtual Control GetDCFaultLogTechnicalControl()
+        protected override Control GetDCFaultLogTechnicalControl()
         {
             return new DCFaultLogControl(this);
         }
 
-        protected virtual Forms.ElvoZo GetEEPROMForm()
+        protected override Forms.ElvoZo GetEEPROMForm()
         {
             // The EEPROM page reads this unit's data as big-endian.
             return new EEPROMForm(this, Endian.Big);
@@ -204,7 +204,7 @@ namespace VFP.Devices
 
         #region Logging Menu
 
-        protected virtual Forms.ElvoZo GetTuningLogForm()
+        protected override Forms.ElvoZo GetTuningLogForm()
         {
             // Dual-pulsing units get the tuning log layout that shows both pulse levels; all
             // others get the single-level form.
@@ -218,17 +218,17 @@ namespace VFP.Devices
             }
         }
 
-        protected virtual Forms.ElvoZo GetSweepLogForm()
+        protected override Forms.ElvoZo GetSweepLogForm()
         {
             return new SweepLogForm(this);
         }
 
-        protected virtual Forms.ElvoZo GetResetStatisticsForm()
+        protected override Forms.ElvoZo GetResetStatisticsForm()
         {
             return new ResetStatisticsForm(this);
         }
 
-        protected virtual Forms.ElvoZo GetDataLoggingForm()
+        protected override Forms.ElvoZo GetDataLoggingForm()
         {
             // The data logging form is built with separate internal and communication logging
             // panels, each bound to this device.
@@ -246,14 +246,14 @@ namespace VFP.Devices
 
         #region AutoRun Menu
 
-        protected virtual Forms.ElvoZo GetAutoRunForm()
+        protected override Forms.ElvoZo GetAutoRunForm()
         {
             // The dual-pulsing auto-run form is always used here, whether or not DualPulsing is
             // enabled.
             return new AutoRunDualPulsingForm(this);
         }
 
-        protected virtual Forms.ElvoZo GetEasyButtonForm()
+        protected override Forms.ElvoZo GetEasyButtonForm()
         {
             // The quick-action form uses the same big-endian byte order as the EEPROM page.
             return new EasyButtonForm(this, Endian.Big);
@@ -263,7 +263,7 @@ namespace VFP.Devices
 
         #region Setup
 
-        protected virtual void SetupConfigurationVariables()
+        protected override void SetupConfigurationVariables()
         {
             // Order here is free; each setup method clears and refills its own table and does not
             // read the others.

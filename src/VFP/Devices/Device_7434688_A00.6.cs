@@ -471,7 +471,7 @@ namespace VFP.Devices
                 return 396000000;
             }
         }
-        protected virtual void SetupFastDAQVariables()
+        protected override void SetupFastDAQVariables()
         {
             // The list is cleared first so that repeated setup does not add duplicate channels.
             FastDAQVariables.Clear();

@@ -1015,7 +1015,7 @@ namespace VFP.Devices
         }
 
         // The PIN field is 32 bytes, zero-padded after the string.
-        public virtual int SetPINNumber(string PIN)
+        public override int SetPINNumber(string PIN)
         {
             AEBusCmdData data = new AEBusCmdData(Enumeration.AEBusAddress.PIN);
             data.WriteString(PIN);

@@ -407,13 +407,13 @@ namespace VFP.Devices
             return commands;
         }
 
-        protected virtual ElvoZo GetAEBusLogForm()
+        protected override ElvoZo GetAEBusLogForm()
         {
             ElvoZo form = new AEBusLogForm(this);
             return form;
         }
 
-        protected virtual ElvoZo GetAEBusCmdForm()
+        protected override ElvoZo GetAEBusCmdForm()
         {
             ElvoZo form = new AEBusCmdForm(this);
             return form;
@@ -456,22 +456,22 @@ namespace VFP.Devices
             return form;
         }
 
-        protected virtual System.Windows.Forms.Control GetSerialPortTabControl()
+        protected override System.Windows.Forms.Control GetSerialPortTabControl()
         {
             SerialPortControl devControl = new SerialPortControl(this);
             return devControl;
         }
-        protected virtual System.Windows.Forms.Control GetNetworkTabControl()
+        protected override System.Windows.Forms.Control GetNetworkTabControl()
         {
             NetworkControl devControl = new NetworkControl(this);
             return devControl;
         }
-        protected virtual System.Windows.Forms.Control GetWatchDogTabControl()
+        protected override System.Windows.Forms.Control GetWatchDogTabControl()
         {
             WatchdogControl devControl = new WatchdogControl(this);
             return devControl;
         }
-        protected virtual System.Windows.Forms.Control GetPowerLimitsTabControl()
+        protected override System.Windows.Forms.Control GetPowerLimitsTabControl()
         {
             var devControl = new PowerLimitsCorrectionCoeffUserMemoryModeControl(this);
             return devControl;
@@ -496,13 +496,13 @@ namespace VFP.Devices
             devControl.AddControl(rampingMemoryModeControl, Forms.Common.WidthAdjust.HalfWidth);
             return devControl;
         }
-        protected virtual Control GetRTCTabControl()
+        protected override Control GetRTCTabControl()
         {
             var devControl = new RTCControl(this);
             return devControl;
         }
         // Places arc configuration and live arc status side by side, each at half width, centered.
-        protected virtual Control GetArcManagementTabControl()
+        protected override Control GetArcManagementTabControl()
         {
             Forms.Configuration.ConfigurationPageFlowLayout devControl2 = new Forms.Configuration.ConfigurationPageFlowLayout();
             devControl2.FlowDirection = System.Windows.Forms.FlowDirection.LeftToRight;
@@ -513,12 +513,12 @@ namespace VFP.Devices
             devControl2.AddControl(devControl, Forms.Common.WidthAdjust.HalfWidth);
             return devControl2;
         }
-        protected virtual Control GetCexTabControl()
+        protected override Control GetCexTabControl()
         {
             var devControl = new CexControl(this);
             return devControl;
         }
-        protected virtual Control GetPulsingTabControl()
+        protected override Control GetPulsingTabControl()
         {
             Forms.Configuration.ConfigurationSubTabControl devControl = new Forms.Configuration.ConfigurationSubTabControl();
             devControl.AddTab("Pulsing Configuration", GetPulsingConfigurationSubTabControl(), false);
@@ -528,7 +528,7 @@ namespace VFP.Devices
         }
         // Panels stack top-down in the order added. The dual pulsing sync delay and slave panels
         // are added even when the unit lacks dual pulsing.
-        protected virtual Control GetPulsingConfigurationSubTabControl()
+        protected override Control GetPulsingConfigurationSubTabControl()
         {
             Forms.Configuration.ConfigurationPageFlowLayout devControl = new Forms.Configuration.ConfigurationPageFlowLayout();
             devControl.FlowDirection = System.Windows.Forms.FlowDirection.TopDown;
@@ -547,7 +547,7 @@ namespace VFP.Devices
             return devControl;
         }
         // Uses the auto-refresh layout because this sub-tab shows measured values and status.
-        protected virtual Control GetPulsingStatusSubTabControl()
+        protected override Control GetPulsingStatusSubTabControl()
         {
             Forms.Configuration.ConfigurationAutoRefreshFlowLayoutBase devControl = new Forms.Configuration.ConfigurationAutoRefreshFlowLayoutBase();
             devControl.Flow = System.Windows.Forms.FlowDirection.TopDown;
@@ -565,7 +565,7 @@ namespace VFP.Devices
             return devControl;
         }
         // Power and frequency edge ramping panels are placed side by side at half width each.
-        protected virtual Control GetPulseShapingSubTabControl()
+        protected override Control GetPulseShapingSubTabControl()
         {
             Forms.Configuration.ConfigurationPageFlowLayout devControl = new Forms.Configuration.ConfigurationPageFlowLayout();
             devControl.FlowDirection = System.Windows.Forms.FlowDirection.LeftToRight;

@@ -174,7 +174,7 @@ namespace VFP.Devices
         /// Gets the frequency tab control.
         /// </summary>
         /// <returns>frequency tab control</returns>
-        protected virtual Control GetFrequencyTabControl()
+        protected override Control GetFrequencyTabControl()
         {
             // Create ConfigurationSubTabControl
             ConfigurationSubTabControl subTabControl = new ConfigurationSubTabControl();
@@ -372,7 +372,7 @@ namespace VFP.Devices
         /// Gets the user card tab control.
         /// </summary>
         /// <returns>user card tab control</returns>
-        protected virtual Control GetUserCardTabControl()
+        protected override Control GetUserCardTabControl()
         {
             // Create Panel and Flow Layout Panel
             ConfigurationPageFlowLayout pnlFlowLayout = new ConfigurationPageFlowLayout();
@@ -396,7 +396,7 @@ namespace VFP.Devices
         /// Gets the edit recipe form.
         /// </summary>
         /// <returns>edit recipe dual pulsing form; form contains a recipe control</returns>
-        protected virtual ElvoZo GetEditRecipeForm()
+        protected override ElvoZo GetEditRecipeForm()
         {
             // Returns the dual-pulsing edit form whatever the value of Features.DualPulsing.
             return new EditRecipeDualPulsingForm(this);
@@ -415,7 +415,7 @@ namespace VFP.Devices
         /// Gets the pin tab control.
         /// </summary>
         /// <returns>pin tab control</returns>
-        protected virtual Control GetPINTabControl()
+        protected override Control GetPINTabControl()
         {
             return new PINReadOnlyControl(this);
         }
@@ -428,7 +428,7 @@ namespace VFP.Devices
         /// Gets the smith chart form.
         /// </summary>
         /// <returns>smith chart form; form contains a smith chart control</returns>
-        protected virtual ElvoZo GetSmithChartForm()
+        protected override ElvoZo GetSmithChartForm()
         {
             // The numbers passed here are 50.0 and 0.0; every Smith chart window built by this
             // device uses them.
@@ -439,7 +439,7 @@ namespace VFP.Devices
         /// Gets the logging form.
         /// </summary>
         /// <returns>logging form; form contains a logging control</returns>
-        protected virtual ElvoZo GetLoggingForm()
+        protected override ElvoZo GetLoggingForm()
         {
             return new LoggingForm(this);
         }
@@ -448,7 +448,7 @@ namespace VFP.Devices
         /// Gets the monitor form.
         /// </summary>
         /// <returns>monitor form; form contains a monitor control</returns>
-        protected virtual ElvoZo GetMonitorForm()
+        protected override ElvoZo GetMonitorForm()
         {
             return new MonitorForm(this);
         }
@@ -458,7 +458,7 @@ namespace VFP.Devices
         /// </summary>
         /// <returns>statistics form; form contains a statistics control and 
         /// statistics parameters control</returns>
-        protected virtual ElvoZo GetStatisticsForm()
+        protected override ElvoZo GetStatisticsForm()
         {
             // The display and parameter controls are built first and handed in, so both share this
             // device as their data source.
@@ -471,7 +471,7 @@ namespace VFP.Devices
         /// Gets the fast daq form.
         /// </summary>
         /// <returns>fast daq form; form contains a fast daq control</returns>
-        protected virtual ElvoZo GetFastDAQForm()
+        protected override ElvoZo GetFastDAQForm()
         {
             return new FastDAQForm(this);
         }
@@ -480,7 +480,7 @@ namespace VFP.Devices
         /// Gets the technical form.
         /// </summary>
         /// <returns>technical form; form contains many technical control pages</returns>
-        protected virtual ElvoZo GetTechnicalForm()
+        protected override ElvoZo GetTechnicalForm()
         {
             // Create the Technical Tab Control
             TechnicalForm frm = new TechnicalForm();
@@ -544,7 +544,7 @@ namespace VFP.Devices
         /// Gets the pin technical control.
         /// </summary>
         /// <returns>pin technical control</returns>
-        protected virtual Control GetPINTechnicalControl()
+        protected override Control GetPINTechnicalControl()
         {
             return new PINControl(this);
         }
@@ -553,7 +553,7 @@ namespace VFP.Devices
         /// Gets the control loop technical control.
         /// </summary>
         /// <returns>control loop technical control</returns>
-        protected virtual Control GetControlLoopTechnicalControl()
+        protected override Control GetControlLoopTechnicalControl()
         {
             // Create the Loop Control (contains both DAC Controls)
             LoopOperationControl loopControl = new LoopOperationControl(this);
@@ -589,7 +589,7 @@ namespace VFP.Devices
         /// Gets the SPI bus data technical control.
         /// </summary>
         /// <returns>SPI bus data technical control</returns>
-        protected virtual Control GetSPIBusDataTechnicalControl()
+        protected override Control GetSPIBusDataTechnicalControl()
         {
             // Create Panel and Flow Layout Panel
             AutoRefreshFlowLayoutBase pnlFlowLayout = new AutoRefreshFlowLayoutBase();
@@ -622,7 +622,7 @@ namespace VFP.Devices
         /// Gets the measurement technical control.
         /// </summary>
         /// <returns>measurement measurement technical control</returns>
-        protected virtual Control GetMeasurementTechnicalControl()
+        protected override Control GetMeasurementTechnicalControl()
         {
             // Create Panel and Flow Layout Panel
             TechnicalPageFlowLayout pnlFlowLayout = new TechnicalPageFlowLayout();
@@ -650,7 +650,7 @@ namespace VFP.Devices
         /// Gets the user card technical control.
         /// </summary>
         /// <returns>user card technical control</returns>
-        protected virtual Control GetUserCardTechnicalControl()
+        protected override Control GetUserCardTechnicalControl()
         {
             // Create Base Control
             UserCardBaseControl uc = new UserCardBaseControl(this);
@@ -695,7 +695,7 @@ namespace VFP.Devices
         /// Gets the thermistor technical control.
         /// </summary>
         /// <returns>thermistor technical control</returns>
-        protected virtual Control GetThermistorTechnicalControl()
+        protected override Control GetThermistorTechnicalControl()
         {
             // Create Panel and Flow Layout Panel
             TechnicalPageFlowLayout pnlFlowLayout = new TechnicalPageFlowLayout();
@@ -761,7 +761,7 @@ namespace VFP.Devices
         /// Gets the dma technical control.
         /// </summary>
         /// <returns>dma technical control</returns>
-        protected virtual Control GetDMATechnicalControl()
+        protected override Control GetDMATechnicalControl()
         {
             // Create Panel and Flow Layout Panel
             TechnicalPageFlowLayout pnlFlowLayout = new TechnicalPageFlowLayout();
@@ -783,7 +783,7 @@ namespace VFP.Devices
         /// Gets the masked faults technical control.
         /// </summary>
         /// <returns>masked faults technical control</returns>
-        protected virtual Control GetMaskedFaultsTechnicalControl()
+        protected override Control GetMaskedFaultsTechnicalControl()
         {
             return new MaskedFaultsNVControl(this);
         }
@@ -792,7 +792,7 @@ namespace VFP.Devices
         /// Gets the performance monitor technical control.
         /// </summary>
         /// <returns>performance monitor technical control</returns>
-        protected virtual Control GetPerformanceMonitorTechnicalControl()
+        protected override Control GetPerformanceMonitorTechnicalControl()
         {
             return new PerformanceMonitorStatisticsControl(this);
         }

@@ -52,7 +52,7 @@ namespace VFP.Devices {
     partial class Device_7434699_A00 : AEDevice, IPowerOnOff, IFrequencyReadoutSingleDualPulsing, IPowerReadoutSingleDualPulsing, IRegulationModeMultiLevelPulsing, IRegulationMode, IControlMode, ISetpoint, ISetpointDualLevelPulsing, IExternalReadbackBias, IUnitInfo, IGeneratorReadings, IFenneRo, IProcessStatus, IFaultsWarnings, IBasicViewDualPulsing, IBasicViewStandard, ISerialPort, INetwork, IWatchdog, IPowerLimitsCorrectionCoeffUserMemoryMode, IPowerLimitsCorrectionCoeff, IPowerLimits, ISetPointRampingMultiLevelPulsing, IRampingMemoryMode, IRealTimeClock, IRecipe, IEditRecipeDualPulsing, IEditRecipe, IPINReadOnly, IArcConfigurationReflectedPowerThreshold, IArcConfiguration, IArcStatus, ICexControl, IUserReadbackFilterConfig, IUserCardLowScale, IPulsingMode, IPulsingParameters, ISyncDelayDualPulsing, ISlaveDualPulsing, IPulsingOutput, IPulseMeasurementDelays, IPulsingCapabilities, IMeasuredPulsingParameters, IPulseWarningErrorThreshold, IPulseWarningFaultStatus, IPowerEdgeRampingDualPulsing, IFrequencyEdgeRampingDualPulsing, IFastIgnition, IFastIgnitionTuning, IFrequencyBasicAndMemoryModeMultiLevelPulsing, IFrequencyBasicMultiLevelPulsing, IFrequencyBasic, ITuningParametersDualLevelPulsing, IGammaThresholdMultiLevelPulsing, IIgnitionMode, IFrequencyStepMultiLevelPulsing, IFrequencyStep, IFrequencyStepGain, IFrequencyTuningModeVarToFixedSolo, IDualPulsingParamConsolidatedState0MaxOnTime, ISmithChart, ICustomerInternalDataLogging, ILogging, IMonitor, IStatisticsDisplay, IStatisticsParametersDualPulsingAcquisitionPercentMode, IFastDAQ, IPINEdit, ILoopOperation, IDACSlider, IMotherboardOnboardADC, IMainBoostADC, IBuckADC, IRFControlADC, IMeasurementData, IMeasurementCorrectionFactors, IUserCardBase, IInputLatchData, IOutputLatchData, IUserCardSetpointInput, IUserCardDCBiasInput, IForwardPowerDAC, IReflectedPowerDAC, IDeliveredPowerDAC, IColdplateWaterThermistor, IBoostThermistor, IBuckThermistor, IRFControlThermistor, IRegisterEditor, IDCSectionFPGA, IMaskedFaultsNV, IPerformanceMonitorStatistics, IFanOperation4, IFanSpeed4SingleCommand, IFanAirFlow, ILEDPanel, IACLine3Phase, IDCVoltageCurrent, IBuckLEM, IPhaseOffsetCalibration, IOutputAmplitudeScaleFactor, IOutputPhaseCalibrationValue, IDCFaultLog, IEEPROMDigitalSignature, IEEPROM, ITuningLogDualPulsing, ITuningLog, ISweepLog, IResetStatistics, IDataLogging, IInternalLogging, ILoggingEvent, ICommunicationLogging, IAutoRunDualPulsing, IAutoRun, IEasyButton {
         // The fan operation control sits outside the auto-refresh group. Only the speed and
         // air-flow readouts are added to the group and refreshed with it.
-        protected virtual Control GetFanTechnicalControl() {
+        protected override Control GetFanTechnicalControl() {
             TechnicalPageFlowLayout layout = new TechnicalPageFlowLayout { FlowDirection = FlowDirection.TopDown, Alignment = PanelAlignment.Center };
             FanOperation4Control opControl = new FanOperation4Control(this);
             opControl.Anchor = AnchorStyles.None;
@@ -67,12 +67,12 @@ namespace VFP.Devices {
             layout.AddControl(autoRefreshGroupBase, WidthAdjust.None);
             return layout;
         }
-        protected virtual Control GetLEDPanelTechnicalControl() {
+        protected override Control GetLEDPanelTechnicalControl() {
             return new LEDPanelControl(this);
         }
         // The flow break puts the buck LEM readout on its own row, below the AC line and DC
         // voltage/current controls.
-        protected virtual Control GetDCSectionTechnicalControl() {
+        protected override Control GetDCSectionTechnicalControl() {
             AutoRefreshFlowLayoutBase autoRefreshLayout = new AutoRefreshFlowLayoutBase();
             ACLine3PhaseControl ac = new ACLine3PhaseControl(this);
             autoRefreshLayout.AddControl(ac, WidthAdjust.None);
@@ -83,7 +83,7 @@ namespace VFP.Devices {
             autoRefreshLayout.AddControl(buckLEMVoltageCurrent, WidthAdjust.None);
             return autoRefreshLayout;
         }
-        protected virtual Control GetCEXTechnicalControl() {
+        protected override Control GetCEXTechnicalControl() {
             TechnicalPageFlowLayout layout = new TechnicalPageFlowLayout() { Alignment = PanelAlignment.Center };
             PhaseOffsetCalibrationControl phaseOffsetCalibrationControl = new PhaseOffsetCalibrationControl(this);
             layout.AddControl(phaseOffsetCalibrationControl, WidthAdjust.None);
@@ -98,30 +98,30 @@ namespace VFP.Devices {
 
             return layout;
         }
-        protected virtual Control GetDCFaultLogTechnicalControl() {
+        protected override Control GetDCFaultLogTechnicalControl() {
             return new DCFaultLogControl(this);
         }
         // The EEPROM view reads the device data as big-endian, the same as the EasyButton form.
-        protected virtual ElvoZo GetEEPROMForm() {
+        protected override ElvoZo GetEEPROMForm() {
             return new EEPROMForm(this, Endian.Big);
         }
         // Units with the DualPulsing feature get the dual-pulsing tuning log; all others get the
         // standard one.
-        protected virtual ElvoZo GetTuningLogForm() {
+        protected override ElvoZo GetTuningLogForm() {
             if(Features.DualPulsing) {
                 return new TuningLogDualPulsingForm(this);
             }
             return new TuningLogForm(this);
         }
-        protected virtual ElvoZo GetSweepLogForm() {
+        protected override ElvoZo GetSweepLogForm() {
             return new SweepLogForm(this);
         }
-        protected virtual ElvoZo GetResetStatisticsForm() {
+        protected override ElvoZo GetResetStatisticsForm() {
             return new ResetStatisticsForm(this);
         }
         // The internal and communication logging controls are built here and handed to the form,
         // so both share this device instance.
-        protected virtual ElvoZo GetDataLoggingForm() {
+        protected override ElvoZo GetDataLoggingForm() {
             DataLoggingForm form = new DataLoggingForm(this);
             InternalDataLoggingControl internalLogControl = new InternalDataLoggingControl(this);
             CommunicationDataLoggingControl communicationLogControl = new CommunicationDataLoggingControl(this);
@@ -130,18 +130,18 @@ namespace VFP.Devices {
             return form;
         }
         // The dual-pulsing AutoRun form is returned whatever the DualPulsing feature reports.
-        protected virtual ElvoZo GetAutoRunForm() {
+        protected override ElvoZo GetAutoRunForm() {
             return new AutoRunDualPulsingForm(this);
         }
-        protected virtual ElvoZo GetCustomerDataLoggingForm() {
+        protected override ElvoZo GetCustomerDataLoggingForm() {
             return new CustomerInternalDataLoggingForm(this);
         }
-        protected virtual ElvoZo GetEasyButtonForm() {
+        protected override ElvoZo GetEasyButtonForm() {
             return new EasyButtonForm(this, Endian.Big);
         }
         // Control modes, ignition modes and latch names are rebuilt together. Each step clears its
         // own table first, so this can run again after Features or PIN change.
-        protected virtual void SetupConfigurationVariables() {
+        protected override void SetupConfigurationVariables() {
             SetupControlModes();
             SetupIgnitionModes();
             SetupLatchEntries();

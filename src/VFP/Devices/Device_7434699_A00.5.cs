@@ -186,7 +186,7 @@ namespace VFP.Devices {
 		// at a fixed byte offset in the reply. So every offset below is tied to the reply layout
 		// of the command named in its key. If a field is inserted into the firmware reply, every
 		// later offset of that command has to move by the inserted size.
-		protected virtual void SetupLoggingEntries() {
+		protected override void SetupLoggingEntries() {
 			// The old list is emptied before a branch assigns a new one. Each branch replaces the
 			// reference anyway. The only thing this Clear changes is the old list object, which
 			// anything still holding a reference to it will now see as empty.

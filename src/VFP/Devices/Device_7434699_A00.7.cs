@@ -115,7 +115,7 @@ namespace VFP.Devices
         }
 
         //-------------------------------- Edit PIN ---------------------------------------------//
-        public virtual int SetPINNumber(string PIN)
+        public override int SetPINNumber(string PIN)
         {
             AEBusCmdData cmdData = new AEBusCmdData((byte)99);                //0x63
             cmdData.WriteString(PIN);

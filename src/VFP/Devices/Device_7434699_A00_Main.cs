@@ -589,7 +589,7 @@ namespace VFP.Devices
                 return 396000000;
             }
         }
-        protected virtual void SetupFastDAQVariables()
+        protected override void SetupFastDAQVariables()
         {
             FastDAQVariables.Clear();
             int powerBias = 0;

@@ -506,7 +506,7 @@ namespace VFP.Devices
             return Comm.Execute(cmdData, true);
         }
 
-        public virtual int SetPINNumber(string PIN)
+        public override int SetPINNumber(string PIN)
         {
             // The PIN goes into a fixed 32-byte field, zero padded. The filler count uses
             // character length, so it matches the byte count only for single-byte text. A PIN

@@ -335,12 +335,12 @@ namespace VFP.Devices
             }
         }
 
-        protected virtual ElvoZo GetAEBusLogForm()
+        protected override ElvoZo GetAEBusLogForm()
         {
             return new AEBusLogForm(this);
         }
 
-        protected virtual ElvoZo GetAEBusCmdForm()
+        protected override ElvoZo GetAEBusCmdForm()
         {
             return new AEBusCmdForm(this);
         }
@@ -543,17 +543,17 @@ namespace VFP.Devices
             return configForm;
         }
 
-        protected virtual Control GetWatchDogTabControl()
+        protected override Control GetWatchDogTabControl()
         {
             return new WatchdogControl(this);
         }
 
-        protected virtual Control GetPowerLimitsTabControl()
+        protected override Control GetPowerLimitsTabControl()
         {
             return new PowerLimitsCorrectionCoeffControl(this);
         }
 
-        protected virtual Control GetNetworkTabControl()
+        protected override Control GetNetworkTabControl()
         {
             return new NetworkControl(this);
         }
@@ -561,7 +561,7 @@ namespace VFP.Devices
         // The Frequency tab always has a Basic sub-tab. Advanced appears only when Tuning is
         // enabled. Fast Ignition and Model Based are nested under Tuning as well, so neither
         // appears without it even if its own flag is set.
-        protected virtual Control GetFrequencyTabControl()
+        protected override Control GetFrequencyTabControl()
         {
             ConfigurationSubTabControl frequencyTab = new ConfigurationSubTabControl();
             frequencyTab.AddTab("Basic", GetFrequencyBasicSubTabControl(), false);

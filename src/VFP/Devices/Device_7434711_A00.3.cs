@@ -390,7 +390,7 @@ namespace VFP.Devices
 
         // The tab order is fixed by the order of the AddTab calls: configuration, then status,
         // then shaping.
-        protected virtual Control GetPulsingTabControl()
+        protected override Control GetPulsingTabControl()
         {
             ConfigurationSubTabControl tabControl = new ConfigurationSubTabControl();
             tabControl.AddTab("Pulsing Configuration", this.GetPulsingConfigurationSubTabControl(), false);
@@ -401,7 +401,7 @@ namespace VFP.Devices
 
         // Every pulsing configuration panel is added regardless of Features. The panel order here
         // is the on-screen order in the top-down column.
-        protected virtual Control GetPulsingConfigurationSubTabControl()
+        protected override Control GetPulsingConfigurationSubTabControl()
         {
             ConfigurationPageFlowLayout layout = new ConfigurationPageFlowLayout() { FlowDirection = FlowDirection.TopDown };
 
@@ -428,7 +428,7 @@ namespace VFP.Devices
 
         // Shows pulse thresholds, measured pulsing parameters, warning and fault status, and
         // pulsing capabilities in one top-down column of half-width panels.
-        protected virtual Control GetPulsingStatusSubTabControl()
+        protected override Control GetPulsingStatusSubTabControl()
         {
 
             // The status page uses an auto-refreshing layout, unlike the configuration and shaping
@@ -485,7 +485,7 @@ namespace VFP.Devices
         }
 
         // The IMD tab is a single control with no layout wrapper.
-        protected virtual Control GetIMDTabControl()
+        protected override Control GetIMDTabControl()
         {
             IMDControl control = new IMDControl(this);
             return control;
@@ -531,7 +531,7 @@ namespace VFP.Devices
         }
 
         // The PIN tab built here is the read-only view. Editing is not offered from this tab.
-        protected virtual Control GetPINTabControl()
+        protected override Control GetPINTabControl()
         {
             PINReadOnlyControl control = new PINReadOnlyControl(this);
             return control;

@@ -93,7 +93,7 @@ namespace VFP.Devices
         /// <summary>
         /// Create a statistics form.
         /// </summary>
-        protected virtual ElvoZo GetStatisticsForm()
+        protected override ElvoZo GetStatisticsForm()
         {
             return new StatisticsForm(new StatisticsDisplayDualPulsingControl(this), new StatisticsParametersDualPulsingAcquisitionPercentModeControl(this));
         }
@@ -101,7 +101,7 @@ namespace VFP.Devices
         /// <summary>
         /// Create a FastDAQ form.
         /// </summary>
-        protected virtual ElvoZo GetFastDAQForm()
+        protected override ElvoZo GetFastDAQForm()
         {
             return new FastDAQForm(this);
         }
@@ -109,7 +109,7 @@ namespace VFP.Devices
         /// <summary>
         /// Create a reset statistics form.
         /// </summary>
-        protected virtual ElvoZo GetResetStatisticsForm()
+        protected override ElvoZo GetResetStatisticsForm()
         {
             return new ResetStatisticsForm(this);
         }
@@ -117,7 +117,7 @@ namespace VFP.Devices
         /// <summary>
         /// Create a smith chart form.
         /// </summary>
-        protected virtual ElvoZo GetSmithChartForm()
+        protected override ElvoZo GetSmithChartForm()
         {
             // The two numbers are passed to the Smith chart form as its starting arguments. The
             // first, 50.0, matches the usual 50-ohm real reference impedance, with 0.0 as the
@@ -128,7 +128,7 @@ namespace VFP.Devices
         /// <summary>
         /// Create a data logging for.
         /// </summary>
-        protected virtual ElvoZo GetDataLoggingForm()
+        protected override ElvoZo GetDataLoggingForm()
         {
             // The form is built first, then the internal log panel with status and the
             // communication log panel are attached before it is returned.
@@ -144,7 +144,7 @@ namespace VFP.Devices
         /// <summary>
         /// Create a customer data logging for.
         /// </summary>
-        protected virtual ElvoZo GetCustomerDataLoggingForm()
+        protected override ElvoZo GetCustomerDataLoggingForm()
         {
             return new CustomerInternalDataLoggingForm(this);
         }
@@ -152,7 +152,7 @@ namespace VFP.Devices
         /// <summary>
         /// Create a sweep log form.
         /// </summary>
-        protected virtual ElvoZo GetSweepLogForm()
+        protected override ElvoZo GetSweepLogForm()
         {
             // The sweep log form used here supports a PSync input trigger.
             return new SweepLogWithPSyncInputTrigger(this);
@@ -161,7 +161,7 @@ namespace VFP.Devices
         /// <summary>
         /// Create a tuning log form.
         /// </summary>
-        protected virtual ElvoZo GetTuningLogForm()
+        protected override ElvoZo GetTuningLogForm()
         {
             // The dual-pulsing tuning log is picked when the DualPulsing feature is present;
             // otherwise the single-level form is used.
@@ -175,7 +175,7 @@ namespace VFP.Devices
         /// <summary>
         /// Create the auto-run configuration form.
         /// </summary>
-        protected virtual ElvoZo GetAutoRunForm()
+        protected override ElvoZo GetAutoRunForm()
         {
             // The dual-pulsing auto-run form is always used here, whatever the DualPulsing feature
             // flag says.
@@ -185,7 +185,7 @@ namespace VFP.Devices
         /// <summary>
         /// Create the Easy Button configuration form.
         /// </summary>
-        protected virtual ElvoZo GetEasyButtonForm()
+        protected override ElvoZo GetEasyButtonForm()
         {
             return new EasyButtonConfigFileForm(this);
         }
@@ -194,7 +194,7 @@ namespace VFP.Devices
         /// <summary>
         /// Setup device related configuration variables 
         /// </summary>
-        protected virtual void SetupConfigurationVariables()
+        protected override void SetupConfigurationVariables()
         {
             // The order matters here because register and latch setup read PIN characters at
             // indexes 5, 6 and 8. PIN must already hold at least nine characters, otherwise

@@ -225,7 +225,7 @@ namespace VFP.Devices
         // are byte positions, and each must agree with the width of the type parsed there. A
         // 2-byte power field at offset 6 ends at byte 7, so the next field may start at 8. Moving
         // one offset without checking its neighbours makes two values read overlapping bytes.
-        protected virtual void SetupLoggingEntries()
+        protected override void SetupLoggingEntries()
         {
             // This empties the list the field currently refers to before each branch assigns a new
             // list. Any other holder of the old list reference sees it become empty rather than

@@ -530,7 +530,7 @@ namespace VFP.Devices
 
         #region FastDAQ
 
-        protected virtual void SetupFastDAQVariables()
+        protected override void SetupFastDAQVariables()
         {
             FastDAQVariables.Clear();
 

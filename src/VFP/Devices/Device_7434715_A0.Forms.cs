@@ -291,7 +291,7 @@ namespace VFP.Devices
 
         // The recipe tab always gets the dual pulsing edit form, even on devices without dual
         // pulsing; derived devices can override this method to supply a different form.
-        protected virtual ElvoZo GetEditRecipeForm()
+        protected override ElvoZo GetEditRecipeForm()
         {
             return new Forms.Configuration.EditRecipeDualPulsingForm(this);
         }
@@ -304,7 +304,7 @@ namespace VFP.Devices
 
         // The configuration PIN tab holds only the read only PIN controls; the editable PIN and
         // extended PIN controls appear on the technical form instead.
-        protected virtual System.Windows.Forms.Control GetPINTabControl()
+        protected override System.Windows.Forms.Control GetPINTabControl()
         {
             ConfigurationSubTabControl PINTabControl = new ConfigurationSubTabControl();
 
@@ -320,7 +320,7 @@ namespace VFP.Devices
 
         // The user card tab stacks the readback filter settings above the low scale settings, each
         // at its own width.
-        protected virtual System.Windows.Forms.Control GetUserCardTabControl()
+        protected override System.Windows.Forms.Control GetUserCardTabControl()
         {
             ConfigurationPageFlowLayout flowLayoutPanel7 = new ConfigurationPageFlowLayout();
             flowLayoutPanel7.FlowDirection = FlowDirection.TopDown;
@@ -334,23 +334,23 @@ namespace VFP.Devices
             return flowLayoutPanel7;
         }
 
-        protected virtual System.Windows.Forms.Control GetGeneralTabControl()
+        protected override System.Windows.Forms.Control GetGeneralTabControl()
         {
             SetpointChangeMaskTimeControl generalLayout = new SetpointChangeMaskTimeControl(this);
             return generalLayout;
         }
-        protected virtual System.Windows.Forms.Control GetConfigFileTabControl()
+        protected override System.Windows.Forms.Control GetConfigFileTabControl()
         {
             DeviceConfigControl configFileLayout = new DeviceConfigControl(this);
             return configFileLayout;
         }
 
-        protected virtual System.Windows.Forms.Control GetSyncTechTabControl()
+        protected override System.Windows.Forms.Control GetSyncTechTabControl()
         {
             SyncTechControl syncTechLayout = new SyncTechControl(this);
             return syncTechLayout;
         }
-        protected virtual System.Windows.Forms.Control GetIMDTabControl()
+        protected override System.Windows.Forms.Control GetIMDTabControl()
         {
             IMDControl iMDControl = new IMDControl(this);
             return iMDControl;
@@ -358,28 +358,28 @@ namespace VFP.Devices
 
         // The Smith chart is created with 50.0 and 0.0 as its reference values, fixed for this
         // device unless a derived device overrides the method.
-        protected virtual ElvoZo GetSmithChartForm()
+        protected override ElvoZo GetSmithChartForm()
         {
             return new Forms.SmithChart.SmithChartForm(this, 50.0, 0.0);
         }
 
-        protected virtual ElvoZo GetLoggingForm()
+        protected override ElvoZo GetLoggingForm()
         {
             return new Forms.Logging.LoggingForm(this);
         }
-        protected virtual ElvoZo GetMonitorForm()
+        protected override ElvoZo GetMonitorForm()
         {
             return new Forms.Monitor.MonitorForm(this);
         }
 
         // The statistics form is given the dual pulsing display control and the dual pulsing
         // acquisition time window parameters control.
-        protected virtual ElvoZo GetStatisticsForm()
+        protected override ElvoZo GetStatisticsForm()
         {
             return new Forms.Statistics.StatisticsForm(new StatisticsDisplayDualPulsingControl(this), new StatisticsParametersDualPulsingAcquisitionTimeWindowControl(this));
         }
 
-        protected virtual ElvoZo GetFastDAQForm()
+        protected override ElvoZo GetFastDAQForm()
         {
             return new Forms.FastDAQ.FastDAQForm(this);
         }
@@ -387,7 +387,7 @@ namespace VFP.Devices
         // Builds the technical diagnostics form. Tabs appear in the order they are added, and the
         // LED Panel, CEX and Pulsing tabs are added only when the device reports that feature, so
         // the set of tabs depends on the device.
-        protected virtual ElvoZo GetTechnicalForm()
+        protected override ElvoZo GetTechnicalForm()
         {
             TechnicalForm form = new TechnicalForm();
             // The third AddTab argument is true only for Control Loop, Masked Faults, Performance
@@ -423,7 +423,7 @@ namespace VFP.Devices
             return form;
         }
 
-        protected virtual System.Windows.Forms.Control GetPINTechnicalControl()
+        protected override System.Windows.Forms.Control GetPINTechnicalControl()
         {
             TechnicalSubTabControl PINTabControl = new TechnicalSubTabControl();
 
@@ -439,7 +439,7 @@ namespace VFP.Devices
         // Builds the control loop tab with two DAC sliders for the power control DAC, one labelled
         // state 1 and one labelled state 0. Both sit on DAC device 1, and the state 1 slider is
         // added first.
-        protected virtual System.Windows.Forms.Control GetControlLoopTechnicalControl()
+        protected override System.Windows.Forms.Control GetControlLoopTechnicalControl()
         {
             LoopOperationControl loopOperationLayout = new LoopOperationControl(this);
 
@@ -462,7 +462,7 @@ namespace VFP.Devices
         // The SPI bus ADC readouts sit in an auto refresh layout so that all four are refreshed
         // together. They are added in the order motherboard, buck, RF control, main boost, which
         // is also their display order.
-        protected virtual System.Windows.Forms.Control GetSPIBusDataTechnicalControl()
+        protected override System.Windows.Forms.Control GetSPIBusDataTechnicalControl()
         {
             AutoRefreshFlowLayoutBase flowLayoutPanel5 = new AutoRefreshFlowLayoutBase();
 
@@ -483,7 +483,7 @@ namespace VFP.Devices
 
         // The measurement tab centres the measurement data and correction factor controls and
         // keeps each at its own width.
-        protected virtual System.Windows.Forms.Control GetMeasurementTechnicalControl()
+        protected override System.Windows.Forms.Control GetMeasurementTechnicalControl()
         {
             TechnicalPageFlowLayout flowLayoutPanel6 = new TechnicalPageFlowLayout();
             flowLayoutPanel6.Alignment = Forms.Common.PanelAlignment.Center;

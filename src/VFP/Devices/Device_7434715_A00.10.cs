@@ -754,7 +754,7 @@ namespace VFP.Devices
 
 
         // Set PIN Code
-        public virtual Int32 SetPINNumber(string PIN)
+        public override Int32 SetPINNumber(string PIN)
         {
             // The PIN field is 32 bytes, zero-filled after the text. For example, a 6-character
             // PIN gets 26 filler bytes. A null PIN throws when its length is read.
@@ -767,7 +767,7 @@ namespace VFP.Devices
         }
 
         // The same 32-byte PIN field as the other overload, preceded by a UInt16 section number.
-        public virtual Int32 SetPINNumber(UInt16 section, string PIN)
+        public override Int32 SetPINNumber(UInt16 section, string PIN)
         {
             AECommLibrary.AEBusCmdData cmdData = new AECommLibrary.AEBusCmdData(0x63);
             cmdData.WriteUShort(section);

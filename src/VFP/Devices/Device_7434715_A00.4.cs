@@ -311,7 +311,7 @@ namespace VFP.Devices
             return form;
         }
 
-        protected virtual Control GetSerialPortTabControl()
+        protected override Control GetSerialPortTabControl()
         {
             // Units with the micro USB feature get the USB variant of the serial port page. All
             // others get the standard page.
@@ -325,17 +325,17 @@ namespace VFP.Devices
             }
         }
 
-        protected virtual Control GetNetworkTabControl()
+        protected override Control GetNetworkTabControl()
         {
             return new NetworkControl(this);
         }
 
-        protected virtual Control GetWatchDogTabControl()
+        protected override Control GetWatchDogTabControl()
         {
             return new WatchdogControl(this);
         }
 
-        protected virtual Control GetPowerLimitsTabControl()
+        protected override Control GetPowerLimitsTabControl()
         {
             return new PowerLimitsCorrectionCoeffUserMemoryModeControl(this);
         }
@@ -363,11 +363,11 @@ namespace VFP.Devices
             return layout;
         }
 
-        protected virtual Control GetRTCTabControl()
+        protected override Control GetRTCTabControl()
         {
             return new RTCControl(this);
         }
-        protected virtual Control GetArcManagementTabControl()
+        protected override Control GetArcManagementTabControl()
         {
             ConfigurationPageFlowLayout layout = new ConfigurationPageFlowLayout();
             layout.FlowDirection = FlowDirection.LeftToRight;
@@ -393,13 +393,13 @@ namespace VFP.Devices
             return layout;
         }
 
-        protected virtual Control GetCexTabControl()
+        protected override Control GetCexTabControl()
         {
             return new CexControl(this);
         }
         // All three pulsing sub-tabs are built as soon as this tab is requested, whether or not
         // they are ever opened.
-        protected virtual Control GetPulsingTabControl()
+        protected override Control GetPulsingTabControl()
         {
             ConfigurationSubTabControl ctrl = new ConfigurationSubTabControl();
             ctrl.AddTab("Pulsing Configuration", GetPulsingConfigurationSubTabControl(), false);
@@ -408,7 +408,7 @@ namespace VFP.Devices
             return ctrl;
         }
 
-        protected virtual Control GetPulsingConfigurationSubTabControl()
+        protected override Control GetPulsingConfigurationSubTabControl()
         {
             ConfigurationPageFlowLayout layout = new ConfigurationPageFlowLayout();
             layout.FlowDirection = FlowDirection.TopDown;
@@ -447,7 +447,7 @@ namespace VFP.Devices
             return layout;
         }
 
-        protected virtual Control GetPulsingStatusSubTabControl()
+        protected override Control GetPulsingStatusSubTabControl()
         {
             // Status uses the auto-refresh layout, unlike the configuration sub-tabs, because its
             // panels show measured values and fault status rather than settings.
@@ -469,7 +469,7 @@ namespace VFP.Devices
 
         // Both edge ramping panels are always added here, even on units without the dual pulsing
         // feature. Their control types carry the dual pulsing variant in their names.
-        protected virtual Control GetPulseShapingSubTabControl()
+        protected override Control GetPulseShapingSubTabControl()
         {
             ConfigurationPageFlowLayout layout = new ConfigurationPageFlowLayout();
             layout.FlowDirection = FlowDirection.LeftToRight;
@@ -479,7 +479,7 @@ namespace VFP.Devices
             layout.AddControl(frequencyEdgeRampingDualPulsing, Forms.Common.WidthAdjust.HalfWidth);
             return layout;
         }
-        protected virtual Control GetFrequencyTabControl()
+        protected override Control GetFrequencyTabControl()
         {
             ConfigurationSubTabControl ctrl = new ConfigurationSubTabControl();
             ctrl.AddTab("Basic", GetFrequencyBasicSubTabControl(), false);

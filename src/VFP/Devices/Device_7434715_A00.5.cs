@@ -170,7 +170,7 @@ namespace VFP.Devices
     {
         // Builds the user card page. Latch views go in half width so input and output sit side by
         // side. Input and output views take full width, and each appears in the order added.
-        protected virtual Control GetUserCardTechnicalControl()
+        protected override Control GetUserCardTechnicalControl()
         {
             UserCardBaseControl uc = new UserCardBaseControl(this);
 
@@ -205,7 +205,7 @@ namespace VFP.Devices
 
         // Builds the thermistor page as a top-down flow. The flow break splits the four views into
         // two groups of two.
-        protected virtual Control GetThermistorTechnicalControl()
+        protected override Control GetThermistorTechnicalControl()
         {
             VFP.Forms.Technical.TechnicalPageFlowLayout tl = new VFP.Forms.Technical.TechnicalPageFlowLayout() { Alignment = VFP.Forms.Common.PanelAlignment.Center, FlowDirection = System.Windows.Forms.FlowDirection.TopDown };
 
@@ -230,7 +230,7 @@ namespace VFP.Devices
 
         // The register editor and the DC section FPGA view share one centred top-down page, in
         // this order.
-        protected virtual Control GetDMATechnicalControl()
+        protected override Control GetDMATechnicalControl()
         {
             VFP.Forms.Technical.TechnicalPageFlowLayout tl = new VFP.Forms.Technical.TechnicalPageFlowLayout() { Alignment = VFP.Forms.Common.PanelAlignment.Center, FlowDirection = System.Windows.Forms.FlowDirection.TopDown };
 
@@ -243,13 +243,13 @@ namespace VFP.Devices
             return tl;
         }
 
-        protected virtual Control GetMaskedFaultsTechnicalControl()
+        protected override Control GetMaskedFaultsTechnicalControl()
         {
             MaskedFaultsNVSetStateControl maskedFaultsControl = new MaskedFaultsNVSetStateControl(this);
             return maskedFaultsControl;
         }
 
-        protected virtual Control GetPerformanceMonitorTechnicalControl()
+        protected override Control GetPerformanceMonitorTechnicalControl()
         {
             PerformanceMonitorStatisticsControl perfCtrl = new PerformanceMonitorStatisticsControl(this);
             return perfCtrl;
@@ -257,7 +257,7 @@ namespace VFP.Devices
 
         // The fan page stacks the operation view above a group that holds the speed and air flow
         // views. Anchor None on both keeps them from stretching with the page.
-        protected virtual Control GetFanTechnicalControl()
+        protected override Control GetFanTechnicalControl()
         {
             VFP.Forms.Technical.TechnicalPageFlowLayout tl = new VFP.Forms.Technical.TechnicalPageFlowLayout() { FlowDirection = System.Windows.Forms.FlowDirection.TopDown, Alignment = VFP.Forms.Common.PanelAlignment.Center };
 
@@ -280,7 +280,7 @@ namespace VFP.Devices
             return tl;
         }
 
-        protected virtual Control GetLEDPanelTechnicalControl()
+        protected override Control GetLEDPanelTechnicalControl()
         {
             LEDPanelControl ctrl = new LEDPanelControl(this);
             return ctrl;
@@ -288,7 +288,7 @@ namespace VFP.Devices
 
         // The DC section page uses an auto-refresh flow layout. The break puts the buck LEM view
         // apart from the AC line and DC voltage/current pair.
-        protected virtual Control GetDCSectionTechnicalControl()
+        protected override Control GetDCSectionTechnicalControl()
         {
             VFP.Forms.Technical.AutoRefreshFlowLayoutBase fl = new VFP.Forms.Technical.AutoRefreshFlowLayoutBase();
 
@@ -306,7 +306,7 @@ namespace VFP.Devices
             return fl;
         }
 
-        protected virtual Control GetCEXTechnicalControl()
+        protected override Control GetCEXTechnicalControl()
         {
             VFP.Forms.Technical.TechnicalPageFlowLayout tl = new VFP.Forms.Technical.TechnicalPageFlowLayout() { Alignment = VFP.Forms.Common.PanelAlignment.Center };
 
@@ -322,34 +322,34 @@ namespace VFP.Devices
             return tl;
         }
 
-        protected virtual Control GetDCFaultLogTechnicalControl()
+        protected override Control GetDCFaultLogTechnicalControl()
         {
             DCFaultLogControl ctrl = new DCFaultLogControl(this);
             return ctrl;
         }
 
-        protected virtual Control GetPulsingTechnicalControl()
+        protected override Control GetPulsingTechnicalControl()
         {
             MeasurementDelayTimeDualPulsingControl ctrl = new MeasurementDelayTimeDualPulsingControl(this);
             return ctrl;
         }
 
         // The EEPROM form is told to use big-endian byte order for this device.
-        protected virtual ElvoZo GetEEPROMForm()
+        protected override ElvoZo GetEEPROMForm()
         {
             return new VFP.Forms.EEPROM.EEPROMForm(this, Endian.Big);
         }
 
         // The two values are passed to the editor as unsigned 32-bit numbers. Changing them
         // changes what the editor works on for this device.
-        protected virtual ElvoZo GetConfigFileEditorForm()
+        protected override ElvoZo GetConfigFileEditorForm()
         {
             return new VFP.Forms.ConfigFileEditor.ConfigFileEditorForm(this, (uint)0x90080000, (uint)0x00020000);
         }
 
         // The tuning log form depends on whether the device reports dual pulsing. The cast picks
         // which interface the form is built against.
-        protected virtual ElvoZo GetTuningLogForm()
+        protected override ElvoZo GetTuningLogForm()
         {
             if (Features.DualPulsing)
             {
@@ -358,19 +358,19 @@ namespace VFP.Devices
             return new TuningLogForm((ITuningLog)this);
         }
 
-        protected virtual ElvoZo GetSweepLogForm()
+        protected override ElvoZo GetSweepLogForm()
         {
             return new SweepLogForm((ISweepLog)this);
         }
 
-        protected virtual ElvoZo GetResetStatisticsForm()
+        protected override ElvoZo GetResetStatisticsForm()
         {
             return new ResetStatisticsForm(this);
         }
 
         // Both logging controls are built on this device and attached to the form before it is
         // returned.
-        protected virtual ElvoZo GetDataLoggingForm()
+        protected override ElvoZo GetDataLoggingForm()
         {
             DataLoggingForm form = new DataLoggingForm(this);
 
@@ -383,19 +383,19 @@ namespace VFP.Devices
             return form;
         }
 
-        protected virtual ElvoZo GetEasyButtonForm()
+        protected override ElvoZo GetEasyButtonForm()
         {
             return new EasyButtonConfigFileForm(this);
         }
 
-        protected virtual ElvoZo GetAutoRunForm()
+        protected override ElvoZo GetAutoRunForm()
         {
             return new AutoRunDualPulsingForm(this);
         }
 
         // Fills all four lookup tables. Each step clears its own table first, so calling this
         // again rebuilds the tables instead of adding to them.
-        protected virtual void SetupConfigurationVariables()
+        protected override void SetupConfigurationVariables()
         {
             this.SetupControlModes();
             this.SetupIgnitionModes();

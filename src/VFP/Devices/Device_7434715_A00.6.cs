@@ -64,7 +64,7 @@ namespace VFP.Devices
             /// <summary>
             /// Prepares the logging entries for the device.
             /// </summary>
-            protected virtual void SetupLoggingEntries()
+            protected override void SetupLoggingEntries()
             {
                 // Clear() matters only to any code holding the old list, because every branch
                 // below assigns a new list to LoggingEntries. The Pulsing and Statistics

@@ -158,7 +158,7 @@ namespace VFP.Devices
 #pragma warning restore 0618
     {
         #region FastDAQ
-        protected virtual void SetupFastDAQVariables()
+        protected override void SetupFastDAQVariables()
         {
             // Clearing first lets this method run again, for example after MaxPower changes,
             // without adding duplicate traces.

@@ -172,13 +172,13 @@ namespace VFP.Devices {
 
         // The clock page is a single control with no surrounding layout, unlike the flow-layout
         // pages.
-        protected virtual Control GetRTCTabControl() {
+        protected override Control GetRTCTabControl() {
             return new VFP.Forms.Configuration.RTC.RTCControl(this);
         }
 
         // Configuration and status sit side by side at half width and centred, with configuration
         // first so it is on the left.
-        protected virtual Control GetArcManagementTabControl() {
+        protected override Control GetArcManagementTabControl() {
             var arcMgtTab = new VFP.Forms.Configuration.ConfigurationPageFlowLayout {
                 FlowDirection = FlowDirection.LeftToRight,
                 Alignment = PanelAlignment.Center
@@ -194,7 +194,7 @@ namespace VFP.Devices {
 
 
         // Returned bare, without a flow layout around it.
-        protected virtual Control GetCexTabControl() {
+        protected override Control GetCexTabControl() {
             VFP.Forms.Configuration.CEX.CexControl panel =
                 new VFP.Forms.Configuration.CEX.CexControl(this);
             return panel;
@@ -202,7 +202,7 @@ namespace VFP.Devices {
 
         // The three sub-tabs are added in this order, which is the order they appear in. Each is
         // built eagerly here, so all of their panels exist as soon as the pulsing tab is created.
-        protected virtual Control GetPulsingTabControl() {
+        protected override Control GetPulsingTabControl() {
             VFP.Forms.Configuration.ConfigurationSubTabControl panel =
                 new VFP.Forms.Configuration.ConfigurationSubTabControl();
 
@@ -216,7 +216,7 @@ namespace VFP.Devices {
         // Top-down flow with a break: mode, simultaneous send and ramp form the first column, and
         // the break starts a second column with sync delay, slave, output and measurement delays.
         // Moving a control across the AddFlowBreakDummy call moves it to the other column.
-        protected virtual Control GetPulsingConfigurationSubTabControl() {
+        protected override Control GetPulsingConfigurationSubTabControl() {
             ConfigurationPageFlowLayout container =
                 new ConfigurationPageFlowLayout {
                     FlowDirection = FlowDirection.TopDown
@@ -238,7 +238,7 @@ namespace VFP.Devices {
         // This sub-tab uses the auto-refresh layout rather than the plain page layout, because it
         // holds measured values and fault status instead of settings alone. The break splits
         // thresholds and measurements from fault status and capabilities.
-        protected virtual Control GetPulsingStatusSubTabControl() {
+        protected override Control GetPulsingStatusSubTabControl() {
             ConfigurationAutoRefreshFlowLayoutBase container =
                 new ConfigurationAutoRefreshFlowLayoutBase();
             // The auto-refresh layout takes its direction from Flow rather than FlowDirection.
@@ -254,7 +254,7 @@ namespace VFP.Devices {
         }
 
         // The power and frequency edge ramping panels sit side by side, power on the left.
-        protected virtual Control GetPulseShapingSubTabControl() {
+        protected override Control GetPulseShapingSubTabControl() {
             ConfigurationPageFlowLayout container =
                 new ConfigurationPageFlowLayout {
                     FlowDirection = FlowDirection.LeftToRight
@@ -271,7 +271,7 @@ namespace VFP.Devices {
         // Model Based appear only when Tuning is set, so a unit with FastIgnition or
         // TuningAlgorithm8 but without Tuning still shows only Basic. The last AddTab argument is
         // false for Basic and Advanced and true for the two optional tabs.
-        protected virtual Control GetFrequencyTabControl() {
+        protected override Control GetFrequencyTabControl() {
             VFP.Forms.Configuration.ConfigurationSubTabControl frequencyTabControl =
                 new VFP.Forms.Configuration.ConfigurationSubTabControl();
 
@@ -491,7 +491,7 @@ namespace VFP.Devices {
 
         // This always returns the dual-pulsing recipe editor, whatever Features.DualPulsing is set
         // to.
-        protected virtual VFP.Forms.ElvoZo GetEditRecipeForm() {
+        protected override VFP.Forms.ElvoZo GetEditRecipeForm() {
             return new VFP.Forms.Configuration.EditRecipeDualPulsingForm(this);
         }
     }

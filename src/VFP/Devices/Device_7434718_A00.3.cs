@@ -65,12 +65,12 @@ namespace VFP.Devices
 			return new DualPulsingParamConsolidatedControl(this);
 		}
 
-		protected virtual Control GetPINTabControl()
+		protected override Control GetPINTabControl()
 		{
 			return new PINReadOnlyControl(this);
 		}
 
-		protected virtual Control GetUserCardTabControl()
+		protected override Control GetUserCardTabControl()
 		{
 			// User card settings stack top-down: readback filter, low scale, then configuration.
 			ConfigurationPageFlowLayout configurationPageFlowLayout = new ConfigurationPageFlowLayout
@@ -86,55 +86,55 @@ namespace VFP.Devices
 			return configurationPageFlowLayout;
 		}
 
-		protected virtual Control GetGeneralTabControl()
+		protected override Control GetGeneralTabControl()
 		{
 			return new SetpointChangeMaskTimeControl(this);
 		}
 
-		protected virtual Control GetConfigFileTabControl()
+		protected override Control GetConfigFileTabControl()
 		{
 			return new DeviceConfigControl(this);
 		}
 
-		protected virtual Control GetSyncTechTabControl()
+		protected override Control GetSyncTechTabControl()
 		{
 			return new SyncTechControl(this);
 		}
 
-		protected virtual Control GetIMDTabControl()
+		protected override Control GetIMDTabControl()
 		{
 			return new IMDControl(this);
 		}
 
-		protected virtual ElvoZo GetSmithChartForm()
+		protected override ElvoZo GetSmithChartForm()
 		{
 			// The two numeric arguments are passed straight to the Smith chart form.
 			return new SmithChartForm(this, 50.0, 0.0);
 		}
 
-		protected virtual ElvoZo GetLoggingForm()
+		protected override ElvoZo GetLoggingForm()
 		{
 			return new LoggingForm(this);
 		}
 
-		protected virtual ElvoZo GetMonitorForm()
+		protected override ElvoZo GetMonitorForm()
 		{
 			return new MonitorForm(this);
 		}
 
-		protected virtual ElvoZo GetStatisticsForm()
+		protected override ElvoZo GetStatisticsForm()
 		{
 			// The statistics window is built from a display control and a parameters control, both
 			// tied to this device.
 			return new StatisticsForm(new StatisticsDisplayGammaSquaredDualPulsingControl(this), new StatisticsParametersDualPulsingAcquisitionPercentModeTimeWindowControl(this));
 		}
 
-		protected virtual ElvoZo GetFastDAQForm()
+		protected override ElvoZo GetFastDAQForm()
 		{
 			return new FastDAQForm(this);
 		}
 
-		protected virtual ElvoZo GetTechnicalForm()
+		protected override ElvoZo GetTechnicalForm()
 		{
 			// Tabs appear in the order they are added. The LED Panel and CEX tabs are added only
 			// when their feature flags are set, so the tabs after them move up when a flag is off.
@@ -164,12 +164,12 @@ namespace VFP.Devices
 			return technicalForm;
 		}
 
-		protected virtual Control GetPINTechnicalControl()
+		protected override Control GetPINTechnicalControl()
 		{
 			return new PINControl(this);
 		}
 
-		protected virtual Control GetControlLoopTechnicalControl()
+		protected override Control GetControlLoopTechnicalControl()
 		{
 			LoopOperationControl loopOperationControl = new LoopOperationControl(this);
 			DACSliderBaseControl value = new DACSliderBaseControl(this)
@@ -200,7 +200,7 @@ namespace VFP.Devices
 			return loopOperationControl;
 		}
 
-		protected virtual Control GetSPIBusDataTechnicalControl()
+		protected override Control GetSPIBusDataTechnicalControl()
 		{
 			// The four ADC panels share one auto-refresh layout, so they are all updated by the
 			// same refresh.
@@ -216,7 +216,7 @@ namespace VFP.Devices
 			return autoRefreshFlowLayoutBase;
 		}
 
-		protected virtual Control GetMeasurementTechnicalControl()
+		protected override Control GetMeasurementTechnicalControl()
 		{
 			TechnicalPageFlowLayout technicalPageFlowLayout = new TechnicalPageFlowLayout
 			{
@@ -229,7 +229,7 @@ namespace VFP.Devices
 			return technicalPageFlowLayout;
 		}
 
-		protected virtual Control GetUserCardTechnicalControl()
+		protected override Control GetUserCardTechnicalControl()
 		{
 			// Latched controls take half width each, so the input and output latch panels sit side
 			// by side. Input and output controls take full width.
@@ -257,7 +257,7 @@ namespace VFP.Devices
 			return userCardBaseControl;
 		}
 
-		protected virtual Control GetThermistorTechnicalControl()
+		protected override Control GetThermistorTechnicalControl()
 		{
 			// Top-down flow with a flow break after the boost control puts the coldplate and boost
 			// controls in one column and buck and RF control in the next.
@@ -292,7 +292,7 @@ namespace VFP.Devices
 			return technicalPageFlowLayout;
 		}
 
-		protected virtual Control GetDMATechnicalControl()
+		protected override Control GetDMATechnicalControl()
 		{
 			// The register editor and the DC section FPGA control stack top-down on a centered
 			// page.
@@ -308,17 +308,17 @@ namespace VFP.Devices
 			return technicalPageFlowLayout;
 		}
 
-		protected virtual Control GetMaskedFaultsTechnicalControl()
+		protected override Control GetMaskedFaultsTechnicalControl()
 		{
 			return new MaskedFaultsNVSetStateControl(this);
 		}
 
-		protected virtual Control GetPerformanceMonitorTechnicalControl()
+		protected override Control GetPerformanceMonitorTechnicalControl()
 		{
 			return new PerformanceMonitorStatisticsControl(this);
 		}
 
-		protected virtual Control GetFanTechnicalControl()
+		protected override Control GetFanTechnicalControl()
 		{
 			TechnicalPageFlowLayout technicalPageFlowLayout = new TechnicalPageFlowLayout
 			{
@@ -343,12 +343,12 @@ namespace VFP.Devices
 			return technicalPageFlowLayout;
 		}
 
-		protected virtual Control GetLEDPanelTechnicalControl()
+		protected override Control GetLEDPanelTechnicalControl()
 		{
 			return new LEDPanelControl(this);
 		}
 
-		protected virtual Control GetDCSectionTechnicalControl()
+		protected override Control GetDCSectionTechnicalControl()
 		{
 			// AC line and DC voltage/current panels share one auto-refresh layout.
 			AutoRefreshFlowLayoutBase autoRefreshFlowLayoutBase = new AutoRefreshFlowLayoutBase();
@@ -359,7 +359,7 @@ namespace VFP.Devices
 			return autoRefreshFlowLayoutBase;
 		}
 
-		protected virtual Control GetCEXTechnicalControl()
+		protected override Control GetCEXTechnicalControl()
 		{
 			TechnicalPageFlowLayout technicalPageFlowLayout = new TechnicalPageFlowLayout
 			{
@@ -374,25 +374,25 @@ namespace VFP.Devices
 			return technicalPageFlowLayout;
 		}
 
-		protected virtual Control GetDCFaultLogTechnicalControl()
+		protected override Control GetDCFaultLogTechnicalControl()
 		{
 			return new DCFaultLogControl(this);
 		}
 
-		protected virtual ElvoZo GetEEPROMForm()
+		protected override ElvoZo GetEEPROMForm()
 		{
 			// EEPROM contents are read and shown big-endian for this model.
 			return new EEPROMForm(this, Endian.Big);
 		}
 
-		protected virtual ElvoZo GetConfigFileEditorForm()
+		protected override ElvoZo GetConfigFileEditorForm()
 		{
 			// The two numeric arguments are passed unchanged to the editor. Their values come from
 			// this device definition only.
 			return new ConfigFileEditorForm(this, 2416443392u, 131072u);
 		}
 
-		protected virtual ElvoZo GetTuningLogForm()
+		protected override ElvoZo GetTuningLogForm()
 		{
 			// The dual-pulsing tuning log is used only when the unit reports the DualPulsing
 			// feature. Otherwise the single-level form is used.
@@ -403,17 +403,17 @@ namespace VFP.Devices
 			return new TuningLogForm(this);
 		}
 
-		protected virtual ElvoZo GetSweepLogForm()
+		protected override ElvoZo GetSweepLogForm()
 		{
 			return new SweepLogForm(this);
 		}
 
-		protected virtual ElvoZo GetResetStatisticsForm()
+		protected override ElvoZo GetResetStatisticsForm()
 		{
 			return new ResetStatisticsForm(this);
 		}
 
-		protected virtual ElvoZo GetDataLoggingForm()
+		protected override ElvoZo GetDataLoggingForm()
 		{
 			// Both log controls are created here and handed to the form. The internal log and the
 			// communication log are set through separate setters.
@@ -425,12 +425,12 @@ namespace VFP.Devices
 			return dataLoggingForm;
 		}
 
-		protected virtual ElvoZo GetEasyButtonForm()
+		protected override ElvoZo GetEasyButtonForm()
 		{
 			return new EasyButtonConfigFileForm(this);
 		}
 
-		protected virtual ElvoZo GetAutoRunForm()
+		protected override ElvoZo GetAutoRunForm()
 		{
 			// The auto-run window always uses the dual-pulsing form, whatever the feature flags
 			// say.

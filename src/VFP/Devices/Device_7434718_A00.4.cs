@@ -57,7 +57,7 @@ namespace VFP.Devices
 		/// The order matters only in that each step clears its own table and refills it, so the
 		/// whole setup can be run again to rebuild every table from the current Features and PIN.
 		/// </summary>
-		protected virtual void SetupConfigurationVariables()
+		protected override void SetupConfigurationVariables()
 		{
 			SetupControlModes();
 			SetupIgnitionModes();

@@ -105,7 +105,7 @@ namespace VFP.Devices
         IConfigFile, IEasyButtonConfigFile, IEasyButton,
         IAutoRunDualPulsing, IAutoRun
     {
-        protected virtual void SetupLoggingEntries()
+        protected override void SetupLoggingEntries()
         {
             // Clear empties the list object the field refers to right now. Each branch below then
             // assigns a new list, so any other holder of the old reference is left with an empty

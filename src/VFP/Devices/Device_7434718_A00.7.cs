@@ -91,7 +91,7 @@ namespace VFP.Devices
     {
 
         #region FastDAQ
-        protected virtual void SetupFastDAQVariables()
+        protected override void SetupFastDAQVariables()
         {
             // The list is cleared first so that a repeated setup does not append duplicate
             // channels.

@@ -570,7 +570,7 @@ namespace VFP.Devices
         }
 
         //PIN writes
-        public virtual int SetPINNumber(string PIN)
+        public override int SetPINNumber(string PIN)
         {
             AEBusCmdData busData = new AEBusCmdData((byte)'c');
             busData.WriteString(PIN);

@@ -809,7 +809,7 @@ namespace VFP.Devices
         /// <summary>
         /// Sets the Personal ID Number (sent with every command to identify user)
         /// </summary>
-        public virtual int SetPINNumber(string PIN)
+        public override int SetPINNumber(string PIN)
         {
             AEBusCmdData transmitData = new AEBusCmdData((byte)0x63);
             transmitData.WriteString(PIN);

@@ -451,18 +451,18 @@ namespace VFP.Devices {
             return Features.HALO;
         }
 
-        protected virtual ElvoZo GetAEBusLogForm() {
+        protected override ElvoZo GetAEBusLogForm() {
             return new AEBusLogForm(this);
         }
 
-        protected virtual ElvoZo GetAEBusCmdForm() {
+        protected override ElvoZo GetAEBusCmdForm() {
             return new AEBusCmdForm(this);
         }
 
         // Tabs show in call order. Feature-gated tabs are left out entirely rather than disabled.
         // The last argument of AddTab differs from tab to tab (Arc Management, Frequency and PIN
         // pass false).
-        protected virtual ConfigurationForm GetConfigurationForm() {
+        protected override ConfigurationForm GetConfigurationForm() {
             ConfigurationForm result = new ConfigurationForm();
 
             result.AddTab("Serial Port", GetSerialPortTabControl(), true);
@@ -504,25 +504,25 @@ namespace VFP.Devices {
             return result;
         }
 
-        protected virtual Control GetWatchDogTabControl() {
+        protected override Control GetWatchDogTabControl() {
             return new WatchdogControl(this);
         }
 
-        protected virtual Control GetPowerLimitsTabControl() {
+        protected override Control GetPowerLimitsTabControl() {
             return new PowerLimitsCorrectionCoeffControl(this);
         }
 
-        protected virtual Control GetAutoStabilityTabControl() {
+        protected override Control GetAutoStabilityTabControl() {
             return new AutoStabilityExtendedControl(this);
         }
 
-        protected virtual Control GetNetworkTabControl() {
+        protected override Control GetNetworkTabControl() {
             return new NetworkControl(this);
         }
 
         // "Basic" is always present; the other subtabs need Features.Tuning, and Fast Ignition and
         // Model Based each also need their own feature flag.
-        protected virtual Control GetFrequencyTabControl() {
+        protected override Control GetFrequencyTabControl() {
             ConfigurationSubTabControl frequencyTabControl = new ConfigurationSubTabControl();
 
             frequencyTabControl.AddTab("Basic", GetBasicFrequencySubTab(), false);

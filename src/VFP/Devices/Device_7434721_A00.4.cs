@@ -207,7 +207,7 @@ namespace VFP.Devices
         // Builds the basic frequency sub-tab. Dual and multi-level pulsing units get a
         // state-dependent layout with one control per pulse state. Other units get a plain flow
         // page that shows only one state.
-        protected virtual Control GetBasicFrequencySubTab()
+        protected override Control GetBasicFrequencySubTab()
         {
             // Multi-level pulsing takes the same two-state layout as dual pulsing here. Changing
             // this test moves multi-level units onto the single-state page below.
@@ -278,7 +278,7 @@ namespace VFP.Devices
         // same order. Only the container differs: a state-dependent layout for dual and
         // multi-level pulsing, a plain flow page otherwise. Keep the two lists in step when adding
         // a control.
-        protected virtual Control GetAdvancedFrequencySubTab()
+        protected override Control GetAdvancedFrequencySubTab()
         {
             if (Features.DualPulsing || Features.MultiLevelPulsing)
             {
@@ -412,7 +412,7 @@ namespace VFP.Devices
 
         // Builds the pulsing tab from three sub-tabs. The order of the AddTab calls is the order
         // the tabs appear. Each builder runs once here, when the tab control is built.
-        protected virtual Control GetPulsingTabControl()
+        protected override Control GetPulsingTabControl()
         {
             ConfigurationSubTabControl subTabControl = new ConfigurationSubTabControl();
 
@@ -426,7 +426,7 @@ namespace VFP.Devices
         // Builds the pulsing configuration page. Multi-level units get one consolidated parameter
         // control plus the measurement delays. Other units get the separate mode, parameter, sync,
         // ramp, slave and output controls.
-        protected virtual Control GetPulsingConfigurationSubTabControl()
+        protected override Control GetPulsingConfigurationSubTabControl()
         {
             ConfigurationPageFlowLayout configurationPage = new ConfigurationPageFlowLayout();
             configurationPage.FlowDirection = FlowDirection.TopDown;
@@ -474,7 +474,7 @@ namespace VFP.Devices
 
         // The status page uses the auto-refresh layout so the measured values and fault status are
         // read again while the page is shown. The configuration pages use the plain flow layout.
-        protected virtual Control GetPulsingStatusSubTabControl()
+        protected override Control GetPulsingStatusSubTabControl()
         {
             ConfigurationAutoRefreshFlowLayoutBase pulsingStatus = new ConfigurationAutoRefreshFlowLayoutBase();
             pulsingStatus.Flow = FlowDirection.TopDown;
@@ -501,7 +501,7 @@ namespace VFP.Devices
         // Builds the pulse shaping page. It always shows power and frequency edge ramping side by
         // side, whatever the pulsing features. Despite their names, the controls carry no state
         // setting.
-        protected virtual Control GetPulseShapingSubTabControl()
+        protected override Control GetPulseShapingSubTabControl()
         {
             ConfigurationPageFlowLayout configurationPage = new ConfigurationPageFlowLayout();
             configurationPage.FlowDirection = FlowDirection.LeftToRight;
@@ -517,13 +517,13 @@ namespace VFP.Devices
 
         // The PIN tab is always the read-only control here, even though the class also declares
         // the PIN edit interface.
-        protected virtual Control GetPINTabControl()
+        protected override Control GetPINTabControl()
         {
             PINReadOnlyControl pinTabControl = new PINReadOnlyControl( this );
             return pinTabControl;
         }
 
-        protected virtual Control GetIMDTabControl()
+        protected override Control GetIMDTabControl()
         {
             IMDControl imdTabControl = new IMDControl( this );
             return imdTabControl;

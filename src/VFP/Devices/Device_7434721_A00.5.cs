@@ -83,7 +83,7 @@ namespace VFP.Devices
         #endregion
 
         #region Serial Port
-        protected virtual Control GetSerialPortTabControl()
+        protected override Control GetSerialPortTabControl()
         {
             return new SerialPortControl(this);
         }
@@ -100,7 +100,7 @@ namespace VFP.Devices
         #endregion
 
         #region CEX
-        protected virtual Control GetCexTabControl()
+        protected override Control GetCexTabControl()
         {
             return new CexControl(this);
         }
@@ -111,7 +111,7 @@ namespace VFP.Devices
         /// Gets the User Card Tab for the HF (reversed power) based User Card.
         /// </summary>
         /// <returns>The User Card Tab</returns>
-        protected virtual Control GetUserCardTabControl()
+        protected override Control GetUserCardTabControl()
         {
             // The user card page stacks its controls top-down at their own widths
             // (WidthAdjust.None).
@@ -133,7 +133,7 @@ namespace VFP.Devices
         #endregion
 
         #region RTC
-        protected virtual Control GetRTCTabControl()
+        protected override Control GetRTCTabControl()
         {
             return new RTCControl(this);
         }
@@ -145,7 +145,7 @@ namespace VFP.Devices
         /// Gets the new Edit Recipe Form for the Device.
         /// </summary>
         /// <returns>The new Edit Recipe Form</returns>
-        protected virtual ElvoZo GetEditRecipeForm()
+        protected override ElvoZo GetEditRecipeForm()
         {
             // The recipe editor is the dual-pulsing final-output form for every device built from
             // this class. Devices without dual pulsing get this same form unless they override the
@@ -160,7 +160,7 @@ namespace VFP.Devices
         /// Gets the Arc Management Tab for the HF (Reverse Power) based Platform.
         /// </summary>
         /// <returns>The Arc Management Tab</returns>
-        protected virtual Control GetArcManagementTabControl()
+        protected override Control GetArcManagementTabControl()
         {
             ConfigurationPageFlowLayout pageLayout = new ConfigurationPageFlowLayout();
             pageLayout.FlowDirection = FlowDirection.LeftToRight;
@@ -179,7 +179,7 @@ namespace VFP.Devices
         #endregion Arc Management
 
         #region Control Loop Gain
-        protected virtual Control GetControlLoopGainTabControl()
+        protected override Control GetControlLoopGainTabControl()
         {
             return new ControlLoopGainControl(this);
         }
@@ -187,7 +187,7 @@ namespace VFP.Devices
 
         #region Reflected Power Timer
 
-        protected virtual Control GetReflectedPowerTimerTabControl()
+        protected override Control GetReflectedPowerTimerTabControl()
         {
             return new ReflectedPowerTimerControl(this);
         }
@@ -264,7 +264,7 @@ namespace VFP.Devices
         }
 
         #region PIN
-        protected virtual Control GetPINTechnicalControl()
+        protected override Control GetPINTechnicalControl()
         {
             return new PINControl(this);
         }
@@ -278,7 +278,7 @@ namespace VFP.Devices
         #endregion
 
         #region Fan
-        protected virtual Control GetFanTechnicalControl()
+        protected override Control GetFanTechnicalControl()
         {
             // The fan page is a centred top-down stack. The auto-refresh group built below is
             // added as one item.
@@ -314,14 +314,14 @@ namespace VFP.Devices
         #endregion Fan
 
         #region LED Panel
-        protected virtual Control GetLEDPanelTechnicalControl()
+        protected override Control GetLEDPanelTechnicalControl()
         {
             return new LEDPanelControl(this);
         }
         #endregion
 
         #region DC Section
-        protected virtual Control GetDCSectionTechnicalControl()
+        protected override Control GetDCSectionTechnicalControl()
         {
             // No flow direction is set here, so the voltage and current offset calibrations follow
             // the layout's default direction, voltage first.
@@ -339,7 +339,7 @@ namespace VFP.Devices
         #endregion DC Section
 
         #region CEX
-        protected virtual Control GetCEXTechnicalControl()
+        protected override Control GetCEXTechnicalControl()
         {
             // The three CEX calibration controls are added at their own widths in the default flow
             // direction, in the order phase offset, amplitude scale and output phase.
@@ -360,7 +360,7 @@ namespace VFP.Devices
         #endregion CEX
 
         #region Control Loop
-        protected virtual Control GetControlLoopTechnicalControl()
+        protected override Control GetControlLoopTechnicalControl()
         {
             // The loop operation control is the container for both DAC sliders. The RF bias slider
             // is added before the DC rail slider.
@@ -397,7 +397,7 @@ namespace VFP.Devices
         }
         #endregion
         #region SPI Data
-        protected virtual Control GetSPIBusDataTechnicalControl()
+        protected override Control GetSPIBusDataTechnicalControl()
         {
             AutoRefreshFlowLayoutBase flowLayout = new AutoRefreshFlowLayoutBase();
 
@@ -430,7 +430,7 @@ namespace VFP.Devices
         #endregion
 
         #region Misc Devices
-        protected virtual Control GetMeasurementTechnicalControl()
+        protected override Control GetMeasurementTechnicalControl()
         {
             TechnicalPageFlowLayout setup = new TechnicalPageFlowLayout();
             setup.Alignment = PanelAlignment.Center;
@@ -446,7 +446,7 @@ namespace VFP.Devices
         #endregion
 
         #region Masked Faults
-        protected virtual Control GetMaskedFaultsTechnicalControl()
+        protected override Control GetMaskedFaultsTechnicalControl()
         {
             // The masked faults tab is this single control, with no page layout around it.
             MaskedFaultsNVSetStateControl getMaskedFaultsNVSetState = new MaskedFaultsNVSetStateControl(this);
@@ -456,7 +456,7 @@ namespace VFP.Devices
         #endregion
 
         #region DMA
-        protected virtual Control GetDMATechnicalControl()
+        protected override Control GetDMATechnicalControl()
         {
             // The DMA tab uses the multi-level pulsing register editor directly as its page.
             RegisterEditorControlMultiLevelPulsing re = new RegisterEditorControlMultiLevelPulsing(this);
@@ -465,7 +465,7 @@ namespace VFP.Devices
         #endregion
 
         #region Thermistor
-        protected virtual Control GetThermistorTechnicalControl()
+        protected override Control GetThermistorTechnicalControl()
         {
             TechnicalPageFlowLayout setup = new TechnicalPageFlowLayout();
             setup.FlowDirection = FlowDirection.TopDown;
@@ -496,7 +496,7 @@ namespace VFP.Devices
         #endregion
 
         #region User Card
-        protected virtual Control GetUserCardTechnicalControl()
+        protected override Control GetUserCardTechnicalControl()
         {
             UserCardBaseControl getUserCardBase = new UserCardBaseControl(this);
 
@@ -536,31 +536,31 @@ namespace VFP.Devices
         #endregion
 
         #region Utility
-        protected virtual ElvoZo GetResetStatisticsForm()
+        protected override ElvoZo GetResetStatisticsForm()
         {
             return new ResetStatisticsForm(this);
         }
 
-        protected virtual ElvoZo GetEEPROMForm()
+        protected override ElvoZo GetEEPROMForm()
         {
             // The EEPROM form is given big-endian byte order for the multi-byte values it shows
             // and edits for this device.
             return new EEPROMForm(this, Endian.Big);
         }
 
-        protected virtual ElvoZo GetLoggingForm()
+        protected override ElvoZo GetLoggingForm()
         {
             return new LoggingForm(this);
         }
 
-        protected virtual ElvoZo GetSmithChartForm()
+        protected override ElvoZo GetSmithChartForm()
         {
             return new SmithChartForm(this, 50d, 0d);
         }
         #endregion
 
         #region Main
-        protected virtual ElvoZo GetMonitorForm()
+        protected override ElvoZo GetMonitorForm()
         {
             return new MonitorForm(this);
         }

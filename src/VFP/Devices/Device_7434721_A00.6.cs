@@ -82,7 +82,7 @@ namespace VFP.Devices
 
         // Builds the logging window with an internal-log control that shows status and a
         // communication-log control. Both controls are attached to the form before it is returned.
-        protected virtual ElvoZo GetDataLoggingForm()
+        protected override ElvoZo GetDataLoggingForm()
         {
             var output = new DataLoggingForm( this );
             var internalLog = new InternalDataLoggingWithStatusControl( this );
@@ -92,35 +92,35 @@ namespace VFP.Devices
             return output;
         }
 
-        protected virtual ElvoZo GetCustomerDataLoggingForm()
+        protected override ElvoZo GetCustomerDataLoggingForm()
         {
             return new CustomerInternalDataLoggingForm( this );
         }
 
-        protected virtual ElvoZo GetSweepLogForm()
+        protected override ElvoZo GetSweepLogForm()
         {
             // The sweep log uses the form variant that has a PSync input trigger.
             return new SweepLogWithPSyncInputTrigger( this );
         }
 
-        protected virtual ElvoZo GetTuningLogForm()
+        protected override ElvoZo GetTuningLogForm()
         {
             return new TuningLogForm( this );
         }
 
-        protected virtual ElvoZo GetStatisticsForm()
+        protected override ElvoZo GetStatisticsForm()
         {
             // The statistics window pairs a gamma-squared display with parameters for dual-pulsing
             // acquisition in percent mode.
             return new StatisticsForm( new StatisticsDisplayGammaSquaredDualPulsingControl( this ), new StatisticsParametersDualPulsingAcquisitionPercentModeControl( this ) );
         }
 
-        protected virtual ElvoZo GetFastDAQForm()
+        protected override ElvoZo GetFastDAQForm()
         {
             return new FastDAQForm( this );
         }
 
-        protected virtual ElvoZo GetEasyButtonForm()
+        protected override ElvoZo GetEasyButtonForm()
         {
             // The quick-action window is told that this device uses big-endian byte order.
             return new EasyButtonForm( this, Endian.Big );
@@ -131,7 +131,7 @@ namespace VFP.Devices
 
         // Order matters only for data read from PIN and Features. Each step reads the current
         // Features or PIN, so call this after both are loaded, and again if they change.
-        protected virtual void SetupConfigurationVariables()
+        protected override void SetupConfigurationVariables()
         {
             SetupControlModes();
             SetupIgnitionModes();

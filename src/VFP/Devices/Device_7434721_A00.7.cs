@@ -203,7 +203,7 @@ namespace VFP.Devices
         //VFP.Forms.EasyButton.EasyButtonForm
         IEasyButton //EasyButtonForm
     {
-        protected virtual void SetupLoggingEntries()
+        protected override void SetupLoggingEntries()
         {
             // This empties the list object currently held. Every branch below then assigns a new
             // list, so the clear only affects code that still holds the old reference, which will

@@ -372,7 +372,7 @@ namespace VFP.Devices
         // This rebuilds the Fast DAQ channel list from scratch, picking axis scales from MaxPower
         // and the frequency span. It must be re-run after MaxPower, MinFrequency or MaxFrequency
         // change, or the chart scales go stale.
-        protected virtual void SetupFastDAQVariables()
+        protected override void SetupFastDAQVariables()
         {
             FastDAQVariables.Clear();
             int dPowerScale = 0;

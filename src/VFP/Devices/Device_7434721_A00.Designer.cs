@@ -138,7 +138,7 @@ namespace VFP.Devices
             return op;
         }
 
-        public virtual List<string> GetLoggingStatisticsValues()
+        public override List<string> GetLoggingStatisticsValues()
         {
             List<string> values = new List<string>();
 

@@ -731,7 +731,7 @@ namespace VFP.Devices
             return Comm.Execute(cmd, true);
         }
         
-        public virtual int SetPINNumber(string PIN)
+        public override int SetPINNumber(string PIN)
         {
             AEBusCmdData cmd = new AEBusCmdData(0x63);
 
@@ -744,7 +744,7 @@ namespace VFP.Devices
         }
 
         // Same 32-byte padded PIN, preceded by the section number.
-        public virtual int SetPINNumber(ushort section, string PIN)
+        public override int SetPINNumber(ushort section, string PIN)
         {
             AEBusCmdData cmd = new AEBusCmdData(0x63);
 

@@ -510,7 +510,7 @@ namespace VFP.Devices
         /// Gets an instance of the AEBusLogForm.
         /// </summary>
         /// <returns></returns>
-        protected virtual ElvoZo GetAEBusLogForm()
+        protected override ElvoZo GetAEBusLogForm()
         {
             return new AEBusLogForm(this);
         }
@@ -519,7 +519,7 @@ namespace VFP.Devices
         /// Gets an instance of the AEBusCmdForm.
         /// </summary>
         /// <returns></returns>
-        protected virtual ElvoZo GetAEBusCmdForm()
+        protected override ElvoZo GetAEBusCmdForm()
         {
             return new AEBusCmdForm(this);
         }
@@ -777,7 +777,7 @@ namespace VFP.Devices
         /// Gets the WatchdogControl usercontrol and adds it to the Configuration form.
         /// </summary>
         /// <returns></returns>
-        protected virtual System.Windows.Forms.Control GetWatchDogTabControl()
+        protected override System.Windows.Forms.Control GetWatchDogTabControl()
         {
             return new WatchdogControl((IWatchdog)this);
         }
@@ -786,7 +786,7 @@ namespace VFP.Devices
         /// Gets the PowerLimitsCorrectionCoeffControl usercontrol and adds it to the Configuration form.
         /// </summary>
         /// <returns></returns>
-        protected virtual System.Windows.Forms.Control GetPowerLimitsTabControl()
+        protected override System.Windows.Forms.Control GetPowerLimitsTabControl()
         {
             return new PowerLimitsCorrectionCoeffControl((IPowerLimitsCorrectionCoeff)this);
         }
@@ -795,7 +795,7 @@ namespace VFP.Devices
         /// Gets the NetworkControl usercontrol and adds it to the Configuration form.
         /// </summary>
         /// <returns></returns>
-        protected virtual System.Windows.Forms.Control GetNetworkTabControl()
+        protected override System.Windows.Forms.Control GetNetworkTabControl()
         {
             return new NetworkControl((INetwork)this);
         }
@@ -804,7 +804,7 @@ namespace VFP.Devices
         /// Gets the FrequencyTabControl usercontrol and adds it to the Configuration form.
         /// </summary>
         /// <returns></returns>
-        protected virtual System.Windows.Forms.Control GetFrequencyTabControl()
+        protected override System.Windows.Forms.Control GetFrequencyTabControl()
         {
             ConfigurationSubTabControl frequencytabcontrol = new ConfigurationSubTabControl();
             frequencytabcontrol.AddTab("Basic", this.GetFrequencyBasicSubTabControl());

@@ -222,7 +222,7 @@ namespace VFP.Devices
         }
         // Sub-tabs are added in display order: configuration, status, then pulse shaping. Each
         // page is built when this method runs, not when its tab is first shown.
-        protected virtual Control GetPulsingTabControl()
+        protected override Control GetPulsingTabControl()
         {
             var _pulsingSubTab = new Forms.Configuration.ConfigurationSubTabControl();
             _pulsingSubTab.AddTab("Pulsing Configuration", GetPulsingConfigurationSubTabControl(), false);
@@ -233,7 +233,7 @@ namespace VFP.Devices
         // Builds the pulsing configuration page. In the top-down flow, the mode and parameter
         // controls before the break form one column. The sync delay, slave, output and measurement
         // delay controls form the next.
-        protected virtual Control GetPulsingConfigurationSubTabControl()
+        protected override Control GetPulsingConfigurationSubTabControl()
         {
             var flowLayout = new Forms.Configuration.ConfigurationPageFlowLayout();
             flowLayout.FlowDirection = FlowDirection.TopDown;
@@ -254,7 +254,7 @@ namespace VFP.Devices
         }
         // Builds the pulsing status page. It uses the auto-refresh layout base rather than the
         // plain page layout. The status and measured values are shown through it.
-        protected virtual Control GetPulsingStatusSubTabControl()
+        protected override Control GetPulsingStatusSubTabControl()
         {
             var flowLayout = new Forms.Configuration.ConfigurationAutoRefreshFlowLayoutBase();
             flowLayout.Flow = FlowDirection.TopDown;
@@ -294,7 +294,7 @@ namespace VFP.Devices
             return flowLayout;
         }
         // The IMD page is a single control with no surrounding layout.
-        protected virtual Control GetIMDTabControl()
+        protected override Control GetIMDTabControl()
         {
             return new IMDControl(this);
         }

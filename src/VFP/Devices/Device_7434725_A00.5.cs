@@ -85,7 +85,7 @@ namespace VFP.Devices
             return panel;
         }
 
-        protected virtual Control GetPINTabControl()
+        protected override Control GetPINTabControl()
         {
             // Both PIN tabs are read-only views with auto refresh turned off. Their data is not
             // polled while the tab is open.
@@ -100,7 +100,7 @@ namespace VFP.Devices
             return panel;
         }
 
-        protected virtual Control GetSerialPortTabControl()
+        protected override Control GetSerialPortTabControl()
         {
             return new SerialPortControl(this);
         }
@@ -114,17 +114,17 @@ namespace VFP.Devices
 
         // The default is the dual-pulsing final-output editor. Override this to give a derived
         // model a different recipe editor without rebuilding the recipe page.
-        protected virtual ElvoZo GetEditRecipeForm()
+        protected override ElvoZo GetEditRecipeForm()
         {
             return new EditRecipeDualPulsingFinalOutputForm(this);
         }
 
-        protected virtual Control GetCexTabControl()
+        protected override Control GetCexTabControl()
         {
             return new CexControl(this);
         }
 
-        protected virtual Control GetUserCardTabControl()
+        protected override Control GetUserCardTabControl()
         {
             // The three user-card controls stack top down at natural width, in the order added.
             ConfigurationPageFlowLayout panel = new ConfigurationPageFlowLayout() { FlowDirection = FlowDirection.TopDown };
@@ -141,17 +141,17 @@ namespace VFP.Devices
             return panel;
         }
 
-        protected virtual Control GetRTCTabControl()
+        protected override Control GetRTCTabControl()
         {
             return new RTCControl(this);
         }
 
-        protected virtual Control GetReflectedPowerTimerTabControl()
+        protected override Control GetReflectedPowerTimerTabControl()
         {
             return new ReflectedPowerTimerControl(this);
         }
 
-        protected virtual Control GetArcManagementTabControl()
+        protected override Control GetArcManagementTabControl()
         {
             // The threshold control and the status control sit side by side at half width, centred
             // on the page.
@@ -166,12 +166,12 @@ namespace VFP.Devices
             return panel;
         }
 
-        protected virtual Control GetConfigFileTabControl()
+        protected override Control GetConfigFileTabControl()
         {
             return new DeviceConfigControl(this);
         }
 
-        protected virtual Control GetGeneralTabControl()
+        protected override Control GetGeneralTabControl()
         {
             // Without unlocked fault settings, the bare mask-time control is returned with no
             // layout panel around it. Any new item added here must also go into the flow layout
@@ -189,17 +189,17 @@ namespace VFP.Devices
             return panel;
         }
 
-        protected virtual Control GetSyncTechTabControl()
+        protected override Control GetSyncTechTabControl()
         {
             return new SyncTechControl(this);
         }
 
-        protected virtual Control GetReflectionCoefficientTabControl()
+        protected override Control GetReflectionCoefficientTabControl()
         {
             return new ReflectionCoefficientControl(this);
         }
 
-        protected virtual Control GetPINTechnicalControl()
+        protected override Control GetPINTechnicalControl()
         {
             // The technical page uses the editable PIN controls, while the configuration page uses
             // the read-only ones. Both PIN sets are built here with auto refresh off.
@@ -214,12 +214,12 @@ namespace VFP.Devices
             return panel;
         }
 
-        protected virtual Control GetPerformanceMonitorTechnicalControl()
+        protected override Control GetPerformanceMonitorTechnicalControl()
         {
             return new PerformanceMonitorExtendedStatisticsControl(this);
         }
 
-        protected virtual Control GetFanTechnicalControl()
+        protected override Control GetFanTechnicalControl()
         {
             // The top-down flow with centre alignment, together with Anchor None on the children,
             // keeps the fan items centred in one column.
@@ -246,12 +246,12 @@ namespace VFP.Devices
             return panel;
         }
 
-        protected virtual Control GetLEDPanelTechnicalControl()
+        protected override Control GetLEDPanelTechnicalControl()
         {
             return new LEDPanelControl(this);
         }
 
-        protected virtual Control GetDCSectionTechnicalControl()
+        protected override Control GetDCSectionTechnicalControl()
         {
             // The AC line and DC rail readings share one auto-refresh group, so both update
             // together. The group itself is returned as the page, with no flow layout around it.
@@ -266,7 +266,7 @@ namespace VFP.Devices
             return panel;
         }
 
-        protected virtual Control GetCEXTechnicalControl()
+        protected override Control GetCEXTechnicalControl()
         {
             // The three calibration controls keep their natural width and are centred. The order
             // added is the display order.
@@ -284,7 +284,7 @@ namespace VFP.Devices
             return panel;
         }
 
-        protected virtual Control GetControlLoopTechnicalControl()
+        protected override Control GetControlLoopTechnicalControl()
         {
             // The loop-operation control acts as the container here, so the DAC sliders appear
             // inside it in the order they are added.
@@ -315,7 +315,7 @@ namespace VFP.Devices
             return panel;
         }
 
-        protected virtual Control GetSPIBusDataTechnicalControl()
+        protected override Control GetSPIBusDataTechnicalControl()
         {
             // The ADC readouts share one auto-refresh flow layout. They display in the order
             // added: motherboard, buck, buck 25, main boost, then user card.
@@ -339,7 +339,7 @@ namespace VFP.Devices
             return panel;
         }
 
-        protected virtual Control GetMeasurementTechnicalControl()
+        protected override Control GetMeasurementTechnicalControl()
         {
             // Measurement data is shown before its correction factors, both centred at natural
             // width.
@@ -354,12 +354,12 @@ namespace VFP.Devices
             return panel;
         }
 
-        protected virtual Control GetMaskedFaultsTechnicalControl()
+        protected override Control GetMaskedFaultsTechnicalControl()
         {
             return new MaskedFaultsNVSetStateControl(this);
         }
 
-        protected virtual Control GetDMATechnicalControl()
+        protected override Control GetDMATechnicalControl()
         {
             // The register editor is placed above the DC-section FPGA control because of the
             // top-down flow.
@@ -374,7 +374,7 @@ namespace VFP.Devices
             return panel;
         }
 
-        protected virtual Control GetThermistorTechnicalControl()
+        protected override Control GetThermistorTechnicalControl()
         {
             // The three thermistor readouts flow left to right at natural width in the order
             // added: coldplate water, buck, boost.
@@ -392,7 +392,7 @@ namespace VFP.Devices
             return panel;
         }
 
-        protected virtual Control GetDCFaultLogTechnicalControl()
+        protected override Control GetDCFaultLogTechnicalControl()
         {
             return new DCFaultLogControl(this);
         }
@@ -400,7 +400,7 @@ namespace VFP.Devices
 
         // The pulsing technical page holds only the dual-pulsing measurement-delay control,
         // without a layout panel.
-        protected virtual Control GetPulsingTechnicalControl()
+        protected override Control GetPulsingTechnicalControl()
         {
             return new MeasurementDelayTimeDualPulsingControl(this);
         }

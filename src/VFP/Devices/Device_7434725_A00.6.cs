@@ -101,7 +101,7 @@ namespace VFP.Devices
     /// Gets the User Card Technical Control specific to the ALTEVEL device
     /// </summary>
     /// <returns> The User Card Technical Control </returns>
-    protected virtual Control GetUserCardTechnicalControl()
+    protected override Control GetUserCardTechnicalControl()
     {
       UserCardBaseControl baseControl = new UserCardBaseControl(this);
 
@@ -144,7 +144,7 @@ namespace VFP.Devices
     /// Gets the technical form specific to the device
     /// </summary>
     /// <returns> The technical form </returns>
-    protected virtual ElvoZo GetTechnicalForm()
+    protected override ElvoZo GetTechnicalForm()
     {
       TechnicalForm technicalForm = new TechnicalForm();
       // The third argument to AddTab differs per tab: true for Control Loop, Masked Faults,
@@ -195,7 +195,7 @@ namespace VFP.Devices
     /// Gets the EEPROM Form specific to the ALTEVEL device
     /// </summary>
     /// <returns> The EEPROM form </returns>
-    protected virtual ElvoZo GetEEPROMForm()
+    protected override ElvoZo GetEEPROMForm()
     {
       // EEPROM contents for this device are handled as big-endian.
       EEPROMForm eepromForm = new EEPROMForm(this, Endian.Big);
@@ -210,7 +210,7 @@ namespace VFP.Devices
     /// Gets the Config File Editor Form specific to the ALTEVEL device
     /// </summary>
     /// <returns> The Config File Editor form </returns>
-    protected virtual ElvoZo GetConfigFileEditorForm()
+    protected override ElvoZo GetConfigFileEditorForm()
     {
       // The two values passed here are a start address, 0x90080000, and a size, 0x00020000 (131072
       // bytes). With those, the region spans up to 0x900A0000.
@@ -226,7 +226,7 @@ namespace VFP.Devices
     /// Gets the Logging Form specific to the ALTEVEL device
     /// </summary>
     /// <returns> The logging form </returns>
-    protected virtual ElvoZo GetLoggingForm()
+    protected override ElvoZo GetLoggingForm()
     {
       LoggingForm form = new LoggingForm(this);
       return form;
@@ -240,7 +240,7 @@ namespace VFP.Devices
     /// Gets the Monitor View form specific to the ALTEVEL device
     /// </summary>
     /// <returns> The Monitor View form </returns>
-    protected virtual ElvoZo GetMonitorForm()
+    protected override ElvoZo GetMonitorForm()
     {
       MonitorForm form = new MonitorForm(this);
       return form;
@@ -254,7 +254,7 @@ namespace VFP.Devices
     /// Gets the Statistics form specific to the ALTEVEL device
     /// </summary>
     /// <returns> The Statistic form </returns>
-    protected virtual ElvoZo GetStatisticsForm()
+    protected override ElvoZo GetStatisticsForm()
     {
       // The statistics form always uses the dual-pulsing display and acquisition-percent controls,
       // regardless of Features.DualPulsing.
@@ -271,7 +271,7 @@ namespace VFP.Devices
     /// Gets the FastDAQ Form specific to the ALTEVEL device
     /// </summary>
     /// <returns> The FastDAQ form </returns>
-    protected virtual ElvoZo GetFastDAQForm()
+    protected override ElvoZo GetFastDAQForm()
     {
       FastDAQForm form = new FastDAQForm(this);
       return form;
@@ -285,7 +285,7 @@ namespace VFP.Devices
     /// Gets the Reset Statistics Form specific to the ALTEVEL device
     /// </summary>
     /// <returns> The Reset Statistics form </returns>
-    protected virtual ElvoZo GetResetStatisticsForm()
+    protected override ElvoZo GetResetStatisticsForm()
     {
       ResetStatisticsForm form = new ResetStatisticsForm(this);
       return form;
@@ -299,7 +299,7 @@ namespace VFP.Devices
     /// Gets the Smith Chart Form specific to the ALTEVEL device
     /// </summary>
     /// <returns> The Smith Chart form </returns>
-    protected virtual ElvoZo GetSmithChartForm()
+    protected override ElvoZo GetSmithChartForm()
     {
       // The Smith chart is built with 50 and 0, which match a 50 + j0 ohm reference impedance.
       SmithChartForm form = new SmithChartForm(this, 50, 0);
@@ -314,7 +314,7 @@ namespace VFP.Devices
     /// Gets the Data Logging Form specific to the ALTEVEL device
     /// </summary>
     /// <returns> The Data Logging form </returns>
-    protected virtual ElvoZo GetDataLoggingForm()
+    protected override ElvoZo GetDataLoggingForm()
     {
       // The data logging form gets the internal log control with status and the communication log
       // control.
@@ -334,7 +334,7 @@ namespace VFP.Devices
     /// Gets the Data Logging Form specific to the ALTEVEL device
     /// </summary>
     /// <returns> The Data Logging form </returns>
-    protected virtual ElvoZo GetCustomerDataLoggingForm()
+    protected override ElvoZo GetCustomerDataLoggingForm()
     {
       CustomerInternalDataLoggingForm form = new CustomerInternalDataLoggingForm(this);  
       return form;
@@ -348,7 +348,7 @@ namespace VFP.Devices
     /// Gets the Sweep Log Form specific to the ALTEVEL device
     /// </summary>
     /// <returns> The Sweep Log form </returns>
-    protected virtual ElvoZo GetSweepLogForm()
+    protected override ElvoZo GetSweepLogForm()
     {
       // Sweep logging always uses the PSync input trigger variant for this model.
       SweepLogWithPSyncInputTrigger form = new SweepLogWithPSyncInputTrigger(this);
@@ -362,7 +362,7 @@ namespace VFP.Devices
     /// Gets the Tuning Log Form specific to the ALTEVEL device
     /// </summary>
     /// <returns> The Tuning Log form </returns>
-    protected virtual ElvoZo GetTuningLogForm()
+    protected override ElvoZo GetTuningLogForm()
     {
       ElvoZo tuningLogForm;
 
@@ -388,7 +388,7 @@ namespace VFP.Devices
     /// Gets the Auto Run Form specific to the ALTEVEL device
     /// </summary>
     /// <returns> The Auto Run form </returns>
-    protected virtual ElvoZo GetAutoRunForm()
+    protected override ElvoZo GetAutoRunForm()
     {
       AutoRunDualPulsingForm autoRunForm = new AutoRunDualPulsingForm(this);
       return autoRunForm;
@@ -402,7 +402,7 @@ namespace VFP.Devices
     /// Gets the Easy Button Form specific to the ALTEVEL device
     /// </summary>
     /// <returns> The Easy Button form </returns>
-    protected virtual ElvoZo GetEasyButtonForm()
+    protected override ElvoZo GetEasyButtonForm()
     {
       EasyButtonConfigFileForm easyButtonForm = new EasyButtonConfigFileForm(this);
       return easyButtonForm;
@@ -415,7 +415,7 @@ namespace VFP.Devices
     /// <summary>
     /// Sets up the configuration variables.
     /// </summary>
-    protected virtual void SetupConfigurationVariables()
+    protected override void SetupConfigurationVariables()
     {
       // Setup the Control Modes
       this.SetupControlModes();

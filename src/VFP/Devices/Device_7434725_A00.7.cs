@@ -72,7 +72,7 @@ namespace VFP.Devices
         /// requests, so their offsets all index the same response layout. This method is virtual,
         /// so a derived device can replace the whole set.
         /// </summary>
-        protected virtual void SetupLoggingEntries()
+        protected override void SetupLoggingEntries()
         {
             // Every branch below assigns a new list to LoggingEntries, so this clears the list
             // instance held before the call. Any holder of that earlier instance sees it emptied,

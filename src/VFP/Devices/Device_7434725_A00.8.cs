@@ -162,7 +162,7 @@ namespace VFP.Devices
     {
         #region FastDAQ Functions
 
-        protected virtual void SetupFastDAQVariables()
+        protected override void SetupFastDAQVariables()
         {
             // The list is cleared before it is rebuilt, so calling this again after MaxPower or
             // the frequency limits change does not add duplicate traces.

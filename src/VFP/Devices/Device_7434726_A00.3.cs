@@ -307,12 +307,12 @@ namespace VFP.Devices
             };
         }
 
-        protected virtual ElvoZo GetAEBusLogForm()
+        protected override ElvoZo GetAEBusLogForm()
         {
             return new Forms.AEBusLog.AEBusLogForm(this);
         }
 
-        protected virtual ElvoZo GetAEBusCmdForm()
+        protected override ElvoZo GetAEBusCmdForm()
         {
             return new Forms.AEBusCmd.AEBusCmdForm(this);
         }
@@ -362,7 +362,7 @@ namespace VFP.Devices
         /// Subclasses for the specific Product type must override this function for their unique requirements.
         /// </summary>
         /// <returns></returns>
-        protected virtual Control GetSerialPortTabControl()
+        protected override Control GetSerialPortTabControl()
         {
             // Devices with the MicroUSB feature get the USB variant of the serial port page
             // instead of the standard one.
@@ -378,7 +378,7 @@ namespace VFP.Devices
         /// Subclasses for the specific Product type must override this function for their unique requirements.
         /// </summary>
         /// <returns></returns>
-        protected virtual Control GetNetworkTabControl()
+        protected override Control GetNetworkTabControl()
         {
             return new VFP.Forms.Configuration.Network.NetworkControl(this);
         }
@@ -387,7 +387,7 @@ namespace VFP.Devices
         /// Subclasses for the specific Product type must override this function for their unique requirements.
         /// </summary>
         /// <returns></returns>
-        protected virtual Control GetWatchDogTabControl()
+        protected override Control GetWatchDogTabControl()
         {
             return new VFP.Forms.Configuration.Watchdog.WatchdogControl(this);
         }
@@ -396,7 +396,7 @@ namespace VFP.Devices
         /// Subclasses for the specific Product type must override this function for their unique requirements.
         /// </summary>
         /// <returns></returns>
-        protected virtual Control GetPowerLimitsTabControl()
+        protected override Control GetPowerLimitsTabControl()
         {
             return new VFP.Forms.Configuration.Limits.PowerLimitsCorrectionCoeffUserMemoryModeControl(this);
         }
@@ -439,7 +439,7 @@ namespace VFP.Devices
         /// Subclasses for the specific Product type must override this function for their unique requirements.
         /// </summary>
         /// <returns></returns>
-        protected virtual Control GetRTCTabControl()
+        protected override Control GetRTCTabControl()
         {
             return new VFP.Forms.Configuration.RTC.RTCControl(this);
         }
@@ -448,7 +448,7 @@ namespace VFP.Devices
         /// Subclasses for the specific Product type must override this function for their unique requirements.
         /// </summary>
         /// <returns></returns>
-        protected virtual Control GetArcManagementTabControl()
+        protected override Control GetArcManagementTabControl()
         {
             ConfigurationPageFlowLayout control = new ConfigurationPageFlowLayout { FlowDirection = FlowDirection.LeftToRight, Alignment = PanelAlignment.Center};
 
@@ -468,7 +468,7 @@ namespace VFP.Devices
         /// Subclasses for the specific Product type must override this function for their unique requirements.
         /// </summary>
         /// <returns></returns>
-        protected virtual Control GetCexTabControl()
+        protected override Control GetCexTabControl()
         {
             return new VFP.Forms.Configuration.CEX.CexControl(this);
         }
@@ -477,7 +477,7 @@ namespace VFP.Devices
         /// Subclasses for the specific Product type must override this function for their unique requirements.
         /// </summary>
         /// <returns></returns>
-        protected virtual Control GetPulsingTabControl()
+        protected override Control GetPulsingTabControl()
         {
             ConfigurationSubTabControl control = new ConfigurationSubTabControl();
 
@@ -498,7 +498,7 @@ namespace VFP.Devices
         /// Subclasses for the specific Product type must override this function for their unique requirements.
         /// </summary>
         /// <returns></returns>
-        protected virtual Control GetPulsingConfigurationSubTabControl()
+        protected override Control GetPulsingConfigurationSubTabControl()
         {
             ConfigurationPageFlowLayout flow = new ConfigurationPageFlowLayout { FlowDirection = FlowDirection.TopDown };
 

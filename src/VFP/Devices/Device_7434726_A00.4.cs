@@ -59,7 +59,7 @@ namespace VFP.Devices
         // Every layout builder here is virtual so a derived model can replace one tab or form and
         // keep the rest. Each call creates new control instances bound to this device; nothing is
         // cached between calls.
-        protected virtual Control GetPulsingStatusSubTabControl()
+        protected override Control GetPulsingStatusSubTabControl()
         {
             // Controls run top to bottom in two columns. The flow break after the first two
             // controls starts a second column, putting the fault status and capabilities controls
@@ -73,7 +73,7 @@ namespace VFP.Devices
             return pulsingStatus;
         }
 
-        protected virtual Control GetPulseShapingSubTabControl()
+        protected override Control GetPulseShapingSubTabControl()
         {
             // The power and frequency edge-ramping controls sit side by side at half width each.
             ConfigurationPageFlowLayout pulsingRamp = new ConfigurationPageFlowLayout() { FlowDirection = FlowDirection.LeftToRight };
@@ -84,7 +84,7 @@ namespace VFP.Devices
             return pulsingRamp;
         }
 
-        protected virtual Control GetFrequencyTabControl()
+        protected override Control GetFrequencyTabControl()
         {
             ConfigurationSubTabControl subTab = new ConfigurationSubTabControl();
             // The Basic tab is always present. Advanced, Fast Ignition and Model Based are added
@@ -267,7 +267,7 @@ namespace VFP.Devices
             return recipeSet;
         }
 
-        protected virtual ElvoZo GetEditRecipeForm()
+        protected override ElvoZo GetEditRecipeForm()
         {
             // This model always uses the dual pulsing recipe editor, whatever the DualPulsing
             // feature flag says.
@@ -281,7 +281,7 @@ namespace VFP.Devices
 			return control;
 		}
 		
-        protected virtual Control GetPINTabControl()
+        protected override Control GetPINTabControl()
         {
             ConfigurationSubTabControl pinPanel = new ConfigurationSubTabControl();
             var primaryTab = new PINReadOnlyControl(this);
@@ -291,7 +291,7 @@ namespace VFP.Devices
             return pinPanel;
         }
 
-        protected virtual Control GetUserCardTabControl()
+        protected override Control GetUserCardTabControl()
         {
             ConfigurationPageFlowLayout userCardPanel = new ConfigurationPageFlowLayout();
             userCardPanel.FlowDirection = FlowDirection.TopDown;
@@ -303,13 +303,13 @@ namespace VFP.Devices
             return userCardPanel;
         }
 
-        protected virtual Control GetGeneralTabControl()
+        protected override Control GetGeneralTabControl()
         {
             SetpointChangeMaskTimeControl setpointChangeMaskCtrl = new SetpointChangeMaskTimeControl(this);
             return setpointChangeMaskCtrl;
         }
 
-        protected virtual ElvoZo GetSmithChartForm()
+        protected override ElvoZo GetSmithChartForm()
         {
             // The Smith chart is built with 50 and 0 for this model. They are passed straight to
             // SmithChartForm, and their meaning is defined there.
@@ -317,19 +317,19 @@ namespace VFP.Devices
             return smithChartForm;
         }
 
-        protected virtual ElvoZo GetLoggingForm()
+        protected override ElvoZo GetLoggingForm()
         {
             var loggingForm = new LoggingForm(this);
             return loggingForm;
         }
 
-        protected virtual ElvoZo GetMonitorForm()
+        protected override ElvoZo GetMonitorForm()
         {
             var monitorForm = new MonitorForm(this);
             return monitorForm;
         }
 
-        protected virtual ElvoZo GetStatisticsForm()
+        protected override ElvoZo GetStatisticsForm()
         {
             // The statistics form is built from a display control and a parameter control, passed
             // in that order. Both use the dual pulsing, acquisition-percent-mode, time-window
@@ -341,13 +341,13 @@ namespace VFP.Devices
         }
 
 
-        protected virtual ElvoZo GetFastDAQForm()
+        protected override ElvoZo GetFastDAQForm()
         {
             var fastDAQForm = new FastDAQForm(this);
             return fastDAQForm;
         }
 
-        protected virtual ElvoZo GetTechnicalForm()
+        protected override ElvoZo GetTechnicalForm()
         {
             // Tabs appear in the order they are added. LED Panel, CEX and Pulsing are inserted in
             // place only when their features are enabled, so the tabs after them shift position on
@@ -382,7 +382,7 @@ namespace VFP.Devices
             return technicalForm;
         }
 
-        protected virtual Control GetPINTechnicalControl()
+        protected override Control GetPINTechnicalControl()
         {
             // The technical PIN page uses the editable PIN controls. The configuration PIN tab
             // uses the read-only variants with the same two tab names.

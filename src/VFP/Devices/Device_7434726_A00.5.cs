@@ -282,7 +282,7 @@ namespace VFP.Devices
         /// A00
         /// </summary>
         /// <returns></returns>
-        protected virtual Control GetLEDPanelTechnicalControl()
+        protected override Control GetLEDPanelTechnicalControl()
         {
             return new LEDPanelControl(this);
         }
@@ -291,7 +291,7 @@ namespace VFP.Devices
         /// A00
         /// </summary>
         /// <returns></returns>
-        protected virtual Control GetDCSectionTechnicalControl()
+        protected override Control GetDCSectionTechnicalControl()
         {
             AutoRefreshGroupBase aAutoRefreshGroupBase = new AutoRefreshGroupBase();
             // The AC line page shows only the three-phase line control in a refreshing group.
@@ -305,7 +305,7 @@ namespace VFP.Devices
         /// A00
         /// </summary>
         /// <returns></returns>
-        protected virtual Control GetCEXTechnicalControl()
+        protected override Control GetCEXTechnicalControl()
         {
             TechnicalPageFlowLayout aTechnicalPageFlowLayout = new TechnicalPageFlowLayout();
             aTechnicalPageFlowLayout.Alignment = PanelAlignment.Center;
@@ -333,7 +333,7 @@ namespace VFP.Devices
         /// A00
         /// </summary>
         /// <returns></returns>
-        protected virtual Control GetPulsingTechnicalControl()
+        protected override Control GetPulsingTechnicalControl()
         {
             return new MeasurementDelayTimeDualPulsingControl(this);
 

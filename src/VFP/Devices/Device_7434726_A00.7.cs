@@ -191,7 +191,7 @@ namespace VFP.Devices
         // Rebuilds the fast-sampled chart channels from the current MaxPower and frequency range,
         // so it must run again after those change. Clearing first keeps repeated calls from
         // stacking duplicate channels.
-        protected virtual void SetupFastDAQVariables()
+        protected override void SetupFastDAQVariables()
         {
             FastDAQVariables.Clear();
 

@@ -786,7 +786,7 @@ namespace VFP.Devices
 
         // The PIN goes into a 32-byte field padded with zeros after the text. For example, a
         // 6-character PIN is followed by 26 zero bytes. A null PIN throws here.
-        public virtual int SetPINNumber(string PIN)
+        public override int SetPINNumber(string PIN)
         {
             AEBusCmdData Command = new AEBusCmdData((byte)99);
 
@@ -800,7 +800,7 @@ namespace VFP.Devices
 
         // Same 32-byte PIN field as the single-argument overload, preceded by a ushort section
         // number.
-        public virtual int SetPINNumber(ushort section, string PIN)
+        public override int SetPINNumber(ushort section, string PIN)
         {
             AEBusCmdData Command = new AEBusCmdData((byte)99);
 

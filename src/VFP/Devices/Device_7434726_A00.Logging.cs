@@ -19,7 +19,7 @@ namespace VFP.Devices
         /// full snapshot list, whatever the dual-pulsing flag says. The dual-pulsing flag is only
         /// checked in the other modes. Statistics are then appended when that feature is present.
         /// </summary>
-        protected virtual void SetupLoggingEntries()
+        protected override void SetupLoggingEntries()
         {
             // Every branch below assigns a new list to LoggingEntries, so this Clear only empties
             // the list object that was there before. Any code still holding that old list sees it

@@ -59,7 +59,7 @@ namespace VFP.Devices
     {
         // Each call builds a new set of controls bound to this device. The method is virtual so a
         // derived model can supply a different page.
-        protected virtual System.Windows.Forms.Control GetBasicFrequencySubTab()
+        protected override System.Windows.Forms.Control GetBasicFrequencySubTab()
         {
             // Both branches build the same kinds of controls. The dual-pulsing branch puts them in
             // a layout that depends on pulse state and adds a second frequency control for level
@@ -122,7 +122,7 @@ namespace VFP.Devices
         // The same eight controls appear in the same order in both branches. Only the container
         // changes: a top-down layout that depends on pulse state when dual pulsing is on, and a
         // plain page layout otherwise.
-        protected virtual System.Windows.Forms.Control GetAdvancedFrequencySubTab()
+        protected override System.Windows.Forms.Control GetAdvancedFrequencySubTab()
         {
             if (Features.DualPulsing)
             {
@@ -251,7 +251,7 @@ namespace VFP.Devices
 
         // The sub-tabs appear in the order they are added here. Each builder runs at once, so all
         // three pages are built together with this tab.
-        protected virtual System.Windows.Forms.Control GetPulsingTabControl()
+        protected override System.Windows.Forms.Control GetPulsingTabControl()
         {
             ConfigurationSubTabControl subTabControl = new ConfigurationSubTabControl();
             subTabControl.AddTab("Pulsing Configuration", GetPulsingConfigurationSubTabControl(), false);
@@ -261,7 +261,7 @@ namespace VFP.Devices
             return subTabControl;
         }
 
-        protected virtual System.Windows.Forms.Control GetPulsingConfigurationSubTabControl()
+        protected override System.Windows.Forms.Control GetPulsingConfigurationSubTabControl()
         {
             ConfigurationPageFlowLayout pulsingConfiguration = new ConfigurationPageFlowLayout() { FlowDirection = FlowDirection.TopDown };
             PulsingModeControl pulsingMode = new PulsingModeControl(this);
@@ -288,7 +288,7 @@ namespace VFP.Devices
             return pulsingConfiguration;
         }
 
-        protected virtual System.Windows.Forms.Control GetPulsingStatusSubTabControl()
+        protected override System.Windows.Forms.Control GetPulsingStatusSubTabControl()
         {
             // This layout refreshes its contents automatically, which suits the measured values
             // and status shown on this page. The configuration pages use plain layouts.
@@ -312,7 +312,7 @@ namespace VFP.Devices
             return pulsingStatus;
         }
 
-        protected virtual System.Windows.Forms.Control GetPulseShapingSubTabControl()
+        protected override System.Windows.Forms.Control GetPulseShapingSubTabControl()
         {
             // The power and frequency edge-ramping controls sit side by side at half width. This
             // page is the same whether or not dual pulsing is enabled.
@@ -329,12 +329,12 @@ namespace VFP.Devices
 
         // This tab only shows values, through a read-only control. The device also implements an
         // editing interface, but this page does not use it.
-        protected virtual System.Windows.Forms.Control GetPINTabControl()
+        protected override System.Windows.Forms.Control GetPINTabControl()
         {
             return new PINReadOnlyControl(this);
         }
 
-        protected virtual System.Windows.Forms.Control GetIMDTabControl()
+        protected override System.Windows.Forms.Control GetIMDTabControl()
         {
             return new IMDControl(this);
         }
@@ -365,7 +365,7 @@ namespace VFP.Devices
             return setPointRampingConfiguration;
         }
 
-        protected virtual System.Windows.Forms.Control GetSerialPortTabControl()
+        protected override System.Windows.Forms.Control GetSerialPortTabControl()
         {
             return new SerialPortControl(this);
         }
@@ -377,7 +377,7 @@ namespace VFP.Devices
             return new RecipeControl(this, GetEditRecipeForm());
         }
 
-        protected virtual System.Windows.Forms.Control GetCexTabControl()
+        protected override System.Windows.Forms.Control GetCexTabControl()
         {
             return new CexControl(this);
         }

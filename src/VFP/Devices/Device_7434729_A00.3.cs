@@ -184,7 +184,7 @@ namespace VFP.Devices
 	{
 		#region Configuration Forms
 
-		protected virtual Control GetUserCardTabControl()
+		protected override Control GetUserCardTabControl()
 		{
 			// Top-down flow stacks the three user card configuration controls in a single column,
 			// in this order.
@@ -202,19 +202,19 @@ namespace VFP.Devices
 			return flowLayout;
 		}
 
-		protected virtual Control GetRTCTabControl()
+		protected override Control GetRTCTabControl()
 		{
 			return new RTCControl(this);
 		}
 
-		protected virtual ElvoZo GetEditRecipeForm()
+		protected override ElvoZo GetEditRecipeForm()
 		{
 			// Recipe editing opens the dual pulsing final-output editor. The device implements
 			// that interface along with the simpler recipe interfaces.
 			return new EditRecipeDualPulsingFinalOutputForm(this);
 		}
 
-		protected virtual Control GetArcManagementTabControl()
+		protected override Control GetArcManagementTabControl()
 		{
 			// Left-to-right flow with two half-width controls places the reflected power threshold
 			// and arc status side by side on one row.
@@ -233,13 +233,13 @@ namespace VFP.Devices
 			return flowLayout;
 		}
 
-		protected virtual Control GetControlLoopGainTabControl()
+		protected override Control GetControlLoopGainTabControl()
 		{
 			var controlLoopGainControl = new ControlLoopGainControl(this);
 			return controlLoopGainControl;
 		}
 
-		protected virtual Control GetReflectedPowerTimerTabControl()
+		protected override Control GetReflectedPowerTimerTabControl()
 		{
 			var control = new ReflectedPowerTimerControl(this);
 			return control;
@@ -293,7 +293,7 @@ namespace VFP.Devices
 			return technicalForm;
 		}
 
-		protected virtual Control GetPINTechnicalControl()
+		protected override Control GetPINTechnicalControl()
 		{
 			return new PINControl(this);
 		}
@@ -304,7 +304,7 @@ namespace VFP.Devices
 			return new PerformanceMonitorExtendedStatisticsControl(this);
 		}
 		
-		protected virtual Control GetFanTechnicalControl()
+		protected override Control GetFanTechnicalControl()
 		{
 			var technicalLayout = new TechnicalPageFlowLayout()
 			{
@@ -340,12 +340,12 @@ namespace VFP.Devices
 			return technicalLayout;
 		}
 
-		protected virtual Control GetLEDPanelTechnicalControl()
+		protected override Control GetLEDPanelTechnicalControl()
 		{
 			return new LEDPanelControl(this);
 		}
 
-		protected virtual Control GetDCSectionTechnicalControl()
+		protected override Control GetDCSectionTechnicalControl()
 		{
 			var flowLayout = new TechnicalPageFlowLayout()
 			{
@@ -363,7 +363,7 @@ namespace VFP.Devices
 			return flowLayout;
 		}
 
-		protected virtual Control GetCEXTechnicalControl()
+		protected override Control GetCEXTechnicalControl()
 		{
 			var technicalCalibrationLayout = new TechnicalPageFlowLayout()
 			{
@@ -384,7 +384,7 @@ namespace VFP.Devices
 			return technicalCalibrationLayout;
 		}
 
-		protected virtual Control GetControlLoopTechnicalControl()
+		protected override Control GetControlLoopTechnicalControl()
         {
             var loopOperation = new LoopOperationRFBiasDriveControl(this);
 
@@ -410,7 +410,7 @@ namespace VFP.Devices
 			return loopOperation;
         }
 
-		protected virtual Control GetSPIBusDataTechnicalControl()
+		protected override Control GetSPIBusDataTechnicalControl()
 		{
 			// All five ADC controls sit in one auto-refresh layout, so they refresh together
 			// rather than each on its own.
@@ -438,7 +438,7 @@ namespace VFP.Devices
 			return flowLayout;
 		}
 
-		protected virtual Control GetMeasurementTechnicalControl()
+		protected override Control GetMeasurementTechnicalControl()
 		{
 			var flowLayout = new TechnicalPageFlowLayout()
 			{
@@ -454,20 +454,20 @@ namespace VFP.Devices
 			return flowLayout;
 		}
 
-		protected virtual Control GetMaskedFaultsTechnicalControl()
+		protected override Control GetMaskedFaultsTechnicalControl()
 		{
 			// The masked faults tab uses the variant that can set the non-volatile state, not the
 			// read-only one.
 			return new MaskedFaultsNVSetStateControl(this);
 		}
 
-		protected virtual Control GetDMATechnicalControl()
+		protected override Control GetDMATechnicalControl()
         {
 			// The DMA tab is a dual pulsing register editor.
 			return new RegisterEditorControlDualPulsing(this);
         }
 
-		protected virtual Control GetThermistorTechnicalControl()
+		protected override Control GetThermistorTechnicalControl()
 		{
 			var flowLayout = new TechnicalPageFlowLayout()
 			{
@@ -497,7 +497,7 @@ namespace VFP.Devices
 			return flowLayout;
 		}
 
-		protected virtual Control GetUserCardTechnicalControl()
+		protected override Control GetUserCardTechnicalControl()
 		{
 			// Latched controls, input controls and output controls go into separate sections of
 			// the base control. Within each section they appear in the order they are added.
@@ -539,36 +539,36 @@ namespace VFP.Devices
 
 		#region Forms
 
-		protected virtual ElvoZo GetResetStatisticsForm()
+		protected override ElvoZo GetResetStatisticsForm()
 		{
 			return new ResetStatisticsForm(this);
 		}
 
-		protected virtual ElvoZo GetEEPROMForm()
+		protected override ElvoZo GetEEPROMForm()
 		{
 			// The EEPROM form is built with big-endian byte order. The easy button form uses the
 			// same order, so both read multi-byte values consistently.
 			return new EEPROMForm(this, Endian.Big);
 		}
 
-		protected virtual ElvoZo GetLoggingForm()
+		protected override ElvoZo GetLoggingForm()
 		{
 			return new LoggingForm(this);
 		}
 
-		protected virtual ElvoZo GetSmithChartForm()
+		protected override ElvoZo GetSmithChartForm()
 		{
 			// The two numeric arguments are passed to the Smith chart form unchanged on every
 			// open.
 			return new SmithChartForm(this, 50.0, 0.0);
 		}
 
-		protected virtual ElvoZo GetMonitorForm()
+		protected override ElvoZo GetMonitorForm()
 		{
 			return new MonitorForm(this);
 		}
 
-		protected virtual ElvoZo GetDataLoggingForm()
+		protected override ElvoZo GetDataLoggingForm()
 		{
 			var dataLoggingForm = new DataLoggingForm(this);
 			
@@ -585,18 +585,18 @@ namespace VFP.Devices
 			return dataLoggingForm;
 		}
 
-		protected virtual ElvoZo GetSweepLogForm()
+		protected override ElvoZo GetSweepLogForm()
 		{
 			// The sweep log uses the PSync input trigger variant, matching ISweepLogWithPSync.
 			return new SweepLogWithPSyncInputTrigger(this);
 		}
 
-		protected virtual ElvoZo GetTuningLogForm()
+		protected override ElvoZo GetTuningLogForm()
 		{
 			return new TuningLogForm(this);
 		}
 
-		protected virtual ElvoZo GetStatisticsForm()
+		protected override ElvoZo GetStatisticsForm()
 		{
 			// The statistics form is assembled from a gamma-squared dual pulsing display and a
 			// parameters control with acquisition percent mode. Both take this device as their
@@ -604,22 +604,22 @@ namespace VFP.Devices
 			return new StatisticsForm(new StatisticsDisplayGammaSquaredDualPulsingControl(this), new StatisticsParametersDualPulsingAcquisitionPercentModeControl(this));
 		}
 
-		protected virtual ElvoZo GetFastDAQForm()
+		protected override ElvoZo GetFastDAQForm()
 		{
 			return new FastDAQForm(this);
 		}
 
-		protected virtual ElvoZo GetAutoRunForm()
+		protected override ElvoZo GetAutoRunForm()
 		{
 			return new AutoRunForm(this);
 		}
 
-		protected virtual ElvoZo GetCustomerDataLoggingForm()
+		protected override ElvoZo GetCustomerDataLoggingForm()
 		{
 			return new CustomerInternalDataLoggingForm(this);
 		}
 
-		protected virtual ElvoZo GetEasyButtonForm()
+		protected override ElvoZo GetEasyButtonForm()
 		{
 			// Big-endian here matches the EEPROM form.
 			var easyButtonForm = new EasyButtonForm(this, Endian.Big);
@@ -633,7 +633,7 @@ namespace VFP.Devices
 		/// <summary>
 		/// Sets up the different configuration collections.
 		/// </summary>
-		protected virtual void SetupConfigurationVariables()
+		protected override void SetupConfigurationVariables()
 		{
 			// Runs the four setup steps in a fixed order: control modes, ignition modes, logic
 			// registers, then latch entries. An override that calls the base method keeps that

@@ -69,7 +69,7 @@ namespace VFP.Devices
 		// two fields, under the wrong name. Entries that share a getter and a label read different
 		// fields of the same response. So when a field is added, removed or resized in a response,
 		// every later offset for that label has to be checked, not only the entry that changed.
-		protected virtual void SetupLoggingEntries()
+		protected override void SetupLoggingEntries()
 		{
 			// Empties the current list object before a new list is assigned in every branch below.
 			// Anything still holding a reference to the old list therefore sees it empty, not

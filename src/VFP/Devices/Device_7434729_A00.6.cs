@@ -260,7 +260,7 @@ namespace VFP.Devices
 			}
 			return (-1);
 		}
-		protected virtual void SetupFastDAQVariables()
+		protected override void SetupFastDAQVariables()
 		{
 			FastDAQVariables.Clear();
 			int powerScope = 0;

@@ -292,7 +292,7 @@ namespace VFP.Devices
             return Comm.Execute(BusData, true);
         }
 
-        public virtual int SetPINNumber(string PIN)
+        public override int SetPINNumber(string PIN)
         {
             AEBusCmdData BusData = new AEBusCmdData(0x63);
             BusData.WriteString(PIN);

@@ -557,7 +557,7 @@ namespace VFP.Devices
 
         // The PIN field is a fixed 32 bytes padded with zeros. A PIN longer than 32 characters
         // makes the padding count negative.
-        public virtual int SetPINNumber(String PIN)
+        public override int SetPINNumber(String PIN)
         {
             AEBusCmdData data1 = new AEBusCmdData((byte)VFPCommandCodes.CMDCODE_PINNUMBER);
             data1.WriteString(PIN);

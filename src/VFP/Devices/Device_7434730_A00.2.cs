@@ -604,12 +604,12 @@ namespace VFP.Devices{
 		/*****************************************************
 		 * Tool Forms *********************************************
 		 ******************************************************/
-		protected virtual ElvoZo GetAEBusLogForm()
+		protected override ElvoZo GetAEBusLogForm()
 		{
 			return new VFP.Forms.AEBusLog.AEBusLogForm(this);
 		}
 
-		protected virtual ElvoZo GetAEBusCmdForm()
+		protected override ElvoZo GetAEBusCmdForm()
 		{
 			return new VFP.Forms.AEBusCmd.AEBusCmdForm(this);
 		}
@@ -667,12 +667,12 @@ namespace VFP.Devices{
 		}
 
 
-		protected virtual System.Windows.Forms.Control GetSerialPortTabControl()
+		protected override System.Windows.Forms.Control GetSerialPortTabControl()
 		{
 			return new VFP.Forms.Configuration.SerialPort.SerialPortControl(this);
 		}
 
-		protected virtual System.Windows.Forms.Control GetNetworkTabControl()
+		protected override System.Windows.Forms.Control GetNetworkTabControl()
 		{
 			return new VFP.Forms.Configuration.Network.NetworkControl(this);
 		}

@@ -198,14 +198,14 @@ namespace VFP.Devices
     {
         // Each tab builder is virtual, so a derived device model can replace a single page without
         // copying the others. Each call returns a new control bound to this device.
-        protected virtual Control GetWatchDogTabControl()
+        protected override Control GetWatchDogTabControl()
         {
             return new WatchdogControl(this);
         }
 
         // This device uses the user-memory-mode variant of the power limits panel; it implements
         // IPowerLimitsCorrectionCoeffUserMemoryMode, among others.
-        protected virtual Control GetPowerLimitsTabControl()
+        protected override Control GetPowerLimitsTabControl()
         {
             return new PowerLimitsCorrectionCoeffUserMemoryModeControl(this);
         }
@@ -248,14 +248,14 @@ namespace VFP.Devices
             return flowLayout;
         }
 
-        protected virtual Control GetRTCTabControl()
+        protected override Control GetRTCTabControl()
         {
             return new RTCControl(this);
         }
 
         // The arc page centers two half-width panels, configuration and then status, so they share
         // one row when the page is wide enough.
-        protected virtual Control GetArcManagementTabControl()
+        protected override Control GetArcManagementTabControl()
         {
             ConfigurationPageFlowLayout flowLayout = new ConfigurationPageFlowLayout { FlowDirection = FlowDirection.LeftToRight, Alignment = PanelAlignment.Center };
             ArcConfigurationControl arcConfigurationControl = new ArcConfigurationControl(this);
@@ -267,14 +267,14 @@ namespace VFP.Devices
             return flowLayout;
         }
 
-        protected virtual Control GetCexTabControl()
+        protected override Control GetCexTabControl()
         {
             return new CexControl(this);
         }
 
         // The three sub-tabs are added in a fixed order, and that order is the order the user
         // sees. Each sub-tab is built eagerly here when the pulsing page is created.
-        protected virtual Control GetPulsingTabControl()
+        protected override Control GetPulsingTabControl()
         {
             ConfigurationSubTabControl tabControl = new ConfigurationSubTabControl();
             // The tab titles are literal strings shown to the user as written; renaming one
@@ -287,7 +287,7 @@ namespace VFP.Devices
 
         // Top-down flow with a flow break makes two columns: mode, parameters, sync delay and ramp
         // in the first column, then slave, output and measurement delays in the second.
-        protected virtual Control GetPulsingConfigurationSubTabControl()
+        protected override Control GetPulsingConfigurationSubTabControl()
         {
             ConfigurationPageFlowLayout flowLayout = new ConfigurationPageFlowLayout { FlowDirection = FlowDirection.TopDown };
             
@@ -319,7 +319,7 @@ namespace VFP.Devices
             return flowLayout;
         }
 
-        protected virtual Control GetPulsingStatusSubTabControl()
+        protected override Control GetPulsingStatusSubTabControl()
         {
             // The status sub-tab uses the auto-refresh layout, unlike the configuration sub-tabs,
             // because it shows measured values and warning or fault state rather than settings the
@@ -341,7 +341,7 @@ namespace VFP.Devices
 
         // The power and frequency edge-ramping panels sit side by side. Both are added even on
         // units without dual pulsing, since this method does not check any feature.
-        protected virtual Control GetPulseShapingSubTabControl()
+        protected override Control GetPulseShapingSubTabControl()
         {
             ConfigurationPageFlowLayout flowLayout = new ConfigurationPageFlowLayout() { FlowDirection = FlowDirection.LeftToRight };
             
@@ -356,7 +356,7 @@ namespace VFP.Devices
 
         // The Basic tab always exists. Advanced, Fast Ignition and Model Based appear only when
         // Features.Tuning is set, and the last two also need their own feature flag.
-        protected virtual Control GetFrequencyTabControl()
+        protected override Control GetFrequencyTabControl()
         {
             ConfigurationSubTabControl tabControl = new ConfigurationSubTabControl();
             // The Basic sub-tab always comes first, ahead of any feature-dependent tabs.

@@ -241,7 +241,7 @@ namespace VFP.Devices
             return new RecipeControl((IRecipe)this, GetEditRecipeForm());
         }
 
-        protected virtual ElvoZo GetEditRecipeForm()
+        protected override ElvoZo GetEditRecipeForm()
         {
             // This always returns the dual-pulsing recipe editor, whatever Features.DualPulsing is
             // set to. The cast holds because this class implements IEditRecipeDualPulsing.
@@ -253,12 +253,12 @@ namespace VFP.Devices
             return new DualPulsingParamConsolidatedControl(this);
         }
 
-        protected virtual Control GetPINTabControl()
+        protected override Control GetPINTabControl()
         {
             return new PINReadOnlyControl(this);
         }
 
-        protected virtual Control GetUserCardTabControl()
+        protected override Control GetUserCardTabControl()
         {
             var page = new ConfigurationPageFlowLayout() { FlowDirection = FlowDirection.TopDown };
             var userReadbackFilterControl = new UserReadbackFilterConfigControl(this);
@@ -270,39 +270,39 @@ namespace VFP.Devices
             return page;
         }
 
-        protected virtual Control GetGeneralTabControl()
+        protected override Control GetGeneralTabControl()
         {
             return new SetpointChangeMaskTimeControl(this);
         }
 
-        protected virtual Control GetConfigFileTabControl()
+        protected override Control GetConfigFileTabControl()
         {
             return new DeviceConfigControl(this);
         }
 
-        protected virtual Control GetSyncTechTabControl()
+        protected override Control GetSyncTechTabControl()
         {
             return new SyncTechControl(this);
         }
 
-        protected virtual Control GetIMDTabControl()
+        protected override Control GetIMDTabControl()
         {
             return new IMDControl(this);
         }
 
-        protected virtual ElvoZo GetSmithChartForm()
+        protected override ElvoZo GetSmithChartForm()
         {
             // The SmithChartForm takes two extra arguments, 1 and 0.0. What they mean is defined
             // by SmithChartForm.
             return new SmithChartForm(this, 1, 0.0);
         }
 
-        protected virtual ElvoZo GetLoggingForm()
+        protected override ElvoZo GetLoggingForm()
         {
             return new LoggingForm(this);
         }
 
-        protected virtual ElvoZo GetMonitorForm()
+        protected override ElvoZo GetMonitorForm()
         {
             return new MonitorForm(this);
         }
@@ -310,14 +310,14 @@ namespace VFP.Devices
         // The statistics form is built from a gamma-squared dual-pulsing display and a parameters
         // control that uses acquisition percent mode with a time window. These match the
         // dual-pulsing statistics interfaces this device implements.
-        protected virtual ElvoZo GetStatisticsForm()
+        protected override ElvoZo GetStatisticsForm()
         {
             return new StatisticsForm(
                 new StatisticsDisplayGammaSquaredDualPulsingControl(this),
                 new StatisticsParametersDualPulsingAcquisitionPercentModeTimeWindowControl(this));
         }
 
-        protected virtual ElvoZo GetFastDAQForm()
+        protected override ElvoZo GetFastDAQForm()
         {
             return new FastDAQForm(this);
         }
@@ -326,7 +326,7 @@ namespace VFP.Devices
         // their feature flags are set, so the tabs that come after them move position when a flag
         // is off. The third argument is passed through as-is for each tab, true for some and false
         // for others; its meaning belongs to TechnicalForm.AddTab.
-        protected virtual ElvoZo GetTechnicalForm()
+        protected override ElvoZo GetTechnicalForm()
         {
             var technicalForm = new TechnicalForm();
             technicalForm.AddTab("PIN", GetPINTechnicalControl(), false);
@@ -352,14 +352,14 @@ namespace VFP.Devices
             return technicalForm;
         }
 
-        protected virtual Control GetPINTechnicalControl()
+        protected override Control GetPINTechnicalControl()
         {
             return new PINControl(this);
         }
 
         // Builds the control-loop page from three DAC sliders hosted inside the loop operation
         // control.
-        protected virtual Control GetControlLoopTechnicalControl()
+        protected override Control GetControlLoopTechnicalControl()
         {
             var loopOperationControl = new LoopOperationControl(this);
 
@@ -388,7 +388,7 @@ namespace VFP.Devices
 
         // The four ADC panels share one auto-refreshing layout and appear in the order they are
         // added. Main Boost comes last even though it is the second interface listed on the class.
-        protected virtual Control GetSPIBusDataTechnicalControl()
+        protected override Control GetSPIBusDataTechnicalControl()
         {
             var page = new AutoRefreshFlowLayoutBase();
             var motherboardOnboardADCControl = new MotherboardOnboardADCControl(this);
@@ -402,7 +402,7 @@ namespace VFP.Devices
             return page;
         }
 
-        protected virtual Control GetMeasurementTechnicalControl()
+        protected override Control GetMeasurementTechnicalControl()
         {
             var page = new TechnicalPageFlowLayout() { Alignment = PanelAlignment.Center };
             var measurementDataControl = new MeasurementDataControl(this);
@@ -414,7 +414,7 @@ namespace VFP.Devices
 
         // Latch data controls are half width, so input and output latches can sit side by side.
         // Input and output controls are full width and stack one per row.
-        protected virtual Control GetUserCardTechnicalControl()
+        protected override Control GetUserCardTechnicalControl()
         {
             var userCardBaseControl = new UserCardBaseControl(this);
 
@@ -450,7 +450,7 @@ namespace VFP.Devices
         
         // Picks the thermistor control set from the first PIN character. The coldplate water
         // control is always shown first.
-        protected virtual Control GetThermistorTechnicalControl()
+        protected override Control GetThermistorTechnicalControl()
         { 
             var page = new TechnicalPageFlowLayout();
             page.Alignment = PanelAlignment.Center;
@@ -488,7 +488,7 @@ namespace VFP.Devices
             return page;
         }
 
-        protected virtual Control GetDMATechnicalControl()
+        protected override Control GetDMATechnicalControl()
         {
             var page = new TechnicalPageFlowLayout() {Alignment = PanelAlignment.Center, FlowDirection = FlowDirection.TopDown};
             var registerEditorDualPulsingControl = new RegisterEditorControlDualPulsing(this);
@@ -498,12 +498,12 @@ namespace VFP.Devices
             return page;
         }
 
-        protected virtual Control GetMaskedFaultsTechnicalControl()
+        protected override Control GetMaskedFaultsTechnicalControl()
         {
             return new MaskedFaultsNVSetStateControl(this);
         }
 
-        protected virtual Control GetPerformanceMonitorTechnicalControl()
+        protected override Control GetPerformanceMonitorTechnicalControl()
         {
             return new PerformanceMonitorStatisticsControl(this);
         }
@@ -511,7 +511,7 @@ namespace VFP.Devices
         // The fan speed and air flow controls share one auto-refresh group, while fan operation
         // sits beside them outside that group. Both top-level items use AnchorStyles.None so the
         // centred page keeps them centred instead of stretching them.
-        protected virtual Control GetFanTechnicalControl()
+        protected override Control GetFanTechnicalControl()
         {
             var page = new TechnicalPageFlowLayout() { FlowDirection = FlowDirection.TopDown, Alignment = PanelAlignment.Center};
             var fanOperationControl = new FanOperation4Control(this);
@@ -529,14 +529,14 @@ namespace VFP.Devices
             return page;
         }
 
-        protected virtual Control GetLEDPanelTechnicalControl()
+        protected override Control GetLEDPanelTechnicalControl()
         {
             return new LEDPanelControl(this);
         }
 
         // The three-phase AC line readings and the DC voltage/current readings share one
         // auto-refreshing layout.
-        protected virtual Control GetDCSectionTechnicalControl()
+        protected override Control GetDCSectionTechnicalControl()
         {
             var page = new AutoRefreshFlowLayoutBase();
             var acLine3PhaseControl = new ACLine3PhaseControl(this);

@@ -84,7 +84,7 @@ namespace VFP.Devices
 
 		#region Protected Virtual Device Specific methods
 
-		protected virtual Control GetCEXTechnicalControl()
+		protected override Control GetCEXTechnicalControl()
 		{
 			// The three calibration controls are added in display order and keep their own widths
 			// in a centered layout.
@@ -103,25 +103,25 @@ namespace VFP.Devices
 			return panel;
 		}
 
-		protected virtual Control GetDCFaultLogTechnicalControl()
+		protected override Control GetDCFaultLogTechnicalControl()
 		{
 			return new DCFaultLogControl(this);
 		}
 
-		protected virtual ElvoZo GetEEPROMForm()
+		protected override ElvoZo GetEEPROMForm()
 		{
 			// Memory contents for this model are shown in big-endian byte order.
 			return new EEPROMForm(this, Endian.Big);
 		}
 
-		protected virtual ElvoZo GetConfigFileEditorForm()
+		protected override ElvoZo GetConfigFileEditorForm()
 		{
 			// The editor window covers 0x20000 bytes (131072) starting at 0x90080000, so the last
 			// address it reaches is 0x9009FFFF.
 			return new ConfigFileEditorForm(this, 0x90080000u, 0x20000u);
 		}
 
-		protected virtual ElvoZo GetTuningLogForm()
+		protected override ElvoZo GetTuningLogForm()
 		{
 			// The dual-pulsing log form is chosen only when Features.DualPulsing is set; otherwise
 			// the standard form is used.
@@ -135,17 +135,17 @@ namespace VFP.Devices
 			}
 		}
 
-		protected virtual ElvoZo GetSweepLogForm()
+		protected override ElvoZo GetSweepLogForm()
 		{
 			return new SweepLogForm(this);
 		}
 
-		protected virtual ElvoZo GetResetStatisticsForm()
+		protected override ElvoZo GetResetStatisticsForm()
 		{
 			return new ResetStatisticsForm(this);
 		}
 
-		protected virtual ElvoZo GetDataLoggingForm()
+		protected override ElvoZo GetDataLoggingForm()
 		{
 			// Both log controls are built against this device and attached before the form is
 			// returned, so the caller receives a fully wired form.
@@ -157,12 +157,12 @@ namespace VFP.Devices
 			return form;
 		}
 
-		protected virtual ElvoZo GetEasyButtonForm()
+		protected override ElvoZo GetEasyButtonForm()
 		{
 			return new EasyButtonConfigFileForm(this);
 		}
 
-		protected virtual ElvoZo GetAutoRunForm()
+		protected override ElvoZo GetAutoRunForm()
 		{
 			// The dual-pulsing auto-run form is returned whatever Features.DualPulsing is set to.
 			return new AutoRunDualPulsingForm(this);
@@ -170,7 +170,7 @@ namespace VFP.Devices
 
 		// Each step reads Features or PIN, so both must be populated before this runs; overriding
 		// devices can replace any single step without touching the others.
-		protected virtual void SetupConfigurationVariables()
+		protected override void SetupConfigurationVariables()
 		{
 			SetupControlModes();
 			SetupIgnitionModes();

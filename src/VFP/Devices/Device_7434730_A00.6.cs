@@ -97,7 +97,7 @@ namespace VFP.Devices
         // that, the statistics category is appended to whichever base list was chosen, so it is
         // always the last entry when present. The list is decided by mode and features at the
         // moment of the call, so call this again after either of them changes.
-        protected virtual void SetupLoggingEntries()
+        protected override void SetupLoggingEntries()
         {
             // The list is emptied before any branch runs. Every branch then assigns a brand new
             // list, so the old entries are gone either way. Only the statistics step adds to a

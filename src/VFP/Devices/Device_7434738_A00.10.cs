@@ -912,7 +912,7 @@ namespace VFP.Devices
         // Command 0x63 sends the PIN as text padded with zeros to 32 bytes. The pad size is 32
         // minus the character count, which assumes one byte per character. A PIN longer than 32
         // characters gives a negative pad count.
-        public virtual int SetPINNumber(string PIN)
+        public override int SetPINNumber(string PIN)
         {//Command Code 0x63
             AEBusCmdData aEBusCmdData = new AEBusCmdData(0x63);
 

@@ -593,7 +593,7 @@ namespace VFP.Devices
         }
 
         // Virtual so that a derived model can supply a different ALTEVEL Bus log form.
-        protected virtual ElvoZo GetAEBusLogForm()
+        protected override ElvoZo GetAEBusLogForm()
         {
             return new AEBusLogForm(this);
         }

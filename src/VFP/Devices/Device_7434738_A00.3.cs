@@ -226,7 +226,7 @@ namespace VFP.Devices
 
         // Each call creates a new form bound to this device. Callers own the returned instance,
         // and repeated calls do not share state.
-        protected virtual ElvoZo GetAEBusCmdForm()
+        protected override ElvoZo GetAEBusCmdForm()
         {
             AEBusCmdForm form = new AEBusCmdForm(this);
             return form;
@@ -296,7 +296,7 @@ namespace VFP.Devices
 
         // Units with the MicroUSB feature get the USB variant of the serial port page. All other
         // units get the standard serial port control. Exactly one of the two is ever returned.
-        protected virtual Control GetSerialPortTabControl()
+        protected override Control GetSerialPortTabControl()
         {
             if (Features.MicroUSB)
             {
@@ -308,17 +308,17 @@ namespace VFP.Devices
             }
         }
 
-        protected virtual Control GetNetworkTabControl()
+        protected override Control GetNetworkTabControl()
         {
             return new NetworkControl(this);
         }
 
-        protected virtual Control GetWatchDogTabControl()
+        protected override Control GetWatchDogTabControl()
         {
             return new WatchdogControl(this);
         }
 
-        protected virtual Control GetPowerLimitsTabControl()
+        protected override Control GetPowerLimitsTabControl()
         {
             return new PowerLimitsCorrectionCoeffUserMemoryModeCurrentRegModeIgnitionOvercurrentControl(this);
         }
@@ -347,7 +347,7 @@ namespace VFP.Devices
             return layout;
         }
 
-        protected virtual Control GetRTCTabControl()
+        protected override Control GetRTCTabControl()
         {
             return new RTCControl(this);
         }
@@ -356,7 +356,7 @@ namespace VFP.Devices
 
         // The configuration and status controls each take half width in a centred left-to-right
         // flow, so they share one row.
-        protected virtual Control GetArcManagementTabControl()
+        protected override Control GetArcManagementTabControl()
         {
             ConfigurationPageFlowLayout layout = new ConfigurationPageFlowLayout
             {
@@ -375,7 +375,7 @@ namespace VFP.Devices
 
         #region CEX
 
-        protected virtual Control GetCexTabControl()
+        protected override Control GetCexTabControl()
         {
             return new CexControl(this);
         }
@@ -387,7 +387,7 @@ namespace VFP.Devices
         // The pulsing tab is split into three sub-tabs built by separate virtual getters, so each
         // page can be overridden on its own. This whole tab is only requested when
         // Features.Pulsing is set.
-        protected virtual Control GetPulsingTabControl()
+        protected override Control GetPulsingTabControl()
         {
             ConfigurationSubTabControl configSubTabs = new ConfigurationSubTabControl();
 
@@ -400,7 +400,7 @@ namespace VFP.Devices
         // The flow runs top-down, so the four controls before the flow break form the first
         // column. The three after it form the second column. Moving a control across the
         // AddFlowBreakDummy call moves it to the other column.
-        protected virtual Control GetPulsingConfigurationSubTabControl()
+        protected override Control GetPulsingConfigurationSubTabControl()
         {
             ConfigurationPageFlowLayout flow = new ConfigurationPageFlowLayout
             {
@@ -427,7 +427,7 @@ namespace VFP.Devices
         // The status page uses the auto-refresh flow layout rather than the plain page flow used
         // by the configuration page. This fits its measured and status readouts. The flow break
         // again splits the page into two top-down columns of two controls each.
-        protected virtual Control GetPulsingStatusSubTabControl()
+        protected override Control GetPulsingStatusSubTabControl()
         {
             ConfigurationAutoRefreshFlowLayoutBase flow = new ConfigurationAutoRefreshFlowLayoutBase
             {
@@ -445,7 +445,7 @@ namespace VFP.Devices
         // The power and frequency edge ramping controls always share the first row. The pulse
         // modulation control is added only when Features.PulseModulation is set, and wraps after
         // them.
-        protected virtual Control GetPulseShapingSubTabControl()
+        protected override Control GetPulseShapingSubTabControl()
         {
             ConfigurationPageFlowLayout flow = new ConfigurationPageFlowLayout();
             flow.FlowDirection = FlowDirection.LeftToRight;
@@ -465,7 +465,7 @@ namespace VFP.Devices
 
         #region Frequency
 
-        protected virtual Control GetFrequencyTabControl()
+        protected override Control GetFrequencyTabControl()
         {
             ConfigurationSubTabControl configSubTabs = new ConfigurationSubTabControl();
             configSubTabs.AddTab("Basic", GetFrequencyBasicSubTabControl(), false);

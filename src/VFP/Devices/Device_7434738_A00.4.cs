@@ -373,7 +373,7 @@ namespace VFP.Devices
         /// Gets the Form for the Edit Recipe Popup.
         /// </summary>
         /// <returns>The Edit Recipe form.</returns>
-        protected virtual ElvoZo GetEditRecipeForm()
+        protected override ElvoZo GetEditRecipeForm()
         {
             // The dual-pulsing edit form is returned whatever the feature flags say; a device
             // class that needs another editor overrides this method.
@@ -394,7 +394,7 @@ namespace VFP.Devices
         /// Gets the Tab for the PIN Sub-Tab.
         /// </summary>
         /// <returns>The PIN sub panel.</returns>
-        protected virtual Control GetPINTabControl()
+        protected override Control GetPINTabControl()
         {
             // The configuration tab shows PIN data read-only; the editable PIN control is on the
             // Technical window.
@@ -406,7 +406,7 @@ namespace VFP.Devices
         /// Gets the Tab for the <b>User Card</b> Sub-Tab.
         /// </summary>
         /// <returns>The <b>User Card</b> sub panel.</returns>
-        protected virtual Control GetUserCardTabControl()
+        protected override Control GetUserCardTabControl()
         {
             // Layout panels
             ConfigurationPageFlowLayout panel = new ConfigurationPageFlowLayout();
@@ -432,7 +432,7 @@ namespace VFP.Devices
         /// Gets the Tab for the General Sub-Tab.
         /// </summary>
         /// <returns>The General sub panel.</returns>
-        protected virtual Control GetGeneralTabControl()
+        protected override Control GetGeneralTabControl()
         {
             // Add Setpoint Change Mask Time Control.
             SetpointChangeMaskTimeControl setpointChangeMaskTimeControl = new SetpointChangeMaskTimeControl(this);
@@ -445,7 +445,7 @@ namespace VFP.Devices
         /// Gets the Tab for the Config File Sub-Tab.
         /// </summary>
         /// <returns>The Config File sub panel.</returns>
-        protected virtual Control GetConfigFileTabControl()
+        protected override Control GetConfigFileTabControl()
         {
             DeviceConfigControl deviceConfigSubTab = new DeviceConfigControl(this);
 
@@ -456,7 +456,7 @@ namespace VFP.Devices
         /// Gets the Tab for the Synchronizing Tech Sub-Tab.
         /// </summary>
         /// <returns>The Synchronizing Tech sub panel.</returns>
-        protected virtual Control GetSyncTechTabControl()
+        protected override Control GetSyncTechTabControl()
         {
             SyncTechControl syncTab = new SyncTechControl(this);
 
@@ -499,7 +499,7 @@ namespace VFP.Devices
         /// Gets the Tab for the IMD Sub-Tab.
         /// </summary>
         /// <returns>The IMD sub panel.</returns>
-        protected virtual Control GetIMDTabControl()
+        protected override Control GetIMDTabControl()
         {
             IMDControl imdSubTab = new IMDControl(this);
 
@@ -510,7 +510,7 @@ namespace VFP.Devices
         /// Gets the Form for the Smith Chart Pop-Up.
         /// </summary>
         /// <returns>The Smith Chart form.</returns>
-        protected virtual ElvoZo GetSmithChartForm()
+        protected override ElvoZo GetSmithChartForm()
         {
             // The two numeric arguments are passed to SmithChartForm as they stand; their meaning
             // is set by that constructor.
@@ -521,7 +521,7 @@ namespace VFP.Devices
         /// Gets the Form for the Logging Pop-Up.
         /// </summary>
         /// <returns>The Logging form.</returns>
-        protected virtual ElvoZo GetLoggingForm()
+        protected override ElvoZo GetLoggingForm()
         {
             return new LoggingForm(this);
         }
@@ -530,7 +530,7 @@ namespace VFP.Devices
         /// Gets the Form for the Monitor Pop-Up.
         /// </summary>
         /// <returns>The Monitor form.</returns>
-        protected virtual ElvoZo GetMonitorForm()
+        protected override ElvoZo GetMonitorForm()
         {
             return new MonitorForm(this);
         }
@@ -539,7 +539,7 @@ namespace VFP.Devices
         /// Gets the Form for the Statistics Pop-Up.
         /// </summary>
         /// <returns>The Statistics form.</returns>
-        protected virtual ElvoZo GetStatisticsForm()
+        protected override ElvoZo GetStatisticsForm()
         {
             // Regular Project-X version
             return new StatisticsForm(new StatisticsDisplayProjectXControl(this), new StatisticsParametersDualPulsingAcquisitionPercentModeTimeWindowControl(this));
@@ -549,7 +549,7 @@ namespace VFP.Devices
         /// Gets the Form for the Fast DAQ Pop-Up.
         /// </summary>
         /// <returns>The Fast DAQ form.</returns>
-        protected virtual ElvoZo GetFastDAQForm()
+        protected override ElvoZo GetFastDAQForm()
         {
             FastDAQForm form = new FastDAQForm(this);
 
@@ -560,7 +560,7 @@ namespace VFP.Devices
         /// Gets the Form for the Technical Pop-Up.
         /// </summary>
         /// <returns>The Technical form.</returns>
-        protected virtual ElvoZo GetTechnicalForm()
+        protected override ElvoZo GetTechnicalForm()
         {
             // Tabs appear in the order they are added, so the feature-dependent tabs fall into
             // place between the fixed ones.
@@ -606,7 +606,7 @@ namespace VFP.Devices
         /// Gets the Tab for the PIN Technical Subtab on the Technical Window.
         /// </summary>
         /// <returns>The PIN tab control.</returns>
-        protected virtual Control GetPINTechnicalControl()
+        protected override Control GetPINTechnicalControl()
         {
             // The PIN control is built against this device; its name as a sync tab does not change
             // what it shows.
@@ -619,7 +619,7 @@ namespace VFP.Devices
         /// Gets the Tab for the Control Loop Technical Subtab on the Technical Window.
         /// </summary>
         /// <returns>The Control Loop tab control.</returns>
-        protected virtual Control GetControlLoopTechnicalControl()
+        protected override Control GetControlLoopTechnicalControl()
         {
             // Layout Panel
             LoopOperationControl panel = new LoopOperationControl(this);
@@ -657,7 +657,7 @@ namespace VFP.Devices
         /// Gets the Tab for the SPI Bus ADC Data Technical Subtab on the Technical Window.
         /// </summary>
         /// <returns>The SPI Bus ADC Data tab control.</returns>
-        protected virtual Control GetSPIBusDataTechnicalControl()
+        protected override Control GetSPIBusDataTechnicalControl()
         {
             // Layout panel
             AutoRefreshFlowLayoutBase panel = new AutoRefreshFlowLayoutBase();
@@ -684,7 +684,7 @@ namespace VFP.Devices
         /// Gets the Tab for the Measurement Technical Subtab on the Technical Window.
         /// </summary>
         /// <returns>The Measurement tab control.</returns>
-        protected virtual Control GetMeasurementTechnicalControl()
+        protected override Control GetMeasurementTechnicalControl()
         {
             // Layout panel
             TechnicalPageFlowLayout panel = new TechnicalPageFlowLayout();

@@ -66,7 +66,7 @@ namespace VFP.Devices
 	{
 		#region GetTechnicalControlMethods
 
-		protected virtual Control GetUserCardTechnicalControl()
+		protected override Control GetUserCardTechnicalControl()
 		{
 			// Latch views share one row at half width each. Input, output and DAC controls each
 			// take a full row.
@@ -92,7 +92,7 @@ namespace VFP.Devices
 			return(result);
 		}
 
-		protected virtual Control GetThermistorTechnicalControl()
+		protected override Control GetThermistorTechnicalControl()
 		{
 			// Top-down, center-aligned flow. Controls go into one column until a flow break starts
 			// the next.
@@ -127,7 +127,7 @@ namespace VFP.Devices
 			return(result);
 		}
 
-		protected virtual Control GetDMATechnicalControl()
+		protected override Control GetDMATechnicalControl()
 		{
 			TechnicalPageFlowLayout result = new TechnicalPageFlowLayout()
 				{ Alignment = PanelAlignment.Center, FlowDirection = FlowDirection.TopDown };
@@ -138,19 +138,19 @@ namespace VFP.Devices
 			return(result);
 		}
 
-		protected virtual Control GetMaskedFaultsTechnicalControl()
+		protected override Control GetMaskedFaultsTechnicalControl()
 		{
 			MaskedFaultsNVSetStateControl maskedFaults = new MaskedFaultsNVSetStateControl(this);
 			return(maskedFaults);
 		}
 
-		protected virtual Control GetPerformanceMonitorTechnicalControl()
+		protected override Control GetPerformanceMonitorTechnicalControl()
 		{
 			PerformanceMonitorStatisticsControl performanceMonitorStatistics = new PerformanceMonitorStatisticsControl(this);
 			return(performanceMonitorStatistics);
 		}
 
-		protected virtual Control GetFanTechnicalControl()
+		protected override Control GetFanTechnicalControl()
 		{
 			TechnicalPageFlowLayout result = new TechnicalPageFlowLayout()
 				{ FlowDirection = FlowDirection.TopDown, Alignment = PanelAlignment.Center };
@@ -171,13 +171,13 @@ namespace VFP.Devices
 			return(result);
 		}
 
-		protected virtual Control GetLEDPanelTechnicalControl()
+		protected override Control GetLEDPanelTechnicalControl()
 		{
 			LEDPanelControl result = new LEDPanelControl(this);
 			return(result);
 		}
 
-		protected virtual Control GetDCSectionTechnicalControl()
+		protected override Control GetDCSectionTechnicalControl()
 		{
 			AutoRefreshFlowLayoutBase result = new AutoRefreshFlowLayoutBase();
 			ACLine3PhaseControl acLine = new ACLine3PhaseControl(this);
@@ -187,7 +187,7 @@ namespace VFP.Devices
 			return(result);
 		}
 
-		protected virtual Control GetCEXTechnicalControl()
+		protected override Control GetCEXTechnicalControl()
 		{
 			TechnicalPageFlowLayout result = new TechnicalPageFlowLayout()
 				{ Alignment = PanelAlignment.Center };
@@ -200,7 +200,7 @@ namespace VFP.Devices
 			return(result);
 		}
 
-		protected virtual Control GetDCFaultLogTechnicalControl()
+		protected override Control GetDCFaultLogTechnicalControl()
 		{
 			DCFaultLogControl result = new DCFaultLogControl(this);
 			return(result);
@@ -210,7 +210,7 @@ namespace VFP.Devices
 
 		#region GetEEPROMForm
 
-		protected virtual ElvoZo GetEEPROMForm()
+		protected override ElvoZo GetEEPROMForm()
 		{
 			// The EEPROM view is built with big-endian byte order for this model.
 			return(new EEPROMForm(this, Endian.Big));
@@ -224,7 +224,7 @@ namespace VFP.Devices
 		/// Opens the config file editor over a fixed device memory window: base 0x90080000 and
 		/// length 0x20000 (128 KiB), so the window ends just before 0x900A0000.
 		/// </summary>
-		protected virtual ElvoZo GetConfigFileEditorForm()
+		protected override ElvoZo GetConfigFileEditorForm()
 		{
 			return(new ConfigFileEditorForm(this, 0x90080000u, 0x20000u));
 		}
@@ -233,7 +233,7 @@ namespace VFP.Devices
 
 		#region GetTuningLogForm
 
-		protected virtual ElvoZo GetTuningLogForm()
+		protected override ElvoZo GetTuningLogForm()
 		{	if (Features.DualPulsing) {
 					return(new TuningLogDualPulsingForm(this));
 				}
@@ -247,7 +247,7 @@ namespace VFP.Devices
 
 		#region GetSweepLogForm
 
-		protected virtual ElvoZo GetSweepLogForm()
+		protected override ElvoZo GetSweepLogForm()
 		{
 			return(new SweepLogForm(this));
 		}
@@ -256,7 +256,7 @@ namespace VFP.Devices
 
 		#region GetResetStatisticsForm
 
-		protected virtual ElvoZo GetResetStatisticsForm()
+		protected override ElvoZo GetResetStatisticsForm()
 		{
 			return(new ResetStatisticsForm(this));
 		}
@@ -265,7 +265,7 @@ namespace VFP.Devices
 
 		#region GetDataLoggingForm
 
-		protected virtual ElvoZo GetDataLoggingForm()
+		protected override ElvoZo GetDataLoggingForm()
 		{
 			// Both log controls are created here and handed to the form through its setters, so
 			// the form gets exactly one internal and one communication log control.
@@ -281,7 +281,7 @@ namespace VFP.Devices
 
 		#region GetEasyButtonForm
 
-		protected virtual ElvoZo GetEasyButtonForm()
+		protected override ElvoZo GetEasyButtonForm()
 		{
 			return(new EasyButtonConfigFileForm(this));
 		}
@@ -290,7 +290,7 @@ namespace VFP.Devices
 
 		#region GetAutoRunForm
 
-		protected virtual ElvoZo GetAutoRunForm()
+		protected override ElvoZo GetAutoRunForm()
 		{
 			// The auto-run window is always the dual-pulsing variant here, whatever the feature
 			// flags say. This differs from the tuning log, which checks the flag.
@@ -301,7 +301,7 @@ namespace VFP.Devices
 
 		#region SetupConfigurationVariables
 
-		protected virtual void SetupConfigurationVariables()
+		protected override void SetupConfigurationVariables()
 		{
 			// Fills the four lookup tables. Each step clears its own table before refilling it.
 			SetupControlModes();

@@ -61,7 +61,7 @@ namespace VFP.Devices
         /// parse delegate receives the fetched reply bytes. Virtual, so a derived device can supply
         /// a different set of entries.
         /// </summary>
-        protected virtual void SetupLoggingEntries()
+        protected override void SetupLoggingEntries()
         {
             // Every branch below assigns a brand-new list. Clear therefore acts on the list held
             // before the call, and calling this method again rebuilds the entries rather than

@@ -213,7 +213,7 @@ namespace VFP.Devices
         /// <summary>
         /// Setup the variables to read from the generator to display in FastDAQ
         /// </summary>
-        protected virtual void SetupFastDAQVariables()
+        protected override void SetupFastDAQVariables()
         {
             // The list is rebuilt from scratch each time, so calling this again after MaxPower or
             // the frequency range changes won't leave duplicate chart variables.

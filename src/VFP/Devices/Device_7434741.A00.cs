@@ -362,14 +362,14 @@ namespace VFP.Devices
         #endregion
 
         #region AEBusLog
-        protected virtual ElvoZo GetAEBusLogForm()
+        protected override ElvoZo GetAEBusLogForm()
         {
             return new AEBusLogForm(this);
         }
         #endregion
 
         #region AEBusCmd
-        protected virtual ElvoZo GetAEBusCmdForm()
+        protected override ElvoZo GetAEBusCmdForm()
         {
             return new AEBusCmdForm(this);
         }
@@ -379,7 +379,7 @@ namespace VFP.Devices
         // Tabs are added in call order, so this sequence is the order shown to the user. Arc
         // Management, CEX, Pulsing, Dual Level Pulsing and IMD are only added when their feature
         // flag is set.
-        protected virtual ConfigurationForm GetConfigurationForm()
+        protected override ConfigurationForm GetConfigurationForm()
         {
             ConfigurationForm ret = new ConfigurationForm();
 
@@ -456,23 +456,23 @@ namespace VFP.Devices
 
         }
 
-        protected virtual Control GetWatchDogTabControl()
+        protected override Control GetWatchDogTabControl()
         {
             return new WatchdogControl(this);
         }
 
-        protected virtual Control GetPowerLimitsTabControl()
+        protected override Control GetPowerLimitsTabControl()
         {
             return new PowerLimitsCorrectionCoeffControl(this);
         }
 
         // No tab in GetConfigurationForm uses this auto-stability control.
-        protected virtual Control GetAutoStabilityTabControl()
+        protected override Control GetAutoStabilityTabControl()
         {
             return new AutoStabilityExtendedControl(this);
         }
 
-        protected virtual Control GetNetworkTabControl()
+        protected override Control GetNetworkTabControl()
         {
             return new NetworkControl(this);
         }

@@ -276,7 +276,7 @@ namespace VFP.Devices
 
         // Uses the section word for section 0, the same as calling the overload below with section
         // 0. The PIN field is padded to 32 bytes.
-        public virtual int SetPINNumber(string PIN)
+        public override int SetPINNumber(string PIN)
         {
             AEBusCmdData cmdData = new AEBusCmdData(0x63);
             cmdData.WriteUShort(256); // Section 0 - Calibration
@@ -285,7 +285,7 @@ namespace VFP.Devices
             return Comm.Execute(cmdData, true);
         }
 
-        public virtual int SetPINNumber(ushort section, string PIN)
+        public override int SetPINNumber(ushort section, string PIN)
         {
             AEBusCmdData cmdData = new AEBusCmdData(0x63);
 

@@ -219,7 +219,7 @@ namespace VFP.Devices
         // Builds the frequency configuration tab. Basic is always added. Advanced, Fast Ignition,
         // Model Based and Tuning Delay Event only appear when the Tuning feature is present, so a
         // unit without tuning shows a single Basic sub-tab.
-        protected virtual Control GetFrequencyTabControl()
+        protected override Control GetFrequencyTabControl()
         {
             var tabControl = new ConfigurationSubTabControl();
 
@@ -252,7 +252,7 @@ namespace VFP.Devices
         // Builds the Basic frequency sub-tab. With dual pulsing, the page holds one memory and
         // ramp time control per pulse state side by side. Otherwise it holds a single control
         // fixed to state 1.
-        protected virtual Control GetBasicFrequencySubTab()
+        protected override Control GetBasicFrequencySubTab()
         {
             if (Features.DualPulsing)
             {
@@ -318,7 +318,7 @@ namespace VFP.Devices
         // Ignition, step, gain, tuning mode and mask time go in the first column. Sweep, skip,
         // ignition delay and max time go in the second. The dual-pulsing and single-state branches
         // add the same controls in the same order and differ only in the container.
-        protected virtual Control GetAdvancedFrequencySubTab()
+        protected override Control GetAdvancedFrequencySubTab()
         {
             if (Features.DualPulsing)
             {
@@ -491,7 +491,7 @@ namespace VFP.Devices
         }
 
         // Builds the pulsing tab. The three sub-tabs are always added, whatever the features.
-        protected virtual Control GetPulsingTabControl()
+        protected override Control GetPulsingTabControl()
         {
             var tabControl = new ConfigurationSubTabControl();
 
@@ -504,7 +504,7 @@ namespace VFP.Devices
 
         // Pulsing configuration is a single page with no dual-pulsing split. Each control added
         // here handles pulse states on its own.
-        protected virtual Control GetPulsingConfigurationSubTabControl()
+        protected override Control GetPulsingConfigurationSubTabControl()
         {
             var page = new ConfigurationPageFlowLayout() { FlowDirection = System.Windows.Forms.FlowDirection.TopDown };
 
@@ -545,7 +545,7 @@ namespace VFP.Devices
 
         // The status page uses the auto-refresh layout because it shows measured values and
         // warning or fault status read back from the unit.
-        protected virtual Control GetPulsingStatusSubTabControl()
+        protected override Control GetPulsingStatusSubTabControl()
         {
             var page = new ConfigurationAutoRefreshFlowLayoutBase() { Flow = System.Windows.Forms.FlowDirection.TopDown };
 

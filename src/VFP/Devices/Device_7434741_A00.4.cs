@@ -218,7 +218,7 @@ namespace VFP.Devices
         /// Gets the pulse shaping sub tab control.
         /// </summary>
         /// <returns></returns>
-        protected virtual Control GetPulseShapingSubTabControl()
+        protected override Control GetPulseShapingSubTabControl()
         {
             // The page is built top-down with half-width panels, so the two edge ramping controls
             // stack vertically rather than filling the full width.
@@ -241,7 +241,7 @@ namespace VFP.Devices
         /// Gets the PIN sub tab control.
         /// </summary>
         /// <returns></returns>
-        protected virtual Control GetPINTabControl()
+        protected override Control GetPINTabControl()
         {
             // The configuration pages show PIN values read-only. Editing is done from the
             // technical PIN page, which uses the temporary PIN controls.
@@ -260,7 +260,7 @@ namespace VFP.Devices
         /// Gets the IMD Control sub tab control.
         /// </summary>
         /// <returns></returns>
-        protected virtual Control GetIMDTabControl()
+        protected override Control GetIMDTabControl()
         {
             return new IMDControl(this);
         }
@@ -302,7 +302,7 @@ namespace VFP.Devices
         /// Gets the serial port sub tab control.
         /// </summary>
         /// <returns></returns>
-        protected virtual Control GetSerialPortTabControl()
+        protected override Control GetSerialPortTabControl()
         {
             return new SerialPortControl(this);
         }
@@ -322,7 +322,7 @@ namespace VFP.Devices
         /// Gets the CexControl sub tab control.
         /// </summary>
         /// <returns></returns>
-        protected virtual Control GetCexTabControl()
+        protected override Control GetCexTabControl()
         {
             return new CexControl(this);
         }
@@ -331,7 +331,7 @@ namespace VFP.Devices
         /// Gets the user card sub tab control.
         /// </summary>
         /// <returns></returns>
-        protected virtual Control GetUserCardTabControl()
+        protected override Control GetUserCardTabControl()
         {
             // The three user card panels stack top-down at their natural width, in the order
             // readback filter, low scale, then configuration.
@@ -353,7 +353,7 @@ namespace VFP.Devices
         /// Gets the RTC sub tab control.
         /// </summary>
         /// <returns></returns>
-        protected virtual Control GetRTCTabControl()
+        protected override Control GetRTCTabControl()
         {
             return new RTCControl(this);
         }
@@ -362,7 +362,7 @@ namespace VFP.Devices
         /// Gets the edit recipe form.
         /// </summary>
         /// <returns></returns>
-        protected virtual ElvoZo GetEditRecipeForm()
+        protected override ElvoZo GetEditRecipeForm()
         {
             // This builds the most specific recipe editor of the recipe interfaces this class
             // implements.
@@ -373,7 +373,7 @@ namespace VFP.Devices
         /// Gets the arc management sub tab control.
         /// </summary>
         /// <returns></returns>
-        protected virtual Control GetArcManagementTabControl()
+        protected override Control GetArcManagementTabControl()
         {
             // The configuration and status panels are half width each, so they sit side by side in
             // this left-to-right layout.
@@ -392,7 +392,7 @@ namespace VFP.Devices
         /// Gets the control loop gain sub tab control.
         /// </summary>
         /// <returns></returns>
-        protected virtual Control GetControlLoopGainTabControl()
+        protected override Control GetControlLoopGainTabControl()
         {
             return new ControlLoopGainZentenoControl(this);
         }
@@ -401,7 +401,7 @@ namespace VFP.Devices
         /// Gets the reflected power timer sub tab control.
         /// </summary>
         /// <returns></returns>
-        protected virtual Control GetReflectedPowerTimerTabControl()
+        protected override Control GetReflectedPowerTimerTabControl()
         {
             return new ReflectedPowerTimerControl(this);
         }
@@ -419,7 +419,7 @@ namespace VFP.Devices
         /// Gets the config file sub tab control.
         /// </summary>
         /// <returns></returns>
-        protected virtual Control GetConfigFileTabControl()
+        protected override Control GetConfigFileTabControl()
         {
             return new DeviceConfigControl(this);
         }
@@ -471,7 +471,7 @@ namespace VFP.Devices
         /// Gets the PIN sub tab control.
         /// </summary>
         /// <returns></returns>
-        protected virtual Control GetPINTechnicalControl()
+        protected override Control GetPINTechnicalControl()
         {
             // The tab titles match the configuration PIN page. Here the temporary-edit controls
             // are used instead of the read-only ones.
@@ -499,7 +499,7 @@ namespace VFP.Devices
         /// Gets the fan status sub tab control.
         /// </summary>
         /// <returns></returns>
-        protected virtual Control GetFanTechnicalControl()
+        protected override Control GetFanTechnicalControl()
         {
             TechnicalPageFlowLayout layout = new TechnicalPageFlowLayout { FlowDirection = FlowDirection.TopDown, Alignment = PanelAlignment.Center };
 
@@ -530,7 +530,7 @@ namespace VFP.Devices
         /// Gets the LED panel sub tab control.
         /// </summary>
         /// <returns></returns>
-        protected virtual Control GetLEDPanelTechnicalControl()
+        protected override Control GetLEDPanelTechnicalControl()
         {
             return new LEDPanelControl(this);
         }
@@ -539,7 +539,7 @@ namespace VFP.Devices
         /// Gets the DC section sub tab control.
         /// </summary>
         /// <returns></returns>
-        protected virtual Control GetDCSectionTechnicalControl()
+        protected override Control GetDCSectionTechnicalControl()
         {
             // The voltage and current offset calibrations are placed in that order on one centered
             // page.
@@ -557,7 +557,7 @@ namespace VFP.Devices
         /// Gets the cex control.
         /// </summary>
         /// <returns></returns>
-        protected virtual Control GetCEXTechnicalControl()
+        protected override Control GetCEXTechnicalControl()
         {
             // These three calibration controls appear only through the CEX tab, which is added
             // only when Features.CEX is set.
@@ -579,7 +579,7 @@ namespace VFP.Devices
         /// Gets the control loop sub tab control.
         /// </summary>
         /// <returns></returns>
-        protected virtual Control GetControlLoopTechnicalControl()
+        protected override Control GetControlLoopTechnicalControl()
         {
 #pragma warning disable CS0162 // Unreachable code detected
             // ReSharper disable once HeuristicUnreachableCode
@@ -644,7 +644,7 @@ namespace VFP.Devices
         /// Gets the SPI bus data sub tab control.
         /// </summary>
         /// <returns></returns>
-        protected virtual Control GetSPIBusDataTechnicalControl()
+        protected override Control GetSPIBusDataTechnicalControl()
         {
             // This page uses an auto-refresh layout, unlike the plain technical layouts used on
             // other pages.
@@ -689,7 +689,7 @@ namespace VFP.Devices
         /// Gets the measurement sub tab control.
         /// </summary>
         /// <returns></returns>
-        protected virtual Control GetMeasurementTechnicalControl()
+        protected override Control GetMeasurementTechnicalControl()
         {
             // Measurement data is shown before the correction factors that apply to it.
             TechnicalPageFlowLayout layout = new TechnicalPageFlowLayout { Alignment = PanelAlignment.Center };

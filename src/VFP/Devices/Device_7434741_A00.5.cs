@@ -128,17 +128,17 @@ namespace VFP.Devices
 		IEasyButtonConfigFile,
 		IEasyButton
 	{
-		protected virtual Control GetMaskedFaultsTechnicalControl()
+		protected override Control GetMaskedFaultsTechnicalControl()
 		{
 			return new MaskedFaultsNVSetStateControl(this);
 		}
 
-		protected virtual Control GetDMATechnicalControl()
+		protected override Control GetDMATechnicalControl()
 		{
 			return new RegisterEditorControlDualPulsing(this);
 		}
 
-		protected virtual Control GetThermistorTechnicalControl()
+		protected override Control GetThermistorTechnicalControl()
 		{
 			TechnicalPageFlowLayout technicalPageFlowLayout = new TechnicalPageFlowLayout()
 			{
@@ -179,7 +179,7 @@ namespace VFP.Devices
 			return technicalPageFlowLayout;
 		}
 
-		protected virtual Control GetUserCardTechnicalControl()
+		protected override Control GetUserCardTechnicalControl()
 		{
 			// The user card page groups its parts three ways: latch views at half width, and input
 			// and output controls at full width.
@@ -207,34 +207,34 @@ namespace VFP.Devices
 			return userCardBaseControl;
 		}
 
-		protected virtual ElvoZo GetResetStatisticsForm()
+		protected override ElvoZo GetResetStatisticsForm()
 		{
 			return new ResetStatisticsForm(this);
 		}
 
-		protected virtual ElvoZo GetEEPROMForm()
+		protected override ElvoZo GetEEPROMForm()
 		{
 			// The EEPROM form is opened with big-endian byte order for this device.
 			return new EEPROMForm(this, Endian.Big);
 		}
 
-		protected virtual ElvoZo GetLoggingForm()
+		protected override ElvoZo GetLoggingForm()
 		{
 			return new LoggingForm(this);
 		}
 
-		protected virtual ElvoZo GetSmithChartForm()
+		protected override ElvoZo GetSmithChartForm()
 		{
 			// 50 and 0 are passed to the Smith chart form as its two numeric arguments.
 			return new SmithChartForm(this, 50d, 0d);
 		}
 
-		protected virtual ElvoZo GetMonitorForm()
+		protected override ElvoZo GetMonitorForm()
 		{
 			return new MonitorForm(this);
 		}
 
-		protected virtual ElvoZo GetDataLoggingForm()
+		protected override ElvoZo GetDataLoggingForm()
 		{
 			// Both log controls are built before being attached, so the form holds an internal log
 			// control with status and a communication log control.
@@ -249,46 +249,46 @@ namespace VFP.Devices
 			return dataLoggingForm;
 		}
 
-		protected virtual ElvoZo GetSweepLogForm()
+		protected override ElvoZo GetSweepLogForm()
 		{
 			return new SweepLogWithPSyncInputTrigger(this);
 		}
 
-		protected virtual ElvoZo GetTuningLogForm()
+		protected override ElvoZo GetTuningLogForm()
 		{
 			return new TuningLogForm(this);
 		}
 
-		protected virtual ElvoZo GetStatisticsForm()
+		protected override ElvoZo GetStatisticsForm()
 		{
 			// Statistics pair a gamma-squared dual-pulsing display with the
 			// acquisition-percent-mode parameter control.
 			return new StatisticsForm(new StatisticsDisplayGammaSquaredDualPulsingControl(this), new StatisticsParametersDualPulsingAcquisitionPercentModeControl(this));
 		}
 
-		protected virtual ElvoZo GetFastDAQForm()
+		protected override ElvoZo GetFastDAQForm()
 		{
 			return new FastDAQThresholdTriggersDebugForm(this);
 		}
 
-		protected virtual ElvoZo GetAutoRunForm()
+		protected override ElvoZo GetAutoRunForm()
 		{
 			return new AutoRunForm(this);
 		}
 
-		protected virtual ElvoZo GetCustomerDataLoggingForm()
+		protected override ElvoZo GetCustomerDataLoggingForm()
 		{
 			return new CustomerInternalDataLoggingForm(this);
 		}
 
-		protected virtual ElvoZo GetConfigFileEditorForm()
+		protected override ElvoZo GetConfigFileEditorForm()
 		{
 			// The two unsigned values are passed through to the editor unchanged: 0x90080000 and
 			// 0x00020000, which is 131072 in decimal.
 			return new ConfigFileEditorForm(this, 0x90080000u, 0x00020000u);
 		}
 
-		protected virtual ElvoZo GetEasyButtonForm()
+		protected override ElvoZo GetEasyButtonForm()
 		{
 			return new EasyButtonConfigFileForm(this);
 		}
@@ -298,7 +298,7 @@ namespace VFP.Devices
 		// Order of setup: control modes, ignition modes, logic registers, latch names, then
 		// thermistors. Each step clears its own collection first, so running this again rebuilds
 		// the tables instead of adding duplicates.
-		protected virtual void SetupConfigurationVariables()
+		protected override void SetupConfigurationVariables()
 		{
 			SetupControlModes();
 			SetupIgnitionModes();

@@ -217,7 +217,7 @@ namespace VFP.Devices
         // that reads one field at a byte offset from the response. Entries with the same tag and
         // getter are different fields of the same response. Because of this, an offset must fit
         // that command's layout, and the parse type must match the field's width.
-        protected virtual void SetupLoggingEntries()
+        protected override void SetupLoggingEntries()
         {
             // Clear empties the list object that is currently held, and every branch below then
             // assigns a brand new list. Clear therefore has no effect on what the property ends up

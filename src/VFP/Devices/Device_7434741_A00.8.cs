@@ -94,7 +94,7 @@ namespace VFP.Devices
         // the current MaxPower and frequency range. The power scale level is the first index whose
         // value times ten reaches 120% of MaxPower. The frequency scale level is the first that
         // reaches twice the band width. Both searches stop at 20 levels.
-        protected virtual void SetupFastDAQVariables()
+        protected override void SetupFastDAQVariables()
         {
             // Without clearing, a second setup would add every trace again as a duplicate.
             FastDAQVariables.Clear();

@@ -664,7 +664,7 @@ namespace VFP.Devices {
         /// PIN gets 26 zero bytes. The PIN must be non-null and at most 32 characters, since the
         /// padding length is computed from PIN.Length.
         /// </summary>
-        public virtual int SetPINNumber(string PIN) {
+        public override int SetPINNumber(string PIN) {
             AECommLibrary.AEBusCmdData cmdData = new AECommLibrary.AEBusCmdData(0x63);
             cmdData.WriteString(PIN);
             cmdData.WriteZeroFiller(32 - PIN.Length);

@@ -209,7 +209,7 @@ namespace VFP.Devices
         // fixed 32-character field. The padding count is 32 minus PIN.Length, so a PIN longer than
         // 32 characters gives a negative filler count, and what WriteZeroFiller does with that is
         // not shown here. A null PIN throws at PIN.Length only after the section has been written.
-        public virtual int SetPINNumber(UInt16 section, string PIN)
+        public override int SetPINNumber(UInt16 section, string PIN)
         {
             AEBusCmdData cmd = new AEBusCmdData(0x63);
             cmd.WriteUShort(section);

@@ -167,7 +167,7 @@ namespace VFP.Devices
 
         // Chooses the serial page by port hardware: units with the MicroUSB feature get the USB
         // variant, all others the standard serial control.
-        protected virtual Control GetSerialPortTabControl()
+        protected override Control GetSerialPortTabControl()
         {
             if (Features.MicroUSB)
             {
@@ -179,17 +179,17 @@ namespace VFP.Devices
             }
         }
 
-        protected virtual Control GetNetworkTabControl()
+        protected override Control GetNetworkTabControl()
         {
             return new NetworkControl(this);
         }
 
-        protected virtual Control GetWatchDogTabControl()
+        protected override Control GetWatchDogTabControl()
         {
             return new WatchdogControl(this);
         }
 
-        protected virtual Control GetPowerLimitsTabControl()
+        protected override Control GetPowerLimitsTabControl()
         {
             return new PowerLimitsCorrectionCoeffUserMemoryModeControl(this);
         }
@@ -215,14 +215,14 @@ namespace VFP.Devices
             return pl;
         }
 
-        protected virtual Control GetRTCTabControl()
+        protected override Control GetRTCTabControl()
         {
             return new RTCControl(this);
         }
 
         // Custom arc management replaces both the standard configuration and the status panels
         // with one custom panel; with it, no ArcStatusControl is shown on this tab.
-        protected virtual Control GetArcManagementTabControl()
+        protected override Control GetArcManagementTabControl()
         {
             ConfigurationPageFlowLayout pl = new ConfigurationPageFlowLayout();
             pl.FlowDirection = FlowDirection.LeftToRight;
@@ -242,14 +242,14 @@ namespace VFP.Devices
             return pl;
         }
 
-        protected virtual Control GetCexTabControl()
+        protected override Control GetCexTabControl()
         {
             return new CexControl(this);
         }
 
         // Pulsing sub-tabs are fixed in order; the PSYNC-IN multiplier page is added last and only
         // when that feature is present.
-        protected virtual Control GetPulsingTabControl()
+        protected override Control GetPulsingTabControl()
         {
             ConfigurationSubTabControl tc = new ConfigurationSubTabControl();
 
@@ -269,7 +269,7 @@ namespace VFP.Devices
 
         // Panels flow top to bottom in half width, so the order added is the order read in the
         // column.
-        protected virtual Control GetPulsingConfigurationSubTabControl()
+        protected override Control GetPulsingConfigurationSubTabControl()
         {
             ConfigurationPageFlowLayout pl = new ConfigurationPageFlowLayout();
             pl.FlowDirection = FlowDirection.TopDown;
@@ -314,7 +314,7 @@ namespace VFP.Devices
 
         // Status page uses the auto-refreshing layout base, unlike the static configuration pages,
         // because its panels show measured values and fault states.
-        protected virtual Control GetPulsingStatusSubTabControl()
+        protected override Control GetPulsingStatusSubTabControl()
         {
             ConfigurationAutoRefreshFlowLayoutBase al = new ConfigurationAutoRefreshFlowLayoutBase();
             al.Flow = FlowDirection.TopDown;
@@ -338,7 +338,7 @@ namespace VFP.Devices
             return al;
         }
 
-        protected virtual Control GetPulseShapingSubTabControl()
+        protected override Control GetPulseShapingSubTabControl()
         {
             ConfigurationPageFlowLayout pl = new ConfigurationPageFlowLayout();
             pl.FlowDirection = FlowDirection.LeftToRight;
@@ -355,7 +355,7 @@ namespace VFP.Devices
         // Advanced, Fast Ignition, Model Based and Tuning Delay Event pages all require the Tuning
         // feature; Fast Ignition and Model Based also need their own flags, so without Tuning
         // neither appears whatever those flags say.
-        protected virtual Control GetFrequencyTabControl()
+        protected override Control GetFrequencyTabControl()
         {
             ConfigurationSubTabControl tc = new ConfigurationSubTabControl();
 

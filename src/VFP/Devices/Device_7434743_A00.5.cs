@@ -290,7 +290,7 @@ namespace VFP.Devices
         }
         // The edit form is always the dual pulsing variant, even for units without dual pulsing,
         // and the recipe tab receives it from here.
-        protected virtual ElvoZo GetEditRecipeForm()
+        protected override ElvoZo GetEditRecipeForm()
         {
             return new EditRecipeDualPulsingForm(this);
         }
@@ -300,7 +300,7 @@ namespace VFP.Devices
         }
         // Both PIN sub tabs are added uncentered (center false); this
         // tab holds the read-only views and the Technical window holds the editable ones.
-        protected virtual Control GetPINTabControl()
+        protected override Control GetPINTabControl()
         {
             var subtab = new ConfigurationSubTabControl();
 
@@ -313,7 +313,7 @@ namespace VFP.Devices
             return subtab;
         }
         // The readback filter is stacked above the low scale setting, top to bottom.
-        protected virtual Control GetUserCardTabControl()
+        protected override Control GetUserCardTabControl()
         {
             var flowLayout = new ConfigurationPageFlowLayout() { FlowDirection = FlowDirection.TopDown };
 
@@ -325,27 +325,27 @@ namespace VFP.Devices
 
             return flowLayout;
         }
-        protected virtual Control GetGeneralTabControl()
+        protected override Control GetGeneralTabControl()
         {
             return new SetpointChangeMaskTimeControl(this);
         }
-        protected virtual Control GetConfigFileTabControl()
+        protected override Control GetConfigFileTabControl()
         {
             return new DeviceConfigControl(this);
         }
-        protected virtual Control GetSyncTechTabControl()
+        protected override Control GetSyncTechTabControl()
         {
             return new SyncTechControl(this);
         }
 
         // IMD Tab:
-        protected virtual Control GetIMDTabControl()
+        protected override Control GetIMDTabControl()
         {
             return new IMDControl(this);
         }
 
         // SmithChart Tab:
-        protected virtual ElvoZo GetSmithChartForm()
+        protected override ElvoZo GetSmithChartForm()
         {
             // The two numbers are passed straight to the Smith chart form; 50.0 matches the usual
             // 50 ohm RF reference impedance.
@@ -353,19 +353,19 @@ namespace VFP.Devices
         }
 
         // Logging
-        protected virtual ElvoZo GetLoggingForm()
+        protected override ElvoZo GetLoggingForm()
         {
             return new LoggingForm(this);
         }
 
         // Monitor
-        protected virtual ElvoZo GetMonitorForm()
+        protected override ElvoZo GetMonitorForm()
         {
             return new MonitorForm(this);
         }
 
         // Statistics
-        protected virtual ElvoZo GetStatisticsForm()
+        protected override ElvoZo GetStatisticsForm()
         {
             // Statistics always uses the dual pulsing display and the acquisition percent mode
             // time window parameters, whatever the unit's features.
@@ -373,7 +373,7 @@ namespace VFP.Devices
         }
 
         // FastDAQ
-        protected virtual ElvoZo GetFastDAQForm()
+        protected override ElvoZo GetFastDAQForm()
         {
             // AE mode opens the debug capture window; every other mode gets the standard fast data
             // capture form.
@@ -386,7 +386,7 @@ namespace VFP.Devices
         }
 
         // Technical
-        protected virtual ElvoZo GetTechnicalForm()
+        protected override ElvoZo GetTechnicalForm()
         {
             // Tabs appear in the order added, so the LED Panel and CEX tabs are inserted between
             // fixed tabs only when the unit reports those features; the rest are always shown.
@@ -423,7 +423,7 @@ namespace VFP.Devices
         }
         // These are the editable PIN views, unlike the read-only ones on the configuration PIN
         // tab; neither sub tab is centered.
-        protected virtual Control GetPINTechnicalControl()
+        protected override Control GetPINTechnicalControl()
         {
             var subtab = new TechnicalSubTabControl();
 
@@ -435,7 +435,7 @@ namespace VFP.Devices
 
             return subtab;
         }
-        protected virtual Control GetControlLoopTechnicalControl()
+        protected override Control GetControlLoopTechnicalControl()
         {
             // The loop operation control doubles as the container here, so the DAC sliders appear
             // inside it, state 1 first, then state 0.
@@ -460,7 +460,7 @@ namespace VFP.Devices
         }
         // The ADC readouts sit in an auto refreshing layout and are shown in this order:
         // motherboard, buck, RF control, main boost.
-        protected virtual Control GetSPIBusDataTechnicalControl()
+        protected override Control GetSPIBusDataTechnicalControl()
         {
             var flowLayout = new AutoRefreshFlowLayoutBase();
 

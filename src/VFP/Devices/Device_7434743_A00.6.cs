@@ -258,7 +258,7 @@ namespace VFP.Devices
 		, IAutoRunDualPulsing
 		, IAutoRun
 	{
-		protected virtual Control GetMeasurementTechnicalControl()
+		protected override Control GetMeasurementTechnicalControl()
 		{
 			TechnicalPageFlowLayout technicalPage = new TechnicalPageFlowLayout();
 			technicalPage.Alignment = PanelAlignment.Center;
@@ -272,7 +272,7 @@ namespace VFP.Devices
 			return technicalPage;
 		}
 
-		protected virtual Control GetUserCardTechnicalControl()
+		protected override Control GetUserCardTechnicalControl()
 		{
 			UserCardBaseControl userCardTab = new UserCardBaseControl(this);
 
@@ -307,7 +307,7 @@ namespace VFP.Devices
 			return userCardTab;
 		}
 
-		protected virtual Control GetThermistorTechnicalControl()
+		protected override Control GetThermistorTechnicalControl()
 		{
 			TechnicalPageFlowLayout technicalPage = new TechnicalPageFlowLayout();
 			technicalPage.Alignment = PanelAlignment.Center;
@@ -349,7 +349,7 @@ namespace VFP.Devices
 			return technicalPage;
 		}
 
-		protected virtual Control GetDMATechnicalControl()
+		protected override Control GetDMATechnicalControl()
 		{
 			TechnicalPageFlowLayout technicalPage = new TechnicalPageFlowLayout();
 			technicalPage.Alignment = PanelAlignment.Center;
@@ -364,17 +364,17 @@ namespace VFP.Devices
 			return technicalPage;
 		}
 
-		protected virtual Control GetMaskedFaultsTechnicalControl()
+		protected override Control GetMaskedFaultsTechnicalControl()
 		{
 			return new MaskedFaultsNVSetStateControl(this);
 		}
 
-		protected virtual Control GetPerformanceMonitorTechnicalControl()
+		protected override Control GetPerformanceMonitorTechnicalControl()
 		{
 			return new PerformanceMonitorStatisticsControl(this);
 		}
 
-		protected virtual Control GetFanTechnicalControl()
+		protected override Control GetFanTechnicalControl()
 		{
 			TechnicalPageFlowLayout fanTechnicalPage = new TechnicalPageFlowLayout();
 			fanTechnicalPage.FlowDirection = FlowDirection.TopDown;
@@ -406,12 +406,12 @@ namespace VFP.Devices
 			return fanTechnicalPage;
 		}
 
-		protected virtual Control GetLEDPanelTechnicalControl()
+		protected override Control GetLEDPanelTechnicalControl()
 		{
 			return new LEDPanelControl(this);
 		}
 
-		protected virtual Control GetDCSectionTechnicalControl()
+		protected override Control GetDCSectionTechnicalControl()
 		{
 			AutoRefreshFlowLayoutBase dcSectionTechPage = new AutoRefreshFlowLayoutBase();
 
@@ -431,7 +431,7 @@ namespace VFP.Devices
 			return dcSectionTechPage;
 		}
 
-		protected virtual Control GetCEXTechnicalControl()
+		protected override Control GetCEXTechnicalControl()
 		{
 			TechnicalPageFlowLayout cexTechnicalPage = new TechnicalPageFlowLayout();
 			cexTechnicalPage.Alignment = PanelAlignment.Center;
@@ -448,25 +448,25 @@ namespace VFP.Devices
 			return cexTechnicalPage;
 		}
 
-		protected virtual Control GetDCFaultLogTechnicalControl()
+		protected override Control GetDCFaultLogTechnicalControl()
 		{
 			return new DCFaultLogControl(this);
 		}
 
-		protected virtual ElvoZo GetEEPROMForm()
+		protected override ElvoZo GetEEPROMForm()
 		{
 			// The EEPROM form reads this model's EEPROM contents as big-endian.
 			return new EEPROMForm(this, Endian.Big);
 		}
 
-		protected virtual ElvoZo GetConfigFileEditorForm()
+		protected override ElvoZo GetConfigFileEditorForm()
 		{
 			// The config file editor gets a fixed base address and size for this model: 0x90080000
 			// with length 0x00020000, a 128 KiB region.
 			return new ConfigFileEditorForm(this, 0x90080000, 0x00020000);
 		}
 
-		protected virtual ElvoZo GetTuningLogForm()
+		protected override ElvoZo GetTuningLogForm()
 		{
 			// When dual pulsing is available the tuning log uses the dual pulsing form; otherwise
 			// it uses the standard form.
@@ -478,17 +478,17 @@ namespace VFP.Devices
 			return new TuningLogForm(this);
 		}
 
-		protected virtual ElvoZo GetSweepLogForm()
+		protected override ElvoZo GetSweepLogForm()
 		{
 			return new SweepLogForm(this);
 		}
 
-		protected virtual ElvoZo GetResetStatisticsForm()
+		protected override ElvoZo GetResetStatisticsForm()
 		{
 			return new ResetStatisticsForm(this);
 		}
 
-		protected virtual ElvoZo GetDataLoggingForm()
+		protected override ElvoZo GetDataLoggingForm()
 		{
 			// The form builds both logging panels here and hands them in through the setter
 			// methods rather than creating them itself.
@@ -502,12 +502,12 @@ namespace VFP.Devices
 			return form;
 		}
 
-		protected virtual ElvoZo GetEasyButtonForm()
+		protected override ElvoZo GetEasyButtonForm()
 		{
 			return new EasyButtonConfigFileForm(this);
 		}
 
-		protected virtual ElvoZo GetAutoRunForm()
+		protected override ElvoZo GetAutoRunForm()
 		{
 			// The auto run form is always the dual pulsing form, with no check of
 			// Features.DualPulsing as the tuning log has.
@@ -517,7 +517,7 @@ namespace VFP.Devices
 		// The steps run in this order: control modes, ignition modes, latch names, then logic
 		// register addresses. The later steps read PIN and Features, so those must be set before
 		// this is called.
-		protected virtual void SetupConfigurationVariables()
+		protected override void SetupConfigurationVariables()
 		{
 			SetupControlModes();
 			SetupIgnitionModes();

@@ -66,7 +66,7 @@ namespace VFP.Devices {
         // offset must match the reply layout of that command and branch. Moving an offset without
         // changing its width, or the reverse, shifts the value onto a neighbouring field's bytes.
         // Being virtual, a derived device can replace the whole set.
-        protected virtual void SetupLoggingEntries() {
+        protected override void SetupLoggingEntries() {
             // Clears the current list before any branch runs. Every branch then assigns a new
             // list, so the cleared list is only what is left if a branch throws before its
             // assignment. Calling this method again rebuilds the tree from scratch. Categories are

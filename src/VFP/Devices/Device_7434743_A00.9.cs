@@ -87,7 +87,7 @@ namespace VFP.Devices
         ITuningLog, ISweepLog, IResetStatistics, IDataLogging, IInternalLogging, ILoggingEvent, ICommunicationLogging, IConfigFile, IEasyButtonConfigFile, IEasyButton, IAutoRunDualPulsing, IAutoRun
     {
 
-        protected virtual void SetupFastDAQVariables()
+        protected override void SetupFastDAQVariables()
         {
             // Rebuilds the list from scratch, so calling this again after limits change does not
             // duplicate variables.

@@ -707,7 +707,7 @@ namespace VFP.Devices
             // The PIN is padded with zeros to a 32-byte field. A PIN longer than 32 characters
             // makes the filler count negative; what WriteZeroFiller does with that is decided
             // inside it.
-            public virtual int SetPINNumber(string PIN)
+            public override int SetPINNumber(string PIN)
             {
                 AEBusCmdData aebusCmdObj = new AEBusCmdData((byte)0x63);
                 aebusCmdObj.WriteUShort(0x0100);
@@ -718,7 +718,7 @@ namespace VFP.Devices
 
             // Section is added to the 0x0100 selector, so section 0 sends the same frame as the
             // single-argument overload. The ushort cast wraps sums above 0xFFFF.
-            public virtual int SetPINNumber(ushort section, string PIN)
+            public override int SetPINNumber(ushort section, string PIN)
             {
                 AEBusCmdData aebusCmdObj = new AEBusCmdData((byte)0x63);
                 aebusCmdObj.WriteUShort((ushort)(0x0100 + section));

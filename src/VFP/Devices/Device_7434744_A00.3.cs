@@ -673,12 +673,12 @@ namespace VFP.Devices
             };
         }
 
-		protected virtual ElvoZo GetAEBusLogForm()
+		protected override ElvoZo GetAEBusLogForm()
 		{
 			return new Forms.AEBusLog.AEBusLogForm(this);
 		}
 
-		protected virtual ElvoZo GetAEBusCmdForm()
+		protected override ElvoZo GetAEBusCmdForm()
 		{
 			return new Forms.AEBusCmd.AEBusCmdForm(this);
 		}
@@ -744,7 +744,7 @@ namespace VFP.Devices
 			return configForm;
 		}
 
-		protected virtual Control GetSerialPortTabControl()
+		protected override Control GetSerialPortTabControl()
 		{
 			return new SerialPortControl(this);
 		}

@@ -8,17 +8,17 @@ namespace VFP.Devices
         /// Each tab builder is virtual and returns a fresh control bound to this device, so a
         /// derived device can replace a single page.
         /// </summary>
-        protected virtual Control GetNetworkTabControl()
+        protected override Control GetNetworkTabControl()
         {
             return new Forms.Configuration.Network.NetworkControl(this);
         }
 
-        protected virtual Control GetWatchDogTabControl()
+        protected override Control GetWatchDogTabControl()
         {
             return new Forms.Configuration.Watchdog.WatchdogControl(this);
         }
 
-        protected virtual Control GetPowerLimitsTabControl()
+        protected override Control GetPowerLimitsTabControl()
         {
             return new Forms.Configuration.Limits.PowerLimitsCorrectionCoeffControl(this);
         }
@@ -53,7 +53,7 @@ namespace VFP.Devices
             return tabLayout;
         }
 
-        protected virtual Control GetRTCTabControl()
+        protected override Control GetRTCTabControl()
         {
             return new Forms.Configuration.RTC.RTCControl(this);
         }
@@ -61,7 +61,7 @@ namespace VFP.Devices
         /// <summary>
         /// Puts arc configuration and arc status side by side at half width, centered on the page.
         /// </summary>
-        protected virtual Control GetArcManagementTabControl()
+        protected override Control GetArcManagementTabControl()
         {
             Control retVal;
 
@@ -81,7 +81,7 @@ namespace VFP.Devices
             return retVal;
         }
 
-        protected virtual Control GetCexTabControl()
+        protected override Control GetCexTabControl()
         {
             return new Forms.Configuration.CEX.CexControl(this);
         }
@@ -90,7 +90,7 @@ namespace VFP.Devices
         /// Builds the pulsing tab as three sub-tabs, each made by its own virtual method, so a
         /// derived device can replace one sub-tab without rebuilding the others.
         /// </summary>
-        protected virtual Control GetPulsingTabControl()
+        protected override Control GetPulsingTabControl()
         {
             // The sub-tabs are added in a fixed order, and that order is the order they appear in.
             var tabControl = new Forms.Configuration.ConfigurationSubTabControl();
@@ -101,7 +101,7 @@ namespace VFP.Devices
             return tabControl;
         }
 
-        protected virtual Control GetPulsingConfigurationSubTabControl()
+        protected override Control GetPulsingConfigurationSubTabControl()
         {
             var tabLayout = new Forms.Configuration.ConfigurationPageFlowLayout() { FlowDirection = FlowDirection.TopDown };
 
@@ -133,7 +133,7 @@ namespace VFP.Devices
             return tabLayout;
         }
 
-        protected virtual Control GetPulsingStatusSubTabControl()
+        protected override Control GetPulsingStatusSubTabControl()
         {
             // The status sub-tab uses the auto-refresh layout base, unlike the configuration and
             // shaping sub-tabs, so its measured values and warning and fault status panels are
@@ -161,7 +161,7 @@ namespace VFP.Devices
         /// Power edge ramping and frequency edge ramping are always shown together, side by side,
         /// with no feature check.
         /// </summary>
-        protected virtual Control GetPulseShapingSubTabControl()
+        protected override Control GetPulseShapingSubTabControl()
         {
             var layout = new Forms.Configuration.ConfigurationPageFlowLayout() { FlowDirection = FlowDirection.LeftToRight };
 
@@ -177,7 +177,7 @@ namespace VFP.Devices
         /// Basic is always the first frequency sub-tab; the other sub-tabs follow it only when the
         /// unit reports the matching features.
         /// </summary>
-        protected virtual Control GetFrequencyTabControl()
+        protected override Control GetFrequencyTabControl()
         {
             var tabControl = new Forms.Configuration.ConfigurationSubTabControl();
             tabControl.AddTab("Basic", GetFrequencyBasicSubTabControl(), false);

@@ -125,7 +125,7 @@ namespace VFP.Devices
         }
         // The recipe editor is always the dual-pulsing variant for this device;
         // GetRecipeTabControl passes it into the recipe control.
-        protected virtual ElvoZo GetEditRecipeForm()
+        protected override ElvoZo GetEditRecipeForm()
         {
             return new EditRecipeDualPulsingForm(this);
         }
@@ -136,7 +136,7 @@ namespace VFP.Devices
 
         // The configuration PIN tab shows read-only primary and extended PIN views; editable
         // temporary PIN views live on the technical PIN tab instead.
-        protected virtual Control GetPINTabControl()
+        protected override Control GetPINTabControl()
         {
             ConfigurationSubTabControl pinConfigTabControl = new ConfigurationSubTabControl();
 
@@ -150,7 +150,7 @@ namespace VFP.Devices
         }
 
         // User card configuration stacks the readback filter control above the low-scale control.
-        protected virtual Control GetUserCardTabControl()
+        protected override Control GetUserCardTabControl()
         {
             ConfigurationPageFlowLayout configTabControl = new ConfigurationPageFlowLayout()
             {
@@ -166,7 +166,7 @@ namespace VFP.Devices
             return configTabControl;
         }
 
-        protected virtual Control GetGeneralTabControl()
+        protected override Control GetGeneralTabControl()
         {
             return new SetpointChangeMaskTimeControl(this);
         }
@@ -194,41 +194,41 @@ namespace VFP.Devices
             return configTabControl;
         }
 
-        protected virtual Control GetConfigFileTabControl()
+        protected override Control GetConfigFileTabControl()
         {
 
             return new DeviceConfigControl(this);
         }
 
-        protected virtual Control GetSyncTechTabControl()
+        protected override Control GetSyncTechTabControl()
         {
 
             return new SyncTechControl(this);
         }
 
-        protected virtual Control GetIMDTabControl()
+        protected override Control GetIMDTabControl()
         {
             return new IMDControl(this);
         }
 
-        protected virtual ElvoZo GetSmithChartForm()
+        protected override ElvoZo GetSmithChartForm()
         {
             // The Smith chart is created with the arguments 50 and 0; changing them changes the
             // reference the chart is drawn against.
             return new SmithChartForm(this, 50, 0);
         }
 
-        protected virtual ElvoZo GetLoggingForm()
+        protected override ElvoZo GetLoggingForm()
         {
             return new LoggingForm(this);
         }
 
-        protected virtual ElvoZo GetMonitorForm()
+        protected override ElvoZo GetMonitorForm()
         {
             return new MonitorForm(this);
         }
 
-        protected virtual ElvoZo GetStatisticsForm()
+        protected override ElvoZo GetStatisticsForm()
         {
             // Statistics pairs a gamma-squared dual-pulsing display with the acquisition-percent
             // time-window parameter control, matching the statistics interfaces this device
@@ -237,7 +237,7 @@ namespace VFP.Devices
                 new StatisticsParametersDualPulsingAcquisitionPercentModeTimeWindowControl(this));
         }
 
-        protected virtual ElvoZo GetFastDAQForm()
+        protected override ElvoZo GetFastDAQForm()
         {
             // In AE mode the debug variant of the Fast DAQ form is returned instead of the
             // standard one.
@@ -250,7 +250,7 @@ namespace VFP.Devices
         // Assembles the technical form. Tabs appear in the order added; the last argument of
         // AddTab differs per tab and is passed as given. LED Panel and CEX are appended last and
         // only when their feature flags are set.
-        protected virtual ElvoZo GetTechnicalForm()
+        protected override ElvoZo GetTechnicalForm()
         {
             TechnicalForm technicalForm = new TechnicalForm();
 
@@ -277,7 +277,7 @@ namespace VFP.Devices
         }
 
         // Technical PIN page with temporary primary and extended PIN controls, in that tab order.
-        protected virtual Control GetPINTechnicalControl()
+        protected override Control GetPINTechnicalControl()
         {
             TechnicalSubTabControl pinTechnicalTabControl = new TechnicalSubTabControl();
 
@@ -290,7 +290,7 @@ namespace VFP.Devices
             return pinTechnicalTabControl;
         }
 
-        protected virtual Control GetControlLoopTechnicalControl()
+        protected override Control GetControlLoopTechnicalControl()
         {
             LoopOperationControl loopOperationTechnicalControl = new LoopOperationControl(this);
             // Both RF drive sliders use DAC device 3, one per channel, channel 1 for state 1 and
@@ -326,7 +326,7 @@ namespace VFP.Devices
         }
 
         // The ADC page auto-refreshes; the motherboard onboard ADC is shown before the buck ADC.
-        protected virtual Control GetSPIBusDataTechnicalControl()
+        protected override Control GetSPIBusDataTechnicalControl()
         {
             AutoRefreshFlowLayoutBase adcTechnicalControl = new AutoRefreshFlowLayoutBase();
             HFMotherboardOnboardADCControl motherboardOnboardADCControl = new HFMotherboardOnboardADCControl(this);
@@ -338,7 +338,7 @@ namespace VFP.Devices
 
         // Measurement has two sub-tabs: Standard, which centres the ADC data above the dynamic PIN
         // correction factors, and Instantaneous coefficients.
-        protected virtual Control GetMeasurementTechnicalControl()
+        protected override Control GetMeasurementTechnicalControl()
         {
             TechnicalSubTabControl measurementTechnicalControl = new TechnicalSubTabControl();
 
@@ -361,7 +361,7 @@ namespace VFP.Devices
 
         // The user card page groups controls into latched, input and output sections. Latch data
         // are half-width so input and output latches sit side by side; the rest are full-width.
-        protected virtual Control GetUserCardTechnicalControl()
+        protected override Control GetUserCardTechnicalControl()
         {
             UserCardBaseControl UserCardBaseTechnicalControl = new UserCardBaseControl(this);
 
@@ -395,7 +395,7 @@ namespace VFP.Devices
             return UserCardBaseTechnicalControl;
         }
 
-        protected virtual Control GetThermistorTechnicalControl()
+        protected override Control GetThermistorTechnicalControl()
         {
             TechnicalPageFlowLayout thermistorCtlLayout = new TechnicalPageFlowLayout()
             {
@@ -409,7 +409,7 @@ namespace VFP.Devices
 
         // The DMA tab combines the dual-pulsing register editor and the DC section FPGA RF
         // control, centred top-down.
-        protected virtual Control GetDMATechnicalControl()
+        protected override Control GetDMATechnicalControl()
         {
             TechnicalPageFlowLayout dmaCtlLayout = new TechnicalPageFlowLayout()
             {
@@ -423,14 +423,14 @@ namespace VFP.Devices
             return dmaCtlLayout;
         }
 
-        protected virtual Control GetMaskedFaultsTechnicalControl()
+        protected override Control GetMaskedFaultsTechnicalControl()
         {
             MaskedFaultsNVSetStateControl maskedFaultsNVSetStateControl =
                 new MaskedFaultsNVSetStateControl(this);
             return maskedFaultsNVSetStateControl;
         }
 
-        protected virtual Control GetPerformanceMonitorTechnicalControl()
+        protected override Control GetPerformanceMonitorTechnicalControl()
         {
             PerformanceMonitorStatisticsControl performanceMonitorControl = new PerformanceMonitorStatisticsControl(this);
             return performanceMonitorControl;
@@ -439,7 +439,7 @@ namespace VFP.Devices
         // Fan page: the operation control and an auto-refresh group holding the speed control.
         // Empty AnchorStyles clears anchoring so the centred top-down layout can position both
         // items.
-        protected virtual Control GetFanTechnicalControl()
+        protected override Control GetFanTechnicalControl()
         {
             TechnicalPageFlowLayout fanCtlLayout = new TechnicalPageFlowLayout()
             {
@@ -459,7 +459,7 @@ namespace VFP.Devices
             return fanCtlLayout;
         }
 
-        protected virtual Control GetLEDPanelTechnicalControl()
+        protected override Control GetLEDPanelTechnicalControl()
         {
             LEDPanelControl LEDPanelTechnicalControl = new LEDPanelControl(this);
             return LEDPanelTechnicalControl;

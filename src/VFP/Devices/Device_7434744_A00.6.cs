@@ -176,7 +176,7 @@ namespace VFP.Devices
         // category is appended afterwards in every case. Each variable pairs a fetch delegate with
         // a parser that reads a fixed byte offset and type from the returned data. Changing a
         // reply layout means changing every offset that depends on it.
-        protected virtual void SetupLoggingEntries()
+        protected override void SetupLoggingEntries()
         {
             // Empties the current list before a new one is assigned. Any code still holding a
             // reference to the old list sees it empty rather than stale.

@@ -8,7 +8,7 @@ namespace VFP.Devices
     internal partial class Device_7434744_A00 : AEDevice, VFP.Forms.Main.Input.IPowerOnOff, VFP.Forms.Main.Readout.IFrequencyReadoutSingleDualPulsing, VFP.Forms.Main.Readout.IPowerReadoutSingleDualPulsing, VFP.Forms.Main.Input.IRegulationModeMultiLevelPulsing, VFP.Forms.Main.Input.IRegulationMode, VFP.Forms.Main.Input.IControlMode, VFP.Forms.Main.Input.ISetpoint, VFP.Forms.Main.Input.ISetpointDualLevelPulsing, VFP.Forms.Main.Readout.IExternalReadbackBias, VFP.Forms.Main.Info.IUnitInfo, VFP.Forms.Main.Info.IGeneratorReadings, VFP.Forms.Main.Info.IFenneRo, VFP.Forms.Main.Info.IProcessStatus, VFP.Forms.Main.Info.IFaultsWarnings, VFP.Forms.Main.Readout.IOutputVoltageCurrentDualPulsingControl, VFP.Forms.Main.Readout.IPhaseReadoutSingleDualPulsing, VFP.Forms.Main.Readout.IPowerReadoutDev2, VFP.Forms.Main.Readout.IFrequencyReadoutDev2, VFP.Forms.Main.Readout.IOutputVoltageCurrentDev2, VFP.Forms.Main.Readout.IPhaseReadoutSingleDev2, VFP.Forms.Main.Input.IMediumFrequencyInput, VFP.Forms.Configuration.SerialPort.ISerialPort, VFP.Forms.Configuration.Limits.IPowerLimitsCorrectionCoeff, VFP.Forms.Configuration.Limits.IPowerLimits, VFP.Forms.Configuration.Network.INetwork, VFP.Forms.Configuration.Watchdog.IWatchdog, VFP.Forms.Configuration.Limits.IPowerLimitsCorrectionCoeffUserMemoryMode, VFP.Forms.Configuration.SetpointRamping.ISetPointRampingMultiLevelPulsing, VFP.Forms.Configuration.SetpointRamping.IRampingMemoryConfigurationMode, VFP.Forms.Configuration.SetpointRamping.IRampingMemoryMode, VFP.Forms.Configuration.RTC.IRealTimeClock, VFP.Forms.Configuration.Recipe.IRecipe, VFP.Forms.Configuration.IEditRecipeDualPulsing, VFP.Forms.Configuration.IEditRecipe, VFP.Forms.Configuration.PIN.IPINReadOnly, VFP.Forms.Configuration.PIN.IExtendedPINReadOnly, VFP.Forms.Configuration.ArcManagement.IArcConfiguration, VFP.Forms.Configuration.ArcManagement.IArcStatus, VFP.Forms.Configuration.CEX.ICexControl, VFP.Forms.Configuration.IMD.IIMDControl, VFP.Forms.Configuration.Pulsing.IPulsingMode, VFP.Forms.Configuration.Pulsing.IPulsingParametersSimultaneousSend, VFP.Forms.Configuration.Pulsing.IPulsingParameters, VFP.Forms.Configuration.Pulsing.ISyncDelayDualPulsing, VFP.Forms.Configuration.Pulsing.ISlaveDualPulsing, VFP.Forms.Configuration.Pulsing.IPulsingOutput, VFP.Forms.Configuration.Pulsing.IPulsingRamp, VFP.Forms.Configuration.Pulsing.IPulseMeasurementDelays, VFP.Forms.Configuration.Pulsing.IPulsingCapabilities, VFP.Forms.Configuration.Pulsing.IMeasuredPulsingParameters, VFP.Forms.Configuration.Pulsing.IPulseWarningErrorThreshold, VFP.Forms.Configuration.Pulsing.IPulseWarningFaultStatus, VFP.Forms.Configuration.Pulsing.IPowerEdgeRampingDualPulsing, VFP.Forms.Configuration.Pulsing.IFrequencyEdgeRampingDualPulsing, VFP.Forms.Configuration.Frequency.IFastIgnitionTuningStepBounds, VFP.Forms.Configuration.Frequency.IFastIgnitionTuning, VFP.Forms.Configuration.Frequency.IFastIgnition, VFP.Forms.Configuration.Frequency.IModelBasedMultiLevelPulsing, VFP.Forms.Configuration.Frequency.IModelBasedMultiLevelPulsingAE, VFP.Forms.Configuration.Frequency.IFrequencyBasicMemoryAndRampingMultiLevelPulsing, VFP.Forms.Configuration.Frequency.IFrequencyBasicAndMemoryModeMultiLevelPulsing, VFP.Forms.Configuration.Frequency.IFrequencyBasicMultiLevelPulsing, VFP.Forms.Configuration.Frequency.IFrequencyBasic, VFP.Forms.Configuration.Frequency.ITuningParametersDualLevelPulsing, VFP.Forms.Configuration.Frequency.IGammaThresholdMultiLevelPulsing, VFP.Forms.Configuration.Frequency.IIgnitionMode, VFP.Forms.Configuration.Frequency.IFrequencyStepMultiLevelPulsing, VFP.Forms.Configuration.Frequency.IFrequencyStep, VFP.Forms.Configuration.Frequency.IFrequencyStepGain, VFP.Forms.Configuration.Frequency.IFrequencyTuningModeVarToFixedSolo, VFP.Forms.Configuration.Frequency.IFrequencyTuningMode, VFP.Forms.Configuration.Frequency.IFrequencyTuningMaskTimeMultiLevelPulsing, VFP.Forms.Configuration.Frequency.ISweepParametersFreqStepDirectionMultiLevelPulsing, VFP.Forms.Configuration.Frequency.IFrequencySkip, VFP.Forms.Configuration.Frequency.IConfigurableIgnitionTuneDelayModeMultiLevelPulsing, VFP.Forms.Configuration.Frequency.IConfigurableIgnitionMultiLevelPulsing, VFP.Forms.Configuration.UserCard.IUserReadbackFilterConfig, VFP.Forms.Configuration.UserCard.IUserCardLowScale, VFP.Forms.Configuration.UserCard.IUserCardConfiguration, VFP.Forms.Configuration.DualPulsing.IDualPulsingParamConsolidated, VFP.Forms.Configuration.General.ISetpointChangeMaskTime, VFP.Forms.Configuration.General.IUnlockedFaultLatchState, VFP.Forms.Configuration.Match.IMatchControlMode, VFP.Forms.Configuration.Match.IMatchFactoryRestoreControl, VFP.Forms.Configuration.Match.IMatchPinDiode, VFP.Forms.Configuration.Match.IMatchProcessStatus, VFP.Forms.Configuration.Match.IMatchTuningParameters, VFP.Forms.Configuration.Match.IIgnitionPresetPinDiode, VFP.Forms.Configuration.ConfigFile.IDeviceConfig, VFP.Forms.Configuration.SyncTech.ISyncTech, VFP.Forms.SmithChart.ISmithChart, VFP.Forms.Logging.ILogging, VFP.Forms.Monitor.IMonitor, VFP.Forms.Statistics.IStatisticsDisplay, VFP.Forms.Statistics.IStatisticsParametersDualPulsingAcquisitionPercentModeTimeWindow, VFP.Forms.Statistics.IStatisticsParametersDualPulsingAcquisitionPercentMode, VFP.Forms.FastDAQ.IFastDAQDebug, VFP.Forms.FastDAQ.IFastDAQ, VFP.Forms.Technical.PIN.IPINEdit, VFP.Forms.Technical.PIN.IExtendedPINEdit, VFP.Forms.Technical.PIN.ITemporaryPINEdit, VFP.Forms.Technical.PIN.IExtendedTemporaryPINEdit, VFP.Forms.Technical.ControlLoop.ILoopOperation, VFP.Forms.Technical.ControlLoop.IDACSlider, VFP.Forms.Technical.SPIBusADCData.IMotherboardOnboardADC, VFP.Forms.Technical.SPIBusADCData.IMainBoostADC, VFP.Forms.Technical.SPIBusADCData.IBuckADC, VFP.Forms.Technical.SPIBusADCData.IRFControlADC, VFP.Forms.Technical.Measurement.IMeasurementDataADC, VFP.Forms.Technical.Measurement.IMeasurementCorrectionFactorsDynamicPIN, VFP.Forms.Technical.Measurement.IInstantaneousCoefficients, VFP.Forms.Technical.UserCard.IUserCardBase, VFP.Forms.Technical.UserCard.IInputLatchData, VFP.Forms.Technical.UserCard.IOutputLatchData, VFP.Forms.Technical.UserCard.IUserCardSetpointInput, VFP.Forms.Technical.UserCard.IUserCardDCBiasInput, VFP.Forms.Technical.UserCard.IForwardPowerDAC, VFP.Forms.Technical.UserCard.IReflectedPowerDAC, VFP.Forms.Technical.UserCard.IDeliveredPowerDAC, VFP.Forms.Technical.Thermistor.IColdplateWaterThermistor, VFP.Forms.Technical.DMA.IRegisterEditorDualPulsing, VFP.Forms.Technical.DMA.IDCSectionFPGA, VFP.Forms.Technical.MaskedFaults.IMaskedFaultsNVSetState, VFP.Forms.Technical.MaskedFaults.IMaskedFaultsNV, VFP.Forms.Technical.PerformanceMonitor.IPerformanceMonitorStatistics, VFP.Forms.Technical.Fan.IFanOperation4, VFP.Forms.Technical.Fan.IFanSpeed4SingleCommand, VFP.Forms.Technical.Fan.IFanAirFlow, VFP.Forms.Technical.LEDPanel.ILEDPanel, VFP.Forms.Technical.DCSection.IACLine3Phase, VFP.Forms.Technical.DCSection.IDCVoltageCurrent, VFP.Forms.Technical.CEX.IPhaseOffsetCalibration, VFP.Forms.Technical.CEX.IOutputAmplitudeScaleFactor, VFP.Forms.Technical.CEX.IOutputPhaseCalibrationValue, VFP.Forms.Technical.DCFaultLog.IDCFaultLog, VFP.Forms.EEPROM.IEEPROMDigitalSignature, VFP.Forms.EEPROM.IEEPROM, VFP.Forms.SweepLog.ISweepLog, VFP.Forms.ResetStatistics.IResetStatistics, VFP.Forms.DataLogging.IDataLogging, VFP.Forms.DataLogging.IInternalLogging, VFP.Forms.DataLogging.ILoggingEvent, VFP.Forms.DataLogging.ICommunicationLogging, VFP.Forms.ConfigFileEditor.IConfigFile, VFP.Forms.EasyButton.IEasyButtonConfigFile, VFP.Forms.EasyButton.IEasyButton, VFP.Forms.AutoRun.IAutoRunDualPulsing, VFP.Forms.AutoRun.IAutoRun
     {
         #region Technical
-        protected virtual System.Windows.Forms.Control GetDCSectionTechnicalControl()
+        protected override System.Windows.Forms.Control GetDCSectionTechnicalControl()
         {
             // This page uses the auto-refresh layout so both DC readouts update, while the CEX
             // page below uses a static centred layout.
@@ -23,7 +23,7 @@ namespace VFP.Devices
             return result;
         }
 
-        protected virtual System.Windows.Forms.Control GetCEXTechnicalControl()
+        protected override System.Windows.Forms.Control GetCEXTechnicalControl()
         {
             var result = new VFP.Forms.Technical.TechnicalPageFlowLayout() { Alignment = VFP.Forms.Common.PanelAlignment.Center };
             var control = new VFP.Forms.Technical.CEX.PhaseOffsetCalibrationControl(this);
@@ -37,7 +37,7 @@ namespace VFP.Devices
             return result;
         }
 
-        protected virtual System.Windows.Forms.Control GetDCFaultLogTechnicalControl()
+        protected override System.Windows.Forms.Control GetDCFaultLogTechnicalControl()
         {
             var frm = new VFP.Forms.Technical.DCFaultLog.DCFaultLogControl(this);
             return frm;
@@ -45,7 +45,7 @@ namespace VFP.Devices
         #endregion
 
         #region Maintenance
-        protected virtual VFP.Forms.ElvoZo GetEEPROMForm()
+        protected override VFP.Forms.ElvoZo GetEEPROMForm()
         {
             // EEPROM contents are read in big-endian byte order for this device.
             var frm = new VFP.Forms.EEPROM.EEPROMForm(this, VFP.Forms.EEPROM.Endian.Big);
@@ -54,7 +54,7 @@ namespace VFP.Devices
         #endregion
 
         #region ConfigFileEditor
-        protected virtual VFP.Forms.ElvoZo GetConfigFileEditorForm()
+        protected override VFP.Forms.ElvoZo GetConfigFileEditorForm()
         {
             // The editor is given a start address of 0x90080000 and a size of 0x20000 (128 KiB),
             // so the region it covers ends at 0x900A0000.
@@ -63,20 +63,20 @@ namespace VFP.Devices
         }
         #endregion
 
-        protected virtual VFP.Forms.ElvoZo GetSweepLogForm()
+        protected override VFP.Forms.ElvoZo GetSweepLogForm()
         {
             var frm = new VFP.Forms.SweepLog.SweepLogForm(this);
             return frm;
         }
 
-        protected virtual VFP.Forms.ElvoZo GetResetStatisticsForm()
+        protected override VFP.Forms.ElvoZo GetResetStatisticsForm()
         {
             var frm = new VFP.Forms.ResetStatistics.ResetStatisticsForm(this);
             return frm;
         }
 
         #region DataLogging
-        protected virtual VFP.Forms.ElvoZo GetDataLoggingForm()
+        protected override VFP.Forms.ElvoZo GetDataLoggingForm()
         {
             var frm = new VFP.Forms.DataLogging.DataLoggingForm(this);
             // Both log controls are created with the same device and attached before the form is
@@ -89,13 +89,13 @@ namespace VFP.Devices
         }
         #endregion
 
-        protected virtual VFP.Forms.ElvoZo GetEasyButtonForm()
+        protected override VFP.Forms.ElvoZo GetEasyButtonForm()
         {
             var frm = new VFP.Forms.EasyButton.EasyButtonConfigFileForm(this);
             return frm;
         }
 
-        protected virtual VFP.Forms.ElvoZo GetAutoRunForm()
+        protected override VFP.Forms.ElvoZo GetAutoRunForm()
         {
             // The dual-pulsing variant of the auto-run form is used. The device implements both
             // IAutoRunDualPulsing and IAutoRun.
@@ -107,7 +107,7 @@ namespace VFP.Devices
 
         // SetupRegulationModes is not called here, so the regulation mode table is filled only
         // where some other code calls it.
-        protected virtual void SetupConfigurationVariables()
+        protected override void SetupConfigurationVariables()
         {
             SetupControlModes();
             SetupIgnitionModes();

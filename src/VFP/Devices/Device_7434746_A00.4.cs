@@ -150,7 +150,7 @@ namespace VFP.Devices
         /// Configures the AE Bus Commands form
         /// </summary>
         /// <returns>AE Bus Commands form</returns>
-        protected virtual ElvoZo GetAEBusCmdForm()
+        protected override ElvoZo GetAEBusCmdForm()
         {
             // A new command form bound to this device is built on each call; callers that want a
             // single window must keep the returned instance themselves.
@@ -227,7 +227,7 @@ namespace VFP.Devices
         /// Configures the Watchdog tab
         /// </summary>
         /// <returns>Watchdog tab</returns>
-        protected virtual Control GetWatchDogTabControl()
+        protected override Control GetWatchDogTabControl()
         {
             return new WatchdogControl(this);
         }
@@ -236,7 +236,7 @@ namespace VFP.Devices
         /// Configures the Power Limits tab
         /// </summary>
         /// <returns>Power Limits tab</returns>
-        protected virtual Control GetPowerLimitsTabControl()
+        protected override Control GetPowerLimitsTabControl()
         {
             return new PowerLimitsCorrectionCoeffControl(this);
         }
@@ -245,7 +245,7 @@ namespace VFP.Devices
         /// Configures the Network tab
         /// </summary>
         /// <returns>Network tab</returns>
-        protected virtual Control GetNetworkTabControl()
+        protected override Control GetNetworkTabControl()
         {
             return new NetworkControl(this);
         }
@@ -254,7 +254,7 @@ namespace VFP.Devices
         /// Configures the Frequency tab
         /// </summary>
         /// <returns>Frequency tab</returns>
-        protected virtual Control GetFrequencyTabControl()
+        protected override Control GetFrequencyTabControl()
         {
             ConfigurationSubTabControl tabControl = new ConfigurationSubTabControl();
             // Only the Basic sub-tab is always present; Advanced, Fast Ignition and Model Based
@@ -509,7 +509,7 @@ namespace VFP.Devices
         /// Configures the Pulsing tab
         /// </summary>
         /// <returns>Pulsing tab</returns>
-        protected virtual Control GetPulsingTabControl()
+        protected override Control GetPulsingTabControl()
         {
             // All three pulsing sub-tabs are always added once the Pulsing feature is present;
             // none of them are gated further here.

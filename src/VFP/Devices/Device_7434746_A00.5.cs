@@ -13,7 +13,7 @@ namespace VFP.Devices
         /// Gets the device's version of Reset Statistics Form object
         /// </summary>
         /// <returns>"Reset Statistics" Form object</returns>
-        protected virtual VFP.Forms.ElvoZo GetResetStatisticsForm()
+        protected override VFP.Forms.ElvoZo GetResetStatisticsForm()
         {
             // Each call creates a new form instance bound to this device.
             return new VFP.Forms.ResetStatistics.ResetStatisticsForm(this);
@@ -24,7 +24,7 @@ namespace VFP.Devices
         /// internal and communication data logging user controls 
         /// </summary>
         /// <returns>DataLoggingForm object</returns>
-        protected virtual VFP.Forms.ElvoZo GetDataLoggingForm()
+        protected override VFP.Forms.ElvoZo GetDataLoggingForm()
         {
             // The two logging controls are built against the same device instance as the form,
             // then attached to it before it is returned.
@@ -42,7 +42,7 @@ namespace VFP.Devices
         /// Gets the device's version of AutoRun Form object
         /// </summary>
         /// <returns>AutoRun Form object</returns>
-        protected virtual VFP.Forms.ElvoZo GetAutoRunForm()
+        protected override VFP.Forms.ElvoZo GetAutoRunForm()
         {
             // This model uses the dual-pulsing variant of the auto-run screen.
             return new VFP.Forms.AutoRun.AutoRunDualPulsingForm(this);
@@ -52,7 +52,7 @@ namespace VFP.Devices
         /// Gets the device's version of EasyButtonConfig Form object
         /// </summary>
         /// <returns>EasyButtonConfig Form object</returns>
-        protected virtual VFP.Forms.ElvoZo GetEasyButtonForm()
+        protected override VFP.Forms.ElvoZo GetEasyButtonForm()
         {
             return new VFP.Forms.EasyButton.EasyButtonConfigFileForm(this);
         }
@@ -67,7 +67,7 @@ namespace VFP.Devices
         /// InputLatchEntries and OutputLatchEntries of the Power Supply based on the pin configuration.
         /// Thermistors of the Power Supply based on the available features of the hardware.
         /// </summary>
-        protected virtual void SetupConfigurationVariables()
+        protected override void SetupConfigurationVariables()
         {
             // Each setup step rebuilds its own collection independently, so the order of these
             // calls does not affect the results.

@@ -74,7 +74,7 @@ namespace VFP.Devices
         // neighbours makes it read part of an adjacent field. Which list is built depends on the
         // service mode first and on dual-level pulsing second. The statistics category is then
         // appended to whichever list was built.
-        protected virtual void SetupLoggingEntries()
+        protected override void SetupLoggingEntries()
         {
             // Clear empties the list object held before this call. Every branch below then assigns
             // a new list, so anything still holding a reference to the old list sees it as empty

@@ -63,7 +63,7 @@ namespace VFP.Devices
         /// MaxFrequency, so it must run again after any of these change. Clearing first keeps
         /// repeated calls from adding duplicate channels.
         /// </summary>
-        protected virtual void SetupFastDAQVariables()
+        protected override void SetupFastDAQVariables()
         {
             FastDAQVariables.Clear();
 

@@ -229,7 +229,7 @@ namespace VFP.Devices
 		// here, so moving a call moves its tab. The LED Panel, CEX and Pulsing tabs exist only
 		// when the matching feature flag is set, so the tab count varies between units of this
 		// model.
-		protected virtual ElvoZo GetTechnicalForm()
+		protected override ElvoZo GetTechnicalForm()
 		{
 			TechnicalForm form = new TechnicalForm();
 
@@ -269,7 +269,7 @@ namespace VFP.Devices
 
 		// Two sub-tabs, primary PIN then extended PIN, each bound to this device through its own
 		// control.
-		protected virtual System.Windows.Forms.Control GetPINTechnicalControl()
+		protected override System.Windows.Forms.Control GetPINTechnicalControl()
 		{
 			TechnicalSubTabControl control = new TechnicalSubTabControl();
 			PINControl pinControl = new PINControl(this);
@@ -286,7 +286,7 @@ namespace VFP.Devices
 		// slider. Single-inverter units get one RF bias channel instead. In both layouts the RF
 		// bias is device 0 channel 1 and the DC rail is device 1 channel 0, so these numbers must
 		// stay in step between the two branches.
-		protected virtual System.Windows.Forms.Control GetControlLoopTechnicalControl()
+		protected override System.Windows.Forms.Control GetControlLoopTechnicalControl()
 		{
 			if (Features.TwoInverters)
 			{
@@ -340,7 +340,7 @@ namespace VFP.Devices
 
 		// Order matters in this flow layout. The three board ADC panels come first, then a forced
 		// line break, then the two DC section ADC panels on a new row.
-		protected virtual System.Windows.Forms.Control GetSPIBusDataTechnicalControl()
+		protected override System.Windows.Forms.Control GetSPIBusDataTechnicalControl()
 		{
 			AutoRefreshFlowLayoutBase control = new AutoRefreshFlowLayoutBase();
 
@@ -382,7 +382,7 @@ namespace VFP.Devices
 			return control;
 		}
 
-		protected virtual System.Windows.Forms.Control GetMeasurementTechnicalControl()
+		protected override System.Windows.Forms.Control GetMeasurementTechnicalControl()
 		{
 			TechnicalPageFlowLayout control = new TechnicalPageFlowLayout();
 
@@ -399,12 +399,12 @@ namespace VFP.Devices
 			return control;
 		}
 
-		protected virtual System.Windows.Forms.Control GetMaskedFaultsTechnicalControl()
+		protected override System.Windows.Forms.Control GetMaskedFaultsTechnicalControl()
 		{
 			return new MaskedFaultsNVControl(this);
 		}
 
-		protected virtual System.Windows.Forms.Control GetDMATechnicalControl()
+		protected override System.Windows.Forms.Control GetDMATechnicalControl()
 		{
 			TechnicalPageFlowLayout control = new TechnicalPageFlowLayout();
 
@@ -419,7 +419,7 @@ namespace VFP.Devices
 
 		// Latch panels are half width so input and output latch data sit side by side. Setpoint
 		// and bias inputs and the DAC outputs take full width.
-		protected virtual System.Windows.Forms.Control GetUserCardTechnicalControl()
+		protected override System.Windows.Forms.Control GetUserCardTechnicalControl()
 		{
 			UserCardBaseControl control = new UserCardBaseControl(this);
 
@@ -461,7 +461,7 @@ namespace VFP.Devices
 
 		// Temperature and airflow readings are grouped under one auto-refresh group, chosen by
 		// inverter count. The two correction controls follow as separate panels, stacked top-down.
-		protected virtual System.Windows.Forms.Control GetThermistorTechnicalControl()
+		protected override System.Windows.Forms.Control GetThermistorTechnicalControl()
 		{
 			TechnicalPageFlowLayout layout = new TechnicalPageFlowLayout();
 
@@ -503,14 +503,14 @@ namespace VFP.Devices
 			return layout;
 		}
 
-		protected virtual System.Windows.Forms.Control GetPerformanceMonitorTechnicalControl()
+		protected override System.Windows.Forms.Control GetPerformanceMonitorTechnicalControl()
 		{
 			return new PerformanceMonitorExtendedStatisticsControl(this);
 		}
 
 		// Anchor None on both children keeps them centred in the top-down layout. The fan speed
 		// control is wrapped in its own auto-refresh group.
-		protected virtual System.Windows.Forms.Control GetFanTechnicalControl()
+		protected override System.Windows.Forms.Control GetFanTechnicalControl()
 		{
 			TechnicalPageFlowLayout layout = new TechnicalPageFlowLayout();
 
@@ -532,13 +532,13 @@ namespace VFP.Devices
 			return layout;
 		}
 
-		protected virtual System.Windows.Forms.Control GetLEDPanelTechnicalControl()
+		protected override System.Windows.Forms.Control GetLEDPanelTechnicalControl()
 		{
 			return new LEDPanelControl(this);
 		}
 
 		// Offset calibration for DC voltage and current, voltage placed first.
-		protected virtual System.Windows.Forms.Control GetDCSectionTechnicalControl()
+		protected override System.Windows.Forms.Control GetDCSectionTechnicalControl()
 		{
 			TechnicalPageFlowLayout layout = new TechnicalPageFlowLayout();
 
@@ -552,7 +552,7 @@ namespace VFP.Devices
 			return layout;
 		}
 
-		protected virtual System.Windows.Forms.Control GetCEXTechnicalControl()
+		protected override System.Windows.Forms.Control GetCEXTechnicalControl()
 		{
 			TechnicalPageFlowLayout layout = new TechnicalPageFlowLayout();
 
@@ -573,7 +573,7 @@ namespace VFP.Devices
 			return layout;
 		}
 
-		protected virtual System.Windows.Forms.Control GetPulsingTechnicalControl()
+		protected override System.Windows.Forms.Control GetPulsingTechnicalControl()
 		{
 			MeasurementDelayTimeDualPulsingControl control = new MeasurementDelayTimeDualPulsingControl(this);
 
@@ -582,25 +582,25 @@ namespace VFP.Devices
 
 		// The memory editor is opened with big-endian byte order for this model. Values will read
 		// wrong if this is changed without matching the device.
-		protected virtual ElvoZo GetEEPROMForm()
+		protected override ElvoZo GetEEPROMForm()
 		{
 			return new VFP.Forms.EEPROM.EEPROMForm(this, Endian.Big);
 		}
 
 		// The config file editor works on a fixed region starting at 0x90080000 with a size of
 		// 131072 bytes (128 KiB), so the editor's range ends before 0x900A0000.
-		protected virtual ElvoZo GetConfigFileEditorForm()
+		protected override ElvoZo GetConfigFileEditorForm()
 		{
 			return new VFP.Forms.ConfigFileEditor.ConfigFileEditorForm(this, 0x90080000u, 131072u);
 		}
 
-		protected virtual ElvoZo GetSweepLogForm()
+		protected override ElvoZo GetSweepLogForm()
 		{
 			return new VFP.Forms.SweepLog.SweepLogForm(this);
 		}
 
 		// Dual-pulsing units get the dual-pulsing tuning log. All others use the standard log.
-		protected virtual ElvoZo GetTuningLogForm()
+		protected override ElvoZo GetTuningLogForm()
 		{
 			if (Features.DualPulsing)
 			{

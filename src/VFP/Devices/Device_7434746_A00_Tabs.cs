@@ -45,7 +45,7 @@ namespace VFP.Devices
         /// Builds the pulsing setup page. Controls are added in a top-down flow, so the order of
         /// the AddControl calls is the order they appear on the page.
         /// </summary>
-        protected virtual Control GetPulsingConfigurationSubTabControl()
+        protected override Control GetPulsingConfigurationSubTabControl()
         {
             ConfigurationPageFlowLayout controlLayout = new ConfigurationPageFlowLayout();
             controlLayout.FlowDirection = FlowDirection.TopDown;
@@ -97,7 +97,7 @@ namespace VFP.Devices
         /// The status page uses the auto-refresh layout rather than the plain configuration layout,
         /// because it shows measured and warning values that change while the page is open.
         /// </summary>
-        protected virtual Control GetPulsingStatusSubTabControl()
+        protected override Control GetPulsingStatusSubTabControl()
         {
             ConfigurationAutoRefreshFlowLayoutBase controlLayout = new ConfigurationAutoRefreshFlowLayoutBase() { Flow = FlowDirection.TopDown };
 
@@ -135,7 +135,7 @@ namespace VFP.Devices
         /// when the device reports those features, so the page can hold two, three or four
         /// controls.
         /// </summary>
-        protected virtual Control GetPulseShapingSubTabControl()
+        protected override Control GetPulseShapingSubTabControl()
         {
             ConfigurationPageFlowLayout controlLayout = new ConfigurationPageFlowLayout();
             controlLayout.FlowDirection = FlowDirection.LeftToRight;
@@ -169,7 +169,7 @@ namespace VFP.Devices
         /// The primary and extended PIN tabs are read-only views. The false passed to AddTab is
         /// applied the same way to both.
         /// </summary>
-        protected virtual Control GetPINTabControl()
+        protected override Control GetPINTabControl()
         {
             ConfigurationSubTabControl pinSubTabControl = new ConfigurationSubTabControl();
 
@@ -227,7 +227,7 @@ namespace VFP.Devices
         /// Only one kind of serial page is built. The USB variant takes precedence whenever the
         /// MicroUSB feature is set.
         /// </summary>
-        protected virtual Control GetSerialPortTabControl()
+        protected override Control GetSerialPortTabControl()
         {
             if (Features.MicroUSB)
             {
@@ -251,7 +251,7 @@ namespace VFP.Devices
             return new RecipeControl(this, GetEditRecipeForm());
         }
 
-        protected virtual ElvoZo GetEditRecipeForm()
+        protected override ElvoZo GetEditRecipeForm()
         {
             return new EditRecipeDualPulsingFinalOutputForm(this);
         }
@@ -260,7 +260,7 @@ namespace VFP.Devices
 
         #region IMD
 
-        protected virtual Control GetIMDTabControl()
+        protected override Control GetIMDTabControl()
         {
             return new IMDControl(this);
         }
@@ -272,7 +272,7 @@ namespace VFP.Devices
         /// <summary>
         /// Arc Management.
         /// </summary>
-        protected virtual Control GetArcManagementTabControl()
+        protected override Control GetArcManagementTabControl()
         {
             ConfigurationPageFlowLayout controlLayout = new ConfigurationPageFlowLayout();
             controlLayout.FlowDirection = FlowDirection.LeftToRight;
@@ -302,7 +302,7 @@ namespace VFP.Devices
 
         #region UserCard
 
-        protected virtual Control GetUserCardTabControl()
+        protected override Control GetUserCardTabControl()
         {
             return new UserReadbackFilterConfigControl(this);
         }
@@ -310,7 +310,7 @@ namespace VFP.Devices
 
         #region Reflected Power Timer
 
-        protected virtual Control GetReflectedPowerTimerTabControl()
+        protected override Control GetReflectedPowerTimerTabControl()
         {
             return new ReflectedPowerTimerControl(this);
         }
@@ -318,7 +318,7 @@ namespace VFP.Devices
 
         #region RTC
 
-        protected virtual Control GetRTCTabControl()
+        protected override Control GetRTCTabControl()
         {
             return new RTCControl(this);
         }
@@ -326,7 +326,7 @@ namespace VFP.Devices
 
         #region CEX
 
-        protected virtual Control GetCexTabControl()
+        protected override Control GetCexTabControl()
         {
             return new CexControl(this);
         }
@@ -343,7 +343,7 @@ namespace VFP.Devices
 
         #region ConfigFile
 
-        protected virtual Control GetConfigFileTabControl()
+        protected override Control GetConfigFileTabControl()
         {
             return new DeviceConfigControl(this);
         }
@@ -356,7 +356,7 @@ namespace VFP.Devices
         /// The unlocked fault latch control sits between setpoint config and state control
         /// override, and appears only when the UnlockedFaultSettings feature is set.
         /// </summary>
-        protected virtual Control GetGeneralTabControl()
+        protected override Control GetGeneralTabControl()
         {
             ConfigurationPageFlowLayout controlLayout = new ConfigurationPageFlowLayout();
 
@@ -380,7 +380,7 @@ namespace VFP.Devices
 
         #region ReflectionCoefficient
 
-        protected virtual Control GetReflectionCoefficientTabControl()
+        protected override Control GetReflectionCoefficientTabControl()
         {
             return new ReflectionCoefficientControl(this);
         }
@@ -388,7 +388,7 @@ namespace VFP.Devices
 
         #region Sync Tech
 
-        protected virtual Control GetSyncTechTabControl()
+        protected override Control GetSyncTechTabControl()
         {
             return new SyncTechControl(this);
         }
@@ -396,7 +396,7 @@ namespace VFP.Devices
 
         #region AutoStability
 
-        protected virtual Control GetAutoStabilityTabControl()
+        protected override Control GetAutoStabilityTabControl()
         {
             return new AutoStabilityExtendedMinusDACControl(this);
         }
@@ -409,7 +409,7 @@ namespace VFP.Devices
         /// <summary>
         /// Set-up the Logging form
         /// </summary>
-        protected virtual ElvoZo GetLoggingForm()
+        protected override ElvoZo GetLoggingForm()
         {
             LoggingForm loggingForm = new LoggingForm(this);
             return loggingForm;
@@ -418,7 +418,7 @@ namespace VFP.Devices
         #endregion //Logging
 
         #region SmithChart
-        protected virtual ElvoZo GetSmithChartForm()
+        protected override ElvoZo GetSmithChartForm()
         {
             // 50 and 0 are passed straight to the chart form as numeric arguments.
             SmithChartForm form = new SmithChartForm(this, 50, 0);
@@ -428,7 +428,7 @@ namespace VFP.Devices
 
         #region Monitor
 
-        protected virtual ElvoZo GetMonitorForm()
+        protected override ElvoZo GetMonitorForm()
         {
             MonitorForm form = new MonitorForm(this);
             return form;
@@ -437,7 +437,7 @@ namespace VFP.Devices
 
         #region Data Logging
 
-        protected virtual ElvoZo GetCustomerDataLoggingForm()
+        protected override ElvoZo GetCustomerDataLoggingForm()
         {
             CustomerInternalDataLoggingForm form = new CustomerInternalDataLoggingForm(this);
             return form;
@@ -447,7 +447,7 @@ namespace VFP.Devices
 
         #region Statistics
 
-        protected virtual ElvoZo GetStatisticsForm()
+        protected override ElvoZo GetStatisticsForm()
         {
             // Both controls are built for this device before the form, which takes the display
             // control first and the parameters control second.
@@ -462,7 +462,7 @@ namespace VFP.Devices
         /// Picks the debug form, which has extra triggers, only in the ALTEVEL mode. Every other
         /// mode gets the standard threshold trigger form. A new form is created on each call.
         /// </summary>
-        protected virtual ElvoZo GetFastDAQForm()
+        protected override ElvoZo GetFastDAQForm()
         {
             if (AppStatus.VFP_MODE == VFPMode.AE)
             {

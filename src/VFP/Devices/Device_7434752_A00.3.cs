@@ -270,19 +270,19 @@ namespace VFP.Devices
 
 			return config;
 		}
-		protected virtual Control GetSerialPortTabControl()
+		protected override Control GetSerialPortTabControl()
 		{
 			return new SerialPortControl(this);
 		}
-		protected virtual Control GetNetworkTabControl()
+		protected override Control GetNetworkTabControl()
 		{
 			return new NetworkControl(this);
 		}
-		protected virtual Control GetWatchDogTabControl()
+		protected override Control GetWatchDogTabControl()
 		{
 			return new WatchdogControl(this);
 		}
-		protected virtual Control GetPowerLimitsTabControl()
+		protected override Control GetPowerLimitsTabControl()
 		{
             return new PowerLimitsCorrectionCoeffUserMemoryModeCurrentRegModeIgnitionOvercurrentControl(this);
 		}
@@ -314,11 +314,11 @@ namespace VFP.Devices
 
 			return panel;
 		}
-        protected virtual Control GetRTCTabControl()
+        protected override Control GetRTCTabControl()
 		{
 			return new RTCControl(this);
 		}
-		protected virtual Control GetArcManagementTabControl()
+		protected override Control GetArcManagementTabControl()
 		{
             // Configuration and status sit side by side at half width, centred on the page.
             ConfigurationPageFlowLayout panel = new ConfigurationPageFlowLayout()
@@ -335,11 +335,11 @@ namespace VFP.Devices
 
             return panel;
 		}
-        protected virtual Control GetCexTabControl()
+        protected override Control GetCexTabControl()
         {
             return new CexControl(this);
         }
-		protected virtual Control GetPulsingTabControl()
+		protected override Control GetPulsingTabControl()
         {
             // The Pulsing tab is itself a set of sub-tabs; each page builder runs once, when this
             // tab is built.
@@ -351,7 +351,7 @@ namespace VFP.Devices
 
             return pages;
 		}
-		protected virtual Control GetPulsingConfigurationSubTabControl()
+		protected override Control GetPulsingConfigurationSubTabControl()
         {
             // Top-down flow fills a column; the flow break after the ramp control starts a second
             // column for the slave, output and measurement delay controls.
@@ -377,7 +377,7 @@ namespace VFP.Devices
 
 			return panel;
 		}
-		protected virtual Control GetPulsingStatusSubTabControl()
+		protected override Control GetPulsingStatusSubTabControl()
         {
             // Status values are read back on a refresh, so an auto-refresh layout is used instead
             // of the plain page layout of the configuration sub-tab.
@@ -392,7 +392,7 @@ namespace VFP.Devices
             panel.AddControl(new PulsingCapabilitiesControl(this), WidthAdjust.HalfWidth);
             return panel;
 		}
-		protected virtual Control GetPulseShapingSubTabControl()
+		protected override Control GetPulseShapingSubTabControl()
         {
             ConfigurationPageFlowLayout panel = new ConfigurationPageFlowLayout();
             panel.FlowDirection = FlowDirection.LeftToRight;
@@ -411,7 +411,7 @@ namespace VFP.Devices
 
             return panel;
 		}
-        protected virtual Control GetFrequencyTabControl()
+        protected override Control GetFrequencyTabControl()
         {
             ConfigurationSubTabControl pages = new ConfigurationSubTabControl();
 

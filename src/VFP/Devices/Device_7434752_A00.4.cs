@@ -225,7 +225,7 @@ namespace VFP.Devices
                                      GetEditRecipeForm());
         }
 
-        protected virtual ElvoZo GetEditRecipeForm()
+        protected override ElvoZo GetEditRecipeForm()
         {
             // This model always uses the dual-pulsing recipe editor, including on units without
             // dual pulsing.
@@ -239,12 +239,12 @@ namespace VFP.Devices
 
         // Technical
 
-        protected virtual Control GetPINTabControl()
+        protected override Control GetPINTabControl()
         {
             return new PINReadOnlyControl(this);
         }
 
-        protected virtual Control GetUserCardTabControl()
+        protected override Control GetUserCardTabControl()
         {
             // Each user card control takes its own row at natural width.
             ConfigurationPageFlowLayout fl = new ConfigurationPageFlowLayout ()
@@ -261,22 +261,22 @@ namespace VFP.Devices
             return fl;
         }
 
-        protected virtual Control GetGeneralTabControl()
+        protected override Control GetGeneralTabControl()
         {
             return new SetpointChangeMaskTimeControl(this);
         }
 
-        protected virtual Control GetConfigFileTabControl()
+        protected override Control GetConfigFileTabControl()
         {
             return new DeviceConfigControl(this);
         }
 
-        protected virtual Control GetSyncTechTabControl()
+        protected override Control GetSyncTechTabControl()
         {
             return new SyncTechControl(this);
         }
 
-        protected virtual Control GetIMDTabControl()
+        protected override Control GetIMDTabControl()
         {
             return new IMDControl(this);
         }
@@ -285,7 +285,7 @@ namespace VFP.Devices
 
         #region Forms
 
-        protected virtual ElvoZo GetSmithChartForm()
+        protected override ElvoZo GetSmithChartForm()
         {
             // The two numbers are passed as-is to the Smith chart form; their meaning is set
             // there.
@@ -294,17 +294,17 @@ namespace VFP.Devices
                                       54.0);
         }
 
-        protected virtual ElvoZo GetLoggingForm()
+        protected override ElvoZo GetLoggingForm()
         {
             return new LoggingForm(this);
         }
 
-        protected virtual ElvoZo GetMonitorForm()
+        protected override ElvoZo GetMonitorForm()
         {
             return new MonitorForm(this);
         }
 
-        protected virtual ElvoZo GetStatisticsForm()
+        protected override ElvoZo GetStatisticsForm()
         {
             // The statistics form is built from a display control and a parameters control; both
             // are the dual-pulsing variants with acquisition percent mode and time window.
@@ -312,14 +312,14 @@ namespace VFP.Devices
                                       new StatisticsParametersDualPulsingAcquisitionPercentModeTimeWindowControl(this));
         }
 
-        protected virtual ElvoZo GetFastDAQForm()
+        protected override ElvoZo GetFastDAQForm()
         {
             return new FastDAQForm(this);
         }
 
         // Tabs appear in the order they are added. The third argument is a flag passed through to
         // the tab for each page.
-        protected virtual ElvoZo GetTechnicalForm()
+        protected override ElvoZo GetTechnicalForm()
         {
             TechnicalForm form = new TechnicalForm();
 
@@ -381,12 +381,12 @@ namespace VFP.Devices
             return form;
         }
 
-        protected virtual System.Windows.Forms.Control GetPINTechnicalControl()
+        protected override System.Windows.Forms.Control GetPINTechnicalControl()
         {
             return new PINControl(this);
         }
 
-        protected virtual System.Windows.Forms.Control GetControlLoopTechnicalControl()
+        protected override System.Windows.Forms.Control GetControlLoopTechnicalControl()
         {
             // The sliders are listed in the loop control in the order added: state 1 power DAC,
             // then state 0, then the DC rail DAC.
@@ -417,7 +417,7 @@ namespace VFP.Devices
             return lopc;
         }
 
-        protected virtual System.Windows.Forms.Control GetSPIBusDataTechnicalControl()
+        protected override System.Windows.Forms.Control GetSPIBusDataTechnicalControl()
         {
             // The ADC readouts sit in an auto-refresh layout so their values keep updating while
             // the page is open.
@@ -438,7 +438,7 @@ namespace VFP.Devices
             return fl;
         }
 
-        protected virtual Control GetMeasurementTechnicalControl()
+        protected override Control GetMeasurementTechnicalControl()
         {
             // The measurement page centres its two panels, data first, then correction factors.
             TechnicalPageFlowLayout fl = new TechnicalPageFlowLayout

@@ -121,7 +121,7 @@ namespace VFP.Devices
         // Statistics category is appended last, after the mode-specific list, so it sits at the
         // end no matter which branch ran. Calling this method again replaces every entry built
         // before.
-        protected virtual void SetupLoggingEntries()
+        protected override void SetupLoggingEntries()
         {
             // Clears the current collection before building a new one. Each branch below then
             // assigns a fresh list to LoggingEntries, so the cleared instance is no longer

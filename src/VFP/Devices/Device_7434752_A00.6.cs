@@ -239,7 +239,7 @@ namespace VFP.Devices
         /// <summary>
         /// Populate the list of variables availible for FastDAQ recording for this device.
         /// </summary>
-        protected virtual void SetupFastDAQVariables()
+        protected override void SetupFastDAQVariables()
         {
             // The list is cleared first so that calling this again rebuilds the variables instead
             // of appending duplicates.

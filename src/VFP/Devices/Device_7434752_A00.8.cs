@@ -606,7 +606,7 @@ namespace VFP.Devices {
         // The PIN is padded with zeros to a 32-byte field. The pad length is based on PIN.Length,
         // the character count, so a PIN of 32 characters gets no padding and a longer one gives a
         // negative filler length.
-        public virtual int SetPINNumber(string PIN) {
+        public override int SetPINNumber(string PIN) {
             AEBusCmdData cmdData = new AEBusCmdData((byte)99);
             cmdData.WriteString(PIN);
             cmdData.WriteZeroFiller(32 - PIN.Length);

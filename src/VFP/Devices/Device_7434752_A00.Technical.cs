@@ -209,7 +209,7 @@ namespace VFP.Devices
             IAutoRun
     {
 
-        protected virtual Control GetUserCardTechnicalControl()
+        protected override Control GetUserCardTechnicalControl()
         {
             // The order of the Add calls fixes the display order inside each section of the user
             // card page, so reordering them moves the controls on screen.
@@ -238,7 +238,7 @@ namespace VFP.Devices
             return UserCardBase;
         }
 
-        protected virtual Control GetThermistorTechnicalControl()
+        protected override Control GetThermistorTechnicalControl()
         {
             TechnicalPageFlowLayout flowLayout = new TechnicalPageFlowLayout();
             flowLayout.Alignment = PanelAlignment.Center;
@@ -274,7 +274,7 @@ namespace VFP.Devices
             return flowLayout;
         }
 
-        protected virtual Control GetDMATechnicalControl()
+        protected override Control GetDMATechnicalControl()
         {
             TechnicalPageFlowLayout flowLayout = new TechnicalPageFlowLayout();
             flowLayout.Alignment = PanelAlignment.Center;
@@ -288,19 +288,19 @@ namespace VFP.Devices
             return flowLayout;
         }
 
-        protected virtual Control GetMaskedFaultsTechnicalControl()
+        protected override Control GetMaskedFaultsTechnicalControl()
         {
             MaskedFaultsNVSetStateControl maskedFaultsNVSetState = new MaskedFaultsNVSetStateControl(this);
             return maskedFaultsNVSetState;
         }
 
-        protected virtual Control GetPerformanceMonitorTechnicalControl()
+        protected override Control GetPerformanceMonitorTechnicalControl()
         {
             PerformanceMonitorStatisticsControl PerformanceMonitorStatistics = new PerformanceMonitorStatisticsControl(this);
             return PerformanceMonitorStatistics;
         }
 
-        protected virtual Control GetFanTechnicalControl()
+        protected override Control GetFanTechnicalControl()
         {
             TechnicalPageFlowLayout flowLayout = new TechnicalPageFlowLayout();
             flowLayout.FlowDirection = System.Windows.Forms.FlowDirection.TopDown;
@@ -324,13 +324,13 @@ namespace VFP.Devices
             return flowLayout;
         }
 
-        protected virtual Control GetLEDPanelTechnicalControl()
+        protected override Control GetLEDPanelTechnicalControl()
         {
             LEDPanelControl LEDPanelControl = new LEDPanelControl(this);
             return LEDPanelControl;
         }
 
-        protected virtual Control GetDCSectionTechnicalControl()
+        protected override Control GetDCSectionTechnicalControl()
         {
             // This page uses an auto-refresh flow layout, not the technical page layout, and shows
             // the three-phase AC line above the DC voltage and current.
@@ -343,7 +343,7 @@ namespace VFP.Devices
             return flowLayout;
         }
 
-        protected virtual Control GetCEXTechnicalControl()
+        protected override Control GetCEXTechnicalControl()
         {
             {
                 TechnicalPageFlowLayout flowLayout = new TechnicalPageFlowLayout();
@@ -362,13 +362,13 @@ namespace VFP.Devices
             }
         }
 
-        protected virtual Control GetDCFaultLogTechnicalControl()
+        protected override Control GetDCFaultLogTechnicalControl()
         {
             DCFaultLogControl dcFLControl = new DCFaultLogControl(this);
             return dcFLControl;
         }
 
-        protected virtual ElvoZo GetEEPROMForm()
+        protected override ElvoZo GetEEPROMForm()
         {
             // The EEPROM form is created with big-endian byte order for this device.
             EEPROMForm eepromForm = new EEPROMForm(this, Endian.Big);
@@ -376,7 +376,7 @@ namespace VFP.Devices
             return eepromForm;
         }
 
-        protected virtual ElvoZo GetConfigFileEditorForm()
+        protected override ElvoZo GetConfigFileEditorForm()
         {
             // The config file editor works on a fixed window starting at this address. For
             // example, with size 0x20000 (131072 bytes) it ends just before 0x900A0000.
@@ -386,7 +386,7 @@ namespace VFP.Devices
             return configFileEditorForm;
         }
 
-        protected virtual ElvoZo GetTuningLogForm()
+        protected override ElvoZo GetTuningLogForm()
         {
             // Units with the dual-pulsing feature get the tuning log form that handles both pulse
             // levels; all others get the single-level form.
@@ -401,18 +401,18 @@ namespace VFP.Devices
             }
         }
 
-        protected virtual ElvoZo GetSweepLogForm()
+        protected override ElvoZo GetSweepLogForm()
         {
             return new SweepLogForm(this);
         }
 
-        protected virtual ElvoZo GetResetStatisticsForm()
+        protected override ElvoZo GetResetStatisticsForm()
         {
             ResetStatisticsForm resetStatistics = new ResetStatisticsForm(this);
             return resetStatistics;
         }
 
-        protected virtual ElvoZo GetDataLoggingForm()
+        protected override ElvoZo GetDataLoggingForm()
         {
             DataLoggingForm dataLoggingForm = new DataLoggingForm(this);
             InternalDataLoggingControl internalDataLoggingControl = new InternalDataLoggingControl(this);
@@ -424,13 +424,13 @@ namespace VFP.Devices
             return dataLoggingForm;
         }
 
-        protected virtual ElvoZo GetEasyButtonForm()
+        protected override ElvoZo GetEasyButtonForm()
         {
             EasyButtonConfigFileForm easyButtonConfigFileForm = new EasyButtonConfigFileForm(this);
             return easyButtonConfigFileForm;
         }
 
-        protected virtual ElvoZo GetAutoRunForm()
+        protected override ElvoZo GetAutoRunForm()
         {
             // The auto-run form is always the dual-pulsing one, whatever the feature flags say,
             // unlike the tuning log form above.
@@ -438,7 +438,7 @@ namespace VFP.Devices
             return autoRunForm;
         }
 
-        protected virtual void SetupConfigurationVariables()
+        protected override void SetupConfigurationVariables()
         {
             // The four tables are rebuilt in turn; each setup clears its own table first, so this
             // call can be repeated.

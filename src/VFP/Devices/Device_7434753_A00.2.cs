@@ -77,11 +77,11 @@ namespace VFP.Devices {
             return Features.HALO;
         }
 
-        protected virtual ElvoZo GetAEBusLogForm() {
+        protected override ElvoZo GetAEBusLogForm() {
             return new AEBusLogForm(this);
         }
 
-        protected virtual ElvoZo GetAEBusCmdForm() {
+        protected override ElvoZo GetAEBusCmdForm() {
             return new AEBusCmdForm(this);
         }
 
@@ -89,7 +89,7 @@ namespace VFP.Devices {
         // tabs (Arc Management, CEX, Pulsing, IMD) are left out entirely when their feature is
         // off, not merely disabled. Each tab builder is virtual so a derived device can replace a
         // single page without rebuilding the whole form.
-        protected virtual ConfigurationForm GetConfigurationForm() {
+        protected override ConfigurationForm GetConfigurationForm() {
             var form = new ConfigurationForm();
             form.AddTab("Serial Port", GetSerialPortTabControl(), true);
             form.AddTab("Network", GetNetworkTabControl(), true);
@@ -124,25 +124,25 @@ namespace VFP.Devices {
             return form;
         }
 
-        protected virtual Control GetWatchDogTabControl() {
+        protected override Control GetWatchDogTabControl() {
             return new WatchdogControl(this);
         }
 
-        protected virtual Control GetPowerLimitsTabControl() {
+        protected override Control GetPowerLimitsTabControl() {
             return new PowerLimitsCorrectionCoeffControl(this);
         }
 
-        protected virtual Control GetAutoStabilityTabControl() {
+        protected override Control GetAutoStabilityTabControl() {
             return new AutoStabilityExtendedControl(this);
         }
 
-        protected virtual Control GetNetworkTabControl() {
+        protected override Control GetNetworkTabControl() {
             return new NetworkControl(this);
         }
 
         // The Basic sub-tab is always present. Fast Ignition is nested under the Tuning check, so
         // it appears only when both Tuning and FastIgnition are enabled.
-        protected virtual Control GetFrequencyTabControl() {
+        protected override Control GetFrequencyTabControl() {
             var tabs = new ConfigurationSubTabControl();
             tabs.AddTab("Basic", GetBasicFrequencySubTab(), false);
             if(Features.Tuning) {
@@ -157,7 +157,7 @@ namespace VFP.Devices {
         // The flow break after the basic frequency control keeps it alone on the first row, with
         // the tuning controls starting on the next row. With Tuning off, the page holds only the
         // basic control.
-        protected virtual Control GetBasicFrequencySubTab() {
+        protected override Control GetBasicFrequencySubTab() {
             var flow = new ConfigurationPageFlowLayout();
             flow.FlowDirection = FlowDirection.LeftToRight;
             var frequencyBasicControl = new FrequencyBasicAndRampTimeControl(this);
@@ -175,7 +175,7 @@ namespace VFP.Devices {
 
         // The layout is top-down, so the controls stack in the order they are added below.
         // Reordering the AddControl calls reorders the page.
-        protected virtual Control GetAdvancedFrequencySubTab() {
+        protected override Control GetAdvancedFrequencySubTab() {
             var flow = new ConfigurationPageFlowLayout{
                 FlowDirection = FlowDirection.TopDown
             };
@@ -197,7 +197,7 @@ namespace VFP.Devices {
             return flow;
         }
 
-        protected virtual Control GetPulsingTabControl() {
+        protected override Control GetPulsingTabControl() {
             var tabs = new ConfigurationSubTabControl();
             tabs.AddTab("Pulsing Configuration", GetPulsingConfigurationSubTabControl(), false);
             tabs.AddTab("Pulsing Status", GetPulsingStatusSubTabControl(), false);
@@ -206,7 +206,7 @@ namespace VFP.Devices {
 
         // The flow break splits the page into two groups: mode, parameters and sync delay, then
         // slave and output settings.
-        protected virtual Control GetPulsingConfigurationSubTabControl() {
+        protected override Control GetPulsingConfigurationSubTabControl() {
             var flow = new ConfigurationPageFlowLayout{
                 FlowDirection = FlowDirection.TopDown
             };
@@ -228,7 +228,7 @@ namespace VFP.Devices {
         // The status page uses the auto-refresh layout, unlike the configuration pages, so the
         // measured values and fault status are periodically re-read while the page is shown. This
         // layout sets Flow rather than FlowDirection.
-        protected virtual Control GetPulsingStatusSubTabControl() {
+        protected override Control GetPulsingStatusSubTabControl() {
             var flow = new ConfigurationAutoRefreshFlowLayoutBase{
                 Flow = FlowDirection.TopDown
             };
@@ -245,11 +245,11 @@ namespace VFP.Devices {
             return flow;
         }
 
-        protected virtual Control GetPINTabControl() {
+        protected override Control GetPINTabControl() {
             return new PINReadOnlyControl(this);
         }
 
-        protected virtual Control GetIMDTabControl() {
+        protected override Control GetIMDTabControl() {
             return new IMDControl(this);
         }
 
@@ -267,7 +267,7 @@ namespace VFP.Devices {
             return flow;
         }
 
-        protected virtual Control GetSerialPortTabControl() {
+        protected override Control GetSerialPortTabControl() {
             return new SerialPortControl(this);
         }
 
@@ -277,13 +277,13 @@ namespace VFP.Devices {
             return new RecipeControl(this, GetEditRecipeForm());
         }
 
-        protected virtual Control GetCexTabControl() {
+        protected override Control GetCexTabControl() {
             return new CexControl(this);
         }
 
         // WidthAdjust.None keeps both user card controls at their natural width instead of half
         // the page.
-        protected virtual Control GetUserCardTabControl() {
+        protected override Control GetUserCardTabControl() {
             var flow = new ConfigurationPageFlowLayout{
                 FlowDirection = FlowDirection.TopDown
             };
@@ -295,17 +295,17 @@ namespace VFP.Devices {
             return flow;
         }
 
-        protected virtual Control GetRTCTabControl() {
+        protected override Control GetRTCTabControl() {
             return new RTCControl(this);
         }
 
-        protected virtual ElvoZo GetEditRecipeForm() {
+        protected override ElvoZo GetEditRecipeForm() {
             return new EditRecipeFinalOutputForm(this);
         }
 
         // The reflected-power-threshold variant of the arc configuration control sits beside the
         // arc status control on one centered row.
-        protected virtual Control GetArcManagementTabControl() {
+        protected override Control GetArcManagementTabControl() {
             var flow = new ConfigurationPageFlowLayout{
                 FlowDirection = FlowDirection.LeftToRight,
                 Alignment = PanelAlignment.Center
@@ -317,11 +317,11 @@ namespace VFP.Devices {
             return flow;
         }
 
-        protected virtual Control GetReflectedPowerTimerTabControl() {
+        protected override Control GetReflectedPowerTimerTabControl() {
             return new ReflectedPowerTimerControl(this);
         }
 
-        protected virtual Control GetControlLoopGainTabControl() {
+        protected override Control GetControlLoopGainTabControl() {
             return new ControlLoopGainControl(this);
         }
 
@@ -351,7 +351,7 @@ namespace VFP.Devices {
             return form;
         }
 
-        protected virtual Control GetPINTechnicalControl() {
+        protected override Control GetPINTechnicalControl() {
             return new PINControl(this);
         }
 
@@ -361,7 +361,7 @@ namespace VFP.Devices {
 
         // Fan speed and smoke detector share one auto-refresh group so they refresh together. Fan
         // operation sits outside that group as a separate control above it.
-        protected virtual Control GetFanTechnicalControl() {
+        protected override Control GetFanTechnicalControl() {
             var flow = new TechnicalPageFlowLayout{
                 FlowDirection = FlowDirection.TopDown,
                 Alignment = PanelAlignment.Center
@@ -385,13 +385,13 @@ namespace VFP.Devices {
             return flow;
         }
 
-        protected virtual Control GetLEDPanelTechnicalControl() {
+        protected override Control GetLEDPanelTechnicalControl() {
             return new LEDPanelControl(this);
         }
 
         // No FlowDirection is set here, so the two offset calibration controls use the layout's
         // default direction.
-        protected virtual Control GetDCSectionTechnicalControl() {
+        protected override Control GetDCSectionTechnicalControl() {
             var flow = new TechnicalPageFlowLayout{
                 Alignment = PanelAlignment.Center
             };
@@ -406,7 +406,7 @@ namespace VFP.Devices {
 
         // Phase offset, amplitude scale factor and phase calibration value are laid out in the
         // order added.
-        protected virtual Control GetCEXTechnicalControl() {
+        protected override Control GetCEXTechnicalControl() {
             var flow = new TechnicalPageFlowLayout{
                 Alignment = PanelAlignment.Center
             };

@@ -83,7 +83,7 @@ namespace VFP.Devices
         // control and a two-channel RF bias slider; single-inverter units get the drive control
         // with a one-channel slider. In both cases the RF bias DAC is device 0 channel 1 and the
         // DC rail DAC is device 1 channel 0.
-        protected virtual Control GetControlLoopTechnicalControl()
+        protected override Control GetControlLoopTechnicalControl()
         {
             if (Features.TwoInverters)
             {
@@ -131,7 +131,7 @@ namespace VFP.Devices
 
         // Builds the SPI bus ADC page. The motherboard and RFC board ADCs share the first row. The
         // flow break puts the two DC section ADC controls on a row of their own.
-        protected virtual Control GetSPIBusDataTechnicalControl()
+        protected override Control GetSPIBusDataTechnicalControl()
         {
             AutoRefreshFlowLayoutBase layout = new AutoRefreshFlowLayoutBase();
 
@@ -162,7 +162,7 @@ namespace VFP.Devices
             return layout;
         }
 
-        protected virtual Control GetMeasurementTechnicalControl()
+        protected override Control GetMeasurementTechnicalControl()
         {
             // Measurement data comes first and correction factors second; the flow layout shows
             // them in the order they are added.
@@ -176,21 +176,21 @@ namespace VFP.Devices
 
         // The masked faults page is the nonvolatile set-state control alone, with no extra layout
         // around it.
-        protected virtual Control GetMaskedFaultsTechnicalControl()
+        protected override Control GetMaskedFaultsTechnicalControl()
         {
             return new MaskedFaultsNVSetStateControl(this);
         }
 
         // The DMA page is the register editor. Its list of logic devices comes from
         // LogicRegisters, which SetupLogicRegisters fills.
-        protected virtual Control GetDMATechnicalControl()
+        protected override Control GetDMATechnicalControl()
         {
             return new RegisterEditorControl(this);
         }
 
         // Builds the thermistor page as a top-down column: the grouped readings first, then
         // resistance correction, then delta temperature correction.
-        protected virtual Control GetThermistorTechnicalControl()
+        protected override Control GetThermistorTechnicalControl()
         {
             TechnicalPageFlowLayout layout = new TechnicalPageFlowLayout() { Alignment = PanelAlignment.Center, FlowDirection = FlowDirection.TopDown };
             // Thermistor and air-flow readings share one auto-refresh group, so they sit together
@@ -224,7 +224,7 @@ namespace VFP.Devices
 
         // Builds the user card page. Input and output latch views share one row at half width
         // each. Analog inputs and DAC outputs each take a full row.
-        protected virtual Control GetUserCardTechnicalControl()
+        protected override Control GetUserCardTechnicalControl()
         {
             UserCardBaseControl userCardControl = new UserCardBaseControl(this);
 
@@ -258,37 +258,37 @@ namespace VFP.Devices
 
         #region Device creation methods
 
-        protected virtual ElvoZo GetResetStatisticsForm()
+        protected override ElvoZo GetResetStatisticsForm()
         {
             return new ResetStatisticsForm(this);
         }
 
-        protected virtual ElvoZo GetEEPROMForm()
+        protected override ElvoZo GetEEPROMForm()
         {
             // The EEPROM form is given big-endian byte order for this device. The easy button form
             // below is given the same order.
             return new EEPROMForm(this, Endian.Big);
         }
 
-        protected virtual ElvoZo GetLoggingForm()
+        protected override ElvoZo GetLoggingForm()
         {
             return new LoggingForm(this);
         }
 
-        protected virtual ElvoZo GetSmithChartForm()
+        protected override ElvoZo GetSmithChartForm()
         {
             // The Smith chart is built with 50 and 0 as its two numeric arguments.
             return new SmithChartForm(this, 50d, 0d);
         }
 
-        protected virtual ElvoZo GetMonitorForm()
+        protected override ElvoZo GetMonitorForm()
         {
             return new MonitorForm(this);
         }
 
         // The data logging form gets its internal and communication log controls after it is
         // built, through the setters, not the constructor.
-        protected virtual ElvoZo GetDataLoggingForm()
+        protected override ElvoZo GetDataLoggingForm()
         {
             DataLoggingForm form = new DataLoggingForm(this);
             InternalDataLoggingControl internalDataLoggingControl = new InternalDataLoggingControl(this);
@@ -298,27 +298,27 @@ namespace VFP.Devices
             return form;
         }
 
-        protected virtual ElvoZo GetSweepLogForm()
+        protected override ElvoZo GetSweepLogForm()
         {
             return new SweepLogForm(this);
         }
 
-        protected virtual ElvoZo GetTuningLogForm()
+        protected override ElvoZo GetTuningLogForm()
         {
             return new TuningLogForm(this);
         }
 
-        protected virtual ElvoZo GetAutoRunForm()
+        protected override ElvoZo GetAutoRunForm()
         {
             return new AutoRunForm(this);
         }
 
-        protected virtual ElvoZo GetEasyButtonForm()
+        protected override ElvoZo GetEasyButtonForm()
         {
             return new EasyButtonForm(this, Endian.Big);
         }
 
-        protected virtual ElvoZo GetStatisticsForm()
+        protected override ElvoZo GetStatisticsForm()
         {
             // The statistics form pairs the display control with the percent-mode pulse mask
             // acquisition control, the most specific of the sample interfaces this class
@@ -332,7 +332,7 @@ namespace VFP.Devices
 
         // Fills every device-specific lookup list. Each Setup method clears its own list first, so
         // calling this more than once does not duplicate entries.
-        protected virtual void SetupConfigurationVariables()
+        protected override void SetupConfigurationVariables()
         {
             SetupControlModes();
             SetupLogicRegisters();

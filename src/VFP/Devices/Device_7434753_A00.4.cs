@@ -61,7 +61,7 @@ namespace VFP.Devices
 		// built earlier. The entry set depends on the VFP mode and on the Features flags, so it
 		// has to be rebuilt whenever either of those can have changed. Entries appear in the order
 		// they are added here.
-		protected virtual void SetupLoggingEntries()
+		protected override void SetupLoggingEntries()
 		{
 			// Clearing happens before the new list is assigned, so any other holder of the old
 			// list object is left with an empty list rather than stale entries.

@@ -267,7 +267,7 @@ return Comm.Execute(busCommand, true);
 // Stores the PIN through the signed EEPROM write in module 67, block 0. The PIN occupies 32 bytes
 // starting at address 40, so bytes 40 to 71. The 16-byte signature goes at address 24, covering 24
 // to 39, which ends right where the PIN starts.
-public virtual int SetPINNumber(string PIN)
+public override int SetPINNumber(string PIN)
 {
 // PadRight(32) pads short PINs with spaces but does not shorten longer ones, so a long PIN
 // produces more bytes and shifts the end of the write. Encoding.Default is the system ANSI code

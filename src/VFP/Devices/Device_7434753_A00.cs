@@ -597,7 +597,7 @@ namespace VFP.Devices
             }
         }
 
-        public virtual List<string> GetDeviceInfoStrings()
+        public override List<string> GetDeviceInfoStrings()
         {
             List<string> strings = new List<string>();
 

@@ -620,7 +620,7 @@ namespace VFP.Devices
             int result = Comm.Execute(cmdData, true);
             return result;
         }
-        public virtual int SetPINNumber(string PIN)
+        public override int SetPINNumber(string PIN)
         {
             AEBusCmdData cmdData = new AEBusCmdData(0x63);
             cmdData.WriteString(PIN);

@@ -533,7 +533,7 @@ namespace VFP.Devices
         /// <returns>
         /// The aebus log form.
         /// </returns>
-        protected virtual ElvoZo GetAEBusLogForm()
+        protected override ElvoZo GetAEBusLogForm()
         {
             return new AEBusLogForm(this);
         }
@@ -544,7 +544,7 @@ namespace VFP.Devices
         /// <returns>
         /// The aebus command form.
         /// </returns>
-        protected virtual ElvoZo GetAEBusCmdForm()
+        protected override ElvoZo GetAEBusCmdForm()
         {
             return new AEBusCmdForm(this);
         }
@@ -607,7 +607,7 @@ namespace VFP.Devices
         /// <returns>
         /// The serial port tab control.
         /// </returns>
-        protected virtual Control GetSerialPortTabControl()
+        protected override Control GetSerialPortTabControl()
         {
             return new SerialPortControl(this);
         }
@@ -618,7 +618,7 @@ namespace VFP.Devices
         /// <returns>
         /// The network tab control.
         /// </returns>
-        protected virtual Control GetNetworkTabControl()
+        protected override Control GetNetworkTabControl()
         {
             return new NetworkControl(this);
         }
@@ -629,7 +629,7 @@ namespace VFP.Devices
         /// <returns>
         /// The watch dog tab control.
         /// </returns>
-        protected virtual Control GetWatchDogTabControl()
+        protected override Control GetWatchDogTabControl()
         {
             return new WatchdogControl(this);
         }
@@ -640,7 +640,7 @@ namespace VFP.Devices
         /// <returns>
         /// The power limits tab control.
         /// </returns>
-        protected virtual Control GetPowerLimitsTabControl()
+        protected override Control GetPowerLimitsTabControl()
         {
             return new PowerLimitsCorrectionCoeffUserMemoryModeControl(this);
         }

@@ -94,14 +94,14 @@ namespace VFP.Devices
 
 		// RTC:
 
-		protected virtual Control GetRTCTabControl()
+		protected override Control GetRTCTabControl()
 		{
 			return new RTCControl(this);
 		}
 
 		// Arc Management:
 
-		protected virtual Control GetArcManagementTabControl()
+		protected override Control GetArcManagementTabControl()
 		{
 			// Centred, unlike the other pages, so the two half-width arc panels sit as a centred
 			// pair.
@@ -118,14 +118,14 @@ namespace VFP.Devices
 
 		// CEX:
 
-		protected virtual Control GetCexTabControl()
+		protected override Control GetCexTabControl()
 		{
 			return new CexControl(this);
 		}
 
 		// Pulsing:
 
-		protected virtual Control GetPulsingTabControl()
+		protected override Control GetPulsingTabControl()
 		{
 			// The false flag is passed for all three sub-tabs here, while the conditional
 			// frequency sub-tabs pass true; keep it consistent when adding tabs.
@@ -137,7 +137,7 @@ namespace VFP.Devices
 		}
 
 		// Two columns of half-width panels in a top-down flow, split by the flow break.
-		protected virtual Control GetPulsingConfigurationSubTabControl()
+		protected override Control GetPulsingConfigurationSubTabControl()
 		{
 			ConfigurationPageFlowLayout ctrl_page = new ConfigurationPageFlowLayout() { FlowDirection = FlowDirection.TopDown };
 
@@ -170,7 +170,7 @@ namespace VFP.Devices
 
 		// Status panels sit on an auto-refresh layout instead of the plain configuration page, and
 		// it is set up through Flow rather than FlowDirection.
-		protected virtual Control GetPulsingStatusSubTabControl()
+		protected override Control GetPulsingStatusSubTabControl()
 		{
 			ConfigurationAutoRefreshFlowLayoutBase ctrl_page = new ConfigurationAutoRefreshFlowLayoutBase() { Flow = FlowDirection.TopDown };
 
@@ -188,7 +188,7 @@ namespace VFP.Devices
 		}
 
 		// Both edge-ramping panels are added whatever the dual pulsing feature says.
-		protected virtual Control GetPulseShapingSubTabControl()
+		protected override Control GetPulseShapingSubTabControl()
 		{
 			ConfigurationPageFlowLayout ctrl_page = new ConfigurationPageFlowLayout() { FlowDirection = FlowDirection.LeftToRight };
 
@@ -203,7 +203,7 @@ namespace VFP.Devices
 
 		// Frequency Tuning:
 
-		protected virtual Control GetFrequencyTabControl()
+		protected override Control GetFrequencyTabControl()
 		{
 			ConfigurationSubTabControl ctrl_sub = new ConfigurationSubTabControl();
 			ctrl_sub.AddTab("Basic", GetFrequencyBasicSubTabControl(), false);
@@ -408,7 +408,7 @@ namespace VFP.Devices
 
 		// Always returns the dual pulsing editor, whether or not the unit has the DualPulsing
 		// feature.
-		protected virtual ElvoZo GetEditRecipeForm()
+		protected override ElvoZo GetEditRecipeForm()
 		{
 			return new EditRecipeDualPulsingForm(this);
 		}

@@ -202,13 +202,13 @@ namespace VFP.Devices
         #region  Configuration GUI
         // The PIN appears read-only on the configuration tab. Editing it goes through the
         // PINControl on the Technical form.
-        protected virtual Control GetPINTabControl() { return new PINReadOnlyControl(this); }
+        protected override Control GetPINTabControl() { return new PINReadOnlyControl(this); }
         #endregion
         #region  Configuration GUI
         // The user-card configuration tab stacks three controls top to bottom in the order they
         // are added: readback filter, low scale, then card configuration. Each control uses its
         // natural width.
-        protected virtual Control GetUserCardTabControl()
+        protected override Control GetUserCardTabControl()
         {
             ConfigurationPageFlowLayout tabPage = new ConfigurationPageFlowLayout { FlowDirection = FlowDirection.TopDown };
 
@@ -226,11 +226,11 @@ namespace VFP.Devices
         #endregion
         #region  Configuration GUI
         // The General tab holds only the setpoint change mask time control.
-        protected virtual Control GetGeneralTabControl() { return new SetpointChangeMaskTimeControl(this); }
+        protected override Control GetGeneralTabControl() { return new SetpointChangeMaskTimeControl(this); }
         #endregion
         #region  Config File GUI
         // Config-file tab backed by IDeviceConfig on this device.
-        protected virtual Control GetConfigFileTabControl()
+        protected override Control GetConfigFileTabControl()
         {
             DeviceConfigControl configFileTabControl = new DeviceConfigControl(this);
             return configFileTabControl;
@@ -238,7 +238,7 @@ namespace VFP.Devices
         #endregion
         #region  SyncTech Tab
         // SyncTech tab backed by ISyncTech on this device.
-        protected virtual Control GetSyncTechTabControl()
+        protected override Control GetSyncTechTabControl()
         {
             SyncTechControl syncTechControl = new SyncTechControl(this);
             return syncTechControl;
@@ -247,7 +247,7 @@ namespace VFP.Devices
 
         #region  Impedance Matching Device GUI
         // Impedance-matching device tab backed by IIMDControl.
-        protected virtual Control GetIMDTabControl()
+        protected override Control GetIMDTabControl()
         {
             return new IMDControl(this);
         }
@@ -256,7 +256,7 @@ namespace VFP.Devices
         #region  Smith Chart GUI
         // Smith chart form built with the arguments 50 and 0 after the device. Models that chart
         // against different values override this factory.
-        protected virtual ElvoZo GetSmithChartForm()
+        protected override ElvoZo GetSmithChartForm()
         {
             return new SmithChartForm(this, 50d, 0d);
         }
@@ -265,7 +265,7 @@ namespace VFP.Devices
         #region  Logging GUI
         // Each call returns a new form instance. Any caching or reuse of the window is up to the
         // caller.
-        protected virtual ElvoZo GetLoggingForm()
+        protected override ElvoZo GetLoggingForm()
         {
             LoggingForm loggingForm = new LoggingForm(this);
             return loggingForm;
@@ -273,7 +273,7 @@ namespace VFP.Devices
         #endregion
         #region  Monitor GUI
         // Monitor window backed by IMonitor on this device.
-        protected virtual ElvoZo GetMonitorForm()
+        protected override ElvoZo GetMonitorForm()
         {
             MonitorForm monitorForm = new MonitorForm(this);
             return monitorForm;
@@ -284,7 +284,7 @@ namespace VFP.Devices
         // and a parameters panel with acquisition, percent mode and time window. Both read from
         // this device, so it must implement IStatisticsDisplay and the matching parameters
         // interface.
-        protected virtual ElvoZo GetStatisticsForm()
+        protected override ElvoZo GetStatisticsForm()
         {
             StatisticsDisplayGammaSquaredDualPulsingControl displayStatistics = new StatisticsDisplayGammaSquaredDualPulsingControl(this);
             StatisticsParametersDualPulsingAcquisitionPercentModeTimeWindowControl statisticsParameters = new StatisticsParametersDualPulsingAcquisitionPercentModeTimeWindowControl(this);
@@ -294,7 +294,7 @@ namespace VFP.Devices
         #endregion
         #region  FastDAQ GUI
         // FastDAQ window backed by IFastDAQ.
-        protected virtual ElvoZo GetFastDAQForm()
+        protected override ElvoZo GetFastDAQForm()
         {
             FastDAQForm fastDAQForm = new FastDAQForm(this);
             return fastDAQForm;
@@ -306,7 +306,7 @@ namespace VFP.Devices
         // and is passed through as is. The LED Panel and CEX tabs are added only when the device
         // reports those features. When they are left out, the tabs after them move up, so the tab
         // count and order depend on Features.
-        protected virtual ElvoZo GetTechnicalForm()
+        protected override ElvoZo GetTechnicalForm()
         {
             TechnicalForm technicalForm = new TechnicalForm();
             // The PIN is editable here through IPINEdit, unlike the read-only configuration tab.
@@ -335,7 +335,7 @@ namespace VFP.Devices
         #endregion
         #region  Technical GUI - PIN
         // Technical PIN editor backed by IPINEdit.
-        protected virtual Control GetPINTechnicalControl()
+        protected override Control GetPINTechnicalControl()
         {
             PINControl pinControl = new PINControl(this);
             return pinControl;
@@ -345,7 +345,7 @@ namespace VFP.Devices
         // The loop-operation page hosts three DAC sliders on DAC devices 1 and 4. The "State 0"
         // slider never sets Channel, so it keeps whatever default DACSliderBaseControl gives it.
         // Sliders appear in the order they are added.
-        protected virtual Control GetControlLoopTechnicalControl()
+        protected override Control GetControlLoopTechnicalControl()
         {
             LoopOperationControl loopOperationControl = new LoopOperationControl(this);
 
@@ -372,7 +372,7 @@ namespace VFP.Devices
         #region  Technical GUI - SPI Bus ADC Data
         // The four ADC panels are added in this order: motherboard, buck, RF control, main boost.
         // That is the order they appear in the auto-refresh layout.
-        protected virtual Control GetSPIBusDataTechnicalControl()
+        protected override Control GetSPIBusDataTechnicalControl()
         {
             AutoRefreshFlowLayoutBase tabPage = new AutoRefreshFlowLayoutBase();
 
@@ -394,7 +394,7 @@ namespace VFP.Devices
 
         #region  Technical GUI - Measurement
         // Measurement data and correction factors share one centered page.
-        protected virtual Control GetMeasurementTechnicalControl()
+        protected override Control GetMeasurementTechnicalControl()
         {
             TechnicalPageFlowLayout tabPage = new TechnicalPageFlowLayout { Alignment = PanelAlignment.Center };
 
@@ -412,7 +412,7 @@ namespace VFP.Devices
         // output controls take full width. The delivered-power DAC output appears only when the
         // PIN character at index 8 is '8'. This indexing assumes the PIN has at least 9
         // characters.
-        protected virtual Control GetUserCardTechnicalControl()
+        protected override Control GetUserCardTechnicalControl()
         {
             UserCardBaseControl userCardBaseControl = new UserCardBaseControl(this);
 
@@ -448,7 +448,7 @@ namespace VFP.Devices
         // half-bridge variants, and any other value uses the standard controls. In both branches a
         // flow break after the boost control starts a new column in the top-down layout, so the
         // buck and RF-control panels sit together. An empty PIN would throw at PIN[0].
-        protected virtual Control GetThermistorTechnicalControl()
+        protected override Control GetThermistorTechnicalControl()
         {
             TechnicalPageFlowLayout tabPage = new TechnicalPageFlowLayout();
             tabPage.Alignment = PanelAlignment.Center;
@@ -487,7 +487,7 @@ namespace VFP.Devices
         #endregion
         #region  Technical GUI - DMA
         // Register editor above the DC-section FPGA RF control, stacked top-down and centered.
-        protected virtual Control GetDMATechnicalControl()
+        protected override Control GetDMATechnicalControl()
         {
             TechnicalPageFlowLayout tabPage = new TechnicalPageFlowLayout { Alignment = PanelAlignment.Center, FlowDirection = FlowDirection.TopDown };
 
@@ -502,7 +502,7 @@ namespace VFP.Devices
         #endregion
         #region  Technical GUI - Masked Faults
         // Masked-fault editor using the non-volatile set-state variant.
-        protected virtual Control GetMaskedFaultsTechnicalControl()
+        protected override Control GetMaskedFaultsTechnicalControl()
         {
             MaskedFaultsNVSetStateControl maskedFaultsControl = new MaskedFaultsNVSetStateControl(this);
             return maskedFaultsControl;
@@ -510,7 +510,7 @@ namespace VFP.Devices
         #endregion
         #region  Technical GUI - Performance Monitor
         // Performance monitor statistics backed by IPerformanceMonitorStatistics.
-        protected virtual Control GetPerformanceMonitorTechnicalControl()
+        protected override Control GetPerformanceMonitorTechnicalControl()
         {
             PerformanceMonitorStatisticsControl performanceMonitorStatisticsControl = new PerformanceMonitorStatisticsControl(this);
             return performanceMonitorStatisticsControl;
@@ -521,7 +521,7 @@ namespace VFP.Devices
         // The operation control and the group are both anchored None so they stay centered. Fan
         // speed and air flow share one auto-refresh group. The group is filled before being added,
         // and it goes on the page after the operation control.
-        protected virtual Control GetFanTechnicalControl()
+        protected override Control GetFanTechnicalControl()
         {
             TechnicalPageFlowLayout tabPage = new TechnicalPageFlowLayout { FlowDirection = FlowDirection.TopDown, Alignment = PanelAlignment.Center };
 
@@ -544,7 +544,7 @@ namespace VFP.Devices
         #endregion
         #region  Technical GUI - LED Panel
         // LED panel control. It is reached only when Features.LED is set.
-        protected virtual Control GetLEDPanelTechnicalControl()
+        protected override Control GetLEDPanelTechnicalControl()
         {
             return new LEDPanelControl(this);
         }
@@ -552,7 +552,7 @@ namespace VFP.Devices
 
         #region  Technical GUI - DC Section
         // AC line (3-phase) and DC voltage/current panels share one auto-refresh layout.
-        protected virtual Control GetDCSectionTechnicalControl()
+        protected override Control GetDCSectionTechnicalControl()
         {
             AutoRefreshFlowLayoutBase tabPage = new AutoRefreshFlowLayoutBase();
 
@@ -569,7 +569,7 @@ namespace VFP.Devices
         #region  Technical GUI - CEX
         // CEX calibration page with phase offset, amplitude scale and phase calibration value. It
         // is reached only when Features.CEX is set.
-        protected virtual Control GetCEXTechnicalControl()
+        protected override Control GetCEXTechnicalControl()
         {
             TechnicalPageFlowLayout tabPage = new TechnicalPageFlowLayout { Alignment = PanelAlignment.Center };
 
@@ -588,7 +588,7 @@ namespace VFP.Devices
 
         #region  Technical GUI - DC Fault Log
         // DC fault log viewer backed by IDCFaultLog.
-        protected virtual Control GetDCFaultLogTechnicalControl()
+        protected override Control GetDCFaultLogTechnicalControl()
         {
             DCFaultLogControl dCFaultLog = new DCFaultLogControl(this);
             return dCFaultLog;
@@ -598,7 +598,7 @@ namespace VFP.Devices
         #region EEPROM GUI
         // The EEPROM form is told this device uses big-endian byte order. Models with a different
         // layout must override this.
-        protected virtual ElvoZo GetEEPROMForm()
+        protected override ElvoZo GetEEPROMForm()
         {
             EEPROMForm eepromForm = new EEPROMForm(this, Endian.Big);
             return eepromForm;
@@ -609,7 +609,7 @@ namespace VFP.Devices
         // The config-file editor gets two fixed values. 0x90080000 is passed as the starting
         // address and 0x20000 (131072 bytes, 128 KiB) as the size, going by the argument order.
         // Changing either shifts the region the editor works on.
-        protected virtual ElvoZo GetConfigFileEditorForm()
+        protected override ElvoZo GetConfigFileEditorForm()
         {
             return new ConfigFileEditorForm(this, 0x90080000u, 0x20000u);
         }
@@ -618,7 +618,7 @@ namespace VFP.Devices
         #region  Tuning Log GUI
         // Chooses the tuning log from the device's features. Dual-pulsing devices get the
         // dual-pulsing variant, and all others fall back to the single-level form.
-        protected virtual ElvoZo GetTuningLogForm()
+        protected override ElvoZo GetTuningLogForm()
         {
             if (Features.DualPulsing)
             {
@@ -630,7 +630,7 @@ namespace VFP.Devices
 
         #region  Sweep Log GUI
         // Sweep log window backed by ISweepLog.
-        protected virtual ElvoZo GetSweepLogForm()
+        protected override ElvoZo GetSweepLogForm()
         {
             return new SweepLogForm(this);
         }
@@ -638,7 +638,7 @@ namespace VFP.Devices
 
         #region  Statistics GUI
         // Reset-statistics form backed by IResetStatistics.
-        protected virtual ElvoZo GetResetStatisticsForm()
+        protected override ElvoZo GetResetStatisticsForm()
         {
             return new ResetStatisticsForm(this);
         }
@@ -647,7 +647,7 @@ namespace VFP.Devices
         #region  DataLogging GUI
         // One data-logging form hosts separate internal and communication log controls. Both are
         // created up front and handed to the form before it is returned.
-        protected virtual ElvoZo GetDataLoggingForm()
+        protected override ElvoZo GetDataLoggingForm()
         {
             DataLoggingForm dataLoggingForm = new DataLoggingForm(this);
             InternalDataLoggingControl internalLogControl = new InternalDataLoggingControl(this);
@@ -663,7 +663,7 @@ namespace VFP.Devices
 
         #region EasyButton GUI
         // Easy-button form that works from the device config file.
-        protected virtual ElvoZo GetEasyButtonForm()
+        protected override ElvoZo GetEasyButtonForm()
         {
             return new EasyButtonConfigFileForm(this);
         }
@@ -672,7 +672,7 @@ namespace VFP.Devices
         #region Auto Run GUI
         // Always the dual-pulsing auto-run form, regardless of Features.DualPulsing, unlike
         // GetTuningLogForm.
-        protected virtual ElvoZo GetAutoRunForm()
+        protected override ElvoZo GetAutoRunForm()
         {
             return new AutoRunDualPulsingForm(this);
         }

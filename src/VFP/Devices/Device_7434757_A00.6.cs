@@ -82,7 +82,7 @@ namespace VFP.Devices
         /// <summary>
         /// Logging entries
         /// </summary>
-        protected virtual void SetupLoggingEntries()
+        protected override void SetupLoggingEntries()
         {
             // The existing list object is emptied before the property is pointed at a newly built
             // list. Anything still holding a reference to the previous list will then see it empty

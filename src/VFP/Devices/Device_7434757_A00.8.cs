@@ -200,7 +200,7 @@ namespace VFP.Devices
         /// <summary>
         /// Sets up the fast DAQ variables after connecting to the AE server.
         /// </summary>
-        protected virtual void SetupFastDAQVariables()
+        protected override void SetupFastDAQVariables()
         {
             // The list is rebuilt from scratch on each call, so calling this again after
             // reconnecting does not duplicate channels.

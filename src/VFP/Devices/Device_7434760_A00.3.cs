@@ -263,7 +263,7 @@ namespace VFP.Devices
             return form;
         }
 
-        protected virtual Control GetSerialPortTabControl()
+        protected override Control GetSerialPortTabControl()
         {
             // A unit with a micro USB port gets the USB variant of the serial port page; every
             // other unit gets the standard one.
@@ -274,17 +274,17 @@ namespace VFP.Devices
             return new SerialPortControl(this);
         }
 
-        protected virtual Control GetNetworkTabControl()
+        protected override Control GetNetworkTabControl()
         {
             return new NetworkControl(this);
         }
 
-        protected virtual Control GetWatchDogTabControl()
+        protected override Control GetWatchDogTabControl()
         {
             return new WatchdogControl(this);
         }
 
-        protected virtual Control GetPowerLimitsTabControl()
+        protected override Control GetPowerLimitsTabControl()
         {
             return new PowerLimitsCorrectionCoeffUserMemoryModeControl(this);
         }
@@ -313,12 +313,12 @@ namespace VFP.Devices
             return ret;
         }
 
-        protected virtual Control GetRTCTabControl()
+        protected override Control GetRTCTabControl()
         {
             return new RTCControl(this);
         }
 
-        protected virtual Control GetArcManagementTabControl()
+        protected override Control GetArcManagementTabControl()
         {
             var ret = new ConfigurationPageFlowLayout();
             ret.FlowDirection = FlowDirection.LeftToRight;
@@ -342,12 +342,12 @@ namespace VFP.Devices
             return ret;
         }
 
-        protected virtual Control GetCexTabControl()
+        protected override Control GetCexTabControl()
         {
             return new CexControl(this);
         }
 
-        protected virtual Control GetPulsingTabControl()
+        protected override Control GetPulsingTabControl()
         {
             // Pulse Shaping is always present once Pulsing is enabled; the PSYNC-IN Multiplier
             // sub-tab is added only when that feature flag is set.
@@ -364,7 +364,7 @@ namespace VFP.Devices
 
         // Top-down flow stacks the half-width controls in columns, so the order of AddControl
         // calls sets the vertical order.
-        protected virtual Control GetPulsingConfigurationSubTabControl()
+        protected override Control GetPulsingConfigurationSubTabControl()
         {
             var ret = new ConfigurationPageFlowLayout();
             ret.FlowDirection = FlowDirection.TopDown;
@@ -397,7 +397,7 @@ namespace VFP.Devices
             return ret;
         }
 
-        protected virtual Control GetPulsingStatusSubTabControl()
+        protected override Control GetPulsingStatusSubTabControl()
         {
             // This page uses the auto-refresh layout, unlike the other pulsing pages, since it
             // shows measured values and warning status that change while the unit runs.
@@ -416,7 +416,7 @@ namespace VFP.Devices
         }
 
         // Power and frequency edge ramping are shown side by side as two half-width controls.
-        protected virtual Control GetPulseShapingSubTabControl()
+        protected override Control GetPulseShapingSubTabControl()
         {
             var ret = new ConfigurationPageFlowLayout
             {
@@ -429,7 +429,7 @@ namespace VFP.Devices
             return ret;
         }
 
-        protected virtual Control GetFrequencyTabControl()
+        protected override Control GetFrequencyTabControl()
         {
             // Basic is always added; Advanced, Fast Ignition and Model Based appear only when
             // Tuning is set, and the last two also need their own flags.

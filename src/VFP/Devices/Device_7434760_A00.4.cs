@@ -25,7 +25,7 @@ namespace VFP.Devices
         /// bytes. Every call rebuilds the whole tree, so calling it again does not duplicate
         /// entries.
         /// </summary>
-        protected virtual void SetupLoggingEntries()
+        protected override void SetupLoggingEntries()
         {
             // Empties the previous list before the branch below replaces the reference with a
             // fresh list. The rebuild starts from nothing either way.

@@ -95,7 +95,7 @@ namespace VFP.Devices
         /// <summary>
         /// Setup the FastDAQ variables.
         /// </summary>
-        protected virtual void SetupFastDAQVariables()
+        protected override void SetupFastDAQVariables()
         {
             // The list is rebuilt from scratch on every call, so repeated setup never duplicates
             // variables.

@@ -938,7 +938,7 @@ namespace VFP.Devices
 
         // The PIN field is fixed at 32 bytes. The string is followed by zero bytes to fill it, so
         // "1234" is sent with 28 zero bytes.
-        public virtual int SetPINNumber(string PIN)
+        public override int SetPINNumber(string PIN)
         {
             AEBusCmdData cmd = new AEBusCmdData((byte)AECommands.PIN_CHANGE);
             cmd.WriteString(PIN);

@@ -64,7 +64,7 @@ namespace VFP.Devices
         #region PIN Management
 
         /// <remarks>Command Code: 99</remarks>
-        public virtual int SetPINNumber(ushort section, string PIN)
+        public override int SetPINNumber(ushort section, string PIN)
         {
             // Command 99 carries the section number first and then the padded PIN string. Both
             // methods in this region send with the same confirmation flag used everywhere in this

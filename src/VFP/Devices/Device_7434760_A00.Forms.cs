@@ -275,7 +275,7 @@ namespace VFP.Devices
         }
 
         // Always returns the dual pulsing recipe editor; Features.DualPulsing is not checked here.
-        protected virtual ElvoZo GetEditRecipeForm()
+        protected override ElvoZo GetEditRecipeForm()
         {
             var form = new EditRecipeDualPulsingForm(this);
             return form;
@@ -299,7 +299,7 @@ namespace VFP.Devices
 
         // Configuration side of the PIN pages: both sub-tabs use the read-only controls, while the
         // technical form uses the editable ones.
-        protected virtual Control GetPINTabControl()
+        protected override Control GetPINTabControl()
         {
             var subTab = new ConfigurationSubTabControl();
 
@@ -318,7 +318,7 @@ namespace VFP.Devices
 
         // Both user card controls use WidthAdjust.None, so each keeps its own width in the
         // top-down flow.
-        protected virtual Control GetUserCardTabControl()
+        protected override Control GetUserCardTabControl()
         {
             var panel = new ConfigurationPageFlowLayout();
             panel.FlowDirection = FlowDirection.TopDown;
@@ -337,7 +337,7 @@ namespace VFP.Devices
         #region General
 
         // The general tab holds only the setpoint change mask time control.
-        protected virtual Control GetGeneralTabControl()
+        protected override Control GetGeneralTabControl()
         {
             var panel = new SetpointChangeMaskTimeControl(this);
 
@@ -348,7 +348,7 @@ namespace VFP.Devices
 
         #region Config File
 
-        protected virtual Control GetConfigFileTabControl()
+        protected override Control GetConfigFileTabControl()
         {
             var panel = new DeviceConfigControl(this);
 
@@ -359,7 +359,7 @@ namespace VFP.Devices
 
         #region Sync Technology
 
-        protected virtual Control GetSyncTechTabControl()
+        protected override Control GetSyncTechTabControl()
         {
             var panel = new SyncTechControl(this);
 
@@ -370,7 +370,7 @@ namespace VFP.Devices
 
         #region IMD
 
-        protected virtual Control GetIMDTabControl()
+        protected override Control GetIMDTabControl()
         {
             var panel = new IMDControl(this);
 
@@ -383,7 +383,7 @@ namespace VFP.Devices
 
         // The two numeric arguments are passed to the Smith chart form as they stand; change them
         // only together with that form.
-        protected virtual ElvoZo GetSmithChartForm()
+        protected override ElvoZo GetSmithChartForm()
         {
             var form = new SmithChartForm(this, 50, 0);
             return form;
@@ -393,7 +393,7 @@ namespace VFP.Devices
 
         #region ILogging
 
-        protected virtual ElvoZo GetLoggingForm()
+        protected override ElvoZo GetLoggingForm()
         {
             var form = new LoggingForm(this);
             return form;
@@ -404,7 +404,7 @@ namespace VFP.Devices
 
         #region IMonitor
 
-        protected virtual ElvoZo GetMonitorForm()
+        protected override ElvoZo GetMonitorForm()
         {
             var form = new MonitorForm(this);
             return form;
@@ -417,7 +417,7 @@ namespace VFP.Devices
 
         // The statistics form always gets the dual pulsing display and acquisition time window
         // controls, whatever Features.DualPulsing says.
-        protected virtual ElvoZo GetStatisticsForm()
+        protected override ElvoZo GetStatisticsForm()
         {
             var form = new StatisticsForm(new StatisticsDisplayDualPulsingControl(this), new StatisticsParametersDualPulsingAcquisitionTimeWindowControl(this));
             
@@ -430,7 +430,7 @@ namespace VFP.Devices
 
         // In ALTEVEL mode the debug variant of the fast capture form is returned; every other mode
         // gets the standard threshold trigger form.
-        protected virtual ElvoZo GetFastDAQForm()
+        protected override ElvoZo GetFastDAQForm()
         {
             if (AppStatus.VFP_MODE == VFPMode.AE)
             {
@@ -451,7 +451,7 @@ namespace VFP.Devices
         // Tabs appear in the order they are added. The LED Panel, CEX and Pulsing tabs appear only
         // when their feature flag is set, so the position of later tabs such as DC Section and DC
         // Fault Log shifts with the device features.
-        protected virtual ElvoZo GetTechnicalForm()
+        protected override ElvoZo GetTechnicalForm()
         {
             var form = new TechnicalForm();
 
@@ -495,7 +495,7 @@ namespace VFP.Devices
 
         // Technical side of the PIN pages, with the same two sub-tab names as the configuration
         // side but using the editable PIN controls.
-        protected virtual Control GetPINTechnicalControl()
+        protected override Control GetPINTechnicalControl()
         {
             var subTab = new TechnicalSubTabControl();
 
@@ -514,7 +514,7 @@ namespace VFP.Devices
 
         // The loop operation control hosts two DAC sliders on DAC device 1, added in the order
         // state 1 then state 0.
-        protected virtual Control GetControlLoopTechnicalControl()
+        protected override Control GetControlLoopTechnicalControl()
         {
             var panel = new LoopOperationControl(this);
 
@@ -542,7 +542,7 @@ namespace VFP.Devices
 
         // The four ADC controls are shown in the order motherboard, buck, RF control, main boost,
         // each at its own width.
-        protected virtual Control GetSPIBusDataTechnicalControl()
+        protected override Control GetSPIBusDataTechnicalControl()
         {
 
             AutoRefreshFlowLayoutBase panel = new AutoRefreshFlowLayoutBase();
@@ -569,7 +569,7 @@ namespace VFP.Devices
 
         // The measurement data control comes first and the correction factors control second, in a
         // centred technical page.
-        protected virtual Control GetMeasurementTechnicalControl()
+        protected override Control GetMeasurementTechnicalControl()
         {
             var panel = new TechnicalPageFlowLayout { Alignment = PanelAlignment.Center };
 

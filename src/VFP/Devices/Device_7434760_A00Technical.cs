@@ -181,7 +181,7 @@ namespace VFP.Devices
     {
         // Builds the user-card technical page. The two latch panels share one row at half width
         // each, and the input, setpoint and DAC panels below take the full width.
-        protected virtual Control GetUserCardTechnicalControl()
+        protected override Control GetUserCardTechnicalControl()
         {
             UserCard.UserCardBaseControl userCardControl = new UserCard.UserCardBaseControl((UserCard.IUserCardBase)this);
 
@@ -219,7 +219,7 @@ namespace VFP.Devices
 
         // Lays out the thermistor page top-down in two groups. The flow break keeps cold plate and
         // boost apart from buck and RF control.
-        protected virtual Control GetThermistorTechnicalControl()
+        protected override Control GetThermistorTechnicalControl()
         {
             TechnicalPageFlowLayout thermistorLayout = new TechnicalPageFlowLayout()
             {
@@ -247,7 +247,7 @@ namespace VFP.Devices
         }
 
         // The DMA page puts the dual-pulsing register editor above the DC section FPGA view.
-        protected virtual Control GetDMATechnicalControl()
+        protected override Control GetDMATechnicalControl()
         {
             TechnicalPageFlowLayout dmaLayout = new TechnicalPageFlowLayout()
             {
@@ -264,19 +264,19 @@ namespace VFP.Devices
             return dmaLayout;
         }
 
-        protected virtual Control GetMaskedFaultsTechnicalControl()
+        protected override Control GetMaskedFaultsTechnicalControl()
         {
             return new MaskedFaults.MaskedFaultsNVSetStateControl((MaskedFaults.IMaskedFaultsNVSetState)this);
         }
 
-        protected virtual Control GetPerformanceMonitorTechnicalControl()
+        protected override Control GetPerformanceMonitorTechnicalControl()
         {
             return new PerformanceMonitor.PerformanceMonitorStatisticsControl((PerformanceMonitor.IPerformanceMonitorStatistics)this);
         }
 
         // Builds the fan page with the fan operation panel on top and, below it, speed and air
         // flow in one group that refreshes together.
-        protected virtual Control GetFanTechnicalControl()
+        protected override Control GetFanTechnicalControl()
         {
             TechnicalPageFlowLayout fanLayout = new TechnicalPageFlowLayout()
             {
@@ -306,7 +306,7 @@ namespace VFP.Devices
             return fanLayout;
         }
 
-        protected virtual Control GetLEDPanelTechnicalControl()
+        protected override Control GetLEDPanelTechnicalControl()
         {
             return new LEDPanel.LEDPanelControl((LEDPanel.ILEDPanel)this);
         }
@@ -314,7 +314,7 @@ namespace VFP.Devices
         // The DC section page uses an auto-refresh layout so the AC line, DC voltage/current and
         // buck LEM readings refresh together. The buck LEM goes on its own line after the flow
         // break.
-        protected virtual Control GetDCSectionTechnicalControl()
+        protected override Control GetDCSectionTechnicalControl()
         {
             AutoRefreshFlowLayoutBase dcSectionLayout = new AutoRefreshFlowLayoutBase();
 
@@ -334,7 +334,7 @@ namespace VFP.Devices
 
         // The CEX calibration page leaves the layout's default flow direction in place. Only the
         // alignment is set.
-        protected virtual Control GetCEXTechnicalControl()
+        protected override Control GetCEXTechnicalControl()
         {
             TechnicalPageFlowLayout cexLayout = new TechnicalPageFlowLayout()
             {
@@ -353,23 +353,23 @@ namespace VFP.Devices
             return cexLayout;
         }
 
-        protected virtual Control GetDCFaultLogTechnicalControl()
+        protected override Control GetDCFaultLogTechnicalControl()
         {
             return new DCFaultLog.DCFaultLogControl((DCFaultLog.IDCFaultLog)this);
         }
 
-        protected virtual Control GetPulsingTechnicalControl()
+        protected override Control GetPulsingTechnicalControl()
         {
             return new TechnicalPulsing.MeasurementDelayTimeDualPulsingControl((TechnicalPulsing.IMeasurementDelayTimeDualPulsing)this);
         }
 
-        protected virtual ElvoZo GetEEPROMForm()
+        protected override ElvoZo GetEEPROMForm()
         {
             // The EEPROM contents are read as big-endian for this model.
             return new EEPROM.EEPROMForm(this, EEPROM.Endian.Big);
         }
 
-        protected virtual ElvoZo GetConfigFileEditorForm()
+        protected override ElvoZo GetConfigFileEditorForm()
         {
             // The editor gets a base address of 0x90080000 and a length of 0x20000 (131072 bytes),
             // so its window runs up to 0x900A0000.
@@ -378,7 +378,7 @@ namespace VFP.Devices
 
         // The dual-pulsing tuning log is chosen when the DualPulsing feature is present. Otherwise
         // the single-level form is used.
-        protected virtual ElvoZo GetTuningLogForm()
+        protected override ElvoZo GetTuningLogForm()
         {
             if (Features.DualPulsing)
             {
@@ -388,19 +388,19 @@ namespace VFP.Devices
             return new TuningLog.TuningLogForm((TuningLog.ITuningLog)this);
         }
 
-        protected virtual ElvoZo GetSweepLogForm()
+        protected override ElvoZo GetSweepLogForm()
         {
             return new SweepLog.SweepLogForm((SweepLog.ISweepLog)this);
         }
 
-        protected virtual ElvoZo GetResetStatisticsForm()
+        protected override ElvoZo GetResetStatisticsForm()
         {
             return new ResetStatistics.ResetStatisticsForm(this);
         }
 
         // The data logging form gets its internal and communication log panels injected after
         // construction. Both setters are called before the form is returned.
-        protected virtual ElvoZo GetDataLoggingForm()
+        protected override ElvoZo GetDataLoggingForm()
         {
             DataLogging.DataLoggingForm dataLoggingForm = new DataLogging.DataLoggingForm(this);
             DataLogging.InternalDataLoggingControl internalLogControl = new DataLogging.InternalDataLoggingControl((DataLogging.IInternalLogging)this);
@@ -412,12 +412,12 @@ namespace VFP.Devices
             return dataLoggingForm;
         }
 
-        protected virtual ElvoZo GetEasyButtonForm()
+        protected override ElvoZo GetEasyButtonForm()
         {
             return new EasyButton.EasyButtonConfigFileForm(this);
         }
 
-        protected virtual ElvoZo GetAutoRunForm()
+        protected override ElvoZo GetAutoRunForm()
         {
             // This model always gets the dual-pulsing AutoRun form, with no feature check.
             return new AutoRun.AutoRunDualPulsingForm(this);
@@ -425,7 +425,7 @@ namespace VFP.Devices
 
         // Fills the lookup tables the configuration pages read. Latch entries and logic registers
         // depend on PIN characters, so PIN must already be known when this runs.
-        protected virtual void SetupConfigurationVariables()
+        protected override void SetupConfigurationVariables()
         {
             SetupControlModes();
             SetupIgnitionModes();

@@ -149,7 +149,7 @@ namespace VFP.Devices
         /// Gets the ALTEVEL Bus Log form.
         /// </summary>
         /// <returns>The form.</returns>
-        protected virtual ElvoZo GetAEBusLogForm()
+        protected override ElvoZo GetAEBusLogForm()
         {
             return new AEBusLogForm(this);
         }
@@ -158,7 +158,7 @@ namespace VFP.Devices
         /// Gets the ALTEVEL Bus Command form.
         /// </summary>
         /// <returns>The form.</returns>
-        protected virtual ElvoZo GetAEBusCmdForm()
+        protected override ElvoZo GetAEBusCmdForm()
         {
             return new AEBusCmdForm(this);
         }
@@ -205,7 +205,7 @@ namespace VFP.Devices
         /// <summary>
         /// Gets the Serial Port tab control.
         /// </summary>
-        protected virtual Control GetSerialPortTabControl()
+        protected override Control GetSerialPortTabControl()
         {
             // The MicroUSB feature picks a different serial port control. Exactly one of the two
             // controls is returned, never both.
@@ -216,7 +216,7 @@ namespace VFP.Devices
         /// <summary>
         /// Gets the Network tab control.
         /// </summary>
-        protected virtual Control GetNetworkTabControl()
+        protected override Control GetNetworkTabControl()
         {
             return new NetworkControl(this);
         }
@@ -224,7 +224,7 @@ namespace VFP.Devices
         /// <summary>
         /// Gets the watch dog tab control.
         /// </summary>
-        protected virtual Control GetWatchDogTabControl()
+        protected override Control GetWatchDogTabControl()
         {
             return new WatchdogControl(this);
         }
@@ -232,7 +232,7 @@ namespace VFP.Devices
         /// <summary>
         /// Gets the power limits tab control.
         /// </summary>
-        protected virtual Control GetPowerLimitsTabControl()
+        protected override Control GetPowerLimitsTabControl()
         {
             return new PowerLimitsCorrectionCoeffUserMemoryModeCurrentRegModeIgnitionOvercurrentControl(this);
         }
@@ -271,7 +271,7 @@ namespace VFP.Devices
         /// <summary>
         /// Gets the RTC tab control.
         /// </summary>
-        protected virtual Control GetRTCTabControl()
+        protected override Control GetRTCTabControl()
         {
             return new RTCControl(this);
         }
@@ -279,7 +279,7 @@ namespace VFP.Devices
         /// <summary>
         /// Gets the arc management tab control.
         /// </summary>
-        protected virtual Control GetArcManagementTabControl()
+        protected override Control GetArcManagementTabControl()
         {
             // Configuration and status sit side by side as two half-width controls, centred on the
             // page.
@@ -301,7 +301,7 @@ namespace VFP.Devices
         /// <summary>
         /// Gets the CEX tab control.
         /// </summary>
-        protected virtual Control GetCexTabControl()
+        protected override Control GetCexTabControl()
         {
             return new Forms.Configuration.CEX.CexControl(this);
         }
@@ -309,7 +309,7 @@ namespace VFP.Devices
         /// <summary>
         /// Gets the Pulsing tab control.
         /// </summary>
-        protected virtual Control GetPulsingTabControl()
+        protected override Control GetPulsingTabControl()
         {
             // All three pulsing sub-tabs are added with false, the same flag used on the optional
             // top-level tabs.
@@ -323,7 +323,7 @@ namespace VFP.Devices
         /// <summary>
         /// Gets the Pulsing Configuration sub-tab control.
         /// </summary>
-        protected virtual Control GetPulsingConfigurationSubTabControl()
+        protected override Control GetPulsingConfigurationSubTabControl()
         {
             ConfigurationPageFlowLayout pulsingConfiguration = new ConfigurationPageFlowLayout() { FlowDirection = FlowDirection.TopDown };
 
@@ -357,7 +357,7 @@ namespace VFP.Devices
         /// <summary>
         /// Gets the Pulsing Status sub-tab control.
         /// </summary>
-        protected virtual Control GetPulsingStatusSubTabControl()
+        protected override Control GetPulsingStatusSubTabControl()
         {
             // The status page uses an auto-refresh layout, unlike the configuration page, because
             // it shows measured values and fault status.
@@ -374,7 +374,7 @@ namespace VFP.Devices
         /// <summary>
         /// Gets the pulse shaping sub-tab control.
         /// </summary>
-        protected virtual Control GetPulseShapingSubTabControl()
+        protected override Control GetPulseShapingSubTabControl()
         {
             ConfigurationPageFlowLayout pulseShaping = new ConfigurationPageFlowLayout() { FlowDirection = FlowDirection.LeftToRight };
 
@@ -398,7 +398,7 @@ namespace VFP.Devices
         /// <summary>
         /// Gets the frequency tab control.
         /// </summary>
-        protected virtual Control GetFrequencyTabControl()
+        protected override Control GetFrequencyTabControl()
         {
             ConfigurationSubTabControl tabControl = new ConfigurationSubTabControl();
             tabControl.AddTab("Basic", GetFrequencyBasicSubTabControl(), false);

@@ -376,7 +376,7 @@ namespace VFP.Devices
         /// <summary>
         /// Gibt das dual pulsing recipe edit form zurück, benötigt von recipe control
         /// </summary>
-        protected virtual ElvoZo GetEditRecipeForm()
+        protected override ElvoZo GetEditRecipeForm()
         {
             // This model always returns the dual pulsing recipe editor, also when dual pulsing is
             // off.
@@ -394,7 +394,7 @@ namespace VFP.Devices
         /// <summary>
         /// Gibt das pin config control für das jeweilige devices zurück
         /// </summary>
-        protected virtual Control GetPINTabControl()
+        protected override Control GetPINTabControl()
         {
             // The configuration page shows PIN read-only; PIN editing is reachable only through
             // the technical form tab.
@@ -404,7 +404,7 @@ namespace VFP.Devices
         /// <summary>
         /// Gibt das userboard config control zurück 
         /// </summary>
-        protected virtual Control GetUserCardTabControl()
+        protected override Control GetUserCardTabControl()
         {
             // The three user card controls stack top-down with no width adjustment, each keeping
             // its own size.
@@ -427,7 +427,7 @@ namespace VFP.Devices
         /// <summary>
         /// Gibt das general config tab control zurück
         /// </summary>
-        protected virtual Control GetGeneralTabControl()
+        protected override Control GetGeneralTabControl()
         {
             return new SetpointChangeMaskTimeControl(this);
         }
@@ -435,7 +435,7 @@ namespace VFP.Devices
         /// <summary>
         /// Gibt das config file tab control zurück
         /// </summary>
-        protected virtual Control GetConfigFileTabControl()
+        protected override Control GetConfigFileTabControl()
         {
             return new DeviceConfigControl(this);
         }
@@ -443,7 +443,7 @@ namespace VFP.Devices
         /// <summary>
         /// Gibt das Sync Tech tab control zurück
         /// </summary>
-        protected virtual Control GetSyncTechTabControl()
+        protected override Control GetSyncTechTabControl()
         {
             return new SyncTechControl(this);
         }
@@ -476,7 +476,7 @@ namespace VFP.Devices
         /// <summary>
         /// Gibt das IMD tab control für die Config Page 
         /// </summary>
-        protected virtual Control GetIMDTabControl()
+        protected override Control GetIMDTabControl()
         {
             return new VFP.Forms.Configuration.IMD.IMDControl(this);
         }
@@ -484,7 +484,7 @@ namespace VFP.Devices
         /// <summary>
         /// SmithChart windows form
         /// </summary>
-        protected virtual ElvoZo GetSmithChartForm()
+        protected override ElvoZo GetSmithChartForm()
         {
             // The two numbers are passed to the Smith chart form as constants; changing them
             // changes how every chart opened from this device is set up.
@@ -494,7 +494,7 @@ namespace VFP.Devices
         /// <summary>
         /// Logging windows form
         /// </summary>
-        protected virtual ElvoZo GetLoggingForm()
+        protected override ElvoZo GetLoggingForm()
         {
             return new VFP.Forms.Logging.LoggingForm(this);
         }
@@ -502,7 +502,7 @@ namespace VFP.Devices
         /// <summary>
         /// Monitor windows form
         /// </summary>
-        protected virtual ElvoZo GetMonitorForm()
+        protected override ElvoZo GetMonitorForm()
         {
             return new MonitorForm(this);
         }
@@ -510,7 +510,7 @@ namespace VFP.Devices
         /// <summary>
         /// Statistics windows form
         /// </summary>
-        protected virtual ElvoZo GetStatisticsForm()
+        protected override ElvoZo GetStatisticsForm()
         {
             // The statistics form is given the display control and the parameter control for dual
             // pulsing with percent mode and time window, matching the statistics interfaces this
@@ -521,7 +521,7 @@ namespace VFP.Devices
         /// <summary>
         /// Fast DAQ Form 
         /// </summary>
-        protected virtual ElvoZo GetFastDAQForm()
+        protected override ElvoZo GetFastDAQForm()
         {
             return new VFP.Forms.FastDAQ.FastDAQForm(this);
         }
@@ -529,7 +529,7 @@ namespace VFP.Devices
         /// <summary>
         /// Gibt das technische Devices Form mit der richtigen Version zurück
         /// </summary>
-        protected virtual ElvoZo GetTechnicalForm()
+        protected override ElvoZo GetTechnicalForm()
         {
             // --- Tabs ------------------------------------------------------------
             TechnicalForm technicalForm = new TechnicalForm();
@@ -572,7 +572,7 @@ namespace VFP.Devices
         /// <summary>
         /// Gibt das PIN technische Form mit der richtigen Version zurück
         /// </summary>
-        protected virtual Control GetPINTechnicalControl()
+        protected override Control GetPINTechnicalControl()
         {
             // The technical PIN tab uses the temporary PIN control, unlike the read-only PIN
             // control on the configuration page.
@@ -582,7 +582,7 @@ namespace VFP.Devices
         /// <summary>
         /// Gibt das Control Loop technische UI Elemnt zurück
         /// </summary>
-        protected virtual Control GetControlLoopTechnicalControl()
+        protected override Control GetControlLoopTechnicalControl()
         {
             LoopOperationControl result = new LoopOperationControl(this);
             // Both power control sliders use DAC device 1; state 1 sets channel 1 explicitly,
@@ -618,7 +618,7 @@ namespace VFP.Devices
         /// <summary>
         /// Gibt das SPI Bus Data Form mit der richtigen Version zurück
         /// </summary>
-        protected virtual Control GetSPIBusDataTechnicalControl()
+        protected override Control GetSPIBusDataTechnicalControl()
         {
             // The ADC controls sit in an auto-refresh layout, so their readings are refreshed by
             // the container and not by each control.

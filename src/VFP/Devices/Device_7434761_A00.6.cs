@@ -107,7 +107,7 @@ namespace VFP.Devices
     {
         // The measurement page lists raw data, then dynamic correction factors, then the FET phase
         // angle, centred at their natural widths.
-        protected virtual Control GetMeasurementTechnicalControl()
+        protected override Control GetMeasurementTechnicalControl()
         {
             TechnicalPageFlowLayout result = new TechnicalPageFlowLayout() { Alignment = Common.PanelAlignment.Center };
             MeasurementDataControl mdata = new MeasurementDataControl(this);
@@ -121,7 +121,7 @@ namespace VFP.Devices
 
         // The user card page groups controls into latch, input and output sections; the method
         // used for each Add decides which section a control lands in.
-        protected virtual Control GetUserCardTechnicalControl()
+        protected override Control GetUserCardTechnicalControl()
         {
             UserCardBaseControl result = new UserCardBaseControl(this);
             InputLatchDataControl inputLatches = new InputLatchDataControl(this);
@@ -148,7 +148,7 @@ namespace VFP.Devices
             return result;
         }
 
-        protected virtual Control GetThermistorTechnicalControl()
+        protected override Control GetThermistorTechnicalControl()
         {
             TechnicalPageFlowLayout result = new TechnicalPageFlowLayout();
             result.Alignment = Common.PanelAlignment.Center;
@@ -184,7 +184,7 @@ namespace VFP.Devices
         }
 
         // The register editor sits above the DC section FPGA status in one top-down column.
-        protected virtual Control GetDMATechnicalControl()
+        protected override Control GetDMATechnicalControl()
         {
             TechnicalPageFlowLayout result = new TechnicalPageFlowLayout() { Alignment = Common.PanelAlignment.Center, FlowDirection = FlowDirection.TopDown };
             RegisterEditorControlDualPulsing memReg = new RegisterEditorControlDualPulsing(this);
@@ -194,12 +194,12 @@ namespace VFP.Devices
             return result;
         }
 
-        protected virtual Control GetMaskedFaultsTechnicalControl()
+        protected override Control GetMaskedFaultsTechnicalControl()
         {
             return new MaskedFaultsNVSetStateControl(this);
         }
 
-        protected virtual Control GetPerformanceMonitorTechnicalControl()
+        protected override Control GetPerformanceMonitorTechnicalControl()
         {
             return new PerformanceMonitorStatisticsControl(this);
         }
@@ -207,7 +207,7 @@ namespace VFP.Devices
         // Fan speed command and air flow are grouped in one auto-refresh group so they update
         // together under the fan operation panel. Anchor None keeps both centred in the column
         // instead of stretched.
-        protected virtual Control GetFanTechnicalControl()
+        protected override Control GetFanTechnicalControl()
         {
             TechnicalPageFlowLayout result = new TechnicalPageFlowLayout() { FlowDirection = FlowDirection.TopDown, Alignment = Common.PanelAlignment.Center };
             FanOperation4Control fanOperation4 = new FanOperation4Control(this) { Anchor = AnchorStyles.None };
@@ -221,14 +221,14 @@ namespace VFP.Devices
             return result;
         }
 
-        protected virtual Control GetLEDPanelTechnicalControl()
+        protected override Control GetLEDPanelTechnicalControl()
         {
             return new LEDPanelControl(this);
         }
 
         // The DC section page shows AC line input and DC voltage and current side by side, both
         // refreshed by the auto-refresh layout.
-        protected virtual Control GetDCSectionTechnicalControl()
+        protected override Control GetDCSectionTechnicalControl()
         {
             AutoRefreshFlowLayoutBase result = new AutoRefreshFlowLayoutBase();
             ACLine3PhaseControl acLine3Phase = new ACLine3PhaseControl(this);
@@ -240,7 +240,7 @@ namespace VFP.Devices
 
         // The CEX page holds the phase offset calibration, amplitude scale factor and output phase
         // calibration controls, laid out in that order.
-        protected virtual Control GetCEXTechnicalControl()
+        protected override Control GetCEXTechnicalControl()
         {
             TechnicalPageFlowLayout result = new TechnicalPageFlowLayout() { Alignment = Common.PanelAlignment.Center };
             PhaseOffsetCalibrationControl phaseOffsetCal = new PhaseOffsetCalibrationControl(this);
@@ -252,19 +252,19 @@ namespace VFP.Devices
             return result;
         }
 
-        protected virtual Control GetDCFaultLogTechnicalControl()
+        protected override Control GetDCFaultLogTechnicalControl()
         {
             return new DCFaultLogControl(this);
         }
 
-        protected virtual ElvoZo GetEEPROMForm()
+        protected override ElvoZo GetEEPROMForm()
         {
             // The EEPROM form is told the device stores multi-byte values big-endian, so byte
             // order on this page follows that rule rather than the host's little-endian order.
             return new EEPROMForm(this, Endian.Big);
         }
 
-        protected virtual ElvoZo GetConfigFileEditorForm()
+        protected override ElvoZo GetConfigFileEditorForm()
         {
             // The editor gets the base address and size of the window it works on; here
             // 0x9008_0000 plus 0x0002_0000 (128 KiB) gives the range 0x9008_0000 up to but not
@@ -272,19 +272,19 @@ namespace VFP.Devices
             return new VFP.Forms.ConfigFileEditor.ConfigFileEditorForm(this, 0x9008_0000u, 0x0002_0000u);
         }
 
-        protected virtual ElvoZo GetSweepLogForm()
+        protected override ElvoZo GetSweepLogForm()
         {
             return new SweepLogForm(this);
         }
 
-        protected virtual ElvoZo GetResetStatisticsForm()
+        protected override ElvoZo GetResetStatisticsForm()
         {
             return new ResetStatisticsForm(this);
         }
 
         // The data logging form gets separate controls for internal logging and communication
         // logging; both are set before the form is returned so it never opens without them.
-        protected virtual ElvoZo GetDataLoggingForm()
+        protected override ElvoZo GetDataLoggingForm()
         {
             DataLoggingForm form = new DataLoggingForm(this);
             InternalDataLoggingControl internalDataLoggingControl = new InternalDataLoggingControl(this);
@@ -294,12 +294,12 @@ namespace VFP.Devices
             return form;
         }
 
-        protected virtual ElvoZo GetEasyButtonForm()
+        protected override ElvoZo GetEasyButtonForm()
         {
             return new EasyButtonConfigFileForm(this);
         }
 
-        protected virtual ElvoZo GetAutoRunForm()
+        protected override ElvoZo GetAutoRunForm()
         {
             return new AutoRunDualPulsingForm(this);
         }
@@ -307,7 +307,7 @@ namespace VFP.Devices
         // Control modes and ignition modes depend on Features; latch labels and logic registers
         // depend on PIN. Both must be populated before this is called, or the tables are built for
         // the wrong variant.
-        protected virtual void SetupConfigurationVariables()
+        protected override void SetupConfigurationVariables()
         {
             SetupControlModes();
             SetupIgnitionModes();

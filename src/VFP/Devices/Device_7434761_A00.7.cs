@@ -134,7 +134,7 @@ namespace VFP.Devices {
     // a byte offset. Offsets and value types must match the reply layout of the command named in
     // the fetch delegate, or the decoded value will come from the wrong bytes. Since the method is
     // virtual, a subclass may supply a different list.
-    protected virtual void SetupLoggingEntries()
+    protected override void SetupLoggingEntries()
     {
       // LoggingEntries must be non-null here, or Clear throws. Every branch below assigns a new
       // list, so this empties the previously held list object. Any code still holding a reference

@@ -308,7 +308,7 @@ namespace VFP.Devices
         /// Establishes the FastDAQ system, starting with all the variables
         /// and continuing to whatever configuration this product differs by.
         /// </summary>
-        protected virtual void SetupFastDAQVariables()
+        protected override void SetupFastDAQVariables()
         {
             // First, clear the existing variables in case there's any overlay
             FastDAQVariables.Clear();

@@ -555,7 +555,7 @@ namespace VFP.Devices
 		}
 		// The PIN field is 32 wide. The filler is counted from PIN.Length, so a 4-character PIN is
 		// followed by 28 zero bytes. A null PIN throws before anything is sent.
-		public virtual int SetPINNumber(string PIN)
+		public override int SetPINNumber(string PIN)
 		{
 			AEBusCmdData cmd = new AEBusCmdData(0x63);
 			cmd.WriteUShort((ushort)0x0100);

@@ -479,7 +479,7 @@ namespace VFP.Devices
 
         // The PIN field is zero-padded to 32 bytes. A PIN longer than 32 characters gives a
         // negative filler count.
-        public virtual int SetPINNumber(String PIN)
+        public override int SetPINNumber(String PIN)
         {
             AEBusCmdData cmd = new AEBusCmdData(0x63);    // Set PIN subcommand
             cmd.WriteString(PIN);
@@ -489,7 +489,7 @@ namespace VFP.Devices
         }
 
         // Same 32-byte PIN field, preceded by a word that selects the PIN or the extended PIN.
-        public virtual int SetPINNumber(UInt16 section, String PIN)
+        public override int SetPINNumber(UInt16 section, String PIN)
         {
             AEBusCmdData cmd = new AEBusCmdData(0x63);    // Set PIN subcommand
             cmd.WriteUShort(section);                     // PIN/Extended PIN Select

@@ -142,7 +142,7 @@ namespace VFP.Devices
         {
             return new VFP.Forms.AEBusLog.AEBusLogForm(this);
         }
-        protected virtual ElvoZo GetAEBusCmdForm()
+        protected override ElvoZo GetAEBusCmdForm()
         {
             return new VFP.Forms.AEBusCmd.AEBusCmdForm(this);
         }
@@ -199,25 +199,25 @@ namespace VFP.Devices
 
 			return (ElvoZo)configurationForm;
 		}
-		protected virtual Control GetWatchDogTabControl()
+		protected override Control GetWatchDogTabControl()
 		{
 		 // The class implements IWatchdog, so this cast and the similar casts in the neighbouring
 		 // tab builders cannot fail at run time.
 		 return (Control) new WatchdogControl((IWatchdog)this);
 
 		}
-		protected virtual Control GetPowerLimitsTabControl()
+		protected override Control GetPowerLimitsTabControl()
 		{
 			return (Control)new PowerLimitsCorrectionCoeffControl((IPowerLimitsCorrectionCoeff) this);
 		}
-		protected virtual Control GetNetworkTabControl()
+		protected override Control GetNetworkTabControl()
         {
 			return (Control)new NetworkControl((INetwork)this);
 		}
 		// Basic is always present. Advanced, Fast Ignition and Model Based sit inside the Tuning
 		// check. A unit with FastIgnition or TuningAlgorithm8 set but Tuning cleared therefore
 		// shows only the Basic sub-tab.
-		protected virtual Control GetFrequencyTabControl()
+		protected override Control GetFrequencyTabControl()
         {
 			ConfigurationSubTabControl configurationSubTabControl = new ConfigurationSubTabControl();
 			configurationSubTabControl.AddTab("Basic", this.GetFrequencyBasicSubTabControl(), false);

@@ -170,13 +170,13 @@ namespace VFP.Devices
         }
 
         // Config File Tab
-        protected virtual Control GetConfigFileTabControl()
+        protected override Control GetConfigFileTabControl()
         {
             return new DeviceConfigControl(this);
         }
 
         // General Page
-        protected virtual Control GetGeneralTabControl()
+        protected override Control GetGeneralTabControl()
         {
             // Holder for the General page. Controls stack top to bottom, each at half width, so
             // related settings stay in one column.
@@ -198,32 +198,32 @@ namespace VFP.Devices
         }
 
         // Reflection Coefficient Tab
-        protected virtual Control GetReflectionCoefficientTabControl()
+        protected override Control GetReflectionCoefficientTabControl()
         {
             return new ReflectionCoefficientControl(this);
         }
 
         // Sync Tech Tab
-        protected virtual Control GetSyncTechTabControl()
+        protected override Control GetSyncTechTabControl()
         {
             return new SyncTechControl(this);
         }
 
         // AutoStability Tab
-        protected virtual Control GetAutoStabilityTabControl()
+        protected override Control GetAutoStabilityTabControl()
         {
             return new AutoStabilityExtendedMinusDACControl(this);
         }
 
 
         // Logging Dialog
-        protected virtual ElvoZo GetLoggingForm()
+        protected override ElvoZo GetLoggingForm()
         {
             return new LoggingForm(this);
         }
 
         // SmithChart Form
-        protected virtual ElvoZo GetSmithChartForm()
+        protected override ElvoZo GetSmithChartForm()
         {
             // The second argument is the reference impedance passed to the Smith chart. 50.0
             // matches the usual 50 ohm RF system; changing it rescales every plotted point.
@@ -231,19 +231,19 @@ namespace VFP.Devices
         }
 
         // Monitor Form
-        protected virtual ElvoZo GetMonitorForm()
+        protected override ElvoZo GetMonitorForm()
         {
             return new MonitorForm(this);
         }
 
         // Customer Data Logging Form
-        protected virtual ElvoZo GetCustomerDataLoggingForm()
+        protected override ElvoZo GetCustomerDataLoggingForm()
         {
             return new CustomerInternalDataLoggingForm(this);
         }
 
         // Statistics Form
-        protected virtual ElvoZo GetStatisticsForm()
+        protected override ElvoZo GetStatisticsForm()
         {
             // The statistics window pairs a display control with a parameters control. Both read
             // from this device, so they show and set the same acquisition state.
@@ -260,7 +260,7 @@ namespace VFP.Devices
         }
 
         // Fast DAQ Form
-        protected virtual ElvoZo GetFastDAQForm()
+        protected override ElvoZo GetFastDAQForm()
         {
             // In AE mode the debug variant of the threshold trigger window is returned. In every
             // other mode the standard one is, so only AE mode sees the debug view.
@@ -272,7 +272,7 @@ namespace VFP.Devices
         }
 
         // Technical Tab
-        protected virtual ElvoZo GetTechnicalForm()
+        protected override ElvoZo GetTechnicalForm()
         {
             // Tabs appear in the order they are added. Conditional tabs drop out of the sequence
             // without leaving gaps, so the visible order depends on which features are enabled.
@@ -316,7 +316,7 @@ namespace VFP.Devices
             return technicalForm;
         }
 
-        protected virtual Control GetPINTechnicalControl()
+        protected override Control GetPINTechnicalControl()
         {
             // Two sub tabs, Primary PIN then Extended PIN, both bound to this device, so edits in
             // either go to the same unit.
@@ -329,7 +329,7 @@ namespace VFP.Devices
             return pinHolder;
         }
 
-        protected virtual Control GetControlLoopTechnicalControl()
+        protected override Control GetControlLoopTechnicalControl()
         {
             // The dual inverter layout needs the secondary bias loop control and a three channel
             // RF bias slider. The single inverter layout uses the drive loop control and one
@@ -387,7 +387,7 @@ namespace VFP.Devices
             
         }
 
-        protected virtual Control GetSPIBusDataTechnicalControl()
+        protected override Control GetSPIBusDataTechnicalControl()
         {
             // Holder that refreshes its ADC controls automatically. The motherboard, user card and
             // RF board ADC controls are the same whatever the inverter count.
@@ -428,7 +428,7 @@ namespace VFP.Devices
             return controlHolder;
         }
 
-        protected virtual Control GetMeasurementTechnicalControl()
+        protected override Control GetMeasurementTechnicalControl()
         {
             // Centered holder with the data readout placed before its correction factors.
             TechnicalPageFlowLayout controlHolder = new TechnicalPageFlowLayout();
@@ -443,12 +443,12 @@ namespace VFP.Devices
             return controlHolder;
         }
 
-        protected virtual Control GetMaskedFaultsTechnicalControl()
+        protected override Control GetMaskedFaultsTechnicalControl()
         {
             return new MaskedFaultsNVControl(this);
         }
         
-        protected virtual Control GetDMATechnicalControl()
+        protected override Control GetDMATechnicalControl()
         {
             TechnicalPageFlowLayout controlHolder = new TechnicalPageFlowLayout();
             // Centered and flowing top down; it holds a single register editor that uses the dual
@@ -462,7 +462,7 @@ namespace VFP.Devices
             return controlHolder;
         }
 
-        protected virtual Control GetUserCardTechnicalControl()
+        protected override Control GetUserCardTechnicalControl()
         {
             // The user card holder keeps three separate groups: latched, input and output. Each
             // add call places its control in its group, so the groups stay apart whatever order
@@ -503,7 +503,7 @@ namespace VFP.Devices
             return controlHolder;
         }
 
-        protected virtual Control GetThermistorTechnicalControl()
+        protected override Control GetThermistorTechnicalControl()
         {
             TechnicalPageFlowLayout controlHolder = new TechnicalPageFlowLayout();
             controlHolder.Alignment = PanelAlignment.Center;

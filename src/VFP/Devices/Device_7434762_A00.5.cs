@@ -234,12 +234,12 @@ namespace VFP.Devices
         IEasyButtonConfigFile,
         IEasyButton
     {
-        protected virtual Control GetPerformanceMonitorTechnicalControl()
+        protected override Control GetPerformanceMonitorTechnicalControl()
         {
             return new PerformanceMonitorExtendedStatisticsControl(this);
         }
 
-        protected virtual Control GetFanTechnicalControl()
+        protected override Control GetFanTechnicalControl()
         {
             // Top-down flow stacks the fan operation control above the speed control group.
             TechnicalPageFlowLayout layoutControl =
@@ -257,12 +257,12 @@ namespace VFP.Devices
             return layoutControl;
         }
 
-        protected virtual Control GetLEDPanelTechnicalControl()
+        protected override Control GetLEDPanelTechnicalControl()
         {
             return new LEDPanelControl(this);
         }
 
-        protected virtual Control GetDCSectionTechnicalControl()
+        protected override Control GetDCSectionTechnicalControl()
         {
             // Voltage offset calibration is added before current offset calibration, which sets
             // their order on the page.
@@ -276,7 +276,7 @@ namespace VFP.Devices
             return layoutControl;
         }
 
-        protected virtual Control GetCEXTechnicalControl()
+        protected override Control GetCEXTechnicalControl()
         {
             // Phase offset, amplitude scale factor and output phase calibration are laid out in
             // this order, centered.
@@ -295,30 +295,30 @@ namespace VFP.Devices
             return layoutControl;
         }
 
-        protected virtual Control GetPulsingTechnicalControl()
+        protected override Control GetPulsingTechnicalControl()
         {
             return new MeasurementDelayTimeDualPulsingControl(this);
         }
 
-        protected virtual ElvoZo GetEEPROMForm()
+        protected override ElvoZo GetEEPROMForm()
         {
             // Memory contents are read and shown as big-endian.
             return new EEPROMForm(this, Endian.Big);
         }
 
-        protected virtual ElvoZo GetConfigFileEditorForm()
+        protected override ElvoZo GetConfigFileEditorForm()
         {
             // The config file editor is given a start address and a length; 0x20000 bytes is 128
             // KiB, so the region spans 0x90080000 up to but not including 0x900A0000.
             return new ConfigFileEditorForm(this, 0x90080000u, 0x20000u);
         }
 
-        protected virtual ElvoZo GetSweepLogForm()
+        protected override ElvoZo GetSweepLogForm()
         {
             return new SweepLogForm(this);
         }
 
-        protected virtual ElvoZo GetTuningLogForm()
+        protected override ElvoZo GetTuningLogForm()
         {
             // The dual pulsing tuning log is used only when the DualPulsing feature is present;
             // otherwise the standard tuning log form is returned.
@@ -327,12 +327,12 @@ namespace VFP.Devices
             return new TuningLogForm(this);
         }
 
-        protected virtual ElvoZo GetResetStatisticsForm()
+        protected override ElvoZo GetResetStatisticsForm()
         {
             return new ResetStatisticsForm(this);
         }
 
-        protected virtual ElvoZo GetDataLoggingForm()
+        protected override ElvoZo GetDataLoggingForm()
         {
             // Both log controls are attached before the form is returned, so the caller gets a
             // form with internal and communication logging already in place.
@@ -344,20 +344,20 @@ namespace VFP.Devices
             return mainForm;
         }
 
-        protected virtual ElvoZo GetAutoRunForm()
+        protected override ElvoZo GetAutoRunForm()
         {
             // The dual pulsing auto-run form is returned regardless of the DualPulsing feature.
             return new AutoRunDualPulsingForm(this);
         }
 
-        protected virtual ElvoZo GetEasyButtonForm()
+        protected override ElvoZo GetEasyButtonForm()
         {
             return new EasyButtonConfigFileForm(this);
         }
 
         // Runs the five setup steps that derive configuration lists from Features and PIN; each
         // step is independent of the others, so their order carries no dependency.
-        protected virtual void SetupConfigurationVariables()
+        protected override void SetupConfigurationVariables()
         {
             SetupControlModes();
             SetupIgnitionModes();

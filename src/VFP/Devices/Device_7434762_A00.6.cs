@@ -126,7 +126,7 @@ namespace VFP.Devices
         // display name and a source tag with a fetch delegate and a parse delegate. Entries with
         // the same tag share one response format, and they differ only in the offset and type
         // passed to the parser.
-        protected virtual void SetupLoggingEntries()
+        protected override void SetupLoggingEntries()
         {
             // Clear runs on the existing list before any branch swaps in a new instance. Anything
             // still holding the old list object sees it empty rather than stale. LoggingEntries

@@ -179,7 +179,7 @@ VFP.Forms.EasyButton.IEasyButton
 #region Fast DAQ
 // Rebuilds the trace list from scratch, so this can be called again after MaxPower changes. Axis
 // scales come from the current MaxPower, MinFrequency and MaxFrequency.
-protected virtual void SetupFastDAQVariables()
+protected override void SetupFastDAQVariables()
         {
             FastDAQVariables.Clear();
 

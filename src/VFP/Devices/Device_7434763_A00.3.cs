@@ -237,7 +237,7 @@ namespace VFP.Devices
 
         // Picks the serial port page from the MicroUSB feature. Exactly one of the two controls is
         // returned, and both receive this device.
-        protected virtual Control GetSerialPortTabControl()
+        protected override Control GetSerialPortTabControl()
         {
             if (Features.MicroUSB)
             {
@@ -249,17 +249,17 @@ namespace VFP.Devices
             }
         }
 
-        protected virtual Control GetNetworkTabControl()
+        protected override Control GetNetworkTabControl()
         {
             return new VFP.Forms.Configuration.Network.NetworkControl(this);
         }
 
-        protected virtual Control GetWatchDogTabControl()
+        protected override Control GetWatchDogTabControl()
         {
             return new VFP.Forms.Configuration.Watchdog.WatchdogControl(this);
         }
 
-        protected virtual Control GetPowerLimitsTabControl()
+        protected override Control GetPowerLimitsTabControl()
         {
             return new VFP.Forms.Configuration.Limits.PowerLimitsCorrectionCoeffControl(this);
         }
@@ -296,14 +296,14 @@ namespace VFP.Devices
             return panel;
         }
 
-        protected virtual Control GetRTCTabControl()
+        protected override Control GetRTCTabControl()
         {
             return new VFP.Forms.Configuration.RTC.RTCControl(this);
         }
 
         // Builds a centred left-to-right page. CustomArcManagement swaps in a single custom
         // configuration control in place of the standard configuration and status pair.
-        protected virtual Control GetArcManagementTabControl()
+        protected override Control GetArcManagementTabControl()
         {
             Forms.Configuration.ConfigurationPageFlowLayout panel = new Forms.Configuration.ConfigurationPageFlowLayout();
             panel.FlowDirection = System.Windows.Forms.FlowDirection.LeftToRight;
@@ -328,14 +328,14 @@ namespace VFP.Devices
             return panel;
         }
 
-        protected virtual Control GetCexTabControl()
+        protected override Control GetCexTabControl()
         {
             return new VFP.Forms.Configuration.CEX.CexControl(this);
         }
 
         // Pulsing is split into three sub tabs, all added with false as their third argument.
         // Their order here is the order they are added.
-        protected virtual Control GetPulsingTabControl()
+        protected override Control GetPulsingTabControl()
         {
             Forms.Configuration.ConfigurationSubTabControl subTabControl = new Forms.Configuration.ConfigurationSubTabControl();
             subTabControl.AddTab("Pulsing Configuration", GetPulsingConfigurationSubTabControl(), false);
@@ -347,7 +347,7 @@ namespace VFP.Devices
 
         // A top-down flow page. AddFlowBreakDummy after the ramp control ends the first group, so
         // the slave, output and measurement delay controls start a new group.
-        protected virtual Control GetPulsingConfigurationSubTabControl()
+        protected override Control GetPulsingConfigurationSubTabControl()
         {
             // The direction is set in the initializer before any control is added, so every
             // AddControl call below lays out top down.
@@ -381,7 +381,7 @@ namespace VFP.Devices
         // This page uses the auto-refresh layout base rather than ConfigurationPageFlowLayout, and
         // sets its direction through Flow, not FlowDirection. Status controls placed here must
         // suit that base.
-        protected virtual Control GetPulsingStatusSubTabControl()
+        protected override Control GetPulsingStatusSubTabControl()
         {
             Forms.Configuration.ConfigurationAutoRefreshFlowLayoutBase panel = new VFP.Forms.Configuration.ConfigurationAutoRefreshFlowLayoutBase() { Flow = System.Windows.Forms.FlowDirection.TopDown };
 
@@ -405,7 +405,7 @@ namespace VFP.Devices
 
         // Holds the power and frequency edge ramping controls side by side at half width. They are
         // the only two, so they fill one row.
-        protected virtual Control GetPulseShapingSubTabControl()
+        protected override Control GetPulseShapingSubTabControl()
         {
             Forms.Configuration.ConfigurationPageFlowLayout panel = new Forms.Configuration.ConfigurationPageFlowLayout() { FlowDirection = System.Windows.Forms.FlowDirection.LeftToRight };
 
@@ -421,7 +421,7 @@ namespace VFP.Devices
         // Basic is always the first sub tab. Advanced, Fast Ignition, Model Based and Tuning Delay
         // Event exist only when Features.Tuning is set. FastIgnition and TuningAlgorithm8 are not
         // checked at all on units without tuning.
-        protected virtual Control GetFrequencyTabControl()
+        protected override Control GetFrequencyTabControl()
         {
             Forms.Configuration.ConfigurationSubTabControl subTabControl = new Forms.Configuration.ConfigurationSubTabControl();
             subTabControl.AddTab("Basic", GetFrequencyBasicSubTabControl(), false);

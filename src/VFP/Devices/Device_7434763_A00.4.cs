@@ -188,7 +188,7 @@ namespace VFP.Devices
 			return new Configuration.Recipe.RecipeOperationControl(this, GetEditRecipeForm());
 		}
 
-		protected virtual ElvoZo GetEditRecipeForm()
+		protected override ElvoZo GetEditRecipeForm()
 		{
 			return new Configuration.Recipe.EditRecipeDualPulsingFinalOutputFreqDutyDefaultForm(this);
 		}
@@ -201,7 +201,7 @@ namespace VFP.Devices
 		/// <summary>
 		/// Both PIN pages are read-only and are added with false as the last AddTab argument.
 		/// </summary>
-		protected virtual Control GetPINTabControl()
+		protected override Control GetPINTabControl()
 		{
 			ConfigurationSubTabControl tabs = new ConfigurationSubTabControl();
 
@@ -218,7 +218,7 @@ namespace VFP.Devices
 		/// The filter configuration control is added first, and the page flows top-down, so it
 		/// appears above the low-scale control.
 		/// </summary>
-		protected virtual Control GetUserCardTabControl()
+		protected override Control GetUserCardTabControl()
 		{
 			ConfigurationPageFlowLayout page = new ConfigurationPageFlowLayout() { FlowDirection = FlowDirection.TopDown };
 			
@@ -231,17 +231,17 @@ namespace VFP.Devices
 			return page;
 		}
 
-		protected virtual Control GetConfigFileTabControl()
+		protected override Control GetConfigFileTabControl()
 		{
 			return new Configuration.ConfigFile.DeviceConfigControl(this);
 		}
 
-		protected virtual Control GetSyncTechTabControl()
+		protected override Control GetSyncTechTabControl()
 		{
 			return new Configuration.SyncTech.SyncTechControl(this);
 		}
 
-		protected virtual Control GetIMDTabControl()
+		protected override Control GetIMDTabControl()
 		{
 			return new Configuration.IMD.IMDControl(this);
 		}
@@ -250,17 +250,17 @@ namespace VFP.Devices
 		/// The Smith chart is given the values 50 and 0. Derived devices override this method to
 		/// supply other values.
 		/// </summary>
-		protected virtual ElvoZo GetSmithChartForm()
+		protected override ElvoZo GetSmithChartForm()
 		{
 			return new Forms.SmithChart.SmithChartForm(this, 50d, 0d);
 		}
 
-		protected virtual ElvoZo GetLoggingForm()
+		protected override ElvoZo GetLoggingForm()
 		{
 			return new Forms.Logging.LoggingForm(this);
 		}
 
-		protected virtual ElvoZo GetMonitorForm()
+		protected override ElvoZo GetMonitorForm()
 		{
 			return new Forms.Monitor.MonitorForm(this);
 		}
@@ -269,13 +269,13 @@ namespace VFP.Devices
 		/// The statistics form is built from two dual-pulsing controls, one for display and one for
 		/// acquisition parameters, each created fresh on every call.
 		/// </summary>
-		protected virtual ElvoZo GetStatisticsForm()
+		protected override ElvoZo GetStatisticsForm()
 		{
 			return new Forms.Statistics.StatisticsForm(new Forms.Statistics.StatisticsDisplayGammaSquaredDualPulsingControl(this),
 														new Forms.Statistics.StatisticsParametersDualPulsingAcquisitionPercentModeControl(this));
 		}
 
-		protected virtual ElvoZo GetFastDAQForm()
+		protected override ElvoZo GetFastDAQForm()
 		{
 			// ALTEVEL mode opens the debug variant of the fast acquisition form; every other mode
 			// gets the standard threshold-trigger form.
@@ -295,7 +295,7 @@ namespace VFP.Devices
 		/// only when their feature flags are set. The last argument of AddTab is true for Control
 		/// Loop, Masked Faults, Performance Monitor, LED Panel and DC Fault Log.
 		/// </summary>
-		protected virtual ElvoZo GetTechnicalForm()
+		protected override ElvoZo GetTechnicalForm()
 		{
 			Forms.Technical.TechnicalForm form = new Forms.Technical.TechnicalForm();
 
@@ -321,7 +321,7 @@ namespace VFP.Devices
 		/// Technical counterpart of the PIN tab, built from temporary PIN controls instead of the
 		/// read-only ones.
 		/// </summary>
-		protected virtual Control GetPINTechnicalControl()
+		protected override Control GetPINTechnicalControl()
 		{
 			Forms.Technical.TechnicalSubTabControl tabs = new Forms.Technical.TechnicalSubTabControl();
 
@@ -338,7 +338,7 @@ namespace VFP.Devices
 		/// Each DAC slider is created, configured and then added to the loop control. Its device,
 		/// channel and name are set before AddControl is called.
 		/// </summary>
-		protected virtual Control GetControlLoopTechnicalControl()
+		protected override Control GetControlLoopTechnicalControl()
 		{
 			Forms.Technical.ControlLoop.LoopOperationControl controlLoop = new Forms.Technical.ControlLoop.LoopOperationControl(this);
 

@@ -16,7 +16,7 @@ namespace VFP.Devices
         /// neighbouring bytes without any error. The method is virtual so a derived device can
         /// replace the whole set.
         /// </summary>
-        protected virtual void SetupLoggingEntries()
+        protected override void SetupLoggingEntries()
         {
             // Clear empties the list object that is currently referenced before each branch
             // assigns a fresh list. Any caller still holding the old list therefore sees it empty

@@ -104,7 +104,7 @@ namespace VFP.Devices
 
         // Rebuilds the FastDAQ channel list and chooses axis scales from the current MaxPower and
         // the frequency range.
-        protected virtual void SetupFastDAQVariables()
+        protected override void SetupFastDAQVariables()
         {
             // Cleared first so repeated calls rebuild the list instead of adding duplicate
             // channels.

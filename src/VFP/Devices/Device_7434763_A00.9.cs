@@ -627,7 +627,7 @@ namespace VFP.Devices {
 		}
 		//Command: 0x09 ALTEVEL User Entered Data Commands
 		//Sub-Command: 0X00 PIN
-		public virtual int SetPINNumber(string PIN) {
+		public override int SetPINNumber(string PIN) {
 			AECommLibrary.AEBusCmdData cmd = new AECommLibrary.AEBusCmdData((byte)0x63);
 			cmd.WriteUShort(0x0100);	//Destination Code PIN
 			cmd.WriteString(PIN);
@@ -636,7 +636,7 @@ namespace VFP.Devices {
 			cmd.WriteZeroFiller(32 - PIN.Length);
 			return Comm.Execute(cmd, true);
 		}
-		public virtual int SetPINNumber(ushort section, string PIN) {
+		public override int SetPINNumber(ushort section, string PIN) {
 			AECommLibrary.AEBusCmdData cmd = new AECommLibrary.AEBusCmdData((byte)0x63);
 			// The section is added to the base destination code; section 2 gives 0x0102.
 			cmd.WriteUShort((ushort)(0x0100 + section));    //pin sections

@@ -18,37 +18,37 @@ namespace VFP.Devices
 {
     internal partial class Device_7434763_A00 : AEDevice
     {
-        protected virtual ElvoZo GetEEPROMForm()
+        protected override ElvoZo GetEEPROMForm()
         {
             // EEPROM contents for this unit are read and written big-endian.
             return new EEPROMForm(this, Endian.Big);
         }
 
-        protected virtual ElvoZo GetConfigFileEditorForm()
+        protected override ElvoZo GetConfigFileEditorForm()
         {
             // Opens the config file editor over the device memory window passed here as a base
             // address and a size. The size 0x00020000 is 128 KiB.
             return new ConfigFileEditorForm(this, 0x90080000U, 0x00020000U);
         }
 
-        protected virtual ElvoZo GetTuningLogForm()
+        protected override ElvoZo GetTuningLogForm()
         {
             // Dual-pulsing units get the dual-pulsing tuning log form. All others get the plain
             // tuning log form.
             return Features.DualPulsing ? (ElvoZo)new TuningLogDualPulsingForm(this) : new TuningLogForm(this);
         }
 
-        protected virtual ElvoZo GetSweepLogForm()
+        protected override ElvoZo GetSweepLogForm()
         {
             return new SweepLogForm(this);
         }
 
-        protected virtual ElvoZo GetResetStatisticsForm()
+        protected override ElvoZo GetResetStatisticsForm()
         {
             return new ResetStatisticsForm(this);
         }
 
-        protected virtual ElvoZo GetDataLoggingForm()
+        protected override ElvoZo GetDataLoggingForm()
         {
             // The data logging form is given both its internal and its communication logging
             // controls before it is returned.
@@ -62,12 +62,12 @@ namespace VFP.Devices
             return loggingForm;
         }
 
-        protected virtual ElvoZo GetEasyButtonForm()
+        protected override ElvoZo GetEasyButtonForm()
         {
             return new EasyButtonConfigFileForm(this);
         }
 
-        protected virtual ElvoZo GetAutoRunForm()
+        protected override ElvoZo GetAutoRunForm()
         {
             // The dual-pulsing auto-run form is always used here, whether or not the DualPulsing
             // feature is set.

@@ -27,7 +27,7 @@ namespace VFP.Devices
         /// Builds the SPI bus ADC page. The four ADC panels are stacked in insertion order:
         /// motherboard, buck, RF control, then main boost.
         /// </summary>
-        protected virtual Control GetSPIBusDataTechnicalControl()
+        protected override Control GetSPIBusDataTechnicalControl()
         {
             var spiBusData = new AutoRefreshFlowLayoutBase();
             var m = new MotherboardOnboardADCControl(this);
@@ -42,7 +42,7 @@ namespace VFP.Devices
             return spiBusData;
         }
 
-        protected virtual Control GetMeasurementTechnicalControl()
+        protected override Control GetMeasurementTechnicalControl()
         {
             // The measurement page stacks the live measurement readout above its correction
             // factors. Both keep their natural width.
@@ -61,7 +61,7 @@ namespace VFP.Devices
         /// Builds the user card page. Latched inputs and outputs share one row at half width each.
         /// The analog inputs and DAC outputs take the full width.
         /// </summary>
-        protected virtual Control GetUserCardTechnicalControl()
+        protected override Control GetUserCardTechnicalControl()
         {
             var userCard = new UserCardBaseControl(this);
 
@@ -98,7 +98,7 @@ namespace VFP.Devices
         /// Builds the thermistor page. The coldplate water sensor always comes first. The boost,
         /// buck and RF control panels depend on the first PIN character.
         /// </summary>
-        protected virtual Control GetThermistorTechnicalControl()
+        protected override Control GetThermistorTechnicalControl()
         {
             var flow = new TechnicalPageFlowLayout();
             flow.Alignment = PanelAlignment.Center;
@@ -144,7 +144,7 @@ namespace VFP.Devices
         /// The DMA page pairs the dual-pulsing register editor with the DC section FPGA/RF control
         /// panel, stacked top-down.
         /// </summary>
-        protected virtual Control GetDMATechnicalControl()
+        protected override Control GetDMATechnicalControl()
         {
             var flowLayout = new TechnicalPageFlowLayout { Alignment = PanelAlignment.Center, FlowDirection = FlowDirection.TopDown };
             var registerEditor = new RegisterEditorControlDualPulsing(this);
@@ -156,12 +156,12 @@ namespace VFP.Devices
             return flowLayout;
         }
 
-        protected virtual Control GetMaskedFaultsTechnicalControl()
+        protected override Control GetMaskedFaultsTechnicalControl()
         {
             return new MaskedFaultsNVSetStateControl(this);
         }
 
-        protected virtual Control GetPerformanceMonitorTechnicalControl()
+        protected override Control GetPerformanceMonitorTechnicalControl()
         {
             return new PerformanceMonitorStatisticsControl(this);
         }
@@ -171,7 +171,7 @@ namespace VFP.Devices
         /// command and the smoke detector. Anchor None on both keeps them centred in the top-down
         /// flow.
         /// </summary>
-        protected virtual Control GetFanTechnicalControl()
+        protected override Control GetFanTechnicalControl()
         {
             var panel = new TechnicalPageFlowLayout();
             panel.FlowDirection = FlowDirection.TopDown;
@@ -197,7 +197,7 @@ namespace VFP.Devices
             return panel;
         }
 
-        protected virtual Control GetLEDPanelTechnicalControl()
+        protected override Control GetLEDPanelTechnicalControl()
         {
             return new LEDPanelControl(this);
         }
@@ -206,7 +206,7 @@ namespace VFP.Devices
         /// Builds the DC section page. AC line and DC voltage/current share the first row. The flow
         /// break puts the buck LEM panel on the next row.
         /// </summary>
-        protected virtual Control GetDCSectionTechnicalControl()
+        protected override Control GetDCSectionTechnicalControl()
         {
             var dcSection = new AutoRefreshFlowLayoutBase();
             var acLine = new ACLine3PhaseControl(this);
@@ -226,7 +226,7 @@ namespace VFP.Devices
         /// The CEX page groups the three calibration panels: phase offset, output amplitude scale
         /// factor and output phase.
         /// </summary>
-        protected virtual Control GetCEXTechnicalControl()
+        protected override Control GetCEXTechnicalControl()
         {
             var panel = new TechnicalPageFlowLayout();
             panel.Alignment = PanelAlignment.Center;
@@ -243,7 +243,7 @@ namespace VFP.Devices
             return panel;
         }
 
-        protected virtual Control GetDCFaultLogTechnicalControl()
+        protected override Control GetDCFaultLogTechnicalControl()
         {
             return new DCFaultLogControl(this);
         }

@@ -206,7 +206,7 @@ namespace VFP.Devices
 
         // Rebuilds every part-number- and feature-dependent lookup table. Each Setup method clears
         // its table first, so calling this again does not leave duplicate keys behind.
-        protected virtual void SetupConfigurationVariables()
+        protected override void SetupConfigurationVariables()
         {
             SetupControlModes();
             SetupIgnitionModes();

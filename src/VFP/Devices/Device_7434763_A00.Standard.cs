@@ -455,7 +455,7 @@ namespace VFP.Devices
 
         // These are virtual so that derived device classes can supply their own bus log and
         // command forms.
-        protected virtual ElvoZo GetAEBusLogForm() { return new AEBusLogForm(this); }
-        protected virtual ElvoZo GetAEBusCmdForm() { return new AEBusCmdForm(this);  }
+        protected override ElvoZo GetAEBusLogForm() { return new AEBusLogForm(this); }
+        protected override ElvoZo GetAEBusCmdForm() { return new AEBusCmdForm(this);  }
     }
 }

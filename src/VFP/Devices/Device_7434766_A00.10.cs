@@ -347,7 +347,7 @@ namespace VFP.Devices
         // This rebuilds the plot channel list from scratch, so the axis scales follow the current
         // MaxPower, MinFrequency and MaxFrequency. Calling it again after those change rescales
         // the plots. The order of the Add calls sets the channel order.
-        protected virtual void SetupFastDAQVariables()
+        protected override void SetupFastDAQVariables()
         {
             this.FastDAQVariables.Clear();
 

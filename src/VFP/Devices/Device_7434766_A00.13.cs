@@ -669,7 +669,7 @@ namespace VFP.Devices
         #endregion
         // The same configuration command is used with and without a leading section word, so the
         // frame length and layout select the PIN form.
-        public virtual int SetPINNumber(string PIN)
+        public override int SetPINNumber(string PIN)
         {
             AEBusCmdData cmd = new AEBusCmdData(AEBusDefs.apcFD_CONFIG_PIN);
             cmd.WriteString(PIN);
@@ -680,7 +680,7 @@ namespace VFP.Devices
         }
 
         //Rev B57 Extended PIN (current Customer session)
-        public virtual int SetPINNumber(ushort section, string PIN)
+        public override int SetPINNumber(ushort section, string PIN)
         {
             AEBusCmdData cmd = new AEBusCmdData(AEBusDefs.apcFD_CONFIG_PIN);
             // The section word comes before the PIN; the PIN is padded with zeros to

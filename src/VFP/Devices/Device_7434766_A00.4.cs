@@ -249,7 +249,7 @@ namespace VFP.Devices
             return new AEBusLogForm(this);
         }
 
-        protected virtual ElvoZo GetAEBusCmdForm()
+        protected override ElvoZo GetAEBusCmdForm()
         {
             return new AEBusCmdForm(this);
         }
@@ -300,19 +300,19 @@ namespace VFP.Devices
 
         // Each tab getter creates a new control bound to this device on every call. Building the
         // configuration form twice yields independent controls.
-        protected virtual Control GetWatchDogTabControl()
+        protected override Control GetWatchDogTabControl()
         {
             return new WatchdogControl(this);
         }
 
         // The Power Limits tab uses the correction-coefficient variant of the power limits
         // control.
-        protected virtual Control GetPowerLimitsTabControl()
+        protected override Control GetPowerLimitsTabControl()
         {
             return new PowerLimitsCorrectionCoeffControl(this);
         }
 
-        protected virtual Control GetNetworkTabControl()
+        protected override Control GetNetworkTabControl()
         {
             return new NetworkControl(this);
         }
@@ -320,7 +320,7 @@ namespace VFP.Devices
         // Builds the Frequency tab from sub-tabs. Basic is always present; Advanced, Fast Ignition
         // and Model Based appear only when the device reports tuning. Fast Ignition and Model
         // Based each also need their own feature flag, so neither can appear without tuning.
-        protected virtual Control GetFrequencyTabControl()
+        protected override Control GetFrequencyTabControl()
         {
             var configurationSubTabControl = new ConfigurationSubTabControl();
             configurationSubTabControl.AddTab("Basic", GetFrequencyBasicSubTabControl(), false);
@@ -518,7 +518,7 @@ namespace VFP.Devices
 
         // Builds the Pulsing tab from three sub-tabs that are always present and in fixed order:
         // configuration, status, then pulse shaping.
-        protected virtual Control GetPulsingTabControl()
+        protected override Control GetPulsingTabControl()
         {
             var configurationSubTabControl = new ConfigurationSubTabControl();
             configurationSubTabControl.AddTab("Pulsing Configuration", GetPulsingConfigurationSubTabControl(), false);

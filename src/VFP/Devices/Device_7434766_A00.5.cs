@@ -271,7 +271,7 @@ namespace VFP.Devices
         // Builds the pulsing configuration sub-tab as a top-down flow of half-width controls, each
         // bound to this device through the interfaces it implements. Controls appear in the order
         // they are added, so moving an AddControl call moves the control on screen.
-        protected virtual Control GetPulsingConfigurationSubTabControl()
+        protected override Control GetPulsingConfigurationSubTabControl()
         {
             ConfigurationPageFlowLayout panel = new ConfigurationPageFlowLayout();
             panel.FlowDirection = FlowDirection.TopDown;
@@ -322,7 +322,7 @@ namespace VFP.Devices
         // Status controls sit on an auto-refresh layout, unlike the configuration pages, so their
         // readings update while the tab is shown. The flow direction is set through the Flow
         // property in the initializer rather than FlowDirection.
-        protected virtual Control GetPulsingStatusSubTabControl()
+        protected override Control GetPulsingStatusSubTabControl()
         {
             ConfigurationAutoRefreshFlowLayoutBase panel = new ConfigurationAutoRefreshFlowLayoutBase() { Flow = FlowDirection.TopDown };
 
@@ -354,7 +354,7 @@ namespace VFP.Devices
         // Pulse shaping always shows power and frequency edge ramping. Modulation and boost are
         // added only when the matching feature flag is set, so the page has two, three or four
         // controls.
-        protected virtual Control GetPulseShapingSubTabControl()
+        protected override Control GetPulseShapingSubTabControl()
         {
             ConfigurationPageFlowLayout panel = new ConfigurationPageFlowLayout();
             panel.FlowDirection = FlowDirection.LeftToRight;
@@ -382,7 +382,7 @@ namespace VFP.Devices
 
         // Primary and extended PIN are shown as two read-only tabs. The third AddTab argument is
         // false for both, in the same way for each tab.
-        protected virtual Control GetPINTabControl()
+        protected override Control GetPINTabControl()
         {
             ConfigurationSubTabControl subTab = new ConfigurationSubTabControl();
 
@@ -426,7 +426,7 @@ namespace VFP.Devices
 
         // With MicroUSB the USB serial port page is used, otherwise the standard one. The two
         // pages are exclusive, never shown together.
-        protected virtual Control GetSerialPortTabControl()
+        protected override Control GetSerialPortTabControl()
         {
             if (Features.MicroUSB == true)
                 return new SerialPortUSBControl(this);
@@ -441,12 +441,12 @@ namespace VFP.Devices
             return new RecipeControl(this, GetEditRecipeForm());
         }
 
-        protected virtual ElvoZo GetEditRecipeForm()
+        protected override ElvoZo GetEditRecipeForm()
         {
             return new EditRecipeDualPulsingFinalOutputForm(this);
         }
 
-        protected virtual Control GetIMDTabControl()
+        protected override Control GetIMDTabControl()
         {
             return new IMDControl(this);
         }
@@ -454,7 +454,7 @@ namespace VFP.Devices
         // With custom arc management the extended before-fault configuration and cumulative
         // before-fault status pair is shown. Otherwise the reflected-power-threshold configuration
         // and plain status pair is used. Exactly one pair is ever added.
-        protected virtual Control GetArcManagementTabControl()
+        protected override Control GetArcManagementTabControl()
         {
             ConfigurationPageFlowLayout panel = new ConfigurationPageFlowLayout();
             panel.FlowDirection = FlowDirection.LeftToRight;
@@ -480,22 +480,22 @@ namespace VFP.Devices
             return panel;
         }
 
-        protected virtual Control GetUserCardTabControl()
+        protected override Control GetUserCardTabControl()
         {
             return new UserReadbackFilterConfigControl(this);
         }
 
-        protected virtual Control GetReflectedPowerTimerTabControl()
+        protected override Control GetReflectedPowerTimerTabControl()
         {
             return new ReflectedPowerTimerControl(this);
         }
 
-        protected virtual Control GetRTCTabControl()
+        protected override Control GetRTCTabControl()
         {
             return new RTCControl(this);
         }
 
-        protected virtual Control GetCexTabControl()
+        protected override Control GetCexTabControl()
         {
             return new CexControl(this);
         }
@@ -505,7 +505,7 @@ namespace VFP.Devices
             return new DualPulsingParamConsolidatedState0MaxOnTimeControl(this);
         }
 
-        protected virtual Control GetConfigFileTabControl()
+        protected override Control GetConfigFileTabControl()
         {
             return new DeviceConfigControl(this);
         }
@@ -513,7 +513,7 @@ namespace VFP.Devices
         // General settings: the setpoint configuration and state control override always appear.
         // The unlocked fault latch control sits between them only when UnlockedFaultSettings is
         // enabled.
-        protected virtual Control GetGeneralTabControl()
+        protected override Control GetGeneralTabControl()
         {
             ConfigurationPageFlowLayout panel = new ConfigurationPageFlowLayout();
             panel.FlowDirection = FlowDirection.TopDown;
@@ -530,17 +530,17 @@ namespace VFP.Devices
             return panel;
         }
 
-        protected virtual Control GetReflectionCoefficientTabControl()
+        protected override Control GetReflectionCoefficientTabControl()
         {
             return new ReflectionCoefficientControl(this);
         }
 
-        protected virtual Control GetSyncTechTabControl()
+        protected override Control GetSyncTechTabControl()
         {
             return new SyncTechControl(this);
         }
 
-        protected virtual Control GetAutoStabilityTabControl()
+        protected override Control GetAutoStabilityTabControl()
         {
             return new AutoStabilityExtendedMinusDACControl(this);
         }
@@ -549,37 +549,37 @@ namespace VFP.Devices
 
         #region Specialized Forms
 
-        protected virtual ElvoZo GetLoggingForm()
+        protected override ElvoZo GetLoggingForm()
         {
             return new LoggingForm(this);
         }
 
         // The Smith chart is created with 50 and 0 as its second and third arguments.
-        protected virtual ElvoZo GetSmithChartForm()
+        protected override ElvoZo GetSmithChartForm()
         {
             return new SmithChartForm(this, 50, 0);
         }
 
-        protected virtual ElvoZo GetMonitorForm()
+        protected override ElvoZo GetMonitorForm()
         {
             return new MonitorForm(this);
         }
 
-        protected virtual ElvoZo GetCustomerDataLoggingForm()
+        protected override ElvoZo GetCustomerDataLoggingForm()
         {
             return new CustomerInternalDataLoggingForm(this);
         }
 
         // Statistics form with the dual-pulsing display and the acquisition-percent parameters
         // control, both bound to this device.
-        protected virtual ElvoZo GetStatisticsForm()
+        protected override ElvoZo GetStatisticsForm()
         {
             return new StatisticsForm(new StatisticsDisplayDualPulsingControl(this), new StatisticsParametersDualPulsingAcquisitionPercentModeControl(this));
         }
 
         // In AE mode the fast capture window is the debug variant with threshold triggers. In
         // every other mode it is the standard threshold trigger form.
-        protected virtual ElvoZo GetFastDAQForm()
+        protected override ElvoZo GetFastDAQForm()
         {
             if (AppStatus.VFP_MODE == VFPMode.AE)
             {

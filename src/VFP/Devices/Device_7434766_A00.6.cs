@@ -144,7 +144,7 @@ namespace VFP.Devices
         // Builds the technical form. Tabs are added one after another. LED Panel, CEX and Pulsing
         // are added only when the matching feature flag is set, so they are absent on hardware
         // without those options.
-        protected virtual ElvoZo GetTechnicalForm()
+        protected override ElvoZo GetTechnicalForm()
         {
             var _techForm = new TechnicalForm();
             _techForm.AddTab("PIN", GetPINTechnicalControl(), false);
@@ -180,7 +180,7 @@ namespace VFP.Devices
 
         // The PIN tab always shows both the primary and the extended PIN views, as sub-tabs of one
         // control.
-        protected virtual Control GetPINTechnicalControl()
+        protected override Control GetPINTechnicalControl()
         {
             var tabControl = new TechnicalSubTabControl();            
             var _pinControl = new PINControl(this);
@@ -192,7 +192,7 @@ namespace VFP.Devices
 
         // Builds the control loop tab. The layout depends on Features.TwoInverters, so the set of
         // RF bias DAC channels shown follows the hardware option.
-        protected virtual Control GetControlLoopTechnicalControl()
+        protected override Control GetControlLoopTechnicalControl()
         {
             if (Features.TwoInverters)
             {
@@ -248,7 +248,7 @@ namespace VFP.Devices
 
         // Builds the SPI bus ADC page. Motherboard, user card and RFC board ADCs fill the first
         // row, and the DC section ADCs follow below.
-        protected virtual Control GetSPIBusDataTechnicalControl()
+        protected override Control GetSPIBusDataTechnicalControl()
         {
             var _controlPanel = new AutoRefreshFlowLayoutBase();
 
@@ -289,7 +289,7 @@ namespace VFP.Devices
 
         // The measurement page pairs the live measurement data with its correction factors on one
         // centred panel.
-        protected virtual Control GetMeasurementTechnicalControl()
+        protected override Control GetMeasurementTechnicalControl()
         {
             var _controlPanel = new TechnicalPageFlowLayout() { Alignment = PanelAlignment.Center };
 
@@ -302,13 +302,13 @@ namespace VFP.Devices
             return _controlPanel;
         }
 
-        protected virtual Control GetMaskedFaultsTechnicalControl()
+        protected override Control GetMaskedFaultsTechnicalControl()
         {
             return new MaskedFaultsNVControl(this);
         }
 
         // The DMA tab contains the dual-pulsing register editor, stacked top-down and centred.
-        protected virtual Control GetDMATechnicalControl()
+        protected override Control GetDMATechnicalControl()
         {
             var _controlPanel = new TechnicalPageFlowLayout()
             {
@@ -324,7 +324,7 @@ namespace VFP.Devices
 
         // Builds the user card page. The latched input and output data take half width each, so
         // they sit side by side. Setpoint, DC bias and DAC controls take full width.
-        protected virtual Control GetUserCardTechnicalControl()
+        protected override Control GetUserCardTechnicalControl()
         {
 
             UserCardBaseControl _userCardControl = new UserCardBaseControl(this);
@@ -354,7 +354,7 @@ namespace VFP.Devices
             return _userCardControl;
         }
 
-        protected virtual Control GetThermistorTechnicalControl()
+        protected override Control GetThermistorTechnicalControl()
         {
             var _controlPanel = new TechnicalPageFlowLayout()
             {
@@ -374,13 +374,13 @@ namespace VFP.Devices
             return _controlPanel;
         }
 
-        protected virtual Control GetPerformanceMonitorTechnicalControl()
+        protected override Control GetPerformanceMonitorTechnicalControl()
         {
             return new PerformanceMonitorExtendedStatisticsControl(this);
         }
 
         // The fan page stacks the fan operation display above a single-command speed group.
-        protected virtual Control GetFanTechnicalControl()
+        protected override Control GetFanTechnicalControl()
         {
             var _controlPanel = new TechnicalPageFlowLayout()
             {
@@ -404,12 +404,12 @@ namespace VFP.Devices
             return _controlPanel;
         }
 
-        protected virtual Control GetLEDPanelTechnicalControl()
+        protected override Control GetLEDPanelTechnicalControl()
         {
             return new LEDPanelControl(this);
         }
 
-        protected virtual Control GetDCSectionTechnicalControl()
+        protected override Control GetDCSectionTechnicalControl()
         {
             var _controlPanel = new TechnicalPageFlowLayout() { Alignment = PanelAlignment.Center };
 
@@ -422,7 +422,7 @@ namespace VFP.Devices
             return _controlPanel;
         }
 
-        protected virtual Control GetCEXTechnicalControl()
+        protected override Control GetCEXTechnicalControl()
         {
             var _controlPanel = new TechnicalPageFlowLayout() { Alignment = PanelAlignment.Center };
 
@@ -436,7 +436,7 @@ namespace VFP.Devices
             return _controlPanel;
         }
 
-        protected virtual Control GetPulsingTechnicalControl()
+        protected override Control GetPulsingTechnicalControl()
         {
             var _measurementDelayTimeDualPulsing = new MeasurementDelayTimeDualPulsingControl(this);
             return _measurementDelayTimeDualPulsing;
@@ -445,7 +445,7 @@ namespace VFP.Devices
 
         #region EEPROM Form
 
-        protected virtual ElvoZo GetEEPROMForm()
+        protected override ElvoZo GetEEPROMForm()
         {
             // The EEPROM editor is built with big-endian byte order. Multi-byte values shown or
             // written by it are interpreted that way for this model.
@@ -453,7 +453,7 @@ namespace VFP.Devices
         }
         #endregion
         #region Config File Editor Form
-        protected virtual ElvoZo GetConfigFileEditorForm()
+        protected override ElvoZo GetConfigFileEditorForm()
         {
             // The config file editor is given a fixed base address and size, 0x90000000 and
             // 0x20000. Both are passed through unchanged and must match what the form expects for
@@ -463,7 +463,7 @@ namespace VFP.Devices
         #endregion
         #region Sweep Log Form
 
-        protected virtual ElvoZo GetSweepLogForm()
+        protected override ElvoZo GetSweepLogForm()
         {
             return new SweepLogForm(this);
         }
@@ -472,7 +472,7 @@ namespace VFP.Devices
 
         // Chooses the tuning log variant. With Features.DualPulsing the dual-pulsing form is used;
         // otherwise the standard one.
-        protected virtual ElvoZo GetTuningLogForm()
+        protected override ElvoZo GetTuningLogForm()
         {
             if (Features.DualPulsing)
             {
@@ -483,7 +483,7 @@ namespace VFP.Devices
         #endregion
         #region Reset Statistics Form
 
-        protected virtual ElvoZo GetResetStatisticsForm()
+        protected override ElvoZo GetResetStatisticsForm()
         {
             return new ResetStatisticsForm(this);
         }
@@ -492,7 +492,7 @@ namespace VFP.Devices
 
         // Builds the data logging form from two parts: internal logging with status, and
         // communication logging. Both must be set before the form is returned.
-        protected virtual ElvoZo GetDataLoggingForm()
+        protected override ElvoZo GetDataLoggingForm()
         {
             DataLoggingForm _form = new DataLoggingForm(this);
             InternalDataLoggingWithStatusControl _internalControl = new InternalDataLoggingWithStatusControl(this);
@@ -505,7 +505,7 @@ namespace VFP.Devices
         #region AutoRun Form
 
         // The auto-run form is always the dual-pulsing variant, whatever the feature flags say.
-        protected virtual ElvoZo GetAutoRunForm()
+        protected override ElvoZo GetAutoRunForm()
         {
             return new AutoRunDualPulsingForm(this);
         }
@@ -513,7 +513,7 @@ namespace VFP.Devices
         #region EasyButton Form
 
         // The easy button form is the config-file variant.
-        protected virtual ElvoZo GetEasyButtonForm()
+        protected override ElvoZo GetEasyButtonForm()
         {
             return new EasyButtonConfigFileForm(this);
         }
@@ -522,7 +522,7 @@ namespace VFP.Devices
 
         // Sets up the device configuration tables. Control modes, ignition modes, logic registers
         // and latch entries are prepared in this order.
-        protected virtual void SetupConfigurationVariables()
+        protected override void SetupConfigurationVariables()
         {
             SetupControlModes();
             SetupIgnitionModes();

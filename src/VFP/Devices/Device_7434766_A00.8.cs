@@ -114,7 +114,7 @@ namespace VFP.Devices
         // value is only correct if its offset and type match the reply layout of that command.
         // When editing an entry, change the name, the tag, the getter arguments and the parse
         // offset together.
-        protected virtual void SetupLoggingEntries()
+        protected override void SetupLoggingEntries()
         {
             // The existing list is emptied before a new one is assigned below. Any other holder of
             // the old list reference therefore sees it empty rather than keeping stale entries.

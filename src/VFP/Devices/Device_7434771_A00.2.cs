@@ -419,7 +419,7 @@ namespace VFP.Devices
         /// Gets the AE Bus Log Form.
         /// </summary>
         /// <returns>AE Bus Log Form</returns>
-        protected virtual ElvoZo GetAEBusLogForm()
+        protected override ElvoZo GetAEBusLogForm()
         {
             return new VFP.Forms.AEBusLog.AEBusLogForm(this);
         }
@@ -428,7 +428,7 @@ namespace VFP.Devices
         /// Gets the AE Bus Cmd Form.
         /// </summary>
         /// <returns>AE Bus Cmd Form</returns>
-        protected virtual ElvoZo GetAEBusCmdForm()
+        protected override ElvoZo GetAEBusCmdForm()
         {
             return new VFP.Forms.AEBusCmd.AEBusCmdForm(this);
         }
@@ -484,7 +484,7 @@ namespace VFP.Devices
         /// Gets serial port tab control (AE Only)
         /// </summary>
         /// <returns>Serial port tab control</returns>
-        protected virtual Control GetSerialPortTabControl()
+        protected override Control GetSerialPortTabControl()
         {
             return new SerialPortControl(this);
         }
@@ -493,7 +493,7 @@ namespace VFP.Devices
         /// Gets network tab control (AE Only)
         /// </summary>
         /// <returns>Network tab control</returns>
-        protected virtual Control GetNetworkTabControl()
+        protected override Control GetNetworkTabControl()
         {
             return new NetworkControl(this);
         }
@@ -502,7 +502,7 @@ namespace VFP.Devices
         /// Gets watchdog tab control (AE Only)
         /// </summary>
         /// <returns>Watchdog tab control</returns>
-        protected virtual Control GetWatchDogTabControl()
+        protected override Control GetWatchDogTabControl()
         {
             return new WatchdogControl(this);
         }
@@ -511,7 +511,7 @@ namespace VFP.Devices
         /// Gets power limits tab control
         /// </summary>
         /// <returns>Power limits tab control</returns>
-        protected virtual Control GetPowerLimitsTabControl()
+        protected override Control GetPowerLimitsTabControl()
         {
             return new PowerLimitsCorrectionCoeffUserMemoryModeControl(this);
         }

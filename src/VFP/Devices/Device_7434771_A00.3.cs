@@ -240,12 +240,12 @@ namespace VFP.Devices
 		}
 
 		// The real-time clock page is a single control with no layout wrapper.
-		protected virtual Control GetRTCTabControl()
+		protected override Control GetRTCTabControl()
 		{
 			return new RTCControl((IRealTimeClock)this);
 		}
 
-		protected virtual Control GetArcManagementTabControl()
+		protected override Control GetArcManagementTabControl()
 		{
 			// The arc page centers its configuration and status panels, each at half width, in one
 			// left-to-right row.
@@ -264,12 +264,12 @@ namespace VFP.Devices
 		}
 
 		// The CEX page is a single control with no layout wrapper.
-		protected virtual Control GetCexTabControl()
+		protected override Control GetCexTabControl()
 		{
 			return new CexControl((ICexControl)this);
 		}
 
-		protected virtual Control GetPulsingTabControl()
+		protected override Control GetPulsingTabControl()
 		{
 			// The pulsing tab is split into three sub-tabs, added in display order: configuration,
 			// status, shaping.
@@ -280,7 +280,7 @@ namespace VFP.Devices
 			return lPulsingControls;
 		}
 
-		protected virtual Control GetPulsingConfigurationSubTabControl()
+		protected override Control GetPulsingConfigurationSubTabControl()
 		{
 			ConfigurationPageFlowLayout lPulsingParams = new ConfigurationPageFlowLayout()
 			{
@@ -316,7 +316,7 @@ namespace VFP.Devices
 			return lPulsingParams;
 		}
 
-		protected virtual Control GetPulsingStatusSubTabControl()
+		protected override Control GetPulsingStatusSubTabControl()
 		{
 			// Status uses an auto-refreshing layout because these panels show measured values and
 			// fault status.
@@ -344,7 +344,7 @@ namespace VFP.Devices
 			return lPulsingSubTab;
 		}
 
-		protected virtual Control GetPulseShapingSubTabControl()
+		protected override Control GetPulseShapingSubTabControl()
 		{
 			// Pulse shaping places the power edge and frequency edge ramping panels side by side.
 			ConfigurationPageFlowLayout lPulseShaping = new ConfigurationPageFlowLayout()
@@ -363,7 +363,7 @@ namespace VFP.Devices
 			return lPulseShaping;
 		}
 
-		protected virtual Control GetFrequencyTabControl()
+		protected override Control GetFrequencyTabControl()
 		{
 			ConfigurationSubTabControl lFreqCtrlSubtab = new ConfigurationSubTabControl();
 			lFreqCtrlSubtab.AddTab("Basic", GetFrequencyBasicSubTabControl(), false);
@@ -586,7 +586,7 @@ namespace VFP.Devices
 		}
 
 		// Always returns the dual pulsing recipe editor, whether or not dual pulsing is enabled.
-		protected virtual ElvoZo GetEditRecipeForm()
+		protected override ElvoZo GetEditRecipeForm()
 		{
 			return new EditRecipeDualPulsingForm((IEditRecipeDualPulsing)this);
 		}

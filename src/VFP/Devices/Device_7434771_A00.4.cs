@@ -206,14 +206,14 @@ namespace VFP.Devices
       return new DualPulsingParamConsolidatedControl(this);
     }
 
-    protected virtual Control GetPINTabControl()
+    protected override Control GetPINTabControl()
     {
       // Configuration only shows the PIN read-only. Editing it goes through the technical PIN tab.
       return new PINReadOnlyControl(this);
     }
 
     // The user card configuration tab groups three controls on one page.
-    protected virtual Control GetUserCardTabControl()
+    protected override Control GetUserCardTabControl()
     {
       // The layout is top-down, so the readback filter, low scale and configuration controls stack
       // in exactly this order.
@@ -229,42 +229,42 @@ namespace VFP.Devices
       return tabPage;
     }
 
-    protected virtual Control GetGeneralTabControl()
+    protected override Control GetGeneralTabControl()
     {
       return new SetpointChangeMaskTimeControl(this);
     }
 
-    protected virtual Control GetConfigFileTabControl()
+    protected override Control GetConfigFileTabControl()
     {
       return new DeviceConfigControl(this);
     }
 
-    protected virtual Control GetSyncTechTabControl()
+    protected override Control GetSyncTechTabControl()
     {
       return new SyncTechControl(this);
     }
 
-    protected virtual Control GetIMDTabControl()
+    protected override Control GetIMDTabControl()
     {
       return new IMDControl(this);
     }
 
-    protected virtual ElvoZo GetSmithChartForm()
+    protected override ElvoZo GetSmithChartForm()
     {
       return new SmithChartForm(this, 50, 0);
     }
 
-    protected virtual ElvoZo GetLoggingForm()
+    protected override ElvoZo GetLoggingForm()
     {
       return new LoggingForm(this);
     }
 
-    protected virtual ElvoZo GetMonitorForm()
+    protected override ElvoZo GetMonitorForm()
     {
       return new MonitorForm(this);
     }
 
-    protected virtual ElvoZo GetStatisticsForm()
+    protected override ElvoZo GetStatisticsForm()
     {
       // The statistics form gets its display and its acquisition parameter control as separate
       // pieces. Both are the dual pulsing, gamma squared and time window variants regardless of
@@ -274,12 +274,12 @@ namespace VFP.Devices
         new StatisticsParametersDualPulsingAcquisitionPercentModeTimeWindowControl(this));
     }
 
-    protected virtual ElvoZo GetFastDAQForm()
+    protected override ElvoZo GetFastDAQForm()
     {
       return new FastDAQForm(this);
     }
     
-    protected virtual ElvoZo GetTechnicalForm()
+    protected override ElvoZo GetTechnicalForm()
     {
       // Tabs appear in the order they are added. LED Panel and CEX are the only tabs that depend
       // on Features, so their neighbours shift when either feature is off.
@@ -303,12 +303,12 @@ namespace VFP.Devices
       return tForm;
     }
 
-    protected virtual Control GetPINTechnicalControl()
+    protected override Control GetPINTechnicalControl()
     {
       return new PINControl(this);
     }
 
-    protected virtual Control GetControlLoopTechnicalControl()
+    protected override Control GetControlLoopTechnicalControl()
     {
       // The sliders show in the order added: state 1, state 0, then the DC rail.
       LoopOperationControl tabPage = new LoopOperationControl(this);
@@ -333,7 +333,7 @@ namespace VFP.Devices
       return tabPage;
     }
 
-    protected virtual Control GetSPIBusDataTechnicalControl()
+    protected override Control GetSPIBusDataTechnicalControl()
     {
       // The four ADC readouts are placed in an auto-refresh layout. Their add order sets their
       // display order: motherboard, buck, RF control, main boost.
@@ -349,7 +349,7 @@ namespace VFP.Devices
       return tabPage;
     }
 
-    protected virtual Control GetMeasurementTechnicalControl()
+    protected override Control GetMeasurementTechnicalControl()
     {
       TechnicalPageFlowLayout tabPage = new TechnicalPageFlowLayout();
       // The measurement data is placed ahead of its correction factors so the two read in that
@@ -362,7 +362,7 @@ namespace VFP.Devices
       return tabPage;
     }
 
-    protected virtual Control GetUserCardTechnicalControl()
+    protected override Control GetUserCardTechnicalControl()
     {
       // Latch, input and output controls go into separate sections of the user card page. The Add*
       // method used decides the section, not the order of the calls.
@@ -392,7 +392,7 @@ namespace VFP.Devices
       return tabPage;
     }
 
-    protected virtual Control GetThermistorTechnicalControl()
+    protected override Control GetThermistorTechnicalControl()
     {
       TechnicalPageFlowLayout tabPage = new TechnicalPageFlowLayout();
       tabPage.Alignment = PanelAlignment.Center;
@@ -427,7 +427,7 @@ namespace VFP.Devices
       return tabPage;
     }
 
-    protected virtual Control GetDMATechnicalControl()
+    protected override Control GetDMATechnicalControl()
     {
       TechnicalPageFlowLayout tabPage = new TechnicalPageFlowLayout();
       tabPage.Alignment = PanelAlignment.Center;
@@ -440,17 +440,17 @@ namespace VFP.Devices
       return tabPage;
     }
 
-    protected virtual Control GetMaskedFaultsTechnicalControl()
+    protected override Control GetMaskedFaultsTechnicalControl()
     {
       return new MaskedFaultsNVSetStateControl(this);
     }
 
-    protected virtual Control GetPerformanceMonitorTechnicalControl()
+    protected override Control GetPerformanceMonitorTechnicalControl()
     {
       return new PerformanceMonitorStatisticsControl(this);
     }
 
-    protected virtual Control GetFanTechnicalControl()
+    protected override Control GetFanTechnicalControl()
     {
       TechnicalPageFlowLayout tabPage = new TechnicalPageFlowLayout();
       tabPage.FlowDirection = FlowDirection.TopDown;
@@ -474,12 +474,12 @@ namespace VFP.Devices
       return tabPage;
     }
 
-    protected virtual Control GetLEDPanelTechnicalControl()
+    protected override Control GetLEDPanelTechnicalControl()
     {
       return new LEDPanelControl(this);
     }
 
-    protected virtual Control GetDCSectionTechnicalControl()
+    protected override Control GetDCSectionTechnicalControl()
     {
       // AC line input is shown before the DC voltage and current it feeds, using the same
       // auto-refresh layout as the ADC page.
@@ -491,7 +491,7 @@ namespace VFP.Devices
       return tabPage;
     }
 
-    protected virtual Control GetCEXTechnicalControl()
+    protected override Control GetCEXTechnicalControl()
     {
       TechnicalPageFlowLayout tabPage = new TechnicalPageFlowLayout();
       tabPage.Alignment = PanelAlignment.Center;
@@ -506,26 +506,26 @@ namespace VFP.Devices
       return tabPage;
     }
 
-    protected virtual Control GetDCFaultLogTechnicalControl()
+    protected override Control GetDCFaultLogTechnicalControl()
     {
       return new DCFaultLogControl(this);
     }
 
-    protected virtual ElvoZo GetEEPROMForm()
+    protected override ElvoZo GetEEPROMForm()
     {
       // The EEPROM view is told to treat this unit's data as big-endian. A change here would make
       // every multi-byte value appear byte-swapped.
       return new EEPROMForm(this, Endian.Big);
     }
 
-    protected virtual ElvoZo GetConfigFileEditorForm()
+    protected override ElvoZo GetConfigFileEditorForm()
     {
       // Both numeric values go to the editor unchanged. Keep them paired with this model when
       // copying the factory to another device.
       return new ConfigFileEditorForm(this, 0x90080000u, 0x00020000u);
     }
 
-    protected virtual ElvoZo GetTuningLogForm()
+    protected override ElvoZo GetTuningLogForm()
     {
       // The tuning log form follows the DualPulsing feature. The auto-run form below always uses
       // the dual pulsing variant, whatever the feature says.
@@ -537,17 +537,17 @@ namespace VFP.Devices
 
     }
 
-    protected virtual ElvoZo GetSweepLogForm()
+    protected override ElvoZo GetSweepLogForm()
     {
       return new SweepLogForm(this);
     }
 
-    protected virtual ElvoZo GetResetStatisticsForm()
+    protected override ElvoZo GetResetStatisticsForm()
     {
       return new ResetStatisticsForm(this);
     }
 
-    protected virtual ElvoZo GetDataLoggingForm()
+    protected override ElvoZo GetDataLoggingForm()
     {
       // The internal and communication log controls are created against this device and then
       // attached to the form.
@@ -562,12 +562,12 @@ namespace VFP.Devices
       return tForm;
     }
 
-    protected virtual ElvoZo GetEasyButtonForm()
+    protected override ElvoZo GetEasyButtonForm()
     {
       return new EasyButtonConfigFileForm(this);
     }
 
-    protected virtual ElvoZo GetAutoRunForm()
+    protected override ElvoZo GetAutoRunForm()
     {
       // Built unconditionally, unlike the tuning log form.
       return new AutoRunDualPulsingForm(this);

@@ -196,7 +196,7 @@ namespace VFP.Devices
         /// <summary>
         /// Setup the configuration variables
         /// </summary>
-        protected virtual void SetupConfigurationVariables()
+        protected override void SetupConfigurationVariables()
         {
             // Setup the control modes
             SetupControlModes();

@@ -92,7 +92,7 @@ namespace VFP.Devices
                         , VFP.Forms.AutoRun.IAutoRunDualPulsing, VFP.Forms.AutoRun.IAutoRun
     {
         //ILogging
-        protected virtual void SetupLoggingEntries()
+        protected override void SetupLoggingEntries()
         {
             // Clear empties the list object that was assigned before, so anything still holding
             // that earlier reference sees it empty; the branches below then replace LoggingEntries

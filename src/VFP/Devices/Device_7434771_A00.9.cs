@@ -622,7 +622,7 @@ namespace VFP.Devices
         }
 
         // 0x63 => 99
-        public virtual int SetPINNumber(string PIN)
+        public override int SetPINNumber(string PIN)
         {
             // this command contains an ASCII string with the PIN
             AEBusCmdData cmd = new AEBusCmdData(99);

@@ -144,7 +144,7 @@ namespace VFP.Devices
         // Rebuilds the fast-DAQ channel list from scratch, so calling it again never duplicates
         // entries. Each entry's reader method fetches the channel number that matches its position
         // here: 1 forward, 2 reflected, 3 frequency, 4 gamma real, 5 gamma imaginary.
-        protected virtual void SetupFastDAQVariables()
+        protected override void SetupFastDAQVariables()
         {
             // Clearing first keeps the list consistent when MaxPower or the frequency limits have
             // changed since the last setup.

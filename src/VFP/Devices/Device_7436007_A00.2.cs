@@ -273,13 +273,13 @@ namespace VFP.Devices
         #region AE/AEBus
 
         // Returns a new log form on every call, bound to this device.
-        protected virtual ElvoZo GetAEBusLogForm()
+        protected override ElvoZo GetAEBusLogForm()
         {
             return new AEBusLogForm(this);
         }
 
         // Returns a new command form on every call, bound to this device.
-        protected virtual ElvoZo GetAEBusCmdForm()
+        protected override ElvoZo GetAEBusCmdForm()
         {
             return new AEBusCmdForm(this);
         }
@@ -291,7 +291,7 @@ namespace VFP.Devices
         // Tabs are added in the order they are shown. The third argument is false for Arc
         // Management, Pulsing, Frequency and PIN, which are the tabs built from sub-tabs or hold
         // multi-page content, and true for the rest.
-        protected virtual ConfigurationForm GetConfigurationForm()
+        protected override ConfigurationForm GetConfigurationForm()
         {
             ConfigurationForm frmConfig = new ConfigurationForm();
 
@@ -338,31 +338,31 @@ namespace VFP.Devices
         }
 
         // Watchdog
-        protected virtual Control GetWatchDogTabControl()
+        protected override Control GetWatchDogTabControl()
         {
             return new WatchdogControl(this);
         }
 
         // Power Limits
-        protected virtual Control GetPowerLimitsTabControl()
+        protected override Control GetPowerLimitsTabControl()
         {
             return new PowerLimitsCorrectionCoeffControl(this);
         }
 
-        protected virtual Control GetAutoStabilityTabControl()
+        protected override Control GetAutoStabilityTabControl()
         {
             return new AutoStabilityExtendedControl(this);
         }
 
         // Network Settings
-        protected virtual Control GetNetworkTabControl()
+        protected override Control GetNetworkTabControl()
         {
             return new NetworkControl(this);
         }
 
         // The Advanced and Fast Ignition sub-tabs depend on the tuning feature. Fast Ignition is
         // added only when both tuning and fast ignition are present, never on fast ignition alone.
-        protected virtual Control GetFrequencyTabControl()
+        protected override Control GetFrequencyTabControl()
         {
             ConfigurationSubTabControl frequencyConfigTabControl = new ConfigurationSubTabControl();
             frequencyConfigTabControl.AddTab("Basic", GetBasicFrequencySubTab(), false);
@@ -380,7 +380,7 @@ namespace VFP.Devices
         // Left-to-right flow with a break after the frequency control puts the basic frequency
         // settings alone on the first row. The tuning and gamma threshold controls, both half
         // width, then share the second row.
-        protected virtual Control GetBasicFrequencySubTab()
+        protected override Control GetBasicFrequencySubTab()
         {
             var content = new ConfigurationPageFlowLayout();
             content.FlowDirection = FlowDirection.LeftToRight;
@@ -404,7 +404,7 @@ namespace VFP.Devices
 
         // Every control here is half width in a top-down flow. The page is reached only when
         // tuning is present, so it makes no feature checks of its own.
-        protected virtual Control GetAdvancedFrequencySubTab()
+        protected override Control GetAdvancedFrequencySubTab()
         {
             var content = new ConfigurationPageFlowLayout();
             content.FlowDirection = FlowDirection.TopDown;
@@ -431,7 +431,7 @@ namespace VFP.Devices
             return content;
         }
 
-        protected virtual Control GetPulsingTabControl()
+        protected override Control GetPulsingTabControl()
         {
             ConfigurationSubTabControl pulsingConfigTabControl = new ConfigurationSubTabControl();
 
@@ -443,7 +443,7 @@ namespace VFP.Devices
 
         // The flow break splits the page into two top-down columns. The first holds mode,
         // parameters, sync delay and ramp; the second holds slave, output and measurement delays.
-        protected virtual Control GetPulsingConfigurationSubTabControl()
+        protected override Control GetPulsingConfigurationSubTabControl()
         {
             var content = new ConfigurationPageFlowLayout();
             content.FlowDirection = FlowDirection.TopDown;
@@ -474,7 +474,7 @@ namespace VFP.Devices
         // Uses the auto-refresh layout, unlike the configuration pages, because these controls
         // show measured and status values. Its direction is set through Flow rather than
         // FlowDirection.
-        protected virtual Control GetPulsingStatusSubTabControl()
+        protected override Control GetPulsingStatusSubTabControl()
         {
             var content = new ConfigurationAutoRefreshFlowLayoutBase();
             content.Flow = FlowDirection.TopDown;
@@ -493,7 +493,7 @@ namespace VFP.Devices
 
         // Only the read-only PIN controls go on this tab. Each one receives this device as its
         // data source.
-        protected virtual Control GetPINTabControl()
+        protected override Control GetPINTabControl()
         {
             ConfigurationSubTabControl pinTabControl = new ConfigurationSubTabControl();
 
@@ -507,7 +507,7 @@ namespace VFP.Devices
         }
 
         // IMD
-        protected virtual Control GetIMDTabControl()
+        protected override Control GetIMDTabControl()
         {
             return new IMDControl(this);
         }
@@ -526,7 +526,7 @@ namespace VFP.Devices
             return content;
         }
 
-        protected virtual Control GetSerialPortTabControl()
+        protected override Control GetSerialPortTabControl()
         {
             return new SerialPortControl(this);
         }
@@ -538,13 +538,13 @@ namespace VFP.Devices
             return new RecipeControl(this, GetEditRecipeForm());
         }
 
-        protected virtual Control GetCexTabControl()
+        protected override Control GetCexTabControl()
         {
             return new CexControl(this);
         }
 
         // Both controls use WidthAdjust.None, unlike the half-width controls on the other pages.
-        protected virtual Control GetUserCardTabControl()
+        protected override Control GetUserCardTabControl()
         {
             var content = new ConfigurationPageFlowLayout();
             content.FlowDirection = FlowDirection.TopDown;
@@ -555,14 +555,14 @@ namespace VFP.Devices
             return content;
         }
 
-        protected virtual Control GetRTCTabControl()
+        protected override Control GetRTCTabControl()
         {
             return new RTCControl(this);
         }
 
         // Returns the final-output variant of the recipe edit form. Callers only ever receive it
         // as an ElvoZo.
-        protected virtual ElvoZo GetEditRecipeForm()
+        protected override ElvoZo GetEditRecipeForm()
         {
             return new EditRecipeFinalOutputForm(this);
         }

@@ -191,7 +191,7 @@ namespace VFP.Devices
 
         // Places the reflected power threshold and arc status panels side by side, each at half
         // width, centred left to right.
-        protected virtual Control GetArcManagementTabControl()
+        protected override Control GetArcManagementTabControl()
         {
             ConfigurationPageFlowLayout Result = new ConfigurationPageFlowLayout();
             Result.FlowDirection = FlowDirection.LeftToRight;
@@ -210,7 +210,7 @@ namespace VFP.Devices
         /// Creates the Reflected Power Timer configuration tab control.
         /// </summary>
         /// <returns>Tab Control for the Reflected Power Timer configuration.</returns>
-        protected virtual Control GetReflectedPowerTimerTabControl()
+        protected override Control GetReflectedPowerTimerTabControl()
         {
             ReflectedPowerTimerControl Result = new ReflectedPowerTimerControl(this);
             return Result;
@@ -220,7 +220,7 @@ namespace VFP.Devices
         /// Creates the Control Loop Gain configuration tab control.
         /// </summary>
         /// <returns>Tab Control for the Control Loop Gain Configuration.</returns>
-        protected virtual Control GetControlLoopGainTabControl()
+        protected override Control GetControlLoopGainTabControl()
         {
             ControlLoopGainControl Result = new ControlLoopGainControl(this);
             return Result;
@@ -230,7 +230,7 @@ namespace VFP.Devices
         /// Creates the Setpoint Change Mask Time configuration tab control.
         /// </summary>
         /// <returns>Tab Control for the Setpoint Change Mask Time Configuration.</returns>
-        protected virtual Control GetGeneralTabControl()
+        protected override Control GetGeneralTabControl()
         {
             SetpointChangeMaskTimeControl Result = new SetpointChangeMaskTimeControl(this);
             return Result;
@@ -278,7 +278,7 @@ namespace VFP.Devices
         }
 
         // Primary and extended PIN are shown as two sub-tabs of one PIN tab.
-        protected virtual Control GetPINTechnicalControl()
+        protected override Control GetPINTechnicalControl()
         {
             TechnicalSubTabControl PINTabControl = new TechnicalSubTabControl();
 
@@ -299,7 +299,7 @@ namespace VFP.Devices
 
         // The fan page stacks the operation panel above a group holding speed and smoke detector,
         // all centred; Anchor None keeps each control centred instead of stretched.
-        protected virtual Control GetFanTechnicalControl()
+        protected override Control GetFanTechnicalControl()
         {
             TechnicalPageFlowLayout Result = new TechnicalPageFlowLayout();
             Result.FlowDirection = FlowDirection.TopDown;
@@ -326,13 +326,13 @@ namespace VFP.Devices
             return Result;
         }
 
-        protected virtual Control GetLEDPanelTechnicalControl()
+        protected override Control GetLEDPanelTechnicalControl()
         {
             LEDPanelControl Result = new LEDPanelControl(this);
             return Result;
         }
 
-        protected virtual Control GetDCSectionTechnicalControl()
+        protected override Control GetDCSectionTechnicalControl()
         {
             TechnicalPageFlowLayout Result = new TechnicalPageFlowLayout();
             Result.Alignment = PanelAlignment.Center;
@@ -346,7 +346,7 @@ namespace VFP.Devices
             return Result;
         }
 
-        protected virtual Control GetCEXTechnicalControl()
+        protected override Control GetCEXTechnicalControl()
         {
             TechnicalPageFlowLayout Result = new TechnicalPageFlowLayout();
             Result.Alignment = PanelAlignment.Center;
@@ -363,7 +363,7 @@ namespace VFP.Devices
             return Result;
         }
 
-        protected virtual Control GetControlLoopTechnicalControl()
+        protected override Control GetControlLoopTechnicalControl()
         {
             LoopOperationRFBiasDriveControl LoopOperationRFBiasDrive = new LoopOperationRFBiasDriveControl(this);
 
@@ -388,7 +388,7 @@ namespace VFP.Devices
             return LoopOperationRFBiasDrive;
         }
 
-        protected virtual Control GetSPIBusDataTechnicalControl()
+        protected override Control GetSPIBusDataTechnicalControl()
         {
             AutoRefreshFlowLayoutBase Result = new AutoRefreshFlowLayoutBase();
 
@@ -425,7 +425,7 @@ namespace VFP.Devices
             return Result;
         }
 
-        protected virtual Control GetMeasurementTechnicalControl()
+        protected override Control GetMeasurementTechnicalControl()
         {
             TechnicalPageFlowLayout Result = new TechnicalPageFlowLayout();
             Result.Alignment = PanelAlignment.Center;
@@ -439,14 +439,14 @@ namespace VFP.Devices
             return Result;
         }
 
-        protected virtual Control GetMaskedFaultsTechnicalControl()
+        protected override Control GetMaskedFaultsTechnicalControl()
         {
             MaskedFaultsNVSetStateControl Result = new MaskedFaultsNVSetStateControl(this);
             return Result;
         }
 
         // The DMA page pairs the generic 32-bit register editor with the Zynq PS register section.
-        protected virtual Control GetDMATechnicalControl()
+        protected override Control GetDMATechnicalControl()
         {
             TechnicalPageFlowLayout Result = new TechnicalPageFlowLayout();
 
@@ -459,7 +459,7 @@ namespace VFP.Devices
             return Result;
         }
 
-        protected virtual Control GetThermistorTechnicalControl()
+        protected override Control GetThermistorTechnicalControl()
         {
             TechnicalPageFlowLayout Result = new TechnicalPageFlowLayout();
             Result.Alignment = PanelAlignment.Center;
@@ -501,7 +501,7 @@ namespace VFP.Devices
 
         // The user card page sorts its panels into latched, input and output sections; the latched
         // pair share a row at half width, while inputs and outputs take full width.
-        protected virtual Control GetUserCardTechnicalControl()
+        protected override Control GetUserCardTechnicalControl()
         {
             UserCardBaseControl Result = new UserCardBaseControl(this);
 
@@ -540,13 +540,13 @@ namespace VFP.Devices
 
         #region IAccessory/IAccessory
 
-        protected virtual ElvoZo GetResetStatisticsForm()
+        protected override ElvoZo GetResetStatisticsForm()
         {
             ResetStatisticsForm Result = new ResetStatisticsForm(this);
             return Result;
         }
 
-        protected virtual ElvoZo GetEEPROMForm()
+        protected override ElvoZo GetEEPROMForm()
         {
             // The EEPROM form is told to treat this model's data as little-endian; a different
             // value would change how multi-byte fields are read and written.
@@ -554,7 +554,7 @@ namespace VFP.Devices
             return Result;
         }
 
-        protected virtual ElvoZo GetConfigFileEditorForm()
+        protected override ElvoZo GetConfigFileEditorForm()
         {
             // The two unsigned constants are passed straight to the config file editor; their
             // meaning is defined by that form, and this model must supply exactly these values for
@@ -563,20 +563,20 @@ namespace VFP.Devices
             return Result;
         }
 
-        protected virtual ElvoZo GetLoggingForm()
+        protected override ElvoZo GetLoggingForm()
         {
             LoggingForm Result = new LoggingForm(this);
             return Result;
         }
 
-        protected virtual ElvoZo GetSmithChartForm()
+        protected override ElvoZo GetSmithChartForm()
         {
             // The Smith chart is created with 50.0 and 0.0 as its two numeric arguments.
             SmithChartForm Result = new SmithChartForm(this, 50.0, 0.0);
             return Result;
         }
 
-        protected virtual ElvoZo GetMonitorForm()
+        protected override ElvoZo GetMonitorForm()
         {
             MonitorForm Result = new MonitorForm(this);
             return Result;
@@ -584,7 +584,7 @@ namespace VFP.Devices
 
         // The data logging form receives its internal and communication log panels through
         // setters, so both must be created here before the form is returned.
-        protected virtual ElvoZo GetDataLoggingForm()
+        protected override ElvoZo GetDataLoggingForm()
         {
             DataLoggingForm Result = new DataLoggingForm(this);
 
@@ -597,7 +597,7 @@ namespace VFP.Devices
             return Result;
         }
 
-        protected virtual ElvoZo GetSweepLogForm()
+        protected override ElvoZo GetSweepLogForm()
         {
             SweepLogForm Result = new SweepLogForm(this);
             return Result;
@@ -607,14 +607,14 @@ namespace VFP.Devices
         /// Gets Auto Run Form for Universal Products
         /// </summary>
         /// <returns>ElvoZo</returns>
-        protected virtual ElvoZo GetAutoRunForm()
+        protected override ElvoZo GetAutoRunForm()
         {
             return new AutoRunForm(this);
         }
 
         // The statistics form is built from a display panel and the percent-mode pulse mask
         // acquisition panel, rather than from the device itself.
-        protected virtual ElvoZo GetStatisticsForm()
+        protected override ElvoZo GetStatisticsForm()
         {
             StatisticsDisplayControl StatisticsDisplay = new StatisticsDisplayControl(this);
             StatisticsSamplePulseMaskAcquisitionPercentModeControl StatisticsSamplePulseMaskAcquisitionPercentMode = new StatisticsSamplePulseMaskAcquisitionPercentModeControl(this);
@@ -622,7 +622,7 @@ namespace VFP.Devices
             return Result;
         }
 
-        protected virtual ElvoZo GetEasyButtonForm()
+        protected override ElvoZo GetEasyButtonForm()
         {
             EasyButtonConfigFileForm Result = new EasyButtonConfigFileForm(this);
             return Result;
@@ -633,7 +633,7 @@ namespace VFP.Devices
 
         #endregion
 
-        protected virtual void SetupConfigurationVariables()
+        protected override void SetupConfigurationVariables()
         {
             // The four setup steps are independent lists; each one clears or rebuilds its own
             // data, so calling this method again is meant to refresh them.

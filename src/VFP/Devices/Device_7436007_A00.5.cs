@@ -19,7 +19,7 @@ namespace VFP.Devices
         /// those bytes. It is virtual, so a derived device version can replace the whole set.
         /// Calling it again rebuilds the list from scratch and does not append to the old one.
         /// </summary>
-        protected virtual void SetupLoggingEntries()
+        protected override void SetupLoggingEntries()
         {
             // This empties the list instance currently held before a new list replaces it. Any
             // other reference to the old instance will see it empty rather than stale.

@@ -517,7 +517,7 @@ namespace VFP.Devices
     /// </summary>
     /// <param name="PIN">The 32 character PIN used to enable/disable the passcode locked parameters.</param>
     /// <returns>Success (0) or Error Code</returns>
-    public virtual int SetPINNumber(string PIN)
+    public override int SetPINNumber(string PIN)
     {
       // Create the transmission command and send it to the generator.
       AEBusCmdData cmd = new AEBusCmdData(0x63);
@@ -528,7 +528,7 @@ namespace VFP.Devices
       return Comm.Execute(cmd, true);
     }
 
-    public virtual int SetPINNumber(ushort section, string PIN)
+    public override int SetPINNumber(ushort section, string PIN)
     {
       // Create the transmission command and send it to the generator.
       AEBusCmdData cmd = new AEBusCmdData(0x63);

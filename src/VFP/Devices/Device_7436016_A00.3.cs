@@ -10,7 +10,7 @@ namespace VFP.Devices
         // Builds the Frequency configuration tab. Tabs appear in the order they are added, so
         // Basic always comes first. Every other tab is added only when Features.Tuning is set, so
         // a unit without tuning shows the Basic tab alone.
-        protected virtual Control GetFrequencyTabControl()
+        protected override Control GetFrequencyTabControl()
         {
             Forms.Configuration.ConfigurationSubTabControl frequencyTabControl = new Forms.Configuration.ConfigurationSubTabControl();
 
@@ -39,7 +39,7 @@ namespace VFP.Devices
 
         // Builds the Basic frequency page. With dual pulsing it shows one basic control per pulse
         // state. Without dual pulsing it shows only the state 1 control.
-        protected virtual Control GetBasicFrequencySubTab()
+        protected override Control GetBasicFrequencySubTab()
         {
             if (Features.DualPulsing)
             {
@@ -105,7 +105,7 @@ namespace VFP.Devices
         // Builds the Advanced frequency page. Both branches add the same controls in the same
         // order, with one exception. The dual-pulsing branch uses the dynamic tune delay modes
         // control, while the other branch uses the single tune delay mode control.
-        protected virtual Control GetAdvancedFrequencySubTab()
+        protected override Control GetAdvancedFrequencySubTab()
         {
             if (Features.DualPulsing)
             {
@@ -254,7 +254,7 @@ namespace VFP.Devices
 
         // Builds the Pulsing tab. All three sub-tabs are added regardless of any feature flag,
         // including dual pulsing, and they appear in the order they are added.
-        protected virtual Control GetPulsingTabControl()
+        protected override Control GetPulsingTabControl()
         {
             Forms.Configuration.ConfigurationSubTabControl pulsingTabControl = new Forms.Configuration.ConfigurationSubTabControl();
 
@@ -268,7 +268,7 @@ namespace VFP.Devices
         // Builds the Pulsing Configuration page with a single layout whether or not dual pulsing
         // is on. Top-down flow with the flow break below gives two groups: mode, parameters, sync
         // delay and ramp in the first; slave, output and measurement delays in the second.
-        protected virtual Control GetPulsingConfigurationSubTabControl()
+        protected override Control GetPulsingConfigurationSubTabControl()
         {
             Forms.Configuration.ConfigurationPageFlowLayout pulsingConfigurationSubTabControlLayout = new Forms.Configuration.ConfigurationPageFlowLayout();
             pulsingConfigurationSubTabControlLayout.FlowDirection = FlowDirection.TopDown;
@@ -303,7 +303,7 @@ namespace VFP.Devices
 
         // The Pulsing Status page is built on the auto-refresh layout base rather than the plain
         // page layout used for configuration, so it has that base's refresh behaviour.
-        protected virtual Control GetPulsingStatusSubTabControl()
+        protected override Control GetPulsingStatusSubTabControl()
         {
             Forms.Configuration.ConfigurationAutoRefreshFlowLayoutBase pulsingStatusFlowLayout = new Forms.Configuration.ConfigurationAutoRefreshFlowLayoutBase();
             // Top-down flow with the flow break below places thresholds and measured parameters in

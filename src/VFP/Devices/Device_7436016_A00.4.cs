@@ -215,7 +215,7 @@ namespace VFP.Devices
         #region -- Forms --
 
 			//Protected Controls
-        protected virtual Control GetPulseShapingSubTabControl()
+        protected override Control GetPulseShapingSubTabControl()
         {
             // Builds the pulse shaping page: power edge ramping for the off state on top,
             // frequency edge ramping below, each at half width. The flow runs top-down, so the
@@ -238,7 +238,7 @@ namespace VFP.Devices
 
         // The configuration PIN tab shows both PIN sets read-only. Editing is only offered on the
         // technical form, through the temporary PIN controls.
-        protected virtual Control GetPINTabControl()
+        protected override Control GetPINTabControl()
         {
             ConfigurationSubTabControl subTabControl = new ConfigurationSubTabControl();
 
@@ -251,7 +251,7 @@ namespace VFP.Devices
             return subTabControl;
         }
 
-        protected virtual Control GetIMDTabControl()
+        protected override Control GetIMDTabControl()
         {
             return new IMDControl(this);
         }
@@ -286,7 +286,7 @@ namespace VFP.Devices
             return flowLayout;
         }
 
-        protected virtual Control GetSerialPortTabControl()
+        protected override Control GetSerialPortTabControl()
         {
             return new SerialPortControl(this);
         }
@@ -298,13 +298,13 @@ namespace VFP.Devices
             return new RecipeOperationControl(this, GetEditRecipeForm());
         }
 
-        protected virtual Control GetCexTabControl()
+        protected override Control GetCexTabControl()
         {
             return new CexControl(this);
         }
 
         // The three user card controls are stacked top-down at natural width, in the order added.
-        protected virtual Control GetUserCardTabControl()
+        protected override Control GetUserCardTabControl()
         {
 
             ConfigurationPageFlowLayout flowLayout = new ConfigurationPageFlowLayout() { FlowDirection = FlowDirection.TopDown };
@@ -322,20 +322,20 @@ namespace VFP.Devices
             return flowLayout;
         }
 
-        protected virtual Control GetRTCTabControl()
+        protected override Control GetRTCTabControl()
         {
             return new RTCControl(this);
         }
 
         // Overridable so a derived device can supply a different recipe editor for the recipe tab.
-        protected virtual ElvoZo GetEditRecipeForm()
+        protected override ElvoZo GetEditRecipeForm()
         {
             return new EditRecipeDualPulsingFinalOutputFreqDutyDefaultForm(this);
         }
 
         // The arc configuration, with its reflected power threshold, and the arc status sit side
         // by side as two half-width controls, centred.
-        protected virtual Control GetArcManagementTabControl()
+        protected override Control GetArcManagementTabControl()
         {
             ConfigurationPageFlowLayout flowLayout = new ConfigurationPageFlowLayout();
             flowLayout.FlowDirection = FlowDirection.LeftToRight;
@@ -350,12 +350,12 @@ namespace VFP.Devices
             return flowLayout;
         }
 
-        protected virtual Control GetControlLoopGainTabControl()
+        protected override Control GetControlLoopGainTabControl()
         {
             return new ControlLoopGainZentenoControl(this);
         }
 
-        protected virtual Control GetReflectedPowerTimerTabControl()
+        protected override Control GetReflectedPowerTimerTabControl()
         {
             return new ReflectedPowerTimerControl(this);
         }
@@ -365,7 +365,7 @@ namespace VFP.Devices
             return new DualPulsingParamConsolidatedControl(this);
         }
 
-        protected virtual Control GetConfigFileTabControl()
+        protected override Control GetConfigFileTabControl()
         {
             return new DeviceConfigControl(this);
         }
@@ -398,7 +398,7 @@ namespace VFP.Devices
 
         // The technical PIN tab uses the temporary PIN controls for the primary and extended PIN,
         // unlike the read-only controls on the configuration page.
-        protected virtual Control GetPINTechnicalControl()
+        protected override Control GetPINTechnicalControl()
         {
             TechnicalSubTabControl subTabControl = new TechnicalSubTabControl();
 
@@ -418,7 +418,7 @@ namespace VFP.Devices
 
         // Builds the fan page. Fan operation stands alone. Fan speed and the smoke detector share
         // one auto-refresh group, so they refresh together.
-        protected virtual Control GetFanTechnicalControl()
+        protected override Control GetFanTechnicalControl()
         {
             TechnicalPageFlowLayout flowLayout = new TechnicalPageFlowLayout() { FlowDirection = FlowDirection.TopDown, Alignment = PanelAlignment.Center };
 
@@ -442,14 +442,14 @@ namespace VFP.Devices
             return flowLayout;
         }
 
-        protected virtual Control GetLEDPanelTechnicalControl()
+        protected override Control GetLEDPanelTechnicalControl()
         {
             return new LEDPanelControl(this);
         }
 
         // Both offset calibration controls are created first and then added: voltage first, then
         // current. The order of the AddControl calls, not construction, sets the layout order.
-        protected virtual Control GetDCSectionTechnicalControl()
+        protected override Control GetDCSectionTechnicalControl()
         {
             TechnicalPageFlowLayout flowLayout = new TechnicalPageFlowLayout() { Alignment = PanelAlignment.Center };
 
@@ -464,7 +464,7 @@ namespace VFP.Devices
 
         // The three CEX calibration controls appear in this order: phase offset, output amplitude
         // scale factor, output phase calibration value.
-        protected virtual Control GetCEXTechnicalControl()
+        protected override Control GetCEXTechnicalControl()
         {
             TechnicalPageFlowLayout flowLayout = new TechnicalPageFlowLayout() { Alignment = PanelAlignment.Center };
 
@@ -484,7 +484,7 @@ namespace VFP.Devices
         // uses DAC device 0, channel 1, and the DC rail slider uses DAC device 1, channel 0.
         // Change these numbers in both branches together, or the sliders for one configuration
         // will drive different channels.
-        protected virtual Control GetControlLoopTechnicalControl()
+        protected override Control GetControlLoopTechnicalControl()
         {
 
             if (Features.TwoInverters)
@@ -542,7 +542,7 @@ namespace VFP.Devices
         // Builds the SPI ADC page inside an auto-refresh layout, so every panel added here
         // refreshes with it. The backplane ADC panel is always first. The user card ADC panel
         // follows only with the user card feature.
-        protected virtual Control GetSPIBusDataTechnicalControl()
+        protected override Control GetSPIBusDataTechnicalControl()
         {
             AutoRefreshFlowLayoutBase flowLayout = new AutoRefreshFlowLayoutBase();
 
@@ -583,7 +583,7 @@ namespace VFP.Devices
 
         // Measurement data is shown first, followed by its correction factors, centred at natural
         // width.
-        protected virtual Control GetMeasurementTechnicalControl()
+        protected override Control GetMeasurementTechnicalControl()
         {
             TechnicalPageFlowLayout flowLayout = new TechnicalPageFlowLayout() { Alignment = PanelAlignment.Center };
 

@@ -75,8 +75,8 @@ namespace VFP.Devices
         #region Technical Forms
 
         // The masked fault page uses the non-volatile variant, which also lets you set the state.
-        protected virtual Control GetMaskedFaultsTechnicalControl() { return new MaskedFaultsNVSetStateControl(this); }
-        protected virtual Control GetDMATechnicalControl()
+        protected override Control GetMaskedFaultsTechnicalControl() { return new MaskedFaultsNVSetStateControl(this); }
+        protected override Control GetDMATechnicalControl()
         {
             // Both register views go on one flowing page, and neither is resized to fit it.
             var s = new TechnicalPageFlowLayout();
@@ -84,7 +84,7 @@ namespace VFP.Devices
             s.AddControl(new ZynqPSRegisterSectionControl(this), WidthAdjust.None);
             return s;
         }
-        protected virtual Control GetThermistorTechnicalControl()
+        protected override Control GetThermistorTechnicalControl()
         {
             var panelContainer = new TechnicalPageFlowLayout() { Alignment = PanelAlignment.Center, FlowDirection = FlowDirection.TopDown };
 
@@ -121,7 +121,7 @@ namespace VFP.Devices
 
             return panelContainer;
         }
-        protected virtual Control GetUserCardTechnicalControl()
+        protected override Control GetUserCardTechnicalControl()
         {
             var UserCardDebugControl = new UserCardBaseControl(this);
             var latchInputContainer = new InputLatchDataControl(this);
@@ -161,14 +161,14 @@ namespace VFP.Devices
         #endregion
 
         #region Other Forms
-        protected virtual ElvoZo GetResetStatisticsForm() { return new ResetStatisticsForm(this); }
+        protected override ElvoZo GetResetStatisticsForm() { return new ResetStatisticsForm(this); }
         // The EEPROM form is told the byte order is little endian, and its contents are
         // interpreted that way.
-        protected virtual ElvoZo GetEEPROMForm() { return new EEPROMForm(this, Endian.Little); }
-        protected virtual ElvoZo GetLoggingForm() { return new LoggingForm(this); }
-        protected virtual ElvoZo GetSmithChartForm() { return new SmithChartForm(this, 50d, 0d); }
-        protected virtual ElvoZo GetMonitorForm() { return new MonitorForm(this); }
-        protected virtual ElvoZo GetDataLoggingForm()
+        protected override ElvoZo GetEEPROMForm() { return new EEPROMForm(this, Endian.Little); }
+        protected override ElvoZo GetLoggingForm() { return new LoggingForm(this); }
+        protected override ElvoZo GetSmithChartForm() { return new SmithChartForm(this, 50d, 0d); }
+        protected override ElvoZo GetMonitorForm() { return new MonitorForm(this); }
+        protected override ElvoZo GetDataLoggingForm()
         {
             // The internal and communication log controls are built separately and handed to the
             // form through its setters.
@@ -179,22 +179,22 @@ namespace VFP.Devices
             dataLoggingForm.SetCommunicationLogControl(communicationDataLoggingControl);
             return dataLoggingForm;
         }
-        protected virtual ElvoZo GetSweepLogForm() { return new SweepLogWithPSyncInputTrigger(this); }
+        protected override ElvoZo GetSweepLogForm() { return new SweepLogWithPSyncInputTrigger(this); }
         // The cast gives the conditional expression a common type, because the two form classes
         // differ. The dual pulsing form is used only when the unit reports dual pulsing.
-        protected virtual ElvoZo GetTuningLogForm() { return Features.DualPulsing ? (ElvoZo)new TuningLogDualPulsingForm(this) : new TuningLogForm(this); }
+        protected override ElvoZo GetTuningLogForm() { return Features.DualPulsing ? (ElvoZo)new TuningLogDualPulsingForm(this) : new TuningLogForm(this); }
         // The statistics form is assembled from a display control and a parameters control, both
         // built for this device.
-        protected virtual ElvoZo GetStatisticsForm() { return new StatisticsForm(new StatisticsDisplayGammaSquaredDualPulsingControl(this), new StatisticsParametersDualPulsingAcquisitionPercentModeControl(this)); }
-        protected virtual ElvoZo GetFastDAQForm() { return new FastDAQThresholdTriggersDebugForm(this); }
-        protected virtual ElvoZo GetAutoRunForm() { return new AutoRunForm(this); }
-        protected virtual ElvoZo GetCustomerDataLoggingForm() { return new CustomerInternalDataLoggingForm(this); }
-        protected virtual ElvoZo GetConfigFileEditorForm() { return new ConfigFileEditorForm(this, 4229955584u, 262144u); }
-        protected virtual ElvoZo GetEasyButtonForm() { return new EasyButtonConfigFileForm(this); }
+        protected override ElvoZo GetStatisticsForm() { return new StatisticsForm(new StatisticsDisplayGammaSquaredDualPulsingControl(this), new StatisticsParametersDualPulsingAcquisitionPercentModeControl(this)); }
+        protected override ElvoZo GetFastDAQForm() { return new FastDAQThresholdTriggersDebugForm(this); }
+        protected override ElvoZo GetAutoRunForm() { return new AutoRunForm(this); }
+        protected override ElvoZo GetCustomerDataLoggingForm() { return new CustomerInternalDataLoggingForm(this); }
+        protected override ElvoZo GetConfigFileEditorForm() { return new ConfigFileEditorForm(this, 4229955584u, 262144u); }
+        protected override ElvoZo GetEasyButtonForm() { return new EasyButtonConfigFileForm(this); }
         #endregion
 
         #region Configuration Variables
-        protected virtual void SetupConfigurationVariables()
+        protected override void SetupConfigurationVariables()
         {
             // Each step clears and refills only its own collection, so the order affects nothing
             // between them.

@@ -217,7 +217,7 @@ namespace VFP.Devices
         /// <summary>
         /// Create and build device specific list of logging entries
         /// </summary>
-        protected virtual void SetupLoggingEntries()
+        protected override void SetupLoggingEntries()
         {
             LoggingEntries.Clear();
             if (AppStatus.VFP_MODE == VFPMode.AE)

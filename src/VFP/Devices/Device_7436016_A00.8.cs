@@ -108,7 +108,7 @@ namespace VFP.Devices
 		
 		// Rebuilds the Fast DAQ channel list from scratch, so it must run again after MaxPower,
 		// MinFrequency or MaxFrequency change or the axis scales go stale.
-		protected virtual void SetupFastDAQVariables()
+		protected override void SetupFastDAQVariables()
 		{
 			// Cleared first so a repeat call does not add every channel a second time.
 			FastDAQVariables.Clear();

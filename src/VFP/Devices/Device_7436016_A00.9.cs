@@ -327,7 +327,7 @@ namespace VFP.Devices
             return Comm.Execute(busCmdData, true);
         }
 
-        public virtual int SetPINNumber(string PIN)
+        public override int SetPINNumber(string PIN)
         {
             AEBusCmdData busCmdData = new AEBusCmdData(CONFIG_COMMAND);
             busCmdData.WriteUShort(CONFIG_SECTION_PIN);
@@ -339,7 +339,7 @@ namespace VFP.Devices
             return Comm.Execute(busCmdData, true);
         }
 
-        public virtual int SetPINNumber(ushort section, string PIN)
+        public override int SetPINNumber(ushort section, string PIN)
         {
             AEBusCmdData busCmdData = new AEBusCmdData(CONFIG_COMMAND);
             // The section number is added to the base PIN section code, so section 0 addresses the

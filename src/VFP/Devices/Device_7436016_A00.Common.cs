@@ -336,12 +336,12 @@ namespace VFP.Devices
 
         #region Pop-Up Forms
 
-        protected virtual ElvoZo GetAEBusLogForm()
+        protected override ElvoZo GetAEBusLogForm()
         {
             return new AEBusLogForm(this);
         }
 
-        protected virtual ElvoZo GetAEBusCmdForm()
+        protected override ElvoZo GetAEBusCmdForm()
         {
             return new AEBusCmdForm(this);
         }
@@ -350,7 +350,7 @@ namespace VFP.Devices
         /// Tabs appear in the order they are added. Feature-dependent tabs are inserted between the
         /// fixed ones, so tab positions differ between units.
         /// </summary>
-        protected virtual ConfigurationForm GetConfigurationForm()
+        protected override ConfigurationForm GetConfigurationForm()
         {
             ConfigurationForm form = new ConfigurationForm();
 
@@ -402,12 +402,12 @@ namespace VFP.Devices
             return form;
         }
 
-        protected virtual Control GetWatchDogTabControl()
+        protected override Control GetWatchDogTabControl()
         {
             WatchdogControl wc = new WatchdogControl(this);
             return wc;
         }
-        protected virtual Control GetPowerLimitsTabControl()
+        protected override Control GetPowerLimitsTabControl()
         {
             PowerLimitsCorrectionCoeffControl plc = new PowerLimitsCorrectionCoeffControl(this);
             return plc;
@@ -416,13 +416,13 @@ namespace VFP.Devices
         /// <summary>
         /// This builder is defined here but is not among the tabs added in GetConfigurationForm.
         /// </summary>
-        protected virtual Control GetAutoStabilityTabControl()
+        protected override Control GetAutoStabilityTabControl()
         {
             AutoStabilityExtendedControl asec = new AutoStabilityExtendedControl(this);
             return asec;
         }
 
-        protected virtual Control GetNetworkTabControl()
+        protected override Control GetNetworkTabControl()
         {
             NetworkControl nc = new NetworkControl(this);
             return nc;

@@ -66,7 +66,7 @@ namespace VFP.Devices
         // Rebuilds LoggingEntries and MLPLoggingEntries from scratch on every call, replacing any
         // earlier lists, so the variables offered follow the mode and the two-inverter feature at
         // the time of the call.
-        protected virtual void SetupLoggingEntries()
+        protected override void SetupLoggingEntries()
         {
             // Factory mode (VFPMode.AE) reads the full set from command 222, while every other
             // mode reads a reduced set from command 219. The two lists share byte offsets for the

@@ -398,7 +398,7 @@ namespace VFP.Devices
 
         #endregion
         #region FastDAQ
-        protected virtual void SetupFastDAQVariables()
+        protected override void SetupFastDAQVariables()
         {
             FastDAQVariables.Clear();
 

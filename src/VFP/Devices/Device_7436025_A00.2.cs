@@ -296,11 +296,11 @@ namespace VFP.Devices
 
         #region VFP.Forms.BasicView implementation
 
-        protected virtual ElvoZo GetAEBusLogForm()
+        protected override ElvoZo GetAEBusLogForm()
         {
             return new AEBusLog.AEBusLogForm(this);
         }
-        protected virtual ElvoZo GetAEBusCmdForm()
+        protected override ElvoZo GetAEBusCmdForm()
         {
             return new AEBusCmd.AEBusCmdForm(this);
         }
@@ -310,7 +310,7 @@ namespace VFP.Devices
         #region Configuration Form
         // Tabs appear in the order of the AddTab calls. Tabs gated by Features are omitted, not
         // disabled. Some tabs pass false as a third argument; the others use the default.
-        protected virtual Configuration.ConfigurationForm GetConfigurationForm()
+        protected override Configuration.ConfigurationForm GetConfigurationForm()
         {
             // Each call builds new tab controls bound to this device, so every form instance gets
             // its own controls.
@@ -363,24 +363,24 @@ namespace VFP.Devices
         }
 
         #region Integral Tab
-        protected virtual Control GetWatchDogTabControl()
+        protected override Control GetWatchDogTabControl()
         {
             return new WatchdogControl(this);
         }
 
-        protected virtual Control GetPowerLimitsTabControl()
+        protected override Control GetPowerLimitsTabControl()
         {
             return new PowerLimitsCorrectionCoeffControl(this);
         }
 
-        protected virtual Control GetAutoStabilityTabControl()
+        protected override Control GetAutoStabilityTabControl()
         {
             return new AutoStabilityExtendedControl(this);
         }
         #endregion
 
         #region Network Tab
-        protected virtual Control GetNetworkTabControl()
+        protected override Control GetNetworkTabControl()
         {
             return new NetworkControl(this);
         }
@@ -389,7 +389,7 @@ namespace VFP.Devices
         #region Frequency Tab
         // Advanced and Fast Ignition appear only when Tuning is supported. Fast Ignition also
         // needs FastIgnition, so both flags must be set for it to show.
-        protected virtual Control GetFrequencyTabControl()
+        protected override Control GetFrequencyTabControl()
         {
             Configuration.ConfigurationSubTabControl tabControl = new Configuration.ConfigurationSubTabControl();
             // Basic is always added, so the Frequency tab is never empty.
@@ -405,7 +405,7 @@ namespace VFP.Devices
             return tabControl;
         }
 
-        protected virtual Control GetBasicFrequencySubTab()
+        protected override Control GetBasicFrequencySubTab()
         {
             Configuration.ConfigurationPageFlowLayout layout = new Configuration.ConfigurationPageFlowLayout();
             // Left-to-right flow lets two half-width boxes share a row.
@@ -429,7 +429,7 @@ namespace VFP.Devices
             return layout;
         }
 
-        protected virtual Control GetAdvancedFrequencySubTab()
+        protected override Control GetAdvancedFrequencySubTab()
         {
             Configuration.ConfigurationPageFlowLayout layout = new Configuration.ConfigurationPageFlowLayout();
             // Top-down flow stacks the half-width boxes in a column, wrapping to a second column
@@ -462,7 +462,7 @@ namespace VFP.Devices
         #endregion
 
         #region Pulsing TabControl
-        protected virtual Control GetPulsingTabControl()
+        protected override Control GetPulsingTabControl()
         {
             Configuration.ConfigurationSubTabControl tabControl = new Configuration.ConfigurationSubTabControl();
             // The configuration sub-tab comes first, so it is the one shown when the Pulsing tab
@@ -473,7 +473,7 @@ namespace VFP.Devices
             return tabControl;
         }
 
-        protected virtual Control GetPulsingConfigurationSubTabControl()
+        protected override Control GetPulsingConfigurationSubTabControl()
         {
             Configuration.ConfigurationPageFlowLayout layout = new Configuration.ConfigurationPageFlowLayout();
             layout.FlowDirection = FlowDirection.TopDown;
@@ -503,7 +503,7 @@ namespace VFP.Devices
             return layout;
         }
 
-        protected virtual Control GetPulsingStatusSubTabControl()
+        protected override Control GetPulsingStatusSubTabControl()
         {
             // The status page uses the auto-refresh layout, unlike the configuration pages,
             // because its boxes show measured values and warning or fault state that change while
@@ -533,7 +533,7 @@ namespace VFP.Devices
         #region PIN TabControl
         // Both PIN sub-tabs use the read-only controls, even though the class also implements the
         // edit interfaces.
-        protected virtual Control GetPINTabControl()
+        protected override Control GetPINTabControl()
         {
             Configuration.ConfigurationSubTabControl tabControl = new Configuration.ConfigurationSubTabControl();
 
@@ -548,7 +548,7 @@ namespace VFP.Devices
         #endregion
 
         #region IMD Tab
-        protected virtual Control GetIMDTabControl()
+        protected override Control GetIMDTabControl()
         {
             IMD.IMDControl box = new IMD.IMDControl(this);
 
@@ -580,7 +580,7 @@ namespace VFP.Devices
         #endregion
 
         #region Network TabControl
-        protected virtual Control GetSerialPortTabControl()
+        protected override Control GetSerialPortTabControl()
         {
             SerialPortControl box = new SerialPortControl(this);
 
@@ -604,7 +604,7 @@ namespace VFP.Devices
 
         #region CEX TabControl
 
-        protected virtual Control GetCexTabControl()
+        protected override Control GetCexTabControl()
         {
             CexControl box = new CexControl(this);
 
@@ -615,7 +615,7 @@ namespace VFP.Devices
 
         #region User Card TabControl
 
-        protected virtual Control GetUserCardTabControl()
+        protected override Control GetUserCardTabControl()
         {
             Configuration.ConfigurationPageFlowLayout layout = new Configuration.ConfigurationPageFlowLayout();
             layout.FlowDirection = FlowDirection.TopDown;
@@ -632,7 +632,7 @@ namespace VFP.Devices
         #endregion
 
         #region RTC TabControl
-        protected virtual Control GetRTCTabControl()
+        protected override Control GetRTCTabControl()
         {
             RTCControl rtcControl = new RTCControl(this);
             return rtcControl;
@@ -643,7 +643,7 @@ namespace VFP.Devices
         #region EditRecipeForm implementation
 
         // The form is built per call and bound to this device through the recipe edit interfaces.
-        protected virtual ElvoZo GetEditRecipeForm()
+        protected override ElvoZo GetEditRecipeForm()
         {
             ElvoZo form = new Configuration.EditRecipeFinalOutputForm(this);
 

@@ -83,7 +83,7 @@ namespace VFP.Devices
     {
         // Arc configuration and arc status sit side by side, each at half width, in a
         // left-to-right centred page.
-        protected virtual Control GetArcManagementTabControl()
+        protected override Control GetArcManagementTabControl()
         {
             //Arc config and status
             ConfigurationPageFlowLayout tabArcControl = new ConfigurationPageFlowLayout()
@@ -101,19 +101,19 @@ namespace VFP.Devices
             return tabArcControl;
         }
 
-        protected virtual Control GetReflectedPowerTimerTabControl()
+        protected override Control GetReflectedPowerTimerTabControl()
         {
             ReflectedPowerTimerControl cntReflPwrTimer = new ReflectedPowerTimerControl(this);
             return cntReflPwrTimer;
         }
 
-        protected virtual Control GetControlLoopGainTabControl()
+        protected override Control GetControlLoopGainTabControl()
         {
             ControlLoopGainControl cntLoopGain = new ControlLoopGainControl(this);
             return cntLoopGain;
         }
 
-        protected virtual Control GetGeneralTabControl()
+        protected override Control GetGeneralTabControl()
         {
             SetpointChangeMaskTimeControl cntSpChgMask = new SetpointChangeMaskTimeControl(this);
             return cntSpChgMask;
@@ -152,7 +152,7 @@ namespace VFP.Devices
             return frmTechnical;
         }
 
-        protected virtual Control GetPINTechnicalControl()
+        protected override Control GetPINTechnicalControl()
         {
             TechnicalSubTabControl tabSub = new TechnicalSubTabControl();
 
@@ -171,7 +171,7 @@ namespace VFP.Devices
             return extStats;
         }
 
-        protected virtual Control GetFanTechnicalControl()
+        protected override Control GetFanTechnicalControl()
         {
             TechnicalPageFlowLayout tabFanControl = new TechnicalPageFlowLayout()
             {
@@ -200,13 +200,13 @@ namespace VFP.Devices
             return tabFanControl;
         }
 
-        protected virtual Control GetLEDPanelTechnicalControl()
+        protected override Control GetLEDPanelTechnicalControl()
         {
             LEDPanelControl cntLEDPanelControl = new LEDPanelControl(this);
             return cntLEDPanelControl;
         }
 
-        protected virtual Control GetDCSectionTechnicalControl()
+        protected override Control GetDCSectionTechnicalControl()
         {
             TechnicalPageFlowLayout tabDCSectionControl = new TechnicalPageFlowLayout()
             {
@@ -222,7 +222,7 @@ namespace VFP.Devices
             return tabDCSectionControl;
         }
 
-        protected virtual Control GetCEXTechnicalControl()
+        protected override Control GetCEXTechnicalControl()
         {
             TechnicalPageFlowLayout tabCEXControl = new TechnicalPageFlowLayout()
             {
@@ -241,7 +241,7 @@ namespace VFP.Devices
             return tabCEXControl;
         }
 
-        protected virtual Control GetControlLoopTechnicalControl()
+        protected override Control GetControlLoopTechnicalControl()
         {
             LoopOperationRFBiasDriveControl cntLoopOp = new LoopOperationRFBiasDriveControl(this);
 
@@ -265,7 +265,7 @@ namespace VFP.Devices
             return cntLoopOp;
         }
 
-        protected virtual Control GetSPIBusDataTechnicalControl()
+        protected override Control GetSPIBusDataTechnicalControl()
         {
             AutoRefreshFlowLayoutBase cntFlowControl = new AutoRefreshFlowLayoutBase();
 
@@ -302,7 +302,7 @@ namespace VFP.Devices
             return cntFlowControl;
         }
 
-        protected virtual Control GetMeasurementTechnicalControl()
+        protected override Control GetMeasurementTechnicalControl()
         {
             TechnicalPageFlowLayout cntFlowControl = new TechnicalPageFlowLayout()
             {
@@ -318,14 +318,14 @@ namespace VFP.Devices
             return cntFlowControl;
         }
 
-        protected virtual Control GetMaskedFaultsTechnicalControl()
+        protected override Control GetMaskedFaultsTechnicalControl()
         {
             MaskedFaultsNVSetStateControl cntMaskedFaults = new MaskedFaultsNVSetStateControl(this);
 
             return cntMaskedFaults;
         }
 
-        protected virtual Control GetDMATechnicalControl()
+        protected override Control GetDMATechnicalControl()
         {
             TechnicalPageFlowLayout cntFlowControl = new TechnicalPageFlowLayout();
 
@@ -338,7 +338,7 @@ namespace VFP.Devices
             return cntFlowControl;
         }
 
-        protected virtual Control GetThermistorTechnicalControl()
+        protected override Control GetThermistorTechnicalControl()
         {
             TechnicalPageFlowLayout cntFlowControl = new TechnicalPageFlowLayout()
             {
@@ -380,7 +380,7 @@ namespace VFP.Devices
             return cntFlowControl;
         }
 
-        protected virtual Control GetUserCardTechnicalControl()
+        protected override Control GetUserCardTechnicalControl()
         {
             // Latched data goes in at half width as an input/output pair. Inputs and outputs go in
             // at full width.
@@ -412,42 +412,42 @@ namespace VFP.Devices
             return inputOutput;
         }
 
-        protected virtual ElvoZo GetResetStatisticsForm()
+        protected override ElvoZo GetResetStatisticsForm()
         {
             return new ResetStatisticsForm(this);
         }
 
-        protected virtual ElvoZo GetEEPROMForm()
+        protected override ElvoZo GetEEPROMForm()
         {
             // The EEPROM view reads multi-byte values as little-endian for this unit.
             return new EEPROMForm(this, Endian.Little);
         }
 
-        protected virtual ElvoZo GetConfigFileEditorForm()
+        protected override ElvoZo GetConfigFileEditorForm()
         {
             // The address and size passed to the config file editor are fixed for this model. 256
             // * 1024 gives 262144 bytes.
             return new ConfigFileEditorForm(this, 0xFC200000, 256 * 1024);
         }
 
-        protected virtual ElvoZo GetLoggingForm()
+        protected override ElvoZo GetLoggingForm()
         {
             return new LoggingForm(this);
         }
 
-        protected virtual ElvoZo GetSmithChartForm()
+        protected override ElvoZo GetSmithChartForm()
         {
             // The two numbers passed to the Smith chart are fixed by this model and are given as
             // 50.0 and 0.0.
             return new SmithChartForm(this, 50.0, 0.0);
         }
 
-        protected virtual ElvoZo GetMonitorForm()
+        protected override ElvoZo GetMonitorForm()
         {
             return new MonitorForm(this);
         }
 
-        protected virtual ElvoZo GetDataLoggingForm()
+        protected override ElvoZo GetDataLoggingForm()
         {
             // The data logging window gets separate controls for internal and communication
             // logging. Both must be set before the form is returned.
@@ -459,24 +459,24 @@ namespace VFP.Devices
             return frmDataLogging;
         }
 
-        protected virtual ElvoZo GetSweepLogForm()
+        protected override ElvoZo GetSweepLogForm()
         {
             return new SweepLogForm(this);
         }
 
-        protected virtual ElvoZo GetAutoRunForm()
+        protected override ElvoZo GetAutoRunForm()
         {
             return new AutoRunForm(this);
         }
 
-        protected virtual ElvoZo GetStatisticsForm()
+        protected override ElvoZo GetStatisticsForm()
         {
             // Statistics uses the pulse-mask acquisition control in percent mode, which matches
             // IStatisticsSamplePulseMaskAcquisitionPercentMode on this class.
             return new StatisticsForm(new StatisticsDisplayControl(this), new StatisticsSamplePulseMaskAcquisitionPercentModeControl(this));
         }
 
-        protected virtual ElvoZo GetEasyButtonForm()
+        protected override ElvoZo GetEasyButtonForm()
         {
             return new EasyButtonConfigFileForm(this);
         }
@@ -485,7 +485,7 @@ namespace VFP.Devices
 
         // Fills the per-unit lookup lists from Features. Features must already be read from the
         // unit, otherwise the optional modes are left out.
-        protected virtual void SetupConfigurationVariables()
+        protected override void SetupConfigurationVariables()
         {
 			SetupControlModes();
             SetupLatchEntries();

@@ -184,7 +184,7 @@ namespace VFP.Devices
         // The method is virtual, so a derived device can replace the whole list. Any override that
         // still calls this method gets the list rebuilt from scratch rather than merged. Calling
         // it again after the mode changes yields the list for the new mode.
-        protected virtual void SetupLoggingEntries()
+        protected override void SetupLoggingEntries()
         {
             // The existing list is emptied before a new one is assigned. Any holder of the old
             // list reference therefore sees it empty rather than still holding the previous mode's

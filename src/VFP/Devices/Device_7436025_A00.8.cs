@@ -410,7 +410,7 @@ namespace VFP.Devices
 		}
 
 		// The PIN field is padded with zeros to 32, and the padding is counted from PIN.Length.
-		public virtual int SetPINNumber(string PIN)
+		public override int SetPINNumber(string PIN)
 		{
 			AEBusCmdData aEBusCmdData = new AEBusCmdData(99);
 			aEBusCmdData.WriteString(PIN);
@@ -419,7 +419,7 @@ namespace VFP.Devices
 		}
 
 		// The section word comes before the PIN, and the PIN field is still padded to 32.
-		public virtual int SetPINNumber(ushort section, string PIN)
+		public override int SetPINNumber(ushort section, string PIN)
 		{
 			AEBusCmdData aEBusCmdData = new AEBusCmdData(99);
 			aEBusCmdData.WriteUShort(section);

@@ -260,18 +260,18 @@ namespace VFP.Devices
         // Menu Loader functions for Multi-Level Pulsing products
 
         // AE Bus Log Menu:
-        protected virtual ElvoZo GetAEBusLogForm()
+        protected override ElvoZo GetAEBusLogForm()
         {
             return new AEBusLogForm(this);
         }
 
         // AE Bus Commands Menu:
-        protected virtual ElvoZo GetAEBusCmdForm()
+        protected override ElvoZo GetAEBusCmdForm()
         {
             return new AEBusCmdForm(this);
         }
 
-        protected virtual ConfigurationForm GetConfigurationForm()
+        protected override ConfigurationForm GetConfigurationForm()
         {
             // Tabs are registered in the order of these calls. Feature-dependent tabs are simply
             // skipped, so later tabs move up in position.
@@ -307,12 +307,12 @@ namespace VFP.Devices
             return configurationForm;
         }
         
-        protected virtual System.Windows.Forms.Control GetWatchDogTabControl()
+        protected override System.Windows.Forms.Control GetWatchDogTabControl()
         {
             return new Forms.Configuration.Watchdog.WatchdogControl(this);
         }
         
-        protected virtual System.Windows.Forms.Control GetPowerLimitsTabControl()
+        protected override System.Windows.Forms.Control GetPowerLimitsTabControl()
         {
             // The character at index 8 of the PIN selects which limits editor is shown. '0'
             // selects the variant without external limits, and any other character selects the
@@ -328,12 +328,12 @@ namespace VFP.Devices
             }
         }
 
-        protected virtual System.Windows.Forms.Control GetNetworkTabControl()
+        protected override System.Windows.Forms.Control GetNetworkTabControl()
         {
             return new Forms.Configuration.Network.NetworkControl(this);
         }
         
-        protected virtual System.Windows.Forms.Control GetFrequencyTabControl()
+        protected override System.Windows.Forms.Control GetFrequencyTabControl()
         {
             ConfigurationMLPTabControl frequencyTabControl = new ConfigurationMLPTabControl();
 
@@ -350,7 +350,7 @@ namespace VFP.Devices
             return frequencyTabControl;
         }
 
-        protected virtual System.Windows.Forms.Control GetBasicFrequencySubTab()
+        protected override System.Windows.Forms.Control GetBasicFrequencySubTab()
         {
             ConfigurationMLPFlowLayout frequencyControlFlowLayout = new ConfigurationMLPFlowLayout();
 
@@ -373,7 +373,7 @@ namespace VFP.Devices
             return frequencyControlFlowLayout;
         }
 
-        protected virtual System.Windows.Forms.Control GetAdvancedFrequencySubTab()
+        protected override System.Windows.Forms.Control GetAdvancedFrequencySubTab()
         {
 
 
@@ -415,7 +415,7 @@ namespace VFP.Devices
             return frequencyModelBasedFlowLayout;
         }
 
-        protected virtual System.Windows.Forms.Control GetPulsingTabControl()
+        protected override System.Windows.Forms.Control GetPulsingTabControl()
         {
             ConfigurationMLPTabControl pulsingTabControl = new ConfigurationMLPTabControl();
 
@@ -427,14 +427,14 @@ namespace VFP.Devices
             return pulsingTabControl;
         }
 
-        protected virtual System.Windows.Forms.Control GetPulsingConfigurationSubTabControl()
+        protected override System.Windows.Forms.Control GetPulsingConfigurationSubTabControl()
         {
             Forms.Configuration.Pulsing.PulsingParametersMLPControl pulseParamControl = new Forms.Configuration.Pulsing.PulsingParametersMLPControl(this);
 
             return pulseParamControl;
         }
 
-        protected virtual System.Windows.Forms.Control GetPulsingStatusSubTabControl()
+        protected override System.Windows.Forms.Control GetPulsingStatusSubTabControl()
         {
             ConfigurationMLPFlowLayout pulseStatusFlowLayout = new ConfigurationMLPFlowLayout()
             {
@@ -451,7 +451,7 @@ namespace VFP.Devices
         }
 
 
-        protected virtual System.Windows.Forms.Control GetPulseShapingSubTabControl()
+        protected override System.Windows.Forms.Control GetPulseShapingSubTabControl()
         {
             ConfigurationMLPFlowLayout pulseShapingFlowLayout = new ConfigurationMLPFlowLayout()
             {
@@ -469,7 +469,7 @@ namespace VFP.Devices
             return pulseShapingFlowLayout;
         }
 
-        protected virtual System.Windows.Forms.Control GetPINTabControl()
+        protected override System.Windows.Forms.Control GetPINTabControl()
         {
             ConfigurationSubTabControl pinTabControl = new ConfigurationSubTabControl();
 
@@ -484,7 +484,7 @@ namespace VFP.Devices
             return pinTabControl;
         }
 
-        protected virtual System.Windows.Forms.Control GetIMDTabControl()
+        protected override System.Windows.Forms.Control GetIMDTabControl()
         {
             Forms.Configuration.IMD.IMDControl imdControl = new Forms.Configuration.IMD.IMDControl(this);
 
@@ -498,7 +498,7 @@ namespace VFP.Devices
             return setpointRprileDor;
         }
 
-        protected virtual System.Windows.Forms.Control GetSerialPortTabControl()
+        protected override System.Windows.Forms.Control GetSerialPortTabControl()
         {
             // Units with the MicroUSB feature get the USB serial editor instead of the standard
             // serial port editor.
@@ -514,13 +514,13 @@ namespace VFP.Devices
             }
         }
 
-        protected virtual System.Windows.Forms.Control GetCexTabControl()
+        protected override System.Windows.Forms.Control GetCexTabControl()
         {
             Forms.Configuration.CEX.CexControl cexControl = new Forms.Configuration.CEX.CexControl(this);
             return cexControl;
         }
 
-        protected virtual System.Windows.Forms.Control GetUserCardTabControl()
+        protected override System.Windows.Forms.Control GetUserCardTabControl()
         {
             ConfigurationPageFlowLayout userCardTabControl = new ConfigurationPageFlowLayout()
             {
@@ -541,7 +541,7 @@ namespace VFP.Devices
             return userCardTabControl;
         }
 
-        protected virtual System.Windows.Forms.Control GetRTCTabControl()
+        protected override System.Windows.Forms.Control GetRTCTabControl()
         {
             Forms.Configuration.RTC.RTCControl rtcControl = new Forms.Configuration.RTC.RTCControl(this);
 
@@ -549,7 +549,7 @@ namespace VFP.Devices
             return rtcControl;
         }
 
-        protected virtual System.Windows.Forms.Control GetArcManagementTabControl()
+        protected override System.Windows.Forms.Control GetArcManagementTabControl()
         {
             ConfigurationPageFlowLayout arcMgtTabControl = new ConfigurationPageFlowLayout()
             {
@@ -564,7 +564,7 @@ namespace VFP.Devices
             return arcMgtTabControl;
         }
 
-        protected virtual System.Windows.Forms.Control GetReflectedPowerTimerTabControl()
+        protected override System.Windows.Forms.Control GetReflectedPowerTimerTabControl()
         {
             Forms.Configuration.ReflectedPower.ReflectedPowerTimerControl reflectedPowerTimer = new Forms.Configuration.ReflectedPower.ReflectedPowerTimerControl(this);
 
@@ -591,7 +591,7 @@ namespace VFP.Devices
             return technicalForm;
         }
 
-        protected virtual System.Windows.Forms.Control GetPINTechnicalControl()
+        protected override System.Windows.Forms.Control GetPINTechnicalControl()
         {
             Forms.Technical.TechnicalSubTabControl pinTabControl = new Forms.Technical.TechnicalSubTabControl();
 
@@ -613,7 +613,7 @@ namespace VFP.Devices
 
             return sysControl;
         }
-        protected virtual System.Windows.Forms.Control GetFanTechnicalControl()
+        protected override System.Windows.Forms.Control GetFanTechnicalControl()
         {
             Forms.Technical.TechnicalPageFlowLayout fanFlowLayout = new Forms.Technical.TechnicalPageFlowLayout()
             {
@@ -640,7 +640,7 @@ namespace VFP.Devices
             return fanFlowLayout;
         }
 
-        protected virtual System.Windows.Forms.Control GetDCSectionTechnicalControl()
+        protected override System.Windows.Forms.Control GetDCSectionTechnicalControl()
         {
             Forms.Technical.TechnicalPageFlowLayout dcFlowLayout = new Forms.Technical.TechnicalPageFlowLayout()
             {

@@ -87,7 +87,7 @@ namespace VFP.Devices
         // state. Both lists are replaced outright on each call, so entries added by an earlier
         // call do not carry over. Being virtual, a derived device can rebuild the lists with its
         // own commands and offsets.
-        protected virtual void SetupLoggingEntries()
+        protected override void SetupLoggingEntries()
         {
             // The two modes read different snapshot commands with different layouts: ALTEVEL mode
             // uses command 222 and the other mode uses command 219. Offsets are byte positions

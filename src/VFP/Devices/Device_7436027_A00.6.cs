@@ -476,7 +476,7 @@ namespace VFP.Devices
             }
         }
 
-        protected virtual void SetupFastDAQVariables()
+        protected override void SetupFastDAQVariables()
         {
             // Cleared first so that rebuilding after the limits change does not duplicate
             // variables.

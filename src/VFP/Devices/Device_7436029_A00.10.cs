@@ -998,7 +998,7 @@ namespace VFP.Devices
         #region "ITemporaryPIN and IPinodit - Command Code 99"
 
         // Sends the PIN under configuration item 256 of command 99.
-        public virtual int SetPINNumber(string PIN)
+        public override int SetPINNumber(string PIN)
         {
             AECommLibrary.AEBusCmdData commData = 
                 new AECommLibrary.AEBusCmdData(99);

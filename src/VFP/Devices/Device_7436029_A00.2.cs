@@ -359,12 +359,12 @@ namespace VFP.Devices
             return new List<Tuple<string, Func<int>, Image, Image>>();
         }
 
-        protected virtual ElvoZo GetAEBusLogForm()
+        protected override ElvoZo GetAEBusLogForm()
         {
             return new Forms.AEBusLog.AEBusLogForm(this);
         }
 
-        protected virtual ElvoZo GetAEBusCmdForm()
+        protected override ElvoZo GetAEBusCmdForm()
         {
             return new Forms.AEBusCmd.AEBusCmdForm(this);
         }
@@ -415,7 +415,7 @@ namespace VFP.Devices
             return configurationForm;
         }
 
-        protected virtual Control GetSerialPortTabControl()
+        protected override Control GetSerialPortTabControl()
         {
             // Micro USB units get the USB variant of the serial port tab in place of the standard
             // one.
@@ -426,17 +426,17 @@ namespace VFP.Devices
             return new SerialPortControl(this);
         }
 
-        protected virtual Control GetNetworkTabControl()
+        protected override Control GetNetworkTabControl()
         {
             return new NetworkControl(this);
         }
 
-        protected virtual Control GetWatchDogTabControl()
+        protected override Control GetWatchDogTabControl()
         {
             return new WatchdogControl(this);
         }
 
-        protected virtual Control GetPowerLimitsTabControl()
+        protected override Control GetPowerLimitsTabControl()
         {
             return new PowerLimitsScorpiusControl(this);
         }

@@ -36,12 +36,12 @@ namespace VFP.Devices
         /// <summary>
         /// The clock page is a single control with no feature checks.
         /// </summary>
-        protected virtual System.Windows.Forms.Control GetRTCTabControl() => new Forms.Configuration.RTC.RTCControl(this);
+        protected override System.Windows.Forms.Control GetRTCTabControl() => new Forms.Configuration.RTC.RTCControl(this);
 
         /// <summary>
         /// Builds the arc page: configuration and status side by side, centred.
         /// </summary>
-        protected virtual System.Windows.Forms.Control GetArcManagementTabControl()
+        protected override System.Windows.Forms.Control GetArcManagementTabControl()
         {
             var groupLayout = new Forms.Configuration.ConfigurationPageFlowLayout()
             {
@@ -62,7 +62,7 @@ namespace VFP.Devices
         /// <summary>
         /// Builds the pulsing page as three sub tabs in fixed order.
         /// </summary>
-        protected virtual System.Windows.Forms.Control GetPulsingTabControl()
+        protected override System.Windows.Forms.Control GetPulsingTabControl()
         {
             var subTabControl = new Forms.Configuration.ConfigurationSubTabControl();
             subTabControl.AddTab("Pulsing Configuration", GetPulsingConfigurationSubTabControl());
@@ -75,7 +75,7 @@ namespace VFP.Devices
         /// Builds the pulsing configuration page top down: four controls, a flow break, then
         /// output, measurement delay, sync delay and sync signal controls.
         /// </summary>
-        protected virtual System.Windows.Forms.Control GetPulsingConfigurationSubTabControl()
+        protected override System.Windows.Forms.Control GetPulsingConfigurationSubTabControl()
         {
             var groupLayout = new Forms.Configuration.ConfigurationPageFlowLayout() { FlowDirection = System.Windows.Forms.FlowDirection.TopDown, Dock = System.Windows.Forms.DockStyle.Fill };
             {
@@ -128,7 +128,7 @@ namespace VFP.Devices
             return groupLayout;
         }
 
-        protected virtual System.Windows.Forms.Control GetPulsingStatusSubTabControl()
+        protected override System.Windows.Forms.Control GetPulsingStatusSubTabControl()
         {
             // The status page uses the auto refresh layout, unlike the configuration pages, so its
             // measured values update while shown; it sets Flow rather than FlowDirection.
@@ -155,7 +155,7 @@ namespace VFP.Devices
             return groupLayout;
         }
 
-        protected virtual System.Windows.Forms.Control GetPulseShapingSubTabControl()
+        protected override System.Windows.Forms.Control GetPulseShapingSubTabControl()
         {
             var groupLayout = new Forms.Configuration.ConfigurationPageFlowLayout() { FlowDirection = System.Windows.Forms.FlowDirection.LeftToRight };
             {
@@ -182,7 +182,7 @@ namespace VFP.Devices
         /// Builds the frequency page. Basic is always the first tab, so tab order is Basic,
         /// Advanced, Model Based with later tabs dropped when features are absent.
         /// </summary>
-        protected virtual System.Windows.Forms.Control GetFrequencyTabControl()
+        protected override System.Windows.Forms.Control GetFrequencyTabControl()
         {
             var subTabControl = new Forms.Configuration.ConfigurationSubTabControl();
             subTabControl.AddTab("Basic", GetFrequencyBasicSubTabControl());

@@ -278,7 +278,7 @@ namespace VFP.Devices
 
         // Returns the dual-pulsing recipe editor. This matches the IEditRecipeDualPulsing
         // interface that this class implements.
-        protected virtual ElvoZo GetEditRecipeForm()
+        protected override ElvoZo GetEditRecipeForm()
         {
             return new EditRecipeDualPulsingForm(this);
         }
@@ -288,14 +288,14 @@ namespace VFP.Devices
             return new DualPulsingParamConsolidatedControl(this);
         }
 
-        protected virtual Control GetPINTabControl()
+        protected override Control GetPINTabControl()
         {
             return new PINReadOnlyControl(this);
         }
 
         // Each of the two tiles takes half the width, and the page flows top-down, so they stack
         // in a single column.
-        protected virtual Control GetGeneralTabControl()
+        protected override Control GetGeneralTabControl()
         {
             ConfigurationPageFlowLayout arrangingPage =
                 new ConfigurationPageFlowLayout()
@@ -312,12 +312,12 @@ namespace VFP.Devices
             return arrangingPage;
         }
 
-        protected virtual Control GetConfigFileTabControl()
+        protected override Control GetConfigFileTabControl()
         {
             return new DeviceConfigControl(this);
         }
 
-        protected virtual Control GetSyncTechTabControl()
+        protected override Control GetSyncTechTabControl()
         {
             return new SyncTechControl(this);
         }
@@ -350,7 +350,7 @@ namespace VFP.Devices
             return arrangingPage;
         }
 
-        protected virtual Control GetIMDTabControl()
+        protected override Control GetIMDTabControl()
         {
             return new IMDControl(this);
         }
@@ -369,38 +369,38 @@ namespace VFP.Devices
             }
         }
 
-        protected virtual Control GetUserCardTabControl()
+        protected override Control GetUserCardTabControl()
         {
             return new UserReadbackFilterConfigControl(this);
         }
 
         // The two numeric arguments are passed as given to SmithChartForm; this class does not use
         // them in any other way.
-        protected virtual ElvoZo GetSmithChartForm()
+        protected override ElvoZo GetSmithChartForm()
         {
             return new SmithChartForm(this, 1, 0);
         }
 
-        protected virtual ElvoZo GetLoggingForm()
+        protected override ElvoZo GetLoggingForm()
         {
             return new LoggingForm(this);
         }
 
-        protected virtual ElvoZo GetMonitorForm()
+        protected override ElvoZo GetMonitorForm()
         {
             return new MonitorForm(this);
         }
 
         // The statistics form is built from a display control and a parameters control. The
         // parameters control is the dual-pulsing acquisition-percent variant.
-        protected virtual ElvoZo GetStatisticsForm()
+        protected override ElvoZo GetStatisticsForm()
         {
             return new StatisticsForm(new StatisticsDisplayProjectXControl(this), new StatisticsParametersDualPulsingAcquisitionPercentModeControl(this));
         }
 
         // AE mode opens the debug capture form and every other mode opens the phase-channel form.
         // This mirrors the split in the chamber test tab.
-        protected virtual ElvoZo GetFastDAQForm()
+        protected override ElvoZo GetFastDAQForm()
         {
             if (VFP.Lib.AppStatus.VFP_MODE == VFP.Lib.VFPMode.AE)
             {
@@ -414,7 +414,7 @@ namespace VFP.Devices
 
         // Tabs are added in the order they will appear. The third AddTab argument is set per tab
         // here, and the choice differs between tabs, so keep it when moving or adding a tab.
-        protected virtual ElvoZo GetTechnicalForm()
+        protected override ElvoZo GetTechnicalForm()
         {
             TechnicalForm formLoopControl = new TechnicalForm();
             formLoopControl.AddTab("PIN", GetPINTechnicalControl(), false);
@@ -438,14 +438,14 @@ namespace VFP.Devices
             return formLoopControl;
         }
 
-        protected virtual Control GetPINTechnicalControl()
+        protected override Control GetPINTechnicalControl()
         {
             return new TemporaryPINControl(this);
         }
 
         // Builds the loop operation page with two DAC slider tiles, both on DAC device 1. The
         // State 1 tile is added first, so it appears first on the page.
-        protected virtual Control GetControlLoopTechnicalControl()
+        protected override Control GetControlLoopTechnicalControl()
         {
             LoopOperationControl arrangingPage = new LoopOperationControl(this);
 
@@ -466,7 +466,7 @@ namespace VFP.Devices
         }
 
         // Groups the three SPI bus ADC tiles on one auto-refresh page.
-        protected virtual Control GetSPIBusDataTechnicalControl()
+        protected override Control GetSPIBusDataTechnicalControl()
         {
             AutoRefreshFlowLayoutBase arrangingPage =
                 new AutoRefreshFlowLayoutBase();
@@ -493,7 +493,7 @@ namespace VFP.Devices
             return arrangingPage;
         }
 
-        protected virtual Control GetMeasurementTechnicalControl()
+        protected override Control GetMeasurementTechnicalControl()
         {
             // Centered alignment keeps the three measurement tiles grouped in the middle of the
             // technical page.
@@ -521,7 +521,7 @@ namespace VFP.Devices
             return arrangingPage;
         }
 
-        protected virtual Control GetThermistorTechnicalControl()
+        protected override Control GetThermistorTechnicalControl()
         {
             TechnicalPageFlowLayout arrangingPage =
                 new TechnicalPageFlowLayout()
@@ -542,7 +542,7 @@ namespace VFP.Devices
         // Despite the tab name, this page holds three register editors: 32-bit DLP registers, the
         // DC section FPGA and the Zynq PS register section. They are listed top to bottom in that
         // order.
-        protected virtual Control GetDMATechnicalControl()
+        protected override Control GetDMATechnicalControl()
         {
             TechnicalPageFlowLayout arrangingPage =
                 new TechnicalPageFlowLayout()
@@ -571,17 +571,17 @@ namespace VFP.Devices
             return arrangingPage;
         }
 
-        protected virtual Control GetMaskedFaultsTechnicalControl()
+        protected override Control GetMaskedFaultsTechnicalControl()
         {
             return new MaskedFaultsNVSetStateControl(this);
         }
 
-        protected virtual Control GetPerformanceMonitorTechnicalControl()
+        protected override Control GetPerformanceMonitorTechnicalControl()
         {
             return new PerformanceMonitorStatisticsControl(this);
         }
 
-        protected virtual Control GetFanTechnicalControl()
+        protected override Control GetFanTechnicalControl()
         {
             TechnicalPageFlowLayout arrangingPage =
                 new TechnicalPageFlowLayout()
@@ -612,12 +612,12 @@ namespace VFP.Devices
             return arrangingPage;
         }
 
-        protected virtual Control GetLEDPanelTechnicalControl()
+        protected override Control GetLEDPanelTechnicalControl()
         {
             return new LEDPanelControl(this);
         }
 
-        protected virtual Control GetDCSectionTechnicalControl()
+        protected override Control GetDCSectionTechnicalControl()
         {
             // The AC line and DC voltage/current tiles share one auto-refresh page.
             AutoRefreshFlowLayoutBase arrangingPage =
@@ -634,19 +634,19 @@ namespace VFP.Devices
             return arrangingPage;
         }
 
-        protected virtual Control GetDCFaultLogTechnicalControl()
+        protected override Control GetDCFaultLogTechnicalControl()
         {
             return new DCFaultLogControl(this);
         }
 
-        protected virtual ElvoZo GetEEPROMForm()
+        protected override ElvoZo GetEEPROMForm()
         {
             // This model's EEPROM image is read as little-endian. Passing the wrong Endian would
             // show multi-byte fields with their bytes reversed.
             return new EEPROMForm(this, Endian.Little);
         }
 
-        protected virtual ElvoZo GetConfigFileEditorForm()
+        protected override ElvoZo GetConfigFileEditorForm()
         {
             // The two unsigned values go to the editor unchanged, and the trailing 'u' keeps them
             // typed as uint. The first is above int.MaxValue, so it has to stay unsigned. Any
@@ -654,19 +654,19 @@ namespace VFP.Devices
             return new ConfigFileEditorForm(this, 4229955584u, 262144u);
         }
 
-        protected virtual ElvoZo GetSweepLogForm()
+        protected override ElvoZo GetSweepLogForm()
         {
             return new SweepLogForm(this);
         }
 
-        protected virtual ElvoZo GetResetStatisticsForm()
+        protected override ElvoZo GetResetStatisticsForm()
         {
             return new ResetStatisticsForm(this);
         }
 
         // The form is created first, then the internal and communication log controls are attached
         // to it. Both setters must run, or that log pane will have no control.
-        protected virtual ElvoZo GetDataLoggingForm()
+        protected override ElvoZo GetDataLoggingForm()
         {
             DataLoggingForm loggingForm = new DataLoggingForm(this);
 
@@ -681,19 +681,19 @@ namespace VFP.Devices
             return loggingForm;
         }
 
-        protected virtual ElvoZo GetEasyButtonForm()
+        protected override ElvoZo GetEasyButtonForm()
         {
             return new EasyButtonConfigFileForm(this);
         }
 
-        protected virtual ElvoZo GetAutoRunForm()
+        protected override ElvoZo GetAutoRunForm()
         {
             return new AutoRunDualPulsingForm(this);
         }
 
         // The control modes and ignition modes are set up before the latch entries. Keep this
         // order when adding new setup steps.
-        protected virtual void SetupConfigurationVariables()
+        protected override void SetupConfigurationVariables()
         {
             SetupControlModes();
 

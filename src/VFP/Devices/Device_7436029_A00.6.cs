@@ -208,7 +208,7 @@ namespace VFP.Devices
         // Rebuilds the list of loggable values for the current mode. AE mode takes precedence over
         // the DualPulsing feature, and any other case falls back to the single-state list.
         // Statistics is appended after whichever list was chosen.
-        protected virtual void SetupLoggingEntries()
+        protected override void SetupLoggingEntries()
         {
             // Each branch below assigns a new list anyway. Clearing first also empties the old
             // instance for anyone still holding a reference to it.

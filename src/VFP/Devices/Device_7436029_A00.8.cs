@@ -125,7 +125,7 @@ public virtual int MonitorGetOutputCurrentState0(ref float value)
 }
 public virtual int DDSClockFrequency { get { return 396000000; } }
 
-protected virtual void SetupFastDAQVariables()
+protected override void SetupFastDAQVariables()
 {
     this.FastDAQVariables.Clear();
 

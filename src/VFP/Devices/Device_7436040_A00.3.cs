@@ -343,19 +343,19 @@ namespace VFP.Devices
             return Features.HALO;
         }
 
-        protected virtual ElvoZo GetAEBusLogForm()
+        protected override ElvoZo GetAEBusLogForm()
         {
             return new AEBusLogForm(this);
         }
 
-        protected virtual ElvoZo GetAEBusCmdForm()
+        protected override ElvoZo GetAEBusCmdForm()
         {
             return new AEBusCmdForm(this);
         }
 
         // Tab order here is the order the configuration dialog shows. The third AddTab argument
         // differs per tab, true for some and false for others.
-        protected virtual ConfigurationForm GetConfigurationForm()
+        protected override ConfigurationForm GetConfigurationForm()
         {
             var configDialog = new ConfigurationMLPForm(this);
 
@@ -381,7 +381,7 @@ namespace VFP.Devices
             return configDialog;
         }
 
-        protected virtual Control GetWatchDogTabControl()
+        protected override Control GetWatchDogTabControl()
         {
             return new WatchdogControl(this);
         }
@@ -389,7 +389,7 @@ namespace VFP.Devices
         // Picks the power limits page from character 8 of pin. A '0' selects the external-subtract
         // variant, and any other character selects the correction-coefficient variant. pin must be
         // at least 9 characters long, otherwise indexing throws.
-        protected virtual Control GetPowerLimitsTabControl()
+        protected override Control GetPowerLimitsTabControl()
         {
             if (pin[8] == '0')
             {
@@ -401,14 +401,14 @@ namespace VFP.Devices
             }
         }
 
-        protected virtual Control GetNetworkTabControl()
+        protected override Control GetNetworkTabControl()
         {
             return new NetworkControl(this);
         }
 
         // Basic is always shown. Advanced and Model Based are added only when the Tuning feature
         // is set.
-        protected virtual Control GetFrequencyTabControl()
+        protected override Control GetFrequencyTabControl()
         {
             var frequencyTabControl = new ConfigurationMLPTabControl();
             frequencyTabControl.AddTab("Basic", GetBasicFrequencySubTab(), false);
@@ -421,7 +421,7 @@ namespace VFP.Devices
             return frequencyTabControl;
         }
 
-        protected virtual Control GetBasicFrequencySubTab()
+        protected override Control GetBasicFrequencySubTab()
         {
             ConfigurationMLPFlowLayout flowLayout = new ConfigurationMLPFlowLayout
             {
@@ -445,7 +445,7 @@ namespace VFP.Devices
             return flowLayout;
         }
 
-        protected virtual Control GetAdvancedFrequencySubTab()
+        protected override Control GetAdvancedFrequencySubTab()
         {
             ConfigurationMLPFlowLayout flowLayout = new ConfigurationMLPFlowLayout
             {
@@ -486,7 +486,7 @@ namespace VFP.Devices
 
         // Called only when the Pulsing feature is set (see GetConfigurationForm). Sub-tabs appear
         // in the order given.
-        protected virtual Control GetPulsingTabControl()
+        protected override Control GetPulsingTabControl()
         {
             var pulsingTabControl = new ConfigurationMLPTabControl();
             pulsingTabControl.AddTab("Pulsing Configuration", GetPulsingConfigurationSubTabControl(), true);
@@ -496,7 +496,7 @@ namespace VFP.Devices
             return pulsingTabControl;
         }
 
-        protected virtual Control GetPulsingConfigurationSubTabControl()
+        protected override Control GetPulsingConfigurationSubTabControl()
         {
             var flowLayout = new ConfigurationMLPFlowLayout
             {
@@ -513,7 +513,7 @@ namespace VFP.Devices
             return flowLayout;
         }
 
-        protected virtual Control GetPulsingStatusSubTabControl()
+        protected override Control GetPulsingStatusSubTabControl()
         {
             ConfigurationMLPFlowLayout flowLayout = new ConfigurationMLPFlowLayout
             {
@@ -528,7 +528,7 @@ namespace VFP.Devices
             return flowLayout;
         }
 
-        protected virtual Control GetPulseShapingSubTabControl()
+        protected override Control GetPulseShapingSubTabControl()
         {
             // Unlike the other pulsing pages, this one sets no Alignment, so it keeps the layout's
             // default alignment.
@@ -552,7 +552,7 @@ namespace VFP.Devices
 
         // The configuration dialog's PIN tab uses read-only views. Editing the temporary PIN is
         // done from the technical form instead.
-        protected virtual Control GetPINTabControl()
+        protected override Control GetPINTabControl()
         {
             var controlTab = new ConfigurationSubTabControl();
 
@@ -565,7 +565,7 @@ namespace VFP.Devices
             return controlTab;
         }
 
-        protected virtual Control GetIMDTabControl()
+        protected override Control GetIMDTabControl()
         {
             return new IMDControl(this);
         }
@@ -576,7 +576,7 @@ namespace VFP.Devices
         }
 
         // USB-capable units get a separate serial port control, chosen once when the tab is built.
-        protected virtual Control GetSerialPortTabControl()
+        protected override Control GetSerialPortTabControl()
         {
             if (Features.MicroUSB)
             {
@@ -588,12 +588,12 @@ namespace VFP.Devices
             }
         }
 
-        protected virtual Control GetCexTabControl()
+        protected override Control GetCexTabControl()
         {
             return new CexControl(this);
         }
 
-        protected virtual Control GetUserCardTabControl()
+        protected override Control GetUserCardTabControl()
         {
             ConfigurationPageFlowLayout flowLayout = new ConfigurationPageFlowLayout
             {
@@ -612,12 +612,12 @@ namespace VFP.Devices
             return flowLayout;
         }
 
-        protected virtual Control GetRTCTabControl()
+        protected override Control GetRTCTabControl()
         {
             return new RTCControl(this);
         }
 
-        protected virtual Control GetArcManagementTabControl()
+        protected override Control GetArcManagementTabControl()
         {
             ConfigurationPageFlowLayout flowLayout = new ConfigurationPageFlowLayout
             {
@@ -631,7 +631,7 @@ namespace VFP.Devices
             return flowLayout;
         }
 
-        protected virtual Control GetReflectedPowerTimerTabControl()
+        protected override Control GetReflectedPowerTimerTabControl()
         {
             return new ReflectedPowerTimerControl(this);
         }
@@ -658,7 +658,7 @@ namespace VFP.Devices
         
         // Temporary-PIN editors for the primary and extended PIN, the editable counterparts of the
         // read-only tabs in the configuration dialog.
-        protected virtual Control GetPINTechnicalControl()
+        protected override Control GetPINTechnicalControl()
         {
             var controlTab = new TechnicalSubTabControl();
 
@@ -678,7 +678,7 @@ namespace VFP.Devices
 
         // Fan page: the operation control sits on its own, while speed and smoke detector are
         // grouped under one auto-refresh group.
-        protected virtual Control GetFanTechnicalControl()
+        protected override Control GetFanTechnicalControl()
         {
             TechnicalPageFlowLayout fanFlowLayout = new TechnicalPageFlowLayout
             {

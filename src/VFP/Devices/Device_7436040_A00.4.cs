@@ -52,7 +52,7 @@ namespace VFP.Devices {
 	partial class Device_7436040_A00 : AEDevice, IMLPMainControlGroup, IMLPStateCount, IPowerOnOff, IControlMode, IRegulationModeMLP, ISetpointMLP, IPowerReadoutMLP, IFrequencyReadoutMLP, IExternalReadbackBias, IUnitInfo, IFenneRo, IProcessStatus, IGeneratorReadings, IFaultsWarnings, IMLPDevice, IFrequencyBasicMLP, ITuningParametersMLP, ITuningStartModeMLP, IFrequencySkipMLP, IFrequencyTuningMaskTimeMultiLevelPulsing, IModelBasedMLPDirection, IModelBasedMLP, IModelBasedMultiLevelPulsingAE, IPulsingParametersMLP, IPulseMeasurementDelaysMLP, IMeasuredPulseStateDurationControl, IPowerEdgeParametersMLP, IFrequencyEdgeRampingMLP, IRAIEParameters, IPowerLimitsCorrectionCoeff, IPowerLimits, IPowerLimitsMinusExternal, ISetPointRampingMultiLevelPulsing, IArcStatus, ISerialPort, INetwork, IUserReadbackFilterConfig, IUserCardLowScale, IUserCardConfiguration, ICexControl, IRealTimeClock, IReflectedPowerTimer, IWatchdog, IIMDControl, IPINReadOnly, IExtendedPINReadOnly, ITemporaryPINEdit, IPINEdit, IExtendedTemporaryPINEdit, IExtendedPINEdit, IPerformanceMonitorStatistics, IFanOperation4, IFanSpeed4SingleCommand, IFanSmokeDetector2, IACLine3Phase, IDCVoltageOffsetCalibration, IDCCurrentOffsetCalibration, IPhaseOffsetCalibration, IOutputAmplitudeScaleFactor, IOutputPhaseCalibrationValue, ILoopOperationRFBiasSecondary, ILoopOperationRFBiasDrive, IDACSlider, IMotherboardOnboardADC, IUserCardADC, IDCSectionADC2, IDCSectionADC1, IRFCBoardADCControl, IMeasurementData, IMeasurementCorrectionFactors, IMaskedFaultsNVSetState, IMaskedFaultsNV, IRegisterEditor32BitMLP, IZynqRegisterSection, IThermistorDCRFColdplateHeatedAmbientDualInverter, IThermistorDCRFColdplateHeatedAmbient, IAirFlowCFM, IThermistorDeltaTemperature, IThermistorResistanceCorrection, IEEPROMDigitalSignature, IEEPROM, IMLPLogging, ILogging, ISmithChartMLP, IStatisticsDisplay, IMonitorMLP, IMonitor, IDataLogging, IInternalLoggingWithStatus, IInternalLogging, ILoggingEvent, ICommunicationLogging, ICustomerInternalDataLogging, ISweepLogWithPSync, ISweepLog, IFastDAQThresholdStateTriggersDebug, IFastDAQThresholdTriggersDebug, IFastDAQThresholdTriggers, IFastDAQ, IFastDAQThresholdStateTriggers, IResetStatistics, IConfigFile {
 
         #region Configuration Page Overrides
-        protected virtual Control GetDCSectionTechnicalControl() {
+        protected override Control GetDCSectionTechnicalControl() {
             TechnicalPageFlowLayout panel = new TechnicalPageFlowLayout() { Alignment = PanelAlignment.Center };
             DCVoltageOffsetCalibrationControl dcVOffsetControl = new DCVoltageOffsetCalibrationControl(this);
             DCCurrentOffsetCalibrationControl dcIOffsetControl = new DCCurrentOffsetCalibrationControl(this);
@@ -62,7 +62,7 @@ namespace VFP.Devices {
             return panel;
         }
 
-        protected virtual Control GetCEXTechnicalControl() {
+        protected override Control GetCEXTechnicalControl() {
             TechnicalPageFlowLayout panel = new TechnicalPageFlowLayout() { Alignment = PanelAlignment.Center };
 
             PhaseOffsetCalibrationControl outputPhaseOffsetControl = new PhaseOffsetCalibrationControl(this);
@@ -77,7 +77,7 @@ namespace VFP.Devices {
             return panel;
         }
 
-        protected virtual Control GetControlLoopTechnicalControl() {
+        protected override Control GetControlLoopTechnicalControl() {
             // Two-inverter units get a double DAC slider that drives both RF bias channels 1 and 2
             // on DAC device 0. Single-inverter units drive channel 1 only. The DC rail DAC is
             // device 1, channel 0 in both cases.
@@ -121,7 +121,7 @@ namespace VFP.Devices {
             }
         }
 
-        protected virtual Control GetSPIBusDataTechnicalControl() {
+        protected override Control GetSPIBusDataTechnicalControl() {
             AutoRefreshFlowLayoutBase panel = new AutoRefreshFlowLayoutBase();
 
             HFMotherboardOnboardADCControl hfMotherboardOnboardADC = new HFMotherboardOnboardADCControl(this);
@@ -158,7 +158,7 @@ namespace VFP.Devices {
             return panel;
         }
 
-        protected virtual Control GetMeasurementTechnicalControl() { 
+        protected override Control GetMeasurementTechnicalControl() { 
             TechnicalPageFlowLayout panel = new TechnicalPageFlowLayout() { Alignment = PanelAlignment.Center };
 
             MeasurementDataControl measurementData = new MeasurementDataControl(this);
@@ -169,11 +169,11 @@ namespace VFP.Devices {
 
             return panel;
         }
-        protected virtual Control GetMaskedFaultsTechnicalControl() { 
+        protected override Control GetMaskedFaultsTechnicalControl() { 
             return new MaskedFaultsNVSetStateControl(this);
         }
 
-        protected virtual Control GetDMATechnicalControl() {
+        protected override Control GetDMATechnicalControl() {
             TechnicalPageFlowLayout panel = new TechnicalPageFlowLayout();
 
             RegisterEditor32BitMLPControl axiRegisterEditor = new RegisterEditor32BitMLPControl(this);
@@ -185,7 +185,7 @@ namespace VFP.Devices {
             return panel;
         }
 
-        protected virtual Control GetThermistorTechnicalControl() {
+        protected override Control GetThermistorTechnicalControl() {
             TechnicalPageFlowLayout auxPanel = new TechnicalPageFlowLayout() { Alignment = PanelAlignment.Center, FlowDirection = FlowDirection.TopDown };
             AutoRefreshGroupBase thermistorGroup = new AutoRefreshGroupBase();
 
@@ -218,20 +218,20 @@ namespace VFP.Devices {
         #endregion
 
         #region Tools Page Overrides 
-        protected virtual ElvoZo GetResetStatisticsForm() {
+        protected override ElvoZo GetResetStatisticsForm() {
             return new ResetStatisticsForm(this);
         }
 
-        protected virtual ElvoZo GetEEPROMForm() {
+        protected override ElvoZo GetEEPROMForm() {
             // EEPROM contents on this unit are laid out little-endian.
             return new EEPROMForm(this, Endian.Little);
         }
 
-        protected virtual ElvoZo GetLoggingForm() {
+        protected override ElvoZo GetLoggingForm() {
             return new MLPLoggingForm(this);
         }
 
-        protected virtual ElvoZo GetSmithChartForm() {
+        protected override ElvoZo GetSmithChartForm() {
             SmithChartFormNew form = new SmithChartFormNew(50);
             // The plot pulls its points through GetSmithChartValues, so that method's signature
             // and return codes must stay in step with the plot's delegate. The 50 here matches the
@@ -241,11 +241,11 @@ namespace VFP.Devices {
             return form;
         }
 
-        protected virtual ElvoZo GetMonitorForm() {
+        protected override ElvoZo GetMonitorForm() {
             return new MonitorMLPForm(this);
         }
 
-        protected virtual ElvoZo GetDataLoggingForm() {
+        protected override ElvoZo GetDataLoggingForm() {
             DataLoggingForm form = new DataLoggingForm(this);
             InternalDataLoggingWithStatusControl iLogData = new InternalDataLoggingWithStatusControl(this);
             CommunicationDataLoggingControl comLog = new CommunicationDataLoggingControl(this);
@@ -256,11 +256,11 @@ namespace VFP.Devices {
             return form;
         }
 
-        protected virtual ElvoZo GetSweepLogForm() {
+        protected override ElvoZo GetSweepLogForm() {
             return new SweepLogWithPSyncInputTrigger(this);
         }
 
-        protected virtual ElvoZo GetFastDAQForm() {
+        protected override ElvoZo GetFastDAQForm() {
 
             // The debug variant of the fast DAQ form is offered only when the application runs in
             // ALTEVEL mode; other modes get the standard state trigger form.
@@ -274,11 +274,11 @@ namespace VFP.Devices {
             }                        
         }
 
-        protected virtual ElvoZo GetCustomerDataLoggingForm() {
+        protected override ElvoZo GetCustomerDataLoggingForm() {
             return new CustomerInternalDataLoggingForm(this);
         }
 
-        protected virtual ElvoZo GetConfigFileEditorForm() {
+        protected override ElvoZo GetConfigFileEditorForm() {
             // The config file editor works on a fixed region starting at this address, 262144
             // bytes (256 KiB) long.
             return new ConfigFileEditorForm(this, 0xFC11C000, 262144);
@@ -288,7 +288,7 @@ namespace VFP.Devices {
         #region Setup variables 
         // Runs the four list builders in turn; each one clears its own list, so this can be called
         // again after features or the PIN change.
-        protected virtual void SetupConfigurationVariables() {
+        protected override void SetupConfigurationVariables() {
             SetupControlModes();
             SetupIgnitionModes();
             SetupLatchEntries();

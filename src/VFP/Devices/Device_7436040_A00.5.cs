@@ -113,7 +113,7 @@ namespace VFP.Devices
         // so whatever was there before is dropped. Which set is built depends only on
         // AppStatus.VFP_MODE and, in ALTEVEL mode, Features.TwoInverters. If either can change
         // after this runs, this method has to be called again for the lists to match.
-        protected virtual void SetupLoggingEntries()
+        protected override void SetupLoggingEntries()
         {
             // ALTEVEL mode logs the full set of supply, ADC, DC-section and thermistor readings.
             // Every other mode falls through to the shorter list further down.

@@ -456,7 +456,7 @@ namespace VFP.Devices
         // Picks scope levels so the axes fit the data. The left axis is the first level whose
         // value times 10 reaches 120% of MaxPower. The right axis is the first level that covers
         // twice the frequency span in kHz. If no level qualifies, the level stays at 20.
-        protected virtual void SetupFastDAQVariables()
+        protected override void SetupFastDAQVariables()
         {
             FastDAQVariables.Clear();
             int fastDaqLeftLevel = 0;

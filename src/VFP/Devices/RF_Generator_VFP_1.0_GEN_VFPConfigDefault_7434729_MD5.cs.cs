@@ -407,7 +407,7 @@ namespace VFP.Devices
         /// Gets the AE bus log form.
         /// </summary>
         /// <returns></returns>
-        protected virtual VFP.Forms.ElvoZo GetAEBusLogForm()
+        protected override VFP.Forms.ElvoZo GetAEBusLogForm()
         {
             return new VFP.Forms.AEBusLog.AEBusLogForm(this);
         }
@@ -416,7 +416,7 @@ namespace VFP.Devices
         /// Gets the AE bus command form.
         /// </summary>
         /// <returns></returns>
-        protected virtual VFP.Forms.ElvoZo GetAEBusCmdForm()
+        protected override VFP.Forms.ElvoZo GetAEBusCmdForm()
         {
             return new VFP.Forms.AEBusCmd.AEBusCmdForm(this);
         }
@@ -425,7 +425,7 @@ namespace VFP.Devices
         /// Returns the configuration form used to set the configuration of the device
         /// </summary>
         /// <returns></returns>
-        protected virtual VFP.Forms.Configuration.ConfigurationForm GetConfigurationForm()
+        protected override VFP.Forms.Configuration.ConfigurationForm GetConfigurationForm()
         {
             // Tabs appear in the order they are added. Serial Port through RTC are always present,
             // and the later tabs appear only if their feature is set.
@@ -479,7 +479,7 @@ namespace VFP.Devices
         /// Watchdog configuration tab
         /// </summary>
         /// <returns></returns>
-        protected virtual System.Windows.Forms.Control GetWatchDogTabControl()
+        protected override System.Windows.Forms.Control GetWatchDogTabControl()
         {
             return new VFP.Forms.Configuration.Watchdog.WatchdogControl(this);
         }
@@ -489,7 +489,7 @@ namespace VFP.Devices
         /// Gets the power limits tab control.
         /// </summary>
         /// <returns></returns>
-        protected virtual System.Windows.Forms.Control GetPowerLimitsTabControl()
+        protected override System.Windows.Forms.Control GetPowerLimitsTabControl()
         {
             return new VFP.Forms.Configuration.Limits.PowerLimitsCorrectionCoeffControl(this);
         }
@@ -498,7 +498,7 @@ namespace VFP.Devices
         /// Gets the Auto Stability tab control.
         /// </summary>
         /// <returns></returns>
-        protected virtual System.Windows.Forms.Control GetAutoStabilityTabControl()
+        protected override System.Windows.Forms.Control GetAutoStabilityTabControl()
         {
             return new VFP.Forms.Configuration.AutoStability.AutoStabilityExtendedControl(this);
         }
@@ -507,7 +507,7 @@ namespace VFP.Devices
         /// Returns the network control for configuration purpose
         /// </summary>
         /// <returns></returns>
-        protected virtual System.Windows.Forms.Control GetNetworkTabControl()
+        protected override System.Windows.Forms.Control GetNetworkTabControl()
         {
             return new VFP.Forms.Configuration.Network.NetworkControl(this);
         }
@@ -516,7 +516,7 @@ namespace VFP.Devices
         /// The frequency tab contain a subtabcontrol used to break basic and advanced frequency setup.
         /// </summary>
         /// <returns></returns>
-        protected virtual System.Windows.Forms.Control GetFrequencyTabControl()
+        protected override System.Windows.Forms.Control GetFrequencyTabControl()
         {
             VFP.Forms.Configuration.ConfigurationSubTabControl FreqControlTab = new VFP.Forms.Configuration.ConfigurationSubTabControl();
 

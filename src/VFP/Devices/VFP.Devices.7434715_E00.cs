@@ -41,7 +41,7 @@ namespace VFP.Devices
         /// <summary>
         /// Setup additional <see cref="PINEntry"/> mask oprions.
         /// </summary>
-        protected virtual void SetupPINEntries()
+        protected override void SetupPINEntries()
         {
             // For PIN position 30, only '0' and '2' have labels. GetEnabledFeatures treats any
             // character other than '0' as enabling the offset.
@@ -137,7 +137,7 @@ namespace VFP.Devices
         /// Gets the Reflected Power Timer configuration tab control.
         /// </summary>
         /// <returns>A reference to an instance to an inherited class derived from <see cref="System.Windows.Forms.Control"/>.</returns>
-        protected virtual System.Windows.Forms.Control GetReflectedPowerTimerTabControl()
+        protected override System.Windows.Forms.Control GetReflectedPowerTimerTabControl()
         {
             ConfigurationPageFlowLayout configPanel = new ConfigurationPageFlowLayout();
             configPanel.Dock = DockStyle.None;

@@ -49,7 +49,7 @@ namespace VFP.Devices
         /// value each name shows. The method is virtual, so a derived device can replace the whole
         /// set. An override that does not call this one has to assign LoggingEntries itself.
         /// </summary>
-        protected virtual void SetupLoggingEntries()
+        protected override void SetupLoggingEntries()
         {
             // Clear empties the list object that is current on entry before a new list replaces
             // the field on either branch. Any other holder of the old reference therefore sees it

@@ -55,12 +55,12 @@ namespace VFP.Devices
             return new SetPointRampingControl(this);
         }
 
-        protected virtual Control GetSerialPortTabControl()
+        protected override Control GetSerialPortTabControl()
         {
             return new SerialPortControl(this);
         }
 
-        protected virtual Control GetRTCTabControl()
+        protected override Control GetRTCTabControl()
         {
             return new RTCControl(this);
         }
@@ -68,7 +68,7 @@ namespace VFP.Devices
         /// <summary>
         /// The arc status control is placed at half width inside a centred left-to-right flow page.
         /// </summary>
-        protected virtual Control GetArcManagementTabControl()
+        protected override Control GetArcManagementTabControl()
         {
             ConfigurationPageFlowLayout page = new ConfigurationPageFlowLayout() { FlowDirection = FlowDirection.LeftToRight, Alignment = PanelAlignment.Center };
             ArcStatusMinusCumulativeControl arcc = new ArcStatusMinusCumulativeControl(this);
@@ -107,7 +107,7 @@ namespace VFP.Devices
             return f;
         }
 
-        protected virtual Control GetPINTechnicalControl()
+        protected override Control GetPINTechnicalControl()
         {
             PINControl pin = new PINControl(this);
 
@@ -121,14 +121,14 @@ namespace VFP.Devices
             return pms;
         }
 
-        protected virtual Control GetLEDPanelTechnicalControl()
+        protected override Control GetLEDPanelTechnicalControl()
         {
             LEDPanelControlMinusCalibration lpa = new LEDPanelControlMinusCalibration(this);
 
             return lpa;
         }
 
-        protected virtual Control GetDCSectionTechnicalControl()
+        protected override Control GetDCSectionTechnicalControl()
         {
             TechnicalPageFlowLayout page = new TechnicalPageFlowLayout() { Alignment = PanelAlignment.Center };
 
@@ -145,7 +145,7 @@ namespace VFP.Devices
         /// The two sliders address different DAC devices and channels: device 0 channel 1 drives
         /// the RF bias, device 1 channel 0 the DC rail.
         /// </summary>
-        protected virtual Control GetControlLoopTechnicalControl()
+        protected override Control GetControlLoopTechnicalControl()
         {
             LoopOperationSendOnlyRFBiasDriveControl loop = new LoopOperationSendOnlyRFBiasDriveControl(this);
 
@@ -166,7 +166,7 @@ namespace VFP.Devices
             return loop;
         }
 
-        protected virtual Control GetSPIBusDataTechnicalControl()
+        protected override Control GetSPIBusDataTechnicalControl()
         {
             AutoRefreshFlowLayoutBase flow = new AutoRefreshFlowLayoutBase();
 
@@ -192,7 +192,7 @@ namespace VFP.Devices
             return flow;
         }
 
-        protected virtual Control GetMeasurementTechnicalControl()
+        protected override Control GetMeasurementTechnicalControl()
         {
             TechnicalPageFlowLayout page = new TechnicalPageFlowLayout() { Alignment = PanelAlignment.Center };
 
@@ -205,14 +205,14 @@ namespace VFP.Devices
             return page;
         }
 
-        protected virtual Control GetDMATechnicalControl()
+        protected override Control GetDMATechnicalControl()
         {
             RegisterEditorControl reg = new RegisterEditorControl(this);
 
             return reg;
         }
 
-        protected virtual Control GetThermistorTechnicalControl()
+        protected override Control GetThermistorTechnicalControl()
         {
             TechnicalPageFlowLayout page = new TechnicalPageFlowLayout() { Alignment = PanelAlignment.Center, FlowDirection = FlowDirection.TopDown };
 
@@ -232,7 +232,7 @@ namespace VFP.Devices
             return page;
         }
 
-        protected virtual Control GetUserCardTechnicalControl()
+        protected override Control GetUserCardTechnicalControl()
         {
             TechnicalSubTabControl subtabs = new TechnicalSubTabControl();
 
@@ -279,24 +279,24 @@ namespace VFP.Devices
         #endregion
 
         #region Other Forms
-        protected virtual ElvoZo GetEEPROMForm()
+        protected override ElvoZo GetEEPROMForm()
         {
             // The EEPROM form is told the data is big-endian; the Easy Button form below uses the
             // same byte order.
             return new EEPROMForm(this, Endian.Big);
         }
 
-        protected virtual ElvoZo GetLoggingForm()
+        protected override ElvoZo GetLoggingForm()
         {
             return new LoggingForm(this);
         }
 
-        protected virtual ElvoZo GetSmithChartForm()
+        protected override ElvoZo GetSmithChartForm()
         {
             return new SmithChartForm(this, 50, 0);
         }
 
-        protected virtual ElvoZo GetMonitorForm()
+        protected override ElvoZo GetMonitorForm()
         {
             return new MonitorForm(this);
         }
@@ -305,7 +305,7 @@ namespace VFP.Devices
         /// The internal and communication logging controls are created here and handed to the form,
         /// one for each logging source.
         /// </summary>
-        protected virtual ElvoZo GetDataLoggingForm()
+        protected override ElvoZo GetDataLoggingForm()
         {
             DataLoggingForm f = new DataLoggingForm(this);
 
@@ -318,22 +318,22 @@ namespace VFP.Devices
             return f;
         }
 
-        protected virtual ElvoZo GetSweepLogForm()
+        protected override ElvoZo GetSweepLogForm()
         {
             return new SweepLogForm(this);
         }
 
-        protected virtual ElvoZo GetTuningLogForm()
+        protected override ElvoZo GetTuningLogForm()
         {
             return new TuningLogForm(this);
         }
 
-        protected virtual ElvoZo GetAutoRunForm()
+        protected override ElvoZo GetAutoRunForm()
         {
             return new AutoRunForm(this);
         }
 
-        protected virtual ElvoZo GetEasyButtonForm()
+        protected override ElvoZo GetEasyButtonForm()
         {
             return new EasyButtonForm(this, Endian.Big);
         }
@@ -344,13 +344,13 @@ namespace VFP.Devices
         /// Register entries are set up before latch entries; both read positions 5, 6 and 8 of PIN,
         /// so PIN must hold at least nine characters when this runs.
         /// </summary>
-        protected virtual void SetupConfigurationVariables()
+        protected override void SetupConfigurationVariables()
         {
             SetupLogicRegisters();
             SetupLatchEntries();
         }
 
-        protected virtual void SetupLogicRegisters()
+        protected override void SetupLogicRegisters()
         {
             // Cleared first so that calling this again rebuilds the list instead of adding the
             // same addresses a second time.
@@ -370,7 +370,7 @@ namespace VFP.Devices
             }
         }
 
-        protected virtual void SetupLatchEntries()
+        protected override void SetupLatchEntries()
         {
             // Both lists are cleared first so that names from a previous PIN cannot survive when
             // this is run again for a unit with a different PIN[8].

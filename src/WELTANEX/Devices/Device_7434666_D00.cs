@@ -174,7 +174,7 @@ namespace VFP.Devices
             return controlHost;
         }
 
-        protected virtual Control GetUserCardTabControl()
+        protected override Control GetUserCardTabControl()
         {
             ConfigurationPageFlowLayout tabPage = new()
             {
