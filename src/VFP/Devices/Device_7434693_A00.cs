@@ -345,12 +345,12 @@ namespace VFP.Devices
 		/// </summary>
 		protected override void Comm_Disconnecting(object sender, System.ComponentModel.CancelEventArgs e)
 		{
-			// Assigned by the out call; the initial false only matters to the compiler.
+			// Filled by the ref call; false until the query answers.
 			bool outputIsOn = false;
 			// Only a successful query (return code 0) that reports output on triggers the prompt;
 			// if the query fails, the disconnect proceeds without asking, since outputIsOn stays
 			// false.
-			if ((GetOutputIsOn(out outputIsOn) == 0) && outputIsOn)
+			if ((GetOutputIsOn(ref outputIsOn) == 0) && outputIsOn)
 			{
 				// Ask the user if power should be turned off before disconnecting.
 				DialogResult result = AEMessageBox.Show("RF is turned on. Do you wish to turn it off before disconnecting?",
