@@ -45,6 +45,17 @@ namespace AECommLibrary
             { 80, 174 }, { 118, 248 }
         };
 
+        /// <summary>
+        /// Set commands whose data starts with a sub-command, and the read (command, sub-command) that
+        /// reports what they set (memory written by 0x57 sub-command 2 is read by 0xCF sub-command 5,
+        /// whose request is the data written up to the value).
+        /// </summary>
+        private static readonly Dictionary<Tuple<byte, ushort>, Tuple<byte, ushort>> readOfSubCommandSet =
+            new Dictionary<Tuple<byte, ushort>, Tuple<byte, ushort>>
+        {
+            { Tuple.Create((byte)0x57, (ushort)2), Tuple.Create((byte)0xCF, (ushort)5) }
+        };
+
         #endregion
 
         #region Fields
@@ -101,6 +112,9 @@ namespace AECommLibrary
                     byte read;
                     if (readOfSet.TryGetValue(command, out read))
                         Keep(read, data);
+                    Tuple<byte, ushort> subRead;
+                    if (data.Length > 2 && readOfSubCommandSet.TryGetValue(Tuple.Create(command, BitConverter.ToUInt16(data, 0)), out subRead))
+                        Keep(subRead.Item1, BitConverter.GetBytes(subRead.Item2).Concat(data.Skip(2)).ToArray());
                 }
             }
 
