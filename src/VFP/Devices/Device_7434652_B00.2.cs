@@ -75,7 +75,7 @@ namespace VFP.Devices
         // Builds the pulsing configuration tab. The mode and parameter controls share the first
         // row at half width each, then a flow break pushes the sync delay and slave max on-time
         // controls onto a second row.
-        protected virtual System.Windows.Forms.Control GetPulsingTabControl()
+        protected override System.Windows.Forms.Control GetPulsingTabControl()
         {
             var panel = new ConfigurationPageFlowLayout() { FlowDirection = System.Windows.Forms.FlowDirection.TopDown };
             
@@ -97,7 +97,7 @@ namespace VFP.Devices
 
         // The configuration tab shows the part number read-only; editing goes through the PIN
         // technical tab.
-        protected virtual System.Windows.Forms.Control GetPINTabControl()
+        protected override System.Windows.Forms.Control GetPINTabControl()
         {
             return new PINReadOnlyControl(this);
         }
@@ -116,24 +116,24 @@ namespace VFP.Devices
             return panel;
         }
 
-        protected virtual System.Windows.Forms.Control GetSerialPortTabControl()
+        protected override System.Windows.Forms.Control GetSerialPortTabControl()
         {
             return new SerialPortControl(this);
         }
 
-        protected virtual System.Windows.Forms.Control GetCexTabControl()
+        protected override System.Windows.Forms.Control GetCexTabControl()
         {
             return new CexControl(this);
         }
 
-        protected virtual System.Windows.Forms.Control GetRTCTabControl()
+        protected override System.Windows.Forms.Control GetRTCTabControl()
         {
             return new RTCControl(this);
         }
 
         // Arc configuration and arc status sit side by side, flowing left to right, each at half
         // width.
-        protected virtual System.Windows.Forms.Control GetArcManagementTabControl()
+        protected override System.Windows.Forms.Control GetArcManagementTabControl()
         {
             var panel = new ConfigurationPageFlowLayout() { FlowDirection = System.Windows.Forms.FlowDirection.LeftToRight, Alignment = Forms.Common.PanelAlignment.Center };
 
@@ -152,7 +152,7 @@ namespace VFP.Devices
             return new RecipeControl(this, GetEditRecipeForm());
         }
 
-        protected virtual Forms.ElvoZo GetEditRecipeForm()
+        protected override Forms.ElvoZo GetEditRecipeForm()
         {
             return new EditRecipeForm(this);
         }
@@ -160,32 +160,30 @@ namespace VFP.Devices
         // Builds the technical window. Tabs appear in the order they are added. The LED Panel and
         // CEX tabs are added only when the matching feature flag is set, so for units without
         // those features the window has no such tabs at all.
-        protected virtual TechnicalForm GetTechnicalForm()
+        protected override Forms.ElvoZo GetTechnicalForm()
         {
             var form = new TechnicalForm();
-            // The autoRefreshStyle flag is set per tab. It is true for Control Loop, DMA,
-            // Performance Monitor, Fan and LED Panel, and false for the rest.
-            form.AddTab("PIN", this.GetPINTechnicalControl(), autoRefreshStyle: false);
-            form.AddTab("Control Loop", this.GetControlLoopTechnicalControl(), autoRefreshStyle: true);
-            form.AddTab("SPI Bus ADC Data", this.GetSPIBusDataTechnicalControl(), autoRefreshStyle: false);
-            form.AddTab("Measurement", this.GetMeasurementTechnicalControl(), autoRefreshStyle: false);
-            form.AddTab("User Card", this.GetUserCardTechnicalControl(), autoRefreshStyle: false);
-            form.AddTab("Thermistor", this.GetThermistorTechnicalControl(), autoRefreshStyle: false);
-            form.AddTab("DMA", this.GetDMATechnicalControl(), autoRefreshStyle: true);
-            form.AddTab("Performance Monitor", this.GetPerformanceMonitorStatisticsTechnicalControl(), autoRefreshStyle: true);
-            form.AddTab("Fan", this.GetFanTechnicalControl(), autoRefreshStyle: true);
+            form.AddTab("PIN", this.GetPINTechnicalControl());
+            form.AddTab("Control Loop", this.GetControlLoopTechnicalControl());
+            form.AddTab("SPI Bus ADC Data", this.GetSPIBusDataTechnicalControl());
+            form.AddTab("Measurement", this.GetMeasurementTechnicalControl());
+            form.AddTab("User Card", this.GetUserCardTechnicalControl());
+            form.AddTab("Thermistor", this.GetThermistorTechnicalControl());
+            form.AddTab("DMA", this.GetDMATechnicalControl());
+            form.AddTab("Performance Monitor", this.GetPerformanceMonitorStatisticsTechnicalControl());
+            form.AddTab("Fan", this.GetFanTechnicalControl());
             if (Features.LED)
             {
-                form.AddTab("LED Panel", this.GetLEDPanelTechnicalControl(), autoRefreshStyle: true);
+                form.AddTab("LED Panel", this.GetLEDPanelTechnicalControl());
             }
             if (Features.CEX)
             {
-                form.AddTab("CEX", this.GetCEXTechnicalControl(), autoRefreshStyle: false);
+                form.AddTab("CEX", this.GetCEXTechnicalControl());
             }
             return form;
         }
 
-        protected virtual System.Windows.Forms.Control GetPINTechnicalControl()
+        protected override System.Windows.Forms.Control GetPINTechnicalControl()
         {
             return new PINControl(this);
         }
@@ -195,14 +193,14 @@ namespace VFP.Devices
             return new PerformanceMonitorExtendedStatisticsControl(this);
         }
 
-        protected virtual System.Windows.Forms.Control GetLEDPanelTechnicalControl()
+        protected override System.Windows.Forms.Control GetLEDPanelTechnicalControl()
         {
             return new LEDPanelControl(this);
         }
 
         // Groups the three CEX calibration controls, phase offset, output amplitude scale factor
         // and output phase, on one centred page at their natural widths.
-        protected virtual System.Windows.Forms.Control GetCEXTechnicalControl()
+        protected override System.Windows.Forms.Control GetCEXTechnicalControl()
         {
             var panel = new TechnicalPageFlowLayout() { Alignment = Forms.Common.PanelAlignment.Center };
             
@@ -217,7 +215,7 @@ namespace VFP.Devices
         }
 
         // Builds the loop operation control with one DAC slider attached for the DC rail.
-        protected virtual System.Windows.Forms.Control GetControlLoopTechnicalControl()
+        protected override System.Windows.Forms.Control GetControlLoopTechnicalControl()
         {
             var loopOperation = new LoopOperationControl(this);
 
@@ -234,7 +232,7 @@ namespace VFP.Devices
 
         // The SPI bus ADC page holds two rows. The first row has the motherboard, measurement and
         // user card ADCs. The flow break starts a second row with the two DC section ADCs.
-        protected virtual System.Windows.Forms.Control GetSPIBusDataTechnicalControl()
+        protected override System.Windows.Forms.Control GetSPIBusDataTechnicalControl()
         {
             var flowLayout = new AutoRefreshFlowLayoutBase();
             var motherAdc = new MotherboardOnboardADC6ThermistorControl(this);
@@ -252,7 +250,7 @@ namespace VFP.Devices
             return flowLayout;
         }
 
-        protected virtual System.Windows.Forms.Control GetMeasurementTechnicalControl()
+        protected override System.Windows.Forms.Control GetMeasurementTechnicalControl()
         {
             var panel = new TechnicalPageFlowLayout() { Alignment = Forms.Common.PanelAlignment.Center };
 
@@ -265,7 +263,7 @@ namespace VFP.Devices
 
         }
 
-        protected virtual System.Windows.Forms.Control GetDMATechnicalControl()
+        protected override System.Windows.Forms.Control GetDMATechnicalControl()
         {
             return new RegisterEditorControl(this);
         }
@@ -273,7 +271,7 @@ namespace VFP.Devices
         // The coldplate water thermistor is wrapped in an auto-refresh group so that it refreshes
         // on its own. The resistance correction control is added directly and gets no such
         // wrapper.
-        protected virtual System.Windows.Forms.Control GetThermistorTechnicalControl()
+        protected override System.Windows.Forms.Control GetThermistorTechnicalControl()
         {
             var panel = new TechnicalPageFlowLayout() { Alignment = Forms.Common.PanelAlignment.Center, FlowDirection = System.Windows.Forms.FlowDirection.TopDown};
             
@@ -290,7 +288,7 @@ namespace VFP.Devices
         // Builds the user card page with three sub-tabs: Latch, Input and Output. The sub-tabs are
         // registered first and filled afterwards. The panels are the same objects, so the order
         // does not change the result.
-        protected virtual System.Windows.Forms.Control GetUserCardTechnicalControl()
+        protected override System.Windows.Forms.Control GetUserCardTechnicalControl()
         {
             var control = new TechnicalSubTabControl();
             var inputLatchPanel = new AutoRefreshFlowLayoutBase();
@@ -327,38 +325,38 @@ namespace VFP.Devices
             return control;
         }
 
-        protected virtual System.Windows.Forms.Control GetFanTechnicalControl()
+        protected override System.Windows.Forms.Control GetFanTechnicalControl()
         {
             return new FanSpeed4SingleCommandControl(this);
         }
 
         // The EEPROM form reads the data as big-endian. The easy button form below uses the same
         // byte order.
-        protected virtual Forms.ElvoZo GetEEPROMForm()
+        protected override Forms.ElvoZo GetEEPROMForm()
         {
             return new EEPROMForm(this, Endian.Big);
         }
 
-        protected virtual Forms.ElvoZo GetLoggingForm()
+        protected override Forms.ElvoZo GetLoggingForm()
         {
             return new LoggingForm(this);
         }
 
         // The values 50 and 0 are passed to the Smith chart form as fixed constructor arguments
         // for this model.
-        protected virtual Forms.ElvoZo GetSmithChartForm()
+        protected override Forms.ElvoZo GetSmithChartForm()
         {
             return new SmithChartForm(this, 50, 0);
         }
 
-        protected virtual Forms.ElvoZo GetMonitorForm()
+        protected override Forms.ElvoZo GetMonitorForm()
         {
             return new MonitorForm(this);
         }
 
         // The data logging window gets separate controls for internal logging and communication
         // logging, each attached after the form is created.
-        protected virtual Forms.ElvoZo GetDataLoggingForm()
+        protected override Forms.ElvoZo GetDataLoggingForm()
         {
             var form = new DataLoggingForm(this);
 
@@ -370,27 +368,27 @@ namespace VFP.Devices
             return form;
         }
 
-        protected virtual Forms.ElvoZo GetSweepLogForm()
+        protected override Forms.ElvoZo GetSweepLogForm()
         {
             return new SweepLogForm(this);
         }
 
-        protected virtual Forms.ElvoZo GetTuningLogForm()
+        protected override Forms.ElvoZo GetTuningLogForm()
         {
             return new TuningLogForm(this);
         }
 
-        protected virtual Forms.ElvoZo GetAutoRunForm()
+        protected override Forms.ElvoZo GetAutoRunForm()
         {
             return new AutoRunForm(this);
         }
 
-        protected virtual Forms.ElvoZo GetResetStatisticsForm()
+        protected override Forms.ElvoZo GetResetStatisticsForm()
         {
             return new ResetStatisticsForm(this);
         }
 
-        protected virtual Forms.ElvoZo GetEasyButtonForm()
+        protected override Forms.ElvoZo GetEasyButtonForm()
         {
             return new EasyButtonForm(this, Endian.Big);
         }

@@ -151,7 +151,7 @@ namespace VFP.Devices
         /// 
         /// Setup LoggingEntries
         /// 
-        protected virtual void SetupLoggingEntries()
+        protected override void SetupLoggingEntries()
         {
             // Both branches below assign a fresh list to LoggingEntries, so this Clear only
             // empties the list that is about to be replaced. It matters only if another object

@@ -583,7 +583,7 @@ namespace VFP.Devices {
             return Comm.Execute(cmdData, true);
         }
         public virtual int SetPulseArcManagementMode(UInt16 mode) {
-            AECommLibrary.AEBusCmdData cmdData = new AECommLibrary.AEBusCmdData((byte)VFP.Devices.AECommandsStandard.SetMasterSlaveOperation);
+            AECommLibrary.AEBusCmdData cmdData = new AECommLibrary.AEBusCmdData((byte)AECommandsStandard.SetMasterSlaveOperation);
             cmdData.WriteShort((Int16)MasterSlaveCommandsStandard.SetArcManagementMode);
             cmdData.WriteUShort(mode);
             cmdData.WriteShort(0);

@@ -22,6 +22,21 @@ namespace VFP.Devices
             {
                 internal const int GetAdvancedConfiguration = 0xF8;
             }
+            internal static class SubCommand
+            {
+                internal const int StepDownGain = 4;
+                internal const int GammaThresholdHigh = 6;
+                internal const int GammaThresholdLow = 7;
+                internal const int MaximumNumberOfTuningSteps = 8;
+                internal const int IgnitionMode = 0x0F;
+                internal const int CEXLockMode = 0x10;
+                internal const int ScanStepSize = 0x11;
+                internal const int CEXOutputMode = 0x14;
+                internal const int GammaThresholdMode = 0x15;
+                internal const int TuningStepTime = 0x16;
+                internal const int TuningGainDelay = 0x17;
+                internal const int CEXOutputPhaseOffset = 0x2C;
+            }
         }
 
         /// <summary>

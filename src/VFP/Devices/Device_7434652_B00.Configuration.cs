@@ -12,7 +12,7 @@ namespace VFP.Devices
         /// flags. Every step clears its collection first, so calling this again does not duplicate
         /// entries.
         /// </summary>
-        protected virtual void SetupConfigurationVariables()
+        protected override void SetupConfigurationVariables()
         {
             this.SetupLogicRegisters();
             this.SetupLatchEntries();
@@ -23,7 +23,7 @@ namespace VFP.Devices
         /// Control modes are keyed by value: 2 is Host and 4 is User. DeviceNet, keyed 16, is
         /// offered only when that feature is present.
         /// </summary>
-        protected virtual void SetupControlModes()
+        protected override void SetupControlModes()
         {
             this.ControlModes.Clear();
             this.ControlModes.Add(2, "Host");
@@ -35,7 +35,7 @@ namespace VFP.Devices
             }
         }
 
-        protected virtual void SetupLogicRegisters()
+        protected override void SetupLogicRegisters()
         {
             this.LogicRegisters.Clear();
             LogicRegisters.Add(0x60010000u, "Motherboard FPGA (BCLK)");
@@ -52,7 +52,7 @@ namespace VFP.Devices
             }
         }
 
-        protected virtual void SetupLatchEntries()
+        protected override void SetupLatchEntries()
         {
             this.InputLatchEntries.Clear();
             this.OutputLatchEntries.Clear();

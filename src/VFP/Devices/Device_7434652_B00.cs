@@ -763,7 +763,7 @@ namespace VFP.Devices
         // than showing a blank. Where both a part number and a revision are needed, the line
         // appears only if both reads succeed, and the two are joined with no separator. The two
         // scratch strings are reused, so each read has to overwrite them on success.
-        public virtual List<string> GetDeviceInfoStrings()
+        public override List<string> GetDeviceInfoStrings()
         {
             List<string> ret = new List<string>();
             string tempString = "";
@@ -840,7 +840,7 @@ namespace VFP.Devices
         #endregion
 
         #region Generator Readings
-        public virtual List<string> GetGeneratorReadingsStrings()
+        public override List<string> GetGeneratorReadingsStrings()
         {
             List<string> ret = new List<string>();
             byte[] tempBuffer = new byte[0];
@@ -891,7 +891,7 @@ namespace VFP.Devices
                 ret.Add(string.Format("AC Line Ø3                      = {0:0.00}  V", ac3));
             }
             // Inverter 1 Ambient Temp            
-            if (GetItemTemperature((ushort)3, ref sTemp) == (int)AEResponses.Ok)
+            if (GetItemTemperature((byte)3, ref sTemp) == (int)AEResponses.Ok)
             {
                 // The same tenths-of-a-degree scaling applies here. Item index 3 is the one
                 // labelled inverter 1 ambient. sTemp is reused from the coldplate read, so its old
@@ -908,7 +908,7 @@ namespace VFP.Devices
         // Faults and warnings are read on their own, so a failed fault read still lets warnings be
         // listed. The result status of each description lookup is ignored, so a code with no
         // description is shown with an empty description.
-        public virtual List<string> GetFaultWarningStrings()
+        public override List<string> GetFaultWarningStrings()
         {
             List<string> ret = new List<string>();
             List<ushort> codes = new List<ushort>();

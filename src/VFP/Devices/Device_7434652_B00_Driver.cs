@@ -668,7 +668,7 @@ namespace VFP.Devices
         // Only a 31-character PIN is accepted; any other length returns -1 without touching
         // EEPROM. It is stored in module 67 at address 40, signed at address 24. A null pin throws
         // on the Length check.
-        public virtual int SetPINNumber(string pin)
+        public override int SetPINNumber(string pin)
         {
             if (pin.Length != 31)
             {

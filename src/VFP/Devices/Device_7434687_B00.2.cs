@@ -448,12 +448,12 @@ namespace VFP.Devices
 
         #region - AE Bus
 
-        protected virtual ElvoZo GetAEBusLogForm()
+        protected override ElvoZo GetAEBusLogForm()
         {
             return new AEBusLogForm(this);
         }
 
-        protected virtual ElvoZo GetAEBusCmdForm()
+        protected override ElvoZo GetAEBusCmdForm()
         {
             return new AEBusCmdForm(this);
         }
@@ -463,7 +463,7 @@ namespace VFP.Devices
 
         // Tabs appear in the order they are added. Arc Management, CEX, Pulsing and Dual Pulsing
         // are inserted only when their gate holds, so the positions of the later tabs shift.
-        protected virtual ElvoZo GetConfigurationForm()
+        protected override ConfigurationForm GetConfigurationForm()
         {
             ConfigurationForm f = new ConfigurationForm();
 
@@ -514,21 +514,21 @@ namespace VFP.Devices
 
         //Configuration:Tab: Serial Port
 
-        protected virtual Control GetSerialPortTabControl()
+        protected override Control GetSerialPortTabControl()
         {
             return new SerialPortControl(this);
         }
 
         //Configuration:Tab: Network
 
-        protected virtual Control GetNetworkTabControl()
+        protected override Control GetNetworkTabControl()
         {
             return new NetworkControl(this);
         }
 
         //Configuration:Tab: Watchdog
 
-        protected virtual Control GetWatchDogTabControl()
+        protected override Control GetWatchDogTabControl()
         {
             return new WatchdogControl(this);
         }
@@ -536,7 +536,7 @@ namespace VFP.Devices
 
         //Configuration:Tab: Power Limits
 
-        protected virtual Control GetPowerLimitsTabControl()
+        protected override Control GetPowerLimitsTabControl()
         {
             return new PowerLimitsCorrectionCoeffControl(this);
         }
@@ -577,14 +577,14 @@ namespace VFP.Devices
 
         //Configuration:Tab: RTC
 
-        protected virtual Control GetRTCTabControl()
+        protected override Control GetRTCTabControl()
         {
             return new RTCControl(this);
         }
 
         //Configuration:Tab: Arc Management
 
-        protected virtual Control GetArcManagementTabControl()
+        protected override Control GetArcManagementTabControl()
         {
             // The two half-width arc panels sit side by side, centered on the page.
             ConfigurationPageFlowLayout p = new ConfigurationPageFlowLayout();
@@ -605,7 +605,7 @@ namespace VFP.Devices
 
         //Configuration:Tab: CEX
 
-        protected virtual Control GetCexTabControl()
+        protected override Control GetCexTabControl()
         {
             return new CexControl(this);
         }
@@ -613,7 +613,7 @@ namespace VFP.Devices
 
         //Configuration:Tab: Pulsing
 
-        protected virtual Control GetPulsingTabControl()
+        protected override Control GetPulsingTabControl()
         {
             // All three pulsing sub-tabs are always present once the Pulsing tab itself is shown.
             ConfigurationSubTabControl t = new ConfigurationSubTabControl();
@@ -629,7 +629,7 @@ namespace VFP.Devices
 
         //Configuration:Tab: Pulsing: Pulsing Configuration 
 
-        protected virtual Control GetPulsingConfigurationSubTabControl()
+        protected override Control GetPulsingConfigurationSubTabControl()
         {
             ConfigurationPageFlowLayout p = new ConfigurationPageFlowLayout();
 
@@ -666,7 +666,7 @@ namespace VFP.Devices
 
         //Configuration:Tab: Pulsing: Pulsing Status
 
-        protected virtual Control GetPulsingStatusSubTabControl()
+        protected override Control GetPulsingStatusSubTabControl()
         {
             // This page uses the auto-refresh layout so measured values and fault status update
             // while the tab is open.
@@ -691,7 +691,7 @@ namespace VFP.Devices
 
         //Configuration:Tab: Pulsing: Pulse Shaping 
 
-        protected virtual Control GetPulseShapingSubTabControl()
+        protected override Control GetPulseShapingSubTabControl()
         {
             // Power and frequency edge ramping sit side by side as two half-width panels.
             ConfigurationPageFlowLayout p = new ConfigurationPageFlowLayout();
@@ -715,7 +715,7 @@ namespace VFP.Devices
 
         //Configuration:Tab: Frequency
 
-        protected virtual Control GetFrequencyTabControl()
+        protected override Control GetFrequencyTabControl()
         {
             ConfigurationSubTabControl t = new ConfigurationSubTabControl();
 

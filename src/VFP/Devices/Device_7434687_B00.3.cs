@@ -185,7 +185,7 @@ namespace VFP.Devices
 		/// Configuration main tab.
 		/// The panel for setup of the user card.
 		/// </summary>
-		protected virtual Control GetUserCardTabControl() 
+		protected override Control GetUserCardTabControl() 
 		{
 			ConfigurationPageFlowLayout flowLayoutPanel = new ConfigurationPageFlowLayout();
 			flowLayoutPanel.FlowDirection = FlowDirection.TopDown;
@@ -204,7 +204,7 @@ namespace VFP.Devices
         /// <summary>
         /// The form for the Recipe edit screen
         /// </summary>
-        protected virtual ElvoZo GetEditRecipeForm()
+        protected override ElvoZo GetEditRecipeForm()
         {
             // The recipe editor is always the dual pulsing variant; GetRecipeTabControl passes it
             // into the recipe tab.
@@ -224,7 +224,7 @@ namespace VFP.Devices
 		/// <summary>
 		/// Subclass extension point for the PIN configuration tab
 		/// </summary>
-		protected virtual Control GetPINTabControl() 
+		protected override Control GetPINTabControl() 
         {
             return new PINReadOnlyControl(this);
         }
@@ -232,7 +232,7 @@ namespace VFP.Devices
 		/// <summary>
 		///  Smith Chart form
 		/// </summary>
-		protected virtual ElvoZo GetSmithChartForm() 
+		protected override ElvoZo GetSmithChartForm() 
         {
 			// The Smith chart is built with 50.0 and 0.0 passed as its two numeric arguments.
 			return new SmithChartForm(this, 50.0, 0.0);
@@ -241,7 +241,7 @@ namespace VFP.Devices
 		/// <summary>
 		/// The logging form
 		/// </summary>
-		protected virtual ElvoZo GetLoggingForm() 
+		protected override ElvoZo GetLoggingForm() 
 		{
 			return new LoggingForm(this);
 		}
@@ -250,7 +250,7 @@ namespace VFP.Devices
 		/// <summary>
 		/// The monitor form
 		/// </summary>
-		protected virtual ElvoZo GetMonitorForm()
+		protected override ElvoZo GetMonitorForm()
 		{
 			return new MonitorForm(this);
 		}
@@ -258,7 +258,7 @@ namespace VFP.Devices
 		/// <summary>
 		/// The statistics form
 		/// </summary>
-		protected virtual ElvoZo GetStatisticsForm() 
+		protected override ElvoZo GetStatisticsForm() 
 		{
 			// Statistics uses the dual pulsing display and time-window parameter controls for
 			// every unit, whether or not dual pulsing is enabled.
@@ -268,7 +268,7 @@ namespace VFP.Devices
 		/// <summary>
 		/// FastDAQ
 		/// </summary>
-		protected virtual ElvoZo GetFastDAQForm() 
+		protected override ElvoZo GetFastDAQForm() 
 		{ 
 			return new FastDAQForm(this);
 		}
@@ -278,7 +278,7 @@ namespace VFP.Devices
 		/// Form for the 'Technical' form button click event handler: A form with several panels
 		/// users to debug and maintain the generator.
 		/// </summary>
-		protected virtual ElvoZo GetTechnicalForm()
+		protected override ElvoZo GetTechnicalForm()
 		{
 			// Tabs appear in the order they are added here.
 			TechnicalForm form = new TechnicalForm();
@@ -319,7 +319,7 @@ namespace VFP.Devices
 		/// Technical main tab
 		/// Panel to inspect/modify the PINs.
 		/// </summary>
-		protected virtual Control GetPINTechnicalControl() 
+		protected override Control GetPINTechnicalControl() 
 		{
 			return new PINControl(this);
 		}
@@ -330,7 +330,7 @@ namespace VFP.Devices
 		/// <summary>
 		/// Technical form 'Control Loop' tab
 		/// </summary>
-		protected virtual Control GetControlLoopTechnicalControl()
+		protected override Control GetControlLoopTechnicalControl()
 		{
 			LoopOperationControl controlloop = new LoopOperationControl(this);
 			var dacControl0 = new DACSliderBaseControl(this);
@@ -351,7 +351,7 @@ namespace VFP.Devices
 		/// <summary>
 		/// Technical form 'SPI Bus ADC Data' tab
 		/// </summary>
-		protected virtual Control GetSPIBusDataTechnicalControl()
+		protected override Control GetSPIBusDataTechnicalControl()
 		{
 			// This panel refreshes its ADC controls automatically; the order here sets the display
 			// order: motherboard, buck, RF control, then main boost.
@@ -371,7 +371,7 @@ namespace VFP.Devices
 		/// <summary>
 		/// Technical form 'Measurement' tab
 		/// </summary>
-		protected virtual Control GetMeasurementTechnicalControl()
+		protected override Control GetMeasurementTechnicalControl()
 		{
 			TechnicalPageFlowLayout flowLayoutPanel = new TechnicalPageFlowLayout();
 			flowLayoutPanel.Alignment = PanelAlignment.Center;
@@ -385,7 +385,7 @@ namespace VFP.Devices
         /// <summary>
 		/// Technical form 'User Card' tab
 		/// </summary>
-		protected virtual Control GetUserCardTechnicalControl()
+		protected override Control GetUserCardTechnicalControl()
 		{
             // base for sequential-latch control
 			UserCardBaseControl userCardControl = new UserCardBaseControl(this);
@@ -424,7 +424,7 @@ namespace VFP.Devices
 		/// <summary>
 		/// Thermistor Technical tab
 		/// </summary>
-		protected virtual Control GetThermistorTechnicalControl()
+		protected override Control GetThermistorTechnicalControl()
 		{
 			TechnicalPageFlowLayout flowLayoutPanel = new TechnicalPageFlowLayout();
 			flowLayoutPanel.Alignment = PanelAlignment.Center;
@@ -472,7 +472,7 @@ namespace VFP.Devices
 		/// <summary>
 		/// DMA Technical tab
 		/// </summary>
-		protected virtual Control GetDMATechnicalControl()
+		protected override Control GetDMATechnicalControl()
 		{
 			TechnicalPageFlowLayout flowLayoutPanel = new TechnicalPageFlowLayout();
 			flowLayoutPanel.Alignment = PanelAlignment.Center;
@@ -486,7 +486,7 @@ namespace VFP.Devices
 		/// <summary>
 		/// MaskedFaults Technical main tab
 		/// </summary>
-		protected virtual Control GetMaskedFaultsTechnicalControl() 
+		protected override Control GetMaskedFaultsTechnicalControl() 
 		{
 			return new MaskedFaultsNVControl(this);
 		}
@@ -494,7 +494,7 @@ namespace VFP.Devices
 		/// <summary>
 		/// PerformanceMonitor Technical Group
 		/// </summary>
-		protected virtual Control GetPerformanceMonitorTechnicalControl() 
+		protected override Control GetPerformanceMonitorTechnicalControl() 
 		{
 			return new PerformanceMonitorStatisticsControl(this);
 		}
@@ -502,7 +502,7 @@ namespace VFP.Devices
         /// <summary>
 		/// Fan Technical tab
 		/// </summary>
-		protected virtual Control GetFanTechnicalControl()
+		protected override Control GetFanTechnicalControl()
 		{
             // Support control
             var flowLayoutPanel = new TechnicalPageFlowLayout();
@@ -538,7 +538,7 @@ namespace VFP.Devices
 		/// <summary>
 		/// LED Panel Technical Group
 		/// </summary>
-		protected virtual Control GetLEDPanelTechnicalControl() 
+		protected override Control GetLEDPanelTechnicalControl() 
 		{
 			return new LEDPanelControl(this);
 		}

@@ -57,7 +57,7 @@ namespace VFP.Devices
 
 		// The AC line and DC voltage/current controls come before the flow break, and the Buck LEM
 		// control after it. All three refresh through the same AutoRefreshFlowLayoutBase.
-		protected virtual Control GetDCSectionTechnicalControl()
+		protected override Control GetDCSectionTechnicalControl()
 		{
 			AutoRefreshFlowLayoutBase autoRefresh = new AutoRefreshFlowLayoutBase();
 
@@ -75,7 +75,7 @@ namespace VFP.Devices
 			return autoRefresh;
 		}
 
-		protected virtual Control GetCEXTechnicalControl()
+		protected override Control GetCEXTechnicalControl()
 		{
 			TechnicalPageFlowLayout flowPanel = new TechnicalPageFlowLayout();
 			flowPanel.Alignment = PanelAlignment.Center;
@@ -92,20 +92,20 @@ namespace VFP.Devices
 			return flowPanel;
 		}
 
-		protected virtual Control GetDCFaultLogTechnicalControl()
+		protected override Control GetDCFaultLogTechnicalControl()
 		{
 			return new DCFaultLogControl(this);
 		}
 
 		// EEPROM data is read big-endian; the Easy Button form uses the same byte order.
-		protected virtual ElvoZo GetEEPROMForm()
+		protected override ElvoZo GetEEPROMForm()
 		{
 			return new EEPROMForm(this, VFP.Forms.EEPROM.Endian.Big);
 		}
 
 		// The form is chosen once, when it is built, from Features.DualPulsing; if that flag
 		// changes, a new form is needed.
-		protected virtual ElvoZo GetTuningLogForm()
+		protected override ElvoZo GetTuningLogForm()
 		{
 			if (Features.DualPulsing)
 			{
@@ -117,19 +117,19 @@ namespace VFP.Devices
 			}
 		}
 
-		protected virtual ElvoZo GetSweepLogForm()
+		protected override ElvoZo GetSweepLogForm()
 		{
 			return new SweepLogForm(this);
 		}
 
-		protected virtual ElvoZo GetResetStatisticsForm()
+		protected override ElvoZo GetResetStatisticsForm()
 		{
 			return new ResetStatisticsForm(this);
 		}
 
 		// Both log controls are attached before the form is returned, so the form never exists
 		// without them.
-		protected virtual ElvoZo GetDataLoggingForm()
+		protected override ElvoZo GetDataLoggingForm()
 		{
 			DataLoggingForm newForm = new DataLoggingForm(this);
 
@@ -144,24 +144,24 @@ namespace VFP.Devices
 
 		// Unlike the tuning log, this always returns the dual-pulsing form, whatever
 		// Features.DualPulsing says.
-		protected virtual ElvoZo GetAutoRunForm()
+		protected override ElvoZo GetAutoRunForm()
 		{
 			return new AutoRunDualPulsingForm(this);
 		}
 
-		protected virtual ElvoZo GetCustomerDataLoggingForm()
+		protected override ElvoZo GetCustomerDataLoggingForm()
 		{
 			return new CustomerInternalDataLoggingForm(this);
 		}
 
-		protected virtual ElvoZo GetEasyButtonForm()
+		protected override ElvoZo GetEasyButtonForm()
 		{
 			return new EasyButtonForm(this, VFP.Forms.EEPROM.Endian.Big);
 		}
 
 		// Rebuilds the control mode, ignition mode and latch label tables from the current
 		// Features and PIN; call it again after either changes.
-		protected virtual void SetupConfigurationVariables()
+		protected override void SetupConfigurationVariables()
 		{
 			SetupControlModes();
 			SetupIgnitionModes();
@@ -171,7 +171,7 @@ namespace VFP.Devices
 		// Clearing first lets this run again without Add meeting keys already present. Each key is
 		// a single bit (0x02, 0x04, 0x10, 0x20), and the two bus modes appear only when their
 		// feature is present.
-		protected virtual void SetupControlModes()
+		protected override void SetupControlModes()
 		{
 			ControlModes.Clear();
 			ControlModes.Add(0x02, "Host");
@@ -183,7 +183,7 @@ namespace VFP.Devices
 
 		// Codes 0 to 2 are always listed. Code 3 appears only when Features.FastIgnition is set,
 		// so a unit without it never offers "Fast".
-		protected virtual void SetupIgnitionModes()
+		protected override void SetupIgnitionModes()
 		{
 			IgnitionModes.Clear();
 			IgnitionModes.Add(0, "Fixed");
@@ -193,7 +193,7 @@ namespace VFP.Devices
 			if (Features.FastIgnition) IgnitionModes.Add(3, "Fast");
 		}
 
-		protected virtual void SetupLatchEntries()
+		protected override void SetupLatchEntries()
 		{
 			// Both tables are cleared first so a rerun after PIN changes keeps no labels from the
 			// previous product code. Indices not assigned in a branch stay unlabelled.

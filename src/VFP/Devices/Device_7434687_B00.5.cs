@@ -88,7 +88,7 @@ namespace VFP.Devices
         // same command response at different offsets. The method is virtual so a derived device
         // can supply its own layout. Because the whole list is rebuilt on every call, it can be
         // called again after the mode or features change.
-        protected virtual void SetupLoggingEntries()
+        protected override void SetupLoggingEntries()
         {
 
             // Clear empties the existing list object before a new list is assigned below. Any

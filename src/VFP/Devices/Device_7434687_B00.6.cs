@@ -522,7 +522,7 @@ namespace VFP.Devices
             }
         }
 
-        protected virtual void SetupFastDAQVariables()
+        protected override void SetupFastDAQVariables()
         {
             uint range;
             int i;

@@ -826,7 +826,7 @@ namespace VFP.Devices
 
         // The PIN field is padded with zeros to 32 bytes, counted from the string length. For
         // example, a 6-character PIN gets 26 zero bytes. A null PIN throws.
-        public virtual int SetPINNumber(string PIN)
+        public override int SetPINNumber(string PIN)
         {
             AEBusCmdData BusCmd = new AEBusCmdData((byte)BusCommand.SetPIN);
             BusCmd.WriteString(PIN);

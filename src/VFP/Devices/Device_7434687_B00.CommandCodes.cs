@@ -229,11 +229,29 @@ namespace VFP.Devices
         }
 
         /// <summary>
+        /// AE Bus codes of this device that its methods name as EEPROM.
+        /// </summary>
+        internal static class EEPROM
+        {
+            internal const int CommandLocalWrite = 3;
+        }
+
+        /// <summary>
         /// AE Bus codes of this device that its methods name as EEPROMKeyDispatch.
         /// </summary>
         internal static class EEPROMKeyDispatch
         {
             internal const int DigitalSignature = 3;
+        }
+
+        /// <summary>
+        /// AE Bus codes of this device that its methods name as FrequencyStepSubCommand.
+        /// </summary>
+        internal static class FrequencyStepSubCommand
+        {
+            internal const int Minimum = 1;
+            internal const int Maximum = 2;
+            internal const int StepGain = 3;
         }
 
         /// <summary>
@@ -264,6 +282,16 @@ namespace VFP.Devices
         /// </summary>
         internal static class SubCommand
         {
+            internal const int ResetPerformanceMonitorStatistics = 1;
+            internal const int SetMemoryAddressValue = 2;
+            internal const int SetUserCardSetpointInputGainOffset = 5;
+            internal const int SetUserCardForwardPowerGainOffset = 6;
+            internal const int SetUserCardReflectedPowerGainOffset = 7;
+            internal const int SetUserCardDeliveredPowerGainOffset = 8;
+            internal const int SetUserCardDCBiasInputGainOffset = 0x0A;
+            internal const int TuningLog = 0x0B;
+            internal const int SetFanEnabled = 0x0E;
+            internal const int DataLogging = 0x15;
             internal const int SweepLog = 0x1B;
             internal const int SetCEXPhaseOffsetCalibration = 0x1D;
             internal const int DCSectionFPGA = 0x27;
@@ -271,6 +299,7 @@ namespace VFP.Devices
             internal const int SetCEXOutputScaleFactor = 0x32;
             internal const int SetCEXOutputPhaseCalibrationValues = 0x33;
             internal const int ClearDCLatchFaultLogSubMenu = 0x45;
+            internal const int Calibration = 0xF9;
         }
 
         /// <summary>
