@@ -6,7 +6,7 @@
 //
 // --port serves EthernetComm; --gateway-port serves AEGatewayComm (its first line, "COM1,19200",
 // names the port to open; "?" asks for the port list, which is COM1). For SerialComm/USBComm put a pseudo terminal in front of --port:
-//   socat pty,raw,echo=0,link=/tmp/ttyAEBus0 tcp:127.0.0.1:5025
+//   socat pty,raw,echo=0,link=/dev/ttyUSB0 tcp:127.0.0.1:5025
 using System;
 using System.Collections.Generic;
 using System.IO;

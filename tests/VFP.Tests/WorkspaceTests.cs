@@ -338,7 +338,7 @@ namespace VFP.Tests
         {
             DeviceInfo device = new DeviceInfo("Bench");
             device.CommParams.CommMode = CommunicationMode.Ethernet;
-            // A documentation address (TEST-NET-1): no unit answers there.
+            // A loopback address where nothing listens: no unit answers there.
             device.CommParams.Ethernet.Address = "127.0.0.2";
 
             using (DialogAnswerer answerer = new DialogAnswerer(form => DialogResult.OK))
