@@ -344,7 +344,7 @@ namespace VFP
             /// Builds a list of the indicator boxes to be displayed on the left side of the main form.
             /// </summary>
             /// <returns>List of IndicatorBoxControl User Controls to display.</returns>
-            protected virtual List<UserControl> GetIndicatorBoxes()
+            protected override List<UserControl> GetIndicatorBoxes()
             {
                 List<UserControl> indicatorBoxes = new List<UserControl>();
 

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Windows.Forms;
 using VFP.Forms.Common;
 using VFP.Forms.Main;
@@ -11,8 +12,8 @@ namespace VFP.Devices
     public abstract partial class AEDevice
     {
         /// <summary>
-        /// The front panel: the power buttons, the readouts and inputs and the unit info tabs of
-        /// the interfaces this device implements, in the standard layout.
+        /// The front panel: the power buttons, the indicator boxes, the readouts and inputs and the
+        /// unit info tabs of the interfaces this device implements, in the standard layout.
         /// </summary>
         public virtual MainVFPForm GetMainForm()
         {
@@ -21,6 +22,10 @@ namespace VFP.Devices
             if (this is IPowerOnOff)
             {
                 mainForm.SetPowerPanelControl(new PowerOnOffUserControl((IPowerOnOff)this));
+            }
+            foreach (UserControl indicatorBox in GetIndicatorBoxes())
+            {
+                mainForm.AddLeftPanelControl(indicatorBox);
             }
             if (this is IFrequencyReadoutSingleDualPulsing)
             {
@@ -80,6 +85,14 @@ namespace VFP.Devices
                 mainForm.AddBasicViewControl(new BasicViewStandardControl((IBasicViewStandard)this));
             }
             return mainForm;
+        }
+
+        /// <summary>
+        /// The indicator boxes of the front panel's left panel; the base has none.
+        /// </summary>
+        protected virtual List<UserControl> GetIndicatorBoxes()
+        {
+            return new List<UserControl>();
         }
     }
 }

@@ -57,7 +57,7 @@ namespace VFP.Devices
 		// polled again later, so the bits are read at refresh time and not here. Indicators for
 		// CEX, tuning, pulsing and arc are added only when the matching feature flag is set. The
 		// Limits group appears only in ALTEVEL mode.
-		protected virtual List<UserControl> GetIndicatorBoxes()
+		protected override List<UserControl> GetIndicatorBoxes()
 		{
 			List<UserControl> list = new List<UserControl>();
 			IndicatorBoxBaseControl indicatorBoxBaseControl = new IndicatorBoxBaseControl("RF Status");
@@ -481,7 +481,7 @@ namespace VFP.Devices
 
 		// Assembles the service tabs in a fixed order. Unlike the configuration form, none of them
 		// depends on a feature flag or on the mode.
-		protected virtual TechnicalForm GetTechnicalForm()
+		protected override ElvoZo GetTechnicalForm()
 		{
 			TechnicalForm technicalForm = new TechnicalForm();
 			technicalForm.AddTab("PIN", this.GetPINTechnicalControl(), false);

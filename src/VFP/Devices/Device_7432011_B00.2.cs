@@ -119,7 +119,7 @@ namespace VFP.Devices
 
         // Builds the technical form with one tab per diagnostic area. The tab order follows the
         // order of the calls below.
-        protected virtual TechnicalForm GetTechnicalForm()
+        protected override ElvoZo GetTechnicalForm()
         {
             TechnicalForm technicalForm = new TechnicalForm();
             technicalForm.AddTab("PIN", GetPINTechnicalControl(), false);

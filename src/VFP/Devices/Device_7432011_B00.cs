@@ -303,7 +303,7 @@ namespace VFP.Devices
             { 7, "RF ON Auto" },
         };
 
-        public List<Tuple<ushort, string>> Thermistors { get; protected set; } = new List<Tuple<ushort, string>>()
+        public virtual List<Tuple<ushort, string>> Thermistors { get; protected set; } = new List<Tuple<ushort, string>>()
         {
             new Tuple<ushort, string>(0, "Ambient"),
             new Tuple<ushort, string>(1, "Heated"),

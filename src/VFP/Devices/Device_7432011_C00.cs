@@ -53,7 +53,7 @@ namespace VFP.Devices
         /// and is not the command 228 item numbers, where ambient is 5. Do not pass these IDs
         /// straight to GetItemTemperature.
         /// </summary>
-        public List<Tuple<ushort, string>> Thermistors { get; protected set; } = new List<Tuple<ushort, string>>
+        public override List<Tuple<ushort, string>> Thermistors { get; protected set; } = new List<Tuple<ushort, string>>
         {
             { new Tuple<ushort, string>(0, "Ambient") },
             { new Tuple<ushort, string>(1, "Heated") },

@@ -126,7 +126,7 @@ namespace VFP.Devices
         /// last and only when the unit reports those features, so tab order stays the same for the
         /// core tabs across variants.
         /// </summary>
-        protected virtual TechnicalForm GetTechnicalForm()
+        protected override ElvoZo GetTechnicalForm()
         {
             TechnicalForm t = new TechnicalForm();
             t.AddTab("PIN", GetPINTechnicalControl(), false);

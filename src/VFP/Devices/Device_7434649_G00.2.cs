@@ -210,7 +210,7 @@ namespace VFP.Devices
             return new EditRecipeForm(this);
         }
 
-        protected virtual TechnicalForm GetTechnicalForm()
+        protected override ElvoZo GetTechnicalForm()
         {   
             TechnicalForm technicalForm = new TechnicalForm();
             // The tabs appear in the order they are added here. The third argument of AddTab is

@@ -253,7 +253,7 @@ namespace VFP.Devices
         // only with the LED feature and CEX only with the CEX feature, so the position of later
         // tabs depends on which features are present. The boolean passed with each tab is handed
         // to TechnicalForm.AddTab unchanged.
-        protected virtual TechnicalForm GetTechnicalForm()
+        protected override ElvoZo GetTechnicalForm()
         {
             TechnicalForm form = new TechnicalForm();
             form.AddTab("PIN", GetPINTechnicalControl(), false);

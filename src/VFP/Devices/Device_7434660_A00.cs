@@ -301,7 +301,7 @@ namespace VFP.Devices
             {2, "Scan" }
         };
 
-        public Map<ushort, string> AutoStabilitySearchModes { get; protected set; } = new Map<ushort, string>()
+        public virtual Map<ushort, string> AutoStabilitySearchModes { get; protected set; } = new Map<ushort, string>()
         {
             { 0, "Disabled" },
             { 1, "Standard" },

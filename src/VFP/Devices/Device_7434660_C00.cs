@@ -39,7 +39,7 @@ namespace VFP.Devices
         /// Maps the auto-stability search mode codes 0 to 4 to the names shown to the user. A code
         /// outside this map has no name here.
         /// </summary>
-        public Map<ushort, string> AutoStabilitySearchModes { get; protected set; } = new Map<ushort, string>()
+        public override Map<ushort, string> AutoStabilitySearchModes { get; protected set; } = new Map<ushort, string>()
         {
             { 0, "Disabled" },
             { 1, "Standard" },

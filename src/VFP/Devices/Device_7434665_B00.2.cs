@@ -80,7 +80,7 @@ namespace VFP.Devices
         // mode, so the set is fixed once the list is built. Each indicator gets a label, a colour,
         // a bit-reading delegate, a flag and a poll interval, and the delegates read the latest
         // snapshot each time they are polled.
-        protected virtual List<UserControl> GetIndicatorBoxes()
+        protected override List<UserControl> GetIndicatorBoxes()
         {
             List<UserControl> indicatorBoxes = new List<UserControl>();
 

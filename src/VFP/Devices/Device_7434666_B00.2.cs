@@ -78,7 +78,7 @@ namespace VFP.Devices
         // Builds the status panels in display order. Each indicator polls a delegate at the given
         // interval in milliseconds. The boolean after the delegate is true only for Faults and
         // Warnings.
-        protected virtual List<UserControl> GetIndicatorBoxes()
+        protected override List<UserControl> GetIndicatorBoxes()
         {
             List<UserControl> lst = new List<UserControl>();
             IndicatorBoxBaseControl box;

@@ -317,7 +317,7 @@ namespace VFP.Devices
             }
         }
 
-        protected virtual List<UserControl> GetIndicatorBoxes()
+        protected override List<UserControl> GetIndicatorBoxes()
         {
             List<UserControl> ret = new List<UserControl>();
 

@@ -520,6 +520,16 @@ namespace VFP.Devices
 			return new VFP.Forms.EasyButton.EasyButtonForm(this, Endian.Big);
 		}
 
+        protected override void SetupDeviceFeatures()
+        {
+            base.SetupDeviceFeatures();
+            SetupConfigurationVariables();
+            SetupMonitorVariables();
+            SetupFastDAQVariables();
+            SetupSmithChartPlots();
+            SetupLoggingEntries();
+        }
+
         // Order matters only in that each step clears and rebuilds its own table; the steps do not
         // depend on one another's results.
         protected override void SetupConfigurationVariables()

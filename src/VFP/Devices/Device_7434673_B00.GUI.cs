@@ -248,7 +248,7 @@ namespace VFP.Devices
         // The false passed to AddTab on several tabs is a per tab option whose meaning
         // TechnicalForm defines. LED Panel and CEX tabs appear only when the matching feature is
         // present.
-        protected virtual TechnicalForm GetTechnicalForm()
+        protected override ElvoZo GetTechnicalForm()
         {
             TechnicalForm resultForm = new TechnicalForm();
             resultForm.AddTab("PIN", GetPINTechnicalControl(), false);

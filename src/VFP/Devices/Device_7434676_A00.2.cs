@@ -26,7 +26,7 @@ namespace VFP.Devices
         /// <summary>
         /// Create the list of indicator boxes - device specific
         /// </summary>
-        protected virtual System.Collections.Generic.List<UserControl> GetIndicatorBoxes()
+        protected override System.Collections.Generic.List<UserControl> GetIndicatorBoxes()
         {
             var list = new System.Collections.Generic.List<UserControl>();
 

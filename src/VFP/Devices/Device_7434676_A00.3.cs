@@ -184,7 +184,7 @@ namespace VFP.Devices
         /// The LED Panel and CEX tabs are added only when the matching feature flag is set. Their
         /// neighbours keep the same relative order either way.
         /// </summary>
-        protected virtual TechnicalForm GetTechnicalForm()
+        protected override ElvoZo GetTechnicalForm()
         {
             TechnicalForm tf = new TechnicalForm();
 

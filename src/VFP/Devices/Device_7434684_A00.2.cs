@@ -223,7 +223,7 @@ namespace VFP.Devices
                 return ctrl;
             }
         }
-        protected virtual List<UserControl> GetIndicatorBoxes()
+        protected override List<UserControl> GetIndicatorBoxes()
         {
             List<UserControl> indList = new List<UserControl>();
 

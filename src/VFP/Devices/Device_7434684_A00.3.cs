@@ -553,7 +553,7 @@ namespace VFP.Devices
         #region Technical form and technical subtab methods...
 
         //@override
-        protected virtual TechnicalForm GetTechnicalForm()
+        protected override ElvoZo GetTechnicalForm()
         {
             // Tabs appear in the order they are added. The LED Panel and CEX tabs are added only
             // when the unit reports those features, so the tabs after them shift when either one

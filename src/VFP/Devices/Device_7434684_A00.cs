@@ -535,9 +535,9 @@ namespace VFP.Devices
         public List<MonitorVariable> MonitorVariables { get; protected set; } = new List<MonitorVariable>();
         public List<FastDAQVariable> FastDAQVariables { get; protected set; } = new List<FastDAQVariable>();
         // The key is the trigger code. Its order matches the order of the options shown.
-        public Dictionary<UInt16, String> FastDAQTriggers { get; protected set; } = new Dictionary<UInt16, string>() { { 0, "Manual" }, { 1, "RF ON" }, { 2, "RF State 1 Pulsing" }, { 3, "RF State 0 Pulsing" }, { 4, "Frequency Change" }, { 5, "Setpoint Change" } };
+        public virtual Dictionary<UInt16, String> FastDAQTriggers { get; protected set; } = new Dictionary<UInt16, string>() { { 0, "Manual" }, { 1, "RF ON" }, { 2, "RF State 1 Pulsing" }, { 3, "RF State 0 Pulsing" }, { 4, "Frequency Change" }, { 5, "Setpoint Change" } };
         // The byte is the index sent for each time base. The text is only its label.
-        public List<Tuple<Byte, String>> TimeBases { get; protected set; } = new List<Tuple<byte, String>>() { new Tuple<Byte, String>(0, "10 mS"), new Tuple<Byte, String>(1, "100 mS"), new Tuple<Byte, String>(2, "200 mS"), new Tuple<Byte, String>(3, "500 mS"), new Tuple<Byte, String>(4, "1000 mS") };
+        public virtual List<Tuple<Byte, String>> TimeBases { get; protected set; } = new List<Tuple<byte, String>>() { new Tuple<Byte, String>(0, "10 mS"), new Tuple<Byte, String>(1, "100 mS"), new Tuple<Byte, String>(2, "200 mS"), new Tuple<Byte, String>(3, "500 mS"), new Tuple<Byte, String>(4, "1000 mS") };
         // Pairs a display name with an event ID. The IDs have gaps, for example 0x04, 0x08 to
         // 0x0A, 0x11, 0x18 and 0x1B, and those IDs are not offered.
         public List<Tuple<String, Byte>> LoggingEvents { get; protected set; } = new List<Tuple<String, Byte>>()

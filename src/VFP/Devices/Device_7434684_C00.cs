@@ -31,7 +31,7 @@ namespace VFP.Devices
         /// Display order is by duration, not by code: the byte is what the device receives, so 20
         /// mS is code 5, and 100 mS is code 1.
         /// </summary>
-        public List<Tuple<byte, string>> TimeBases { get; protected set; } = new List<Tuple<byte, string>>()
+        public override List<Tuple<byte, string>> TimeBases { get; protected set; } = new List<Tuple<byte, string>>()
         {
             new Tuple<byte, string>(0, "10 mS"),
             new Tuple<byte, string>(5, "20 mS"),

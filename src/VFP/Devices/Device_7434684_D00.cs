@@ -18,11 +18,11 @@ namespace VFP.Devices
     class Device_7434684_D00 : Device_7434684_C00, IPulsingParametersTenthsSimultaneousSend, IPulsingRamp, IPowerEdgeRampingDualPulsingOffState, IMeasuredPulsingParametersOutputDelays, IMeasuredPulsingParameters, IFastDAQThresholdTriggers, IFastDAQ
     {
         /// <summary>
-        /// Hides the base class trigger map with this model's set. Keys 0-6 are plain triggers, and
-        /// threshold triggers continue at 7 and 8 in FastDAQThresholdTriggers, so the two key
+        /// Overrides the base class trigger map with this model's set. Keys 0-6 are plain triggers,
+        /// and threshold triggers continue at 7 and 8 in FastDAQThresholdTriggers, so the two key
         /// ranges must not overlap.
         /// </summary>
-        new public Map<ushort, string> FastDAQTriggers { get; protected set; } = new Map<ushort, string>() {
+        public override Dictionary<ushort, string> FastDAQTriggers { get; protected set; } = new Dictionary<ushort, string>() {
             { 0, "Manual" },
             { 1, "RF ON" },
             { 2, "RF State 1 Pulsing" },

@@ -79,7 +79,7 @@ namespace VFP.Devices
         /// <summary>
         /// Sets up status indicator boxes. For new devices, begin with this function to adapt to generator behavior.
         /// </summary>
-        protected virtual List<UserControl> GetIndicatorBoxes()
+        protected override List<UserControl> GetIndicatorBoxes()
         {
             List<UserControl> ind = new List<UserControl>();
 

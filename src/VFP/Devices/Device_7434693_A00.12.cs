@@ -414,7 +414,7 @@ namespace VFP.Devices
         // PIN COMMANDS
         // 
 
-        public virtual int SetPINNumber(String PIN)
+        public override int SetPINNumber(String PIN)
         {
             // The PIN field is a fixed 32 bytes. A PIN of length n is followed by 32 - n zero
             // bytes, so an 8-character PIN gets 24 bytes of padding.
@@ -424,7 +424,7 @@ namespace VFP.Devices
             return Comm.Execute(cmd, true);
         }
 
-        public virtual int SetPINNumber(UInt16 section, String PIN)
+        public override int SetPINNumber(UInt16 section, String PIN)
         {
             AEBusCmdData cmd = new AEBusCmdData((byte)AEBusCommand.SET_PIN);
             // The section number is written before the PIN. The PIN is then padded to the same

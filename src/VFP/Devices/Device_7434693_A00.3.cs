@@ -254,7 +254,7 @@ namespace VFP.Devices
             }
         }
 
-        protected virtual List<UserControl> GetIndicatorBoxes()
+        protected override List<UserControl> GetIndicatorBoxes()
         {
             List<UserControl> controls = new List<UserControl>();
             // Groups are added to the list in the order they appear on the left panel: RF status,

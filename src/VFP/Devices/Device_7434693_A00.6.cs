@@ -592,7 +592,7 @@ namespace VFP.Devices
         /// Get the tuning log form
         /// </summary>
         /// <returns>Base form</returns>
-        protected virtual ElvoZo GetTuningLogForm()
+        protected override ElvoZo GetTuningLogForm()
         {
             // The dual pulsing tuning log form is used only when the feature is present. Otherwise
             // the single-level form is used.

@@ -208,7 +208,7 @@ namespace VFP.Devices
 
         // Builds the status panels in display order. Which lights appear depends on the feature
         // flags, and the Limits panel is added only in ALTEVEL mode.
-        protected virtual List<System.Windows.Forms.UserControl> GetIndicatorBoxes()
+        protected override List<System.Windows.Forms.UserControl> GetIndicatorBoxes()
         {
             var boxes = new List<System.Windows.Forms.UserControl>();
             IndicatorBoxBaseControl box;

@@ -349,7 +349,7 @@ namespace VFP.Devices
         // DualPulsing, the single-state "Out Of Setpoint" and tuning LEDs are left out of
         // "Operation Status" and "Enabled Features". They reappear as paired state indicators in
         // the "Dual Pulsing" box, so each appears exactly once.
-        protected virtual List<UserControl> GetIndicatorBoxes()
+        protected override List<UserControl> GetIndicatorBoxes()
         {
             List<UserControl> indicatorBoxes = new List<UserControl>();
 
@@ -496,7 +496,7 @@ namespace VFP.Devices
         // Builds the configuration window. The tab order is fixed here, and optional tabs appear
         // only when their feature flag is set. The boolean passed with each tab is true for most
         // tabs and false for Arc Management, Pulsing, Frequency and PIN.
-        protected virtual ElvoZo GetConfigurationForm()
+        protected override ConfigurationForm GetConfigurationForm()
         {
             ConfigurationForm configForm = new ConfigurationForm();
             configForm.AddTab("Serial Port", GetSerialPortTabControl(), true);

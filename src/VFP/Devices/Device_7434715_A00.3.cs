@@ -367,7 +367,7 @@ namespace VFP.Devices
                 return basicView;
             }
         }
-        protected virtual List<UserControl> GetIndicatorBoxes()
+        protected override List<UserControl> GetIndicatorBoxes()
         {
             List<UserControl> boxes = new List<UserControl>();
 

@@ -335,7 +335,7 @@ namespace VFP.Devices {
         // panel. Process-status bytes used here: byte 0 for RF, tuned, recipe and out of setpoint;
         // byte 1 for interlock and the enable flags; byte 2 for protection limit and the state 0
         // dual-pulsing bits; byte 3 for faults, warnings and CEX.
-        protected virtual List<UserControl> GetIndicatorBoxes() {
+        protected override List<UserControl> GetIndicatorBoxes() {
             List<UserControl> result = new List<UserControl>();
 
             IndicatorBoxBaseControl basicBox = new IndicatorBoxBaseControl("RF Status");

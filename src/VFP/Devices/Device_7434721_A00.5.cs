@@ -206,7 +206,7 @@ namespace VFP.Devices
         /// pages. Each page comes from a virtual getter, so a derived device can replace one page
         /// without rebuilding the whole form.
         /// </summary>
-        protected virtual TechnicalForm GetTechnicalForm()
+        protected override ElvoZo GetTechnicalForm()
         {
             // One off Technical Form as it has a lot more pages
             TechnicalForm technicalForm = new TechnicalForm();

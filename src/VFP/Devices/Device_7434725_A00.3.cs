@@ -528,7 +528,7 @@ namespace VFP.Devices
         /// Gets the list of IndicatorBoxBaseControls for this device.
         /// </summary>
         /// <returns>List of IndicatorBoxBaseControls</returns>
-        protected virtual List<System.Windows.Forms.UserControl> GetIndicatorBoxes()
+        protected override List<System.Windows.Forms.UserControl> GetIndicatorBoxes()
         {
             List<System.Windows.Forms.UserControl> indicatorboxes = new List<System.Windows.Forms.UserControl>();
 
@@ -726,7 +726,7 @@ namespace VFP.Devices
         /// Gets the ConfigurationForm for this device.
         /// </summary>
         /// <returns></returns>
-        protected virtual ElvoZo GetConfigurationForm()
+        protected override ConfigurationForm GetConfigurationForm()
         {
             ConfigurationForm configurationform = new ConfigurationForm();
             configurationform.AddTab("Serial Port", this.GetSerialPortTabControl(), true);

@@ -60,7 +60,7 @@ namespace VFP.Devices
         /// Gets a collection of indicator boxes, which will be displayed next to the Basic View
         /// </summary>
         /// <returns></returns>
-        protected virtual List<UserControl> GetIndicatorBoxes()
+        protected override List<UserControl> GetIndicatorBoxes()
         {
             // Boxes are shown in the order they are added to this list.
             List<UserControl> boxes = new List<UserControl>();

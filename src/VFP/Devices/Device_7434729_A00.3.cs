@@ -255,7 +255,7 @@ namespace VFP.Devices
 
 		#region Technical Forms
 
-		protected virtual TechnicalForm GetTechnicalForm()
+		protected override ElvoZo GetTechnicalForm()
 		{
 			// Tabs appear in the order they are added here. The LED Panel and CEX tabs exist only
 			// when their feature flags are set, so the tab count and the position of every later
@@ -629,6 +629,16 @@ namespace VFP.Devices
 		#endregion
 
 		#region Configurations
+
+		protected override void SetupDeviceFeatures()
+		{
+			base.SetupDeviceFeatures();
+			SetupConfigurationVariables();
+			SetupMonitorVariables();
+			SetupFastDAQVariables();
+			SetupSmithChartPlots();
+			SetupLoggingEntries();
+		}
 
 		/// <summary>
 		/// Sets up the different configuration collections.

@@ -351,7 +351,7 @@ namespace VFP.Devices{
 		/// <summary>
 		/// Panel representing LEDs that are used to indicate state changes. 
 		/// </summary>
-		protected virtual List<System.Windows.Forms.UserControl> GetIndicatorBoxes()
+		protected override List<System.Windows.Forms.UserControl> GetIndicatorBoxes()
 		{
 			List<System.Windows.Forms.UserControl> boxes = new List<System.Windows.Forms.UserControl>();
 			

@@ -360,7 +360,7 @@ namespace VFP.Devices
 
         // Builds the left panel boxes in display order. Most indicators depend on feature flags,
         // so the box contents vary by unit configuration.
-        protected virtual List<UserControl> GetIndicatorBoxes()
+        protected override List<UserControl> GetIndicatorBoxes()
         {
             List<UserControl> indicatorBoxes = new List<UserControl>();
 

@@ -209,7 +209,7 @@ namespace VFP.Devices
 
         // Returns the indicator boxes in display order. Which lights appear depends on the
         // Features flags and on the application mode.
-        protected virtual List<UserControl> GetIndicatorBoxes()
+        protected override List<UserControl> GetIndicatorBoxes()
         {
             List<UserControl> ret = new List<UserControl>();
 

@@ -431,7 +431,7 @@ namespace VFP.Devices
         /// Gets the technical form.
         /// </summary>
         /// <returns></returns>
-        protected virtual TechnicalForm GetTechnicalForm()
+        protected override ElvoZo GetTechnicalForm()
         {
             // The boolean passed to AddTab varies per tab. Keep each tab's value when reordering
             // or adding tabs.

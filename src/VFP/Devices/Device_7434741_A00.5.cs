@@ -295,6 +295,16 @@ namespace VFP.Devices
 
 		public bool UseTimedSnapshotForLogging { get; set; }
 
+		protected override void SetupDeviceFeatures()
+		{
+			base.SetupDeviceFeatures();
+			SetupConfigurationVariables();
+			SetupMonitorVariables();
+			SetupFastDAQVariables();
+			SetupSmithChartPlots();
+			SetupLoggingEntries();
+		}
+
 		// Order of setup: control modes, ignition modes, logic registers, latch names, then
 		// thermistors. Each step clears its own collection first, so running this again rebuilds
 		// the tables instead of adding duplicates.

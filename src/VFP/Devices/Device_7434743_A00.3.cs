@@ -234,7 +234,7 @@ namespace VFP.Devices
         // Builds the left-panel boxes from the device feature flags and the app mode. Every box
         // except "Dual Pulsing" and "Limits" is always added, even if none of its optional lamps
         // apply. For example, "Enabled Features" still carries HALO and Recipe.
-        protected virtual List<UserControl> GetIndicatorBoxes()
+        protected override List<UserControl> GetIndicatorBoxes()
         {
             List<UserControl> indicators = new List<UserControl>();
 

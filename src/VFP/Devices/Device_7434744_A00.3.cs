@@ -360,7 +360,7 @@ namespace VFP.Devices
 		/// <summary>
 		/// Overridden to include any statuses that are not included in the Process Status snapshot
 		/// </summary>
-		protected virtual List<UserControl> GetIndicatorBoxes()
+		protected override List<UserControl> GetIndicatorBoxes()
 		{
 			// Each indicator box polls its lambda; the last argument (200 or 1000) is passed per
 			// indicator, and the dual pulsing box uses 1000 for all of its pairs. Boxes are

@@ -105,6 +105,16 @@ namespace VFP.Devices
 
         #region Configuration
 
+        protected override void SetupDeviceFeatures()
+        {
+            base.SetupDeviceFeatures();
+            SetupConfigurationVariables();
+            SetupMonitorVariables();
+            SetupFastDAQVariables();
+            SetupSmithChartPlots();
+            SetupLoggingEntries();
+        }
+
         // SetupRegulationModes is not called here, so the regulation mode table is filled only
         // where some other code calls it.
         protected override void SetupConfigurationVariables()

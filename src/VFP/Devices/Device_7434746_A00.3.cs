@@ -182,7 +182,7 @@ namespace VFP.Devices
         /// Creates the indicators to put on the left panel of the main form
         /// </summary>
         /// <returns>A list of the controls for the indicator boxes</returns>
-        protected virtual List<UserControl> GetIndicatorBoxes()
+        protected override List<UserControl> GetIndicatorBoxes()
         {
             // The box list always holds the status, operation and enabled-features boxes. The dual
             // pulsing and limits boxes are added only when those conditions hold.

@@ -297,7 +297,7 @@ namespace VFP.Devices
 
         // These boxes go into the left panel in list order: RF, Operation, Enabled Features, then
         // Dual Pulsing if enabled, then Limits in AE mode only.
-        protected virtual List<UserControl> GetIndicatorBoxes()
+        protected override List<UserControl> GetIndicatorBoxes()
         {
             List<UserControl> indicatorBoxes = new List<UserControl>();
 

@@ -328,7 +328,7 @@ namespace VFP.Devices {
         // Builds the technical service window. LED Panel and CEX tabs are feature-gated, and the
         // same CEX flag also controls the CEX tab in the configuration window. All other tabs are
         // always present.
-        protected virtual TechnicalForm GetTechnicalForm() {
+        protected override ElvoZo GetTechnicalForm() {
             var form = new TechnicalForm();
             form.AddTab("PIN", GetPINTechnicalControl(), false);
             form.AddTab("Control Loop", GetControlLoopTechnicalControl(), true);

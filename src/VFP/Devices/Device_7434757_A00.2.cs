@@ -373,7 +373,7 @@ namespace VFP.Devices
         /// <returns>
         /// The indicator boxes.
         /// </returns>
-        protected virtual List<UserControl> GetIndicatorBoxes()
+        protected override List<UserControl> GetIndicatorBoxes()
         {
             // Each box becomes one entry in the left panel, in the order it is added. The byte and
             // bit pairs must match those used by the basic view, so the same condition lights both

@@ -272,7 +272,7 @@ namespace VFP.Devices
         }
 
         //virutal so child classes can add the leds
-        protected virtual List<UserControl> GetIndicatorBoxes()
+        protected override List<UserControl> GetIndicatorBoxes()
         {
             var boxes = new List<UserControl>();
 

@@ -366,7 +366,7 @@ namespace VFP.Devices
         // This builds the left-panel indicator boxes. The flags Features.CEX, DualPulsing, Tuning,
         // Pulsing and ArcManagement decide which lights appear, so the box contents vary by unit.
         // Bit positions are given as (byte, bit) into the ProcessStatus snapshot.
-        protected virtual List<UserControl> GetIndicatorBoxes()
+        protected override List<UserControl> GetIndicatorBoxes()
         {
             List<UserControl> indicatorBoxes = new List<UserControl>();
 

@@ -381,7 +381,7 @@ namespace VFP.Devices
         // Builds the left-panel indicator boxes. Which indicators appear depends on the device
         // feature flags and the application mode, and boxes are returned in the order they should
         // be displayed.
-        protected virtual List<UserControl> GetIndicatorBoxes()
+        protected override List<UserControl> GetIndicatorBoxes()
         {
             List<UserControl> indicatorPanels = new List<UserControl>();
 

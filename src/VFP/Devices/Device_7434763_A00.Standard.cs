@@ -241,7 +241,7 @@ namespace VFP.Devices
             }
         }
 
-        protected virtual List<UserControl> GetIndicatorBoxes()
+        protected override List<UserControl> GetIndicatorBoxes()
         {
             var indicatorBoxes = new List<UserControl>();
 

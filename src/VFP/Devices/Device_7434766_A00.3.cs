@@ -208,7 +208,7 @@ namespace VFP.Devices
         // feature flags it depends on. In dual pulsing the per-state lights (out of setpoint,
         // frequency ramping, tuning) move out of "Operation Status" into the "Dual Pulsing" box so
         // they are not shown twice.
-        protected virtual List<UserControl> GetIndicatorBoxes()
+        protected override List<UserControl> GetIndicatorBoxes()
         {
             List<UserControl> ret = new List<UserControl>();
 

@@ -196,7 +196,7 @@ namespace VFP.Devices
         /// Gets the indicator boxes at the top left within the main form
         /// </summary>
         /// <returns>List of indicator boxes</returns>
-        protected virtual List<UserControl> GetIndicatorBoxes()
+        protected override List<UserControl> GetIndicatorBoxes()
         {
             List<UserControl> indicatorBoxes = new List<UserControl>();
 

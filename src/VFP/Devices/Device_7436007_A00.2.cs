@@ -157,7 +157,7 @@ namespace VFP.Devices
         // delegate that is polled for its on state, a flag, and the value 200, the same for every
         // indicator here. Indicators for features this unit lacks are left out rather than shown
         // off.
-        protected virtual List<UserControl> GetIndicatorBoxes()
+        protected override List<UserControl> GetIndicatorBoxes()
         {
             List<UserControl> content = new List<UserControl>();
 

@@ -246,7 +246,7 @@ namespace VFP.Devices
         // Builds the technical window. Tab order follows the Add calls, and optional tabs (User
         // Card, LED Panel, CEX) are skipped entirely when their feature is off, which shifts the
         // position of every later tab.
-        protected virtual TechnicalForm GetTechnicalForm()
+        protected override ElvoZo GetTechnicalForm()
         {
             TechnicalForm Result = new TechnicalForm();
 

@@ -373,7 +373,7 @@ namespace VFP.Devices
         // Builds the technical form. Tabs appear in the order of these calls. Tabs gated by
         // Features are skipped entirely, not disabled, so a later tab moves up when a feature is
         // off. Each builder runs once per call, so every new form gets its own controls.
-        protected virtual TechnicalForm GetTechnicalForm()
+        protected override ElvoZo GetTechnicalForm()
         {
             TechnicalForm technicalForm = new TechnicalForm();
             technicalForm.AddTab("PIN", GetPINTechnicalControl(), false);

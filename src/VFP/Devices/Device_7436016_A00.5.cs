@@ -193,6 +193,16 @@ namespace VFP.Devices
         protected override ElvoZo GetEasyButtonForm() { return new EasyButtonConfigFileForm(this); }
         #endregion
 
+        protected override void SetupDeviceFeatures()
+        {
+            base.SetupDeviceFeatures();
+            SetupConfigurationVariables();
+            SetupMonitorVariables();
+            SetupFastDAQVariables();
+            SetupSmithChartPlots();
+            SetupLoggingEntries();
+        }
+
         #region Configuration Variables
         protected override void SetupConfigurationVariables()
         {

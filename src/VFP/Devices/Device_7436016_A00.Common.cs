@@ -177,7 +177,7 @@ namespace VFP.Devices
         /// This list feeds the left panel. The same bit addresses are used in GetBasicViewControl
         /// and must be changed in both places.
         /// </summary>
-        protected virtual List<UserControl> GetIndicatorBoxes()
+        protected override List<UserControl> GetIndicatorBoxes()
         {
             List<System.Windows.Forms.UserControl> l = new List<UserControl>();
 

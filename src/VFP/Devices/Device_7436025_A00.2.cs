@@ -192,7 +192,7 @@ namespace VFP.Devices
         // Builds the indicator panels in the order they are added to the list. Overrides can call
         // this and then add, remove or reorder boxes. Feature-gated indicators are left out
         // entirely rather than shown as off.
-        protected virtual List<UserControl> GetIndicatorBoxes()
+        protected override List<UserControl> GetIndicatorBoxes()
         {
             List<UserControl> boxes = new List<UserControl>();
 

@@ -122,7 +122,7 @@ namespace VFP.Devices
         // Builds the technical window. Tabs appear in the order they are added. User Card, LED
         // Panel and CEX are added only when the unit reports that feature, so those tabs may be
         // missing.
-        protected virtual TechnicalForm GetTechnicalForm()
+        protected override ElvoZo GetTechnicalForm()
         {
             TechnicalForm frmTechnical = new TechnicalForm();
 

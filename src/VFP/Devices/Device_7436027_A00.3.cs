@@ -82,7 +82,7 @@ namespace VFP.Devices
     {
         // Indicator Boxes functions for Multi-Level Pulsing products
 
-        protected virtual List<UserControl> GetIndicatorBoxes()
+        protected override List<UserControl> GetIndicatorBoxes()
         {
             // Boxes are added in display order: RF Status, Operation Status, Enabled Features,
             // then Limits when in ALTEVEL mode.
@@ -571,7 +571,7 @@ namespace VFP.Devices
             return reflectedPowerTimer;
         }
 
-        protected virtual Forms.Technical.TechnicalForm GetTechnicalForm()
+        protected override ElvoZo GetTechnicalForm()
         {
             Forms.Technical.TechnicalForm technicalForm = new Forms.Technical.TechnicalForm();
 

@@ -155,7 +155,7 @@ namespace VFP.Devices
         /// Gets the indicator boxes
         /// </summary>
         /// <returns>a list of UserControls</returns>
-        protected virtual List<UserControl> GetIndicatorBoxes()
+        protected override List<UserControl> GetIndicatorBoxes()
         {
             // Builds the left-panel lamp boxes. The lambdas are kept by the indicators and called
             // again on each refresh, so they read the current snapshot rather than the value at

@@ -162,7 +162,7 @@ namespace VFP.Devices
         // Builds the status LED groups shown on the main screen. Each indicator takes a delegate
         // that is read on every refresh, so the LEDs follow the latest snapshot and do not store
         // state. Feature-gated indicators are left out entirely rather than shown as always off.
-        protected virtual List<UserControl> GetIndicatorBoxes()
+        protected override List<UserControl> GetIndicatorBoxes()
         {
             var boxes = new List<UserControl>();
 
@@ -638,7 +638,7 @@ namespace VFP.Devices
 
         // Builds the engineering form. Tabs appear in the order added, and each third argument is
         // passed through unchanged.
-        protected virtual TechnicalForm GetTechnicalForm()
+        protected override ElvoZo GetTechnicalForm()
         {
             TechnicalForm technicalForm = new TechnicalForm();
 

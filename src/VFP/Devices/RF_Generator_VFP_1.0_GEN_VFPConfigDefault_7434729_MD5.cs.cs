@@ -195,7 +195,7 @@ namespace VFP.Devices
         /// |____________________________________________|
         /// </summary>
         /// <returns></returns>
-        protected virtual System.Collections.Generic.List<System.Windows.Forms.UserControl> GetIndicatorBoxes()
+        protected override System.Collections.Generic.List<System.Windows.Forms.UserControl> GetIndicatorBoxes()
         {
             // Boxes are added to this list in display order. Each box's indicators also appear in
             // the order they are added.

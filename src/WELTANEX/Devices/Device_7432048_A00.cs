@@ -84,7 +84,7 @@ namespace VFP.Devices
         /// Tabs appear in the order they are added; the LED Panel tab sits between Performance
         /// Monitor and DC Section only when Features.LED is set.
         /// </summary>
-        protected virtual TechnicalForm GetTechnicalForm()
+        protected override ElvoZo GetTechnicalForm()
         {
             TechnicalForm f = new TechnicalForm();
 
