@@ -9,7 +9,7 @@ namespace VFP
 {
     /// <summary>
     /// The generator classes of this program by firmware part number and revision, found from the
-    /// class names Device_&lt;part&gt;_&lt;revision&gt; (e.g. Device_7434738_A00).
+    /// class names Device_&lt;part&gt;_&lt;revision&gt; (e.g. Device_7434738_A00, Device_7434660_xJ03a).
     /// </summary>
     public static class DeviceFirmwareClasses
     {
@@ -32,7 +32,7 @@ namespace VFP
             {
                 if (classes == null)
                 {
-                    Regex name = new Regex(@"^Device_(\d+)_([A-Z]\d\d)$");
+                    Regex name = new Regex(@"^Device_(\d+)_([A-Za-z0-9]+)$");
                     classes = new Dictionary<string, SortedDictionary<string, Type>>();
                     foreach (Type type in Assembly.GetExecutingAssembly().GetTypes())
                     {
@@ -69,8 +69,9 @@ namespace VFP
         }
 
         /// <summary>
-        /// The class for a firmware part number and revision: the exact revision when it has a
-        /// class, else the nearest revision of that part below it, else the lowest one above it.
+        /// The class for a firmware part number and revision: the class named with the revision
+        /// itself, else the one of its class revision, else the nearest revision of that part below
+        /// it, else the lowest one above it.
         /// Null when the part number has no class.
         /// </summary>
         public static Type FindDeviceClass(string firmwareNum, string firmwareRev)
@@ -80,8 +81,12 @@ namespace VFP
             {
                 return null;
             }
-            string revision = ClassRevision(firmwareRev) ?? "";
             Type type;
+            if (firmwareRev != null && revisions.TryGetValue(firmwareRev.Trim(), out type))
+            {
+                return type;
+            }
+            string revision = ClassRevision(firmwareRev) ?? "";
             if (revisions.TryGetValue(revision, out type))
             {
                 return type;
