@@ -189,6 +189,12 @@ namespace VFP.Devices
         IEasyButton,
         IConfigFile
     {
+        // Reference clock in Hz that the sweep log uses to turn DDS tuning words into frequencies.
+        // Overriding it changes every frequency that GetSweepLogContents reports.
+        public virtual int DDSClockFrequency
+        {
+            get { return 243000000; }
+        }
         // Reads the whole internal log page by page into one buffer and then splits it into
         // entries at 0xFF markers. Returns the first nonzero communication code unchanged, and
         // logEntries is cleared even when that happens.

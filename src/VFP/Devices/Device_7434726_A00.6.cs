@@ -404,14 +404,5 @@ namespace VFP.Devices
             return -1;
         }
         #endregion IMonitor
-
-        #region Calculated properties
-        public virtual int DDSClockFrequency
-        {
-            // A fixed value of 396,000,000 is returned regardless of device state; overriding
-            // classes may return another value.
-            get { return 396000000; }
-        }
-        #endregion
     }
 }
