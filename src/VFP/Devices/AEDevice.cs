@@ -9,6 +9,7 @@ using VFP.Forms;
 using VFP.Forms.AEBusCmd;
 using VFP.Forms.AEBusLog;
 using VFP.Forms.Common;
+using VFP.Forms.Configuration.PIN;
 using VFP.Forms.Main;
 using VFP.Lib;
 
@@ -190,11 +191,84 @@ namespace VFP.Devices
         }
 
         /// <summary>
-        /// Sets Features from the PIN; the base knows no options and leaves every feature off.
+        /// Sets Features from the PIN, one character for each entry of the device's PIN table, by
+        /// the entry's name, with the rules of the classes that decode their own PIN. Every other
+        /// feature stays off.
         /// </summary>
         protected virtual void GetEnabledFeatures()
         {
             Features.Reset();
+            if (!(this is IPINReadOnly))
+            {
+                return;
+            }
+            List<PINEntry> entries = ((IPINReadOnly)this).PINEntries;
+            for (int index = 0; index < entries.Count; index++)
+            {
+                char option = PIN[index];
+                switch (entries[index].Name)
+                {
+                    case "Tuning Algorithm":
+                        Features.Tuning |= option != '0';
+                        Features.TuningAlgorithm1 |= option == '1';
+                        Features.TuningAlgorithm3 |= option == '3';
+                        Features.TuningAlgorithm4 |= option == '4';
+                        Features.TuningAlgorithm5 |= option == '5';
+                        Features.TuningAlgorithm6 |= option == '6';
+                        Features.TuningAlgorithm8 |= option == '8';
+                        break;
+                    case "Integrated Serial Ports":
+                        Features.MicroUSB |= option == '3';
+                        break;
+                    case "Expansion I/O Port 1":
+                        Features.DeviceNet |= option == '2';
+                        Features.EtherCAT |= option == '8' || option == '9';
+                        break;
+                    case "Front Panel Option":
+                        Features.LED |= option == '1';
+                        break;
+                    case "Analog User Card":
+                        Features.UserCard |= option != '0';
+                        break;
+                    case "DC Inverter (ISOTOP)":
+                        Features.TwoInverters |= option == '2';
+                        break;
+                    case "Pulsing":
+                        Features.Pulsing |= option != '0';
+                        Features.DualPulsing |= option == '2';
+                        Features.MultiLevelPulsing |= option == '3';
+                        break;
+                    case "CEX":
+                        Features.CEX |= option != '0';
+                        break;
+                    case "Arc Management":
+                        Features.ArcManagement |= option != '0';
+                        Features.CustomArcManagement |= option == '2';
+                        break;
+                    case "HALO Mode":
+                        Features.HALO |= option == '1';
+                        break;
+                    case "Match Interface":
+                        Features.SyncTech |= option == '2';
+                        break;
+                    case "IMD Filter":
+                        Features.IMD |= option == '1';
+                        break;
+                    case "Fast Ignition":
+                        Features.FastIgnition |= option == '1';
+                        break;
+                    case "Statistics":
+                        Features.Statistics |= option == '1';
+                        break;
+                    case "Fast DAQ":
+                    case "FastDAQ":
+                        Features.FastDAQ |= option == '1';
+                        break;
+                    case "Reflected Power Offset":
+                        Features.ReflectedPowerOffset |= option != '0';
+                        break;
+                }
+            }
         }
 
         /// <summary>
