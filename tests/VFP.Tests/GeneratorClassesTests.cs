@@ -1,9 +1,15 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
 using AECommLibrary;
 using VFP.Devices;
+using VFP.Forms.FastDAQ;
+using VFP.Forms.Logging;
 using VFP.Forms.Main;
+using VFP.Forms.Main.Input;
+using VFP.Forms.Monitor;
+using VFP.Forms.SmithChart;
 using VFP.Lib;
 using VFP.Workspace;
 using Xunit;
@@ -17,21 +23,29 @@ namespace VFP.Tests
     [Collection("Workspace")]
     public class GeneratorClassesTests
     {
-        private static AEDevice Create(string firmware, string revision)
+        private static AEDevice Create(string firmware, string revision, string pin = "0000000000000000000000000000000")
         {
             // The program hands the workspace window to the devices as their UI thread target.
             if (AppStatus.UI == null)
                 AppStatus.UI = new Control();
-            SimulationComm unit = new SimulationComm { FirmwareNumber = firmware, RevisionNumber = revision };
+            SimulationComm unit = new SimulationComm { FirmwareNumber = firmware, RevisionNumber = revision, PIN = pin };
             unit.Connect();
             AEDevice device = null;
             Assert.Equal(0, DeviceCreator.CreateDevice(new DeviceInfo(firmware + " " + revision), unit, ref device, false));
             return device;
         }
 
+        private static bool Shows<T>(Control parent) where T : Control
+        {
+            return parent.Controls.Cast<Control>().Any(child => child is T || Shows<T>(child));
+        }
+
         [Fact]
         public void EveryGeneratorClassConnectsAndOpensItsFrontPanel()
         {
+            // In AE mode, as the licensed program runs, each class also builds its advanced windows.
+            VFPMode mode = AppStatus.VFP_MODE;
+            AppStatus.VFP_MODE = VFPMode.AE;
             List<string> failed = new List<string>();
             int count = 0;
             foreach (KeyValuePair<string, List<string>> part in DeviceFirmwareClasses.ValidDevices)
@@ -43,10 +57,17 @@ namespace VFP.Tests
                     {
                         AEDevice device = Create(part.Key, revision);
                         Assert.Equal("Device_" + part.Key + "_" + revision, device.GetType().Name);
+                        // Its own setup fills the lists of its menus.
+                        Assert.False(device is IControlMode && ((IControlMode)device).ControlModes.Count == 0, "no control modes");
+                        Assert.False(device is ILogging && ((ILogging)device).LoggingEntries.Count == 0, "no logging entries");
+                        Assert.False(device is IMonitor && ((IMonitor)device).MonitorVariables.Count == 0, "no monitor variables");
+                        Assert.False(device is ISmithChart && ((ISmithChart)device).SmithChartPlots.Count == 0, "no Smith chart plots");
                         using (MainVFPForm panel = device.GetMainForm())
                         {
                             panel.Show();
+                            Assert.True(part.Key + revision != "7434665B00" || Shows<IndicatorBoxBaseControl>(panel), "no indicator boxes");
                         }
+                        device.GetStandardToolForms().Concat(device.GetAdvancedToolForms()).ToList().ForEach(form => form.Dispose());
                         device.Comm.Close();
                     }
                     catch (Exception e)
@@ -56,8 +77,16 @@ namespace VFP.Tests
                 }
             }
 
+            AppStatus.VFP_MODE = mode;
+
             Assert.True(count >= 10, count + " classes");
             Assert.True(failed.Count == 0, string.Join("\n", failed));
+
+            // Without a PIN decoder of its own, 7434757 A00 takes Fast DAQ from the "FastDAQ" entry
+            // of its PIN table.
+            AEDevice fastDAQ = Create("7434757", "A00", new string('0', 26) + "1" + new string('0', 4));
+            Assert.Contains(fastDAQ.GetStandardToolForms(), form => form is FastDAQForm);
+            fastDAQ.Comm.Close();
         }
 
         [Theory]
