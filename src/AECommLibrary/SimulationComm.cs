@@ -26,11 +26,17 @@ namespace AECommLibrary
         /// <summary> Command 221: PIN, the data is the 16-bit section number. </summary>
         public const byte CMD_PIN_NUMBER = 221;
 
-        /// <summary> Command 99: sets the PIN; the data is the type 0x100 (plus the section) and the PIN. </summary>
+        /// <summary>
+        /// Command 99: sets the PIN; the data ends with the PIN in 32 bytes, after the type 0x100 plus
+        /// the section, or the section alone, or nothing, as the device classes send it.
+        /// </summary>
         public const byte CMD_SET_PIN = 99;
 
-        /// <summary> The number of data bytes answered to a read that nothing was written for. </summary>
-        public const int ReplyLength = AEBusPacket.MaxDataLength - 1;
+        /// <summary>
+        /// The number of data bytes answered to a read that nothing was written for: whole 8-byte
+        /// records, as the device classes read such replies in 2-, 4- and 8-byte steps.
+        /// </summary>
+        public const int ReplyLength = (AEBusPacket.MaxDataLength - 1) / 8 * 8;
 
         /// <summary>
         /// Set commands and the reads that report what they set, as the device classes pair them
@@ -42,18 +48,27 @@ namespace AECommLibrary
             { 3, 154 }, { 4, 169 }, { 5, 170 }, { 6, 171 }, { 8, 164 }, { 14, 155 },
             { 38, 138 }, { 39, 139 }, { 40, 140 }, { 44, 144 }, { 45, 145 }, { 46, 146 },
             { 48, 148 }, { 58, 158 }, { 60, 160 }, { 61, 161 }, { 69, 212 }, { 70, 215 },
-            { 80, 174 }, { 118, 248 }
+            { 80, 174 }, { 118, 248 }, { 21, 188 }, { 71, 204 }, { 98, 208 }
         };
 
         /// <summary>
-        /// Set commands whose data starts with a sub-command, and the read (command, sub-command) that
-        /// reports what they set (memory written by 0x57 sub-command 2 is read by 0xCF sub-command 5,
-        /// whose request is the data written up to the value).
+        /// Set commands whose data starts with a selector (or with none), and the read with its own
+        /// selector that reports what they set: memory written by 0x57 sub-command 2 is read by 0xCF
+        /// sub-command 5, whose request is the data written up to the value; the active recipe set
+        /// by 28 is read by 189 with 1; the loop mode set by 92 is read by 192 with 0xC0; DHCP, set by
+        /// 71 with 5, is read by 204 with 8; the statistics pulse mask time set by 118 sub-command 73
+        /// with 1 (state 1) or 2 (state 0) is read by 248 sub-command 73 with 1 and 3 (requested)
+        /// and 2 and 4 (actual).
         /// </summary>
-        private static readonly Dictionary<Tuple<byte, ushort>, Tuple<byte, ushort>> readOfSubCommandSet =
-            new Dictionary<Tuple<byte, ushort>, Tuple<byte, ushort>>
+        private static readonly Tuple<byte, byte[], byte, byte[]>[] readOfSelectorSet =
         {
-            { Tuple.Create((byte)0x57, (ushort)2), Tuple.Create((byte)0xCF, (ushort)5) }
+            Tuple.Create((byte)0x57, new byte[] { 2, 0 }, (byte)0xCF, new byte[] { 5, 0 }),
+            Tuple.Create((byte)28, new byte[0], (byte)189, new byte[] { 1 }),
+            Tuple.Create((byte)92, new byte[0], (byte)192, new byte[] { 0xC0 }),
+            Tuple.Create((byte)71, new byte[] { 5 }, (byte)204, new byte[] { 8 }),
+            Tuple.Create((byte)118, new byte[] { 73, 0, 1, 0 }, (byte)248, new byte[] { 73, 0, 2, 0 }),
+            Tuple.Create((byte)118, new byte[] { 73, 0, 2, 0 }, (byte)248, new byte[] { 73, 0, 3, 0 }),
+            Tuple.Create((byte)118, new byte[] { 73, 0, 2, 0 }, (byte)248, new byte[] { 73, 0, 4, 0 })
         };
 
         #endregion
@@ -112,9 +127,9 @@ namespace AECommLibrary
                     byte read;
                     if (readOfSet.TryGetValue(command, out read))
                         Keep(read, data);
-                    Tuple<byte, ushort> subRead;
-                    if (data.Length > 2 && readOfSubCommandSet.TryGetValue(Tuple.Create(command, BitConverter.ToUInt16(data, 0)), out subRead))
-                        Keep(subRead.Item1, BitConverter.GetBytes(subRead.Item2).Concat(data.Skip(2)).ToArray());
+                    foreach (Tuple<byte, byte[], byte, byte[]> set in readOfSelectorSet)
+                        if (set.Item1 == command && data.Length > set.Item2.Length && data.Take(set.Item2.Length).SequenceEqual(set.Item2))
+                            Keep(set.Item3, set.Item4.Concat(data.Skip(set.Item2.Length)).ToArray());
                 }
             }
 
@@ -169,8 +184,8 @@ namespace AECommLibrary
                 return Encoding.ASCII.GetBytes(FirmwareNumber ?? string.Empty);
             if (command == CMD_REVISION_NUMBER && data.Length == 0)
                 return Encoding.ASCII.GetBytes(RevisionNumber ?? string.Empty);
-            if (command == CMD_SET_PIN && data.Length > 2 && BitConverter.ToUInt16(data, 0) == 0x100)
-                PIN = Encoding.ASCII.GetString(data, 2, data.Length - 2).TrimEnd('\0');
+            if (command == CMD_SET_PIN && data.Length >= 32)
+                PIN = Encoding.ASCII.GetString(data, data.Length - 32, 32).TrimEnd('\0');
             if (command == CMD_PIN_NUMBER && data.Length == 2)
             {
                 byte[] pin = new byte[32];

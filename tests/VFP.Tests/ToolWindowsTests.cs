@@ -15,20 +15,25 @@ using VFP.Forms.AutoRun;
 using VFP.Forms.BaseControls;
 using VFP.Forms.Common;
 using VFP.Forms.EEPROM;
+using VFP.Forms.FastDAQ;
 using VFP.Forms.Logging;
 using VFP.Forms.Monitor;
+using VFP.Forms.Statistics;
 using VFP.Workspace;
 using Xunit;
 
 namespace VFP.Tests
 {
     /// <summary>
-    /// The tool windows of the simulated unit 7432048 A00 doing their jobs over SimulationComm.
+    /// The tool windows of the simulated units 7432048 A00 and 7434665 B00 doing their jobs over
+    /// SimulationComm.
     /// </summary>
     [Collection("Workspace")]
     public class ToolWindowsTests : IDisposable
     {
         private readonly SimulationComm unit = new SimulationComm { FirmwareNumber = "7432048", RevisionNumber = "A00" };
+        // PIN position 0x1A set to 1 enables Fast DAQ on 7434665 B00.
+        private readonly SimulationComm fastDAQUnit = new SimulationComm { FirmwareNumber = "7434665", RevisionNumber = "B00", PIN = new string('0', 26) + "10000" };
         private readonly List<AEBusCmdData> sent = new List<AEBusCmdData>();
         private readonly AEDevice device;
         private readonly string folder = Path.Combine(Path.GetTempPath(), "VFP.ToolWindowsTests." + Guid.NewGuid().ToString("N"));
@@ -46,7 +51,21 @@ namespace VFP.Tests
         public void Dispose()
         {
             unit.Close();
+            fastDAQUnit.Close();
             Directory.Delete(folder, true);
+        }
+
+        /// <summary>
+        /// The standard tool window of type T of the unit 7434665 B00, shown.
+        /// </summary>
+        private T ToolFormOf7434665<T>() where T : Form
+        {
+            fastDAQUnit.Connect();
+            AEDevice created = null;
+            Assert.Equal(0, DeviceCreator.CreateDevice(new DeviceInfo("7434665"), fastDAQUnit, ref created, false));
+            T form = created.GetStandardToolForms().OfType<T>().Single();
+            form.Show();
+            return form;
         }
 
         /// <summary>
@@ -126,6 +145,79 @@ namespace VFP.Tests
             Assert.All(lines.Skip(header + 1).Take(2), l => Assert.Equal(columns.Length, l.Split(',').Length));
             Assert.StartsWith("Logging End", lines.Last());
             File.Delete(logFile);
+        }
+
+        [Fact]
+        public void RecordIsDisabledOnceNoVariableIsTicked()
+        {
+            using (LoggingForm form = new LoggingForm((ILogging)device))
+            {
+                form.Show();
+                Get<TextBox>(form, "PathTextBox").Text = folder;
+                Get<TextBox>(form, "BaseFileNameTextBox").Text = "run";
+                TreeView variables = Get<TreeView>(form, "LoggingEntriesTreeView");
+                variables.Nodes[0].Checked = true;
+                MethodInfo onMouseUp = typeof(Control).GetMethod("OnMouseUp", BindingFlags.Instance | BindingFlags.NonPublic);
+                onMouseUp.Invoke(variables, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0) });
+                Assert.True(Get<Button>(form, "RecordButton").Enabled);
+
+                foreach (TreeNode node in variables.Nodes)
+                    node.Checked = false;
+                onMouseUp.Invoke(variables, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0) });
+                Assert.False(Get<Button>(form, "RecordButton").Enabled);
+            }
+        }
+
+        [Fact]
+        public void StatisticsTimeWindowAndPulseMaskTimesReachTheUnitAndReadBack()
+        {
+            using (StatisticsForm form = ToolFormOf7434665<StatisticsForm>())
+            {
+                Control parameters = Get<Control>(form, "BottomControl");
+                Get<NumericUpDown>(parameters, "TimeWindowNumUpDown").Value = 250;
+                Get<NumericUpDown>(parameters, "RequestedPulseMaskState0NumUpDown").Value = 1.5m;
+                Get<NumericUpDown>(parameters, "RequestedPulseMaskState1NumUpDown").Value = 2.5m;
+                fastDAQUnit.CommandExecuted += (s, e) => { lock (sent) sent.Add(e.CommandData); };
+                Get<Button>(parameters, "SendButton").PerformClick();
+
+                // 118 sub-command 68 sets the time window; sub-command 73 takes the state (2 for
+                // state 0, 1 for state 1) before the time in tenths.
+                List<byte[]> writes = sent.Where(c => c.Command == 118).Select(c => c.SendData).ToList();
+                Assert.Contains(new byte[] { 68, 0, 250, 0 }, writes);
+                Assert.Contains(new byte[] { 73, 0, 2, 0, 15, 0 }, writes);
+                Assert.Contains(new byte[] { 73, 0, 1, 0, 25, 0 }, writes);
+
+                Get<Button>(parameters, "ReadButton").PerformClick();
+                Assert.Equal(250, Get<NumericUpDown>(parameters, "TimeWindowNumUpDown").Value);
+                Assert.Equal(1.5m, Get<NumericUpDown>(parameters, "RequestedPulseMaskState0NumUpDown").Value);
+                Assert.Equal(2.5m, Get<NumericUpDown>(parameters, "RequestedPulseMaskState1NumUpDown").Value);
+            }
+        }
+
+        [Fact]
+        public void FastDAQRefusesAZeroSampleIntervalAndDrawsEverySampleRead()
+        {
+            using (FastDAQForm form = ToolFormOf7434665<FastDAQForm>())
+            using (DialogAnswerer answerer = new DialogAnswerer(f => DialogResult.OK))
+            {
+                fastDAQUnit.CommandExecuted += (s, e) => { lock (sent) sent.Add(e.CommandData); };
+                Get<Button>(form, "RunStopButton").PerformClick();
+                Assert.Equal(new[] { "Invalid sample rate. Unable to run FastDAQ" }, answerer.Messages);
+                Assert.DoesNotContain(Commands(), c => c == 118);
+
+                // 20 us per sample; the unit holds a finished capture (status bit 3) and page 0 of
+                // channel 1 (forward power): channel, last page 0, 24 bytes, a spacer, six samples.
+                Get<NumericUpDown>(form, "SampleIntervalNumUpDown").Value = 20000;
+                fastDAQUnit.Answer(248, new byte[] { 56, 0, 0x08 });
+                byte[] samples = new uint[] { 100, 200, 300, 400, 500, 600 }.SelectMany(BitConverter.GetBytes).ToArray();
+                fastDAQUnit.Answer(248, new byte[] { 57, 0, 1, 0, 0, 0, 1, 0, 0, 0, 24, 0, 0, 0 }.Concat(samples).ToArray());
+                Get<Button>(form, "ReadLastCollectedDataButton").PerformClick();
+
+                Series forward = Get<Chart>(form, "FastDAQChart").Series["Forward Power"];
+                Assert.True(Until(() => forward.Points.Count == 6), forward.Points.Count + " points");
+                Assert.Equal(new double[] { 100, 200, 300, 400, 500, 600 }, forward.Points.Select(p => p.YValues[0]));
+                form.Close();
+            }
         }
 
         [Fact]

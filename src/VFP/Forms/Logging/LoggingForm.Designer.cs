@@ -213,6 +213,7 @@ namespace VFP.Forms.Logging
 			this.LoggingEntriesTreeView.Size = new System.Drawing.Size(261, 222);
 			this.LoggingEntriesTreeView.TabIndex = 5;
 			this.LoggingEntriesTreeView.AfterCheck += new System.Windows.Forms.TreeViewEventHandler(this.LoggingEntriesTreeView_AfterCheck);
+			this.LoggingEntriesTreeView.MouseUp += new System.Windows.Forms.MouseEventHandler(this.LoggingEntriesCheckedListBox_MouseUp);
 			// 
 			// SelectAllButton
 			// 

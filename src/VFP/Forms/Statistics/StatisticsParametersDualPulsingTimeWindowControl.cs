@@ -191,7 +191,7 @@ namespace VFP.Forms.Statistics
             //compare time window
             if ((decimal)currentTimeWindow != TimeWindowNumUpDown.Value)
             {
-                if (device.SetStatisticsSampleRate((ushort)TimeWindowNumUpDown.Value) == 0)
+                if (device.SetStatisticsTimeWindow((ushort)TimeWindowNumUpDown.Value) == 0)
                 {
                     currentTimeWindow = (ushort)TimeWindowNumUpDown.Value;
                     TimeWindowNumUpDown.Font = new Font(TimeWindowNumUpDown.Font, FontStyle.Regular);
@@ -206,7 +206,7 @@ namespace VFP.Forms.Statistics
             {
                 // The input's Maximum is 6553.5 because its scale is 1. The largest request is
                 // therefore 65535 tenths, which fits the ushort cast.
-                if (device.SetStatisticsPulseMaskTime((ushort)(RequestedPulseMaskState0NumUpDown.Value * 10), 0) == 0)
+                if (device.SetStatisticsPulseMaskTime(0, (ushort)(RequestedPulseMaskState0NumUpDown.Value * 10)) == 0)
                 {
                     currentReqPulseMaskS0 = (ushort)(RequestedPulseMaskState0NumUpDown.Value * 10);
                     RequestedPulseMaskState0NumUpDown.Font = new Font(RequestedPulseMaskState0NumUpDown.Font, FontStyle.Regular);
@@ -222,7 +222,7 @@ namespace VFP.Forms.Statistics
             //compare requested pulse mask state 1
             if (currentReqPulseMaskS1 != (RequestedPulseMaskState1NumUpDown.Value * 10))
             {
-                if (device.SetStatisticsPulseMaskTime((ushort)(RequestedPulseMaskState1NumUpDown.Value * 10), 1) == 0)
+                if (device.SetStatisticsPulseMaskTime(1, (ushort)(RequestedPulseMaskState1NumUpDown.Value * 10)) == 0)
                 {
                     currentReqPulseMaskS1 = (ushort)(RequestedPulseMaskState1NumUpDown.Value * 10);
                     RequestedPulseMaskState1NumUpDown.Font = new Font(RequestedPulseMaskState1NumUpDown.Font, FontStyle.Regular);

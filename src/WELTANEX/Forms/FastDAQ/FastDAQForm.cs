@@ -1160,11 +1160,10 @@ namespace VFP.Forms.FastDAQ
                             }
 
                             // Samples are read at a fixed stride of the variable's marshalled
-                            // size. The loop stops one sample before the end of the buffer, so the
-                            // last whole sample is never drawn and a partial trailing sample is
-                            // never read.
+                            // size. The loop stops at the end of the buffer, so the last whole
+                            // sample is drawn and a partial trailing sample is never read.
                             int nextItemIndex = i * variableSize;
-                            if(nextItemIndex >= data.Length - variableSize)
+                            if(nextItemIndex > data.Length - variableSize)
                             {
                                 break;
                             }
