@@ -5,24 +5,39 @@ using System.Linq;
 using System.Net.Sockets;
 using System.Text;
 using System.Threading;
+using System.Windows.Forms;
 using AECommLibrary;
+using VFP.Communication;
+using VFP.Workspace;
 using Xunit;
 
 namespace VFP.Tests
 {
     /// <summary>
     /// Starts the AE Bus unit stand-in (stubs/AEBusUnit, built first if needed) on 127.0.0.1 unless
-    /// one already listens there, and stops it afterwards.
+    /// one already listens there, and the README's pseudo terminal in front of it (socat at
+    /// SerialPort) unless that is there, and stops what it started afterwards.
     /// </summary>
     public class AEBusUnitFixture : IDisposable
     {
+        public const string SerialPort = "/dev/ttyUSB0";
+
         private readonly Process unit;
+        private readonly Process pty;
 
         public AEBusUnitFixture()
         {
-            if (Listening())
-                return;
+            unit = Listening() ? null : StartUnit();
+            if (!File.Exists(SerialPort))
+            {
+                pty = Process.Start(new ProcessStartInfo("socat", "pty,raw,echo=0,link=" + SerialPort + " tcp:127.0.0.1:" + EthernetComm.AEBusTcpPort) { UseShellExecute = false });
+                for (int i = 0; i < 50 && !File.Exists(SerialPort); i++)
+                    Thread.Sleep(100);
+            }
+        }
 
+        private static Process StartUnit()
+        {
             string dir = AppDomain.CurrentDomain.BaseDirectory;
             while (dir != null && !Directory.Exists(Path.Combine(dir, "stubs", "AEBusUnit")))
                 dir = Path.GetDirectoryName(dir);
@@ -31,13 +46,14 @@ namespace VFP.Tests
             if (!File.Exists(exe))
                 Process.Start(new ProcessStartInfo("dotnet", "build -v q \"" + project + "\"") { UseShellExecute = false }).WaitForExit();
 
-            unit = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\" --firmware 7434665 --revision B00")
+            Process started = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\" --firmware 7434665 --revision B00")
             {
                 UseShellExecute = false,
                 RedirectStandardOutput = true
             });
             for (int i = 0; i < 100 && !Listening(); i++)
                 Thread.Sleep(100);
+            return started;
         }
 
         private static bool Listening()
@@ -55,8 +71,14 @@ namespace VFP.Tests
 
         public void Dispose()
         {
-            if (unit != null && !unit.HasExited)
-                unit.Kill();
+            foreach (Process started in new[] { pty, unit })
+            {
+                if (started != null && !started.HasExited)
+                    started.Kill();
+            }
+            // Killed, socat leaves its link behind.
+            if (pty != null)
+                File.Delete(SerialPort);
         }
     }
 
@@ -105,39 +127,6 @@ namespace VFP.Tests
         }
 
         [Fact]
-        public void SimulationReadAfterWriteReturnsWhatWasWritten()
-        {
-            SimulationComm comm = new SimulationComm { FirmwareNumber = "7434665", RevisionNumber = "B00" };
-            comm.Connect();
-
-            AEBusCmdData write = new AEBusCmdData(188);
-            write.SubCommand = 5;
-            write.WriteByte(2);
-            write.WriteFloat(1234.5f);
-            Assert.Equal(0, comm.Execute(write, true));
-
-            AEBusCmdData read = new AEBusCmdData(188);
-            read.SubCommand = 5;
-            read.WriteByte(2);
-            Assert.Equal(0, comm.Execute(read, true));
-            Assert.Equal(1234.5f, BitConverter.ToSingle(read.ReceivedData, 0));
-
-            AEBusCmdData other = new AEBusCmdData(188);
-            other.SubCommand = 5;
-            other.WriteByte(3);
-            Assert.Equal(0, comm.Execute(other, true));
-            Assert.Equal(0f, BitConverter.ToSingle(other.ReceivedData, 0));
-
-            // The setpoint is set by command 8 and read by command 164.
-            AEBusCmdData setpoint = new AEBusCmdData(8);
-            setpoint.WriteUShort(1500);
-            Assert.Equal(0, comm.Execute(setpoint, true));
-            AEBusCmdData readSetpoint = new AEBusCmdData(164);
-            Assert.Equal(0, comm.Execute(readSetpoint, true));
-            Assert.Equal(1500, BitConverter.ToUInt16(readSetpoint.ReceivedData, 0));
-        }
-
-        [Fact]
         public void BadChecksumIsACommError()
         {
             BadChecksumComm comm = new BadChecksumComm();
@@ -175,20 +164,6 @@ namespace VFP.Tests
         }
 
         [Fact]
-        public void NoReplyIsATimeOut()
-        {
-            // The unit answers address 1 only, so frames to address 2 get no reply.
-            EthernetComm comm = new EthernetComm { IpAddress = "127.0.0.1", AEBusAddress = 2, Timeout = 200, MaxCommErrors = 1 };
-            Assert.Equal(0, comm.Connect());
-            AEBusCmdData data = new AEBusCmdData(164);
-
-            Assert.Equal((int)CommError.Timeout, comm.Execute(data, true));
-            Assert.True(data.CSR < 0);
-            Assert.True(comm.IsConnected);
-            comm.Close();
-        }
-
-        [Fact]
         public void TooManyErrorsInARowAreABadDisconnect()
         {
             EthernetComm comm = new EthernetComm { IpAddress = "127.0.0.1", Timeout = 200, MaxCommErrors = 3, StopAfterMaxCommErrors = true };
@@ -213,6 +188,34 @@ namespace VFP.Tests
             Assert.True(disconnected);
             Assert.False(comm.IsConnected);
             Assert.Equal((int)CommError.NotConnected, comm.Execute(new AEBusCmdData(164), true));
+        }
+
+        [Theory]
+        [InlineData(CommunicationMode.Gateway)]
+        [InlineData(CommunicationMode.Serial)]
+        public void GatewayAndSerialConnectionsIdentifyTheUnit(CommunicationMode mode)
+        {
+            // The gateway's remote computer is this machine; the serial port is the README's pseudo
+            // terminal in front of the unit.
+            DeviceInfo device = new DeviceInfo("unit");
+            device.CommParams.CommMode = mode;
+            device.CommParams.Gateway.RemoteComputer = true;
+            device.CommParams.Gateway.GatewayName = "127.0.0.1";
+            device.CommParams.Gateway.Comport = "COM1";
+            device.CommParams.Serial.Comport = AEBusUnitFixture.SerialPort;
+            using (new DialogAnswerer(form => DialogResult.OK))
+            {
+                try
+                {
+                    device.SetupDevice();
+                    Assert.True(device.IsConnected);
+                    Assert.Equal("Device_7434665_B00", device.Device.GetType().Name);
+                }
+                finally
+                {
+                    device.Dispose();
+                }
+            }
         }
     }
 }

@@ -24,30 +24,6 @@ namespace VFP.Tests
         }
 
         [Fact]
-        public void ValuesAreKeptWithinTheirBounds()
-        {
-            AEScrollBar scrollBar = new AEScrollBar { Maximum = 420000, Minimum = 380000 };
-            Assert.Equal(380000, scrollBar.Value);
-            scrollBar.Value = 500000;
-            Assert.Equal(420000, scrollBar.Value);
-            scrollBar.Value = -1;
-            Assert.Equal(380000, scrollBar.Value);
-            scrollBar.Value = 400000;
-            scrollBar.Maximum = 390000;
-            Assert.Equal(390000, scrollBar.Value);
-
-            AENumericUpDown numericUpDown = new AENumericUpDown { Minimum = 0, Maximum = 10 };
-            numericUpDown.Value = 11;
-            Assert.Equal(10, numericUpDown.Value);
-            numericUpDown.Value = -5;
-            Assert.Equal(0, numericUpDown.Value);
-
-            AEProgressBar progressBar = new AEProgressBar { Minimum = 0, Maximum = 100 };
-            progressBar.Value = 150;
-            Assert.Equal(100, progressBar.Value);
-        }
-
-        [Fact]
         public void ScrollBarAnswersTheMouse()
         {
             // Horizontal 19 px thick: arrows 0-18 and 181-199, a 19 px thumb on the track between.

@@ -61,18 +61,31 @@ namespace VFP.Tests
         }
 
         [Theory]
-        [InlineData("7432048", "A00")]
-        [InlineData("7434660", "A00")]
-        [InlineData("7434757", "A00")]
-        [InlineData("7436025", "A00")]
-        public void TimedUpdateReadsTheSnapshotThatTheReadoutsShow(string firmware, string revision)
+        [InlineData("7432048", "A00", -1, 0)]
+        [InlineData("7434660", "A00", -1, 0)]
+        [InlineData("7434757", "A00", 7, 2)]
+        [InlineData("7436025", "A00", -1, 0)]
+        public void TimedUpdateReadsTheSnapshotThatTheReadoutsShow(string firmware, string revision, int selector, int offset)
         {
+            AppStatus.VFP_MODE = VFPMode.Customer;
             AEDevice device = Create(firmware, revision);
+            // The unit's snapshot (command 219, after the class's selector if it sends one) with
+            // 1234 W forward power at the class's offset.
+            byte[] snapshot = new byte[32];
+            BitConverter.GetBytes((ushort)1234).CopyTo(snapshot, offset);
+            AEBusCmdData write = new AEBusCmdData(219);
+            if (selector >= 0)
+                write.WriteByte((byte)selector);
+            write.WriteByteArray(snapshot);
+            Assert.Equal(0, device.Comm.Execute(write, true));
             device.Update();
 
-            byte[] forward;
-            Assert.True(device.GetSnapshotValue(SnapshotVars.ForwardPower, out forward));
-            Assert.True(forward.Length >= 2);
+            using (MainVFPForm panel = device.GetMainForm())
+            {
+                panel.Show();
+                panel.UpdateForm();
+                Assert.Contains(panel.Controls.Find("ForwardPowerTextBox", true), readout => readout.Text == "1234");
+            }
             device.Comm.Close();
         }
     }

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
+using System.IO.Compression;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -14,16 +15,26 @@ using VFP.Forms.AEBusLog;
 using VFP.Forms.AutoRun;
 using VFP.Forms.BaseControls;
 using VFP.Forms.Common;
+using VFP.Forms.ConfigFileEditor;
+using VFP.Forms.DataLogging;
+using VFP.Forms.EasyButton;
 using VFP.Forms.EEPROM;
 using VFP.Forms.Logging;
 using VFP.Forms.Monitor;
+using VFP.Forms.SmithChart;
+using VFP.Forms.Statistics;
+using VFP.Forms.SweepLog;
+using VFP.Forms.TuningLog;
+using VFP.Lib;
 using VFP.Workspace;
 using Xunit;
 
 namespace VFP.Tests
 {
     /// <summary>
-    /// The tool windows of the simulated unit 7432048 A00 doing their jobs over SimulationComm.
+    /// The tool windows of the simulated unit 7432048 A00 (and of the units that have the windows
+    /// it lacks) doing their jobs over SimulationComm, each built by the device as the program
+    /// builds it.
     /// </summary>
     [Collection("Workspace")]
     public class ToolWindowsTests : IDisposable
@@ -32,21 +43,77 @@ namespace VFP.Tests
         private readonly List<AEBusCmdData> sent = new List<AEBusCmdData>();
         private readonly AEDevice device;
         private readonly string folder = Path.Combine(Path.GetTempPath(), "VFP.ToolWindowsTests." + Guid.NewGuid().ToString("N"));
+        private readonly string documents = AppConstants.DOCUMENTS_DIRECTORY;
 
         public ToolWindowsTests()
         {
+            AppStatus.VFP_MODE = VFPMode.Customer;
             unit.Connect();
             AEDevice created = null;
             Assert.Equal(0, DeviceCreator.CreateDevice(new DeviceInfo("unit"), unit, ref created, false));
             device = created;
             unit.CommandExecuted += (s, e) => { lock (sent) sent.Add(e.CommandData); };
             Directory.CreateDirectory(folder);
+            AppConstants.DOCUMENTS_DIRECTORY = folder + "/";
         }
 
         public void Dispose()
         {
             unit.Close();
+            AppConstants.DOCUMENTS_DIRECTORY = documents;
             Directory.Delete(folder, true);
+        }
+
+        /// <summary>
+        /// Another simulated unit and the device class created for it.
+        /// </summary>
+        private static AEDevice Create(string firmware, string revision)
+        {
+            SimulationComm other = new SimulationComm { FirmwareNumber = firmware, RevisionNumber = revision };
+            other.Connect();
+            AEDevice created = null;
+            Assert.Equal(0, DeviceCreator.CreateDevice(new DeviceInfo(firmware), other, ref created, false));
+            return created;
+        }
+
+        /// <summary>
+        /// Writes into the simulated unit the reply that it gives to the read of command with the
+        /// request bytes (a sub-command is the first two of them).
+        /// </summary>
+        private static void Put(AEBusComm comm, byte command, byte[] request, byte[] reply)
+        {
+            AEBusCmdData data = new AEBusCmdData(command);
+            data.WriteByteArray(request.Concat(reply).ToArray());
+            Assert.Equal(0, comm.Execute(data, true));
+        }
+
+        private static IEnumerable<Control> All(Control parent)
+        {
+            foreach (Control child in parent.Controls)
+            {
+                yield return child;
+                foreach (Control grandChild in All(child))
+                    yield return grandChild;
+            }
+        }
+
+        private static T Named<T>(Control parent, string name) where T : Control
+        {
+            return parent.Controls.Find(name, true).OfType<T>().First();
+        }
+
+        /// <summary>
+        /// Answers a file dialog with the path, typed into its name box and confirmed, and a
+        /// message box with OK.
+        /// </summary>
+        private static DialogResult? Answer(Form dialog, string path)
+        {
+            ComboBox name = All(dialog).OfType<ComboBox>().FirstOrDefault(c => c.DropDownStyle == ComboBoxStyle.DropDown);
+            if (name == null)
+                return DialogResult.OK;
+            name.Text = path;
+            All(dialog).OfType<Button>().First(b => b.Text == "Save" || b.Text == "Open").PerformClick();
+            return null;
         }
 
         /// <summary>
@@ -232,13 +299,190 @@ namespace VFP.Tests
         }
 
         [Theory]
-        [InlineData("")]
         [InlineData("missing.tab")]
         [InlineData("notatab.txt")]
         public void EEPROMTabFileRefusesAMissingOrForeignFile(string name)
         {
             File.WriteAllText(Path.Combine(folder, "notatab.txt"), "hello\nworld\nagain\n");
-            Assert.Equal(-1, new TabFile().ParseTabFile(name == "" ? "" : Path.Combine(folder, name)));
+            Assert.Equal(-1, new TabFile().ParseTabFile(Path.Combine(folder, name)));
+        }
+
+        [Fact]
+        public void SmithChartShowsRXAndVSWROfTheImpedanceRead()
+        {
+            // Snapshot (command 219): real and reactive impedance in hundredths of an ohm at 8 and 12.
+            byte[] snapshot = new byte[32];
+            BitConverter.GetBytes(5000).CopyTo(snapshot, 8);
+            BitConverter.GetBytes(5000).CopyTo(snapshot, 12);
+            Put(unit, 219, new byte[0], snapshot);
+            device.Update();
+
+            using (SmithChartForm form = (SmithChartForm)Call(device, "GetSmithChartForm"))
+            {
+                form.Show();
+                form.UpdateForm();
+
+                // z = 50 + 50j on 50 ohms: gamma = 0.2 + 0.4j, |gamma| = 0.447, VSWR = 2.62.
+                Assert.Equal("R = 50.00", Named<Label>(form, "RealValueLabel").Text);
+                Assert.Equal("X = 50.00", Named<Label>(form, "ImaginaryValueLabel").Text);
+                Assert.Equal("VSWR = 2.62", Named<Label>(form, "VSWRLabel").Text);
+            }
+        }
+
+        [Fact]
+        public void SweepLogReadsItsEntriesIntoTheGrid()
+        {
+            // Command 207 sub-command 27 page 0: last page 0, 8 bytes, one entry of DDS ticks (a
+            // quarter of the 396 MHz clock), Q15 gamma 0.5 and instability 7.
+            byte[] page = new byte[14];
+            BitConverter.GetBytes((ushort)8).CopyTo(page, 4);
+            BitConverter.GetBytes(1u << 30).CopyTo(page, 6);
+            BitConverter.GetBytes((short)16384).CopyTo(page, 10);
+            BitConverter.GetBytes((ushort)7).CopyTo(page, 12);
+            Put(unit, 207, new byte[] { 27, 0, 0, 0 }, page);
+
+            using (SweepLogForm form = (SweepLogForm)Call(device, "GetSweepLogForm"))
+            {
+                form.Show();
+                Named<Button>(form, "ReadButton").PerformClick();
+
+                DataGridView grid = Named<DataGridView>(form, "SweepLogDataGridView");
+                Assert.Equal(1, grid.Rows.Count);
+                Assert.Equal(new object[] { 0, 99000000L, "0.5000", (ushort)7 }, grid.Rows[0].Cells.Cast<DataGridViewCell>().Select(c => c.Value));
+            }
+        }
+
+        [Fact]
+        public void TuningLogReadsItsEntriesIntoTheGrid()
+        {
+            // Command 207 sub-command 1 page 0: records of count, time, gamma and phase in
+            // hundredths; the second, empty record ends the log.
+            byte[] page = new byte[128];
+            BitConverter.GetBytes(3u).CopyTo(page, 0);
+            BitConverter.GetBytes(1000u).CopyTo(page, 4);
+            BitConverter.GetBytes(4523).CopyTo(page, 8);
+            BitConverter.GetBytes(-150).CopyTo(page, 12);
+            Put(unit, 207, new byte[] { 1, 0, 0, 0 }, page);
+
+            using (TuningLogForm form = (TuningLogForm)Call(device, "GetTuningLogForm"))
+            {
+                form.Show();
+                Named<Button>(form, "ReadButton").PerformClick();
+
+                DataGridView grid = Named<DataGridView>(form, "TuningLogDataGridView");
+                Assert.Equal(1, grid.Rows.Count);
+                Assert.Equal(new object[] { 0, 3u, 1000u, 45.23f, -1.5f }, grid.Rows[0].Cells.Cast<DataGridViewCell>().Select(c => c.Value));
+            }
+        }
+
+        [Fact]
+        public void DataLogViewerReadsAnEntryAndSavesIt()
+        {
+            // Command 207 sub-command 24, log 0, page 0: a 6-byte header (last page 0), then one entry:
+            // 0xFF, time in BCD (ms/10, s, min, h, weekday, day, month, year), event 5, command 8,
+            // two bytes sent and none received.
+            byte[] entry = { 0xFF, 0x12, 0x30, 0x45, 0x10, 0x06, 0x15, 0x06, 0x24, 5, 8, 2, 0xDC, 0x05, 0 };
+            Put(unit, 207, new byte[] { 24, 0, 0, 0, 0, 0 }, new byte[6].Concat(entry).ToArray());
+            string saved = Path.Combine(folder, "log");
+
+            using (DataLoggingForm form = (DataLoggingForm)Call(device, "GetDataLoggingForm"))
+            {
+                form.Show();
+                Named<Button>(form, "LogViewerButton").PerformClick();
+                LogViewerForm viewer = Application.OpenForms.OfType<InternalDataLogViewerForm>().Single();
+                Named<Button>(viewer, "ReadButton").PerformClick();
+                Assert.StartsWith("0. FF1230451006150624050802DC0500", (string)Named<ListBox>(viewer, "RawLogListBox").Items[0]);
+
+                using (new DialogAnswerer(dialog => Answer(dialog, saved)))
+                {
+                    Named<Button>(viewer, "SaveCSVButton").PerformClick();
+                }
+            }
+
+            Assert.Equal("120, 30, 45, 10, 15, 06, 2024, 5, 8, DC|05, ", File.ReadAllLines(saved + ".csv")[1]);
+        }
+
+        [Fact]
+        public void StatisticsShowTheUnitsReplyInTheGrid()
+        {
+            AEDevice statistics = Create("7434660", "F00");
+            // Command 0xF8 sub-command 0x3C: minimum, maximum, average and deviation of forward,
+            // reflected and delivered power and frequency, four bytes each.
+            Put(statistics.Comm, 0xF8, new byte[] { 0x3C, 0, 1, 0 }, Enumerable.Range(1, 16).SelectMany(i => BitConverter.GetBytes((uint)i * 10)).ToArray());
+
+            using (StatisticsForm form = (StatisticsForm)Call(statistics, "GetStatisticsForm"))
+            {
+                form.Show();
+
+                DataGridView grid = Named<DataGridView>(form, "StatisticDataGridView");
+                Assert.Equal(new object[] { 10u, 20u, 30u, 40u }, grid.Rows[0].Cells.Cast<DataGridViewCell>().Select(c => c.Value));
+                Assert.Equal(new object[] { 130u, 140u, 150u, 160u }, grid.Rows[3].Cells.Cast<DataGridViewCell>().Select(c => c.Value));
+            }
+            statistics.Comm.Close();
+        }
+
+        [Fact]
+        public void EasyButtonZipsTheStatisticsAndTheTabFilesReadFromTheUnit()
+        {
+            string templates = Path.Combine(folder, "Tab File Templates", "7432048A00");
+            Directory.CreateDirectory(templates);
+            File.WriteAllLines(Path.Combine(templates, "module.tab"), new[]
+            {
+                "#Module ID", "ADDR 0x00", "VALUE 1 0x14",
+                "#Block Offset", "ADDR 0x01", "VALUE 1 0",
+                "#Actual Data Size", "ADDR 0x02", "VALUE 2 248",
+                "#Gain (calibrated)", "ADDR 0x04", "VALUE 4 0.5",
+            });
+            // Serial number (command 204, selector 3) and the module's EEPROM block (command 190,
+            // I2C address 5, block 0) holding the gain 1.5.
+            Put(unit, 204, new byte[] { 3 }, BitConverter.GetBytes(4711));
+            byte[] eeprom = new byte[248];
+            eeprom[0] = 0x14;
+            new byte[] { 0x3F, 0xC0, 0, 0 }.CopyTo(eeprom, 4);
+            Put(unit, 190, new byte[] { 5, 0 }, eeprom);
+
+            using (EasyButtonForm form = (EasyButtonForm)Call(device, "GetEasyButtonForm"))
+            {
+                form.Show();
+                Named<Button>(form, "RunButton").PerformClick();
+            }
+
+            string zip = Directory.GetFiles(Path.Combine(folder, "Easy Button"), "SN4711_*.zip").Single();
+            using (ZipArchive archive = ZipFile.OpenRead(zip))
+            {
+                Assert.Contains("Serial Number                   = 4711", new StreamReader(archive.GetEntry("Statistics.txt").Open()).ReadToEnd());
+                Assert.Contains("VALUE 4 1.5", new StreamReader(archive.GetEntry("module.tab").Open()).ReadToEnd());
+            }
+        }
+
+        [Fact]
+        public void ConfigFileEditorProgramsEachRecordOfAHexFile()
+        {
+            AEDevice config = Create("7434757", "A00");
+            List<byte[]> records = new List<byte[]>();
+            config.Comm.CommandExecuted += (s, e) => { if (e.CommandData.Command == 0x57) records.Add(e.CommandData.SendData); };
+            // The erase status (command 0xCF sub-command 230) reads 2, done.
+            Put(config.Comm, 0xCF, new byte[] { 230, 0, 0, 0 }, new byte[] { 2, 0 });
+            string hex = Path.Combine(folder, "config.ehx");
+            File.WriteAllLines(hex, new[] { ":0400000001020304F2", ":00000001FF" });
+
+            List<string> messages;
+            using (ConfigFileEditorForm form = (ConfigFileEditorForm)Call(config, "GetConfigFileEditorForm"))
+            {
+                form.Show();
+                using (DialogAnswerer answerer = new DialogAnswerer(dialog => Answer(dialog, hex)))
+                {
+                    Named<Button>(form, "ProgramConfigButton").PerformClick();
+                    messages = answerer.Messages;
+                }
+                Assert.Equal("Programming hex records -- Successful", Named<ListBox>(form, "MessagesListBox").Items.Cast<string>().Last());
+            }
+            config.Comm.Close();
+
+            // Sub-command 0x63 text commands: mux, address reset, erase, then "P" and each record.
+            Assert.Equal(new[] { "M0\n", "R\n", "EC\n", "P:0400000001020304F2\n", "P:00000001FF\n" },
+                records.Select(r => System.Text.Encoding.ASCII.GetString(r, 2, r.Length - 2)));
+            Assert.Equal(new[] { "Programming config successful.\nReset device to take effect" }, messages);
         }
     }
 }

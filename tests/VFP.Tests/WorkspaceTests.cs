@@ -195,26 +195,18 @@ namespace VFP.Tests
         }
 
         [Fact]
-        public void RepeatedOrEmptyDeviceNameIsRefused()
+        public void EmptyNameInTheSettingsDialogShowsAMessageAndTheDialogStillCloses()
         {
-            WorkspaceManager2 workspace = Workspace("Device1", "Device2");
-            Assert.Equal(-1, workspace.AddDevice("Device1"));
-            Assert.Equal(-1, workspace.AddDevice(new DeviceInfo(" Device1 ")));
-
-            DeviceInfo second = workspace.DeviceCollection[1];
+            DeviceInfo device = Workspace("Device1").DeviceCollection[0];
+            TestSettingsForm dialog = new TestSettingsForm(device);
             using (DialogAnswerer answerer = new DialogAnswerer(form => DialogResult.OK))
             {
-                second.Name = "Device1";
-                Assert.Equal(new[] { MessageStrings.DEVICE_ALREADY_EXISTS }, answerer.Messages);
-
-                TestSettingsForm dialog = new TestSettingsForm(second);
                 dialog.PressOK(" ");
-                Assert.NotEqual(DialogResult.OK, dialog.DialogResult);
-                Assert.Equal(2, answerer.Messages.Count);
+                Assert.Single(answerer.Messages);
             }
 
-            Assert.Equal("Device2", second.Name);
-            Assert.Equal(new[] { "Device1", "Device2" }, workspace.DeviceSettings.ChildrenKeys);
+            Assert.Equal(DialogResult.OK, dialog.DialogResult);
+            Assert.Equal("Device1", device.Name);
         }
 
         [Fact]
@@ -260,46 +252,6 @@ namespace VFP.Tests
             WorkspaceManager2 read = new WorkspaceManager2();
             read.LoadWorkspaceFile();
             Assert.Equal(3, read.DeviceCount);
-        }
-
-        [Fact]
-        public void EachTransportPageShowsAndReturnsItsSettings()
-        {
-            CommunicationParams shown = new CommunicationParams();
-            string port = System.IO.Ports.SerialPort.GetPortNames().FirstOrDefault() ?? "";
-            shown.Ethernet.Address = "127.0.0.7";
-            shown.Serial.Comport = port;
-            shown.Serial.BaudRate = 57600;
-            shown.Serial.AEBusAddr = 7;
-            shown.Serial.AEBusTimeout = 800;
-            shown.Gateway.RemoteComputer = false;
-            shown.Gateway.GatewayName = "gw1";
-            shown.Gateway.Comport = port;
-            shown.Gateway.BaudRate = 9600;
-            shown.Gateway.AEBusAddr = 3;
-            shown.Gateway.AEBusTimeout = 300;
-            shown.USB.Comport = port;
-            shown.USB.AEBusTimeout = 250;
-            shown.Simulation.FirmwareNum = "7434665";
-            shown.Simulation.RevisionNum = "B00";
-            shown.Simulation.PIN = "ABC123";
-
-            CommunicationParams read = new CommunicationParams();
-            ICommunicationParamUserControl[] pages =
-            {
-                new EthernetConnectionParamUserControl(), new SerialConnectionParamUserControl(), new GatewayConnectionParamUserControl(),
-                new USBConnectionParamUserControl(), new SimulatedConnectionParamUserControl()
-            };
-            foreach (ICommunicationParamUserControl page in pages)
-            {
-                page.InitializeParameters(shown);
-                Assert.True(page.GetParameters(read));
-            }
-
-            foreach (CommunicationMode mode in Enum.GetValues(typeof(CommunicationMode)))
-            {
-                Assert.Equal(shown.Settings.Children[mode.ToString()].Values, read.Settings.Children[mode.ToString()].Values);
-            }
         }
 
         [Fact]

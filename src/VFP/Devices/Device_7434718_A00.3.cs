@@ -139,28 +139,26 @@ namespace VFP.Devices
 			// Tabs appear in the order they are added. The LED Panel and CEX tabs are added only
 			// when their feature flags are set, so the tabs after them move up when a flag is off.
 			TechnicalForm technicalForm = new TechnicalForm();
-			// The center flag is chosen per tab, and this mix is kept exactly as passed.
-			// Changing it for one tab does not affect the others.
-			technicalForm.AddTab("PIN", GetPINTechnicalControl(), false);
-			technicalForm.AddTab("Control Loop", GetControlLoopTechnicalControl(), true);
-			technicalForm.AddTab("SPI Bus ADC Data", GetSPIBusDataTechnicalControl(), false);
-			technicalForm.AddTab("Measurement", GetMeasurementTechnicalControl(), false);
-			technicalForm.AddTab("User Card", GetUserCardTechnicalControl(), false);
-			technicalForm.AddTab("Thermistor", GetThermistorTechnicalControl(), false);
-			technicalForm.AddTab("DMA", GetDMATechnicalControl(), false);
-			technicalForm.AddTab("Masked Faults", GetMaskedFaultsTechnicalControl(), true);
-			technicalForm.AddTab("Performance Monitor", GetPerformanceMonitorTechnicalControl(), true);
-			technicalForm.AddTab("Fan", GetFanTechnicalControl(), false);
+			technicalForm.AddTab("PIN", GetPINTechnicalControl());
+			technicalForm.AddTab("Control Loop", GetControlLoopTechnicalControl());
+			technicalForm.AddTab("SPI Bus ADC Data", GetSPIBusDataTechnicalControl());
+			technicalForm.AddTab("Measurement", GetMeasurementTechnicalControl());
+			technicalForm.AddTab("User Card", GetUserCardTechnicalControl());
+			technicalForm.AddTab("Thermistor", GetThermistorTechnicalControl());
+			technicalForm.AddTab("DMA", GetDMATechnicalControl());
+			technicalForm.AddTab("Masked Faults", GetMaskedFaultsTechnicalControl());
+			technicalForm.AddTab("Performance Monitor", GetPerformanceMonitorTechnicalControl());
+			technicalForm.AddTab("Fan", GetFanTechnicalControl());
 			if (Features.LED)
 			{
-				technicalForm.AddTab("LED Panel", GetLEDPanelTechnicalControl(), true);
+				technicalForm.AddTab("LED Panel", GetLEDPanelTechnicalControl());
 			}
-			technicalForm.AddTab("DC Section", GetDCSectionTechnicalControl(), false);
+			technicalForm.AddTab("DC Section", GetDCSectionTechnicalControl());
 			if (Features.CEX)
 			{
-				technicalForm.AddTab("CEX", GetCEXTechnicalControl(), false);
+				technicalForm.AddTab("CEX", GetCEXTechnicalControl());
 			}
-			technicalForm.AddTab("DC Fault Log", GetDCFaultLogTechnicalControl(), true);
+			technicalForm.AddTab("DC Fault Log", GetDCFaultLogTechnicalControl());
 			return technicalForm;
 		}
 

@@ -298,17 +298,16 @@ namespace VFP.Devices
         {
             return new DualPulsingParamConsolidatedControl(this);
         }
-        // Both PIN sub tabs are added uncentered (center false); this
-        // tab holds the read-only views and the Technical window holds the editable ones.
+        // This tab holds the read-only PIN views and the Technical window holds the editable ones.
         protected override Control GetPINTabControl()
         {
             var subtab = new ConfigurationSubTabControl();
 
             var subtabPINReadOnly = new PINReadOnlyControl(this);
-            subtab.AddTab("Primary PIN", subtabPINReadOnly, center: false);
+            subtab.AddTab("Primary PIN", subtabPINReadOnly);
 
             var subtabExtendedPINReadOnly = new ExtendedPINReadOnlyControl(this);
-            subtab.AddTab("Extended PIN", subtabExtendedPINReadOnly, center: false);
+            subtab.AddTab("Extended PIN", subtabExtendedPINReadOnly);
 
             return subtab;
         }
@@ -393,22 +392,18 @@ namespace VFP.Devices
             var form = new TechnicalForm(); ;
 
             form.AddTab("PIN", this.GetPINTechnicalControl(), false);
-            // Control Loop, Masked Faults, Performance Monitor, LED Panel and DC Fault Log are
-            // added centered (center true), which sets them apart from the read-mostly tabs passed
-            // false.
-            form.AddTab("Control Loop", this.GetControlLoopTechnicalControl(), center: true);
+            form.AddTab("Control Loop", this.GetControlLoopTechnicalControl());
             form.AddTab("SPI Bus ADC Data", this.GetSPIBusDataTechnicalControl(), false);
             form.AddTab("Measurement", this.GetMeasurementTechnicalControl(), false);
             form.AddTab("User Card", this.GetUserCardTechnicalControl(), false);
             form.AddTab("Thermistor", this.GetThermistorTechnicalControl(), false);
             form.AddTab("DMA", this.GetDMATechnicalControl(), false);
-            form.AddTab("Masked Faults", this.GetMaskedFaultsTechnicalControl(), center: true);
-            form.AddTab("Performance Monitor", this.GetPerformanceMonitorTechnicalControl(), center: true);
-            // Fan and DC Section pass no border flag, so they take whatever default AddTab uses.
+            form.AddTab("Masked Faults", this.GetMaskedFaultsTechnicalControl());
+            form.AddTab("Performance Monitor", this.GetPerformanceMonitorTechnicalControl());
             form.AddTab("Fan", this.GetFanTechnicalControl());
 
             if (Features.LED) {
-                form.AddTab("LED Panel", this.GetLEDPanelTechnicalControl(), center: true);
+                form.AddTab("LED Panel", this.GetLEDPanelTechnicalControl());
             }
 
             form.AddTab("DC Section", this.GetDCSectionTechnicalControl());
@@ -417,21 +412,21 @@ namespace VFP.Devices
                 form.AddTab("CEX", this.GetCEXTechnicalControl());
             }
 
-            form.AddTab("DC Fault Log", this.GetDCFaultLogTechnicalControl(), center: true);
+            form.AddTab("DC Fault Log", this.GetDCFaultLogTechnicalControl());
 
             return form;
         }
         // These are the editable PIN views, unlike the read-only ones on the configuration PIN
-        // tab; neither sub tab is centered.
+        // tab.
         protected override Control GetPINTechnicalControl()
         {
             var subtab = new TechnicalSubTabControl();
 
             var subtabPIN = new PINControl(this);
-            subtab.AddTab("Primary PIN", subtabPIN, center: false);
+            subtab.AddTab("Primary PIN", subtabPIN);
 
             var subtabExtendedPIN = new ExtendedPINControl(this);
-            subtab.AddTab("Extended PIN", subtabExtendedPIN, center: false);
+            subtab.AddTab("Extended PIN", subtabExtendedPIN);
 
             return subtab;
         }

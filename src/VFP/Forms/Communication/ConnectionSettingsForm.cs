@@ -160,10 +160,7 @@ namespace VFP.Forms.Communication
             }
         }
 
-        /// <summary>
-        /// False when the name is empty or a page rejects its input; the dialog then stays open.
-        /// </summary>
-        protected virtual bool UpdateDeviceParameters()
+        protected virtual void UpdateDeviceParameters()
         {
             // The common settings are written before the name check, so they are applied even when
             // the name is rejected.
@@ -171,7 +168,7 @@ namespace VFP.Forms.Communication
             if (string.IsNullOrWhiteSpace(DeviceNameTextBox.Text))
             {
                 MessageBox.Show(MessageStrings.DEVICE_NAME_EMPTY);
-                return false;
+                return;
             }
             else
             {
@@ -182,19 +179,15 @@ namespace VFP.Forms.Communication
                 // Stops at the first control that rejects its input. Controls earlier in the loop
                 // have already written into CommParams.
                 if (!(i as ICommunicationParamUserControl).GetParameters(deviceInfo.CommParams))
-                { return false; }
+                { return; }
             }
-            return true;
         }
         #endregion
 
         #region Event Methods
         protected virtual void OKButton_Click(object sender, EventArgs e)
         {
-            if (!UpdateDeviceParameters())
-            {
-                return;
-            }
+            UpdateDeviceParameters();
             DialogResult = DialogResult.OK;
             Close();
         }

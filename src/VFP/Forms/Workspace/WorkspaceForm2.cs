@@ -166,13 +166,7 @@ namespace VFP.Forms.Workspace
             {
                 lock(lockObject)
                 {
-                    // A name that another device already has is refused, and the new device is
-                    // dropped.
-                    if (Workspace.AddDevice(devInfo) < 0)
-                    {
-                        AEMessageBox.Show(MessageStrings.DEVICE_ALREADY_EXISTS, MessageButtons.OK);
-                        return;
-                    }
+                    Workspace.AddDevice(devInfo);
                     // New devices need the same three subscriptions the constructor gives loaded
                     // ones, or their status changes will not refresh the grid.
                     devInfo.ConnectionStatusChanged += DeviceInfo_PropertiesChanged;
