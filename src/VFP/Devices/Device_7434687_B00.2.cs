@@ -160,7 +160,7 @@ namespace VFP.Devices
     {
         //Basic View
 
-        protected virtual List<UserControl> GetIndicatorBoxes()
+        protected override List<UserControl> GetIndicatorBoxes()
         {
             // Boxes are returned in display order: RF, Operation Status, Enabled Features, then
             // optional Dual Pulsing and Limits.
