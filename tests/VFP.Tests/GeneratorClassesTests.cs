@@ -1,12 +1,15 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using AECommLibrary;
 using VFP.Devices;
+using VFP.Forms.BaseControls;
 using VFP.Forms.FastDAQ;
 using VFP.Forms.Logging;
 using VFP.Forms.Main;
+using VFP.Forms.Main.Info;
 using VFP.Forms.Main.Input;
 using VFP.Forms.Monitor;
 using VFP.Forms.SmithChart;
@@ -35,9 +38,27 @@ namespace VFP.Tests
             return device;
         }
 
-        private static bool Shows<T>(Control parent) where T : Control
+        private static IEnumerable<Control> All(Control parent)
         {
-            return parent.Controls.Cast<Control>().Any(child => child is T || Shows<T>(child));
+            return parent.Controls.Cast<Control>().SelectMany(child => new[] { child }.Concat(All(child)));
+        }
+
+        /// <summary>
+        /// Waits until the front panel shows the unit info that a thread of its own reads, and stops
+        /// its flashing lights, so that neither that thread nor a light's timer outlives the panel.
+        /// </summary>
+        private static void Settle(Control panel)
+        {
+            foreach (RichTextBox info in All(panel).OfType<UnitInfoControl>().SelectMany(All).OfType<RichTextBox>())
+            {
+                for (int wait = 0; wait < 250 && info.Text.Length == 0; wait++)
+                {
+                    Application.DoEvents();
+                    Thread.Sleep(20);
+                }
+            }
+            All(panel).OfType<AELED>().ToList().ForEach(light => light.Flashing = false);
+            All(panel).OfType<AEDualLED>().ToList().ForEach(light => light.Flashing = false);
         }
 
         [Fact]
@@ -65,7 +86,8 @@ namespace VFP.Tests
                         using (MainVFPForm panel = device.GetMainForm())
                         {
                             panel.Show();
-                            Assert.True(part.Key + revision != "7434665B00" || Shows<IndicatorBoxBaseControl>(panel), "no indicator boxes");
+                            Assert.True(part.Key + revision != "7434665B00" || All(panel).OfType<IndicatorBoxBaseControl>().Any(), "no indicator boxes");
+                            Settle(panel);
                         }
                         device.GetStandardToolForms().Concat(device.GetAdvancedToolForms()).ToList().ForEach(form => form.Dispose());
                         device.Comm.Close();
