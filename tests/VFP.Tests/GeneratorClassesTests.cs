@@ -26,7 +26,7 @@ namespace VFP.Tests
     [Collection("Workspace")]
     public class GeneratorClassesTests
     {
-        private static AEDevice Create(string firmware, string revision, string pin = "0000000000000000000000000000000")
+        internal static AEDevice Create(string firmware, string revision, string pin = "0000000000000000000000000000000")
         {
             // The program hands the workspace window to the devices as their UI thread target.
             if (AppStatus.UI == null)
@@ -38,18 +38,13 @@ namespace VFP.Tests
             return device;
         }
 
-        private static IEnumerable<Control> All(Control parent)
-        {
-            return parent.Controls.Cast<Control>().SelectMany(child => new[] { child }.Concat(All(child)));
-        }
-
         /// <summary>
         /// Waits until the front panel shows the unit info that a thread of its own reads, and stops
         /// its flashing lights, so that neither that thread nor a light's timer outlives the panel.
         /// </summary>
         private static void Settle(Control panel)
         {
-            foreach (RichTextBox info in All(panel).OfType<UnitInfoControl>().SelectMany(All).OfType<RichTextBox>())
+            foreach (RichTextBox info in ToolWindowsTests.All(panel).OfType<UnitInfoControl>().SelectMany(ToolWindowsTests.All).OfType<RichTextBox>())
             {
                 for (int wait = 0; wait < 250 && info.Text.Length == 0; wait++)
                 {
@@ -57,8 +52,8 @@ namespace VFP.Tests
                     Thread.Sleep(20);
                 }
             }
-            All(panel).OfType<AELED>().ToList().ForEach(light => light.Flashing = false);
-            All(panel).OfType<AEDualLED>().ToList().ForEach(light => light.Flashing = false);
+            ToolWindowsTests.All(panel).OfType<AELED>().ToList().ForEach(light => light.Flashing = false);
+            ToolWindowsTests.All(panel).OfType<AEDualLED>().ToList().ForEach(light => light.Flashing = false);
         }
 
         [Fact]
@@ -86,7 +81,7 @@ namespace VFP.Tests
                         using (MainVFPForm panel = device.GetMainForm())
                         {
                             panel.Show();
-                            Assert.True(part.Key + revision != "7434665B00" || All(panel).OfType<IndicatorBoxBaseControl>().Any(), "no indicator boxes");
+                            Assert.True(part.Key + revision != "7434665B00" || ToolWindowsTests.All(panel).OfType<IndicatorBoxBaseControl>().Any(), "no indicator boxes");
                             Settle(panel);
                         }
                         device.GetStandardToolForms().Concat(device.GetAdvancedToolForms()).ToList().ForEach(form => form.Dispose());

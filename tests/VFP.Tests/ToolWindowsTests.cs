@@ -82,18 +82,6 @@ namespace VFP.Tests
         }
 
         /// <summary>
-        /// Another simulated unit and the device class created for it.
-        /// </summary>
-        private static AEDevice Create(string firmware, string revision)
-        {
-            SimulationComm other = new SimulationComm { FirmwareNumber = firmware, RevisionNumber = revision };
-            other.Connect();
-            AEDevice created = null;
-            Assert.Equal(0, DeviceCreator.CreateDevice(new DeviceInfo(firmware), other, ref created, false));
-            return created;
-        }
-
-        /// <summary>
         /// Writes into the simulated unit the reply that it gives to the read of command with the
         /// request bytes (a sub-command is the first two of them).
         /// </summary>
@@ -104,7 +92,7 @@ namespace VFP.Tests
             Assert.Equal(0, comm.Execute(data, true));
         }
 
-        private static IEnumerable<Control> All(Control parent)
+        internal static IEnumerable<Control> All(Control parent)
         {
             foreach (Control child in parent.Controls)
             {
@@ -495,7 +483,7 @@ namespace VFP.Tests
         [Fact]
         public void StatisticsShowTheUnitsReplyInTheGrid()
         {
-            AEDevice statistics = Create("7434660", "F00");
+            AEDevice statistics = GeneratorClassesTests.Create("7434660", "F00");
             // Command 0xF8 sub-command 0x3C: minimum, maximum, average and deviation of forward,
             // reflected and delivered power and frequency, four bytes each.
             Put(statistics.Comm, 0xF8, new byte[] { 0x3C, 0, 1, 0 }, Enumerable.Range(1, 16).SelectMany(i => BitConverter.GetBytes((uint)i * 10)).ToArray());
@@ -548,7 +536,7 @@ namespace VFP.Tests
         [Fact]
         public void ConfigFileEditorProgramsEachRecordOfAHexFile()
         {
-            AEDevice config = Create("7434757", "A00");
+            AEDevice config = GeneratorClassesTests.Create("7434757", "A00");
             List<byte[]> records = new List<byte[]>();
             config.Comm.CommandExecuted += (s, e) => { if (e.CommandData.Command == 0x57) records.Add(e.CommandData.SendData); };
             // The erase status (command 0xCF sub-command 230) reads 2, done.
