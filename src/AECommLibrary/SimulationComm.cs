@@ -39,6 +39,13 @@ namespace AECommLibrary
         public const int ReplyLength = (AEBusPacket.MaxDataLength - 1) / 8 * 8;
 
         /// <summary>
+        /// The number of data bytes answered to the configuration checksum read (command 248,
+        /// sub-command 227) that nothing was written for: the 16-byte MD5, as every device class
+        /// copies the whole reply into a 16-byte buffer and a longer reply throws.
+        /// </summary>
+        public const int CheckSumLength = 16;
+
+        /// <summary>
         /// Set commands and the reads that report what they set, as the device classes pair them
         /// (e.g. the setpoint is set by 8 and read by 164; parameters set by 118 are read by 248
         /// with the same sub-command).
@@ -119,7 +126,8 @@ namespace AECommLibrary
             byte[] answer;
             lock (written)
             {
-                answer = Identification(command, data) ?? Stored(command, data) ?? new byte[ReplyLength];
+                answer = Identification(command, data) ?? Stored(command, data)
+                    ?? new byte[command == 248 && data.Take(2).SequenceEqual(new byte[] { 227, 0 }) ? CheckSumLength : ReplyLength];
 
                 if (data.Length > 0)
                 {

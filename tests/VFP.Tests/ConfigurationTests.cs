@@ -259,5 +259,26 @@ namespace VFP.Tests
             }
             chamberUnit.Close();
         }
+
+        [Theory]
+        [InlineData("7434711")]
+        [InlineData("7434725")]
+        [InlineData("7434757")]
+        public void ConfigFilePageShowsTheUnitsChecksum(string firmware)
+        {
+            SimulationComm fileUnit = new SimulationComm { FirmwareNumber = firmware, RevisionNumber = "A00" };
+            fileUnit.Connect();
+            AEDevice fileDevice = null;
+            Assert.Equal(0, DeviceCreator.CreateDevice(new DeviceInfo("file"), fileUnit, ref fileDevice, false));
+
+            using (ConfigurationForm form = fileDevice.GetStandardToolForms().OfType<ConfigurationForm>().Single())
+            {
+                form.Show();
+                TabControl tabs = Find<TabControl>(form, "ConfigurationTabControl");
+                tabs.SelectedTab = tabs.TabPages.Cast<TabPage>().Single(page => page.Text == "Config File");
+                Assert.Equal(new string('0', 32), Find<VFP.Forms.BaseControls.AERichTextBox>(form, "DeviceChecksumRichTextBox").Text);
+            }
+            fileUnit.Close();
+        }
     }
 }
