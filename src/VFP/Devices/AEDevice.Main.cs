@@ -35,10 +35,14 @@ namespace VFP.Devices
             {
                 mainForm.AddCenterPanelControl(new PowerReadoutSingleDualPulsingControl((IPowerReadoutSingleDualPulsing)this), WidthAdjust.FullWidth);
             }
-            // Control and regulation mode share one row.
+            // Control mode shares one row with the regulation mode or the pulse state count.
             if (this is IControlMode)
             {
                 mainForm.AddCenterPanelControl(new ControlModeUserControl((IControlMode)this), WidthAdjust.HalfWidth);
+            }
+            if (this is IMLPStateCount)
+            {
+                mainForm.AddCenterPanelControl(new MLPStateCountControl((IMLPStateCount)this), WidthAdjust.HalfWidth);
             }
             if (this is IRegulationMode)
             {
@@ -47,6 +51,10 @@ namespace VFP.Devices
             if (this is ISetpoint)
             {
                 mainForm.AddCenterPanelControl(new SetpointUserControl((ISetpoint)this), WidthAdjust.FullWidth);
+            }
+            if (this is IMLPMainControlGroup)
+            {
+                mainForm.AddCenterPanelControl(new MLPMainControlGroupManager((IMLPMainControlGroup)this), WidthAdjust.FullWidth);
             }
             if (this is IExternalReadbackBias)
             {
@@ -85,6 +93,18 @@ namespace VFP.Devices
                 mainForm.AddBasicViewControl(new BasicViewStandardControl((IBasicViewStandard)this));
             }
             return mainForm;
+        }
+
+        /// <summary>
+        /// The readouts and the setpoint of one pulse state, as one group of the front panel.
+        /// </summary>
+        public virtual Control GetStateMainControlGroup(ushort state)
+        {
+            MainFormFlowLayout stateLayout = new MainFormFlowLayout() { Dock = DockStyle.None, AutoSize = true, FlowDirection = FlowDirection.TopDown, WrapContents = false, Text = "State " + state, ControlName = "State " + state };
+            stateLayout.AddControl(new PowerReadoutMLPControl((IPowerReadoutMLP)this) { State = state }, WidthAdjust.FullWidth);
+            stateLayout.AddControl(new FrequencyReadoutMLPControl((IFrequencyReadoutMLP)this) { State = state }, WidthAdjust.FullWidth);
+            stateLayout.AddControl(new SetpointMLPControl((ISetpointMLP)this, state), WidthAdjust.FullWidth);
+            return stateLayout;
         }
 
         /// <summary>

@@ -127,18 +127,6 @@ namespace VFP.Devices
 		protected virtual void OnPulseMemoryModeChanged() => PulseMemoryModeChanged?.Invoke(this, EventArgs.Empty);
 		protected virtual void OnRegulationModeChanged() => RegulationModeChanged?.Invoke(this, EventArgs.Empty);
 		protected virtual void OnPulseStateCountChanged() => PulseStateCountChanged?.Invoke(this, EventArgs.Empty);
-		/// <summary>
-		/// The readouts and the setpoint of one pulse state, as one group of the front panel.
-		/// </summary>
-		public virtual System.Windows.Forms.Control GetStateMainControlGroup(ushort state)
-		{
-			Forms.Main.MainFormFlowLayout stateLayout = new Forms.Main.MainFormFlowLayout() { Dock = System.Windows.Forms.DockStyle.None, AutoSize = true, Text = "State " + state, ControlName = "State " + state };
-			stateLayout.AddControl(new Forms.Main.Readout.PowerReadoutMLPControl(this) { State = state }, Forms.Common.WidthAdjust.FullWidth);
-			stateLayout.AddControl(new Forms.Main.Readout.FrequencyReadoutMLPControl(this) { State = state }, Forms.Common.WidthAdjust.FullWidth);
-			stateLayout.AddControl(new Forms.Main.Input.SetpointMLPControl(this, state), Forms.Common.WidthAdjust.FullWidth);
-			return stateLayout;
-		}
-
 		public ushort PulseStateCount
 		{
 			get { return pulseStateCount; }

@@ -239,18 +239,6 @@ namespace VFP.Devices
         }
 
         /// <summary>
-        /// The readouts and the setpoint of one pulse state, as one group of the front panel.
-        /// </summary>
-        public virtual System.Windows.Forms.Control GetStateMainControlGroup(ushort state)
-        {
-            Forms.Main.MainFormFlowLayout stateLayout = new Forms.Main.MainFormFlowLayout() { Dock = System.Windows.Forms.DockStyle.None, AutoSize = true, Text = "State " + state, ControlName = "State " + state };
-            stateLayout.AddControl(new Forms.Main.Readout.PowerReadoutMLPControl(this) { State = state }, Forms.Common.WidthAdjust.FullWidth);
-            stateLayout.AddControl(new Forms.Main.Readout.FrequencyReadoutMLPControl(this) { State = state }, Forms.Common.WidthAdjust.FullWidth);
-            stateLayout.AddControl(new Forms.Main.Input.SetpointMLPControl(this, state), Forms.Common.WidthAdjust.FullWidth);
-            return stateLayout;
-        }
-
-        /// <summary>
         /// Pulsed State Count state
         /// </summary>
         public ushort PulseStateCount
