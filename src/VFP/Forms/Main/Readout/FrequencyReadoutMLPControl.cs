@@ -33,6 +33,12 @@ namespace VFP.Forms.Main.Readout
 
         public virtual void UpdateControl()
         {
+            // The timed update runs on its own thread; the meter is set on the UI thread.
+            if (InvokeRequired)
+            {
+                BeginInvoke((MethodInvoker)(() => UpdateControl()));
+                return;
+            }
             // State selects which pulse state's snapshot is read; nothing is updated when the read
             // fails.
             if (device.GetStateSnapshotValue(State, Devices.SnapshotVars.Frequency, out byte[] _val))

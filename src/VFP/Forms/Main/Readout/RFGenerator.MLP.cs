@@ -71,6 +71,12 @@ namespace VFP.Forms.Main.Readout
 
         public virtual void UpdateControl()
         {
+            // The timed update runs on its own thread; the bars are set on the UI thread.
+            if (InvokeRequired)
+            {
+                BeginInvoke((MethodInvoker)(() => UpdateControl()));
+                return;
+            }
             byte[] tmp;
             // Each reading is independent. A value that fails to read keeps its last bar and text.
             if(device.GetStateSnapshotValue(State, SnapshotVars.ForwardPower, out tmp))

@@ -57,6 +57,13 @@ namespace VFP.Forms.Main.Input
 				return;
 			}
 
+			// The timed update runs on its own thread; the box is set on the UI thread.
+			if (InvokeRequired)
+			{
+				BeginInvoke((MethodInvoker)(() => UpdateControl()));
+				return;
+			}
+
 			// ReadFlag is never set here, so this assignment also raises ValueChanged. If the
 			// value differs, it is written back to the device.
 			StateCountNumUpDown.Value = device.PulseStateCount;
