@@ -1,7 +1,8 @@
+using System.Linq;
 using System.Windows.Forms;
 using AECommLibrary;
 using VFP.Devices;
-using VFP.Forms.Main.Readout;
+using VFP.Forms.Main;
 using VFP.Lib;
 using VFP.Workspace;
 using Xunit;
@@ -27,11 +28,24 @@ namespace VFP.Tests
             unit.Connect();
             AEDevice device = null;
             Assert.Equal(0, DeviceCreator.CreateDevice(new DeviceInfo(firmware + " " + revision), unit, ref device, false));
-            device.Update();
+            // The unit answers each state's read with what was written after the same request:
+            // count 2, and forward power 1000 W in state 0 and 400 W in state 1.
+            foreach (byte[] write in new[] { new byte[] { 0, 0, 0, 0, 0, 0, 0, 0, 2, 0, 0xE8, 3, 0, 0 }, new byte[] { 0, 0, 1, 0, 0, 0, 0, 0, 2, 0, 0x90, 1, 0, 0 } })
+            {
+                AEBusCmdData data = new AEBusCmdData(219);
+                foreach (byte b in write)
+                    data.WriteByte(b);
+                Assert.Equal(0, unit.Execute(data, true));
+            }
 
-            byte[] forward;
-            Assert.True(((IPowerReadoutMLP)device).GetStateSnapshotValue(0, SnapshotVars.ForwardPower, out forward));
-            Assert.True(forward.Length >= 2);
+            using (MainVFPForm panel = device.GetMainForm())
+            {
+                panel.Show();
+                device.Update();
+                panel.UpdateForm();
+                Control[] readouts = panel.Controls.Find("PowerReadoutMLPControl", true);
+                Assert.Equal(new[] { "1000 Watts", "400 Watts" }, readouts.Select(r => r.Controls.Find("ForwardPowerProgressBar", true).Single().Text));
+            }
             unit.Close();
         }
     }
