@@ -409,12 +409,13 @@ namespace VFP.Communication
             get { return address; }
             set
             {
-                // The event fires before the field is written, so handlers reading Address still
-                // see the old value.
-                if (address != value)
-                    OnParametersChanged();
-
+                // The field is written before the event fires, so handlers reading Address see
+                // the new value.
+                bool changed = address != value;
                 address = value;
+
+                if (changed)
+                    OnParametersChanged();
 
                 // Written even when the value is unchanged, so the saved setting always matches
                 // the field.
@@ -484,11 +485,12 @@ namespace VFP.Communication
             get { return remoteComputer; }
             set
             {
-                // Fires before the field changes, as in the other setters of this class.
-                if (remoteComputer != value)
-                    OnParametersChanged();
-
+                // Fires after the field changes, as in the other setters of this class.
+                bool changed = remoteComputer != value;
                 remoteComputer = value;
+
+                if (changed)
+                    OnParametersChanged();
 
                 Settings.SetValue("RemoteComputer", remoteComputer.ToString());
             }
@@ -503,10 +505,11 @@ namespace VFP.Communication
             get { return gatewayName; }
             set
             {
-                if (gatewayName != value)
-                    OnParametersChanged();
-
+                bool changed = gatewayName != value;
                 gatewayName = value;
+
+                if (changed)
+                    OnParametersChanged();
 
                 Settings.SetValue("GatewayName", gatewayName);
             }
@@ -520,10 +523,12 @@ namespace VFP.Communication
             get { return comport; }
             set
             {
-                if (comport != value)
+                bool changed = comport != value;
+                comport = value;
+
+                if (changed)
                     OnParametersChanged();
 
-                comport = value;
                 Settings.SetValue("Comm", comport);
             }
         }
@@ -536,10 +541,12 @@ namespace VFP.Communication
             get { return baudRate; }
             set
             {
-                if (baudRate != value)
+                bool changed = baudRate != value;
+                baudRate = value;
+
+                if (changed)
                     OnParametersChanged();
 
-                baudRate = value;
                 Settings.SetValue("BaudRate", baudRate.ToString());
             }
         }
@@ -552,10 +559,11 @@ namespace VFP.Communication
             get { return aeBusAddr; }
             set
             {
-                if (aeBusAddr != value)
-                    OnParametersChanged();
-
+                bool changed = aeBusAddr != value;
                 aeBusAddr = value;
+
+                if (changed)
+                    OnParametersChanged();
 
                 Settings.SetValue("AEBusAddress", aeBusAddr.ToString());
             }
@@ -569,10 +577,11 @@ namespace VFP.Communication
             get { return aeBusTimeout; }
             set
             {
-                if (aeBusTimeout != value)
-                    OnParametersChanged();
-
+                bool changed = aeBusTimeout != value;
                 aeBusTimeout = value;
+
+                if (changed)
+                    OnParametersChanged();
 
                 Settings.SetValue("AEBusTimeout", aeBusTimeout.ToString());
             }
@@ -661,10 +670,12 @@ namespace VFP.Communication
             get { return comport; }
             set
             {
-                if (comport != value)
+                bool changed = comport != value;
+                comport = value;
+
+                if (changed)
                     OnParametersChanged();
 
-                comport = value;
                 Settings.SetValue("Comm", comport);
             }
         }
@@ -677,10 +688,12 @@ namespace VFP.Communication
             get { return baudRate; }
             set
             {
-                if (baudRate != value)
+                bool changed = baudRate != value;
+                baudRate = value;
+
+                if (changed)
                     OnParametersChanged();
 
-                baudRate = value;
                 Settings.SetValue("BaudRate", baudRate.ToString());
             }
         }
@@ -693,10 +706,11 @@ namespace VFP.Communication
             get { return aeBusAddr; }
             set
             {
-                if (aeBusAddr != value)
-                    OnParametersChanged();
-
+                bool changed = aeBusAddr != value;
                 aeBusAddr = value;
+
+                if (changed)
+                    OnParametersChanged();
 
                 Settings.SetValue("AEBusAddress", aeBusAddr.ToString());
             }
@@ -710,10 +724,11 @@ namespace VFP.Communication
             get { return aeBusTimeout; }
             set
             {
-                if (aeBusTimeout != value)
-                    OnParametersChanged();
-
+                bool changed = aeBusTimeout != value;
                 aeBusTimeout = value;
+
+                if (changed)
+                    OnParametersChanged();
 
                 Settings.SetValue("AEBusTimeout", aeBusTimeout.ToString());
             }
@@ -788,10 +803,11 @@ namespace VFP.Communication
 
             set 
             {
-                if (firmwareNum != value)
-                    OnParametersChanged();
-
+                bool changed = firmwareNum != value;
                 firmwareNum = value;
+
+                if (changed)
+                    OnParametersChanged();
 
                 Settings.SetValue("FirmwareNum", firmwareNum);
             }
@@ -806,10 +822,11 @@ namespace VFP.Communication
 
             set 
             {
-                if (revisionNum != value)
-                    OnParametersChanged();
-
+                bool changed = revisionNum != value;
                 revisionNum = value;
+
+                if (changed)
+                    OnParametersChanged();
 
                 Settings.SetValue("RevisionNum", revisionNum);
             }
@@ -821,10 +838,11 @@ namespace VFP.Communication
             get { return pin; } 
             set 
             {
-                if (pin != value)
-                    OnParametersChanged();
+                bool changed = pin != value;
+                pin = value;
 
-                pin = value; 
+                if (changed)
+                    OnParametersChanged();
 
                 Settings.SetValue("PIN", pin);
             } 
@@ -884,10 +902,12 @@ namespace VFP.Communication
             get { return comport; }
             set
             {
-                if (comport != value)
+                bool changed = comport != value;
+                comport = value;
+
+                if (changed)
                     OnParametersChanged();
 
-                comport = value;
                 Settings.SetValue("Comm", comport);
             }
         }
@@ -900,10 +920,11 @@ namespace VFP.Communication
             get { return aeBusTimeout; }
             set
             {
-                if (aeBusTimeout != value)
-                    OnParametersChanged();
-
+                bool changed = aeBusTimeout != value;
                 aeBusTimeout = value;
+
+                if (changed)
+                    OnParametersChanged();
 
                 Settings.SetValue("AEBusTimeout", aeBusTimeout.ToString());
             }
