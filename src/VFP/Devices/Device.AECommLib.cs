@@ -110,7 +110,7 @@ namespace VFP.Devices
             // Splits the joined buffer at 0xFF bytes, each taken as the start of an entry. Each
             // entry runs from one 0xFF up to, but not including, the next. Example: bytes FF 01 02
             // FF 03 give entries [FF 01 02] and [FF 03].
-            while (true)
+            while (bytes.Count > 0)
             {
                 // The search starts at currentIndex + 1 so the marker that opens the current entry
                 // is not found again. If no 0xFF follows, IndexOf returns -1 and the rest of the
@@ -122,8 +122,6 @@ namespace VFP.Devices
                 }
                 else
                 {
-                    // The last entry is always added, even when the buffer is empty. In that case
-                    // DataLogEntry gets a length of 0 at index 0.
                     logEntries.Add(new DataLogEntry(bytes, currentIndex, bytes.Count - currentIndex));
                     break;
                 }
@@ -176,7 +174,7 @@ namespace VFP.Devices
 
             logEntries.Clear();
 
-            while (true)
+            while (bytes.Count > 0)
             {
                 // Entries are split at 0xFF markers here too. Entry bytes must not contain 0xFF,
                 // or they would be cut into extra entries.
