@@ -428,15 +428,14 @@ namespace VFP.Devices
             int entryStart = 0;
             int entryEnd = 0;
             logEntries.Clear();
-            while (true)
+            while (data.Count > 0)
             {
                 // Entries are split at each 255 byte. The search starts one past entryStart so the
                 // marker that begins the current entry is not matched again. Each entry after the
                 // first therefore starts with its own 255 marker.
                 entryEnd = data.IndexOf((byte)255, entryStart + 1);
                 // IndexOf returns -1 when no marker is left, so the tail from entryStart to the
-                // end becomes the final entry. If the collected data is empty, this still adds one
-                // zero-length entry.
+                // end becomes the final entry.
                 if (entryEnd > 0)
                     logEntries.Add(new DataLogEntry(data, entryStart, entryEnd - entryStart));
                 else
@@ -475,7 +474,7 @@ namespace VFP.Devices
             int entryStart = 0;
             int entryEnd = 0;
             logEntries.Clear();
-            while (true)
+            while (data.Count > 0)
             {
                 // Same 255-marker splitting as the internal data log. Only the selector value 1,
                 // written above instead of 0, differs between the two methods.
