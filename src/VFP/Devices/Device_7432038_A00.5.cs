@@ -1147,7 +1147,7 @@ namespace VFP.Devices
             int index0 = 0;
             int index1 = 0;
             logEntries.Clear();
-            while (true)
+            while (rawEntries.Count > 0)
             {
                 index1 = rawEntries.IndexOf(0xFF, index0 + 1);
                 // IndexOf returns -1 when no further marker exists. A match at 0 is impossible
@@ -1158,8 +1158,7 @@ namespace VFP.Devices
                 }
                 else
                 {
-                    // The final entry runs to the end of the stream. An empty stream still adds
-                    // one entry of length 0.
+                    // The final entry runs to the end of the stream.
                     logEntries.Add(new DataLogEntry(rawEntries, index0, rawEntries.Count - index0));
                     break;
                 }
@@ -1203,7 +1202,7 @@ namespace VFP.Devices
             int index0 = 0;
             int index1 = 0;
             logEntries.Clear();
-            while (true)
+            while (rawEntries.Count > 0)
             {
                 index1 = rawEntries.IndexOf(0xFF, index0 + 1);
                 if (index1 > 0)
