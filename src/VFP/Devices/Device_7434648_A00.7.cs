@@ -158,6 +158,9 @@ namespace VFP.Devices {
             int endIndex = 0;
             int startIndex = 0;
             logEntries.Clear();
+            if(logData.Count == 0) {
+                return 0;
+            }
             do {
                 // The search starts one byte past the current start, so a 0xFF at startIndex is
                 // kept as the first byte of its own entry rather than ending an empty one. Each
@@ -205,6 +208,9 @@ namespace VFP.Devices {
             int endIndex = 0;
             int startIndex = 0;
             logEntries.Clear();
+            if(logData.Count == 0) {
+                return 0;
+            }
             do {
                 // Entries are split on 0xFF in the same way as the internal log, with each entry
                 // keeping its leading delimiter.
