@@ -86,7 +86,7 @@ namespace VFP.Devices
 			int start = 0;
 			int end = 0;
 			logEntries.Clear();
-			while (true)
+			while (list.Count > 0)
 			{
 				// The search starts at start + 1 so the marker at start is not found again.
 				// IndexOf returns -1 when no marker is left, which ends the split.
@@ -96,8 +96,7 @@ namespace VFP.Devices
 				}
 				else
 				{
-					// The tail after the last marker becomes the final entry. If no log bytes came
-					// back at all, this still adds one entry of length 0.
+					// The tail after the last marker becomes the final entry.
 					logEntries.Add(new DataLogEntry(list, start, list.Count - start));
 					break;
 				}
@@ -136,7 +135,7 @@ namespace VFP.Devices
 			int start = 0;
 			int end = 0;
 			logEntries.Clear();
-			while (true)
+			while (list.Count > 0)
 			{
 				// Each entry starts at a 0xFF marker and runs up to the next one, as in the
 				// internal log.
