@@ -435,9 +435,9 @@ namespace VFP.Devices
         {
             if (Snapshot.ContainsKey(SnapshotVars.RealImpedance))
             {
-                // Read as a signed 16-bit value in hundredths. For example, raw 2500 gives 25.0
+                // Read as a signed 32-bit value in hundredths. For example, raw 2500 gives 25.0
                 // and raw -300 gives -3.0.
-                value = (float)BitConverter.ToInt16(Snapshot[SnapshotVars.RealImpedance], 0) / 100;
+                value = (float)BitConverter.ToInt32(Snapshot[SnapshotVars.RealImpedance], 0) / 100;
                 return (int)ErrorCodes.OP_OK;
             }
 
@@ -448,7 +448,7 @@ namespace VFP.Devices
         {
             if (Snapshot.ContainsKey(SnapshotVars.ReactiveImpedance))
             {
-                value = (float)BitConverter.ToInt16(Snapshot[SnapshotVars.ReactiveImpedance], 0) / 100;
+                value = (float)BitConverter.ToInt32(Snapshot[SnapshotVars.ReactiveImpedance], 0) / 100;
                 return (int)ErrorCodes.OP_OK;
             }
 
