@@ -1037,7 +1037,7 @@ namespace VFP.Devices
             int currentIndex = 0;
 
             logEntries.Clear();
-            while (true)
+            while (log.Count > 0)
             {
                 // Each entry starts at a 0xFF byte, and the search begins one past the current
                 // start so the same marker is not found again. The first entry starts at index 0
@@ -1053,7 +1053,6 @@ namespace VFP.Devices
                 }
                 else
                 {
-                    // An empty log still adds one entry, of length zero.
                     logEntries.Add(new DataLogEntry(log, previousIndex, log.Count - previousIndex));
                     break;
                 }
@@ -1107,10 +1106,10 @@ namespace VFP.Devices
             int currentIndex = 0;
 
             logEntries.Clear();
-            while (true)
+            while (log.Count > 0)
             {
                 // Entries are split on 0xFF bytes the same way as in the internal log. The first
-                // entry starts at index 0, and an empty log still gives one entry of length zero.
+                // entry starts at index 0.
                 currentIndex = log.IndexOf(0xFF, previousIndex + 1);
                 if (currentIndex > 0)
                 {
