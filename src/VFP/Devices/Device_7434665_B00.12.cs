@@ -522,10 +522,9 @@ namespace VFP.Devices
             //If our input parameter data array is not of a large enough size our set to the backend received data size.
             if (data.Length < cmdData.ReceivedDataLength) data = new byte[cmdData.ReceivedDataLength];
 
-            // The copy length is data.Length, so ReceivedData must be at least that long. This
-            // holds when data was just resized, but depends on ReceivedData's capacity when the
-            // caller's array was already larger.
-            Array.Copy(cmdData.ReceivedData, data, data.Length);
+            // The copy length is the received data length, so only bytes of the reply are copied.
+            // When the caller's array is larger, its bytes beyond the reply are left as they were.
+            Array.Copy(cmdData.ReceivedData, data, cmdData.ReceivedDataLength);
             return comStatus;
         }
 
