@@ -798,9 +798,9 @@ namespace VFP.Devices
 
         public virtual int Reset()
         {
-            // Only a No answer cancels, and it returns 0 just like success. Any other dialog
-            // result goes on to send the reset.
-            if (VFP.Forms.AEMessageBox.Show("Reset Microprocesser?", VFP.Forms.MessageButtons.YesNo, MessageBoxIcon.None) == DialogResult.No)
+            // Anything other than an explicit Yes answer cancels, and it returns 0 just like
+            // success. Only Yes goes on to send the reset.
+            if (VFP.Forms.AEMessageBox.Show("Reset Microprocesser?", VFP.Forms.MessageButtons.YesNo, MessageBoxIcon.None) != DialogResult.Yes)
                 return 0;
 
             AEBusCmdData commandData = new AEBusCmdData((byte)66);
