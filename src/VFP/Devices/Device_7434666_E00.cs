@@ -507,9 +507,8 @@ namespace VFP.Devices
 				return ret;
 			}
 
-			// Only the first two bytes of the reply are read, even though the setter sends a
-			// four-byte value.
-			minimum = BitConverter.ToUInt16(data.ReceivedData, 0);
+			// The reply holds a four-byte value, the same width the setter sends.
+			minimum = BitConverter.ToUInt32(data.ReceivedData, 0);
 
 			return ret;
 		}
@@ -528,9 +527,8 @@ namespace VFP.Devices
 				return ret;
 			}
 
-			// Only the first two bytes of the reply are read, even though the setter sends a
-			// four-byte value.
-			maximum = BitConverter.ToUInt16(data.ReceivedData, 0);
+			// The reply holds a four-byte value, the same width the setter sends.
+			maximum = BitConverter.ToUInt32(data.ReceivedData, 0);
 
 			return ret;
 		}
