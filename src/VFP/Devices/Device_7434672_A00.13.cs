@@ -913,14 +913,12 @@ namespace VFP.Devices
             int result = Comm.Execute(getStatisticsData, true);
             if (result != 0)
                 return result;
-            // The caller's buffer is reused when it is already large enough, and is replaced only
-            // when it is too small. The data argument must not be null, since its Length is read
+            // The caller's buffer is reused when it already matches the reply length, and is
+            // replaced otherwise. The data argument must not be null, since its Length is read
             // here.
-            if (data.Length < getStatisticsData.ReceivedDataLength)
+            if (data.Length != getStatisticsData.ReceivedDataLength)
                 data = new byte[getStatisticsData.ReceivedDataLength];
-            // The copy runs for data.Length bytes. With a caller buffer larger than the reply,
-            // this asks for more bytes than were received, which only works if ReceivedData itself
-            // is long enough.
+            // The copy runs for data.Length bytes, which equals the received reply length.
             Array.Copy(getStatisticsData.ReceivedData, data, data.Length);
             return result;
         }
