@@ -941,9 +941,8 @@ namespace VFP.Devices
             if (e != 0)
                 return e;
 
-            // Only the low 16 bits of the reply are decoded here, whereas the other tuning
-            // frequencies in this region are read as 32-bit values.
-            frequency = BitConverter.ToUInt16(commandObject.ReceivedData, 0);
+            // Decoded as a 32-bit value, like the other tuning frequencies in this region.
+            frequency = BitConverter.ToUInt32(commandObject.ReceivedData, 0);
             return e;
         }
 
