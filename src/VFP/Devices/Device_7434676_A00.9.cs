@@ -413,15 +413,13 @@ namespace VFP.Devices
                 return res;
 
             // The buffer is only replaced when the caller's is too small; a larger caller buffer
-            // is kept and filled to its own length from the received data, so its tail may hold
-            // bytes beyond what the unit sent.
+            // is kept and only its first ReceivedDataLength bytes are filled from the received
+            // data.
             if (data.Length < cmdData.ReceivedDataLength)
                 data = new byte[cmdData.ReceivedDataLength];
 
-            // Copies data.Length bytes, which after the resize is at least ReceivedDataLength;
-            // with a caller buffer longer than the reply this reads past the reply length of
-            // ReceivedData.
-            Array.Copy(cmdData.ReceivedData, data, data.Length);
+            // Copies ReceivedDataLength bytes, which after the resize always fit in data.
+            Array.Copy(cmdData.ReceivedData, data, cmdData.ReceivedDataLength);
 
             return res;
         }
