@@ -311,7 +311,7 @@ namespace VFP.Devices
             int endIndex = 0;
             logEntries.Clear();
 
-            while (true)
+            while (fullLogData.Count > 0)
             {
                 // The search starts one past startIndex so the 0xFF that opens the current entry
                 // is not found again. Each entry therefore begins at its own delimiter and runs up
@@ -319,8 +319,7 @@ namespace VFP.Devices
                 endIndex = fullLogData.IndexOf(0xFF, startIndex + 1);
 
                 // IndexOf returns -1 when no further delimiter exists. In that case the rest of
-                // the buffer becomes the final entry. An empty buffer still yields one zero-length
-                // entry.
+                // the buffer becomes the final entry.
                 if (endIndex > 0 )
                 {
                     logEntries.Add(new Forms.DataLogging.DataLogEntry(fullLogData, startIndex, endIndex - startIndex));
@@ -383,7 +382,7 @@ namespace VFP.Devices
             // written to the request differs.
             logEntries.Clear();
 
-            while (true)
+            while (fullLogData.Count > 0)
             {
                 endIndex = fullLogData.IndexOf(0xFF, startIndex + 1);
 
