@@ -1180,9 +1180,8 @@ namespace VFP.Devices
             // Splits the joined block data into records, each starting at a 0xFF byte. The search
             // starts one past the current start so the marker that opens this record is not found
             // again. With bytes FF 01 02 FF 03, records are offsets 0 to 2 (length 3) and 3 to 4
-            // (length 2). The last record runs to the end of the list. An empty list still yields
-            // one entry of length zero.
-            while (true)
+            // (length 2). The last record runs to the end of the list.
+            while (fullList.Count > 0)
             {
                 nextStartIndex = fullList.IndexOf(0xFF, nextRecordStart + 1);
 
@@ -1259,9 +1258,8 @@ namespace VFP.Devices
 
             // Splits the joined block data into records, each starting at a 0xFF byte. The search
             // starts one past the current start so the marker that opens this record is not found
-            // again. The last record runs to the end of the list. An empty list still yields one
-            // entry of length zero.
-            while (true)
+            // again. The last record runs to the end of the list.
+            while (fullList.Count > 0)
             {
                 nextStartIndex = fullList.IndexOf(0xFF, nextRecordStart + 1);
                 if (nextStartIndex > 0)
