@@ -307,9 +307,9 @@ namespace VFP.Devices
             {
                 data = new byte[AECmd.ReceivedDataLength];
             }
-            // Copies data.Length bytes, so a caller buffer larger than the reply asks for more
-            // bytes than the reply may hold; the buffer passed in must not be null.
-            Array.Copy(AECmd.ReceivedData, data, data.Length);
+            // Copies only the reply's bytes, so a caller buffer larger than the reply keeps its
+            // trailing contents; the buffer passed in must not be null.
+            Array.Copy(AECmd.ReceivedData, data, AECmd.ReceivedDataLength);
             return err;
         }
         public virtual int GetFastIgnitionSweepTime(ref ushort CurrentSweepTime)
