@@ -260,9 +260,8 @@ namespace VFP.Devices
             stepDirection = BitConverter.ToUInt16(cmd.ReceivedData, 0);
             detectionThreshold = BitConverter.ToUInt16(cmd.ReceivedData, 2);
             stepSize = BitConverter.ToUInt32(cmd.ReceivedData, 4);
-            // startFrequency is written as 32 bits but read back from only 16 bits at offset 8, so
-            // for example 70000 reads back as 4464.
-            startFrequency = BitConverter.ToUInt16(cmd.ReceivedData, 8);
+            // startFrequency is read back as 32 bits at offset 8, the same width it is written with.
+            startFrequency = BitConverter.ToUInt32(cmd.ReceivedData, 8);
             return err;
         }
 
