@@ -574,10 +574,10 @@ namespace VFP.Devices
             // a multiple of 4 would make the last BitConverter call read past the end and throw.
             for (int i = 0; i < data.Length; i += 4)
             {
-                // With the HALO feature, the power blocks (offsets 0-44) and the block from 64 up
-                // to 104 are shown in tenths, so a raw value of 1234 is written as 123.4. This
-                // check runs first, so in that range it takes priority over the float check below.
-                if (Features.HALO && ((i <= 44 || (i >= 64) && (i < 108))))
+                // With the HALO feature, the power blocks (offsets 0-44 and 80-124) are shown in
+                // tenths, so a raw value of 1234 is written as 123.4. This check runs first, but
+                // its ranges do not overlap the float fields below.
+                if (Features.HALO && ((i <= 44 || (i >= 80) && (i < 128))))
                 {
                     rtn.Add((System.BitConverter.ToInt32(data, i) / 10m).ToString());
                     continue;
@@ -585,7 +585,7 @@ namespace VFP.Devices
 
                 // These offsets hold the Gamma Squared min/max/avg/std dev for state 1 (64-76) and
                 // state 0 (144-156), matching the float entries in the Statistics logging
-                // category. Under HALO, 64-76 is already handled above.
+                // category. They are read as floats with or without HALO.
                 if ((i >= 64 && i <= 76) || (i >= 144 && i <= 156))
                 {
                     rtn.Add(System.BitConverter.ToSingle(data, i).ToString());
