@@ -963,15 +963,16 @@ namespace VFP.Devices
             }
 
             // The caller's buffer is reused when it is at least as long as the reply, and replaced
-            // only when it is shorter. It is never shrunk, so a larger buffer is filled for its
-            // whole length, and any bytes past ReceivedDataLength come from whatever ReceivedData
-            // holds there. The data argument must not be null, because its Length is read here.
+            // only when it is shorter. It is never shrunk, so a larger buffer receives the reply
+            // bytes and any bytes past ReceivedDataLength are set to zero. The data argument must
+            // not be null, because its Length is read here.
             if (data.Length < DeviceData.ReceivedDataLength)
             {
                 data = new byte[DeviceData.ReceivedDataLength];
             }
 
-            Array.Copy(DeviceData.ReceivedData, data, (int)data.Length);
+            Array.Copy(DeviceData.ReceivedData, data, (int)DeviceData.ReceivedDataLength);
+            Array.Clear(data, (int)DeviceData.ReceivedDataLength, data.Length - (int)DeviceData.ReceivedDataLength);
 
             return readResult;
         }
