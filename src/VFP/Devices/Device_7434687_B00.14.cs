@@ -254,7 +254,7 @@ namespace VFP.Devices
             int last = 0;
             logEntries.Clear();
 
-            while (true)
+            while (internalDataLogRaw.Count > 0)
             {
                 // Searching from first + 1 keeps the 255 that opened the current entry from
                 // matching again, so each entry after the first starts on its own 255 byte and
@@ -268,8 +268,7 @@ namespace VFP.Devices
                 }
                 else
                 {
-                    // The tail after the last 255 becomes the final entry. Its length is zero when
-                    // the raw buffer is empty, so an empty log still yields one entry.
+                    // The tail after the last 255 becomes the final entry.
                     logEntries.Add(new DataLogEntry(internalDataLogRaw, first, internalDataLogRaw.Count - first));
                     break;
                 }
