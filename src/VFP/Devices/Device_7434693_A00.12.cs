@@ -519,7 +519,7 @@ namespace VFP.Devices
         public virtual int SetGammaThresholdLow(UInt16 threshold)
         {
             AEBusCmdData cmd = new AEBusCmdData((byte)AEBusCommand.FAST_COMMAND);
-            cmd.SubCommand = (byte)FastCommand.SET_GAMMA_THRESH;
+            cmd.SubCommand = (byte)FastCommand.SET_GAMMA_THRESH_LOW;
 
             cmd.WriteUShort(threshold);
 
