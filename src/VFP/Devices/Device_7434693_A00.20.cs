@@ -119,10 +119,9 @@ namespace VFP.Devices
                     data = new byte[command.ReceivedDataLength];
                 }
 
-                // Copies data.Length bytes, not the reply length. When the caller's buffer is
-                // larger than the reply, this reads past the reply and depends on ReceivedData
-                // holding at least that many bytes, or Array.Copy throws.
-                Array.Copy(command.ReceivedData, data, data.Length);
+                // Copies the reply length, not data.Length. When the caller's buffer is larger
+                // than the reply, bytes past the reply are left as they were.
+                Array.Copy(command.ReceivedData, data, command.ReceivedDataLength);
                 return ret;
             }
         }
