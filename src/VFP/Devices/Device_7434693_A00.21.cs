@@ -788,7 +788,7 @@ namespace VFP.Devices
             int l = 0;
             logEntries.Clear();
 
-            while (true)
+            while (bytes.Count > 0)
             {
                 // Each entry runs from the current position up to the next 0xFF byte, which is
                 // searched for from j + 1 so that the 0xFF opening the current entry is not found
@@ -805,8 +805,7 @@ namespace VFP.Devices
                 }
                 else
                 {
-                    // The last entry takes every remaining byte. If the collected data is empty,
-                    // this still adds one entry of length zero at offset 0.
+                    // The last entry takes every remaining byte.
                     logEntries.Add(new DataLogEntry(bytes, j, (bytes.Count - j)));
 
                     break;
