@@ -421,7 +421,7 @@ namespace VFP.Devices
                         data => LoggingParseVarData_Standard(data, 0, typeof(UInt32))),
 
                         new LoggingVariable("State 1 Retuning Threshold", "158 S1",
-                        () => LoggingGetVarData_CmdStandard(158, new byte[1]),
+                        () => LoggingGetVarData_CmdStandard(158, 1),
                         data => LoggingParseVarData_Standard(data, 0, typeof(UInt32))),
 
                         new LoggingVariable("State 1 High Gamma Threshold", "248-6 S1",
