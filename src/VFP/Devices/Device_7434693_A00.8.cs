@@ -356,9 +356,9 @@ namespace VFP.Devices
         {
             if (Snapshot.ContainsKey(SnapshotVars.RealImpedance))
             {
-                // The monitor reads the impedance as a signed 16-bit value in hundredths: 5012
+                // The monitor reads the impedance as a signed 32-bit value in hundredths: 5012
                 // becomes 50.12.
-                value = BitConverter.ToInt16(Snapshot[SnapshotVars.RealImpedance], 0) / 100f;
+                value = BitConverter.ToInt32(Snapshot[SnapshotVars.RealImpedance], 0) / 100f;
                 return 0;
             }
             return -1;
@@ -368,7 +368,7 @@ namespace VFP.Devices
         {
             if (Snapshot.ContainsKey(SnapshotVars.ReactiveImpedance))
             {
-                value = BitConverter.ToInt16(Snapshot[SnapshotVars.ReactiveImpedance], 0) / 100f;
+                value = BitConverter.ToInt32(Snapshot[SnapshotVars.ReactiveImpedance], 0) / 100f;
                 return 0;
             }
             return -1;
