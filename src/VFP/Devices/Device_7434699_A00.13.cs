@@ -415,7 +415,7 @@ namespace VFP.Devices
             // The list is cleared again before parsing, so only the entries parsed from this
             // download are returned.
             logEntries.Clear();
-            while (true)
+            while (data.Count > 0)
             {
                 // Entries are split at each 0xFF byte, and the search starts one past start so the
                 // marker that opens the current entry isn't found again. Each entry therefore
@@ -432,9 +432,7 @@ namespace VFP.Devices
                 }
                 else
                 {
-                    // The remainder after the last marker becomes the final entry. If no data was
-                    // received at all, this still adds one entry of length zero starting at offset
-                    // 0.
+                    // The remainder after the last marker becomes the final entry.
                     logEntries.Add(new DataLogEntry(data, start, data.Count - start));
                     break;
                 }
