@@ -337,6 +337,7 @@ namespace VFP.Devices
                 }
                 catch
                 {
+                    if (endIndex <= 0) break;
                 }
                 startIndex = endIndex;
             }
