@@ -754,13 +754,12 @@ namespace VFP.Devices
             }
 
             // The device may send additional variables past what is defined,
-            // so grow the buffer to hold the whole reply.
+            // so size the buffer to hold exactly the whole reply.
 
-            if (data.Length < cmd.ReceivedDataLength)
+            if (data.Length != cmd.ReceivedDataLength)
                 data = new byte[cmd.ReceivedDataLength];
 
-            // The copy length is data.Length, so it equals the reply length only when the buffer
-            // was just grown to fit.
+            // The copy length is data.Length, which always equals the reply length here.
             Array.Copy(cmd.ReceivedData, data, data.Length);
             return ret;
         }
