@@ -273,7 +273,7 @@ namespace VFP.Devices
             stepDirection = BitConverter.ToUInt16(cmd.ReceivedData, 0);
             detectionThreshold = BitConverter.ToUInt16(cmd.ReceivedData, 2);
             stepSize = BitConverter.ToUInt32(cmd.ReceivedData, 4);
-            startFrequency = BitConverter.ToUInt16(cmd.ReceivedData, 8);
+            startFrequency = BitConverter.ToUInt32(cmd.ReceivedData, 8);
 
             return rc;
         }
@@ -469,6 +469,10 @@ namespace VFP.Devices
             int startIndex = 0;
             int endIndex = 0;
             logEntries.Clear();
+            if (datalog.Count == 0)
+            {
+                return ReturnCodes.SUCCESS;
+            }
             while (true)
             {
                 // The search starts one past startIndex, so the 0xFF that opens the current entry
