@@ -496,7 +496,7 @@ namespace VFP.Devices
 					),
 
 					new LoggingVariable("State 1 Retuning Threshold", "158 S1",
-						() => LoggingGetVarData_CmdStandard(Device.COMMAND__AE_LDMOS__PARAMETER_SET__RETUNE_THRESHOLD, new byte[] { 0x00 }),
+						() => LoggingGetVarData_CmdStandard(Device.COMMAND__AE_LDMOS__PARAMETER_SET__RETUNE_THRESHOLD, new byte[] { 0x01 }),
 						(data) => LoggingParseVarData_Standard(data, 0, typeof(UInt32))
 					),
 
