@@ -691,7 +691,7 @@ namespace VFP.Devices
             {
                 data = new byte[CmdData.ReceivedDataLength];
             }
-            Array.Copy(CmdData.ReceivedData, data, data.Length);
+            Array.Copy(CmdData.ReceivedData, data, CmdData.ReceivedDataLength);
 
             return retVal;
         }
