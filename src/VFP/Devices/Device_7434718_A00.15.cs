@@ -685,10 +685,9 @@ namespace VFP.Devices
             {
                 data = new byte[cmdData.ReceivedDataLength];
             }
-            // This copies data.Length bytes, not ReceivedDataLength. If the caller's buffer is
-            // longer than the reply, the copy reads past the received bytes and may throw. If it
-            // is exactly long enough, the whole reply is copied.
-            Array.Copy(cmdData.ReceivedData, data, data.Length);
+            // This copies ReceivedDataLength bytes. If the caller's buffer is longer than the
+            // reply, the bytes past the reply are left as they were.
+            Array.Copy(cmdData.ReceivedData, data, cmdData.ReceivedDataLength);
 
             return result;
         }
