@@ -697,7 +697,7 @@ namespace VFP.Devices
             stepDirection = BitConverter.ToUInt16(configstartCmd.ReceivedData, 0);
             detectionThreshold = BitConverter.ToUInt16(configstartCmd.ReceivedData, 2);
             stepSize = BitConverter.ToUInt32(configstartCmd.ReceivedData, 4);
-            startFrequency = BitConverter.ToUInt16(configstartCmd.ReceivedData, 8);
+            startFrequency = BitConverter.ToUInt32(configstartCmd.ReceivedData, 8);
 
             return rst;
         }
