@@ -515,8 +515,6 @@ namespace VFP.Devices
                 value = BitConverter.ToInt32(Snapshot[SnapshotVars.ReactiveImpedance], 0) / 100.0f;
                 return 0;
             }
-            byte[] imag = Snapshot[SnapshotVars.State0Frequency];
-            BitConverter.ToUInt32(imag, 0);
             return -1;
         }
         // State-0 readers mirror the state-1 ones, key for key, with identical scaling.
