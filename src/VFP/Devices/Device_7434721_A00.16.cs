@@ -373,7 +373,7 @@ namespace VFP.Devices
 			int index = 0;
 			int nextIndex = 0;
 			logEntries.Clear();
-			while (true)
+			while (logData.Count > 0)
 			{
 				// Entries are delimited by 0xFF bytes, and each entry after the first starts at
 				// its own 0xFF. The search starts at index + 1 so it does not find the delimiter
@@ -428,7 +428,7 @@ namespace VFP.Devices
 			int index = 0;
 			int nextIndex = 0;
 			logEntries.Clear();
-			while (true)
+			while (logData.Count > 0)
 			{
 				// Same 0xFF delimiter splitting as the internal log: the search starts one byte
 				// past the current entry start, and a missing delimiter closes the last entry at
