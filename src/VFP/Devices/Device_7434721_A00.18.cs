@@ -944,8 +944,8 @@ namespace VFP.Devices
             return commStatus;
         }
 
-        // The example above shows a four-byte reply, but only the low two bytes are decoded.
-        // BitConverter.ToUInt16 reads offsets 0 and 1, so the result never exceeds 65535.
+        // The example above shows a four-byte reply, and all four bytes are decoded.
+        // BitConverter.ToUInt32 reads offsets 0 to 3, so the full 32-bit value is returned.
         public virtual int GetScanStepSize(ref UInt32 stepSize)
         {
             // Data Read Example:
@@ -975,7 +975,7 @@ namespace VFP.Devices
             }
 
             // If everything is alright, return value as reference.
-            stepSize = BitConverter.ToUInt16(cmdData.ReceivedData, 0);
+            stepSize = BitConverter.ToUInt32(cmdData.ReceivedData, 0);
 
             // Return comm status reply.
             return commStatus;
