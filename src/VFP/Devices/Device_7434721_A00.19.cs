@@ -125,15 +125,14 @@ namespace VFP.Devices
             if (result != 0)
                 return result;
 
-            // A caller buffer larger than the reply is kept as is, so the copy below reads
-            // data.Length bytes and can run past the received data; a smaller buffer is replaced
-            // by one of exactly ReceivedDataLength bytes.
+            // A caller buffer larger than the reply is kept as is, and the copy below stops at the
+            // received data; a smaller buffer is replaced by one of exactly ReceivedDataLength
+            // bytes.
             if (data.Length < command.ReceivedDataLength)
                 data = new byte[command.ReceivedDataLength];
 
-            // Copies data.Length bytes, so the buffer size decided above sets how much is taken
-            // from the reply.
-            Array.Copy(command.ReceivedData, data, data.Length);
+            // Copies no more than the received data length, even into a larger buffer.
+            Array.Copy(command.ReceivedData, data, Math.Min(data.Length, command.ReceivedDataLength));
             return result;
         }
         #endregion
