@@ -565,7 +565,7 @@ namespace VFP.Devices
             int startIndex = 0;
             int finishIndex = 0;
             logEntries.Clear();
-            while (true)
+            while (data.Count > 0)
             {
                 // The search starts one byte past startIndex, so the 0xFF that opens the current
                 // entry is not found again. Each entry after the first therefore begins with its
