@@ -171,11 +171,11 @@ namespace VFP.Devices
             }
         }
 
-        // Unlike the other setup methods, this one does not clear LogicRegisters first, so calling
-        // it twice adds the same keys again. If LogicRegisters is a dictionary, the second Add of
-        // an existing key throws.
+        // Like the other setup methods, this one clears LogicRegisters first, so the list can be
+        // rebuilt when Features or PIN change.
         protected virtual void SetupLogicRegisters()
         {
+            LogicRegisters.Clear();
             LogicRegisters.Add( 0x60010000, "Motherboard FPGA (BCLK)" );
             LogicRegisters.Add( 0x60030000, "Motherboard FPGA (ADC)" );
             LogicRegisters.Add( 0x60070000, "Motherboard FPGA (DDS)" );
