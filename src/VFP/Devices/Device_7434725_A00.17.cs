@@ -98,7 +98,7 @@ namespace VFP.Devices
             stepDirection = System.BitConverter.ToUInt16(command.ReceivedData, 0);
             detectionThreshold = System.BitConverter.ToUInt16(command.ReceivedData, 2);
             stepSize = System.BitConverter.ToUInt32(command.ReceivedData, 4);
-            startFrequency = System.BitConverter.ToUInt16(command.ReceivedData, 8);
+            startFrequency = System.BitConverter.ToUInt32(command.ReceivedData, 8);
 
             return status;
         }
@@ -273,6 +273,10 @@ namespace VFP.Devices
             int endIndex = 0;
 
             logEntries.Clear();
+            if (logData.Count == 0)
+            {
+                return 0;
+            }
             do
             {
                 // The search starts one byte past startIndex so that it skips the 0xFF that begins
