@@ -88,6 +88,8 @@ namespace VFP.Devices
                 }
                 catch
                 {
+                    if (separatorIndex <= 0)
+                        break;
                 } //Ignoring mangled entries
 
                 startIndex = separatorIndex;
