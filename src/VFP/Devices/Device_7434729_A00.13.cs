@@ -877,6 +877,10 @@ namespace VFP.Devices
       int startIndex = 0;
       int endIndex = 0;
       logEntries.Clear();
+      if (logBytes.Count == 0)
+      {
+        return 0;
+      }
       while (true)
       {
         // The log is split at each 0xFF byte. Searching from startIndex + 1 keeps the marker at
@@ -943,6 +947,10 @@ namespace VFP.Devices
       int startIndex = 0;
       int endIndex = 0;
       logEntries.Clear();
+      if (logBytes.Count == 0)
+      {
+        return 0;
+      }
       while (true)
       {
         endIndex = logBytes.IndexOf(0xFF, startIndex + 1);
