@@ -533,14 +533,13 @@ namespace VFP.Devices
 
             if (error == 0)
             {
-                // The buffer is only grown, never shrunk. If the caller's array is longer than the
-                // reply, all of it is still copied, so the copy reads past ReceivedDataLength into
-                // ReceivedData and stale trailing bytes may come back.
-                if (data.Length < busCmd.ReceivedDataLength)
+                // The buffer is replaced whenever its length differs from the reply, so it always
+                // matches ReceivedDataLength.
+                if (data.Length != busCmd.ReceivedDataLength)
                     data = new byte[busCmd.ReceivedDataLength];
-                // Copies data.Length bytes, which after the resize is at least ReceivedDataLength.
-                // For example, a 10-byte buffer with a 6-byte reply copies 10 bytes.
-                Array.Copy(busCmd.ReceivedData, data, data.Length);
+                // Copies ReceivedDataLength bytes.
+                // For example, a 10-byte buffer with a 6-byte reply becomes a 6-byte buffer.
+                Array.Copy(busCmd.ReceivedData, data, busCmd.ReceivedDataLength);
             }
 
             return error;
