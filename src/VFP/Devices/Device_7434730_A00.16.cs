@@ -638,9 +638,8 @@ namespace VFP.Devices
             // data must not be null because its Length is read. The buffer is replaced only when
             // it is shorter than the reply. A buffer at least as long is reused.
             if (data.Length < cmdData.ReceivedDataLength) data = new byte[cmdData.ReceivedDataLength];
-            // Copies data.Length bytes, which equals the reply length when the buffer was just
-            // grown.
-            Array.Copy(cmdData.ReceivedData, data, data.Length);
+            // Copies only the reply's bytes, whatever the buffer's length.
+            Array.Copy(cmdData.ReceivedData, data, cmdData.ReceivedDataLength);
             return error;
         }
         #endregion
