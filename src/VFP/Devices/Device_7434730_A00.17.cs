@@ -911,9 +911,8 @@ namespace VFP.Devices
             stepDirection = BitConverter.ToUInt16(dataPacket.ReceivedData, 0);
             detectionThreshold = BitConverter.ToUInt16(dataPacket.ReceivedData, 2);
             stepSize = BitConverter.ToUInt32(dataPacket.ReceivedData, 4);
-            // The start frequency is read as a 16-bit value from offset 8 and widened into the
-            // uint output, so only the low two bytes at offset 8 are used.
-            startFrequency = BitConverter.ToUInt16(dataPacket.ReceivedData, 8);
+            // The start frequency is read as a 32-bit value from offset 8.
+            startFrequency = BitConverter.ToUInt32(dataPacket.ReceivedData, 8);
             return stat;
         }
 
