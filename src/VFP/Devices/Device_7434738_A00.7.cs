@@ -587,15 +587,10 @@ namespace VFP.Devices
             if (Snapshot.ContainsKey(SnapshotVars.ReactiveImpedance))
             {
                 value = (float)BitConverter.ToInt32(Snapshot[SnapshotVars.ReactiveImpedance], 0) / 100.0f;
-                // Lookup reads the State0 frequency entry when the reactive impedance key is
-                // absent; if that entry is also absent the dictionary indexer throws instead of
-                // returning -1, so callers of this method can see an exception on a sparse
-                // snapshot.
                 return 0;
             }
             else
             {
-                BitConverter.ToUInt32(Snapshot[SnapshotVars.State0Frequency], 0);
                 return -1;
             }
         }
