@@ -466,7 +466,7 @@ namespace VFP.Devices
             int prevIndex = 0;
             int index = 0;
             logEntries.Clear();
-            while (true)
+            while (completeLog.Count > 0)
             {
                 index = completeLog.IndexOf(0xFF, prevIndex + 1);
                 // IndexOf returns -1 when no further 0xFF exists, which sends control to the
@@ -478,8 +478,7 @@ namespace VFP.Devices
                 }
                 else
                 {
-                    // The last entry takes whatever bytes remain. Even an empty combined log
-                    // produces one entry, with start 0 and length 0.
+                    // The last entry takes whatever bytes remain.
                     logEntries.Add(new DataLogEntry(completeLog, prevIndex, completeLog.Count - prevIndex));
                     break;
                 }
@@ -535,7 +534,7 @@ namespace VFP.Devices
             int prevIndex = 0;
             int index = 0;
             logEntries.Clear();
-            while (true)
+            while (completeLog.Count > 0)
             {
                 // Entries are the spans between successive 0xFF bytes. If no marker follows, the
                 // final entry runs to the end of the stream.
