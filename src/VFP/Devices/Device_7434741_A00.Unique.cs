@@ -338,7 +338,7 @@ namespace VFP.Devices
 
 			logEntries.Clear();
 
-			while (true)
+			while (logData.Count > 0)
 			{
 				// The search starts at start + 1 because start itself points at the 0xff that
 				// opened the current entry. Searching from start would find the same byte again
@@ -353,8 +353,6 @@ namespace VFP.Devices
 				}
 				else
 				{
-					// An empty buffer still yields one entry, covering zero bytes starting at
-					// offset 0.
 					logEntries.Add(new Forms.DataLogging.DataLogEntry(logData, start, logData.Count - start));
 					break;
 				}
