@@ -817,7 +817,7 @@ namespace VFP.Devices
 
         // data must not be null, because its Length is read first. It is replaced only when it is
         // shorter than the reply, so a caller can reuse one buffer across calls. When the buffer
-        // is longer than the reply, data.Length bytes are copied from ReceivedData.
+        // is longer than the reply, only the reply's bytes are copied and the rest is left as is.
         public virtual int GetStatisticsData(ref byte[] data)
         {
             AEBusCmdData cmd = new AEBusCmdData((byte)AEBusWriteCommand.NEW_FREQUENCY_COMMAND);
@@ -829,7 +829,7 @@ namespace VFP.Devices
             if (data.Length < cmd.ReceivedDataLength)
                 data = new byte[cmd.ReceivedDataLength];
 
-            Array.Copy(cmd.ReceivedData, data, data.Length);
+            Array.Copy(cmd.ReceivedData, data, cmd.ReceivedDataLength);
 
             return ret;
         }
