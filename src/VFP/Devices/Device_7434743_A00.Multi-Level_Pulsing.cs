@@ -111,9 +111,8 @@ namespace VFP.Devices
             stepDirection = BitConverter.ToUInt16(cmd.ReceivedData, 0);
             detectionThreshold = BitConverter.ToUInt16(cmd.ReceivedData, 2);
             stepSize = BitConverter.ToUInt32(cmd.ReceivedData, 4);
-            // Only two bytes are read here even though startFrequency is a uint, so values above
-            // 65535 cannot arrive through this line.
-            startFrequency = BitConverter.ToUInt16(cmd.ReceivedData, 8);
+            // All four bytes are read so the full uint start frequency is returned.
+            startFrequency = BitConverter.ToUInt32(cmd.ReceivedData, 8);
             return ret;
         }
 
