@@ -367,7 +367,7 @@ namespace VFP.Devices {
 			// 32-bit step size starts at byte 4.
 			detectionThreshold = BitConverter.ToUInt16(cmd.ReceivedData, 2);
 			stepSize = BitConverter.ToUInt32(cmd.ReceivedData, 4);
-			startFrequency = BitConverter.ToUInt16(cmd.ReceivedData, 8);
+			startFrequency = BitConverter.ToUInt32(cmd.ReceivedData, 8);
 			// Return result from execution
 			return eResult;
 		}
