@@ -324,14 +324,13 @@ namespace VFP.Devices
             return status;
         }
 
-        // Uses the same sub-command 0x4E as GetFastDAQDebugMode, but with argument 1 to select the
-        // channel-variable query. The channel parameter is never written to the request, so every
-        // channel gets the same query.
+        // Uses the same sub-command 0x4E as GetFastDAQDebugMode, but with the channel as argument to
+        // select the channel-variable query.
         public virtual int GetFastDAQDebugChannelVariable(ushort channel, ref ushort variable)
         {
             AEBusCmdData data = new AEBusCmdData(207);
             data.SubCommand = 0x4E; //GetDebugMode
-            data.WriteUShort(1);     // GetDebugChVariable
+            data.WriteUShort(channel); // GetDebugChVariable
             int status = Comm.Execute(data, true);
             if (status != 0) return status;
 
