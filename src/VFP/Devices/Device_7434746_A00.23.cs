@@ -427,11 +427,10 @@ namespace VFP.Devices
             if (status == (int)ResponseCode.NONE)//if no communications errors
             {
                 //92.01298 VFP-294 only use the data returned from the target
-                if (data.Length < cmdData.ReceivedDataLength)
+                if (data.Length != cmdData.ReceivedDataLength)
                     data = new byte[cmdData.ReceivedDataLength];
-                // The copy length is data.Length, not the reply length. A buffer larger than the
-                // reply copies that many bytes of ReceivedData, while a smaller one was replaced
-                // just above with one sized to ReceivedDataLength.
+                // The copy length is data.Length, which equals the reply length, because a buffer
+                // of any other size was replaced just above with one sized to ReceivedDataLength.
                 Array.Copy(cmdData.ReceivedData, data, data.Length);
             }
             return status;
