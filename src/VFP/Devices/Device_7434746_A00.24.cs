@@ -690,9 +690,9 @@ namespace VFP.Devices
             stepDirection = BitConverter.ToUInt16(CmdData.ReceivedData, 0);
             detectionThreshold = BitConverter.ToUInt16(CmdData.ReceivedData, 2);
             stepSize = BitConverter.ToUInt32(CmdData.ReceivedData, 4);
-            // Reads only two bytes at offset 8 into a uint field, unlike stepSize, which reads
-            // four bytes at offset 4. A reply needs at least 10 bytes for the shown offsets.
-            startFrequency = BitConverter.ToUInt16(CmdData.ReceivedData, 8);
+            // Reads four bytes at offset 8 into a uint field, like stepSize, which reads
+            // four bytes at offset 4. A reply needs at least 12 bytes for the shown offsets.
+            startFrequency = BitConverter.ToUInt32(CmdData.ReceivedData, 8);
             return RetValue;
         }
     }
