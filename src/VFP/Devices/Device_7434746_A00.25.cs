@@ -368,6 +368,7 @@ namespace VFP.Devices
       //
       int startIdx = 0;
       int endIdx = 0;
+      if (logBytes.Count == 0) return Errors.None;
       logEntries.Clear();
       while (true)
       {
