@@ -439,25 +439,25 @@ namespace VFP.Devices
 
 
                     new LoggingVariable(
-                        "State 0 Tune Start Frequency", "146",
-                        () => LoggingGetVarData_CmdStandard(146, new byte[] { 1, 0 }),
+                        "State 0 Tune Start Frequency", "146 S0",
+                        () => LoggingGetVarData_CmdStandard(146, new byte[] { 2, 0 }),
                         data => LoggingParseVarData_Standard(data, 0, typeof(UInt32))),
                     new LoggingVariable(
-                        "State 0 Retuning Threshold", "158",
-                        () => LoggingGetVarData_CmdStandard(158, new byte[] { 1, 0 }),
+                        "State 0 Retuning Threshold", "158 S0",
+                        () => LoggingGetVarData_CmdStandard(158, new byte[] { 2, 0 }),
                         data => LoggingParseVarData_Standard(data, 0, typeof(UInt32))),
 
                     new LoggingVariable(
-                        "State 0 High Gamma Threshold", "248-6",
-                        () => LoggingGetVarData_CmdStandard(248, new byte[] { 6, 0, 1, 0 }),
+                        "State 0 High Gamma Threshold", "248-6 S0",
+                        () => LoggingGetVarData_CmdStandard(248, new byte[] { 6, 0, 2, 0 }),
                         data => LoggingParseVarData_Standard(data, 0, typeof(UInt16))),
                     new LoggingVariable(
-                        "State 0 Low Gamma Threshold", "248-7",
-                        () => LoggingGetVarData_CmdStandard(248, new byte[] { 7, 0, 1, 0 }),
+                        "State 0 Low Gamma Threshold", "248-7 S0",
+                        () => LoggingGetVarData_CmdStandard(248, new byte[] { 7, 0, 2, 0 }),
                         data => LoggingParseVarData_Standard(data, 0, typeof(UInt16))),
                     new LoggingVariable(
-                        "State 0 Tune Mask Time", "248-94",
-                        () => LoggingGetVarData_CmdStandard(248, new byte[] { 94, 0, 3, 0 }),
+                        "State 0 Tune Mask Time", "248-94 S0",
+                        () => LoggingGetVarData_CmdStandard(248, new byte[] { 94, 0, 1, 0 }),
                         data => LoggingParseVarData_Standard(data, 0, typeof(UInt16))),
 
                     new LoggingVariable(
