@@ -453,8 +453,8 @@ namespace VFP.Devices
             stepDirection = BitConverter.ToUInt16(cmd.ReceivedData, 0);
             detectionThreshold = BitConverter.ToUInt16(cmd.ReceivedData, 2);
             stepSize = BitConverter.ToUInt32(cmd.ReceivedData, 4);
-            // Only two bytes are read from offset 8 and widened to the 32-bit ref parameter.
-            startFrequency = BitConverter.ToUInt16(cmd.ReceivedData, 8);
+            // The 32-bit start frequency is read from offset 8.
+            startFrequency = BitConverter.ToUInt32(cmd.ReceivedData, 8);
 
             return ret;
 
