@@ -663,11 +663,10 @@ namespace VFP.Devices {
             cmdData.WriteUShort(threshold);
             return Comm.Execute(cmdData, true);
         }
-        // This sends SubCommand 6, the same as SetGammaThresholdHigh, while the overload with a
-        // state argument uses 7.
+        // This sends SubCommand 7, the same as the overload with a state argument.
         public virtual int SetGammaThresholdLow(ushort threshold) {
             AEBusCmdData cmdData = new AEBusCmdData((byte)118);
-            cmdData.SubCommand = 6;
+            cmdData.SubCommand = 7;
             cmdData.WriteUShort(threshold);
             return Comm.Execute(cmdData, true);
         }
