@@ -404,11 +404,11 @@ namespace VFP.Devices
                 data = new Byte[Cmd.ReceivedDataLength];
             }
 
-            // The copy length is data.Length, not ReceivedDataLength, so a caller array longer
-            // than the reply gets the reply bytes plus whatever Cmd.ReceivedData holds beyond
-            // them. An array shorter than the reply is replaced by one of exactly the reply
-            // length, so the caller's reference may change.
-            Array.Copy(Cmd.ReceivedData, data, data.Length);
+            // The copy length is ReceivedDataLength, and any part of a caller array longer than
+            // the reply is cleared to zero. An array shorter than the reply is replaced by one of
+            // exactly the reply length, so the caller's reference may change.
+            Array.Copy(Cmd.ReceivedData, data, Cmd.ReceivedDataLength);
+            Array.Clear(data, Cmd.ReceivedDataLength, data.Length - Cmd.ReceivedDataLength);
 
             return Error;
         }
