@@ -611,7 +611,7 @@ namespace VFP.Devices
 
             // get how many event logs we have
             // look for the 0xFF event separator
-            while (true)
+            while (tempStorage.Count > 0)
             {
                 // The search starts one past startIndex, so the 0xFF that opens the current entry
                 // is not found again. Each entry after the first therefore begins with its own
@@ -672,7 +672,7 @@ namespace VFP.Devices
 
             // get how many event logs we have
             // look for the 0xFF event separator
-            while (true)
+            while (tempStorage.Count > 0)
             {
                 // The search starts one past startIndex, so the 0xFF that opens the current entry
                 // is not found again. A result of -1 means there are no more separators.
