@@ -410,11 +410,11 @@ namespace VFP.Devices
                     new LoggingVariable("Tuning Step Up Gain", "248-3", () => LoggingGetVarData_CmdStandard(248, (byte)3, 0x00), data => LoggingParseVarData_Standard(data, 0, typeof(ushort))),
                     new LoggingVariable("Tuning Step Down Gain", "248-4", () => LoggingGetVarData_CmdStandard(248, (byte)4, 0x00), data => LoggingParseVarData_Standard(data, 0, typeof(ushort))),
                     // 248: Gain Delay
-                    new LoggingVariable("Tuning Gain Delay", "248-3", () => LoggingGetVarData_CmdStandard(248, (byte)0x17, 0x00), data => LoggingParseVarData_Standard(data, 0, typeof(ushort))),
+                    new LoggingVariable("Tuning Gain Delay", "248-23", () => LoggingGetVarData_CmdStandard(248, (byte)0x17, 0x00), data => LoggingParseVarData_Standard(data, 0, typeof(ushort))),
                     // 146: Tune Start Frequency
                     new LoggingVariable("State 1 Tune Start Frequency", "146 S1", () => LoggingGetVarData_CmdStandard(Command.FREQUENCY_TUNING_TUNE_START_FREQUENCY, (byte)1), data => LoggingParseVarData_Standard(data, 0, typeof(uint))),
                     // 158: Retune Threshold
-                    new LoggingVariable("State 1 Retuning Threshold", "158 S1", () => LoggingGetVarData_CmdStandard(Command.FREQUENCY_TUNING_RETUNING_THRESHOLD, (byte)0x00), data => LoggingParseVarData_Standard(data, 0, typeof(uint))),
+                    new LoggingVariable("State 1 Retuning Threshold", "158 S1", () => LoggingGetVarData_CmdStandard(Command.FREQUENCY_TUNING_RETUNING_THRESHOLD, (byte)0x01), data => LoggingParseVarData_Standard(data, 0, typeof(uint))),
                     // 248: High / Low Gamma
                     new LoggingVariable("State 1 High Gamma Threshold", "248-6 S1", () => LoggingGetVarData_CmdStandard(248, (byte)0x06, 0x00, 0x01, 0x00), data => LoggingParseVarData_Standard(data, 0, typeof(ushort))),
                     new LoggingVariable("State 1 Low Gamma Threshold", "248-7 S1", () => LoggingGetVarData_CmdStandard(248, (byte)0x07, 0x00, 0x01, 0x00), data => LoggingParseVarData_Standard(data, 0, typeof(ushort))),
