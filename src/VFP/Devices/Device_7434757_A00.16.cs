@@ -790,10 +790,10 @@ namespace VFP.Devices
             {
                 data = new byte[cmd.ReceivedDataLength];
             }
-            // The copy length is data.Length, not the reply length. If the caller passes a buffer
-            // larger than the reply, the copy reads past the received data unless ReceivedData is
-            // at least that long.
-            Array.Copy(cmd.ReceivedData, data, data.Length);
+            // Only the received bytes are copied. Any bytes of a larger buffer past the reply
+            // are cleared.
+            Array.Copy(cmd.ReceivedData, data, cmd.ReceivedDataLength);
+            Array.Clear(data, cmd.ReceivedDataLength, data.Length - cmd.ReceivedDataLength);
             return result;
         }
 
