@@ -655,9 +655,9 @@ namespace VFP.Devices
 				detectionThreshold = BitConverter.ToUInt16(cmd.ReceivedData, 2);
 				stepSize = BitConverter.ToUInt32(cmd.ReceivedData, 4);
 				// The reply is four fields: direction (2 bytes), threshold (2 bytes), step size (4
-				// bytes) and start frequency (2 bytes read from offset 8). That is 10 bytes in
+				// bytes) and start frequency (4 bytes read from offset 8). That is 12 bytes in
 				// all.
-				startFrequency = BitConverter.ToUInt16(cmd.ReceivedData, 8);
+				startFrequency = BitConverter.ToUInt32(cmd.ReceivedData, 8);
 			}
 			return result;
 		}
