@@ -533,10 +533,6 @@ namespace VFP.Devices
             }
             else
             {
-                // Reached only when the ReactiveImpedance key is absent, and its result is
-                // discarded. If State0Frequency is also absent, the indexer throws instead of
-                // returning -1.
-                BitConverter.ToUInt32(this.Snapshot[SnapshotVars.State0Frequency], 0);
                 return -1;
             }
         }
