@@ -230,14 +230,13 @@ namespace VFP.Devices
         return status;
 
       // The caller's buffer is replaced only when it is shorter than the reply, so a larger buffer
-      // keeps its length and Array.Copy below copies data.Length bytes. A 40-byte buffer with a
-      // 32-byte reply asks for 40 bytes from a 32-byte reply array.
+      // keeps its length and only the reply bytes are copied into its start.
       if (data.Length < cmd.ReceivedDataLength)
         data = new byte[cmd.ReceivedDataLength];
 
-      // The copy length comes from data, not from ReceivedDataLength, so the reply must be at
-      // least as long as the buffer passed in.
-      Array.Copy(cmd.ReceivedData, data, data.Length);
+      // The copy length comes from ReceivedDataLength, so a buffer longer than the reply is
+      // accepted.
+      Array.Copy(cmd.ReceivedData, data, cmd.ReceivedDataLength);
 
       return status;
     }
