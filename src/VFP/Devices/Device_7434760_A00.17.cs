@@ -358,13 +358,13 @@ namespace VFP.Devices
 
             // The reply is packed little-endian as direction (offset 0, 2 bytes), threshold
             // (offset 2, 2 bytes) and step size (offset 4, 4 bytes). The start frequency comes
-            // last, so the reply must hold at least 10 bytes.
+            // last, so the reply must hold at least 12 bytes.
             stepDirection = BitConverter.ToUInt16(Cmd.ReceivedData, 0);
             detectionThreshold = BitConverter.ToUInt16(Cmd.ReceivedData, 2);
             stepSize = BitConverter.ToUInt32(Cmd.ReceivedData, 4);
-            // The start frequency is taken from the two bytes at offset 8 and widened into the
-            // 32-bit out parameter, so it ranges from 0 to 65535.
-            startFrequency = BitConverter.ToUInt16(Cmd.ReceivedData, 8);
+            // The start frequency is taken from the four bytes at offset 8 into the 32-bit out
+            // parameter.
+            startFrequency = BitConverter.ToUInt32(Cmd.ReceivedData, 8);
             return Res;
         }
 
