@@ -193,7 +193,7 @@ namespace VFP.Devices
             stepDirection = BitConverter.ToUInt16(a.ReceivedData, 0);
             detectionThreshold = BitConverter.ToUInt16(a.ReceivedData, 2);
             stepSize = BitConverter.ToUInt32(a.ReceivedData, 4);
-            startFrequency = BitConverter.ToUInt16(a.ReceivedData, 8);
+            startFrequency = BitConverter.ToUInt32(a.ReceivedData, 8);
             return r;
         }    
         
