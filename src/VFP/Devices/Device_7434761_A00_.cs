@@ -932,15 +932,15 @@ namespace VFP.Devices
             }
 
             // The caller's buffer is only grown, never shrunk; if it is larger than the reply, the
-            // copy below uses data.Length and reads past the received bytes.
+            // bytes past the reply are cleared.
             if (data.Length < cmdData.ReceivedDataLength)
             {
                 data = new byte[cmdData.ReceivedDataLength];
             }
 
-            // Copies data.Length bytes, so the buffer must not be null and its length governs how
-            // much of the reply is read.
-            Array.Copy(cmdData.ReceivedData, data, data.Length);
+            // Copies the reply length, so the buffer must not be null.
+            Array.Copy(cmdData.ReceivedData, data, cmdData.ReceivedDataLength);
+            Array.Clear(data, cmdData.ReceivedDataLength, data.Length - cmdData.ReceivedDataLength);
 
             return err;
         }
