@@ -540,7 +540,7 @@ namespace VFP.Devices
             AEBusCmdData data = new AEBusCmdData((byte)0xcf);
             data.SubCommand = 0x4e;
 
-            data.WriteUShort(0x0001);
+            data.WriteUShort(channel);
 
             int returnVal = Comm.Execute(data, true);
             if (returnVal != (int)AEComm.ReturnCodes.SUCCESS)
