@@ -300,9 +300,9 @@ namespace VFP.Devices
             {
                 data = new byte[msg.ReceivedDataLength];
             }
-            // This copies data.Length bytes, so a caller buffer longer than the reply needs
-            // ReceivedData to hold at least that many bytes.
-            Array.Copy(msg.ReceivedData, data, data.Length);
+            // This copies only the received reply bytes, so a caller buffer longer than the
+            // reply keeps its bytes past that length.
+            Array.Copy(msg.ReceivedData, data, msg.ReceivedDataLength);
             return rc;
         }
 
