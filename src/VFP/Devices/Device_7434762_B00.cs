@@ -509,7 +509,7 @@ namespace VFP.Devices
             // exact reply length.
             if (data.Length < cmdData.ReceivedDataLength) // Need to increase buffer?
                 data = new Byte[cmdData.ReceivedDataLength];
-            Array.Copy(cmdData.ReceivedData, data, data.Length);
+            Array.Copy(cmdData.ReceivedData, data, cmdData.ReceivedDataLength);
 
             return ret;
         }
