@@ -303,9 +303,8 @@ namespace VFP.Devices
             stepDirection = BitConverter.ToUInt16(cmd.ReceivedData, 0);
             detectionThreshold = BitConverter.ToUInt16(cmd.ReceivedData, 2);
             stepSize = BitConverter.ToUInt32(cmd.ReceivedData, 4);
-            // The value is four bytes wide at offset 8, but only its low two bytes are read into
-            // the uint, so a start frequency above 65535 is lost.
-            startFrequency = BitConverter.ToUInt16(cmd.ReceivedData, 8);
+            // The value is four bytes wide at offset 8 and is read whole into the uint.
+            startFrequency = BitConverter.ToUInt32(cmd.ReceivedData, 8);
             return rc;
         }
 
