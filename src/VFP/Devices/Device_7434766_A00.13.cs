@@ -312,7 +312,7 @@ namespace VFP.Devices
 
             cmd.SubCommand = q_SC_FAST_DAQ_SET_PARAM;
             // Destination word 0 sets the debug mode; SetFastDAQDebugChannelVariable sends
-            // destination 1 with the same subcommand.
+            // the channel as destination with the same subcommand.
             cmd.WriteUShort(0); // destination
             cmd.WriteUShort(mode); // Debug mode
 
@@ -333,7 +333,7 @@ namespace VFP.Devices
 
             cmd.SubCommand = q_SC_FAST_DAQ_SET_PARAM;
             // Only the destination and variable words are written.
-            cmd.WriteUShort(1); // destination
+            cmd.WriteUShort(channel); // destination
             cmd.WriteUShort(variableSelect); // variable
 
             return Comm.Execute(cmd);
