@@ -169,12 +169,12 @@ namespace VFP.Devices
             return error;
         }
 
-        // Uses the same subcommand with parameter 1 to read the debug channel variable.
+        // Uses the same subcommand with the channel as parameter to read the debug channel variable.
         public virtual int GetFastDAQDebugChannelVariable(ushort channel, ref ushort variable)
         {
             AECommLibrary.AEBusCmdData cmd = new AECommLibrary.AEBusCmdData((byte)0xCF);
             cmd.SubCommand = 0x4E;
-            cmd.WriteUShort(1);
+            cmd.WriteUShort(channel);
 
             int error = Comm.Execute(cmd, true);
             if (error != 0)
