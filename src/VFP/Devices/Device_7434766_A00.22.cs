@@ -396,8 +396,8 @@ namespace VFP.Devices
 				{
 					data = new byte[cmdData.ReceivedDataLength];
 				}
-				// The copy length is data.Length, not ReceivedDataLength.
-				Array.Copy(cmdData.ReceivedData, data, data.Length);
+				// The copy length is ReceivedDataLength, not data.Length.
+				Array.Copy(cmdData.ReceivedData, data, (int)cmdData.ReceivedDataLength);
 			}
 			return result;
 		}
