@@ -183,7 +183,7 @@ namespace VFP.Devices
             stepDirection = BitConverter.ToUInt16(aeBusCmdData.ReceivedData, 0);
             detectionThreshold = BitConverter.ToUInt16(aeBusCmdData.ReceivedData, 2);
             stepSize = BitConverter.ToUInt32(aeBusCmdData.ReceivedData, 4);
-            startFrequency = BitConverter.ToUInt16(aeBusCmdData.ReceivedData, 8);
+            startFrequency = BitConverter.ToUInt32(aeBusCmdData.ReceivedData, 8);
             return num;
         }
 
@@ -338,6 +338,10 @@ namespace VFP.Devices
                 num++;
             }
             while (num <= num2);
+            if (list.Count == 0)
+            {
+                return 0;
+            }
             int num5 = 0;
             int num6 = 0;
             logEntries.Clear();
