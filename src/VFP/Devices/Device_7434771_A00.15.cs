@@ -1025,9 +1025,9 @@ namespace VFP.Devices
             {
                 data = new byte[commandData.ReceivedDataLength];
             }
-            // The copy length is the buffer's length, not the received length. After the resize
+            // The copy length is the received length, not the buffer's length. After the resize
             // above the two are equal; with a reused, larger buffer they differ.
-            Array.Copy(commandData.ReceivedData, data, data.Length);
+            Array.Copy(commandData.ReceivedData, data, commandData.ReceivedDataLength);
             
             return retVal;
         }
