@@ -889,6 +889,9 @@ namespace VFP.Devices
             int endPos = 0;
             logEntries.Clear();
 
+            if (totalBytes.Count == 0)
+                return 0;
+
             do {
                 // The search starts one byte after startPos, so the 0xff that opens the current
                 // entry is not found again. Each entry therefore keeps its own leading marker, and
@@ -947,6 +950,9 @@ namespace VFP.Devices
             int startPos = 0;
             int endPos = 0;
             logEntries.Clear();
+
+            if (totalBytes.Count == 0)
+                return 0;
 
             // Entries are separated at every 0xff byte found after the current start, and each
             // entry keeps its leading marker.
