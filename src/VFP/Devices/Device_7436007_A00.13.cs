@@ -795,10 +795,9 @@ namespace VFP.Devices
 			if (data.Length < cmd.ReceivedDataLength)
 				data = new byte[cmd.ReceivedDataLength];
 
-			// Copies data.Length bytes, not ReceivedDataLength. When the caller's buffer is longer
-			// than the reply, bytes past the reply come from whatever ReceivedData holds beyond
-			// the reply length.
-			Array.Copy(cmd.ReceivedData, data, data.Length);
+			// Copies ReceivedDataLength bytes. When the caller's buffer is longer than the reply,
+			// bytes past the reply are left as the caller had them.
+			Array.Copy(cmd.ReceivedData, data, cmd.ReceivedDataLength);
 
 			return returnCode;
 		}
