@@ -310,19 +310,19 @@ namespace VFP.Devices
 
                      new LoggingVariable("DC Coldplate Inv 2 Thermistor Temperature", "228-17",
                          () => { return LoggingGetVarData_CmdStandard(228, new byte[] { 17 }); },
-                         (data) => { return LoggingParseVarData_Standard(data, 0, typeof(UInt16)); }),
+                         (data) => { return LoggingParseVarData_Temperatures(data, 0); }),
 
                      new LoggingVariable("RF Coldplate Inv 2 Thermistor Temperature", "228-18",
                          () => { return LoggingGetVarData_CmdStandard(228, new byte[] { 18 }); },
-                         (data) => { return LoggingParseVarData_Standard(data, 0, typeof(UInt16)); }),
+                         (data) => { return LoggingParseVarData_Temperatures(data, 0); }),
 
                      new LoggingVariable("Ambient Inv 2 Thermistor Temperature", "228-19",
                          () => { return LoggingGetVarData_CmdStandard(228, new byte[] { 19 }); },
-                         (data) => { return LoggingParseVarData_Standard(data, 0, typeof(UInt16)); }),
+                         (data) => { return LoggingParseVarData_Temperatures(data, 0); }),
 
                      new LoggingVariable("Heated Inv 2 Thermistor Temperature", "228-20",
                          () => { return LoggingGetVarData_CmdStandard(228, new byte[] { 20 }); },
-                         (data) => { return LoggingParseVarData_Standard(data, 0, typeof(UInt16)); }),
+                         (data) => { return LoggingParseVarData_Temperatures(data, 0); }),
 
 
                     new LoggingVariable("PSYNC-IN Frequency", "248-65",
