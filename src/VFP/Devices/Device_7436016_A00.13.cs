@@ -533,6 +533,8 @@ namespace VFP.Devices
       int endIndex = 0;
       logEntries.Clear();
 
+      if (rawEntryData.Count == 0) { return 0; }
+
       do
       {
         // Entries are split at each 0xff byte, searching from startIndex + 1 so the 0xff that
@@ -594,6 +596,8 @@ namespace VFP.Devices
       int startIndex = 0;
       int endIndex = 0;
       logEntries.Clear();
+
+      if (rawEntryData.Count == 0) { return 0; }
 
       do
       {
