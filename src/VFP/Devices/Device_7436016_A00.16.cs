@@ -634,9 +634,9 @@ namespace VFP.Devices
             {
                 data = new byte[cmd.ReceivedDataLength];
             }
-            // The copy length is data.Length, which equals the reply length after a resize and is
-            // larger when the caller's buffer was kept.
-            Array.Copy(cmd.ReceivedData, data, data.Length);
+            // The copy length is the reply length, so only the received bytes are copied even
+            // when the caller's larger buffer was kept.
+            Array.Copy(cmd.ReceivedData, data, cmd.ReceivedDataLength);
             return returnVal;
         }
         // No selector word is written, so the subcommand alone identifies the value, and the reply
