@@ -279,7 +279,7 @@ namespace VFP.Devices
 			int startPos = 0;
 			int endPos = 0;
 			logEntries.Clear();
-			while (true)
+			while (rawData.Count > 0)
 			{
 				// The search starts one past startPos because startPos itself sits on the 0xFF
 				// that opened the current entry; each entry therefore begins with its 0xFF marker
@@ -287,8 +287,7 @@ namespace VFP.Devices
 				// entries of length 3 at 0 and length 2 at 3.
 				endPos = rawData.IndexOf(0xFF, startPos + 1);
 				// IndexOf returns -1 when no further marker exists, so the remainder of the buffer
-				// becomes the final entry. An empty rawData still yields one zero-length entry
-				// here.
+				// becomes the final entry.
 				if (endPos > 0)
 				{
 					logEntries.Add(new DataLogEntry(rawData, startPos, endPos - startPos));
