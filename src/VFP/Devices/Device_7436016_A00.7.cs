@@ -495,9 +495,9 @@ namespace VFP.Devices
         {
             if (this.Snapshot.ContainsKey(SnapshotVars.RealImpedance))
             {
-                // State 1 impedance is read here as a signed 16-bit value in hundredths of an ohm,
+                // State 1 impedance is read here as a signed 32-bit value in hundredths of an ohm,
                 // so raw 5012 gives 50.12.
-                value = ((float)BitConverter.ToInt16(this.Snapshot[SnapshotVars.RealImpedance], 0) / 100);
+                value = ((float)BitConverter.ToInt32(this.Snapshot[SnapshotVars.RealImpedance], 0) / 100);
                 return 0;
             }
             return -1;
@@ -507,7 +507,7 @@ namespace VFP.Devices
         {
             if (this.Snapshot.ContainsKey(SnapshotVars.ReactiveImpedance))
             {
-                value = ((float)BitConverter.ToInt16(this.Snapshot[SnapshotVars.ReactiveImpedance], 0) / 100);
+                value = ((float)BitConverter.ToInt32(this.Snapshot[SnapshotVars.ReactiveImpedance], 0) / 100);
                 return 0;
             }
             return -1;
