@@ -276,7 +276,7 @@ namespace VFP.Devices
 
             // parse into individual logs
             logEntries.Clear();
-            while (true)
+            while (allData.Count > 0)
             {
                 // A 0xFF byte marks the start of each log. The search starts one byte past the
                 // current start so the marker that opens the current log is not found again. Each
@@ -284,7 +284,7 @@ namespace VFP.Devices
                 logSize = allData.IndexOf(0xFF, startIndex + 1);
                 // IndexOf returns -1 when no marker is found, and a found index is always at least
                 // 1 here, so the test tells the two cases apart. The final entry takes the rest of
-                // the buffer. When no data was received, one empty entry is still added.
+                // the buffer.
                 if (logSize > 0)
                 { 
                     logEntries.Add(new Forms.DataLogging.DataLogEntry(allData, startIndex, logSize - startIndex));
@@ -341,7 +341,7 @@ namespace VFP.Devices
 
             // parse into individual logs
             logEntries.Clear();
-            while (true)
+            while (allData.Count > 0)
             {
                 // The same marker split is used as for the internal log: the search starts at
                 // startIndex + 1 so the current 0xFF is skipped, and the last piece runs to the
@@ -820,6 +820,12 @@ namespace VFP.Devices
 
             // The reply echoes the start entry at offset 0 and gives the next entry at offset 4.
             // Log text begins at byte 6. Encoding.Default depends on the code page of the PC.
+            if (cmd.ReceivedDataLength == 2)
+            {
+                nextEntry = BitConverter.ToUInt16(cmd.ReceivedData, 0);
+                entries.Clear();
+                return nextEntry;
+            }
             startEntry = BitConverter.ToUInt16(cmd.ReceivedData, 0);
             nextEntry = BitConverter.ToUInt16(cmd.ReceivedData, 4);
 
