@@ -1285,7 +1285,7 @@ namespace VFP.Devices
             // The list is cleared again before parsing, so entries are rebuilt only from the pages
             // just read.
             logEntries.Clear();
-            while (true)
+            while (bytes.Count > 0)
             {
                 // Splits the concatenated page payloads at each 0xFF byte; each entry starts at
                 // its 0xFF and runs up to the next one. The search starts at lastIndex + 1 so the
@@ -1299,9 +1299,7 @@ namespace VFP.Devices
                 }
                 else
                 {
-                    // The tail after the last delimiter becomes the final entry. When the log
-                    // holds no bytes at all, this still adds one entry of length zero starting at
-                    // index 0.
+                    // The tail after the last delimiter becomes the final entry.
                     logEntries.Add(new DataLogEntry(bytes, lastIndex, bytes.Count - lastIndex));
                     break;
                 }
