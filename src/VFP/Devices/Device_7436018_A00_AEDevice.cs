@@ -283,8 +283,8 @@ namespace VFP.Devices
             byte[] OP = new byte[0];
 
             // Each monitor getter returns 0 with a value, or -1 when the state's snapshot lacks
-            // that variable, leaving value unchanged. Every reading is taken from the first two
-            // bytes of the returned field as a UInt16.
+            // that variable, leaving value unchanged. The power and frequency readings are taken
+            // from the first two bytes of the returned field as a UInt16.
             if (GetStateSnapshotValue(state, SnapshotVars.ForwardPower, out OP))
             {
                 value = BitConverter.ToUInt16(OP, 0);
@@ -373,7 +373,7 @@ namespace VFP.Devices
             {
                 // Impedance is left raw in hundredths of an ohm. The 0.01 scale factor in
                 // SetupMonitorVariables converts it to ohms.
-                value = BitConverter.ToUInt16(OP, 0);
+                value = BitConverter.ToInt32(OP, 0);
 
                 return 0;
             }
@@ -387,7 +387,7 @@ namespace VFP.Devices
 
             if (GetStateSnapshotValue(state, SnapshotVars.ReactiveImpedance, out OP))
             {
-                value = BitConverter.ToUInt16(OP, 0);
+                value = BitConverter.ToInt32(OP, 0);
 
                 // Dont divide by 100 here, will be handled by scale factor
                 return 0;
