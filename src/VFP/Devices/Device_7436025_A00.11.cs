@@ -706,7 +706,7 @@ namespace VFP.Devices
             int previousStartIndex = 0;
             int currentStartIndex = 0;
             logEntries.Clear();
-            while (true)
+            while (messageBuffer.Count > 0)
             {
                 // Each log entry starts with a 255 byte. The search starts one past the current
                 // start, so the entry at index 0 is taken as-is and its own marker is not found
@@ -760,7 +760,7 @@ namespace VFP.Devices
             int previousStartIndex = 0;
             int currentStartIndex = 0;
             logEntries.Clear();
-            while (true)
+            while (messageBuffer.Count > 0)
             {
                 // Same split as the internal log: a 255 byte marks the start of each entry, and
                 // the last entry takes the rest of the buffer.
