@@ -355,7 +355,6 @@ namespace VFP.Devices
                 form.AddTab("IMD", GetIMDTabControl());
 
             form.AddTab("PIN", GetPINTabControl(), false);
-            form.AddTab("Reflected Power", GetReflectedPowerTimerTabControl());
             form.AddTab("Control Loop Gain", GetControlLoopGainTabControl());
             form.AddTab("General", GetGeneralTabControl());
 
