@@ -185,12 +185,11 @@ namespace VFP.Devices
 
             if (err != AECommLibrary.ErrorCodes.ERR_NONE)
                 return err;
-            // The buffer grows only when the reply is longer. When the caller's array is longer
-            // than the reply, the copy still uses data.Length and reads past the received bytes.
+            // The buffer grows only when the reply is longer. Only the received bytes are copied.
             // Trailing bytes in a larger buffer are not cleared.
             if (data.Length < cmd.ReceivedDataLength)
                 data = new byte[cmd.ReceivedDataLength];
-            Array.Copy(cmd.ReceivedData, data, data.Length);
+            Array.Copy(cmd.ReceivedData, data, cmd.ReceivedDataLength);
             return err;
         }
 
@@ -851,7 +850,7 @@ namespace VFP.Devices
             int start = 0;
             int end = 0;
             logEntries.Clear();
-            while (true)
+            while (dataLog.Count > 0)
             {
                 // Entries are split on byte 255, which marks the start of an entry. The search
                 // begins at start + 1 so the marker at the current start is not found again; each
@@ -864,8 +863,6 @@ namespace VFP.Devices
                     logEntries.Add(new VFP.Forms.DataLogging.DataLogEntry(dataLog, start, end - start));
                 else
                 {
-                    // This also runs when the log holds no bytes at all, which adds one entry of
-                    // length zero at offset 0.
                     logEntries.Add(new VFP.Forms.DataLogging.DataLogEntry(dataLog, start, dataLog.Count - start));
                     break;
                 }
