@@ -132,8 +132,8 @@ internal partial class Device_7436029_A00 : AEDevice, IPowerOnOff, IPhaseAngleMo
     }
 
     // The caller's buffer is grown only when it is smaller than the reply. A larger buffer keeps
-    // its length, and the copy then reads data.Length bytes from ReceivedData, past the reported
-    // reply length. A null buffer throws on the Length check.
+    // its length, and the copy then reads only the reported reply length from ReceivedData.
+    // A null buffer throws on the Length check.
     public virtual int GetStatisticsData(ref byte[] data) {
         AEBusCmdData busData = new(0xF8) {
             SubCommand = 0x3C,
@@ -151,7 +151,7 @@ internal partial class Device_7436029_A00 : AEDevice, IPowerOnOff, IPhaseAngleMo
             data = new byte[busData.ReceivedDataLength];
         }
 
-        Array.Copy(busData.ReceivedData, data, data.Length);
+        Array.Copy(busData.ReceivedData, data, busData.ReceivedDataLength);
         return commReturn;
     }
 
