@@ -242,9 +242,8 @@ namespace VFP.Devices
 			stepDirection = (ushort)BitConverter.ToUInt16(payload.ReceivedData, 0);
 			detectionThreshold = (ushort)BitConverter.ToUInt16(payload.ReceivedData, 2);
 			stepSize = (uint)BitConverter.ToUInt32(payload.ReceivedData, 4);
-			// The start frequency is taken from the two bytes at offset 8 and widened into the
-			// uint out value, so at most 65535 can be returned here.
-			startFrequency = (ushort)BitConverter.ToUInt16(payload.ReceivedData, 8);
+			// The start frequency is taken from the four bytes at offset 8.
+			startFrequency = (uint)BitConverter.ToUInt32(payload.ReceivedData, 8);
 
 			return error;
 		}
