@@ -356,7 +356,7 @@ namespace VFP.Devices {
             // both modes.
             this.MonitorVariables.Add(new VFP.Forms.Monitor.MonitorVariable(VFP.Forms.Monitor.MonitorAxis.Left, "DC Power", "Watts", false, 0, 1000, MonitorGetDCPower, Color.Red, 1));
             this.MonitorVariables.Add(new VFP.Forms.Monitor.MonitorVariable(VFP.Forms.Monitor.MonitorAxis.Left, "DC Voltage", "Volts", false, 0, 100, MonitorGetDCVoltage, Color.Orange, 1));
-            this.MonitorVariables.Add(new VFP.Forms.Monitor.MonitorVariable(VFP.Forms.Monitor.MonitorAxis.Left, "DC Current", "Amps", false, 0, 10, MonitorGetDCPower, Color.DarkViolet, .1));
+            this.MonitorVariables.Add(new VFP.Forms.Monitor.MonitorVariable(VFP.Forms.Monitor.MonitorAxis.Left, "DC Current", "Amps", false, 0, 10, MonitorGetDCCurrent, Color.DarkViolet, .1));
         }
 
         public virtual int MonitorGetForwardPower(ref float value)
