@@ -1026,6 +1026,9 @@ namespace VFP.Devices
 
             logEntries.Clear();
 
+            if (logCharacterList.Count == 0)
+                return 0;
+
             while (true)
             {
                 // The search starts one byte past startPosition so the 0xFF that opened the
