@@ -789,16 +789,15 @@ namespace VFP.Devices
                 return err;
             }
 
-            // The caller's buffer is only ever replaced when it is too small for the reply. A
-            // buffer that is already large enough is kept and reused, so its length can stay above
-            // ReceivedDataLength.
-            if (data.Length < cmd.ReceivedDataLength)
+            // The caller's buffer is replaced whenever its length differs from the reply. A
+            // buffer of exactly the reply length is kept and reused.
+            if (data.Length != cmd.ReceivedDataLength)
             {
                 data = new byte[cmd.ReceivedDataLength];
             }
-            // The number of bytes copied follows the length of data, not the reply length. When
-            // the buffer was just reallocated, the two lengths are equal.
-            Array.Copy(cmd.ReceivedData, data, data.Length);
+            // The number of bytes copied follows the reply length, which now equals the length
+            // of data.
+            Array.Copy(cmd.ReceivedData, data, cmd.ReceivedDataLength);
 
             return err;
         }
