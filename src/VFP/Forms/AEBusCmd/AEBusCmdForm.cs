@@ -109,14 +109,14 @@ namespace VFP.Forms.AEBusCmd
 
             if (ReadByteFormatComboBox.SelectedIndex == 1)
             {
-                for (int j = 0; j < cmd.ReceivedDataLength; j++)
+                for (int j = 0; cmd.ReceivedData != null && j < cmd.ReceivedDataLength; j++)
                 {
                     ReadDataTextBox.AppendText(String.Format("{0:X2} ", cmd.ReceivedData[j]));
                 }
             }
             else
             {
-                for (int j = 0; j < cmd.ReceivedDataLength; j++)
+                for (int j = 0; cmd.ReceivedData != null && j < cmd.ReceivedDataLength; j++)
                 {
                     ReadDataTextBox.AppendText(String.Format("{0} ", cmd.ReceivedData[j]));
                 }
