@@ -344,6 +344,31 @@ namespace VFP.Tests
                 List<byte> commands = Commands();
                 Assert.True(commands.IndexOf(2) < commands.IndexOf(1));
                 Assert.True(Until(() => Get<Button>(form, "RunStopButton").Text == "Run"));
+
+                // A script that ended on its own runs again from the Run button.
+                lock (sent) sent.Clear();
+                Get<Button>(form, "RunStopButton").PerformClick();
+                Assert.True(Until(() => Commands().Contains(1)));
+            }
+        }
+
+        [Fact]
+        public void AutoRunStartsAtStepZeroAfterTheOnlyStepIsReplaced()
+        {
+            using (AutoRunForm form = new AutoRunForm((IAutoRun)device))
+            {
+                form.Show();
+                DataGridView script = Get<DataGridView>(form, "AutoRunScriptDataGridView");
+                script.Rows[0].Selected = true;
+                Get<Button>(form, "DeleteStepButton").PerformClick();
+                Get<Button>(form, "AddStepButton").PerformClick();
+                script.Rows[0].Cells[1].Value = "ON";
+                Get<NumericUpDown>(form, "StepTimerNumUpDown").Value = 10;
+
+                Assert.Equal(0m, Get<NumericUpDown>(form, "StartStepNumUpDown").Value);
+                Get<Button>(form, "RunStopButton").PerformClick();
+                Assert.True(Until(() => Commands().Contains(2)));
+                Assert.True(Until(() => Get<Button>(form, "RunStopButton").Text == "Run"));
             }
         }
 

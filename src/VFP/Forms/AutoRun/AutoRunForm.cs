@@ -91,7 +91,7 @@ namespace VFP.Forms.AutoRun
       this.StartStepNumUpDown.Enabled = false;
       this.AddStepButton.Enabled = false;
       this.ClearScriptButton.Enabled = false;
-      this.LoadScriptButton.Enabled = true;
+      this.LoadScriptButton.Enabled = false;
       this.AutoRunScriptDataGridView.Enabled = false;
       this.MoveUpButton.Enabled = false;
       this.MoveDownButton.Enabled = false;
@@ -209,6 +209,7 @@ namespace VFP.Forms.AutoRun
 
     protected virtual void AutoRunThreadStopped()
     {
+      this.autoRunThreadFlag = false;
       this.StepTimerNumUpDown.Enabled = true;
       this.StartStepNumUpDown.Enabled = true;
       this.AddStepButton.Enabled = true;
@@ -218,6 +219,7 @@ namespace VFP.Forms.AutoRun
       this.MoveUpButton.Enabled = true;
       this.MoveDownButton.Enabled = true;
       this.RunStopButton.Text = "Run";
+      this.SetScriptEditButtonsEnabled();
     }
 
     #endregion
@@ -301,15 +303,15 @@ namespace VFP.Forms.AutoRun
 
     private void AutoRunScriptDataGridView_RowsAdded(object sender, DataGridViewRowsAddedEventArgs e)
     {
-      // Start step is capped at the last row index; with no rows the maximum becomes -1.
-      this.StartStepNumUpDown.Maximum = this.AutoRunScriptDataGridView.RowCount - 1;
+      // Start step is capped at the last row index; with no rows the maximum stays 0.
+      this.StartStepNumUpDown.Maximum = Math.Max(0, this.AutoRunScriptDataGridView.RowCount - 1);
       this.NumberRows();
       this.SetScriptEditButtonsEnabled();
     }
 
     private void AutoRunScriptDataGridView_RowsRemoved(object sender, DataGridViewRowsRemovedEventArgs e)
     {
-      this.StartStepNumUpDown.Maximum = this.AutoRunScriptDataGridView.RowCount - 1;
+      this.StartStepNumUpDown.Maximum = Math.Max(0, this.AutoRunScriptDataGridView.RowCount - 1);
       this.NumberRows();
       this.SetScriptEditButtonsEnabled();
     }
@@ -433,10 +435,10 @@ namespace VFP.Forms.AutoRun
               this.AutoRunScriptDataGridView.Rows[row].Cells[1].Value = elements[0];
             }
 
-            ushort value;
-            if (ushort.TryParse(elements[1], out value))
+            decimal value;
+            if (decimal.TryParse(elements[1], out value))
             {
-              this.AutoRunScriptDataGridView.Rows[row].Cells[2].Value = (decimal)value;
+              this.AutoRunScriptDataGridView.Rows[row].Cells[2].Value = value;
             }
 
             // The comment is the text between the first and last quote on the line; a line with
