@@ -649,8 +649,8 @@ namespace VFP.Devices
                 data = new byte[cmd.ReceivedDataLength];
             }
 
-            // Copies data.Length bytes from ReceivedData into the buffer.
-            Array.Copy(cmd.ReceivedData, data, data.Length);
+            // Copies ReceivedDataLength bytes from ReceivedData into the buffer.
+            Array.Copy(cmd.ReceivedData, data, cmd.ReceivedDataLength);
 
             return rtn;
         }

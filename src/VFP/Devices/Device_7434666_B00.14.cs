@@ -354,9 +354,8 @@ namespace VFP.Devices
             {
                 data = new byte[cmd.ReceivedDataLength];
             }
-            // Copies data.Length bytes, not ReceivedDataLength, so this relies on ReceivedData
-            // holding at least as many bytes as the caller's buffer.
-            Array.Copy(cmd.ReceivedData, data, data.Length);
+            // Copies ReceivedDataLength bytes, not data.Length, so only the reply is read.
+            Array.Copy(cmd.ReceivedData, data, cmd.ReceivedDataLength);
             return resp;
         }
 

@@ -770,12 +770,9 @@ namespace VFP.Devices
             if (rtn != 0) return rtn;
 
             // The buffer is reallocated only when it is too small. A caller's larger buffer is
-            // kept at its own length, and the copy below then takes data.Length bytes from
-            // ReceivedData.
+            // kept at its own length, and the copy below takes only the reply's bytes.
             if (data.Length < cmd.ReceivedDataLength) data = new byte[cmd.ReceivedDataLength];
-            // Copies data.Length bytes, not ReceivedDataLength, so the size of the returned array
-            // sets how much of the reply is read.
-            System.Array.Copy(cmd.ReceivedData, data, data.Length);
+            System.Array.Copy(cmd.ReceivedData, data, cmd.ReceivedDataLength);
 
             return rtn;
         }

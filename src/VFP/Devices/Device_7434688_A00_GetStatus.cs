@@ -601,9 +601,8 @@ namespace VFP.Devices
                 {
                     data = new Byte[transCmd.ReceivedDataLength];
                 }
-                // Copies data.Length bytes, not ReceivedDataLength; ReceivedData must be at least
-                // as long as the caller's buffer or Array.Copy throws.
-                Array.Copy(transCmd.ReceivedData, data, data.Length);
+                // Copies ReceivedDataLength bytes, not data.Length, so only the reply is read.
+                Array.Copy(transCmd.ReceivedData, data, transCmd.ReceivedDataLength);
             }
 
             return res;

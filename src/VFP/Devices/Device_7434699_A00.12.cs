@@ -945,11 +945,11 @@ namespace VFP.Devices
             return result;
 
         // The caller's buffer is reused when it is large enough and replaced only when it is too
-        // small. When it is larger, the full data.Length is copied, so the tail holds whatever
-        // ReceivedData contains beyond the reply rather than zeros.
+        // small. When it is larger, only the reply's bytes are copied and its tail keeps its old
+        // contents.
         if (data.Length < cmdData.ReceivedDataLength)
             data = new byte[cmdData.ReceivedDataLength];
-        Array.Copy(cmdData.ReceivedData, data, data.Length);
+        Array.Copy(cmdData.ReceivedData, data, cmdData.ReceivedDataLength);
 
         return result;
     }

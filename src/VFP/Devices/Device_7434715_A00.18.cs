@@ -361,14 +361,12 @@ namespace VFP.Devices
                 return error;
 
             // The caller's buffer is grown only when it is too small, never shrunk. A larger
-            // buffer is kept, so its trailing bytes beyond the reply are copied from ReceivedData
-            // as well.
+            // buffer is kept, and its trailing bytes beyond the reply are left as they were.
             if (data.Length < cmd.ReceivedDataLength)
                 data = new byte[cmd.ReceivedDataLength];
 
-            // Copies data.Length bytes, not ReceivedDataLength. This relies on ReceivedData being
-            // at least as long as a buffer the caller passed in.
-            Array.Copy(cmd.ReceivedData, data, data.Length);
+            // Copies ReceivedDataLength bytes, not data.Length, so only the reply is read.
+            Array.Copy(cmd.ReceivedData, data, cmd.ReceivedDataLength);
             return error;
         }
 

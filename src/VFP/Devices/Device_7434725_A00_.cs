@@ -665,10 +665,9 @@ namespace VFP.Devices
                 {
                     data = new byte[cmdData.ReceivedDataLength];
                 }
-                // Copies data.Length bytes, which equals the reply length only when the buffer was
-                // just allocated. A buffer longer than the reply makes Array.Copy read past the
-                // received bytes unless ReceivedData is at least that long.
-                Array.Copy(cmdData.ReceivedData, data, data.Length);
+                // Copies ReceivedDataLength bytes, so a buffer longer than the reply gets only the
+                // received bytes.
+                Array.Copy(cmdData.ReceivedData, data, cmdData.ReceivedDataLength);
             }
             return ret;
         }

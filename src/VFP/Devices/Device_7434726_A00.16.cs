@@ -1114,15 +1114,14 @@ namespace VFP.Devices
             }
 
             // The caller's buffer grows only when it is too short and is never shrunk. An
-            // oversized buffer keeps its extra tail bytes, and Array.Copy then copies data.Length
-            // bytes, which throws if that exceeds ReceivedData. The caller must pass a non-null
-            // array.
+            // oversized buffer keeps its extra tail bytes, and Array.Copy copies only the reply.
+            // The caller must pass a non-null array.
             if (data.Length < retdata.ReceivedDataLength)
             {
                 data = new byte[retdata.ReceivedDataLength];
             }
 
-            Array.Copy(retdata.ReceivedData, data, data.Length);
+            Array.Copy(retdata.ReceivedData, data, retdata.ReceivedDataLength);
 
             return ret;
         }

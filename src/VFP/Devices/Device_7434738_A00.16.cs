@@ -909,16 +909,16 @@ namespace VFP.Devices
                 return error;
             
             // Grows the caller's buffer only when it is shorter than the reply; a longer buffer is
-            // reused as is, so the copy below always fills all of data.Length and bytes past the
-            // reply come from ReceivedData rather than being cleared. A null data throws here, so
-            // callers must pass an array, even an empty one.
+            // reused as is, so the copy below fills only the reply's length and bytes past the
+            // reply are left as they were. A null data throws here, so callers must pass an
+            // array, even an empty one.
             if (data.Length < acmdData.ReceivedDataLength)
 				        data = new byte[acmdData.ReceivedDataLength];
             
-            // Copies data.Length bytes from the start of the reply. Example: with a 16-byte buffer
-            // and a 40-byte reply, data becomes 40 bytes long and gets all 40; with a 64-byte
-            // buffer and a 40-byte reply, all 64 bytes are copied from ReceivedData.
-            Array.Copy(acmdData.ReceivedData, data, data.Length);
+            // Copies the whole reply. Example: with a 16-byte buffer and a 40-byte reply, data
+            // becomes 40 bytes long and gets all 40; with a 64-byte buffer and a 40-byte reply,
+            // the first 40 bytes are copied from ReceivedData.
+            Array.Copy(acmdData.ReceivedData, data, acmdData.ReceivedDataLength);
 
             return error;
         }

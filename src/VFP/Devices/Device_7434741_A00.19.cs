@@ -752,15 +752,14 @@ namespace VFP.Devices
             int status = Comm.Execute(cmd, true);
             if (status == 0)
             {
-                // When the caller's array is larger than the reply, the copy still uses
-                // data.Length, so it reads past ReceivedDataLength into whatever ReceivedData
-                // holds beyond it.
+                // When the caller's array is larger than the reply, only the reply's bytes are
+                // copied.
                 if (data.Length < cmd.ReceivedDataLength)
                 {
                     data = new byte[cmd.ReceivedDataLength];
                 }
 
-                Array.Copy(cmd.ReceivedData, data, data.Length);
+                Array.Copy(cmd.ReceivedData, data, cmd.ReceivedDataLength);
             }
 
             return status;

@@ -220,12 +220,9 @@ namespace VFP.Devices
             if (iResult != 0) return iResult;
 
             // The buffer is only grown, never shrunk. A caller array longer than the reply keeps
-            // its size, so the copy below reads data.Length bytes from ReceivedData and relies on
-            // ReceivedData being at least that long.
+            // its size, and the copy below fills only its first ReceivedDataLength bytes.
             if (data.Length < command.ReceivedDataLength) data = new byte[command.ReceivedDataLength];
-            // When the buffer was reallocated, the whole reply is copied. Otherwise the copy
-            // length is the caller's array length, not ReceivedDataLength.
-            Array.Copy(command.ReceivedData, data, data.Length);
+            Array.Copy(command.ReceivedData, data, command.ReceivedDataLength);
 
             return iResult;
         }

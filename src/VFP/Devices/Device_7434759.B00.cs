@@ -204,7 +204,7 @@ namespace VFP.Devices
 
 			if (data.Length < cmdData.ReceivedDataLength)
 				data = new byte[cmdData.ReceivedDataLength];
-			Array.Copy(cmdData.ReceivedData, data, data.Length);
+			Array.Copy(cmdData.ReceivedData, data, cmdData.ReceivedDataLength);
 			return response;
 		}
 

@@ -913,7 +913,7 @@ namespace VFP.Devices
             {
                 data = new byte[cmd.ReceivedDataLength];
             }
-            Array.Copy(cmd.ReceivedData, data, data.Length);
+            Array.Copy(cmd.ReceivedData, data, cmd.ReceivedDataLength);
             return retVal;
         }
 

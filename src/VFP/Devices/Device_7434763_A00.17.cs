@@ -308,9 +308,9 @@ namespace VFP.Devices
             {
                 data = new byte[cmd.ReceivedDataLength];
             }
-            // Copies data.Length bytes, so when the caller's buffer is longer than the reply the
-            // copy reads past the received length; the received array must be at least that long.
-            Array.Copy(cmd.ReceivedData, data, data.Length);
+            // Copies ReceivedDataLength bytes, so a caller's buffer longer than the reply gets only
+            // the received bytes.
+            Array.Copy(cmd.ReceivedData, data, cmd.ReceivedDataLength);
             return retval;
         }
 

@@ -348,10 +348,9 @@ namespace VFP.Devices
                 // when the reply is longer.
                 if (data.Length < cmdData.ReceivedDataLength)
                     data = new byte[cmdData.ReceivedDataLength];
-                // The copy length is data.Length, not the reply length. A caller buffer larger
-                // than the reply therefore copies past ReceivedDataLength and depends on how large
-                // ReceivedData itself is.
-                Array.Copy(cmdData.ReceivedData, data, data.Length);
+                // The copy length is the reply length, not data.Length, so a caller buffer larger
+                // than the reply gets only the received bytes.
+                Array.Copy(cmdData.ReceivedData, data, cmdData.ReceivedDataLength);
             }
             return status;
         }

@@ -918,9 +918,9 @@ namespace VFP.Devices
 
             if (data.Length < commandData.ReceivedDataLength)
                 data = new byte[commandData.ReceivedDataLength];
-            // The copy length is data.Length, not the reply length. When the caller's buffer is
-            // longer than ReceivedData, this copy throws.
-            Array.Copy(commandData.ReceivedData, data, data.Length);
+            // The copy length is the reply length, not data.Length, so a caller's buffer longer
+            // than the reply gets only the received bytes.
+            Array.Copy(commandData.ReceivedData, data, commandData.ReceivedDataLength);
 
             return status;
         }
