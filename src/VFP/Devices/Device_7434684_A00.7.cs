@@ -244,10 +244,10 @@ namespace VFP.Devices
             {
                 if (Features.HALO)
                 {
-                    // With HALO, 4-byte words at offsets 0x00..0x2C and 0x40..0x68 are read as
+                    // With HALO, 4-byte words at offsets 0x00..0x2C and 0x40..0x6C are read as
                     // tenths and divided by 10; all other offsets, and every word without HALO,
                     // are logged as raw Int32. Example: raw 12345 at offset 0x10 logs as 1234.5.
-                    if (i <= 0x2C || (i >= 0x40 && i < 0x6C))
+                    if (i <= 0x2C || (i >= 0x40 && i <= 0x6C))
                     {
                         values.Add((((decimal)BitConverter.ToInt32(statisticsData, i)) / 10).ToString());
                         continue;

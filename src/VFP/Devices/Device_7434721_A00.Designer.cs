@@ -151,7 +151,7 @@ namespace VFP.Devices
 
             for (int i = 0; i < data.Length; i += 4)
             {
-                if (Features.HALO && ((i <= 44) || ((i >= 64) && (i < 108))))
+                if (Features.HALO && ((i <= 44) || ((i >= 80) && (i < 128))))
                 {
                     values.Add((Convert.ToDecimal(BitConverter.ToInt32(data, i)) / 10).ToString());
                 }
