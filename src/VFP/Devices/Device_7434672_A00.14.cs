@@ -562,11 +562,11 @@ namespace VFP.Devices
             }
             // The reply is packed as a 16-bit step direction at offset 0, a 16-bit threshold at
             // offset 2, a 32-bit step size at offsets 4 to 7, and the start frequency at offset 8.
-            // The reply must hold at least 10 bytes, or BitConverter throws.
+            // The reply must hold at least 12 bytes, or BitConverter throws.
             stepDirection = BitConverter.ToUInt16(configignitionparams.ReceivedData, 0);
             detectionThreshold = BitConverter.ToUInt16(configignitionparams.ReceivedData, 2);
             stepSize = BitConverter.ToUInt32(configignitionparams.ReceivedData, 4);
-            startFrequency = BitConverter.ToUInt16(configignitionparams.ReceivedData, 8);        
+            startFrequency = BitConverter.ToUInt32(configignitionparams.ReceivedData, 8);        
             return error;
         }
 

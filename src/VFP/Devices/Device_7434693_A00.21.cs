@@ -593,11 +593,11 @@ namespace VFP.Devices
 
             // Reply layout: step direction at offset 0 (2 bytes), detection threshold at offset 2
             // (2 bytes), step size at offset 4 (4 bytes), and start frequency read from offset 8
-            // as 2 bytes.
+            // as 4 bytes.
             stepDirection      = BitConverter.ToUInt16(tmp.ReceivedData, 0);
             detectionThreshold = BitConverter.ToUInt16(tmp.ReceivedData, 2);
             stepSize           = BitConverter.ToUInt32(tmp.ReceivedData, 4);
-            startFrequency     = BitConverter.ToUInt16(tmp.ReceivedData, 8);
+            startFrequency     = BitConverter.ToUInt32(tmp.ReceivedData, 8);
 
             return ret;
         }

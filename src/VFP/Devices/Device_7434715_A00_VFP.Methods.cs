@@ -678,13 +678,10 @@ namespace VFP.Devices
             // the offsets 0, 2 and 4 must stay in step with that layout.
             stepDirection = System.BitConverter.ToUInt16(cmd.ReceivedData, 0);
             detectionThreshold = System.BitConverter.ToUInt16(cmd.ReceivedData, 2);
-            // Step size is a 32-bit value at offsets 4 to 7, so the reply must be at least 10
+            // Step size is a 32-bit value at offsets 4 to 7, so the reply must be at least 12
             // bytes for this and the next read to succeed.
             stepSize = System.BitConverter.ToUInt32(cmd.ReceivedData, 4);
-            // Start frequency is read as a 16-bit value at offset 8, although the parameter is a
-            // uint; only bytes 8 and 9 of the reply are used, so a value above 65535 cannot come
-            // back through this call.
-            startFrequency = System.BitConverter.ToUInt16(cmd.ReceivedData, 8);
+            startFrequency = System.BitConverter.ToUInt32(cmd.ReceivedData, 8);
 
             return error;
         }//_____________________________________________________________________________

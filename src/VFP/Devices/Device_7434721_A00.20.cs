@@ -378,7 +378,7 @@ namespace VFP.Devices
                 stepDirection = BitConverter.ToUInt16(cmd.ReceivedData, 0);
                 detectionThreshold = BitConverter.ToUInt16(cmd.ReceivedData, 2);
                 stepSize = BitConverter.ToUInt32(cmd.ReceivedData, 4);
-                startFrequency = BitConverter.ToUInt16(cmd.ReceivedData, 8);
+                startFrequency = BitConverter.ToUInt32(cmd.ReceivedData, 8);
             }
             return status;
         }

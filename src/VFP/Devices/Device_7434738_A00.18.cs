@@ -189,10 +189,10 @@ namespace VFP.Devices
             stepDirection = System.BitConverter.ToUInt16(cmd.ReceivedData, 0);
             detectionThreshold = System.BitConverter.ToUInt16(cmd.ReceivedData, 2);
             stepSize = System.BitConverter.ToUInt32(cmd.ReceivedData, 4);
-            // The start frequency is decoded as a 16-bit value at offset 8 and widened into the
-            // uint. Only bytes 8 and 9 are read, so the reply must be at least 10 bytes long: 2
-            // for direction, 2 for threshold, 4 for step size and 2 for the start frequency.
-            startFrequency = System.BitConverter.ToUInt16(cmd.ReceivedData, 8);
+            // The start frequency is decoded as a 32-bit value at offset 8, so the reply must be
+            // at least 12 bytes long: 2 for direction, 2 for threshold, 4 for step size and 4 for
+            // the start frequency.
+            startFrequency = System.BitConverter.ToUInt32(cmd.ReceivedData, 8);
             return rc;
         }
         // No payload is written, so the device answers with its single tune delay mode.

@@ -181,9 +181,7 @@ namespace VFP.Devices
 			stepDirection = BitConverter.ToUInt16(data.ReceivedData, 0);
 			detectionThreshold = BitConverter.ToUInt16(data.ReceivedData, 2);
 			stepSize = BitConverter.ToUInt32(data.ReceivedData, 4);
-			// The start frequency is read as 16 bits from offset 8, even though the ref parameter
-			// is a uint. Only bytes 8-9 of the reply are used.
-			startFrequency = BitConverter.ToUInt16(data.ReceivedData, 8);
+			startFrequency = BitConverter.ToUInt32(data.ReceivedData, 8);
 
 			return result;
 		}

@@ -136,9 +136,7 @@ namespace VFP.Devices
 				stepDirection = BitConverter.ToUInt16(cmdData.ReceivedData, 0);
 				detectionThreshold = BitConverter.ToUInt16(cmdData.ReceivedData, 2);
 				stepSize = BitConverter.ToUInt32(cmdData.ReceivedData, 4);
-				// The start frequency is taken from only the two bytes at offset 8, although the
-				// output is a uint; values above 65535 cannot come through this read.
-				startFrequency = BitConverter.ToUInt16(cmdData.ReceivedData, 8);
+				startFrequency = BitConverter.ToUInt32(cmdData.ReceivedData, 8);
 			}
 			return retVal;
 		}
