@@ -210,9 +210,7 @@ namespace VFP.Devices
             int err = Comm.Execute(cmd, true);
             if (err != 0)
                 return err;
-            // The minimum is set as 32 bits but read back from only 16 bits, so a value above
-            // 65535 does not survive a round trip. The maximum below behaves the same way.
-            minimum = BitConverter.ToUInt16(cmd.ReceivedData, 0);
+            minimum = BitConverter.ToUInt32(cmd.ReceivedData, 0);
             return err;
         }
 
@@ -224,7 +222,7 @@ namespace VFP.Devices
             int err = Comm.Execute(cmd, true);
             if (err != 0)
                 return err;
-            maximum = BitConverter.ToUInt16(cmd.ReceivedData, 0);
+            maximum = BitConverter.ToUInt32(cmd.ReceivedData, 0);
             return err;
         }
 

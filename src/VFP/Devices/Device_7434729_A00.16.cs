@@ -1119,10 +1119,7 @@ namespace VFP.Devices
 
             if (error == 0)
             {
-                // Only two bytes are decoded, as a ushort, and widened into the uint output, so
-                // values above 65535 cannot appear here. The other fast-ignition reads under
-                // subcommand 76 decode four bytes.
-                minimum = BitConverter.ToUInt16(BusCmd.ReceivedData, 0);
+                minimum = BitConverter.ToUInt32(BusCmd.ReceivedData, 0);
             }
 
             return error;
@@ -1138,9 +1135,7 @@ namespace VFP.Devices
 
             if (error == 0)
             {
-                // Decoded as a ushort like the minimum, so the maximum is limited to 0-65535 even
-                // though the output is a uint.
-                maximum = BitConverter.ToUInt16(BusCmd.ReceivedData, 0);
+                maximum = BitConverter.ToUInt32(BusCmd.ReceivedData, 0);
             }
 
             return error;

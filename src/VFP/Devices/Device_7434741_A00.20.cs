@@ -515,9 +515,7 @@ namespace VFP.Devices
             int status = Comm.Execute(cmd, true);
             if (status != 0)
                 return status;
-            // Only the first two bytes are read here, so the stored value is always 0 to 65535
-            // even though the parameter is a uint.
-            minimum = System.BitConverter.ToUInt16(cmd.ReceivedData, 0);
+            minimum = System.BitConverter.ToUInt32(cmd.ReceivedData, 0);
             return status;
         }
         /// <summary>
@@ -545,8 +543,7 @@ namespace VFP.Devices
             int status = Comm.Execute(cmd, true);
             if (status != 0)
                 return status;
-            // As with the step minimum, only two bytes are read, giving 0 to 65535 Hz.
-            maximum = System.BitConverter.ToUInt16(cmd.ReceivedData, 0);
+            maximum = System.BitConverter.ToUInt32(cmd.ReceivedData, 0);
             return status;
         }
         /// <summary>

@@ -332,8 +332,7 @@ namespace VFP.Devices
             time = BitConverter.ToUInt32(data.ReceivedData, 0);
             return error;
         }
-        // Selectors 4 and 5 of subcommand 0x4C return the step bounds. Only two bytes are read
-        // here and widened to uint, so the upper 16 bits of the result are always 0.
+        // Selectors 4 and 5 of subcommand 0x4C return the step bounds.
         public virtual int GetFastIgnitionStepMinimum(ref uint minimum)
         {
             AEBusCmdData data = new AEBusCmdData(0xF8);
@@ -344,9 +343,7 @@ namespace VFP.Devices
             {
                 return error;
             }
-            // Reads a 16-bit value into a 32-bit output. A device reply of 0x1234 gives 4660 here,
-            // whatever the reply holds past byte 1.
-            minimum = BitConverter.ToUInt16(data.ReceivedData, 0);
+            minimum = BitConverter.ToUInt32(data.ReceivedData, 0);
             return error;
         }
         public virtual int GetFastIgnitionStepMaximum(ref uint maximum)
@@ -359,7 +356,7 @@ namespace VFP.Devices
             {
                 return error;
             }
-            maximum = BitConverter.ToUInt16(data.ReceivedData, 0);
+            maximum = BitConverter.ToUInt32(data.ReceivedData, 0);
             return error;
         }
         // Subcommand 0x4D takes no selector and returns three 16-bit delays in order: minimum at
