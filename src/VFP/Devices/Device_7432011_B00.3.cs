@@ -234,8 +234,8 @@ namespace VFP.Devices
         {
             try
             {
-                // This reads the impedance as a 32-bit value, but the monitor plots read the same
-                // snapshot entries as 16-bit values.
+                // This reads the impedance as a 32-bit value, as the monitor plots read the same
+                // snapshot entries.
                 real = BitConverter.ToInt32(Snapshot[SnapshotVars.RealImpedance], 0) / 100f;
                 imaginary = BitConverter.ToInt32(Snapshot[SnapshotVars.ReactiveImpedance], 0) / 100f;
                 return 0;
@@ -345,9 +345,9 @@ namespace VFP.Devices
         {
             if (Snapshot.ContainsKey(SnapshotVars.RealImpedance))
             {
-                // The impedance is read as signed 16-bit hundredths, so a raw -250 is shown as
+                // The impedance is read as signed 32-bit hundredths, so a raw -250 is shown as
                 // -2.5 ohms.
-                value = BitConverter.ToInt16(Snapshot[SnapshotVars.RealImpedance], 0) / 100f;
+                value = BitConverter.ToInt32(Snapshot[SnapshotVars.RealImpedance], 0) / 100f;
                 return 0;
             }
             else
@@ -358,7 +358,7 @@ namespace VFP.Devices
         {
             if (Snapshot.ContainsKey(SnapshotVars.ReactiveImpedance))
             {
-                value = BitConverter.ToInt16(Snapshot[SnapshotVars.ReactiveImpedance], 0) / 100f;
+                value = BitConverter.ToInt32(Snapshot[SnapshotVars.ReactiveImpedance], 0) / 100f;
                 return 0;
             }
             else

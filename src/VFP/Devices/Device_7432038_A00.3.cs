@@ -325,9 +325,9 @@ namespace VFP.Devices
 		{
 			if (Snapshot.ContainsKey(SnapshotVars.RealImpedance))
 			{
-				// Only the low 16 bits are read here, unlike the 32-bit read used for the Smith
+				// All 32 bits are read here, like the 32-bit read used for the Smith
 				// chart and the logging of the same impedance.
-				value = (float)BitConverter.ToInt16(Snapshot[SnapshotVars.RealImpedance], 0) / 100;
+				value = (float)BitConverter.ToInt32(Snapshot[SnapshotVars.RealImpedance], 0) / 100;
 
 				return 0;
 			}
@@ -338,7 +338,7 @@ namespace VFP.Devices
 		{
 			if (Snapshot.ContainsKey(SnapshotVars.ReactiveImpedance))
 			{
-				value = (float)BitConverter.ToInt16(Snapshot[SnapshotVars.ReactiveImpedance], 0) / 100;
+				value = (float)BitConverter.ToInt32(Snapshot[SnapshotVars.ReactiveImpedance], 0) / 100;
 
 				return 0;
 			}

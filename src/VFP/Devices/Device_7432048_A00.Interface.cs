@@ -409,10 +409,9 @@ namespace VFP.Devices
 			// Get Real Impedance from Snapshot
 			if (Snapshot.ContainsKey(SnapshotVars.RealImpedance))
 			{
-				// Only the low two bytes are read as Int16, while the Smith chart and logging read
-				// the same entry as Int32. A raw 12345 gives 123.45 ohms here, but a value outside
-				// the Int16 range gives a different result here than in those two readers.
-				value = BitConverter.ToInt16(Snapshot[SnapshotVars.RealImpedance], 0) / 100.0f;
+				// Read as Int32, like the Smith chart and logging read the same entry. A raw 12345
+				// gives 123.45 ohms.
+				value = BitConverter.ToInt32(Snapshot[SnapshotVars.RealImpedance], 0) / 100.0f;
 				return 0;
 			}
 			else
@@ -431,9 +430,9 @@ namespace VFP.Devices
 			// Get Reactive Impedance from Snapshot
 			if (Snapshot.ContainsKey(SnapshotVars.ReactiveImpedance))
 			{
-				// Reads the entry as Int16 scaled by 1/100, the same as real impedance above. A
+				// Reads the entry as Int32 scaled by 1/100, the same as real impedance above. A
 				// raw -2500 gives -25.00 ohms.
-				value = BitConverter.ToInt16(Snapshot[SnapshotVars.ReactiveImpedance], 0) / 100.0f;
+				value = BitConverter.ToInt32(Snapshot[SnapshotVars.ReactiveImpedance], 0) / 100.0f;
 				return 0;
 			}
 			else

@@ -382,9 +382,9 @@ namespace VFP.Devices
         {
             if (Snapshot.ContainsKey(SnapshotVars.RealImpedance))
             {
-                // This reads only 16 bits, while the Smith chart and the logging parser read the
-                // same entry as 32 bits. Both are divided by 100 to get ohms.
-                value = BitConverter.ToInt16(Snapshot[SnapshotVars.RealImpedance], 0)/100f;
+                // This reads 32 bits, as the Smith chart and the logging parser read the
+                // same entry. Both are divided by 100 to get ohms.
+                value = BitConverter.ToInt32(Snapshot[SnapshotVars.RealImpedance], 0)/100f;
                 return 0;
             }
             return -1;
@@ -393,7 +393,7 @@ namespace VFP.Devices
         {
             if (Snapshot.ContainsKey(SnapshotVars.ReactiveImpedance))
             {
-                value = BitConverter.ToInt16(Snapshot[SnapshotVars.ReactiveImpedance], 0) / 100f;
+                value = BitConverter.ToInt32(Snapshot[SnapshotVars.ReactiveImpedance], 0) / 100f;
                 return 0;
             }
             return -1;

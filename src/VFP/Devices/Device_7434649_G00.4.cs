@@ -192,8 +192,8 @@ namespace VFP.Devices
 		{
 			try
 			{
-				// Impedance is read here as Int32 at offset 0, while the monitor getters read the
-				// same snapshot entries as Int16. Any missing key or short array lands in the
+				// Impedance is read here as Int32 at offset 0, as the monitor getters read the
+				// same snapshot entries. Any missing key or short array lands in the
 				// catch and returns -1.
 				real = BitConverter.ToInt32(Snapshot[SnapshotVars.RealImpedance], 0) / 100.0f;
 				imaginary = BitConverter.ToInt32(Snapshot[SnapshotVars.ReactiveImpedance], 0) / 100.0f;
@@ -300,9 +300,9 @@ namespace VFP.Devices
 		{
 			if (Snapshot.ContainsKey(SnapshotVars.RealImpedance))
 			{
-				// Only the low 16 bits are read as signed hundredths of an ohm; e.g. raw 2500
+				// The 32 bits are read as signed hundredths of an ohm; e.g. raw 2500
 				// plots as 25.00 ohms.
-				value = (float)BitConverter.ToInt16(Snapshot[SnapshotVars.RealImpedance], 0) / 100.0f;
+				value = (float)BitConverter.ToInt32(Snapshot[SnapshotVars.RealImpedance], 0) / 100.0f;
 				return AEBusCommStatus.OK;
 			}
 			return -1;
@@ -312,7 +312,7 @@ namespace VFP.Devices
 		{
 			if (Snapshot.ContainsKey(SnapshotVars.ReactiveImpedance))
 			{
-				value = (float)BitConverter.ToInt16(Snapshot[SnapshotVars.ReactiveImpedance], 0) / 100.0f;
+				value = (float)BitConverter.ToInt32(Snapshot[SnapshotVars.ReactiveImpedance], 0) / 100.0f;
 				return AEBusCommStatus.OK;
 			}
 			return -1;

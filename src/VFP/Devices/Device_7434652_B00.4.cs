@@ -301,9 +301,9 @@ namespace VFP.Devices {
 
         public virtual int MonitorGetRealImpedance(ref float value) {
             if(Snapshot.ContainsKey(SnapshotVars.RealImpedance)) {
-                // Monitor impedance is read as a 16-bit value, while the Smith chart and logging
-                // read 32-bit values from the same keys; only the low two bytes are used here.
-                value = BitConverter.ToInt16(Snapshot[SnapshotVars.RealImpedance], 0) / 100.0f;
+                // Monitor impedance is read as a 32-bit value, as the Smith chart and logging
+                // read 32-bit values from the same keys.
+                value = BitConverter.ToInt32(Snapshot[SnapshotVars.RealImpedance], 0) / 100.0f;
                 return 0;
             }
             return -1;
@@ -311,7 +311,7 @@ namespace VFP.Devices {
 
         public virtual int MonitorGetReactiveImpedance(ref float value) {
             if(Snapshot.ContainsKey(SnapshotVars.ReactiveImpedance)) {
-                value = BitConverter.ToInt16(Snapshot[SnapshotVars.ReactiveImpedance], 0) / 100.0f;
+                value = BitConverter.ToInt32(Snapshot[SnapshotVars.ReactiveImpedance], 0) / 100.0f;
                 return 0;
             }
             return -1;

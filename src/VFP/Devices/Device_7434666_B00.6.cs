@@ -374,9 +374,9 @@ namespace VFP.Devices
         {
             if (Snapshot.ContainsKey(SnapshotVars.RealImpedance))
             {
-                // This reads a 16-bit signed value, while the Smith chart and the state 0
+                // This reads a 32-bit signed value, as the Smith chart and the state 0
                 // impedance getters read 32 bits from their snapshot entries.
-                value = (float)BitConverter.ToInt16(Snapshot[SnapshotVars.RealImpedance], 0) / 100;
+                value = (float)BitConverter.ToInt32(Snapshot[SnapshotVars.RealImpedance], 0) / 100;
                 return (int)VFPError.NoError;
             }
             return -1;
@@ -386,7 +386,7 @@ namespace VFP.Devices
         {
             if (Snapshot.ContainsKey(SnapshotVars.ReactiveImpedance))
             {
-                value = (float)BitConverter.ToInt16(Snapshot[SnapshotVars.ReactiveImpedance], 0) / 100;
+                value = (float)BitConverter.ToInt32(Snapshot[SnapshotVars.ReactiveImpedance], 0) / 100;
                 return (int)VFPError.NoError;
             }
             return -1;

@@ -452,10 +452,10 @@ namespace VFP.Devices
     {
       if (Snapshot.ContainsKey(SnapshotVars.RealImpedance))
       {
-        // The State 1 monitor reads impedance as a 2-byte signed value, while the Smith chart and
+        // The State 1 monitor reads impedance as a 4-byte signed value, as the Smith chart and
         // the State 0 readers take 4 bytes from the same kind of snapshot entry; hundredths of an
         // ohm, so 1234 reads as 12.34.
-        value = BitConverter.ToInt16(Snapshot[SnapshotVars.RealImpedance], 0) / 100F;
+        value = BitConverter.ToInt32(Snapshot[SnapshotVars.RealImpedance], 0) / 100F;
         return 0;
       }
       else
@@ -465,7 +465,7 @@ namespace VFP.Devices
     {
       if (Snapshot.ContainsKey(SnapshotVars.ReactiveImpedance))
       {
-        value = BitConverter.ToInt16(Snapshot[SnapshotVars.ReactiveImpedance], 0) / 100F;
+        value = BitConverter.ToInt32(Snapshot[SnapshotVars.ReactiveImpedance], 0) / 100F;
         return 0;
       }
       else

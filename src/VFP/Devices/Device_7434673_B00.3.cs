@@ -350,10 +350,9 @@ namespace VFP.Devices
         {
             if (Snapshot.ContainsKey(SnapshotVars.RealImpedance))
             {
-                // The monitor reads only the low 16 bits as a signed value, while the Smith chart
-                // reads the same snapshot entry as 32 bits. The two agree only while the value
-                // fits in an Int16, which is ±327.67 ohms.
-                value = BitConverter.ToInt16(Snapshot[SnapshotVars.RealImpedance], 0) / 100F;
+                // The monitor reads the 32 bits as a signed value, as the Smith chart reads the
+                // same snapshot entry.
+                value = BitConverter.ToInt32(Snapshot[SnapshotVars.RealImpedance], 0) / 100F;
                 return (int)AECommLibrary.ExitCode.EXIT_CODE_SUCCESS;
             }
             return -1;
@@ -363,7 +362,7 @@ namespace VFP.Devices
         {
             if (Snapshot.ContainsKey(SnapshotVars.ReactiveImpedance))
             {
-                value = BitConverter.ToInt16(Snapshot[SnapshotVars.ReactiveImpedance], 0) / 100F;
+                value = BitConverter.ToInt32(Snapshot[SnapshotVars.ReactiveImpedance], 0) / 100F;
                 return (int)AECommLibrary.ExitCode.EXIT_CODE_SUCCESS;
             }
             return -1;

@@ -372,13 +372,13 @@ namespace VFP.Devices
 		{
 			if (Snapshot.ContainsKey(SnapshotVars.RealImpedance))
 			{
-				// Unlike the Smith chart path, this reads only 16 bits of the impedance field. It
+				// Like the Smith chart path, this reads all 32 bits of the impedance field. It
 				// uses the same mode-dependent scale of hundredths in ALTEVEL mode and tenths
 				// otherwise.
 				if (AppStatus.VFP_MODE == VFPMode.AE)
-					value = BitConverter.ToInt16(Snapshot[SnapshotVars.RealImpedance], 0) / 100f;
+					value = BitConverter.ToInt32(Snapshot[SnapshotVars.RealImpedance], 0) / 100f;
 				else
-					value = BitConverter.ToInt16(Snapshot[SnapshotVars.RealImpedance], 0) / 10f;
+					value = BitConverter.ToInt32(Snapshot[SnapshotVars.RealImpedance], 0) / 10f;
 
 				return 0;
 			}
@@ -390,9 +390,9 @@ namespace VFP.Devices
 			if (Snapshot.ContainsKey(SnapshotVars.ReactiveImpedance))
 			{
 				if (AppStatus.VFP_MODE == VFPMode.AE)
-					value = BitConverter.ToInt16(Snapshot[SnapshotVars.ReactiveImpedance], 0) / 100f;
+					value = BitConverter.ToInt32(Snapshot[SnapshotVars.ReactiveImpedance], 0) / 100f;
 				else
-					value = BitConverter.ToInt16(Snapshot[SnapshotVars.ReactiveImpedance], 0) / 10f;
+					value = BitConverter.ToInt32(Snapshot[SnapshotVars.ReactiveImpedance], 0) / 10f;
 
 				return 0;
 			}

@@ -420,10 +420,10 @@ namespace VFP.Devices
         {
             if (Snapshot.ContainsKey(SnapshotVars.RealImpedance))
             {
-                // This reads 16 bits, while the Smith chart and the state-0 monitors read the same
+                // This reads 32 bits, as the Smith chart and the state-0 monitors read the same
                 // kind of impedance entry as Int32 hundredths. Values are hundredths of an ohm, so
                 // -250 gives -2.50 Ω.
-                value = BitConverter.ToInt16(Snapshot[SnapshotVars.RealImpedance], 0) / 100f;
+                value = BitConverter.ToInt32(Snapshot[SnapshotVars.RealImpedance], 0) / 100f;
                 return 0;
             }
             return -1;
@@ -432,7 +432,7 @@ namespace VFP.Devices
         {
             if (Snapshot.ContainsKey(SnapshotVars.ReactiveImpedance))
             {
-                value = BitConverter.ToInt16(Snapshot[SnapshotVars.ReactiveImpedance], 0) / 100f;
+                value = BitConverter.ToInt32(Snapshot[SnapshotVars.ReactiveImpedance], 0) / 100f;
                 return 0;
             }
             return -1;

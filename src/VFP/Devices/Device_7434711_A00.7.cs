@@ -408,10 +408,9 @@ namespace VFP.Devices
             if (Snapshot.ContainsKey(SnapshotVars.RealImpedance))
             {
                 byte[] data = Snapshot[SnapshotVars.RealImpedance];
-                // The single-state impedance is read as a 16-bit signed value. The State 0
-                // impedance getters read 32-bit values, so the two snapshot layouts are not
-                // interchangeable. Example: the raw value -250 gives -2.5 ohms.
-                value = BitConverter.ToInt16(data, 0) / 100f;
+                // The single-state impedance is read as a 32-bit signed value, as the State 0
+                // impedance getters read theirs. Example: the raw value -250 gives -2.5 ohms.
+                value = BitConverter.ToInt32(data, 0) / 100f;
                 return 0;
             }
             return -1;
@@ -422,7 +421,7 @@ namespace VFP.Devices
             if (Snapshot.ContainsKey(SnapshotVars.ReactiveImpedance))
             {
                 byte[] data = Snapshot[SnapshotVars.ReactiveImpedance];
-                value = BitConverter.ToInt16(data, 0) / 100f;
+                value = BitConverter.ToInt32(data, 0) / 100f;
                 return 0;
             }
             return -1;

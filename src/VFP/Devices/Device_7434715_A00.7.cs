@@ -383,9 +383,9 @@ namespace VFP.Devices
 			{
 				if (this.Snapshot.ContainsKey(SnapshotVars.RealImpedance))
 				{
-					// Here the impedance field is read as Int16 from the first two bytes, in
+					// Here the impedance field is read as Int32 from the first four bytes, in
 					// hundredths of an ohm. For example, 2500 gives 25.00.
-					value = BitConverter.ToInt16(this.Snapshot[SnapshotVars.RealImpedance], 0) / (float)100.0;
+					value = BitConverter.ToInt32(this.Snapshot[SnapshotVars.RealImpedance], 0) / (float)100.0;
 					return 0;
 				}
 				return -1;
@@ -394,7 +394,7 @@ namespace VFP.Devices
 			{
 				if (this.Snapshot.ContainsKey(SnapshotVars.ReactiveImpedance))
 				{
-					value = BitConverter.ToInt16(this.Snapshot[SnapshotVars.ReactiveImpedance], 0) / (float)100.0;
+					value = BitConverter.ToInt32(this.Snapshot[SnapshotVars.ReactiveImpedance], 0) / (float)100.0;
 					return 0;
 				}
 				return -1;

@@ -273,9 +273,8 @@ namespace VFP.Devices
             if (Snapshot.ContainsKey(SnapshotVars.RealImpedance))
             {
                 // Impedance is signed, so reactive and real values can be negative. It is in
-                // hundredths of an ohm: raw -250 gives -2.5 Ω, and the 16-bit range covers -327.68
-                // to 327.67 Ω.
-                value = (float)BitConverter.ToInt16(Snapshot[SnapshotVars.RealImpedance], 0) / 100.0f;
+                // hundredths of an ohm: raw -250 gives -2.5 Ω.
+                value = (float)BitConverter.ToInt32(Snapshot[SnapshotVars.RealImpedance], 0) / 100.0f;
 
                 return 0;
             }
@@ -285,13 +284,13 @@ namespace VFP.Devices
             }
         }
 
-        // Reactive impedance uses the same signed 16-bit, hundredths-of-an-ohm encoding as real
+        // Reactive impedance uses the same signed 32-bit, hundredths-of-an-ohm encoding as real
         // impedance.
         public virtual int MonitorGetReactiveImpedance(ref float value)
         {
             if (Snapshot.ContainsKey(SnapshotVars.ReactiveImpedance))
             {
-                value = (float)BitConverter.ToInt16(Snapshot[SnapshotVars.ReactiveImpedance], 0) / 100.0f;
+                value = (float)BitConverter.ToInt32(Snapshot[SnapshotVars.ReactiveImpedance], 0) / 100.0f;
 
                 return 0;
             }

@@ -324,9 +324,9 @@ namespace VFP.Devices
         {
             if (Snapshot.ContainsKey(SnapshotVars.RealImpedance))
             {
-                // The impedance is in hundredths of an ohm, read as 16 bits, e.g. 1234 gives 12.34
+                // The impedance is in hundredths of an ohm, read as 32 bits, e.g. 1234 gives 12.34
                 // ohms.
-                value = (float)BitConverter.ToInt16(Snapshot[SnapshotVars.RealImpedance], 0) / 100;
+                value = (float)BitConverter.ToInt32(Snapshot[SnapshotVars.RealImpedance], 0) / 100;
                 return (int)AEBusResponse.Ok;
             }
             return -1;
@@ -336,7 +336,7 @@ namespace VFP.Devices
         {
             if (Snapshot.ContainsKey(SnapshotVars.ReactiveImpedance))
             {
-                value = (float)BitConverter.ToInt16(Snapshot[SnapshotVars.ReactiveImpedance], 0) / 100;
+                value = (float)BitConverter.ToInt32(Snapshot[SnapshotVars.ReactiveImpedance], 0) / 100;
                 return (int)AEBusResponse.Ok;
             }
             return -1;
@@ -404,7 +404,7 @@ namespace VFP.Devices
         {
             if (Snapshot.ContainsKey(SnapshotVars.State0RealImpedance))
             {
-                // The State 0 impedance is read as 32 bits, while State 1 is read as 16 bits. The
+                // The State 0 impedance is read as 32 bits, as State 1 is. The
                 // snapshot entry must be at least 4 bytes long.
                 value = (float)BitConverter.ToInt32(Snapshot[SnapshotVars.State0RealImpedance], 0) / 100;
                 return (int)AEBusResponse.Ok;

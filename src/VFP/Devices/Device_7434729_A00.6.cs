@@ -243,10 +243,10 @@ namespace VFP.Devices
 		{
 			if (Snapshot.ContainsKey(SnapshotVars.RealImpedance))
 			{
-				// The impedance is read here as Int16, but the logging parser and the Smith chart
-				// read the same snapshot key as Int32. Only the low two bytes are used, divided by
-				// 100, so a raw value of 1234 gives 12.34 ohms.
-				value = System.BitConverter.ToInt16(Snapshot[SnapshotVars.RealImpedance], 0) / 100f;
+				// The impedance is read here as Int32, as the logging parser and the Smith chart
+				// read the same snapshot key, divided by 100, so a raw value of 1234 gives 12.34
+				// ohms.
+				value = System.BitConverter.ToInt32(Snapshot[SnapshotVars.RealImpedance], 0) / 100f;
 				return (0);
 			}
 			return (-1);
@@ -255,7 +255,7 @@ namespace VFP.Devices
 		{
 			if (Snapshot.ContainsKey(SnapshotVars.ReactiveImpedance))
 			{
-				value = System.BitConverter.ToInt16(Snapshot[SnapshotVars.ReactiveImpedance], 0) / 100f;
+				value = System.BitConverter.ToInt32(Snapshot[SnapshotVars.ReactiveImpedance], 0) / 100f;
 				return (0);
 			}
 			return (-1);

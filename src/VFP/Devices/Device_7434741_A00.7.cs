@@ -581,13 +581,13 @@ namespace VFP.Devices
             }
         }
 
-        // This reads a 16-bit value from the snapshot entry and scales it by 1/100. A raw 5012
+        // This reads a 32-bit value from the snapshot entry and scales it by 1/100. A raw 5012
         // becomes 50.12.
         public virtual int MonitorGetRealImpedance(ref float value)
         {
             if (Snapshot.ContainsKey(SnapshotVars.RealImpedance))
             {
-                value = (float)BitConverter.ToInt16(Snapshot[SnapshotVars.RealImpedance], 0) / 100;
+                value = (float)BitConverter.ToInt32(Snapshot[SnapshotVars.RealImpedance], 0) / 100;
                 return 0;
             }
             else
@@ -600,7 +600,7 @@ namespace VFP.Devices
         {
             if (Snapshot.ContainsKey(SnapshotVars.ReactiveImpedance))
             {
-                value = (float)BitConverter.ToInt16(Snapshot[SnapshotVars.ReactiveImpedance], 0) / 100;
+                value = (float)BitConverter.ToInt32(Snapshot[SnapshotVars.ReactiveImpedance], 0) / 100;
                 return 0;
             }
             else

@@ -548,8 +548,8 @@ namespace VFP.Devices
         {
             if (Snapshot.ContainsKey(SnapshotVars.RealImpedance))
             {
-                // This reads a signed 16-bit value and divides by 100, so -250 becomes -2.5.
-                value = BitConverter.ToInt16(Snapshot[SnapshotVars.RealImpedance], 0) / 100F;
+                // This reads a signed 32-bit value and divides by 100, so -250 becomes -2.5.
+                value = BitConverter.ToInt32(Snapshot[SnapshotVars.RealImpedance], 0) / 100F;
                 return 0;
             }
             return -1;
@@ -559,7 +559,7 @@ namespace VFP.Devices
         {
             if (Snapshot.ContainsKey(SnapshotVars.ReactiveImpedance))
             {
-                value = BitConverter.ToInt16(Snapshot[SnapshotVars.ReactiveImpedance], 0) / 100F;
+                value = BitConverter.ToInt32(Snapshot[SnapshotVars.ReactiveImpedance], 0) / 100F;
                 return 0;
             }
             return -1;

@@ -455,10 +455,9 @@ namespace VFP.Devices
         {
             if (Snapshot.ContainsKey(SnapshotVars.RealImpedance))
             {
-                // Impedance is read here as a 16-bit value, while the Smith chart and logging read
-                // the same snapshot entry as 32-bit. Both use the low bytes, so the results differ
-                // only when a value falls outside the Int16 range.
-                value = BitConverter.ToInt16(Snapshot[SnapshotVars.RealImpedance], 0) / 100f;
+                // Impedance is read here as a 32-bit value, as the Smith chart and logging read
+                // the same snapshot entry.
+                value = BitConverter.ToInt32(Snapshot[SnapshotVars.RealImpedance], 0) / 100f;
 
                 return 0;
             }
@@ -470,7 +469,7 @@ namespace VFP.Devices
         {
             if (Snapshot.ContainsKey(SnapshotVars.ReactiveImpedance))
             {
-                value = BitConverter.ToInt16(Snapshot[SnapshotVars.ReactiveImpedance], 0) / 100f;
+                value = BitConverter.ToInt32(Snapshot[SnapshotVars.ReactiveImpedance], 0) / 100f;
 
                 return 0;
             }

@@ -542,25 +542,25 @@ namespace VFP.Devices
             return -1;
         }
 
-        // Real Impedance bytes in snapshot as little endian signed 16-bit number where value is (real impedance * 100)
+        // Real Impedance bytes in snapshot as little endian signed 32-bit number where value is (real impedance * 100)
         public virtual int MonitorGetRealImpedance(ref float value)
         {
             if (Snapshot.ContainsKey(SnapshotVars.RealImpedance))
             {
-                // Here impedance is decoded as a signed 16-bit value scaled by 100, so only the
-                // first two bytes of the snapshot entry are read. For example, -1234 gives -12.34.
-                value = (float)BitConverter.ToInt16(Snapshot[SnapshotVars.RealImpedance], 0) / 100;
+                // Here impedance is decoded as a signed 32-bit value scaled by 100. For example,
+                // -1234 gives -12.34.
+                value = (float)BitConverter.ToInt32(Snapshot[SnapshotVars.RealImpedance], 0) / 100;
                 return ReturnStatus.SUCCESS;
             }
             return -1;
         }
 
-        // Reactive Impedance bytes in snapshot as little endian signed 16-bit number where value is (reactive impedance * 100)
+        // Reactive Impedance bytes in snapshot as little endian signed 32-bit number where value is (reactive impedance * 100)
         public virtual int MonitorGetReactiveImpedance(ref float value)
         {
             if (Snapshot.ContainsKey(SnapshotVars.ReactiveImpedance))
             {
-                value = (float)BitConverter.ToInt16(Snapshot[SnapshotVars.ReactiveImpedance], 0) / 100;
+                value = (float)BitConverter.ToInt32(Snapshot[SnapshotVars.ReactiveImpedance], 0) / 100;
                 return ReturnStatus.SUCCESS;
             }
             return -1;

@@ -358,7 +358,7 @@ namespace VFP.Devices
         public virtual int MonitorGetForwardPower(int state, ref float value)
         {
             byte[] data = new byte[0];
-            // Each monitor getter reads a 16-bit value from the per-state snapshot. It returns 0
+            // Each monitor getter reads its value from the per-state snapshot. It returns 0
             // on success and -1 when the variable cannot be read, leaving value unchanged on
             // failure.
             if (GetStateSnapshotValue(state, SnapshotVars.ForwardPower, out data))
@@ -453,7 +453,7 @@ namespace VFP.Devices
             byte[] data = new byte[0];
             if (GetStateSnapshotValue(state, SnapshotVars.RealImpedance, out data))
             {
-                value = System.BitConverter.ToUInt16(data, 0);
+                value = System.BitConverter.ToInt32(data, 0);
                 return 0;
             }
             else
@@ -467,7 +467,7 @@ namespace VFP.Devices
             byte[] data = new byte[0];
             if (GetStateSnapshotValue(state, SnapshotVars.ReactiveImpedance, out data))
             {
-                value = System.BitConverter.ToUInt16(data, 0);
+                value = System.BitConverter.ToInt32(data, 0);
                 return 0;
             }
             else

@@ -434,7 +434,7 @@ namespace VFP.Devices
             byte[] returnVar = new byte[0];
             if (GetStateSnapshotValue(state, SnapshotVars.RealImpedance, out returnVar))
             {
-                value = BitConverter.ToUInt16(returnVar, 0);
+                value = BitConverter.ToInt32(returnVar, 0);
                 return 0;
             }
             return -1;
@@ -444,7 +444,7 @@ namespace VFP.Devices
             byte[] returnVar = new byte[0];
             if (GetStateSnapshotValue(state, SnapshotVars.ReactiveImpedance, out returnVar))
             {
-                value = BitConverter.ToUInt16(returnVar, 0);
+                value = BitConverter.ToInt32(returnVar, 0);
                 return 0;
             }
             return -1;
