@@ -292,6 +292,27 @@ namespace VFP.Tests
             }
         }
 
+        [Theory]
+        [InlineData("7434718", "A00")]
+        [InlineData("7434738", "A00")]
+        [InlineData("7434757", "A00")]
+        public void MonitorAddsNoPointForAVariableTheSnapshotLacks(string firmware, string revision)
+        {
+            AEDevice monitored = GeneratorClassesTests.Create(firmware, revision);
+            // Every variable shown, before the unit's snapshot has been read.
+            ((IMonitor)monitored).MonitorVariables.ForEach(mv => mv.Enabled = true);
+            monitored.Snapshot.Clear();
+            using (MonitorForm form = new MonitorForm((IMonitor)monitored))
+            {
+                form.Show();
+                form.UpdateForm();
+
+                Application.DoEvents();
+                Assert.All(Get<Dictionary<MonitorVariable, Series>>(form, "seriesDictionary").Values, s => Assert.Empty(s.Points));
+            }
+            monitored.Comm.Close();
+        }
+
         [Fact]
         public void AEBusCommandSendsTheTypedCommandAndShowsTheReply()
         {
