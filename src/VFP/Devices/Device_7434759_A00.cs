@@ -395,11 +395,11 @@ namespace VFP.Devices
 
 		public override int SetFastDAQDebugChannelVariable(ushort channel, ushort variableSelect)
 		{
-			// Writes 0x57/0x4E with slot value 1 followed by the variable code. The getter sends
-			// 0xCF/0x4E with the same slot value.
+			// Writes 0x57/0x4E with the channel followed by the variable code. The getter sends
+			// 0xCF/0x4E with the same channel.
 			AEBusCmdData cmd = new AEBusCmdData((byte)0x57);
 			cmd.SubCommand = 0x4e;
-			cmd.WriteUShort(1);
+			cmd.WriteUShort(channel);
 			cmd.WriteUShort(variableSelect);
 			return Comm.Execute(cmd, true);
 		}
@@ -581,7 +581,7 @@ namespace VFP.Devices
 		{
 			AEBusCmdData cmd = new AEBusCmdData((byte)0xCF);
 			cmd.SubCommand = 0x4E;
-			cmd.WriteUShort(1);
+			cmd.WriteUShort(channel);
 			int err = Comm.Execute(cmd, true);
 			if (err != (int)AEBusComm.ResultCodes.Success)
 			{

@@ -197,15 +197,15 @@ namespace VFP.Devices
             return Comm.Execute(cmd, true);
         }
         
-        // Uses the same subcommand as SetFastDAQDebugMode; the first word 1 selects the channel
-        // variable instead of the enable mode. The channel argument is never written to the frame.
+        // Uses the same subcommand as SetFastDAQDebugMode; the channel in the first word selects
+        // that channel's variable instead of the enable mode.
         public virtual int SetFastDAQDebugChannelVariable(UInt16 channel, UInt16 variableSelect)
         {
             AEBusCmdData cmd = new AEBusCmdData(0x57);    // Platform Locking command
 
             cmd.SubCommand = 0x4E;                        // Set Fast DAQ Debug Mode subcommand
 
-            cmd.WriteUShort((UInt16)1);                   // Let 0 = Disable/Enable Mode, 1 = Channel
+            cmd.WriteUShort(channel);                     // Channel (0 = Disable/Enable Mode)
             cmd.WriteUShort(variableSelect);
 
             return Comm.Execute(cmd, true);
