@@ -962,7 +962,7 @@ namespace VFP.Devices
         public virtual int SetGammaThresholdLow(ushort threshold)
         {
             AECommLibrary .AEBusCmdData busCmdArray = new AECommLibrary .AEBusCmdData(0x76);
-            busCmdArray .SubCommand = 6;
+            busCmdArray .SubCommand = 7;
             busCmdArray .WriteUShort(threshold);
             return this .Comm .Execute(busCmdArray, true );
         }
