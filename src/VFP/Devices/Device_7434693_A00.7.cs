@@ -412,7 +412,7 @@ namespace VFP.Devices
                         () => LoggingGetVarData_CmdStandard(248, 4, 0),
                         data => LoggingParseVarData_Standard(data, 0, typeof(UInt16))),
 
-                        new LoggingVariable("Tuning Gain Delay", "248-3",
+                        new LoggingVariable("Tuning Gain Delay", "248-23",
                         () => LoggingGetVarData_CmdStandard(248, 23, 0),
                         data => LoggingParseVarData_Standard(data, 0, typeof(UInt16))),
 

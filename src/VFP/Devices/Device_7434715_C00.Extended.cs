@@ -485,7 +485,7 @@ namespace VFP.Devices
 						(data) => LoggingParseVarData_Standard(data, 0, typeof(UInt16))
 					),
 
-					new LoggingVariable("Tuning Gain Delay", "248-3",
+					new LoggingVariable("Tuning Gain Delay", "248-23",
 						() => LoggingGetVarData_CmdStandard(Device.COMMAND__AE_CUSTOM, new byte[] { 23, 0 }),
 						(data) => LoggingParseVarData_Standard(data, 0, typeof(UInt16))
 					),

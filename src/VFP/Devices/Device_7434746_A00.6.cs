@@ -411,7 +411,7 @@ namespace VFP.Devices
                         () => LoggingGetVarData_CmdStandard(248, new byte[] { 4, 0 }),
                         data => LoggingParseVarData_Standard(data, 0, typeof(UInt16))),
                     new LoggingVariable(
-                        "Tuning Gain Delay", "248-3",
+                        "Tuning Gain Delay", "248-23",
                         () => LoggingGetVarData_CmdStandard(248, new byte[] { 23, 0 }),
                         data => LoggingParseVarData_Standard(data, 0, typeof(UInt16))),
 

@@ -110,7 +110,7 @@ namespace VFP.Devices
                     new LoggingVariable("Tuning Max Frequency", "145", () => LoggingGetVarData_CmdStandard(145), (data) => LoggingParseVarData_Standard(data, 0, typeof(uint))),
                     new LoggingVariable("Tuning Step Up Gain", "248-3", () => LoggingGetVarData_CmdStandard(248, 3, 0), (data) => LoggingParseVarData_Standard(data, 0, typeof(ushort))),
                     new LoggingVariable("Tuning Step Down Gain", "248-4", () => LoggingGetVarData_CmdStandard(248, 4, 0), (data) => LoggingParseVarData_Standard(data, 0, typeof(ushort))),
-                    new LoggingVariable("Tuning Gain Delay", "248-3", () => LoggingGetVarData_CmdStandard(248, 23, 0), (data) => LoggingParseVarData_Standard(data, 0, typeof(ushort))),
+                    new LoggingVariable("Tuning Gain Delay", "248-23", () => LoggingGetVarData_CmdStandard(248, 23, 0), (data) => LoggingParseVarData_Standard(data, 0, typeof(ushort))),
                     new LoggingVariable("State 1 Tune Start Frequency", "146 S1", () => LoggingGetVarData_CmdStandard(146, 1), (data) => LoggingParseVarData_Standard(data, 0, typeof(uint))),
                     new LoggingVariable("State 1 Retuning Threshold", "158 S1", () => LoggingGetVarData_CmdStandard(158, 1), (data) => LoggingParseVarData_Standard(data, 0, typeof(uint))),
                     new LoggingVariable("State 1 High Gamma Threshold", "248-6 S1", () => LoggingGetVarData_CmdStandard(248, 6, 0, 1, 0), (data) => LoggingParseVarData_Standard(data, 0, typeof(ushort))),

@@ -103,7 +103,7 @@ namespace VFP.Devices
                 new LoggingVariable("Tuning Max Frequency", "145", () =>LoggingGetVarData_CmdStandard(145), data => LoggingParseVarData_Standard(data, 0, typeof(UInt32))),
                 new LoggingVariable("Tuning Step Up Gain", "248-3", () =>LoggingGetVarData_CmdStandard(248, 3, 0), data => LoggingParseVarData_Standard(data, 0, typeof(UInt16))),
                 new LoggingVariable("Tuning Step Down Gain", "248-4", () =>LoggingGetVarData_CmdStandard(248, 4, 0), data => LoggingParseVarData_Standard(data, 0, typeof(UInt16))),
-                new LoggingVariable("Tuning Gain Delay", "248-3", () =>LoggingGetVarData_CmdStandard(248, 23, 0), data => LoggingParseVarData_Standard(data, 0, typeof(UInt16))),
+                new LoggingVariable("Tuning Gain Delay", "248-23", () =>LoggingGetVarData_CmdStandard(248, 23, 0), data => LoggingParseVarData_Standard(data, 0, typeof(UInt16))),
 
                 new LoggingVariable("State 1 Tune Start Frequency", "146", () =>LoggingGetVarData_CmdStandard(146, 1, 0), data => LoggingParseVarData_Standard(data, 0, typeof(UInt32))),
                 new LoggingVariable("State 1 Retuning Threshold", "158", () =>LoggingGetVarData_CmdStandard(158, 1, 0), data => LoggingParseVarData_Standard(data, 0, typeof(UInt32))),
@@ -111,11 +111,11 @@ namespace VFP.Devices
                 new LoggingVariable("State 1 Low Gamma Threshold", "248-7", () =>LoggingGetVarData_CmdStandard(248, 7, 0, 1, 0), data => LoggingParseVarData_Standard(data, 0, typeof(UInt16))),
                 new LoggingVariable("State 1 Tune Mask Time", "248-94", () =>LoggingGetVarData_CmdStandard(248, 94, 0, 3, 0), data => LoggingParseVarData_Standard(data, 0, typeof(UInt16))),
 
-                new LoggingVariable("State 0 Tune Start Frequency", "146", () =>LoggingGetVarData_CmdStandard(146, 1, 0), data => LoggingParseVarData_Standard(data, 0, typeof(UInt32))),
-                new LoggingVariable("State 0 Retuning Threshold", "158", () =>LoggingGetVarData_CmdStandard(158, 1, 0), data => LoggingParseVarData_Standard(data, 0, typeof(UInt32))),
-                new LoggingVariable("State 0 High Gamma Threshold", "248-6", () =>LoggingGetVarData_CmdStandard(248, 6, 0, 1, 0), data => LoggingParseVarData_Standard(data, 0, typeof(UInt16))),
-                new LoggingVariable("State 0 Low Gamma Threshold", "248-7", () =>LoggingGetVarData_CmdStandard(248, 7, 0, 1, 0), data => LoggingParseVarData_Standard(data, 0, typeof(UInt16))),
-                new LoggingVariable("State 0 Tune Mask Time", "248-94", () =>LoggingGetVarData_CmdStandard(248, 94, 0, 3, 0), data => LoggingParseVarData_Standard(data, 0, typeof(UInt16))),
+                new LoggingVariable("State 0 Tune Start Frequency", "146 S0", () =>LoggingGetVarData_CmdStandard(146, 2, 0), data => LoggingParseVarData_Standard(data, 0, typeof(UInt32))),
+                new LoggingVariable("State 0 Retuning Threshold", "158 S0", () =>LoggingGetVarData_CmdStandard(158, 2, 0), data => LoggingParseVarData_Standard(data, 0, typeof(UInt32))),
+                new LoggingVariable("State 0 High Gamma Threshold", "248-6 S0", () =>LoggingGetVarData_CmdStandard(248, 6, 0, 2, 0), data => LoggingParseVarData_Standard(data, 0, typeof(UInt16))),
+                new LoggingVariable("State 0 Low Gamma Threshold", "248-7 S0", () =>LoggingGetVarData_CmdStandard(248, 7, 0, 2, 0), data => LoggingParseVarData_Standard(data, 0, typeof(UInt16))),
+                new LoggingVariable("State 0 Tune Mask Time", "248-94 S0", () =>LoggingGetVarData_CmdStandard(248, 94, 0, 1, 0), data => LoggingParseVarData_Standard(data, 0, typeof(UInt16))),
 
                 new LoggingVariable("Warnings", "223-2", () => LoggingGetVarData_CmdStandard(223, 2), LoggingParseVarData_CodeList),
                 new LoggingVariable("Faults", "223-1", () => LoggingGetVarData_CmdStandard(223, 1), LoggingParseVarData_CodeList),
