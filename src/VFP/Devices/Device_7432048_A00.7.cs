@@ -161,7 +161,7 @@ namespace VFP.Devices
             // The list was already cleared before the page loop. On a bus error the early return
             // leaves it empty instead of half filled.
             logEntries.Clear();
-            while (true)
+            while (rawDataLogEntries.Count > 0)
             {
                 // Each entry starts at a 0xFF byte, so the search begins one past startIndex;
                 // starting at startIndex itself would find the current marker and yield a
@@ -177,8 +177,7 @@ namespace VFP.Devices
                 else // There are no other items :(
                 {
                     // When no further 0xFF exists, IndexOf returns -1 and the rest of the buffer
-                    // becomes the last entry. If no page returned any data bytes, this still adds
-                    // one entry of length zero, so the list is never empty on success.
+                    // becomes the last entry.
                     logEntries.Add(new DataLogEntry(rawDataLogEntries, startIndex, rawDataLogEntries.Count - startIndex));
                     break;
                 }
@@ -230,7 +229,7 @@ namespace VFP.Devices
             int itemLength = 0;
 
             logEntries.Clear();
-            while (true)
+            while (rawDataLogEntries.Count > 0)
             {
                 // This uses the same 0xFF-delimited splitting as GetInternalDataLogContents. Each
                 // entry runs from one 0xFF up to just before the next, and the last entry takes

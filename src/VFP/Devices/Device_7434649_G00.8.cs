@@ -676,6 +676,10 @@ namespace VFP.Devices
             int startByte = 0;
             int endByte = 0;
             logEntries.Clear();
+            if (rawData.Count == 0)
+            {
+                return 0;
+            }
 
             do
             {
@@ -693,8 +697,6 @@ namespace VFP.Devices
                 }
                 else
                 {
-                    // When no pages hold data, rawData is empty and this still adds one entry of
-                    // length zero at offset 0.
                     logEntries.Add(new DataLogEntry(rawData, startByte, rawData.Count - startByte));
                     break;
                 }
@@ -757,6 +759,10 @@ namespace VFP.Devices
             int startByte = 0;
             int endByte = 0;
             logEntries.Clear();
+            if (rawData.Count == 0)
+            {
+                return 0;
+            }
 
             do
             {

@@ -560,7 +560,7 @@ namespace VFP.Devices
             int index = 0;
             logEntries.Clear();
 
-            while (true)
+            while (logData.Count > 0)
             {
                 // The search starts one past startIndex so the separator that opened the current
                 // entry is not found again.
@@ -575,8 +575,7 @@ namespace VFP.Devices
                 }
                 else
                 {
-                    // The bytes after the last separator become the final entry. It is always
-                    // added, even when its length is zero.
+                    // The bytes after the last separator become the final entry.
                     logEntries.Add(new DataLogEntry(logData, startIndex, (logData.Count - startIndex)));
                     break;
                 }

@@ -404,6 +404,8 @@ namespace VFP.Devices
             int pos = 0;
             int next = 0;
             logEntries.Clear();
+            if (allData.Count == 0)
+                return 0;
             do
             {
                 // Each entry begins with a 0xFF marker. The search starts at pos + 1 so that it
@@ -419,8 +421,7 @@ namespace VFP.Devices
                 }
                 else
                 {
-                    // The last entry runs to the end of the buffer. If no data was received at
-                    // all, this still adds one entry, of length zero.
+                    // The last entry runs to the end of the buffer.
                     logEntries.Add(new DataLogEntry(allData, pos, allData.Count - pos));
                     break;
                 }
@@ -472,6 +473,8 @@ namespace VFP.Devices
             int pos = 0;
             int next = 0;
             logEntries.Clear();
+            if (allData.Count == 0)
+                return 0;
             do
             {
                 // The search starts after the marker at pos. A result of -1 ends the loop, after

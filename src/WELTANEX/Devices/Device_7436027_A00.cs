@@ -397,7 +397,7 @@ namespace VFP.Devices
             // the current marker is not matched again.
             logEntries.Clear();
             //Walk through all characters until we hit a 0xFF.  This is the end of that entry
-            while (true)
+            while (combinedResponseData.Count > 0)
             {
                 // List.IndexOf returns -1 when no further marker exists; the remainder up to the
                 // end then forms the final entry.
@@ -410,7 +410,6 @@ namespace VFP.Devices
                 }
                 else
                 {
-                    // An empty buffer still produces one entry of length zero at index 0.
                     logEntries.Add(new DataLogEntry(combinedResponseData, currentIndex, endIndex - currentIndex));
                     break;
                 }
@@ -467,7 +466,7 @@ namespace VFP.Devices
 
             logEntries.Clear();
             //Walk through all characters until we hit a 0xFF.  This is the end of that entry
-            while (true)
+            while (combinedResponseData.Count > 0)
             {
                 nextIndex = combinedResponseData.IndexOf(0xFF, currentIndex + 1);
                 if (nextIndex > 0)
