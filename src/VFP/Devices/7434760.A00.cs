@@ -614,7 +614,7 @@ namespace VFP.Devices
             // The user is asked before anything is sent. Answering No returns 0 without touching
             // the bus, so callers cannot tell a declined reset from a zero result code by the
             // return value alone.
-            if (AEMessageBox.Show("Reset Microprocesser?", MessageButtons.YesNo, MessageBoxIcon.None) == System.Windows.Forms.DialogResult.No) return 0;
+            if (AEMessageBox.Show("Reset Microprocesser?", MessageButtons.YesNo, MessageBoxIcon.None) != System.Windows.Forms.DialogResult.Yes) return 0;
             AEBusCmdData data = new AEBusCmdData(AEBusCommands.Reset);
             data.WriteByte(0xAA);
 

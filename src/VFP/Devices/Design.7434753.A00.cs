@@ -214,7 +214,7 @@ namespace VFP.Devices
         // code alone.
         public virtual int Reset()
         {
-            if (Forms.AEMessageBox.Show("Reset Microprocesser?", Forms.MessageButtons.YesNo, System.Windows.Forms.MessageBoxIcon.None) == System.Windows.Forms.DialogResult.No)
+            if (Forms.AEMessageBox.Show("Reset Microprocesser?", Forms.MessageButtons.YesNo, System.Windows.Forms.MessageBoxIcon.None) != System.Windows.Forms.DialogResult.Yes)
                 return (int)Errors.NoError;
 
             // The 0xaa byte is the fixed payload sent with the reset command.

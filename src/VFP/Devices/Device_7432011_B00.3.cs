@@ -834,7 +834,7 @@ namespace VFP.Devices
         /// </summary>
         public virtual int Reset()
         {
-            if (AEMessageBox.Show("Reset Microprocesser?", MessageButtons.YesNo) == DialogResult.No)
+            if (AEMessageBox.Show("Reset Microprocesser?", MessageButtons.YesNo) != DialogResult.Yes)
                 return 0;
 
             AEBusCmdData cmd = new AEBusCmdData((byte)66);

@@ -724,9 +724,9 @@ namespace VFP.Devices
 		}
 		public virtual int Reset()
 		{
-			// Only an explicit No cancels; any other dialog result goes ahead with the
-			// microprocessor reset.
-			if (AEMessageBox.Show("Reset Microprocesser?", MessageButtons.YesNo, System.Windows.Forms.MessageBoxIcon.None) != System.Windows.Forms.DialogResult.No)
+			// Only an explicit Yes goes ahead with the microprocessor reset; any other dialog
+			// result cancels.
+			if (AEMessageBox.Show("Reset Microprocesser?", MessageButtons.YesNo, System.Windows.Forms.MessageBoxIcon.None) == System.Windows.Forms.DialogResult.Yes)
 			{
 				AEBusCmdData AECmd = new AEBusCmdData(0x42);
 

@@ -1045,7 +1045,7 @@ namespace VFP.Devices
 			int err;
 
 			// Confirm
-			if (AEMessageBox.Show("Reset Microprocesser?", MessageButtons.YesNo, MessageBoxIcon.None) == DialogResult.No) return 0;
+			if (AEMessageBox.Show("Reset Microprocesser?", MessageButtons.YesNo, MessageBoxIcon.None) != DialogResult.Yes) return 0;
 
 			// Reset generator
 			AECommLibrary.AEBusCmdData cmd = new AECommLibrary.AEBusCmdData(66);

@@ -947,7 +947,7 @@ namespace VFP.Devices
         public virtual int Reset()
         {
 
-            if (AEMessageBox.Show("Reset Microprocesser?", MessageButtons.YesNo, MessageBoxIcon.None) == DialogResult.No)
+            if (AEMessageBox.Show("Reset Microprocesser?", MessageButtons.YesNo, MessageBoxIcon.None) != DialogResult.Yes)
             {
                 return 0;
             }

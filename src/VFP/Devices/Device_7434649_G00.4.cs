@@ -1064,9 +1064,9 @@ namespace VFP.Devices
 		#region IGeneratorStandardMisc
 		public virtual int Reset()
 		{
-			// Any answer other than No goes ahead with the reset, so closing the dialog resets
-			// too. OnResetting then starts the checks that watch for the unit to reconnect.
-			if (AEMessageBox.Show("Reset Microprocesser?", MessageButtons.YesNo, MessageBoxIcon.None) != DialogResult.No)
+			// Only a Yes answer goes ahead with the reset. OnResetting then starts the checks that
+			// watch for the unit to reconnect.
+			if (AEMessageBox.Show("Reset Microprocesser?", MessageButtons.YesNo, MessageBoxIcon.None) == DialogResult.Yes)
 			{
 				AEBusCmdData cmd = new AEBusCmdData(0x42);
 				// The reset command carries the single byte 0xAA.

@@ -792,10 +792,10 @@ namespace VFP.Devices {
         #endregion
         #region Communication Commands
 
-        // Only an explicit No cancels; any other dialog result goes on to reset. 0xAA is the fixed
+        // Only an explicit Yes goes on to reset; any other dialog result cancels. 0xAA is the fixed
         // argument byte the reset command sends.
         public virtual int Reset() {
-            if(AEMessageBox.Show("Reset Microprocesser?", MessageButtons.YesNo, MessageBoxIcon.None) == System.Windows.Forms.DialogResult.No) {
+            if(AEMessageBox.Show("Reset Microprocesser?", MessageButtons.YesNo, MessageBoxIcon.None) != System.Windows.Forms.DialogResult.Yes) {
                 return 0;
             }
             AECommLibrary.AEBusCmdData cmdData = new AECommLibrary.AEBusCmdData((byte)AECommandsAdvanced.Reset);

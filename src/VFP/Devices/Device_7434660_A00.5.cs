@@ -254,7 +254,7 @@ namespace VFP.Devices
         public virtual int Reset()
         {
             //check if they really want to reset
-            if (AEMessageBox.Show("Reset Microprocesser?", MessageButtons.YesNo, MessageBoxIcon.None) == System.Windows.Forms.DialogResult.No)
+            if (AEMessageBox.Show("Reset Microprocesser?", MessageButtons.YesNo, MessageBoxIcon.None) != System.Windows.Forms.DialogResult.Yes)
                 return 0;
             AEBusCmdData cmdData = new AEBusCmdData((byte)ComOperation.ResetPIC);
             cmdData.WriteByte(0xAA);

@@ -9,7 +9,7 @@ namespace VFP.Devices {
         // without sending the command. OnResetting is raised only after the device accepts the
         // reset.
         public virtual int Reset() {
-            if (AEMessageBox.Show("Reset Microprocesser?", MessageButtons.YesNo, System.Windows.Forms.MessageBoxIcon.None) == System.Windows.Forms.DialogResult.No) { return 0; }
+            if (AEMessageBox.Show("Reset Microprocesser?", MessageButtons.YesNo, System.Windows.Forms.MessageBoxIcon.None) != System.Windows.Forms.DialogResult.Yes) { return 0; }
 
             AEBusCmdData aeData = new AEBusCmdData((byte)0x42);
             aeData.WriteByte(0xAA);

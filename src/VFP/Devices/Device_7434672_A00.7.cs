@@ -367,7 +367,7 @@ namespace VFP.Devices
 		{
 			// Answering No returns ResCode_OK, so the caller cannot tell a declined reset from a
 			// successful one. Only an actual Yes sends the command.
-			if (AEMessageBox.Show("Reset Microprocesser?", MessageButtons.YesNo, MessageBoxIcon.None) == DialogResult.No)
+			if (AEMessageBox.Show("Reset Microprocesser?", MessageButtons.YesNo, MessageBoxIcon.None) != DialogResult.Yes)
 			{
 				return (int)ResultCode.ResCode_OK;  // user clicked "No"
 			}

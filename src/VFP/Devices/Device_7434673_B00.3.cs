@@ -906,9 +906,9 @@ namespace VFP.Devices
 
         public virtual int Reset()
         {
-            // Only an explicit No cancels and returns success. Any other dialog result goes on to
-            // reset the device.
-            if (AEMessageBox.Show("Reset Microprocesser?", MessageButtons.YesNo, System.Windows.Forms.MessageBoxIcon.None) == System.Windows.Forms.DialogResult.No)
+            // Any answer but Yes cancels and returns success. Only Yes goes on to reset the
+            // device.
+            if (AEMessageBox.Show("Reset Microprocesser?", MessageButtons.YesNo, System.Windows.Forms.MessageBoxIcon.None) != System.Windows.Forms.DialogResult.Yes)
             {
                 return (int)AECommLibrary.ExitCode.EXIT_CODE_SUCCESS;
             }

@@ -327,7 +327,7 @@ namespace VFP.Devices
                 // The user is asked for confirmation first. Answering No returns 0, the same code
                 // as a successful send, so callers cannot tell a declined reset from one that was
                 // carried out.
-                if (AEMessageBox.Show("Reset Microprocesser?", MessageButtons.YesNo, MessageBoxIcon.None) == DialogResult.No) return 0;
+                if (AEMessageBox.Show("Reset Microprocesser?", MessageButtons.YesNo, MessageBoxIcon.None) != DialogResult.Yes) return 0;
 
                 AEBusCmdData msg = new AEBusCmdData(0x42); //  Reset Command;
                 msg.WriteByte(0xaa);

@@ -500,7 +500,7 @@ namespace VFP.Devices
             // The reset command is sent only after the operator answers Yes; a No returns 0, the
             // same code as success, so callers cannot tell a declined reset from a completed one
             // by the result alone.
-            if (AEMessageBox.Show("Reset Microprocesser?", MessageButtons.YesNo, MessageBoxIcon.None) == DialogResult.No)
+            if (AEMessageBox.Show("Reset Microprocesser?", MessageButtons.YesNo, MessageBoxIcon.None) != DialogResult.Yes)
                 return 0;
 
             AECommLibrary.AEBusCmdData tmp = new AECommLibrary.AEBusCmdData(0x42);

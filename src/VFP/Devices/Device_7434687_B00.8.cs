@@ -135,7 +135,7 @@ namespace VFP.Devices
         // as a successful reset. OnResetting runs only after the unit answers the command with 0.
         public virtual int Reset()
         {
-            if (AEMessageBox.Show("Reset Microprocesser?", MessageButtons.YesNo) == System.Windows.Forms.DialogResult.No) { return 0; }
+            if (AEMessageBox.Show("Reset Microprocesser?", MessageButtons.YesNo) != System.Windows.Forms.DialogResult.Yes) { return 0; }
 
             AEBusCmdData BusCmd = new AEBusCmdData((byte)BusCommand.Reset);
             // The command carries this one fixed byte. Keep it unchanged, or the unit receives a

@@ -169,7 +169,7 @@ namespace VFP.Devices
         // value.
         public virtual int Reset()
         {
-            if (Forms.AEMessageBox.Show("Reset Microprocesser?", Forms.MessageButtons.YesNo, MessageBoxIcon.None) == DialogResult.No)
+            if (Forms.AEMessageBox.Show("Reset Microprocesser?", Forms.MessageButtons.YesNo, MessageBoxIcon.None) != DialogResult.Yes)
             {
                 return 0;
             }

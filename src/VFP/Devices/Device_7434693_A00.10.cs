@@ -597,7 +597,7 @@ namespace VFP.Devices
 		// The reset command is sent only after the user confirms. Choosing No returns 0, and
 		// callers cannot tell that from a reset that succeeded.
 		public virtual int Reset() {
-			if (AEMessageBox.Show("Reset Microprocesser?", MessageButtons.YesNo, MessageBoxIcon.None) == System.Windows.Forms.DialogResult.No) {
+			if (AEMessageBox.Show("Reset Microprocesser?", MessageButtons.YesNo, MessageBoxIcon.None) != System.Windows.Forms.DialogResult.Yes) {
 				return 0;
 			}
 			AECommLibrary.AEBusCmdData data = new AECommLibrary.AEBusCmdData(66);

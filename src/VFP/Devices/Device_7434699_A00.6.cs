@@ -269,7 +269,7 @@ namespace VFP.Devices
         public virtual int Reset()
         {
             // The operator is prompted before resetting
-            if (AEMessageBox.Show("Reset Microprocesser?", MessageButtons.YesNo, System.Windows.Forms.MessageBoxIcon.None) == System.Windows.Forms.DialogResult.No)
+            if (AEMessageBox.Show("Reset Microprocesser?", MessageButtons.YesNo, System.Windows.Forms.MessageBoxIcon.None) != System.Windows.Forms.DialogResult.Yes)
             {
                 return 0;
             }

@@ -297,7 +297,7 @@ namespace VFP.Devices
 			// as a successful send, so a caller cannot tell a declined reset from an executed one
 			// by the return value alone.
 			var retVal = Forms.AEMessageBox.Show("Reset Microprocesser?", MessageButtons.YesNo, MessageBoxIcon.None);
-			if (retVal == DialogResult.No)
+			if (retVal != DialogResult.Yes)
 				return 0;
 			var cmdData = new AEBusCmdData((byte)Command.SwReset);
 			// The reset command carries this fixed byte as its payload. Send it exactly as

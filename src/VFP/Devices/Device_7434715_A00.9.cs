@@ -419,7 +419,7 @@ namespace VFP.Devices
         {
             // Declining the prompt returns 0 without sending anything. Callers receive the same
             // value as a successful reset.
-            if (Forms.AEMessageBox.Show("Reset Microprocesser?", Forms.MessageButtons.YesNo, MessageBoxIcon.None) == DialogResult.No)
+            if (Forms.AEMessageBox.Show("Reset Microprocesser?", Forms.MessageButtons.YesNo, MessageBoxIcon.None) != DialogResult.Yes)
                 return 0;
 
             AECommLibrary.AEBusCmdData cmd = new AECommLibrary.AEBusCmdData(0x42);

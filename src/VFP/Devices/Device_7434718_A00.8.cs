@@ -835,7 +835,7 @@ namespace VFP.Devices
         public virtual int Reset()
         {
             // Prompt the user if they want to reset the microprocesser, all unsaved changes may be lost
-            if (AEMessageBox.Show("Reset Microprocesser?", MessageButtons.YesNo, MessageBoxIcon.None) == DialogResult.No)
+            if (AEMessageBox.Show("Reset Microprocesser?", MessageButtons.YesNo, MessageBoxIcon.None) != DialogResult.Yes)
             {
                 // Returning 0 here means callers cannot tell a declined prompt from a completed
                 // reset by the return value alone.

@@ -663,7 +663,7 @@ namespace VFP.Devices
             // Asks before sending because the reset restarts the unit's processor. Declining
             // returns 0 without sending anything, so callers cannot tell a declined reset from a
             // sent one by the return value alone.
-            if (AEMessageBox.Show("Reset Microprocesser?", MessageButtons.YesNo, System.Windows.Forms.MessageBoxIcon.None) == System.Windows.Forms.DialogResult.No)
+            if (AEMessageBox.Show("Reset Microprocesser?", MessageButtons.YesNo, System.Windows.Forms.MessageBoxIcon.None) != System.Windows.Forms.DialogResult.Yes)
                 return 0;
 
             AEBusCmdData cmd = new AEBusCmdData(0x42);

@@ -632,7 +632,7 @@ namespace VFP.Devices
         // completed one by the return value alone.
         public virtual int Reset()
         {
-            if(AEMessageBox.Show("Reset Microprocesser?", MessageButtons.YesNo, MessageBoxIcon.None) == DialogResult.No)
+            if(AEMessageBox.Show("Reset Microprocesser?", MessageButtons.YesNo, MessageBoxIcon.None) != DialogResult.Yes)
             {
                 return 0;
             }

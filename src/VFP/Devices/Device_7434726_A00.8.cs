@@ -616,9 +616,9 @@ namespace VFP.Devices
 
         public virtual int Reset()
         {
-            // Only an explicit No cancels, and it returns 0, the same code as a successful reset.
-            // Callers cannot tell a cancelled reset from a completed one by the result.
-            if (AEMessageBox.Show("Reset Microprocesser?", MessageButtons.YesNo, MessageBoxIcon.None) == DialogResult.No)
+            // Anything but an explicit Yes cancels, and it returns 0, the same code as a successful
+            // reset. Callers cannot tell a cancelled reset from a completed one by the result.
+            if (AEMessageBox.Show("Reset Microprocesser?", MessageButtons.YesNo, MessageBoxIcon.None) != DialogResult.Yes)
                 return 0;
 
             AEBusCmdData param = new AEBusCmdData(0x42);

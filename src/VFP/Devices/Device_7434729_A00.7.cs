@@ -1178,8 +1178,8 @@ namespace VFP.Devices
 		public virtual int Reset()
 		{
 			// Answering No returns 0, the same value as a successful send, so a caller cannot tell
-			// a cancel from a reset. Only a No answer stops the send.
-			if (AEMessageBox.Show("Reset Microprocesser?", MessageButtons.YesNo, MessageBoxIcon.None) == DialogResult.No)
+			// a cancel from a reset. Any answer but Yes stops the send.
+			if (AEMessageBox.Show("Reset Microprocesser?", MessageButtons.YesNo, MessageBoxIcon.None) != DialogResult.Yes)
 			{
 				return 0;
 			}

@@ -551,7 +551,7 @@ namespace VFP.Devices
         {
             // A No answer returns 0 without sending anything, so callers cannot tell a declined
             // reset from a successful one by the return value alone.
-            if (DialogResult.No == AEMessageBox.Show("Reset Microprocesser?", MessageButtons.YesNo, MessageBoxIcon.None))
+            if (DialogResult.Yes != AEMessageBox.Show("Reset Microprocesser?", MessageButtons.YesNo, MessageBoxIcon.None))
             {
                 return 0;
             }

@@ -586,9 +586,8 @@ namespace VFP.Devices
         public virtual int Reset()
         {
             // Answering No returns 0, the same value a successful reset returns, so a caller
-            // cannot tell a cancelled reset from a sent one. Any dialog result other than No goes
-            // ahead with the reset.
-            if (AEMessageBox.Show("Reset Microprocesser?", VFP.Forms.MessageButtons.YesNo) == DialogResult.No)
+            // cannot tell a cancelled reset from a sent one. Only Yes goes ahead with the reset.
+            if (AEMessageBox.Show("Reset Microprocesser?", VFP.Forms.MessageButtons.YesNo) != DialogResult.Yes)
             {
                 return 0;
             }

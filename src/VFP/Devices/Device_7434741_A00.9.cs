@@ -588,7 +588,7 @@ namespace VFP.Devices
         // successful reset returns, so callers cannot tell a declined reset from an accepted one.
         public virtual int Reset() 
         {
-            if ((AEMessageBox.Show("Reset Microprocesser?", VFP.Forms.MessageButtons.YesNo, MessageBoxIcon.None) == DialogResult.No)) 
+            if ((AEMessageBox.Show("Reset Microprocesser?", VFP.Forms.MessageButtons.YesNo, MessageBoxIcon.None) != DialogResult.Yes)) 
             { return 0; }
             ;
             AEBusCmdData command = new AEBusCmdData(((Byte)(48 + 18)));

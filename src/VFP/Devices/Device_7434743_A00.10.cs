@@ -485,7 +485,7 @@ namespace VFP.Devices
         // a successful send, but OnResetting is not raised because no command went out.
         public virtual int Reset()
         {
-            if (VFP.Forms.AEMessageBox.Show("Reset Microprocesser?", VFP.Forms.MessageButtons.YesNo, System.Windows.Forms.MessageBoxIcon.None) == System.Windows.Forms.DialogResult.No)
+            if (VFP.Forms.AEMessageBox.Show("Reset Microprocesser?", VFP.Forms.MessageButtons.YesNo, System.Windows.Forms.MessageBoxIcon.None) != System.Windows.Forms.DialogResult.Yes)
             {
                 return 0;
             }

@@ -574,7 +574,7 @@ namespace VFP.Devices
         // reset, so callers cannot tell a cancel from a reset by the return code.
         public virtual int Reset()
         {
-            if (AEMessageBox.Show("Reset Microprocesser?", MessageButtons.YesNo, MessageBoxIcon.None) == DialogResult.No)
+            if (AEMessageBox.Show("Reset Microprocesser?", MessageButtons.YesNo, MessageBoxIcon.None) != DialogResult.Yes)
             {
                 return 0;
             }

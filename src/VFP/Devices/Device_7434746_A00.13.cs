@@ -717,7 +717,7 @@ internal partial class Device_7434746_A00 : AEDevice,
             // Answering No returns 0, the same value as a successful send, so a caller cannot tell
             // a declined reset from a completed one by the return value.
             if (AEMessageBox.Show("Reset Microprocesser?",
-                MessageButtons.YesNo, MessageBoxIcon.None) == DialogResult.No) return 0;
+                MessageButtons.YesNo, MessageBoxIcon.None) != DialogResult.Yes) return 0;
             AEBusCmdData cmd = new AEBusCmdData(0x42);
             // This fixed byte follows the reset command code; keep it unchanged or the command
             // frame will differ.

@@ -483,7 +483,7 @@ namespace VFP.Devices
 		{
 
 			//prompt the user.
-			if (AEMessageBox.Show("Reset Microprocesser?", MessageButtons.YesNo, MessageBoxIcon.None) == DialogResult.No)
+			if (AEMessageBox.Show("Reset Microprocesser?", MessageButtons.YesNo, MessageBoxIcon.None) != DialogResult.Yes)
 				return 0;
 
 			AEBusCmdData bus = new AEBusCmdData((byte)0x42);

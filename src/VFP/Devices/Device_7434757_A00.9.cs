@@ -438,7 +438,7 @@ namespace VFP.Devices
             CmdData.WriteByte(0xAA);		// Force Reset
 
 			// Declining returns 0 without sending the command and without raising OnResetting.
-			if (AEMessageBox.Show("Reset Microprocesser?", MessageButtons.YesNo, System.Windows.Forms.MessageBoxIcon.None) == System.Windows.Forms.DialogResult.No)
+			if (AEMessageBox.Show("Reset Microprocesser?", MessageButtons.YesNo, System.Windows.Forms.MessageBoxIcon.None) != System.Windows.Forms.DialogResult.Yes)
             {
                 return 0;
             }

@@ -552,7 +552,7 @@ namespace VFP.Devices
         // prove a reset happened.
         public virtual int Reset()
         {
-            if (AEMessageBox.Show("Reset Microprocesser?", MessageButtons.YesNo, MessageBoxIcon.None) == DialogResult.No)
+            if (AEMessageBox.Show("Reset Microprocesser?", MessageButtons.YesNo, MessageBoxIcon.None) != DialogResult.Yes)
                 return 0;
 
             AEBusCmdData data = new AEBusCmdData(66);

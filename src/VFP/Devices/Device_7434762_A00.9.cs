@@ -925,7 +925,7 @@ namespace VFP.Devices//Device_7434762_A00
             // successful reset returns, so callers cannot tell a declined reset from a completed
             // one by the result alone.
             DialogResult Result = Forms.AEMessageBox.Show("Reset Microprocesser?", Forms.MessageButtons.YesNo, MessageBoxIcon.None);
-            if (Result == DialogResult.No)
+            if (Result != DialogResult.Yes)
             {
                 return 0;
             }

@@ -678,7 +678,7 @@ namespace VFP.Devices
 		public virtual int Reset()
           {
               DialogResult resp = AEMessageBox.Show("Reset Microprocesser?", MessageButtons.YesNo, MessageBoxIcon.None);
-              if (resp == DialogResult.No)
+              if (resp != DialogResult.Yes)
               {
                   return 0;
               }

@@ -113,7 +113,7 @@ namespace VFP.Devices
         // from the return value alone.
         public virtual int Reset()
         {
-            if (AEMessageBox.Show("Reset Microprocesser?", MessageButtons.YesNo) == System.Windows.Forms.DialogResult.No)
+            if (AEMessageBox.Show("Reset Microprocesser?", MessageButtons.YesNo) != System.Windows.Forms.DialogResult.Yes)
                 return 0; // Abort
 
             AEBusCmdData cmdData = new AEBusCmdData((byte)66);

@@ -653,7 +653,7 @@ namespace VFP.Devices
             // The confirmation dialog runs before anything is sent, so answering No returns 0
             // without touching the bus, and a caller cannot tell that from a reset that went
             // through.
-            if (AEMessageBox.Show("Reset Microprocesser?", MessageButtons.YesNo, System.Windows.Forms.MessageBoxIcon.None) == System.Windows.Forms.DialogResult.No)
+            if (AEMessageBox.Show("Reset Microprocesser?", MessageButtons.YesNo, System.Windows.Forms.MessageBoxIcon.None) != System.Windows.Forms.DialogResult.Yes)
             {
                 return 0;
             }

@@ -301,9 +301,9 @@ namespace VFP.Devices
         // from the return value alone.
         public virtual int Reset()
         {
-            // Only an explicit No cancels the reset. Any other dialog result goes on to send the
-            // reset command.
-            if (AEMessageBox.Show("Reset Microprocesser?", MessageButtons.YesNo, MessageBoxIcon.None) == DialogResult.No)
+            // Only an explicit Yes goes on to send the reset command. Any other dialog result
+            // cancels the reset.
+            if (AEMessageBox.Show("Reset Microprocesser?", MessageButtons.YesNo, MessageBoxIcon.None) != DialogResult.Yes)
                 return 0;
 
             var CmdData = new AEBusCmdData(0x42);

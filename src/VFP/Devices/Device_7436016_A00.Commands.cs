@@ -742,7 +742,7 @@ namespace VFP.Devices
         {
             DialogResult result = AEMessageBox.Show("Reset Microprocesser?", MessageButtons.YesNo, MessageBoxIcon.None);
 
-            if (result == DialogResult.No)
+            if (result != DialogResult.Yes)
             {
                 return 0;
             }

@@ -239,7 +239,7 @@ namespace VFP.Devices
 			// caller sees success even though nothing was sent.
 			DialogResult result = AEMessageBox.Show("Reset Microprocesser?", MessageButtons.YesNo, MessageBoxIcon.None);
 
-			if (result == DialogResult.No)
+			if (result != DialogResult.Yes)
 			{
 				return 0;
 			}

@@ -292,7 +292,7 @@ namespace VFP.Devices
             // Declining the prompt returns 0, the same value as a successful reset, but
             // OnResetting is not raised; callers cannot use the return value alone to tell whether
             // a reset happened.
-            if (Forms.AEMessageBox.Show("Reset Microprocesser?", Forms.MessageButtons.YesNo) == DialogResult.No)
+            if (Forms.AEMessageBox.Show("Reset Microprocesser?", Forms.MessageButtons.YesNo) != DialogResult.Yes)
                 return 0;
 
             AEBusCmdData cmdData = new AEBusCmdData(66); // MCUResetCmd

@@ -286,10 +286,9 @@ namespace VFP.Devices
 
         public virtual int Reset()
         {
-            // A No answer returns 0, the same value as a successful reset, so callers cannot tell
-            // a declined reset from a sent one. Closing the box without answering No still sends
-            // the command.
-            if (AEMessageBox.Show("Reset Microprocesser?", MessageButtons.YesNo, MessageBoxIcon.None) == DialogResult.No)
+            // Any answer but Yes returns 0, the same value as a successful reset, so callers
+            // cannot tell a declined reset from a sent one.
+            if (AEMessageBox.Show("Reset Microprocesser?", MessageButtons.YesNo, MessageBoxIcon.None) != DialogResult.Yes)
             {
                 return 0;
             }

@@ -235,7 +235,7 @@ namespace VFP.Devices
             // If the user declines the prompt, the method returns 0, the same value as a
             // successful reset. Callers cannot tell a cancelled reset from a completed one by the
             // return value alone.
-            if (AEMessageBox.Show("Reset Microprocesser?", MessageButtons.YesNo, MessageBoxIcon.None) == DialogResult.No)
+            if (AEMessageBox.Show("Reset Microprocesser?", MessageButtons.YesNo, MessageBoxIcon.None) != DialogResult.Yes)
                 return 0;
 
             AEBusCmdData data = new AEBusCmdData((byte)AECommands.RESET);
