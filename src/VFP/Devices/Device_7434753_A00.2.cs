@@ -119,7 +119,6 @@ namespace VFP.Devices {
                 form.AddTab("IMD", GetIMDTabControl(), true);
             }
             form.AddTab("PIN", GetPINTabControl(), false);
-            form.AddTab("Reflected Power", GetReflectedPowerTimerTabControl(), true);
             form.AddTab("Control Loop Gain", GetControlLoopGainTabControl(), true);
             return form;
         }

@@ -319,8 +319,6 @@ namespace VFP.Devices
             {
                 frmConfig.AddTab("User Card", GetUserCardTabControl(), true);
             }
-            // A "Reflected Power" tab built by GetReflectedPowerTimerTabControl is added here and
-            // again further down, so two separate control instances are created for it.
             frmConfig.AddTab("Reflected Power", GetReflectedPowerTimerTabControl(), true);
             frmConfig.AddTab("Auto Stability", GetAutoStabilityTabControl(), true);
             if (Features.IMD)
@@ -328,9 +326,6 @@ namespace VFP.Devices
                 frmConfig.AddTab("IMD", GetIMDTabControl(), true);
             }
             frmConfig.AddTab("PIN", GetPINTabControl(), false);
-            // Second call to GetReflectedPowerTimerTabControl with the same title; it builds
-            // another instance rather than reusing the first.
-            frmConfig.AddTab("Reflected Power", GetReflectedPowerTimerTabControl(), true);
             frmConfig.AddTab("Control Loop Gain", GetControlLoopGainTabControl(), true);
             frmConfig.AddTab("General", GetGeneralTabControl(), true);
 
