@@ -201,6 +201,7 @@ namespace VFP.Devices
 		{
 			// Keys 0 to 2 are always offered. Key 3 is added only when Features.FastIgnition is
 			// set.
+			IgnitionModes.Clear();
 			IgnitionModes.Add(0, "Fixed");
 			IgnitionModes.Add(1, "Variable");
 			IgnitionModes.Add(2, "Scan");
