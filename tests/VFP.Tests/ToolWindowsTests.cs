@@ -292,6 +292,27 @@ namespace VFP.Tests
             }
         }
 
+        [Theory]
+        [InlineData("7434718", "A00")]
+        [InlineData("7434738", "A00")]
+        [InlineData("7434757", "A00")]
+        public void MonitorAddsNoPointForAVariableTheSnapshotLacks(string firmware, string revision)
+        {
+            AEDevice monitored = GeneratorClassesTests.Create(firmware, revision);
+            // Every variable shown, before the unit's snapshot has been read.
+            ((IMonitor)monitored).MonitorVariables.ForEach(mv => mv.Enabled = true);
+            monitored.Snapshot.Clear();
+            using (MonitorForm form = new MonitorForm((IMonitor)monitored))
+            {
+                form.Show();
+                form.UpdateForm();
+
+                Application.DoEvents();
+                Assert.All(Get<Dictionary<MonitorVariable, Series>>(form, "seriesDictionary").Values, s => Assert.Empty(s.Points));
+            }
+            monitored.Comm.Close();
+        }
+
         [Fact]
         public void AEBusCommandSendsTheTypedCommandAndShowsTheReply()
         {
@@ -343,6 +364,31 @@ namespace VFP.Tests
                 Assert.True(Until(() => Commands().Contains(1)));
                 List<byte> commands = Commands();
                 Assert.True(commands.IndexOf(2) < commands.IndexOf(1));
+                Assert.True(Until(() => Get<Button>(form, "RunStopButton").Text == "Run"));
+
+                // A script that ended on its own runs again from the Run button.
+                lock (sent) sent.Clear();
+                Get<Button>(form, "RunStopButton").PerformClick();
+                Assert.True(Until(() => Commands().Contains(1)));
+            }
+        }
+
+        [Fact]
+        public void AutoRunStartsAtStepZeroAfterTheOnlyStepIsReplaced()
+        {
+            using (AutoRunForm form = new AutoRunForm((IAutoRun)device))
+            {
+                form.Show();
+                DataGridView script = Get<DataGridView>(form, "AutoRunScriptDataGridView");
+                script.Rows[0].Selected = true;
+                Get<Button>(form, "DeleteStepButton").PerformClick();
+                Get<Button>(form, "AddStepButton").PerformClick();
+                script.Rows[0].Cells[1].Value = "ON";
+                Get<NumericUpDown>(form, "StepTimerNumUpDown").Value = 10;
+
+                Assert.Equal(0m, Get<NumericUpDown>(form, "StartStepNumUpDown").Value);
+                Get<Button>(form, "RunStopButton").PerformClick();
+                Assert.True(Until(() => Commands().Contains(2)));
                 Assert.True(Until(() => Get<Button>(form, "RunStopButton").Text == "Run"));
             }
         }

@@ -325,9 +325,9 @@ namespace VFP.Devices
 		{
 			if (Snapshot.ContainsKey(SnapshotVars.RealImpedance))
 			{
-				// Only the low 16 bits are read here, unlike the 32-bit read used for the Smith
+				// All 32 bits are read here, like the 32-bit read used for the Smith
 				// chart and the logging of the same impedance.
-				value = (float)BitConverter.ToInt16(Snapshot[SnapshotVars.RealImpedance], 0) / 100;
+				value = (float)BitConverter.ToInt32(Snapshot[SnapshotVars.RealImpedance], 0) / 100;
 
 				return 0;
 			}
@@ -338,7 +338,7 @@ namespace VFP.Devices
 		{
 			if (Snapshot.ContainsKey(SnapshotVars.ReactiveImpedance))
 			{
-				value = (float)BitConverter.ToInt16(Snapshot[SnapshotVars.ReactiveImpedance], 0) / 100;
+				value = (float)BitConverter.ToInt32(Snapshot[SnapshotVars.ReactiveImpedance], 0) / 100;
 
 				return 0;
 			}
@@ -724,9 +724,9 @@ namespace VFP.Devices
 		}
 		public virtual int Reset()
 		{
-			// Only an explicit No cancels; any other dialog result goes ahead with the
-			// microprocessor reset.
-			if (AEMessageBox.Show("Reset Microprocesser?", MessageButtons.YesNo, System.Windows.Forms.MessageBoxIcon.None) != System.Windows.Forms.DialogResult.No)
+			// Only an explicit Yes goes ahead with the microprocessor reset; any other dialog
+			// result cancels.
+			if (AEMessageBox.Show("Reset Microprocesser?", MessageButtons.YesNo, System.Windows.Forms.MessageBoxIcon.None) == System.Windows.Forms.DialogResult.Yes)
 			{
 				AEBusCmdData AECmd = new AEBusCmdData(0x42);
 

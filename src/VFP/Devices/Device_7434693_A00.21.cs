@@ -593,11 +593,11 @@ namespace VFP.Devices
 
             // Reply layout: step direction at offset 0 (2 bytes), detection threshold at offset 2
             // (2 bytes), step size at offset 4 (4 bytes), and start frequency read from offset 8
-            // as 2 bytes.
+            // as 4 bytes.
             stepDirection      = BitConverter.ToUInt16(tmp.ReceivedData, 0);
             detectionThreshold = BitConverter.ToUInt16(tmp.ReceivedData, 2);
             stepSize           = BitConverter.ToUInt32(tmp.ReceivedData, 4);
-            startFrequency     = BitConverter.ToUInt16(tmp.ReceivedData, 8);
+            startFrequency     = BitConverter.ToUInt32(tmp.ReceivedData, 8);
 
             return ret;
         }
@@ -788,7 +788,7 @@ namespace VFP.Devices
             int l = 0;
             logEntries.Clear();
 
-            while (true)
+            while (bytes.Count > 0)
             {
                 // Each entry runs from the current position up to the next 0xFF byte, which is
                 // searched for from j + 1 so that the 0xFF opening the current entry is not found
@@ -805,8 +805,7 @@ namespace VFP.Devices
                 }
                 else
                 {
-                    // The last entry takes every remaining byte. If the collected data is empty,
-                    // this still adds one entry of length zero at offset 0.
+                    // The last entry takes every remaining byte.
                     logEntries.Add(new DataLogEntry(bytes, j, (bytes.Count - j)));
 
                     break;

@@ -378,7 +378,7 @@ namespace VFP.Devices
                 stepDirection = BitConverter.ToUInt16(cmd.ReceivedData, 0);
                 detectionThreshold = BitConverter.ToUInt16(cmd.ReceivedData, 2);
                 stepSize = BitConverter.ToUInt32(cmd.ReceivedData, 4);
-                startFrequency = BitConverter.ToUInt16(cmd.ReceivedData, 8);
+                startFrequency = BitConverter.ToUInt32(cmd.ReceivedData, 8);
             }
             return status;
         }
@@ -565,7 +565,7 @@ namespace VFP.Devices
             int startIndex = 0;
             int finishIndex = 0;
             logEntries.Clear();
-            while (true)
+            while (data.Count > 0)
             {
                 // The search starts one byte past startIndex, so the 0xFF that opens the current
                 // entry is not found again. Each entry after the first therefore begins with its

@@ -181,9 +181,7 @@ namespace VFP.Devices
 			stepDirection = BitConverter.ToUInt16(data.ReceivedData, 0);
 			detectionThreshold = BitConverter.ToUInt16(data.ReceivedData, 2);
 			stepSize = BitConverter.ToUInt32(data.ReceivedData, 4);
-			// The start frequency is read as 16 bits from offset 8, even though the ref parameter
-			// is a uint. Only bytes 8-9 of the reply are used.
-			startFrequency = BitConverter.ToUInt16(data.ReceivedData, 8);
+			startFrequency = BitConverter.ToUInt32(data.ReceivedData, 8);
 
 			return result;
 		}
@@ -338,7 +336,7 @@ namespace VFP.Devices
 
 			logEntries.Clear();
 
-			while (true)
+			while (logData.Count > 0)
 			{
 				// The search starts at start + 1 because start itself points at the 0xff that
 				// opened the current entry. Searching from start would find the same byte again
@@ -353,8 +351,6 @@ namespace VFP.Devices
 				}
 				else
 				{
-					// An empty buffer still yields one entry, covering zero bytes starting at
-					// offset 0.
 					logEntries.Add(new Forms.DataLogging.DataLogEntry(logData, start, logData.Count - start));
 					break;
 				}

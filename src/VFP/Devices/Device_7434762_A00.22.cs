@@ -358,7 +358,7 @@ namespace VFP.Devices
             stepDirection = BitConverter.ToUInt16(cmd.ReceivedData, 0);
             detectionThreshold = BitConverter.ToUInt16(cmd.ReceivedData, 2);
             stepSize = BitConverter.ToUInt32(cmd.ReceivedData, 4);
-            startFrequency = BitConverter.ToUInt16(cmd.ReceivedData, 8);
+            startFrequency = BitConverter.ToUInt32(cmd.ReceivedData, 8);
             return retVal;
         }
 
@@ -560,7 +560,7 @@ namespace VFP.Devices
             int index = 0;
             logEntries.Clear();
 
-            while (true)
+            while (logData.Count > 0)
             {
                 // The search starts one past startIndex so the separator that opened the current
                 // entry is not found again.
@@ -575,8 +575,7 @@ namespace VFP.Devices
                 }
                 else
                 {
-                    // The bytes after the last separator become the final entry. It is always
-                    // added, even when its length is zero.
+                    // The bytes after the last separator become the final entry.
                     logEntries.Add(new DataLogEntry(logData, startIndex, (logData.Count - startIndex)));
                     break;
                 }
@@ -913,7 +912,7 @@ namespace VFP.Devices
             {
                 data = new byte[cmd.ReceivedDataLength];
             }
-            Array.Copy(cmd.ReceivedData, data, data.Length);
+            Array.Copy(cmd.ReceivedData, data, cmd.ReceivedDataLength);
             return retVal;
         }
 

@@ -348,10 +348,9 @@ namespace VFP.Devices
                 // when the reply is longer.
                 if (data.Length < cmdData.ReceivedDataLength)
                     data = new byte[cmdData.ReceivedDataLength];
-                // The copy length is data.Length, not the reply length. A caller buffer larger
-                // than the reply therefore copies past ReceivedDataLength and depends on how large
-                // ReceivedData itself is.
-                Array.Copy(cmdData.ReceivedData, data, data.Length);
+                // The copy length is the reply length, not data.Length, so a caller buffer larger
+                // than the reply gets only the received bytes.
+                Array.Copy(cmdData.ReceivedData, data, cmdData.ReceivedDataLength);
             }
             return status;
         }
@@ -1285,7 +1284,7 @@ namespace VFP.Devices
             // The list is cleared again before parsing, so entries are rebuilt only from the pages
             // just read.
             logEntries.Clear();
-            while (true)
+            while (bytes.Count > 0)
             {
                 // Splits the concatenated page payloads at each 0xFF byte; each entry starts at
                 // its 0xFF and runs up to the next one. The search starts at lastIndex + 1 so the
@@ -1299,9 +1298,7 @@ namespace VFP.Devices
                 }
                 else
                 {
-                    // The tail after the last delimiter becomes the final entry. When the log
-                    // holds no bytes at all, this still adds one entry of length zero starting at
-                    // index 0.
+                    // The tail after the last delimiter becomes the final entry.
                     logEntries.Add(new DataLogEntry(bytes, lastIndex, bytes.Count - lastIndex));
                     break;
                 }

@@ -365,7 +365,7 @@ namespace VFP.Devices
             {
                 data = new byte[cmd.ReceivedDataLength];
             }
-            Array.Copy(cmd.ReceivedData, data, data.Length);
+            Array.Copy(cmd.ReceivedData, data, cmd.ReceivedDataLength);
             return num;
         }
 
@@ -1025,6 +1025,9 @@ namespace VFP.Devices
             int endPosition = 0;
 
             logEntries.Clear();
+
+            if (logCharacterList.Count == 0)
+                return 0;
 
             while (true)
             {
