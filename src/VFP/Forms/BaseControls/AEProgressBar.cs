@@ -73,12 +73,12 @@ namespace VFP.Forms.BaseControls
 
 			if (Value != Minimum && Maximum != Minimum)
 			{
-				int w = (e.ClipRectangle.Width - 4) * (Value - Minimum) / (Maximum - Minimum);
+				int w = (this.ClientRectangle.Width - 4) * (Value - Minimum) / (Maximum - Minimum);
 				// For right-to-left layout the fill is anchored 2 px from the right edge and grows
 				// leftward.
-				int x = RightToLeft == RightToLeft.Yes ? e.ClipRectangle.Width - 2 - w : 2;
+				int x = RightToLeft == RightToLeft.Yes ? this.ClientRectangle.Width - 2 - w : 2;
 				int y = 2;
-				int h = e.ClipRectangle.Height - 4;
+				int h = this.ClientRectangle.Height - 4;
 				var rec = new Rectangle(x, y, w, h);
 
 				e.Graphics.FillRectangle(Brush, rec);
