@@ -94,7 +94,7 @@ namespace VFP.Forms.BaseControls
 			{
 				// The fill is inset 2 px on every side. Example: width 104 at value 25 of 0..100
 				// gives a fill 25 px wide.
-				Rectangle progressArea = new Rectangle(2, 2, (e.ClipRectangle.Width - 4) * (Value - Minimum) / (Maximum - Minimum), e.ClipRectangle.Height - 4);
+				Rectangle progressArea = new Rectangle(2, 2, (ClientRectangle.Width - 4) * (Value - Minimum) / (Maximum - Minimum), ClientRectangle.Height - 4);
 				e.Graphics.FillRectangle(valueBarBrush, progressArea);
 			}
 			// The Code to Draw Text			
