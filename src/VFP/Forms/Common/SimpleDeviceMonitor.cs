@@ -19,8 +19,15 @@ namespace VFP.Forms.Common
             }
             set
             {
-                // Handlers added here are never removed. Assigning another device leaves the old
-                // device subscribed, and assigning the same device again subscribes twice.
+                // Handlers on the previous device are removed before the new device is subscribed.
+                if (device != null)
+                {
+                    device.Comm.Connected -= Device_Connected;
+                    device.Comm.Disconnected -= Device_Disconnected;
+                    device.CommObjectChanged -= Device_CommObjectChanged;
+                    device.Locked -= Device_Locked;
+                    device.Unlocked -= Device_Unlocked;
+                }
                 device = value;
                 device.Comm.Connected += Device_Connected;
                 device.Comm.Disconnected += Device_Disconnected;
@@ -84,6 +91,11 @@ namespace VFP.Forms.Common
 
         private void Device_CommObjectChanged(object sender, EventArgs e)
         {
+            device.Comm.Connected -= Device_Connected;
+            device.Comm.Disconnected -= Device_Disconnected;
+            device.Comm.Connected += Device_Connected;
+            device.Comm.Disconnected += Device_Disconnected;
+
             if (deviceCommObjectChanged != null)
                 deviceCommObjectChanged(this, EventArgs.Empty);
         }
