@@ -149,6 +149,10 @@ namespace VFP.Forms.Common
 			{
 				this.LockPictureBox.Hide();
 			}
+			else
+			{
+				this.LockPictureBox.Show();
+			}
 		}
 
 		/// <summary>
