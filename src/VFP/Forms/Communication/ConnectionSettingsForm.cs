@@ -19,6 +19,7 @@ namespace VFP.Forms.Communication
         protected Dictionary<CommunicationMode, UserControl> commParamsUserControls { get; set; } = new Dictionary<CommunicationMode, UserControl>();
         protected DeviceInfo deviceInfo { get; set; }
         protected GroupInfo groupInfo { get; set; }
+        private bool parametersApplied;
         #endregion
 
         #region Events
@@ -37,6 +38,8 @@ namespace VFP.Forms.Communication
             // Group mode applies changes with the Update button instead of OK and Cancel.
             OKButton.Hide();
             CancelButton1.Hide();
+            deviceInfo = groupInfo[0];
+            SetupControls();
             SetupGridViewColumns();
             RefreshGridView();
 
@@ -162,6 +165,7 @@ namespace VFP.Forms.Communication
 
         protected virtual void UpdateDeviceParameters()
         {
+            parametersApplied = false;
             // The common settings are written before the name check, so they are applied even when
             // the name is rejected.
             CommSettingsUserControl.GetParameters(deviceInfo.CommParams);
@@ -181,6 +185,7 @@ namespace VFP.Forms.Communication
                 if (!(i as ICommunicationParamUserControl).GetParameters(deviceInfo.CommParams))
                 { return; }
             }
+            parametersApplied = true;
         }
         #endregion
 
@@ -188,6 +193,8 @@ namespace VFP.Forms.Communication
         protected virtual void OKButton_Click(object sender, EventArgs e)
         {
             UpdateDeviceParameters();
+            if (!parametersApplied)
+            { return; }
             DialogResult = DialogResult.OK;
             Close();
         }
