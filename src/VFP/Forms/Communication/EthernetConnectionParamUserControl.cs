@@ -69,10 +69,9 @@ namespace VFP.Forms.Communication
         /// <returns>True if parameters were read, false otherwise</returns>
         public virtual bool GetParameters(CommunicationParams commParams)
         {
-            // The text is copied as typed, with no address check, so the watermark text can end up
-            // stored as the address if the user never edits the box.
-            commParams.Ethernet.Address = IPAddrTextBox.Text;
-            // Always returns true, even for text that isValidIPAddr would reject.
+            // The text is copied as typed, as a host name is an address too; while the box shows
+            // the watermark, an empty address is stored instead of the watermark text.
+            commParams.Ethernet.Address = IPAddrTextBox.WatermarkActive ? "" : IPAddrTextBox.Text;
             return true;
         }
 
