@@ -363,7 +363,7 @@ namespace VFP.Forms.ConfigFileEditor
                                                                                     { "MBA tune MaxTunePercent Thread 1", () => true },
                                                                                     { "MBA tune TargetLoad Thread 1", () => true },
                                                                                     { "MBA tune TargetTune Thread 1", () => true },
-                                                                                    { " Auto Tune Shunt Max Thread 1", () => true },
+                                                                                    { "Auto Tune Shunt Max Thread 1", () => true },
                                                                                     { "Auto Tune Shunt Min Thread 1", () => true },
                                                                                     { "Auto Tune Series Max Thread 1", () => true },
                                                                                     { "Auto Tune Series Min Thread 1", () => true },
@@ -474,12 +474,12 @@ namespace VFP.Forms.ConfigFileEditor
                                                                                     { "3rd Cap Auto Mode", () => true },
                                                                                     { "3rd Cap Presets Enabled", () => true },
                                                                                     { "3rd Cap Preset", () => true },
-                                                                                    { "Power Averaging Threshold V 1 ", () => true },
-                                                                                    { "Power Averaging Threshold I 1 ", () => true },
+                                                                                    { "Power Averaging Threshold V 1", () => true },
+                                                                                    { "Power Averaging Threshold I 1", () => true },
                                                                                     { "Threshold Check Prior Period 1", () => true },
                                                                                     { "Threshold Check Future Period 1", () => true },
-                                                                                    { "Power Averaging Threshold V 2 ", () => true },
-                                                                                    { "Power Averaging Threshold I 2 ", () => true },
+                                                                                    { "Power Averaging Threshold V 2", () => true },
+                                                                                    { "Power Averaging Threshold I 2", () => true },
                                                                                     { "Threshold Check Prior Period 2", () => true },
                                                                                     { "Threshold Check Future Period 2", () => true },
                                                                                     { "OriginalTimer", () => true },
@@ -706,9 +706,9 @@ namespace VFP.Forms.ConfigFileEditor
         /// </summary>
         protected virtual void CreateConfigFile()
         {
-            // The sleep gives a queued error check time to run on the UI thread before the error
-            // list is tested.
-            Thread.Sleep(750);
+            // An error check is run here on the UI thread so the error list reflects the current
+            // text before it is tested.
+            RunErrorCheck();
             // Any entry in ErrorPosList, including the YAML header warning, blocks the build.
             if (ErrorPosList.Count > 0)
             {
@@ -758,6 +758,11 @@ namespace VFP.Forms.ConfigFileEditor
         {
             // An empty search string matches at SearchStartIndex itself, so each search with empty
             // text moves forward one character.
+            if (SearchStartIndex > ConfigRichTextBox.Text.Length)
+            {
+                SearchStartIndex = 0;
+            }
+
             int searchIndex = ConfigRichTextBox.Text.IndexOf(SearchTextBox.Text, SearchStartIndex, StringComparison.InvariantCultureIgnoreCase);
 
             if (searchIndex < 0)
