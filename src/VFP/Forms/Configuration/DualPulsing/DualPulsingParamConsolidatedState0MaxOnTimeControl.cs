@@ -146,6 +146,7 @@ namespace VFP.Forms.Configuration.DualPulsing
             // so Send does nothing in that case.
             if (PulsingEnabledComboBox.SelectedIndex >= 0
                 && State1RegulationModeComboBox.SelectedIndex >= 0
+                && State1AutoFrequencyTuningComboBox.SelectedIndex >= 0
                 && State0RegulationModeComboBox.SelectedIndex >= 0
                 && State0AutoFrequencyTuningComboBox.SelectedIndex >= 0)
             {
@@ -258,6 +259,7 @@ namespace VFP.Forms.Configuration.DualPulsing
         public virtual bool ValuesAreDifferent()
         {
             if (PulsingEnabledComboBox.SelectedIndex >= 0 && State1RegulationModeComboBox.SelectedIndex >= 0
+                && State1AutoFrequencyTuningComboBox.SelectedIndex >= 0
                 && State0RegulationModeComboBox.SelectedIndex >= 0 && State0AutoFrequencyTuningComboBox.SelectedIndex >= 0)
             {
                 if (CurrentPulsingEnabled != PulsingEnabledComboBox.SelectedIndex
