@@ -39,7 +39,7 @@ namespace VFP.Forms.Configuration
         /// </summary>
         public EditRecipeForm(IEditRecipe _device) : this() 
         {
-            for (byte i = 1; i < MaxRecipes; i++)
+            for (byte i = 1; i <= MaxRecipes; i++)
             {
                 RecipeNumberComboBox.Items.Add(i);
             }
