@@ -65,19 +65,16 @@ namespace VFP.Forms.Configuration.Frequency
         {
             base.Send();
 
-            // Only changed values are written. The box allows up to uint.MaxValue but the device
-            // takes a ushort, so the cast keeps the low 16 bits: 70000 goes out as 4464.
-            if (currentStepMinimum != FrequencyStepMinNumUpDown.Value && device.SetFastIgnitionStepMinimum((ushort)FrequencyStepMinNumUpDown.Value) == 0)
+            // Only changed values are written, as the uint that the device takes.
+            if (currentStepMinimum != FrequencyStepMinNumUpDown.Value && device.SetFastIgnitionStepMinimum((uint)FrequencyStepMinNumUpDown.Value) == 0)
             {
-                // The stored value is the truncated one, so a value above 65535 stays bold after
-                // sending.
-                currentStepMinimum = (ushort)FrequencyStepMinNumUpDown.Value;
+                currentStepMinimum = (uint)FrequencyStepMinNumUpDown.Value;
                 FrequencyStepMinNumUpDown.Font = new Font(FrequencyStepMinNumUpDown.Font, FontStyle.Regular);
             }
 
-            if (currentStepMaximum != FrequencyStepMaxNumUpDown.Value && device.SetFastIgnitionStepMaximum((ushort)FrequencyStepMaxNumUpDown.Value) == 0)
+            if (currentStepMaximum != FrequencyStepMaxNumUpDown.Value && device.SetFastIgnitionStepMaximum((uint)FrequencyStepMaxNumUpDown.Value) == 0)
             {
-                currentStepMaximum = (ushort)FrequencyStepMaxNumUpDown.Value;
+                currentStepMaximum = (uint)FrequencyStepMaxNumUpDown.Value;
                 FrequencyStepMaxNumUpDown.Font = new Font(FrequencyStepMaxNumUpDown.Font, FontStyle.Regular);
             }
         }
