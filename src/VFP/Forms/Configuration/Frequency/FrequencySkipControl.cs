@@ -62,15 +62,14 @@ namespace VFP.Forms.Configuration.Frequency
             // an unchanged page sends nothing.
             if ((MinimumNumUpDown.Value != currentMinimum) || (MaximumNumUpDown.Value != currentMaximum))
             {
-                // Both bounds go in one call and are cast to ushort, so a spinner value above
-                // 65535 would wrap rather than fail. The cached values and fonts change only when
-                // the device returns 0.
-                if (device.SetSweepSkipFrequencyRange((ushort)MinimumNumUpDown.Value, (ushort)MaximumNumUpDown.Value) == 0)
+                // Both bounds go in one call as uint, the range of the spinners. The cached values
+                // and fonts change only when the device returns 0.
+                if (device.SetSweepSkipFrequencyRange((uint)MinimumNumUpDown.Value, (uint)MaximumNumUpDown.Value) == 0)
                 {
-                    currentMinimum = (ushort)MinimumNumUpDown.Value;
+                    currentMinimum = (uint)MinimumNumUpDown.Value;
                     MinimumNumUpDown.Font = new Font(MinimumNumUpDown.Font, FontStyle.Regular);
 
-                    currentMaximum = (ushort)MaximumNumUpDown.Value;
+                    currentMaximum = (uint)MaximumNumUpDown.Value;
                     MaximumNumUpDown.Font = new Font(MaximumNumUpDown.Font, FontStyle.Regular);
                 }
             }
