@@ -159,6 +159,7 @@ namespace VFP.Forms.Configuration.Frequency
             this.AutoFrequencyModeComboBox.Name = "AutoFrequencyModeComboBox";
             this.AutoFrequencyModeComboBox.Size = new System.Drawing.Size(97, 21);
             this.AutoFrequencyModeComboBox.TabIndex = 2;
+            this.AutoFrequencyModeComboBox.SelectedIndexChanged += new System.EventHandler(this.AutoFrequencyModeComboBox_SelectedIndexChanged);
             // 
             // AutoFrequencyModeLabel
             // 
