@@ -149,7 +149,7 @@ namespace VFP.Forms.Configuration.Frequency
 				TimeoutModeComboBox.SelectedIndex = currentTimeoutMode;
 				// A negative state (CW) shares the S1 threshold; state 0 uses S0, and every other
 				// state also shows S1 on read.
-				if (state < 0 || state == 1)
+				if (state != 0)
 					TimeoutGammaThresholdNumUpDown.Value = currentGammaThresholdS1;
 				else
 					TimeoutGammaThresholdNumUpDown.Value = currentGammaThresholdS0;
