@@ -383,7 +383,7 @@ namespace VFP.Forms.Configuration.SerialPort
             0});
             this.AEBusTimeOutNumUpDown.Location = new System.Drawing.Point(153, 126);
             this.AEBusTimeOutNumUpDown.Maximum = new decimal(new int[] {
-            65535,
+            655350,
             0,
             0,
             0});
