@@ -202,8 +202,8 @@ namespace VFP.Forms.Configuration.Test
 
             StartTestButton.Enabled = true;
             StartTestButton.Text = "Start Test";
-            SaveTestButton.Enabled = (bool)e.Result;
-            if ((bool)e.Result)
+            SaveTestButton.Enabled = e.Error == null && (bool)e.Result;
+            if (e.Error == null && (bool)e.Result)
             {
                 // Runs on the UI thread after every row-adding BeginInvoke queued by the worker,
                 // so the grid holds the whole sweep here. Column 2 is the DC Rail DAC cell, boxed
