@@ -114,7 +114,7 @@ namespace VFP.Forms.Configuration.Watchdog
             // Sends the user value and, when the device returns 0, records it as the new device
             // value.
             if (WatchdogTimer.Different
-                || WatchdogTimer.UserValueValid)
+                && WatchdogTimer.UserValueValid)
                 if (Device.SetWatchdogTimer(WatchdogTimer.UserValueConverted) == 0)
                     WatchdogTimer.DeviceValue = WatchdogTimer.UserValue;
         }
