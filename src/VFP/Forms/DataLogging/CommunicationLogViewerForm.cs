@@ -8,6 +8,7 @@ namespace VFP.Forms.DataLogging
 
         public CommunicationLogViewerForm(ICommunicationLogging _device)
         {
+            InitializeComponent();
             device = _device;
             LogTypeLabel.Text = "Communication Log";
             EventControlSourceLabel.Text = "Event Number";
