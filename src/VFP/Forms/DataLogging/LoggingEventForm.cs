@@ -307,6 +307,8 @@ namespace VFP.Forms.DataLogging
         {
             if(this.CommandListBox.SelectedIndex < 0) { return; }
 
+            bool wasUpdated = UpdatedFlag;
+
             // Items are the command numbers stored as bytes in Read. The list index also indexes
             // eventCommands, because both are filled in the same order.
             byte eventNum = (byte)this.CommandListBox.SelectedItem;
@@ -332,9 +334,9 @@ namespace VFP.Forms.DataLogging
             }
 
             // Filling the data box raises its TextChanged handler, which sets UpdatedFlag. The
-            // flag is cleared here afterwards so that just viewing a command does not count as an
+            // flag is restored here afterwards so that just viewing a command does not count as an
             // edit.
-            UpdatedFlag = false;
+            UpdatedFlag = wasUpdated;
         }
 
         protected virtual void SendMaskButton_Click(object sender, EventArgs e)
@@ -393,6 +395,7 @@ namespace VFP.Forms.DataLogging
                 if(result == DialogResult.OK)
                 {
                     SaveEvent();
+                    e.Cancel = UpdatedFlag;
                     return;
                 }
 
