@@ -346,7 +346,7 @@ namespace VFP.Forms
             {
                 Size formSize = this.Size;
                 // LParam packs screen x in the low 16 bits and y in the high 16 bits.
-                Point screenPoint = new Point(m.LParam.ToInt32());
+                Point screenPoint = new Point(unchecked((int)m.LParam.ToInt64()));
                 Point clientPoint = PointToClient(screenPoint);
 
                 Rectangle titleBarRectangle = new Rectangle(0, 0, formSize.Width, 23);
@@ -366,7 +366,7 @@ namespace VFP.Forms
             if (Resizable == true && AutoSize == false && (m.Msg == wmNCHitTest || m.Msg == wmMouseMove))
             {
                 Size formSize = this.Size;
-                Point screenPoint = new Point(m.LParam.ToInt32());
+                Point screenPoint = new Point(unchecked((int)m.LParam.ToInt64()));
                 Point clientPoint = PointToClient(screenPoint);
 
                 // An axis counts as resizable when min and max differ, or when both are 0, which
@@ -425,7 +425,7 @@ namespace VFP.Forms
             if (m.Msg == wmNCHitTest)
             {
                 Size formSize = this.Size;
-                Point screenPoint = new Point(m.LParam.ToInt32());
+                Point screenPoint = new Point(unchecked((int)m.LParam.ToInt64()));
                 Point clientPoint = PointToClient(screenPoint);
 
                 Rectangle titleBarRectangle = new Rectangle(0, 0, this.Width, HeaderWidth);
