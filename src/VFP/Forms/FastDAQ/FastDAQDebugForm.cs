@@ -247,7 +247,7 @@ namespace VFP.Forms.FastDAQ
                         }
                     }
 
-                    StatusLabel.Text = variable.Name + String.Format(" Page {0}", page);
+                    SetStatusText(variable.Name + String.Format(" Page {0}", page));
                     // maxpages comes from the device and ends the outer loop. Pages run from 0 to
                     // maxpages inclusive.
                     status = variable.GetDataFunction(page, ref data, ref maxpages);
@@ -260,7 +260,7 @@ namespace VFP.Forms.FastDAQ
                     currentData[variable.Name].AddRange(data);
                     if (maxpages != 0)
                     {
-                        FastDAQProgressBar.Value = Math.Min(100, (100 * page) / maxpages);
+                        SetProgressValue(Math.Min(100, (100 * page) / maxpages));
                     }
                     // The stop flag is honoured only when this runs off the UI thread.
                     if (!FastDAQRunFlag && InvokeRequired)
@@ -278,7 +278,7 @@ namespace VFP.Forms.FastDAQ
                 page++;
             } while (page <= maxpages && status == 0);
 
-            StatusLabel.Text = statusText;
+            SetStatusText(statusText);
 
             foreach (var data2 in currentData.Values)
             {
@@ -312,6 +312,36 @@ namespace VFP.Forms.FastDAQ
 
             ChartUpdateFlag = true;
             DisplayLock.ReleaseMutex();
+        }
+
+        private void SetStatusText(string text)
+        {
+            if (InvokeRequired)
+            {
+                BeginInvoke((MethodInvoker)delegate
+                {
+                    StatusLabel.Text = text;
+                });
+            }
+            else
+            {
+                StatusLabel.Text = text;
+            }
+        }
+
+        private void SetProgressValue(int value)
+        {
+            if (InvokeRequired)
+            {
+                BeginInvoke((MethodInvoker)delegate
+                {
+                    FastDAQProgressBar.Value = value;
+                });
+            }
+            else
+            {
+                FastDAQProgressBar.Value = value;
+            }
         }
 
         protected override void SaveCSVFile(string fileName)
