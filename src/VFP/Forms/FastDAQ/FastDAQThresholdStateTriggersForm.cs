@@ -233,6 +233,8 @@ namespace VFP.Forms.FastDAQ
             // Holds the display mutex while the buffers are replaced. Every early return below
             // must release it first.
             DisplayLock.WaitOne();
+            try
+            {
             foreach (var variable in variables.Values)
             {
                 if (currentData.Keys.Contains(variable.Name))
@@ -394,6 +396,12 @@ namespace VFP.Forms.FastDAQ
             MaxNanoSeconds = (ulong)max_samples * sampleRate;
             UpdateScrollbar();
             ChartUpdateFlag = true;
+            }
+            catch
+            {
+                DisplayLock.ReleaseMutex();
+                throw;
+            }
             DisplayLock.ReleaseMutex();
 
         }
