@@ -51,8 +51,11 @@ namespace VFP.Forms.FastDAQ
 
         protected override void TriggerSourceComboBox_SelectedIndexChanged(object sender, EventArgs e)
         {
-            // Runs before the ReadFlag and negative-index check. A SelectedIndex of -1, as Read
-            // sets for an unknown source, reaches this lookup first.
+            // Runs before the ReadFlag check. A SelectedIndex of -1, as Read sets for an unknown
+            // source, returns before this lookup.
+            if (TriggerSourceComboBox.SelectedIndex < 0)
+                return;
+
             ushort selection = triggerSourceIndeces[TriggerSourceComboBox.SelectedIndex];
 
             if (thresholdTriggers.Contains(selection))
@@ -156,8 +159,8 @@ namespace VFP.Forms.FastDAQ
 
             int lastRunTriggerIndex = triggerSourceIndeces[LastRunTrigger];
 
-            // Uses 12-hour "hh" with no AM/PM marker, which LoadCSVFile matches exactly.
-            outputLines.Add(string.Format("Date,{0:MM/dd/yyyy hh:mm:ss}", LastRunTimestamp));
+            // Uses 24-hour "HH", which LoadCSVFile matches exactly.
+            outputLines.Add(string.Format("Date,{0:MM/dd/yyyy HH:mm:ss}", LastRunTimestamp));
             outputLines.Add(string.Format("Trigger Source,{0}", TriggerSourceComboBox.Items[lastRunTriggerIndex]));
             outputLines.Add(string.Format("Sample Interval,{0}", LastRunSampleInterval));
             outputLines.Add(string.Format("Trigger Position,{0}", LastRunTriggerPosition));
@@ -272,6 +275,8 @@ namespace VFP.Forms.FastDAQ
             // Held while currentData is cleared and refilled. Every early return below must
             // release it first.
             DisplayLock.WaitOne();
+            try
+            {
 
             foreach (FastDAQVariable variable in variables.Values)
             {
@@ -292,7 +297,7 @@ namespace VFP.Forms.FastDAQ
                     string[] elements = line.Split(',');
 
                     DateTime newDateTime;
-                    if (elements.Length == 2 && DateTime.TryParseExact(elements[1], "MM/dd/yyyy hh:mm:ss", null, System.Globalization.DateTimeStyles.None, out newDateTime))
+                    if (elements.Length == 2 && DateTime.TryParseExact(elements[1], "MM/dd/yyyy HH:mm:ss", null, System.Globalization.DateTimeStyles.None, out newDateTime))
                         LastRunTimestamp = newDateTime;
                 }
                 else if (line.Contains("Trigger Source"))
@@ -419,6 +424,12 @@ namespace VFP.Forms.FastDAQ
             ChartUpdateFlag = true;
 
             DisplayLock.ReleaseMutex();
+            }
+            catch
+            {
+                DisplayLock.ReleaseMutex();
+                throw;
+            }
         }
 
         protected override void Dispose(bool disposing)
