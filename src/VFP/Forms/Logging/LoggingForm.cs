@@ -197,7 +197,7 @@ namespace VFP.Forms.Logging
 					StartLogging();
 			}
 
-			RecordButton.Enabled = enabled;
+			RecordButton.Enabled = enabled && !LoggingFlag;
 		}
 		public override void SetSimpleMonitor(SimpleDeviceMonitor monitor)
 		{
@@ -348,20 +348,35 @@ namespace VFP.Forms.Logging
 
 			while (true)
 			{
+				// Try one log number
+				string tryName = string.Format("{0}\\{1}_{2}.csv", CurrentLogPath, BaseFileNameTextBox.Text, NextLogNumber);
 				try
 				{
-					// Try one log number
-					string tryName = string.Format("{0}\\{1}_{2}.csv", CurrentLogPath, BaseFileNameTextBox.Text, NextLogNumber);
-
 					// Try to create it
 					LogWriter = new StreamWriter(new FileStream(tryName, FileMode.CreateNew), Encoding.UTF8);
-					CurrentLogFile = tryName;
+					currentLogFile = tryName;
+					BeginInvoke((MethodInvoker)(() =>
+					{
+						LogFileNameLabel.Text = Path.GetFileNameWithoutExtension(tryName);
+					}));
 				}
 				catch
 				{
 					// The file might already exist, try the next one
-					NextLogNumber++;
-					continue;
+					if (File.Exists(tryName))
+					{
+						NextLogNumber++;
+						continue;
+					}
+
+					// The file cannot be created, so logging stops.
+					LoggingFlag = false;
+					LogWriter = new StreamWriter(Stream.Null);
+					BeginInvoke((MethodInvoker)(() =>
+					{
+						StopLogging();
+					}));
+					return;
 				}
 
 				break;
@@ -377,7 +392,12 @@ namespace VFP.Forms.Logging
 			// The spinner shows the number just used. NextLogNumber wraps to 0 once it reaches the
 			// spinner maximum or, when enabled, the maximum file number. For example, with a
 			// maximum of 10, Log_10 is followed by Log_0.
-			FileNumberNumUpDown.Value = NextLogNumber;
+			int shownNumber = NextLogNumber;
+			BeginInvoke((MethodInvoker)(() =>
+			{
+				if (LoggingFlag)
+					FileNumberNumUpDown.Value = shownNumber;
+			}));
 			//File numbers wrap around
 			if (NextLogNumber >= FileNumberNumUpDown.Maximum ||
 				(UseMaxFileNumberCheckBox.Checked && NextLogNumber >= MaxFileNumberNumUpDown.Value))
@@ -932,6 +952,7 @@ namespace VFP.Forms.Logging
 				SetupNodes();
 
 			CheckParameters();
+			base.OnLoad(e);
 		}
 		/// <summary>
 		/// Without a custom interval, one sample is taken on each form update instead of on the
