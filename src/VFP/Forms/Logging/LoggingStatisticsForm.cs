@@ -50,7 +50,7 @@ namespace VFP.Forms.Logging
 
         /// <summary>
         /// Builds one comma-separated header per checked node, with a trailing comma. A checked
-        /// parent adds its own name once per child, not each child's name.
+        /// parent adds the name of each of its checked children.
         /// </summary>
         protected override string GetColumnHeaders()
         {
@@ -64,9 +64,9 @@ namespace VFP.Forms.Logging
                     {
                         TreeNode childNode = (TreeNode)child;
 
-                        if (node.Checked)
+                        if (childNode.Checked)
                         {
-                            sb.Append(node.Text);
+                            sb.Append(childNode.Text);
                             sb.Append(',');
                         }
                     }
