@@ -3,7 +3,7 @@ namespace VFP.Forms.Main.Info
 	/// <summary>
 	/// Has no members. It works only as a tag in a device's interface list.
 	/// </summary>
-	public interface IUnitInfo
+	public partial interface IUnitInfo
 	{
 	}
 }
