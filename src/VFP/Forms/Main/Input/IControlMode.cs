@@ -1,9 +1,9 @@
 namespace VFP.Forms.Main.Input
 {
 	/// <summary>
-	/// Has no members. It works only as a tag in a device's interface list.
+	/// This part declares no members. It works only as a tag in a device's interface list.
 	/// </summary>
-	public interface IControlMode
+	public partial interface IControlMode
 	{
 	}
 }
