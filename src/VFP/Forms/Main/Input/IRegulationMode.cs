@@ -3,7 +3,7 @@ namespace VFP.Forms.Main.Input
 	/// <summary>
 	/// Has no members. A device opts into this screen by listing it among its interfaces.
 	/// </summary>
-	public interface IRegulationMode
+	public partial interface IRegulationMode
 	{
 	}
 }
