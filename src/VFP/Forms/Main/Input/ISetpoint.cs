@@ -3,7 +3,7 @@ namespace VFP.Forms.Main.Input
 	/// <summary>
 	/// Has no members. A device declares support for this input by implementing it.
 	/// </summary>
-	public interface ISetpoint
+	public partial interface ISetpoint
 	{
 	}
 }
