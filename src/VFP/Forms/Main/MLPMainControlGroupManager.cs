@@ -56,9 +56,20 @@ namespace VFP.Forms.Main
 
         public void ParseWorkspaceDynamicSettings(WorkspaceDynamicSettings settings)
         {
-            // Only replaces the settings object; groups that already exist keep the settings they
-            // parsed when they were created.
+            // Replaces the settings object and passes the saved settings to groups that already
+            // exist, registering each group's settings as a child of the new object.
             Settings = settings;
+            foreach (Control stateControl in StateGroups.Values)
+            {
+                if (stateControl is IWorkspaceDynamicSettingsControl)
+                {
+                    if (this.Settings.ChildrenKeys.Contains(stateControl.Text))
+                    {
+                        (stateControl as IWorkspaceDynamicSettingsControl).ParseWorkspaceDynamicSettings(this.Settings.Children[stateControl.Text]);
+                    }
+                    this.Settings.SetChild(stateControl.Text, (stateControl as IWorkspaceDynamicSettingsControl).Settings);
+                }
+            }
         }
         #endregion
 
