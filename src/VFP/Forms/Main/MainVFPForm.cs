@@ -686,16 +686,16 @@ namespace VFP.Forms.Main
                 this.BeginInvoke((MethodInvoker)delegate () { StandardButtonToolTip.SetToolTip(ConnectDisconnectButton, "Disconnect"); });
                 this.BeginInvoke((MethodInvoker)delegate () { connectDisconnectToolStripMenuItem.Text = "Disconnect"; });
                 this.BeginInvoke((MethodInvoker)delegate () { TimedReadButton.Enabled = true; });
+                this.BeginInvoke((MethodInvoker)delegate () { ConnectDisconnectButton.BackgroundImage = Resources.Disconnect; connectDisconnectToolStripMenuItem.Image = Resources.Disconnect; });
             }
             else
             {
                 StandardButtonToolTip.SetToolTip(ConnectDisconnectButton, "Disconnect");
                 connectDisconnectToolStripMenuItem.Text = "Disconnect";
                 TimedReadButton.Enabled = true;
+                ConnectDisconnectButton.BackgroundImage = Resources.Disconnect;
+                connectDisconnectToolStripMenuItem.Image = Resources.Disconnect;
             }
-
-            ConnectDisconnectButton.BackgroundImage = Resources.Disconnect;
-            connectDisconnectToolStripMenuItem.Image = Resources.Disconnect;
         }
 
         protected virtual void Device_Disconnected(object sender, EventArgs e)
@@ -706,16 +706,16 @@ namespace VFP.Forms.Main
                 this.BeginInvoke((MethodInvoker)delegate () { StandardButtonToolTip.SetToolTip(ConnectDisconnectButton, "Connect"); });
                 this.BeginInvoke((MethodInvoker)delegate () { connectDisconnectToolStripMenuItem.Text = "Connect"; });
                 this.BeginInvoke((MethodInvoker)delegate () { TimedReadButton.Enabled = false; });
+                this.BeginInvoke((MethodInvoker)delegate () { ConnectDisconnectButton.BackgroundImage = Resources.Connect; connectDisconnectToolStripMenuItem.Image = Resources.Connect; });
             }
             else
             {
                 StandardButtonToolTip.SetToolTip(ConnectDisconnectButton, "Connect");
                 connectDisconnectToolStripMenuItem.Text = "Connect";
                 TimedReadButton.Enabled = false;
+                ConnectDisconnectButton.BackgroundImage = Resources.Connect;
+                connectDisconnectToolStripMenuItem.Image = Resources.Connect;
             }
-            
-            ConnectDisconnectButton.BackgroundImage = Resources.Connect;
-            connectDisconnectToolStripMenuItem.Image = Resources.Connect;
         }
 
         /// <summary>
@@ -759,19 +759,18 @@ namespace VFP.Forms.Main
         {
             if (TimedReadButton.Enabled)
             {
-                TimedReadButton.BackgroundImage = Resources.Timer_Off;
-
                 if (this.InvokeRequired)
                 {
                     this.BeginInvoke((MethodInvoker)delegate () { StandardButtonToolTip.SetToolTip(TimedReadButton, "Turn On Read Timer"); });
+                    this.BeginInvoke((MethodInvoker)delegate () { TimedReadButton.BackgroundImage = Resources.Timer_Off; readTimerToolStripMenuItem.Image = Resources.Timer_Off; readTimerToolStripMenuItem.Text = "Turn On Read Timer"; });
                 }
                 else
                 {
+                    TimedReadButton.BackgroundImage = Resources.Timer_Off;
                     StandardButtonToolTip.SetToolTip(TimedReadButton, "Turn On Read Timer");
+                    readTimerToolStripMenuItem.Image = Resources.Timer_Off;
+                    readTimerToolStripMenuItem.Text = "Turn On Read Timer";
                 }
-
-                readTimerToolStripMenuItem.Image = Resources.Timer_Off;
-                readTimerToolStripMenuItem.Text = "Turn On Read Timer";
             }
 
             timedReadRunning = false;
