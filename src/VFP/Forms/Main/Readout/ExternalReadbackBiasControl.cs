@@ -19,10 +19,11 @@ namespace VFP.Forms.Main.Readout
         {
             InitializeComponent();
             device = _device;
-            // Starts hidden; only a regulation mode change event can show it, so it stays hidden
-            // until the device raises one.
-            Visible = false;
+            // Starts visible only if the device is already in the external bias fixed mode;
+            // later regulation mode change events keep it in step.
+            Visible = device.RegulationMode == (int)Devices.RegulationModes.VBiasExtFixed;
             device.RegulationModeChanged += Device_RegulationModeChanged;
+            Disposed += (s, e) => device.RegulationModeChanged -= Device_RegulationModeChanged;
         }
 
         public virtual void UpdateControl()
