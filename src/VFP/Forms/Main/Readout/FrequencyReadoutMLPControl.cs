@@ -25,8 +25,8 @@ namespace VFP.Forms.Main.Readout
 
         protected virtual void SetBounds()
         {
-            // Bounds are the device limits divided by 1000, so the meter range and the Value set
-            // below are on different scales.
+            // Bounds are the device limits divided by 1000, on the same scale as the Value set
+            // below.
             FrequencyPanelMeter.Maximum = (int)device.MaxFrequency / 1000;
             FrequencyPanelMeter.Minimum = (int)device.MinFrequency / 1000;
         }
@@ -44,7 +44,7 @@ namespace VFP.Forms.Main.Readout
             if (device.GetStateSnapshotValue(State, Devices.SnapshotVars.Frequency, out byte[] _val))
             {
                 uint _freq = BitConverter.ToUInt32(_val, 0);
-                FrequencyPanelMeter.Value = (int)_freq;
+                FrequencyPanelMeter.Value = (int)(_freq / 1000);
                 // The raw value divided by 1000 is shown to three decimals, e.g. 2000000 becomes
                 // 2,000.000.
                 FrequencyLabel.Text = string.Format("{0:N3}", _freq / 1000.0);
