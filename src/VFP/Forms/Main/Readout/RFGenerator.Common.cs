@@ -333,6 +333,7 @@ namespace VFP.Forms.Main.Readout
             device = _device;
             device.MaxCurrentLimitChanged += Device_MaxCurrentLimitChanged;
             device.RegulationModeChanged += Device_RegulationModeChanged;
+            device.MaxPowerLimitChanged += Device_MaxPowerLimitChanged;
 
             SetupBounds();
         }
@@ -451,6 +452,7 @@ namespace VFP.Forms.Main.Readout
         {
             if (device != null)
             {
+                device.MaxPowerLimitChanged -= Device_MaxPowerLimitChanged;
                 device.MaxCurrentLimitChanged -= Device_MaxCurrentLimitChanged;
                 device.RegulationModeChanged -= Device_RegulationModeChanged;
             }
@@ -497,6 +499,7 @@ namespace VFP.Forms.Main.Readout
     public class PowerReadoutDualPulsingDeliveredOnlyCurrentRegulationControl : PowerReadoutDualPulsingDeliveredOnlyControl
     {
         private IPowerReadoutDualPulsingDeliveredOnlyCurrentRegulation device;
+        private int boundsState = -1;
         private System.ComponentModel.IContainer components;
         protected Decimal SetpointMultiplier { get; set; } = Decimal.One;
         public PowerReadoutDualPulsingDeliveredOnlyCurrentRegulationControl()
@@ -518,6 +521,7 @@ namespace VFP.Forms.Main.Readout
         protected override void SetupBounds()
         {
             Byte mode;
+            boundsState = State;
             if(State == 0)
             {
                 mode = device.State0RegulationMode;
@@ -561,6 +565,20 @@ namespace VFP.Forms.Main.Readout
             byte[] tmp;
             Decimal deliveredPower = 0;
             Decimal setpoint = 0;
+
+            // UpdateControl runs on the timed update thread; SetupBounds changes labels and bars,
+            // so it is posted to the control's thread, as in Device_RegulationModeChanged.
+            if (State != boundsState)
+            {
+                if (this.InvokeRequired == true)
+                {
+                    BeginInvoke(new MethodInvoker(() => { SetupBounds(); }));
+                }
+                else
+                {
+                    SetupBounds();
+                }
+            }
 
             if (State == 0)
             {
