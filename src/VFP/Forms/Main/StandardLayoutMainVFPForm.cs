@@ -73,6 +73,7 @@ namespace VFP.Forms.Main
                 }
                 else
                 {
+                    Size fullViewSize = this.LastFullViewSize;
                     this.BasicViewPanel.Hide();
                     this.StandardTableLayoutPanel.Show();
                     this.DeviceInfoPanel.Show();
@@ -80,7 +81,7 @@ namespace VFP.Forms.Main
                     // full-view size is applied or the compact height cap would still hold.
                     this.MaximumSize = new Size(0, 0);
                     this.MinimumSize = new Size(900, 650);
-                    this.Size = this.LastFullViewSize;
+                    this.Size = fullViewSize;
                     this.BasicViewButton.BackgroundImage = Properties.Resources.BasicView;
                     this.StandardButtonToolTip.SetToolTip(this.BasicViewButton, "Basic View");
                 }
