@@ -48,9 +48,8 @@ namespace VFP.Forms.Main
 
             if (control is IWorkspaceDynamicSettingsControl)
             {
-                // The cast is to AECustomSettingsBaseUserControl, so a control that implements
-                // only the interface throws InvalidCastException here.
-                AddCustomSettingsControl((AECustomSettingsBaseUserControl)control);
+                // The control is registered through the interface, as in the right column.
+                AddCustomSettingsControl(control as IWorkspaceDynamicSettingsControl);
             }
             PowerPanel.Controls.Add(control);
             // The power panel holds a single control that fills it; further calls stack more
