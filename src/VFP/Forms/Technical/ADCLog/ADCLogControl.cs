@@ -164,6 +164,7 @@ namespace VFP.Forms.Technical.ADCLog
 	        }
 	        else
 	        {
+	            SaveTestButton.Enabled = false;
 	            TestBGWorker.RunWorkerAsync();
                 StartTestButton.Text = "Stop Test";
 	        }
@@ -173,6 +174,7 @@ namespace VFP.Forms.Technical.ADCLog
         {
             StartTestButton.Enabled = true;
             StartTestButton.Text = "Start Test";
+            ChamberTestDataGridView.Invalidate();
 
             // Saving is allowed only after a full, uncancelled read.
             SaveTestButton.Enabled = (bool)e.Result;
