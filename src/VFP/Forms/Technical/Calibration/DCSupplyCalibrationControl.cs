@@ -167,6 +167,8 @@ namespace VFP.Forms.Technical.Calibration
             if (DestinationComboBox.SelectedIndex < 0)
                 return;
 
+            bool allSent = true;
+
             // The casts drop the spin box fraction, for example 12.7 becomes 12. The Maximum of
             // 65535 on every spin box keeps each value inside the UInt16 range.
             if (currentVoltageSetpointGain != (UInt16)VoltageSetpointGainNumUpDown.Value || currentVoltageSetpointOffset != (UInt16)VoltageSetpointOffsetNumUpDown.Value || currentDestination != DestinationComboBox.SelectedIndex)
@@ -180,6 +182,8 @@ namespace VFP.Forms.Technical.Calibration
                     VoltageSetpointOffsetNumUpDown.Font = new Font(VoltageSetpointOffsetNumUpDown.Font, FontStyle.Regular);
                     currentVoltageSetpointOffset = (UInt16)VoltageSetpointOffsetNumUpDown.Value;
                 }
+                else
+                    allSent = false;
             }
             
             if (currentOverVoltageTripGain != (UInt16)OverVoltageTripSetpointGainNumUpDown.Value || currentOverVoltageTripOffset != (UInt16)OverVoltageTripSetpointOffsetNumUpDown.Value || currentDestination != DestinationComboBox.SelectedIndex)
@@ -191,6 +195,8 @@ namespace VFP.Forms.Technical.Calibration
                     OverVoltageTripSetpointOffsetNumUpDown.Font = new Font(OverVoltageTripSetpointOffsetNumUpDown.Font, FontStyle.Regular);
                     currentOverVoltageTripOffset = (UInt16)OverVoltageTripSetpointOffsetNumUpDown.Value;
                 }
+                else
+                    allSent = false;
             }
                         
             if (currentCurrentSetpointGain != (UInt16)CurrentSetpointGainNumUpDown.Value || currentCurrentSetpointOffset != (UInt16)CurrentSetpointOffsetNumUpDown.Value || currentDestination != DestinationComboBox.SelectedIndex)
@@ -202,6 +208,8 @@ namespace VFP.Forms.Technical.Calibration
                     CurrentSetpointOffsetNumUpDown.Font = new Font(CurrentSetpointOffsetNumUpDown.Font, FontStyle.Regular);
                     currentCurrentSetpointOffset = (UInt16)CurrentSetpointOffsetNumUpDown.Value;
                 }
+                else
+                    allSent = false;
             }
             
             if (currentOverCurrentTripGain != (UInt16)OverCurrentTripSetpointGainNumUpDown.Value || currentOverCurrentTripOffset != (UInt16)OverCurrentTripSetpointOffsetNumUpDown.Value || currentDestination != DestinationComboBox.SelectedIndex)
@@ -213,6 +221,8 @@ namespace VFP.Forms.Technical.Calibration
                     OverCurrentTripSetpointOffsetNumUpDown.Font = new Font(OverCurrentTripSetpointOffsetNumUpDown.Font, FontStyle.Regular);
                     currentOverCurrentTripOffset = (UInt16)OverCurrentTripSetpointOffsetNumUpDown.Value;
                 }
+                else
+                    allSent = false;
             }
                         
             if (currentMeasuredVoltageGain != (UInt16)MeasuredVoltageGainNumUpDown.Value || currentMeasuredVoltageOffset != (UInt16)MeasuredVoltageOffsetNumUpDown.Value || currentDestination != DestinationComboBox.SelectedIndex)
@@ -224,6 +234,8 @@ namespace VFP.Forms.Technical.Calibration
                     MeasuredVoltageOffsetNumUpDown.Font = new Font(MeasuredVoltageOffsetNumUpDown.Font, FontStyle.Regular);
                     currentMeasuredVoltageOffset = (UInt16)MeasuredVoltageOffsetNumUpDown.Value;
                 }
+                else
+                    allSent = false;
             }
                         
             if (currentMeasuredCurrentGain != (UInt16)MeasuredCurrentGainNumUpDown.Value || currentMeasuredCurrentOffset != (UInt16)MeasuredCurrentOffsetNumUpDown.Value || currentDestination != DestinationComboBox.SelectedIndex)
@@ -235,12 +247,17 @@ namespace VFP.Forms.Technical.Calibration
                     MeasuredCurrentOffsetNumUpDown.Font = new Font(MeasuredCurrentOffsetNumUpDown.Font, FontStyle.Regular);
                     currentMeasuredCurrentOffset = (UInt16)MeasuredCurrentOffsetNumUpDown.Value;
                 }
+                else
+                    allSent = false;
             }
 
-            // The destination is recorded after all six writes, whatever they returned. A later
+            // The destination is recorded only when every attempted write returned zero. A later
             // Send to the same destination then resends only the pairs that still differ.
-            currentDestination = (UInt16)DestinationComboBox.SelectedIndex;
-            DestinationComboBox.Font = new Font(DestinationComboBox.Font, FontStyle.Regular);
+            if (allSent)
+            {
+                currentDestination = (UInt16)DestinationComboBox.SelectedIndex;
+                DestinationComboBox.Font = new Font(DestinationComboBox.Font, FontStyle.Regular);
+            }
             CheckUpdatedValues();
         }
 
