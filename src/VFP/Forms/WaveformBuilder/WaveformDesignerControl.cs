@@ -200,8 +200,8 @@ namespace VFP.Forms.WaveformBuilder
             double yMinimum = WaveformView == WaveformView.Power ? PowerMinimum : FrequencyMinimum;
             double yMaximum = WaveformView == WaveformView.Power ? PowerMaximum : FrequencyMaximum;
 
-            int x = (int)(((point.X / (TimeMaximum - TimeMinimum)) + TimeMinimum) * (Width - xAxisMargin - rightMargin));
-            int y = (int)(((point.Y / (yMaximum - yMinimum)) + yMinimum) * (Height - yAxisMargin - topMargin));
+            int x = xAxisMargin + (int)(((point.X - TimeMinimum) / (TimeMaximum - TimeMinimum)) * (Width - xAxisMargin - rightMargin));
+            int y = Height - yAxisMargin - (int)(((point.Y - yMinimum) / (yMaximum - yMinimum)) * (Height - yAxisMargin - topMargin));
 
             return new Point(x, y);
         }
