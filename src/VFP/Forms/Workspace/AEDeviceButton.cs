@@ -104,7 +104,7 @@ namespace VFP.Forms.Workspace
             base.OnMouseClick(e);
             if (e.Button == MouseButtons.Right)
             {
-                var p = this.PointToScreen(this.Location);
+                var p = this.PointToScreen(System.Drawing.Point.Empty);
                 ContextMenuStrip.Show(p);
             }
         }
