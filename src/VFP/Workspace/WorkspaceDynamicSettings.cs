@@ -184,9 +184,11 @@ namespace VFP.Workspace
         /// </summary>
         public void ClearValues()
         {
-            // No change event is raised here, unlike ClearChildren.
+            // A change event is raised here, as in ClearChildren.
             Values.Clear();
             ValueKeys.Clear();
+
+            OnWorkspaceChanged();
         }
 
         void Child_WorkspaceChanged(object sender, EventArgs e)
