@@ -208,6 +208,8 @@ namespace VFP.Workspace
             set;
         } = new Mutex();
 
+        private bool workspaceLoadCancelled;
+
         protected Regex alphaNumericRegex
         {
             get;
@@ -371,10 +373,17 @@ namespace VFP.Workspace
         public virtual bool LoadWorkspaceFile(string filename)
         {
             Console.WriteLine("Loading Workspace File: " + filename);
+            string previousFileName = WorkspaceFileName;
+            WorkspaceFileName = filename;
+            workspaceLoadCancelled = false;
             try
             {
                 ReadWorkspaceInfo(filename);
-                WorkspaceFileName = filename;
+                if (workspaceLoadCancelled)
+                {
+                    WorkspaceFileName = previousFileName;
+                    return false;
+                }
                 Console.WriteLine("Workspace successfully loaded");
                 return true;
             }
@@ -384,9 +393,17 @@ namespace VFP.Workspace
                 Console.WriteLine("Load Workspace Failed. Attempting to load temp workspace file.");
                 // ReadWorkspaceInfo threw while holding the lock, so the lock is released here
                 // before the temp file is read under a new WaitOne. The workspace file name is
-                // left unchanged on failure.
+                // restored on failure.
                 ReadWriteFileLock.ReleaseMutex();
-                ReadWorkspaceInfo(TempFileName);
+                WorkspaceFileName = previousFileName;
+                try
+                {
+                    ReadWorkspaceInfo(TempFileName);
+                }
+                catch (Exception)
+                {
+                    ReadWriteFileLock.ReleaseMutex();
+                }
                 return false;
             }
         }
@@ -441,6 +458,7 @@ namespace VFP.Workspace
             }
             catch
             {
+                ReadWriteFileLock.ReleaseMutex();
                 AEMessageBox.Show("Failed to load workspace", MessageButtons.OK);
             }
 		}
@@ -496,6 +514,7 @@ namespace VFP.Workspace
                     }
                     else
                     {
+                        workspaceLoadCancelled = true;
                         ReadWriteFileLock.ReleaseMutex();
                         return;
                     }
@@ -598,7 +617,7 @@ namespace VFP.Workspace
                     groupNode = deviceNode.SelectSingleNode("Communication_Settings/Serial/AEBusAddress");
                     serialSettings.SetValue("AEBusAddress", groupNode.InnerText);
                     groupNode = deviceNode.SelectSingleNode("Communication_Settings/Serial/AEBusTimeout");
-                    serialSettings.SetValue("AEBusAddress", groupNode.InnerText);
+                    serialSettings.SetValue("AEBusTimeout", groupNode.InnerText);
                 }
             }
             ParseWorkspaceDynamicSettings(settings);
