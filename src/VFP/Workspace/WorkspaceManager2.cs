@@ -400,7 +400,9 @@ namespace VFP.Workspace
                 }
             }
 
-            ParseWorkspaceDynamicSettings(wds);
+            WorkspaceDynamicSettings rootWds = new WorkspaceDynamicSettings(false);
+            rootWds.SetChild("Devices", wds);
+            ParseWorkspaceDynamicSettings(rootWds);
         }
 
         protected virtual void ReadWorkspaceInfoVersion2(XmlDocument workspaceDoc)
