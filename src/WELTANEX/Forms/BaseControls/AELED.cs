@@ -37,17 +37,16 @@ namespace VFP.Forms.BaseControls
             }
             set
             {
-                // Off the UI thread the field is set later via BeginInvoke, while SetImage below
-                // still runs at once on the calling thread with the old value.
+                // Off the UI thread the field and the image are both updated later via BeginInvoke.
                 if (InvokeRequired)
                 {
-                    BeginInvoke((MethodInvoker)delegate () { on = value; });
+                    BeginInvoke((MethodInvoker)delegate () { on = value; SetImage(); });
                 }
                 else
                 {
                     on = value;
+                    SetImage();
                 }
-                SetImage();
             }
         }
         [Category("Appearance"), Description("Sets the color for the LED in the ON state"), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
@@ -123,6 +122,7 @@ namespace VFP.Forms.BaseControls
             // AutoReset is off, so each tick fires once and the Elapsed handler re-arms it by
             // hand.
             LEDFlashTimer.AutoReset = false;
+            LEDFlashTimer.SynchronizingObject = this;
             LEDFlashTimer.Elapsed += LEDFlashTimer_Elapsed;
             InitializeComponent();
         }
@@ -184,11 +184,16 @@ namespace VFP.Forms.BaseControls
         #endregion
         #region Event Handlers
         /// <summary>
-        /// Runs on a thread-pool thread, so SetImage touches the picture box from outside the UI
-        /// thread here.
+        /// Marshalled to the UI thread through the timer's SynchronizingObject, so SetImage
+        /// touches the picture box on the UI thread here.
         /// </summary>
         protected virtual void LEDFlashTimer_Elapsed(object sender, ElapsedEventArgs e)
         {
+            // A tick already queued when the control is disposed still arrives here; the disposed
+            // timer must not be re-armed.
+            if (IsDisposed)
+                return;
+
             LEDFlashTimer.Enabled = false;
 
             if (on && flashing)
@@ -230,6 +235,11 @@ namespace VFP.Forms.BaseControls
             if (disposing && (components != null))
             {
                 components.Dispose();
+            }
+            if (disposing)
+            {
+                LEDFlashTimer.Stop();
+                LEDFlashTimer.Dispose();
             }
             base.Dispose(disposing);
         }
