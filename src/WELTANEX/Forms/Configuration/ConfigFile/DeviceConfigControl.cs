@@ -124,7 +124,7 @@ namespace VFP.Forms.Configuration.ConfigFile
 
             if (OpenCheckSumFileDialog.ShowDialog() == DialogResult.OK)
             {
-                string md5Check = System.IO.File.ReadAllText(OpenCheckSumFileDialog.FileName).Trim();
+                string md5Check = System.IO.File.ReadAllText(OpenCheckSumFileDialog.FileName).Trim().ToUpperInvariant();
                 // Only the length and letters-or-digits are checked, so a 32-character string
                 // containing non-hex letters still passes and is compared character by character.
                 if (md5Check.Length != 32 || !md5Check.All(Char.IsLetterOrDigit))
