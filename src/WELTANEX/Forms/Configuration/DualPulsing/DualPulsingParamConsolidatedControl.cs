@@ -312,8 +312,8 @@ namespace VFP.Forms.Configuration.DualPulsing
             OnValuesUpdated();
         }
         /// <summary>
-        /// Unlike the other handlers, this one does not call OnValuesUpdated. A change to the
-        /// pulsing frequency alone does not notify listeners.
+        /// Like the other handlers, this one calls OnValuesUpdated. A change to the
+        /// pulsing frequency alone notifies listeners.
         /// </summary>
         protected virtual void PulsingFrequencyNumUpDown_ValueChanged(object sender, EventArgs e)
         {
@@ -325,6 +325,7 @@ namespace VFP.Forms.Configuration.DualPulsing
             {
                 PulsingFrequencyNumUpDown.Font = new System.Drawing.Font(PulsingFrequencyNumUpDown.Font, System.Drawing.FontStyle.Regular);
             }
+            OnValuesUpdated();
         }
         protected virtual void State1SyncDelayNumUpDown_ValueChanged(object sender, EventArgs e)
         {
