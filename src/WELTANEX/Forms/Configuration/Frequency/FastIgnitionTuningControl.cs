@@ -73,29 +73,29 @@ namespace VFP.Forms.Configuration.Frequency
 
             if (currentStartDelay != StartDelayNumUpDown.Value)
             {
-                // The control allows values above 65535, but the cast to ushort keeps only the low
-                // 16 bits, so 70000 is sent and cached as 4464.
-                if (device.SetFastIgnitionStartDelay((ushort)StartDelayNumUpDown.Value) == 0)
+                // The control allows values above 65535, and the cast to uint keeps the full
+                // value, so 70000 is sent and cached as 70000.
+                if (device.SetFastIgnitionStartDelay((uint)StartDelayNumUpDown.Value) == 0)
                 {
-                    currentStartDelay = (ushort)StartDelayNumUpDown.Value;
+                    currentStartDelay = (uint)StartDelayNumUpDown.Value;
                     StartDelayNumUpDown.Font = new Font(StartDelayNumUpDown.Font, FontStyle.Regular);
                 }
             }
 
             if (currentMaxCount != MaxTuningCountNumUpDown.Value)
             {
-                if (device.SetFastIgnitionMaxTuningCount((ushort)MaxTuningCountNumUpDown.Value) == 0)
+                if (device.SetFastIgnitionMaxTuningCount((uint)MaxTuningCountNumUpDown.Value) == 0)
                 {
-                    currentMaxCount = (ushort)MaxTuningCountNumUpDown.Value;
+                    currentMaxCount = (uint)MaxTuningCountNumUpDown.Value;
                     MaxTuningCountNumUpDown.Font = new Font(MaxTuningCountNumUpDown.Font, FontStyle.Regular);
                 }
             }
 
             if (currentStepTime != TuningStepTimeNumUpDown.Value)
             {
-                if (device.SetFastIgnitionTuningStepTime((ushort)TuningStepTimeNumUpDown.Value) == 0)
+                if (device.SetFastIgnitionTuningStepTime((uint)TuningStepTimeNumUpDown.Value) == 0)
                 {
-                    currentStepTime = (ushort)TuningStepTimeNumUpDown.Value;
+                    currentStepTime = (uint)TuningStepTimeNumUpDown.Value;
                     TuningStepTimeNumUpDown.Font = new Font(TuningStepTimeNumUpDown.Font, FontStyle.Regular);
                 }
             }
