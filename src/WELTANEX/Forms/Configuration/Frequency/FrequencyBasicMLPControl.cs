@@ -129,11 +129,13 @@ namespace VFP.Forms.Configuration.Frequency
             }
         }
         /// <summary>
-        /// ReadFlag is not set here, so setting the slider from the device value goes through
-        /// FixedFrequencySlider_ValueChanged and writes that value back to the device.
+        /// ReadFlag is set here, so setting the slider from the device value is not written back
+        /// to the device by FixedFrequencySlider_ValueChanged.
         /// </summary>
         public virtual void Read()
         {
+            this.ReadFlag = true;
+
             if (device.GetFrequencyMode(state, ref this.currentFrequencyMode) == (int)VFPStatus.SUCCESS)
             {
                 FrequencyModeComboBox.SelectedIndex = this.currentFrequencyMode;
@@ -143,10 +145,11 @@ namespace VFP.Forms.Configuration.Frequency
             uint val = 0;
             if (device.GetFixedFrequency(this.state, ref val) == (int)VFPStatus.SUCCESS)
             {
-                // The value is assigned to the slider as it comes from the device, without the
-                // divide by 1000 that SetBounds applies to the limits.
-                this.FixedFrequencySlider.Value = (int)val;
+                // The value is divided by 1000, as SetBounds does for the limits.
+                this.FixedFrequencySlider.Value = (int)(val / 1000);
             }
+
+            this.ReadFlag = false;
         }
         /// <summary>
         /// Only the frequency mode is compared. The fixed frequency is written as soon as the
