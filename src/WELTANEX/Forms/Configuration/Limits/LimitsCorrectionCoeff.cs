@@ -327,8 +327,8 @@ namespace VFP.Forms.Configuration.Limits
         /// <param name="e"></param>
         protected virtual void ReflectedPowerThresholdNumUpDown_ValueChanged(object sender, EventArgs e)
         {
-            // Unlike the other handlers, these two do not call OnValuesUpdated. Only the bold
-            // style changes here.
+            // Like the other handlers, these two call OnValuesUpdated after updating the bold
+            // style.
             if (CurrentReflectedThreshold != ReflectedPowerThresholdNumUpDown.Value)
             {
                 ReflectedPowerThresholdNumUpDown.Font = new Font(ReflectedPowerThresholdNumUpDown.Font, FontStyle.Bold);
@@ -337,6 +337,8 @@ namespace VFP.Forms.Configuration.Limits
             {
                 ReflectedPowerThresholdNumUpDown.Font = new Font(ReflectedPowerThresholdNumUpDown.Font, FontStyle.Regular);
             }
+
+            OnValuesUpdated();
         }
 
 
@@ -350,6 +352,8 @@ namespace VFP.Forms.Configuration.Limits
             {
                 ReflectedPowerTimeoutNumUpDown.Font = new Font(ReflectedPowerTimeoutNumUpDown.Font, FontStyle.Regular);
             }
+
+            OnValuesUpdated();
         }
 
         #region Initialise Control
