@@ -204,7 +204,7 @@ namespace VFP.Forms.Configuration.Pulsing
             {
                 PulseMaxOnTimeNumUpDown.Enabled = true;
 
-                if (device.PulseMasterSlaveMode == (int)PulseMasterSlaveMode.PulseArcManualMaster)
+                if (device.PulseMasterSlaveMode == (int)PulseMasterSlaveMode.PulseArcManualMasterSlave)
                 {
                     SlaveDutyCycleNumUpDown.Enabled = true;
                 }
