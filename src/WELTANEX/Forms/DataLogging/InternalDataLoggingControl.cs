@@ -340,9 +340,9 @@ namespace VFP.Forms.DataLogging
                 return;
             }
             byte logEvent = (byte)EventsDataGridView.Rows[e.RowIndex].Cells[0].Value;
-            // The dialog text comes from the current combo selection. A preceding single click
-            // normally makes that the same event as the clicked row.
-            string eventStr = LoggingEventComboBox.SelectedItem.ToString();
+            // The dialog text comes from the combo entry for the clicked row's event number, or
+            // the number alone when the event has no combo entry.
+            string eventStr = eventNumberToIndex.ContainsKey(logEvent) ? LoggingEventComboBox.Items[eventNumberToIndex[logEvent]].ToString() : logEvent.ToString();
             LoggingEventForm dialog = new LoggingEventForm(logEvent, eventStr, device);
             dialog.ShowDialog();
             ReadEvents();
