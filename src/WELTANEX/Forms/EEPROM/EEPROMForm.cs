@@ -668,6 +668,7 @@ namespace VFP.Forms.EEPROM
 			TabFileRichTextBox.Size = new System.Drawing.Size(762, 273);
 			TabFileRichTextBox.TabIndex = 15;
 			TabFileRichTextBox.WordWrap = true;
+			TabFileRichTextBox.TextChanged += new System.EventHandler(TabFileTextBox_TextChanged);
 			// 
 			// SearchButton
 			// 
