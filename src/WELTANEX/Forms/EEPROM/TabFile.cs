@@ -82,7 +82,7 @@ namespace VFP.Forms.EEPROM
                             {
                                 return -1;
                             }
-                            tmpValue = lineArray[2];
+                            tmpValue = string.Join(" ", lineArray, 2, lineArray.Length - 2);
 
                             TabFileEntry temp = new TabFileEntry(tmpAddress, tmpName, tmpSize, _endian: Endian);
                             if (!temp.SetValue(tmpValue))
@@ -111,7 +111,9 @@ namespace VFP.Forms.EEPROM
                             {
                                 if (temp.Name.Contains("Actual Data Size") && temp.ValueType == typeof(UInt16))
                                 {
-                                    ActualDataSize = ((UInt16)UInt16.Parse(temp.ValueString));
+                                    ActualDataSize = temp.IsHex
+                                        ? UInt16.Parse(temp.ValueString.Replace("0x", ""), System.Globalization.NumberStyles.HexNumber)
+                                        : UInt16.Parse(temp.ValueString);
                                 }
                                 else
                                 {
@@ -260,7 +262,7 @@ namespace VFP.Forms.EEPROM
                 if (ByteSize == 4)
                 {
                     float number;
-                    if (Single.TryParse(value, out number))
+                    if (Single.TryParse(value, System.Globalization.NumberStyles.Float | System.Globalization.NumberStyles.AllowThousands, System.Globalization.CultureInfo.InvariantCulture, out number))
                     {
                         ValueType = typeof(float);
                         ValueString = value;
@@ -276,7 +278,7 @@ namespace VFP.Forms.EEPROM
                 else if (ByteSize == 8)
                 {
                     double number;
-                    if (double.TryParse(value, out number))
+                    if (double.TryParse(value, System.Globalization.NumberStyles.Float | System.Globalization.NumberStyles.AllowThousands, System.Globalization.CultureInfo.InvariantCulture, out number))
                     {
                         ValueType = typeof(double);
                         ValueString = value;
@@ -416,6 +418,10 @@ namespace VFP.Forms.EEPROM
                         ValueType = typeof(Int64);
                         ValueString = value;
                         ValueBytes = BitConverter.GetBytes(number8Byte);
+                        if (Endian == Endian.Big)
+                        {
+                            Array.Reverse(ValueBytes);
+                        }
                         return true;
                     }
                     else { return false; }
@@ -429,6 +435,10 @@ namespace VFP.Forms.EEPROM
                         ValueType = typeof(UInt64);
                         ValueString = value;
                         ValueBytes = BitConverter.GetBytes(unumber8Byte);
+                        if (Endian == Endian.Big)
+                        {
+                            Array.Reverse(ValueBytes);
+                        }
                         return true;
                     }
                     else if (UInt64.TryParse(value, out unumber8Byte))
@@ -436,6 +446,10 @@ namespace VFP.Forms.EEPROM
                         ValueType = typeof(UInt64);
                         ValueString = value;
                         ValueBytes = BitConverter.GetBytes(unumber8Byte);
+                        if (Endian == Endian.Big)
+                        {
+                            Array.Reverse(ValueBytes);
+                        }
                         return true;
                     }
                     else { return false; }
@@ -573,7 +587,7 @@ namespace VFP.Forms.EEPROM
                 {
                     Array.Reverse(value);
                 }
-                ValueString = BitConverter.ToSingle(value, 0).ToString();
+                ValueString = BitConverter.ToSingle(value, 0).ToString(System.Globalization.CultureInfo.InvariantCulture);
                 return true;
             }
             else if (ValueType == typeof(long) && value.Length == 8)
@@ -627,7 +641,7 @@ namespace VFP.Forms.EEPROM
                 {
                     Array.Reverse(value);
                 }
-                ValueString = BitConverter.ToDouble(value, 0).ToString();
+                ValueString = BitConverter.ToDouble(value, 0).ToString(System.Globalization.CultureInfo.InvariantCulture);
                 return true;
             }
             else
