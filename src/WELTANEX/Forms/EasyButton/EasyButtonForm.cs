@@ -150,34 +150,50 @@ namespace VFP.Forms.EasyButton
             List<string> selectedTemplateFolders = (List<string>)selectedFoldersObject;
             Console.WriteLine("Template Folder Update Thread running");
             Thread.CurrentThread.Name = "TemplateUpdateThread";
-            foreach (var subFolderName in selectedTemplateFolders)
+            try
             {
-                if (!templateUpdateFlag)
+                foreach (var subFolderName in selectedTemplateFolders)
                 {
-                    // Leaving here keeps the "stopped" text that StopUpdateThread shows.
-                    return;
-                }
-                StatusLabel.Text = "Updating Templates for " + subFolderName.Replace(AppConstants.TAB_FILE_TEMPLATES_PATH, "");
-                string[] tabFilesPath = Directory.GetFiles(subFolderName, "*.tab", SearchOption.TopDirectoryOnly);
-                if (tabFilesPath.Length == 0)
-                {
-                    continue;
-                }
-                string localSubFolderName = subFolderName.Replace(AppConstants.TAB_FILE_TEMPLATES_PATH, localTabFileTemplateFolderName);
-                if (!Directory.Exists(localSubFolderName))
-                {
-                    Directory.CreateDirectory(localSubFolderName);
-                }
-                foreach (string networkFileName in tabFilesPath)
-                {
-                    string localFileName = networkFileName.Replace(AppConstants.TAB_FILE_TEMPLATES_PATH, localTabFileTemplateFolderName);
-                    if (!File.Exists(localFileName) || !FileTools.FileEquals(networkFileName, localFileName))
+                    if (!templateUpdateFlag)
                     {
-                        File.Copy(networkFileName, localFileName, true);
+                        // Leaving here keeps the "stopped" text that StopUpdateThread shows.
+                        return;
+                    }
+                    string statusText = "Updating Templates for " + subFolderName.Replace(AppConstants.TAB_FILE_TEMPLATES_PATH, "");
+                    StatusLabel.BeginInvoke((MethodInvoker)(() =>
+                    {
+                        if (templateUpdateFlag)
+                        {
+                            StatusLabel.Text = statusText;
+                        }
+                    }));
+                    string[] tabFilesPath = Directory.GetFiles(subFolderName, "*.tab", SearchOption.TopDirectoryOnly);
+                    if (tabFilesPath.Length == 0)
+                    {
+                        continue;
+                    }
+                    string localSubFolderName = subFolderName.Replace(AppConstants.TAB_FILE_TEMPLATES_PATH, localTabFileTemplateFolderName);
+                    if (!Directory.Exists(localSubFolderName))
+                    {
+                        Directory.CreateDirectory(localSubFolderName);
+                    }
+                    foreach (string networkFileName in tabFilesPath)
+                    {
+                        string localFileName = networkFileName.Replace(AppConstants.TAB_FILE_TEMPLATES_PATH, localTabFileTemplateFolderName);
+                        if (!File.Exists(localFileName) || !FileTools.FileEquals(networkFileName, localFileName))
+                        {
+                            File.Copy(networkFileName, localFileName, true);
+                        }
                     }
                 }
+                StatusLabel.BeginInvoke((MethodInvoker)(() => StatusLabel.Text = "Template Update Complete"));
             }
-            StatusLabel.Text = "Template Update Complete";
+            catch (Exception ex)
+            {
+                Console.WriteLine("Template Folder Update Thread failed: " + ex.Message);
+                templateUpdateFlag = false;
+                return;
+            }
             // Clearing the flag on normal completion lets the next run proceed without the cancel
             // prompt.
             templateUpdateFlag = false;
