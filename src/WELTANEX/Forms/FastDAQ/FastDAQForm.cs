@@ -1632,7 +1632,7 @@ namespace VFP.Forms.FastDAQ
             List<Type> variableTypes = new List<Type>();
             foreach (FastDAQVariable variable in variables.Values)
             {
-                if(currentData[variable.Name].Count > 0)
+                if(currentData.ContainsKey(variable.Name) && currentData[variable.Name].Count > 0)
                 {
                     title.Append($",{variable.Name}");
                     fileBytes.Add(currentData[variable.Name].ToArray());
@@ -2479,12 +2479,12 @@ namespace VFP.Forms.FastDAQ
                 GraphDragFlag = true;
                 GraphDragCurrentX = FastDAQChart.ChartAreas["XAxisChartArea"].AxisX.PixelPositionToValue(e.X);
                 // The y anchor uses the selected variable on the active side.
-                if (ManipulatingAxis == AxisName.Y)
+                if (ManipulatingAxis == AxisName.Y && LeftSelectedVariable != null)
                 {
                     ChartArea area = FastDAQChart.ChartAreas[LeftSelectedVariable.Name];
                     GraphDragCurrentY = area.AxisY.PixelPositionToValue(e.Y);
                 }
-                else if (ManipulatingAxis == AxisName.Y2)
+                else if (ManipulatingAxis == AxisName.Y2 && RightSelectedVariable != null)
                 {
                     ChartArea area = FastDAQChart.ChartAreas[RightSelectedVariable.Name];
                     GraphDragCurrentY = area.AxisY2.PixelPositionToValue(e.Y);
@@ -2502,7 +2502,10 @@ namespace VFP.Forms.FastDAQ
         protected virtual void ReadLastCollectedDataButton_Click(object sender, EventArgs e)
         {
             // In case just data being read then resend info
-            LastRunSampleInterval = 1000000000u / currentSampleRate;
+            if (currentSampleRate != 0)
+            {
+                LastRunSampleInterval = 1000000000u / currentSampleRate;
+            }
             // Check for data
             bool preDataCollected = false;
             bool triggerPositionReached = false;
