@@ -75,7 +75,7 @@ namespace VFP.Forms.FastDAQ
             // LastRunTrigger is a device trigger value; triggerSourceIndeces maps it to the combo
             // box position whose text goes in the file.
             int triggerIndex = triggerSourceIndeces[LastRunTrigger];
-            lines.Add(string.Format("Date,{0:MM/dd/yyyy hh:mm:ss}", LastRunTimestamp));
+            lines.Add(string.Format("Date,{0:MM/dd/yyyy HH:mm:ss}", LastRunTimestamp));
             lines.Add(string.Format("Trigger Source,{0}", TriggerSourceComboBox.Items[triggerIndex]));
             lines.Add(string.Format("Sample Interval,{0}", LastRunSampleInterval));
             lines.Add(string.Format("Trigger Position,{0}", LastRunTriggerPosition));
@@ -181,6 +181,8 @@ namespace VFP.Forms.FastDAQ
             // The display mutex is held while the data buffers are rebuilt; each early return
             // below must release it.
             DisplayLock.WaitOne();
+            try
+            {
             DateTime t0;
             foreach (FastDAQVariable variable in variables.Values)
             {
@@ -202,7 +204,7 @@ namespace VFP.Forms.FastDAQ
                     // Only a line with exactly two fields is accepted; the date format must match
                     // what SaveCSVFile writes.
                     var param = line.Split(',');
-                    if (param.Length == 2 && DateTime.TryParseExact(param[1], "MM/dd/yyyy hh:mm:ss", null
+                    if (param.Length == 2 && DateTime.TryParseExact(param[1], new[] { "MM/dd/yyyy HH:mm:ss", "MM/dd/yyyy hh:mm:ss" }, null
                         , DateTimeStyles.None, out t0))
                         LastRunTimestamp = t0;
                 }
@@ -315,6 +317,12 @@ namespace VFP.Forms.FastDAQ
                     }
                     n++;
                 }
+            }
+            }
+            catch
+            {
+                DisplayLock.ReleaseMutex();
+                throw;
             }
             // Duration is the row count times the interval; 1000 rows at 5 gives 5000 ns.
             MaxNanoSeconds = (ulong)n * sampleInterval;
