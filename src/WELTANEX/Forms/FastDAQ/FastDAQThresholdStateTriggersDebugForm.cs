@@ -33,6 +33,12 @@ namespace VFP.Forms.FastDAQ
         }
         protected override void TriggerSourceComboBox_SelectedIndexChanged(object sender, EventArgs e)
         {
+            if (TriggerSourceComboBox.SelectedIndex < 0)
+            {
+                TriggerThresholdNumUpDown.Hide();
+                TriggerThresholdLabel.Hide();
+                return;
+            }
             ushort index = triggerSourceIndeces[TriggerSourceComboBox.SelectedIndex];
 
             // State and threshold triggers share the same numeric box; only the label changes.
@@ -172,7 +178,7 @@ namespace VFP.Forms.FastDAQ
                         if (CSVTypes[i] == typeof(float))
                         {
                             float val = BitConverter.ToSingle(CSVData[i], byteIndex);
-                            lineString.Append($",{val}");
+                            lineString.Append($",{val.ToString(CultureInfo.InvariantCulture)}");
                         }
                     }
                 }
@@ -222,6 +228,8 @@ namespace VFP.Forms.FastDAQ
             // every return after this point has to release the mutex.
             DisplayLock.WaitOne(); // if thread is writing to currentData, block it
                                        // delete old data
+            try
+            {
 
             foreach (var var in this.variables.Values)
             {
@@ -320,7 +328,7 @@ namespace VFP.Forms.FastDAQ
                             // SaveCSVFile reads from.
                             if (var.DataType == typeof(float))
                             {
-                                if (float.TryParse(strings[i], out float value) == false)
+                                if (float.TryParse(strings[i], NumberStyles.Float, CultureInfo.InvariantCulture, out float value) == false)
                                 {
                                     AEMessageBox.Show($"Failed to parse string: \"{strings[i]}\" to float", MessageButtons.OK, MessageBoxIcon.None);
                                     DisplayLock.ReleaseMutex();
@@ -360,6 +368,12 @@ namespace VFP.Forms.FastDAQ
             UpdateScrollbar();
             // The chart is redrawn by whatever polls this flag, not here.
             ChartUpdateFlag = true; // setting flag triggers chart update!
+            }
+            catch
+            {
+                DisplayLock.ReleaseMutex();
+                throw;
+            }
             DisplayLock.ReleaseMutex();
         }
         #region Windows Form Designer generated code
