@@ -241,6 +241,16 @@ namespace VFP.Forms.FastDAQ
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing && device != null)
+            {
+                foreach (FastDAQVariable var in device.FastDAQVariables)
+                {
+                    if (var is IRawFastDAQVar)
+                    {
+                        (var as IRawFastDAQVar).GetRawDataChanged -= Variable_GetRawDataChanged;
+                    }
+                }
+            }
             if (disposing && components != null)
             {
                 components.Dispose();
