@@ -65,7 +65,7 @@ namespace VFP.Forms.Main
             this.device.ReflectedPowerLimitChanged += Device_ReflectedPowerLimitChanged;
             this.device.RegulationModeChanged += Device_RegulationModeChanged;
 
-            this.SetBounds();
+            this.SetSetpointMultiplier();
 
             // Setting index 0 raises SelectedIndexChanged, which sets State to 1. No handle exists
             // yet, so UpdateControl is not called from there.
@@ -250,7 +250,7 @@ namespace VFP.Forms.Main
             // Each handler writes the other control, which raises that control's ValueChanged.
             // This equality check stops the second handler, so one user change sends exactly one
             // SetSetpoint and the two controls don't loop.
-            if ((decimal)SetpointScrollbar.Value == SetpointNumUpDown.Value) { return; }
+            if (SetpointScrollbar.Value == (int)SetpointNumUpDown.Value) { return; }
             // The controls show display units and the device takes raw units: raw = shown ×
             // SetpointMultiplier. With a multiplier of 10, a scrollbar value of 250 sends 2500.
             device.SetSetpoint(State, (uint)((decimal)SetpointScrollbar.Value * SetpointMultiplier));
@@ -373,7 +373,7 @@ namespace VFP.Forms.Main
             {
                 return;
             }
-            FrequencyPanelMeter.Value = frequency;
+            FrequencyPanelMeter.Value = frequency / 1000;
             // The reading is divided by 1000 and shown with three decimals, so 13560 displays as
             // "13.560".
             FrequencyLabel.Text = string.Format("{0:N3}", frequency / 1000.0);
@@ -388,7 +388,7 @@ namespace VFP.Forms.Main
             decimal deliveredPower = 0;
             decimal setpointPower = 0;
 
-            // For State 0 the values are read here but no bar or text box is written.
+            // For State 0 the values are read from the State 0 snapshot variables.
             if(this.State == 0)
             {
                 if (device.GetSnapshotValue(SnapshotVars.State0ForwardPower, out snapshot))
@@ -396,18 +396,26 @@ namespace VFP.Forms.Main
                     // Raw readings are divided by the same multiplier used when sending, so they
                     // come back in display units. A raw 2500 with a multiplier of 10 reads as 250.
                     forwardPower = BitConverter.ToUInt16(snapshot, 0) / SetpointMultiplier;
+                    ForwardPowerProgressBar.Value = Math.Min((int)forwardPower, ForwardPowerProgressBar.Maximum);
+                    ForwardPowerTextBox.Text = forwardPower.ToString();
                 }
                 if (device.GetSnapshotValue(SnapshotVars.State0ReflectedPower, out snapshot))
                 {
                     reflectedPower = BitConverter.ToUInt16(snapshot, 0) / SetpointMultiplier;
+                    ReflectedPowerProgressBar.Value = Math.Min((int)reflectedPower, ReflectedPowerProgressBar.Maximum);
+                    ReflectedPowerTextBox.Text = reflectedPower.ToString();
                 }
                 if (device.GetSnapshotValue(SnapshotVars.State0DeliveredPower, out snapshot))
                 {
                     deliveredPower = BitConverter.ToUInt16(snapshot, 0) / SetpointMultiplier;
+                    DeliveredPowerProgressBar.Value = Math.Min((int)deliveredPower, DeliveredPowerProgressBar.Maximum);
+                    DeliveredPowerTextBox.Text = deliveredPower.ToString();
                 }
                 if (device.GetSnapshotValue(SnapshotVars.State0Setpoint, out snapshot))
                 {
                     setpointPower = BitConverter.ToUInt16(snapshot, 0) / SetpointMultiplier;
+                    SetpointProgressBar.Value = Math.Min((int)setpointPower, SetpointProgressBar.Maximum);
+                    SetpointTextBox.Text = setpointPower.ToString();
                 }
             }
             else
