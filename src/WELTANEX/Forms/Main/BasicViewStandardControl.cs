@@ -60,9 +60,8 @@ namespace VFP.Forms.Main
             device.ReflectedPowerLimitChanged += Device_ReflectedPowerLimitChanged;
             device.RegulationModeChanged += Device_RegulationModeChanged;
 
-            // Runs with SetpointMultiplier still at 1. The scale changes only when a
-            // RegulationModeChanged event arrives.
-            SetBounds();
+            // Sets the multiplier for the current regulation mode, which also applies the bounds.
+            SetSetpointMultiplier();
         }
 
         /// <summary>
@@ -305,26 +304,26 @@ namespace VFP.Forms.Main
 
             if (device.GetSnapshotValue(SnapshotVars.ForwardPower, out temp))
             {
-                ForwardPowerVal = BitConverter.ToUInt16(temp, 0) / SetpointMultiplier;
+                ForwardPowerVal = (decimal)BitConverter.ToUInt16(temp, 0) / SetpointMultiplier;
                 // Readings above the bar's maximum are clamped so setting Value does not throw.
                 ForwardPowerProgressBar.Value = Math.Min((int)ForwardPowerVal, ForwardPowerProgressBar.Maximum);
                 ForwardPowerTextBox.Text = ForwardPowerVal.ToString();
             }
             if (device.GetSnapshotValue(SnapshotVars.ReflectedPower, out temp))
             {
-                ReflectedPowerVal = BitConverter.ToUInt16(temp, 0) / SetpointMultiplier;
+                ReflectedPowerVal = (decimal)BitConverter.ToUInt16(temp, 0) / SetpointMultiplier;
                 ReflectedPowerProgressBar.Value = Math.Min((int)ReflectedPowerVal, ReflectedPowerProgressBar.Maximum);
                 ReflectedPowerTextBox.Text = ReflectedPowerVal.ToString();
             }
             if (device.GetSnapshotValue(SnapshotVars.DeliveredPower, out temp))
             {
-                DeliveredPowerVal = BitConverter.ToUInt16(temp, 0) / SetpointMultiplier;
+                DeliveredPowerVal = (decimal)BitConverter.ToUInt16(temp, 0) / SetpointMultiplier;
                 DeliveredPowerProgressBar.Value = Math.Min((int)DeliveredPowerVal, DeliveredPowerProgressBar.Maximum);
                 DeliveredPowerTextBox.Text = DeliveredPowerVal.ToString();
             }
             if (device.GetSnapshotValue(SnapshotVars.Setpoint, out temp))
             {
-                SetpointVal = BitConverter.ToUInt16(temp, 0) / SetpointMultiplier;
+                SetpointVal = (decimal)BitConverter.ToUInt16(temp, 0) / SetpointMultiplier;
                 SetpointProgressBar.Value = Math.Min((int)SetpointVal, SetpointProgressBar.Maximum);
                 SetpointTextBox.Text = SetpointVal.ToString();
             }
