@@ -83,7 +83,14 @@ namespace VFP.Forms.Main.Info
 			// box in a single assignment at the end.
 			var statisticsStrings = new List<string>();
 			
-			LoadingLabel.Text = "Loading...";
+			if(InvokeRequired)
+			{
+				LoadingLabel.BeginInvoke((MethodInvoker)(() => LoadingLabel.Text = "Loading..."));
+			}
+			else
+			{
+				LoadingLabel.Text = "Loading...";
+			}
             
 			if(SystemStatisticsCheckBox.Checked)
 			{
@@ -148,7 +155,14 @@ namespace VFP.Forms.Main.Info
 				StatisticsRichTextBox.Lines = statisticsStrings.ToArray();
 			}
 			
-			LoadingLabel.Text = "";
+			if(InvokeRequired)
+			{
+				LoadingLabel.BeginInvoke((MethodInvoker)(() => LoadingLabel.Text = ""));
+			}
+			else
+			{
+				LoadingLabel.Text = "";
+			}
 
             Console.WriteLine("Statistics Update Thread Complete");
 		}
