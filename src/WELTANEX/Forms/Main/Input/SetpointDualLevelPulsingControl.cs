@@ -56,17 +56,18 @@ namespace VFP.Forms.Main.Input
 			}
 
 			// Make sure we're addressing the right one
+			bool externalRegulation;
 			if (State == 0)
 			{
-				_ = device.State0RegulationMode;
+				externalRegulation = device.State0RegulationMode == 8;
 			}
 			else
 			{
-				_ = device.RegulationMode;
+				externalRegulation = device.RegulationMode == 8;
 			}
 
 			// External setpoint regulation
-			if (device.RegulationMode == 8)
+			if (externalRegulation)
 			{
 				SetpointUnitLabel.Text = "Volts";
 				// Volts map one to one: the scrollbar value equals the displayed value.
