@@ -35,9 +35,11 @@ namespace VFP.Forms.Main.Input
 
             //Remember the device
             device = _device;
+            SetupBounds();
 
-            //Forms on which this control resides should unsubscribe from this event, since this control will be gone.
+            //Unsubscribed from this event when this control is disposed, since this control will be gone.
             device.MaxCurrentLimitChanged += Device_MaxCurrentLimitChanged;
+            Disposed += (sender, e) => device.MaxCurrentLimitChanged -= Device_MaxCurrentLimitChanged;
         }
 
         #endregion
