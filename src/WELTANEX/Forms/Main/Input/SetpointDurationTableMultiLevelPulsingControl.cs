@@ -158,16 +158,24 @@ namespace VFP.Forms.Main.Input
                 }
 
                 //Get current setpoints setpoint from the grid
-                if (device.Features.HALO)
+                try
                 {
-                    // ex. 956.2-> 9562
-                    setpoint = Convert.ToUInt32((decimal)SetpointDataGridView.Rows[i].Cells[1].Value * 10m);
+                    if (device.Features.HALO)
+                    {
+                        // ex. 956.2-> 9562
+                        setpoint = Convert.ToUInt32((decimal)SetpointDataGridView.Rows[i].Cells[1].Value * 10m);
+                    }
+                    else
+                    {
+                        // Convert.ToUInt32 rounds a fractional entry to the nearest integer and throws
+                        // OverflowException on a negative value.
+                        setpoint = Convert.ToUInt32((decimal)SetpointDataGridView.Rows[i].Cells[1].Value);
+                    }
                 }
-                else
+                catch (OverflowException)
                 {
-                    // Convert.ToUInt32 rounds a fractional entry to the nearest integer and throws
-                    // OverflowException on a negative value.
-                    setpoint = Convert.ToUInt32((decimal)SetpointDataGridView.Rows[i].Cells[1].Value);
+                    //skip rows whose setpoint is out of range
+                    continue;
                 }
                 //Get current setpoints duration from the grid
                 duration = Convert.ToUInt32(SetpointDataGridView.Rows[i].Cells[2].Value);
@@ -322,16 +330,24 @@ namespace VFP.Forms.Main.Input
                 if (SetpointDataGridView.Rows[i].Cells[1].Value != null && SetpointDataGridView.Rows[i].Cells[2].Value != null)
                 {
                     //Get current setpoints setpoint from the grid
-                    if (device.Features.HALO)
+                    try
                     {
-                        // ex. 956.2-> 9562
-                        setpoint = Convert.ToUInt32((decimal)SetpointDataGridView.Rows[i].Cells[1].Value * 10m);
+                        if (device.Features.HALO)
+                        {
+                            // ex. 956.2-> 9562
+                            setpoint = Convert.ToUInt32((decimal)SetpointDataGridView.Rows[i].Cells[1].Value * 10m);
+                        }
+                        else
+                        {
+                            // Scaled the same way as in CheckValuesChanged, so an unchanged cell gives
+                            // the stored value and is not sent.
+                            setpoint = Convert.ToUInt32((decimal)SetpointDataGridView.Rows[i].Cells[1].Value);
+                        }
                     }
-                    else
+                    catch (OverflowException)
                     {
-                        // Scaled the same way as in CheckValuesChanged, so an unchanged cell gives
-                        // the stored value and is not sent.
-                        setpoint = Convert.ToUInt32((decimal)SetpointDataGridView.Rows[i].Cells[1].Value);
+                        //skip rows whose setpoint is out of range
+                        continue;
                     }
                     //Get current setpoints duration from the grid
                     duration = Convert.ToUInt32(SetpointDataGridView.Rows[i].Cells[2].Value);
