@@ -155,8 +155,8 @@ namespace VFP.Forms.Main.Input
 
             if (device.GetCurrentSetpoint(State, out received) == (int)Devices.Device.ErrorCode.ERR_NONE)
             {
-                // The current scrollbar only handles Scroll, not ValueChanged, so setting it in
-                // code leaves CurrentSetpointNumUpDown unchanged.
+                // Setting the scrollbar in code raises its Scroll event as well, which updates
+                // CurrentSetpointNumUpDown while ReadFlag is true.
                 CurrentSetpointScrollbar.Value = (int)received;
             }
 
@@ -248,10 +248,10 @@ namespace VFP.Forms.Main.Input
         {
             if (device != null)
             {
-                // Only two of the three device events subscribed in the constructor are removed
-                // here.
+                // All three device events subscribed in the constructor are removed here.
                 device.MaxPowerLimitChanged -= Device_MaxPowerLimitChanged;
                 device.RegulationModeChanged -= Device_RegulationModeChanged;
+                device.MaxCurrentLimitChanged -= Device_MaxCurrentLimitChanged;
             }
 
             base.OnHandleDestroyed(e);
