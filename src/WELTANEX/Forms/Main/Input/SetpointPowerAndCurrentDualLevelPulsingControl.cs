@@ -39,7 +39,7 @@ namespace VFP.Forms.Main.Input
 			//Remember the device
 			this.device = _device;
 
-			//Forms on which this control resides should unsubscribe from this event, since this control will be gone.
+			//Unsubscribed from this event when this control is disposed, since this control will be gone.
 			device.MaxCurrentLimitChanged += Device_MaxCurrentLimitChanged;
 			
 			//The regulation mode does not affect the bounds of this control
@@ -205,6 +205,11 @@ namespace VFP.Forms.Main.Input
 			if (disposing && (components != null))
 			{
 				components.Dispose();
+			}
+
+			if (disposing && (device != null))
+			{
+				device.MaxCurrentLimitChanged -= Device_MaxCurrentLimitChanged;
 			}
 
 			base.Dispose(disposing);
