@@ -17,6 +17,8 @@ namespace VFP.Forms.Monitor
 
             InitializeComponent();
 
+            SetupStateMenu();
+
             device.PulseStateCountChanged += Device_PulseStateCountChanged;
         }
 
@@ -90,6 +92,10 @@ namespace VFP.Forms.Monitor
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing)
+            {
+                device.PulseStateCountChanged -= Device_PulseStateCountChanged;
+            }
             if (disposing && (components != null))
             {
                 components.Dispose();
