@@ -70,6 +70,7 @@ namespace VFP.Forms.SmithChart
             Name = _name;
             PlotColor = _plotColor;
             Function = _function;
+            Center = new Complex(centerReal, centerImaginary);
         }
 
         public virtual int GetValues(ref float real, ref float imaginary)
