@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Windows.Forms;
 
@@ -92,7 +93,7 @@ namespace VFP.Forms.SweepLog
                     row.Cells[1].Value = sweepLogEntry.Frequency;
                     // Gamma is stored as text with four decimals, so the saved CSV holds exactly
                     // this text.
-                    row.Cells[2].Value = sweepLogEntry.Gamma.ToString("0.0000");
+                    row.Cells[2].Value = sweepLogEntry.Gamma.ToString("0.0000", CultureInfo.InvariantCulture);
                     row.Cells[3].Value = sweepLogEntry.Instability;
                 }
 
