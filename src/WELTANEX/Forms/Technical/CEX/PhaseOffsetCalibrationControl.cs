@@ -50,14 +50,16 @@ namespace VFP.Forms.Technical.CEX
 
             // The box maximum of 65535 keeps the ushort cast in range. The marks are cleared and
             // the baseline is moved only when the device returns 0.
-            if (device.SetCEXPhaseOffsetCalibration((ushort)DestinationComboBox.SelectedIndex, (ushort)PhaseOffsetNumUpDown.Value) == 0)
+            ushort offset = (ushort)Math.Round(PhaseOffsetNumUpDown.Value, MidpointRounding.AwayFromZero);
+            if (device.SetCEXPhaseOffsetCalibration((ushort)DestinationComboBox.SelectedIndex, offset) == 0)
             {
                 SendButton.Font = new System.Drawing.Font(SendButton.Font, System.Drawing.FontStyle.Regular);
                 PhaseOffsetNumUpDown.Font = new System.Drawing.Font(PhaseOffsetNumUpDown.Font, System.Drawing.FontStyle.Regular);
                 DestinationComboBox.Font = new System.Drawing.Font(DestinationComboBox.Font, System.Drawing.FontStyle.Regular);
 
-                currentOffset = (ushort)PhaseOffsetNumUpDown.Value;
+                currentOffset = offset;
                 currentDestination = (ushort)DestinationComboBox.SelectedIndex;
+                PhaseOffsetNumUpDown.Value = offset;
             }
         }
 
