@@ -89,7 +89,7 @@ namespace VFP.Forms.Technical.ControlLoop
                 // two's complement value: 65535 shows as -1.
                 if (this.DAC3NumUpDown.Minimum < 0)
                 {
-                    this.DAC3NumUpDown.Value = Convert.ToInt16(f3Code);
+                    this.DAC3NumUpDown.Value = unchecked((short)f3Code);
                 }
                 else
                 {
