@@ -94,9 +94,8 @@ namespace VFP.Forms.Technical.ControlLoop
                     ClosedLoopRadioButton.Checked = true;
                 }
             }
-            // The read uses DestinationComboBox's index, not SourceComboBox's, even though
-            // changing the source triggers this read.
-            if (device.GetDACMinimumValue((UInt16)DestinationComboBox.SelectedIndex, out currentDACMinimum) == 0)
+            // The read uses SourceComboBox's index, so changing the source reads from that memory.
+            if (device.GetDACMinimumValue((UInt16)SourceComboBox.SelectedIndex, out currentDACMinimum) == 0)
             {
                 DACMinValueNumUpDown.Value = currentDACMinimum;
             }
@@ -195,11 +194,11 @@ namespace VFP.Forms.Technical.ControlLoop
                         }
                     }
                 }
-                else
+                else if (!readFlag)
                 {
-                    // On a failed write the closed-loop button is unchecked rather than the
-                    // open-loop one reverted.
-                    ClosedLoopRadioButton.Checked = false;
+                    // On a failed write the closed-loop button is checked again to match the device.
+                    // During Read the button already shows the mode the device reported.
+                    ClosedLoopRadioButton.Checked = true;
                 }
             }
         }
@@ -220,10 +219,10 @@ namespace VFP.Forms.Technical.ControlLoop
                         }
                     }
                 }
-                else
+                else if (!readFlag)
                 {
-                    // On a failed write the open-loop button is unchecked.
-                    OpenLoopRadioButton.Checked = false;
+                    // On a failed write the open-loop button is checked again to match the device.
+                    OpenLoopRadioButton.Checked = true;
                 }
             }
         }
