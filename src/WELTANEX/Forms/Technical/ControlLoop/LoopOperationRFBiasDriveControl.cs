@@ -279,9 +279,11 @@ namespace VFP.Forms.Technical.ControlLoop
                     RFBiasReadButton.Enabled = true;
                     RFDriveReadButton.Enabled = true;
                 }
-                else
+                else if (!readFlag)
                 {
-                    ClosedLoopRadioButton.Checked = false;
+                    // A refused change is rolled back to the mode the device is still in. During
+                    // Read the button already shows the mode the device reported.
+                    ClosedLoopRadioButton.Checked = true;
                 }
             }
         }
@@ -309,9 +311,9 @@ namespace VFP.Forms.Technical.ControlLoop
                     RFBiasReadButton.Enabled = false;
                     RFDriveReadButton.Enabled = false;
                 }
-                else
+                else if (!readFlag)
                 {
-                    OpenLoopRadioButton.Checked = false;
+                    OpenLoopRadioButton.Checked = true;
                 }
             }
         }
