@@ -30,7 +30,7 @@ namespace VFP.Forms.Technical.ControlLoop
             if (DestinationComboBox.SelectedIndex < 0) return;
             // Stored values are updated only when the device returns 0; on any other result they
             // keep the last confirmed values, so the fields stay bold.
-            if (device.SetRFBiasDACCalValues((UInt16)DestinationComboBox.SelectedIndex, 
+            if (device.SetRFBiasDAC2CalValues((UInt16)DestinationComboBox.SelectedIndex, 
                 (UInt16)MinFrequencySecondaryNumUpDown.Value, (UInt16)MaxFrequencySecondaryNumUpDown.Value) == 0)
             {
                 CurrentDestination = (UInt16)DestinationComboBox.SelectedIndex;
