@@ -115,7 +115,11 @@ namespace VFP.Forms.Technical.DCSection
             }
 
             // SendButton is disabled whenever TextChanged finds the text unparseable.
-            float currentOffset = Convert.ToSingle(CurrentOffsetTextBox.Text);
+            float currentOffset;
+            if (!float.TryParse(CurrentOffsetTextBox.Text, out currentOffset))
+            {
+                return;
+            }
             // Nothing is sent unless the offset, destination or source differs from the baseline.
             // A change of source alone still sends.
             if (CurrentDestination != DestinationComboBox.SelectedIndex || 
@@ -123,7 +127,7 @@ namespace VFP.Forms.Technical.DCSection
                 CurrentOffsetValue != currentOffset)
             {
                 // Destination 0 writes Ram, and 1 writes Ram & EEPROM.
-                device.SetDCCurrentOffset((UInt16)DestinationComboBox.SelectedIndex, currentOffset);
+                errorCode = device.SetDCCurrentOffset((UInt16)DestinationComboBox.SelectedIndex, currentOffset);
                 if (errorCode == 0)
                 {
                     // The sent value and the current selections become the new baseline, which
