@@ -113,7 +113,7 @@ namespace VFP.Forms.Technical.DCSection
 				|| (CurrentOffsetValue != offset))
 			{
 				// The destination index goes to the device as given: 0 is Ram, 1 is Ram & EEPROM.
-				device.SetDCVoltageOffset((ushort)DestinationComboBox.SelectedIndex, offset);
+				status = device.SetDCVoltageOffset((ushort)DestinationComboBox.SelectedIndex, offset);
 
 				if (status == 0)
 				{
