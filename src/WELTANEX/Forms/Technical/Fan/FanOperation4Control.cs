@@ -77,7 +77,7 @@ namespace VFP.Forms.Technical.Fan
 		{
 			// The pair number sent is the combo index plus one: 1 for fans 1 and 2, 2 for fans 3
 			// and 4. With no selection the index is -1 and nothing is sent.
-			if (SelectFanComboBox.SelectedIndex >= 0 && device.SetFansEnabled((ushort)(SelectFanComboBox.SelectedIndex + 1), EnableFanCheckBox.Checked) != 0)
+			if (SelectFanComboBox.SelectedIndex >= 0 && device.SetFansEnabled((ushort)(SelectFanComboBox.SelectedIndex + 1), EnableFanCheckBox.Checked) == 0)
 			{
 				if (SelectFanComboBox.SelectedIndex == 0)
 				{
@@ -87,6 +87,7 @@ namespace VFP.Forms.Technical.Fan
 				{
 					fan34CurrentEnabled = EnableFanCheckBox.Checked;
 				}
+				CheckChangedValues();
 			}
 		}
 
