@@ -71,6 +71,11 @@ namespace VFP.Forms.Technical.Fan
 			Read();
 		}
 
+		private void ReadButton_Click(object sender, EventArgs e)
+		{
+			Read();
+		}
+
 		protected virtual void EnableFanCheckBox_CheckedChanged(object sender, EventArgs e)
 		{
 			// Sent to the device on every toggle, without a separate Send step.
@@ -120,6 +125,7 @@ namespace VFP.Forms.Technical.Fan
 			ReadButton.TabIndex = 11;
 			ReadButton.Text = "Read";
 			ReadButton.UseVisualStyleBackColor = false;
+			ReadButton.Click += new System.EventHandler(ReadButton_Click);
 			MeasurementComboBox.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right;
 			MeasurementComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			MeasurementComboBox.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
