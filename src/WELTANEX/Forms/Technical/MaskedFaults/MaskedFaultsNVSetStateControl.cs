@@ -131,6 +131,11 @@ namespace VFP.Forms.Technical.MaskedFaults
             CheckSetFaultStateFields(); 
         }
 
+        private void FaultNumberTextBox_TextChanged(object sender, EventArgs e)
+        {
+            CheckSetFaultStateFields();
+        }
+
         protected virtual void LatchCheckBox_CheckedChanged(object sender, EventArgs e)
         {
             CheckSetFaultStateFields();
@@ -242,6 +247,7 @@ namespace VFP.Forms.Technical.MaskedFaults
             this.FaultNumberTextBox.Name = "FaultNumberTextBox";
             this.FaultNumberTextBox.Size = new System.Drawing.Size(85, 20);
             this.FaultNumberTextBox.TabIndex = 0;
+            this.FaultNumberTextBox.TextChanged += new System.EventHandler(this.FaultNumberTextBox_TextChanged);
             // 
             // MaskedFaultsNVSetStateControl
             // 
