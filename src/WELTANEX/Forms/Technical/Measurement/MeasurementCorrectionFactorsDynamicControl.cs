@@ -180,7 +180,7 @@ namespace VFP.Forms.Technical.Measurement
                     currentReacK21 != ReacK21NumUpDown.Value ||
                     currentReacK22 != ReacK22NumUpDown.Value ||
                     currentDestination != DestinationComboBox.SelectedIndex ||
-                    currentMatrix != matrixIndex)
+                    currentMatrix != MatrixComboBox.SelectedIndex)
                 {
                     // The decimal-to-Int16 casts cannot overflow, because every NumericUpDown is
                     // limited to -32767..32767 in InitializeComponent.
@@ -249,7 +249,7 @@ namespace VFP.Forms.Technical.Measurement
                     currentReacK21 != ReacK21NumUpDown.Value ||
                     currentReacK22 != ReacK22NumUpDown.Value ||
                     currentDestination != DestinationComboBox.SelectedIndex ||
-                    currentMatrix != MatrixToIndex[MatrixComboBox.SelectedIndex])
+                    currentMatrix != MatrixComboBox.SelectedIndex)
                 {
                     SendButton.Font = new Font(SendButton.Font, FontStyle.Bold);
                 }
@@ -367,7 +367,7 @@ namespace VFP.Forms.Technical.Measurement
         {
             if (MatrixComboBox.SelectedIndex < 0)
                 return;
-            if (currentMatrix != MatrixToIndex[MatrixComboBox.SelectedIndex])
+            if (currentMatrix != MatrixComboBox.SelectedIndex)
                 MatrixComboBox.Font = new Font(MatrixComboBox.Font, FontStyle.Bold);
             else MatrixComboBox.Font = new Font(MatrixComboBox.Font, FontStyle.Regular);
             Settings.SetValue("Matrix", MatrixComboBox.SelectedIndex.ToString(), -1);
