@@ -113,8 +113,8 @@ namespace VFP.Forms.Technical.PIN
 		}
 
 		/// <summary>
-		/// An edit that leaves a position empty reverts to the last complete PIN; Write stays
-		/// enabled only for a full one.
+		/// An edit that leaves a position empty reverts to the last complete PIN, if any; Write
+		/// stays enabled only for a full one.
 		/// </summary>
 		protected virtual void PINMaskedTextBox_TextChanged(object sender, EventArgs e)
 		{
@@ -126,7 +126,10 @@ namespace VFP.Forms.Technical.PIN
 			else
 			{
 				WriteButton.Enabled = false;
-				PINMaskedTextBox.Text = oldText;
+				if (oldText.Length > 0)
+				{
+					PINMaskedTextBox.Text = oldText;
+				}
 			}
 		}
 
@@ -183,6 +186,7 @@ namespace VFP.Forms.Technical.PIN
 			WriteButton.Name = "WriteButton";
 			WriteButton.Size = new System.Drawing.Size(79, 23);
 			WriteButton.TabIndex = 4;
+			WriteButton.Enabled = false;
 			WriteButton.Text = "Write PIN";
 			WriteButton.UseVisualStyleBackColor = false;
 			WriteButton.Click += new System.EventHandler(WriteButton_Click);
