@@ -118,7 +118,7 @@ namespace VFP.Forms.Technical.PIN
 		}
 
 		/// <summary>
-		/// An edit that leaves a position empty is undone back to the last complete PIN, so Write
+		/// An edit that leaves a position empty is undone back to the last complete PIN, if any, so Write
 		/// is enabled only for a full one.
 		/// </summary>
 		protected virtual void PINMaskedTextBox_TextChanged(object sender, EventArgs e)
@@ -131,7 +131,10 @@ namespace VFP.Forms.Technical.PIN
 			else
 			{
 				WriteButton.Enabled = false;
-				PINMaskedTextBox.Text = oldText;
+				if (oldText.Length > 0)
+				{
+					PINMaskedTextBox.Text = oldText;
+				}
 			}
 		}
 
