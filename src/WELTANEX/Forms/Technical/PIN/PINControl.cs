@@ -110,7 +110,6 @@ namespace VFP.Forms.Technical.PIN
             else
             {
                 WriteButton.Enabled = false;
-                PINMaskedTextBox.Text = oldText;
             }
         }
 
