@@ -77,14 +77,15 @@ namespace VFP.Forms.Technical.PIN
 
         protected virtual void PopulateButton_Click(object sender, EventArgs e)
         {
-            // Each position is overwritten in place, one character at a time. Every assignment
-            // raises TextChanged.
+            // All positions are gathered first and written in a single assignment, which
+            // raises TextChanged once.
+            char[] chars = new char[EntryControls.Count];
             for (int i = 0; i < EntryControls.Count; i++)
             {
                 char temp = EntryControls[i].SelectedValue;
-                PINMaskedTextBox.Select(i, 1);
-                PINMaskedTextBox.SelectedText = temp.ToString(); ;
+                chars[i] = temp;
             }            
+            PINMaskedTextBox.Text = new string(chars);
         }
 
         protected virtual void ReadButton_Click(object sender, EventArgs e)
