@@ -63,7 +63,8 @@ namespace VFP.Forms.Technical.Thermistor
 
         public virtual void Send()
         {
-            if (DestinationComboBox.SelectedIndex >= 0)
+            double parsedValue;
+            if (DestinationComboBox.SelectedIndex >= 0 && double.TryParse(InverterOneTextBox.Text, out parsedValue))
             {
                 // Nothing is sent unless the destination, the source or the value differs from the
                 // baseline.
@@ -131,7 +132,7 @@ namespace VFP.Forms.Technical.Thermistor
         }
         protected virtual void InverterOneTextBox_TextChanged(object sender, EventArgs e)
         {
-            if (!(InverterOneTextBox.Text == "" || InverterOneTextBox.Text == "-" || InverterOneTextBox.Text == "."))
+            if (!(InverterOneTextBox.Text == "" || InverterOneTextBox.Text == "-" || InverterOneTextBox.Text == "." || InverterOneTextBox.Text == "-."))
             {
                 // Clamps to -8388608..8388607, the range of a signed 24-bit integer; setting Text
                 // here raises this handler again with the clamped value.
