@@ -72,7 +72,7 @@ namespace VFP.Forms.Technical.UserCard
 
 			// A zero return means success; on any other result the controls keep their previous
 			// value.
-			if (device.GetDACState(2, 2, ref data) == 0)
+			if (device.GetDACState(2, Channel, ref data) == 0)
 			{
 				PowerNumUpDown.Value = data;
 			}
@@ -225,8 +225,8 @@ namespace VFP.Forms.Technical.UserCard
 				PowerNumUpDown.Value = PowerScrollBar.Value;
 				if (!readFlag)
 				{
-					// Writes go to the Channel property, while ReadDeliveredPower always reads
-					// channel 2, so the two match only when Channel is 2.
+					// Writes go to the Channel property, the same channel that ReadDeliveredPower
+					// reads.
 					device.SetDACState(2, Channel, (ushort)PowerScrollBar.Value);
 				}
 			}
