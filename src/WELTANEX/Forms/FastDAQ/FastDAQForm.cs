@@ -804,8 +804,8 @@ namespace VFP.Forms.FastDAQ
             if(device.SetFastDAQControl(true, false, false) != 0) {
                 return;
             }
-            RunStopButton.Text = "Stop";
-            StatusLabel.Text = "Unarmed";
+            RunStopButton.BeginInvoke((MethodInvoker)delegate () { RunStopButton.Text = "Stop"; });
+            StatusLabel.BeginInvoke((MethodInvoker)delegate () { StatusLabel.Text = "Unarmed"; });
             // The Enabled changes on these controls are posted with BeginInvoke, so they take
             // effect on the UI thread.
             ForceTriggerButton.BeginInvoke((MethodInvoker)delegate () {
@@ -845,12 +845,12 @@ namespace VFP.Forms.FastDAQ
                 if (triggerPositionReached && !armedSet)
                 {
                     armedSet = true;
-                    StatusLabel.Text = "Armed";
+                    StatusLabel.BeginInvoke((MethodInvoker)delegate () { StatusLabel.Text = "Armed"; });
                 }
                 if (triggerDetected && !triggeredSet)
                 {
                     triggeredSet = true;
-                    StatusLabel.Text = "Triggered";
+                    StatusLabel.BeginInvoke((MethodInvoker)delegate () { StatusLabel.Text = "Triggered"; });
                 }
                 if (dataCollected)
                 {
@@ -864,14 +864,14 @@ namespace VFP.Forms.FastDAQ
                         break;
                     }
                     else{
-                        StatusLabel.Text = "Armed";
+                        StatusLabel.BeginInvoke((MethodInvoker)delegate () { StatusLabel.Text = "Armed"; });
                     }
                 }
             } while (FastDAQRunFlag);
             // The device is always sent the stop control when the loop ends, whether it ends by a
             // stop request, a single capture, or a failed re-arm.
             device.SetFastDAQControl(false, false, true);
-            RunStopButton.Text = "Run";
+            RunStopButton.BeginInvoke((MethodInvoker)delegate () { RunStopButton.Text = "Run"; });
             ForceTriggerButton.BeginInvoke((MethodInvoker)delegate () {
                 ForceTriggerButton.Enabled = false;
             });
@@ -899,7 +899,7 @@ namespace VFP.Forms.FastDAQ
             SaveCSVButton.BeginInvoke((MethodInvoker)delegate () {
                 SaveCSVButton.Enabled = true;
             });
-            StatusLabel.Text = "Stopped";
+            StatusLabel.BeginInvoke((MethodInvoker)delegate () { StatusLabel.Text = "Stopped"; });
             // FastDAQRunFlag is cleared here as well as by StopFastDAQ, so RunStopButton_Click
             // sees the stopped state after a single capture ends on its own.
             FastDAQRunFlag = false;
@@ -960,7 +960,8 @@ namespace VFP.Forms.FastDAQ
                     // capture.
                     if (CollectHiddenDataCheckBox.Checked || variable.Enabled)
                     {
-                        StatusLabel.Text = variable.Name + string.Format(" Page {0}", page);
+                        string pageText = variable.Name + string.Format(" Page {0}", page);
+                        StatusLabel.BeginInvoke((MethodInvoker)delegate () { StatusLabel.Text = pageText; });
                         status = variable.GetDataFunction(page, ref pageData, ref pagesAvailable);
                         // A failed read ends the pass over the variables. The nonzero status then
                         // ends the page loop as well, and the status label shows Error.
@@ -975,7 +976,8 @@ namespace VFP.Forms.FastDAQ
                             // The progress value is capped at 100 because the last page index can
                             // equal the page count, and 100 × page / pages would then reach 100 or
                             // more.
-                            FastDAQProgressBar.Value = Math.Min(100, 100 * page / pagesAvailable);
+                            int progress = Math.Min(100, 100 * page / pagesAvailable);
+                            FastDAQProgressBar.BeginInvoke((MethodInvoker)delegate () { FastDAQProgressBar.Value = progress; });
                         }
                         if (!FastDAQRunFlag && InvokeRequired) // For some reason, the FastDAQ UI appears to survive as a instance of InfoDialog, without containing it. 
                                                                // by checking for InvokeRequired (which returns false for this instance of the UI, we can detect if the
@@ -995,7 +997,7 @@ namespace VFP.Forms.FastDAQ
                 }
                 page++;
             } while (page <= pagesAvailable && status == 0);
-            StatusLabel.Text = statusText;
+            StatusLabel.BeginInvoke((MethodInvoker)delegate () { StatusLabel.Text = statusText; });
 
             // Compute total time of collected data
             foreach (List<byte> data in currentData.Values)
@@ -2525,11 +2527,11 @@ namespace VFP.Forms.FastDAQ
                 return;
             }
             Thread t = new Thread(() => {
-                RunStopButton.Text = "Stop";
+                RunStopButton.BeginInvoke((MethodInvoker)delegate () { RunStopButton.Text = "Stop"; });
                 FastDAQRunFlag = true;
                 ReadFastDAQData();
                 FastDAQRunFlag = false;
-                RunStopButton.Text = "Run";
+                RunStopButton.BeginInvoke((MethodInvoker)delegate () { RunStopButton.Text = "Run"; });
             });
             t.Start();
         }

@@ -170,7 +170,8 @@ namespace VFP.Forms.FastDAQ
                         }
                     }
 
-                    StatusLabel.Text = variable.Name + string.Format(" Page {0}", page);
+                    string pageText = variable.Name + string.Format(" Page {0}", page);
+                    StatusLabel.BeginInvoke((MethodInvoker)delegate () { StatusLabel.Text = pageText; });
 
                     // Pages are read round-robin across variables: page N of every variable, then
                     // page N+1. dataPages reports the last page index, so pages 0 through
@@ -186,7 +187,10 @@ namespace VFP.Forms.FastDAQ
                     currentData[variable.Name].AddRange(tempData);
 
                     if (dataPages != 0)
-                        FastDAQProgressBar.Value = Math.Min(100, (100 * (int)page / (int)dataPages));
+                    {
+                        int progress = Math.Min(100, (100 * (int)page / (int)dataPages));
+                        FastDAQProgressBar.BeginInvoke((MethodInvoker)delegate () { FastDAQProgressBar.Value = progress; });
+                    }
 
                     // Cancellation is honoured only when running off the UI thread; a call on the
                     // UI thread always reads to completion.
@@ -205,7 +209,7 @@ namespace VFP.Forms.FastDAQ
                     break;
             }
 
-            StatusLabel.Text = status;
+            StatusLabel.BeginInvoke((MethodInvoker)delegate () { StatusLabel.Text = status; });
 
             foreach (List<byte> varData in currentData.Values)
             {
