@@ -744,6 +744,12 @@ namespace VFP.Forms.Main
         /// </summary>
         public virtual void FormManager_TimedUpdateStarted(object sender, EventArgs e)
         {
+            if (this.InvokeRequired)
+            {
+                this.BeginInvoke((MethodInvoker)delegate () { FormManager_TimedUpdateStarted(sender, e); });
+                return;
+            }
+
             if (TimedReadButton.Enabled)
             {
                 TimedReadButton.BackgroundImage = Resources.Timer;
