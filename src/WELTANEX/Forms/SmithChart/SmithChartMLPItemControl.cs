@@ -102,6 +102,10 @@ namespace VFP.Forms.SmithChart
             {
                 components.Dispose();
             }
+            if (disposing && (device != null))
+            {
+                device.PulseStateCountChanged -= Device_PulseStateCountChanged;
+            }
             base.Dispose(disposing);
         }
 
