@@ -183,15 +183,10 @@ namespace VFP.Forms.Configuration.ArcManagement
             this.SetpointDelayTimeNumUpDown.Enabled = false;
             this.SetpointDelayTimeNumUpDown.Location = new System.Drawing.Point(242, 135);
             this.SetpointDelayTimeNumUpDown.Maximum = new decimal(new int[] {
-            32767,
+            65535,
             0,
             0,
             0});
-            this.SetpointDelayTimeNumUpDown.Minimum = new decimal(new int[] {
-            32768,
-            0,
-            0,
-            -2147483648});
             this.SetpointDelayTimeNumUpDown.MonitorModeDependent = true;
             this.SetpointDelayTimeNumUpDown.Name = "SetpointDelayTimeNumUpDown";
             this.SetpointDelayTimeNumUpDown.OnlyShowSignificantDecimalPlaces = true;

@@ -168,8 +168,7 @@ namespace VFP.Forms.Configuration.ArcManagement
                 SetpointDelayTimeNumUpDown.Font = different
                     ? new Font(SetpointDelayTimeNumUpDown.Font, FontStyle.Bold)
                     : new Font(SetpointDelayTimeNumUpDown.Font, FontStyle.Regular);
-            // The designer range for this field is -32768..32767, so a negative value makes
-            // Convert.ToUInt16 throw OverflowException.
+            // The designer range for this field is 0..65535, the range of Convert.ToUInt16.
             SetpointDelayTime.Conversion = value => Convert.ToUInt16(value);
 
             SetpointDelayTime.ReverseConversion = value => value;

@@ -195,8 +195,7 @@ namespace VFP.Forms.Configuration.ArcManagement
             SetpointDelayTimeNumUpDown.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right;
             SetpointDelayTimeNumUpDown.Enabled = false;
             SetpointDelayTimeNumUpDown.Location = new System.Drawing.Point(242, 83);
-            SetpointDelayTimeNumUpDown.Maximum = new decimal(new int[] { 32767, 0, 0, 0 });
-            SetpointDelayTimeNumUpDown.Minimum = new decimal(new int[] { 32768, 0, 0, int.MinValue });
+            SetpointDelayTimeNumUpDown.Maximum = new decimal(new int[] { 65535, 0, 0, 0 });
             SetpointDelayTimeNumUpDown.MonitorModeDependent = true;
             SetpointDelayTimeNumUpDown.Name = "SetpointDelayTimeNumUpDown";
             SetpointDelayTimeNumUpDown.Size = new System.Drawing.Size(79, 20);

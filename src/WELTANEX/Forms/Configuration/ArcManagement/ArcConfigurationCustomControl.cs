@@ -139,9 +139,7 @@ namespace VFP.Forms.Configuration.ArcManagement
             SetpointDelayTime.DeviceValueUpdatedAction = new Action<decimal>(value => SetpointDelayTimeNumUpDown.Value = value);
             SetpointDelayTime.UserValueChangedAction = new Action<decimal>(_ => OnValuesUpdated());
             SetpointDelayTime.DifferenceCheckedAction = new Action<bool>(different => SetpointDelayTimeNumUpDown.Font = different ? new Font(SetpointDelayTimeNumUpDown.Font, FontStyle.Bold) : new Font(SetpointDelayTimeNumUpDown.Font, FontStyle.Regular));
-            // The Setpoint Delay control allows -32768..32767. Convert.ToUInt16 throws on any
-            // negative value, so only 0..32767 converts. For example, -5 throws OverflowException
-            // when UserValueConverted is read.
+            // The Setpoint Delay control allows 0..65535, the range of Convert.ToUInt16.
             SetpointDelayTime.Conversion = value => Convert.ToUInt16(value);
             SetpointDelayTime.ReverseConversion = value => value;
 

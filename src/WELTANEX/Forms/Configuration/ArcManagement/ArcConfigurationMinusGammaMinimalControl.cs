@@ -609,8 +609,7 @@ namespace VFP.Forms.Configuration.ArcManagement
 			ReflectedPowerArcDetectionModeComboBox.SelectedIndexChanged += new System.EventHandler(ReflectedPowerArcDetectionModeComboBox_SelectedIndexChanged);
 			SetpointDelayTimeNumUpDown.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right;
 			SetpointDelayTimeNumUpDown.Location = new System.Drawing.Point(242, 102);
-			SetpointDelayTimeNumUpDown.Maximum = new decimal(new int[4] { 32767, 0, 0, 0 });
-			SetpointDelayTimeNumUpDown.Minimum = new decimal(new int[4] { 32768, 0, 0, -2147483648 });
+			SetpointDelayTimeNumUpDown.Maximum = new decimal(new int[4] { 65535, 0, 0, 0 });
 			SetpointDelayTimeNumUpDown.MonitorModeDependent = true;
 			SetpointDelayTimeNumUpDown.Name = "SetpointDelayTimeNumUpDown";
 			SetpointDelayTimeNumUpDown.OnlyShowSignificantDecimalPlaces = true;
