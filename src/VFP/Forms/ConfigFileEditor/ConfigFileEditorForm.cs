@@ -1573,11 +1573,11 @@ namespace VFP.Forms.ConfigFileEditor
             OpenFileDialog.Filter = "CheckSum File|*.chk";
             if (OpenFileDialog.ShowDialog() == DialogResult.OK)
             {
-                string compareCheckSum = File.ReadAllText(OpenFileDialog.FileName).Trim();
+                string compareCheckSum = File.ReadAllText(OpenFileDialog.FileName).Trim().ToUpperInvariant();
 
                 // Requires exactly 32 letters or digits after trimming. This is not a strict hex
-                // test, and upper and lower case count as different in the comparison that
-                // follows.
+                // test. The text is upper-cased like the device checksum, so the comparison that
+                // follows ignores case.
                 if (compareCheckSum.Length != 32 || !compareCheckSum.All(Char.IsLetterOrDigit))
                 {
                     AEMessageBox.Show("File does not contain a valid MD5 checksum");
