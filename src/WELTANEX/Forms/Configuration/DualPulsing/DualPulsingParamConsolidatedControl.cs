@@ -168,9 +168,9 @@ namespace VFP.Forms.Configuration.DualPulsing
             uint state0SetpointToSend = ((uint)(State0SetpointNumUpDown.Value * SetpointMultiplier));
 
             // Send does nothing until each of these combo boxes has a selection. Without this
-            // check, regModeIndexToVal would throw KeyNotFoundException on index -1. A State1
-            // auto-tuning index of -1 is not checked here and would be cast to ushort.
-            if(PulsingEnabledComboBox.SelectedIndex >=0 && State1RegulationModeComboBox.SelectedIndex>=0 && State0RegulationModeComboBox.SelectedIndex >=0 && State0AutoFrequencyTuningComboBox.SelectedIndex >=0)
+            // check, regModeIndexToVal would throw KeyNotFoundException on index -1, and an
+            // auto-tuning index of -1 would be cast to ushort.
+            if(PulsingEnabledComboBox.SelectedIndex >=0 && State1RegulationModeComboBox.SelectedIndex>=0 && State1AutoFrequencyTuningComboBox.SelectedIndex >=0 && State0RegulationModeComboBox.SelectedIndex >=0 && State0AutoFrequencyTuningComboBox.SelectedIndex >=0)
             { 
             // Writes to the device only when at least one field differs from the last values read
             // or sent. Setpoints are compared in device units after scaling.
@@ -255,7 +255,7 @@ namespace VFP.Forms.Configuration.DualPulsing
         /// </summary>
         public virtual bool ValuesAreDifferent()
         {
-            if (PulsingEnabledComboBox.SelectedIndex >= 0 && State1RegulationModeComboBox.SelectedIndex >= 0 && State0RegulationModeComboBox.SelectedIndex >= 0 && State0AutoFrequencyTuningComboBox.SelectedIndex >= 0)
+            if (PulsingEnabledComboBox.SelectedIndex >= 0 && State1RegulationModeComboBox.SelectedIndex >= 0 && State1AutoFrequencyTuningComboBox.SelectedIndex >= 0 && State0RegulationModeComboBox.SelectedIndex >= 0 && State0AutoFrequencyTuningComboBox.SelectedIndex >= 0)
             {
                 if (CurrentPulsingEnabled != PulsingEnabledComboBox.SelectedIndex
                     || CurrentPulsingDutyCycle != PulsingDutyCycleNumUpDown.Value
