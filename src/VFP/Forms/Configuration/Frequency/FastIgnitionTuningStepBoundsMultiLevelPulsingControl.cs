@@ -61,7 +61,7 @@ namespace VFP.Forms.Configuration.Frequency
 
         /// <summary>
         /// For a pulse state this replaces the whole base Send rather than extending it, so every
-        /// field is written here; the ushort casts truncate as in the base.
+        /// field is written here, with the same casts as in the base.
         /// </summary>
         public override void Send()
         {
@@ -88,34 +88,34 @@ namespace VFP.Forms.Configuration.Frequency
 
             // Start delay, tuning count and step time go through the same device calls whatever
             // the state, so they apply to all states alike.
-            if (currentStartDelay != StartDelayNumUpDown.Value && device.SetFastIgnitionStartDelay((ushort)StartDelayNumUpDown.Value) == 0)
+            if (currentStartDelay != StartDelayNumUpDown.Value && device.SetFastIgnitionStartDelay((uint)StartDelayNumUpDown.Value) == 0)
             {
-                currentStartDelay = (ushort)StartDelayNumUpDown.Value;
+                currentStartDelay = (uint)StartDelayNumUpDown.Value;
                 StartDelayNumUpDown.Font = new Font(StartDelayNumUpDown.Font, FontStyle.Regular);
             }
 
-            if (currentMaxCount != MaxTuningCountNumUpDown.Value && device.SetFastIgnitionMaxTuningCount((ushort)MaxTuningCountNumUpDown.Value) == 0)
+            if (currentMaxCount != MaxTuningCountNumUpDown.Value && device.SetFastIgnitionMaxTuningCount((uint)MaxTuningCountNumUpDown.Value) == 0)
             {
-                currentMaxCount = (ushort)MaxTuningCountNumUpDown.Value;
+                currentMaxCount = (uint)MaxTuningCountNumUpDown.Value;
                 MaxTuningCountNumUpDown.Font = new Font(MaxTuningCountNumUpDown.Font, FontStyle.Regular);
             }
 
-            if (currentStepTime != TuningStepTimeNumUpDown.Value && device.SetFastIgnitionTuningStepTime((ushort)TuningStepTimeNumUpDown.Value) == 0)
+            if (currentStepTime != TuningStepTimeNumUpDown.Value && device.SetFastIgnitionTuningStepTime((uint)TuningStepTimeNumUpDown.Value) == 0)
             {
-                currentStepTime = (ushort)TuningStepTimeNumUpDown.Value;
+                currentStepTime = (uint)TuningStepTimeNumUpDown.Value;
                 TuningStepTimeNumUpDown.Font = new Font(TuningStepTimeNumUpDown.Font, FontStyle.Regular);
             }
 
             // The step bounds are repeated here because base.Send is skipped for pulse states.
-            if (currentStepMinimum != FrequencyStepMinNumUpDown.Value && device.SetFastIgnitionStepMinimum((ushort)FrequencyStepMinNumUpDown.Value) == 0)
+            if (currentStepMinimum != FrequencyStepMinNumUpDown.Value && device.SetFastIgnitionStepMinimum((uint)FrequencyStepMinNumUpDown.Value) == 0)
             {
-                currentStepMinimum = (ushort)FrequencyStepMinNumUpDown.Value;
+                currentStepMinimum = (uint)FrequencyStepMinNumUpDown.Value;
                 FrequencyStepMinNumUpDown.Font = new Font(FrequencyStepMinNumUpDown.Font, FontStyle.Regular);
             }
 
-            if (currentStepMaximum != FrequencyStepMaxNumUpDown.Value && device.SetFastIgnitionStepMaximum((ushort)FrequencyStepMaxNumUpDown.Value) == 0)
+            if (currentStepMaximum != FrequencyStepMaxNumUpDown.Value && device.SetFastIgnitionStepMaximum((uint)FrequencyStepMaxNumUpDown.Value) == 0)
             {
-                currentStepMaximum = (ushort)FrequencyStepMaxNumUpDown.Value;
+                currentStepMaximum = (uint)FrequencyStepMaxNumUpDown.Value;
                 FrequencyStepMaxNumUpDown.Font = new Font(FrequencyStepMaxNumUpDown.Font, FontStyle.Regular);
             }
         }

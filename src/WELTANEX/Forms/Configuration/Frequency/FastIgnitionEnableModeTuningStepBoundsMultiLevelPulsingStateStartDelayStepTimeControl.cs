@@ -64,18 +64,18 @@ namespace VFP.Forms.Configuration.Frequency
             // write succeeds, the second check finds no difference and sends nothing.
             if (currentStepMinimum != FrequencyStepMinNumUpDown.Value)
             {
-                if (device.SetFastIgnitionStepMinimum((ushort)FrequencyStepMinNumUpDown.Value) == 0)
+                if (device.SetFastIgnitionStepMinimum((uint)FrequencyStepMinNumUpDown.Value) == 0)
                 {
-                    currentStepMinimum = (ushort)FrequencyStepMinNumUpDown.Value;
+                    currentStepMinimum = (uint)FrequencyStepMinNumUpDown.Value;
                     FrequencyStepMinNumUpDown.Font = new System.Drawing.Font(FrequencyStepMinNumUpDown.Font, System.Drawing.FontStyle.Regular);
                 }
             }
 
             if (currentStepMaximum != FrequencyStepMaxNumUpDown.Value)
             {
-                if (device.SetFastIgnitionStepMaximum((ushort)FrequencyStepMaxNumUpDown.Value) == 0)
+                if (device.SetFastIgnitionStepMaximum((uint)FrequencyStepMaxNumUpDown.Value) == 0)
                 {
-                    currentStepMaximum = (ushort)FrequencyStepMaxNumUpDown.Value;
+                    currentStepMaximum = (uint)FrequencyStepMaxNumUpDown.Value;
                     FrequencyStepMaxNumUpDown.Font = new System.Drawing.Font(FrequencyStepMaxNumUpDown.Font, System.Drawing.FontStyle.Regular);
                 }
             }
@@ -105,27 +105,27 @@ namespace VFP.Forms.Configuration.Frequency
             // separately for continuous wave and each pulsing state.
             if (currentStartDelay != StartDelayNumUpDown.Value)
             {
-                if (device.SetFastIgnitionStartDelay(state, (ushort)StartDelayNumUpDown.Value) == 0)
+                if (device.SetFastIgnitionStartDelay(state, (uint)StartDelayNumUpDown.Value) == 0)
                 {
-                    currentStartDelay = (ushort)StartDelayNumUpDown.Value;
+                    currentStartDelay = (uint)StartDelayNumUpDown.Value;
                     StartDelayNumUpDown.Font = new System.Drawing.Font(StartDelayNumUpDown.Font, System.Drawing.FontStyle.Regular);
                 }
             }
 
             if (currentMaxCount != MaxTuningCountNumUpDown.Value)
             {
-                if (device.SetFastIgnitionMaxTuningCount((ushort)MaxTuningCountNumUpDown.Value) == 0)
+                if (device.SetFastIgnitionMaxTuningCount((uint)MaxTuningCountNumUpDown.Value) == 0)
                 {
-                    currentMaxCount = (ushort)MaxTuningCountNumUpDown.Value;
+                    currentMaxCount = (uint)MaxTuningCountNumUpDown.Value;
                     MaxTuningCountNumUpDown.Font = new System.Drawing.Font(MaxTuningCountNumUpDown.Font, System.Drawing.FontStyle.Regular);
                 }
             }
 
             if (currentStepTime != TuningStepTimeNumUpDown.Value)
             {
-                if (device.SetFastIgnitionTuningStepTime(state, (ushort)TuningStepTimeNumUpDown.Value) == 0)
+                if (device.SetFastIgnitionTuningStepTime(state, (uint)TuningStepTimeNumUpDown.Value) == 0)
                 {
-                    currentStepTime = (ushort)TuningStepTimeNumUpDown.Value;
+                    currentStepTime = (uint)TuningStepTimeNumUpDown.Value;
                     TuningStepTimeNumUpDown.Font = new System.Drawing.Font(TuningStepTimeNumUpDown.Font, System.Drawing.FontStyle.Regular);
                 }
             }
@@ -133,18 +133,18 @@ namespace VFP.Forms.Configuration.Frequency
             /* Shared Bounds */
             if (currentStepMinimum != FrequencyStepMinNumUpDown.Value)
             {
-                if (device.SetFastIgnitionStepMinimum((ushort)FrequencyStepMinNumUpDown.Value) == 0)
+                if (device.SetFastIgnitionStepMinimum((uint)FrequencyStepMinNumUpDown.Value) == 0)
                 {
-                    currentStepMinimum = (ushort)FrequencyStepMinNumUpDown.Value;
+                    currentStepMinimum = (uint)FrequencyStepMinNumUpDown.Value;
                     FrequencyStepMinNumUpDown.Font = new System.Drawing.Font(FrequencyStepMinNumUpDown.Font, System.Drawing.FontStyle.Regular);
                 }
             }
 
             if (currentStepMaximum != FrequencyStepMaxNumUpDown.Value)
             {
-                if (device.SetFastIgnitionStepMaximum((ushort)FrequencyStepMaxNumUpDown.Value) == 0)
+                if (device.SetFastIgnitionStepMaximum((uint)FrequencyStepMaxNumUpDown.Value) == 0)
                 {
-                    currentStepMaximum = (ushort)FrequencyStepMaxNumUpDown.Value;
+                    currentStepMaximum = (uint)FrequencyStepMaxNumUpDown.Value;
                     FrequencyStepMaxNumUpDown.Font = new System.Drawing.Font(FrequencyStepMaxNumUpDown.Font, System.Drawing.FontStyle.Regular);
                 }
             }

@@ -73,11 +73,11 @@ namespace VFP.Forms.Configuration.Frequency
         {
             if (currentMinimum != MinimumNumUpDown.Value || currentMaximum != MaximumNumUpDown.Value)
             {
-                if (0 == device.SetSweepSkipFrequencyRange(state, (ushort)MinimumNumUpDown.Value, (ushort)MaximumNumUpDown.Value))
+                if (0 == device.SetSweepSkipFrequencyRange(state, (uint)MinimumNumUpDown.Value, (uint)MaximumNumUpDown.Value))
                 {
-                    currentMinimum = (ushort)MinimumNumUpDown.Value;
+                    currentMinimum = (uint)MinimumNumUpDown.Value;
                     MinimumNumUpDown.Font = new System.Drawing.Font(MinimumNumUpDown.Font, System.Drawing.FontStyle.Regular);
-                    currentMaximum = (ushort)MaximumNumUpDown.Value;
+                    currentMaximum = (uint)MaximumNumUpDown.Value;
                     MaximumNumUpDown.Font = new System.Drawing.Font(MaximumNumUpDown.Font, System.Drawing.FontStyle.Regular);
                 }
             }
