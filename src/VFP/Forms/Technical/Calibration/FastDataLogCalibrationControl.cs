@@ -153,6 +153,8 @@ namespace VFP.Forms.Technical.Calibration
                 return;
             }
 
+            bool allSent = true;
+
             // A destination that differs from the last one sent forces every value to be written
             // again, even the unchanged ones, so the newly chosen target receives the full set.
             if (currentVoltageDelay != (uint)VoltageTimeDelayNumUpDown.Value || currentDestination != DestinationComboBox.SelectedIndex)
@@ -165,6 +167,10 @@ namespace VFP.Forms.Technical.Calibration
                     VoltageTimeDelayNumUpDown.Font = new System.Drawing.Font(VoltageTimeDelayNumUpDown.Font, System.Drawing.FontStyle.Regular);
                     currentVoltageDelay = (uint)VoltageTimeDelayNumUpDown.Value;
                 }
+                else
+                {
+                    allSent = false;
+                }
             }
 
             if (currentCurrentDelay != (uint)CurrentTimeDelayNumUpDown.Value || currentDestination != DestinationComboBox.SelectedIndex)
@@ -174,6 +180,10 @@ namespace VFP.Forms.Technical.Calibration
                     CurrentTimeDelayNumUpDown.Font = new System.Drawing.Font(CurrentTimeDelayNumUpDown.Font, System.Drawing.FontStyle.Regular);
                     currentCurrentDelay = (uint)CurrentTimeDelayNumUpDown.Value;
                 }
+                else
+                {
+                    allSent = false;
+                }
             }
 
             if (currentVoltageOffset != (uint)VoltageOffsetNumUpDown.Value || currentDestination != DestinationComboBox.SelectedIndex)
@@ -182,6 +192,10 @@ namespace VFP.Forms.Technical.Calibration
                 {
                     VoltageOffsetNumUpDown.Font = new System.Drawing.Font(VoltageOffsetNumUpDown.Font, System.Drawing.FontStyle.Regular);
                     currentVoltageOffset = (uint)VoltageOffsetNumUpDown.Value;
+                }
+                else
+                {
+                    allSent = false;
                 }
             }
 
@@ -195,6 +209,10 @@ namespace VFP.Forms.Technical.Calibration
                     VoltageScaleFactorNumUpDown.Font = new System.Drawing.Font(VoltageScaleFactorNumUpDown.Font, System.Drawing.FontStyle.Regular);
                     currentVoltageScaleFactor = (int)VoltageScaleFactorNumUpDown.Value;
                 }
+                else
+                {
+                    allSent = false;
+                }
             }
 
             if (currentCurrentOffset != (uint)CurrentOffsetNumUpDown.Value || currentDestination != DestinationComboBox.SelectedIndex)
@@ -203,6 +221,10 @@ namespace VFP.Forms.Technical.Calibration
                 {
                     CurrentOffsetNumUpDown.Font = new System.Drawing.Font(CurrentOffsetNumUpDown.Font, System.Drawing.FontStyle.Regular);
                     currentCurrentOffset = (uint)CurrentOffsetNumUpDown.Value;
+                }
+                else
+                {
+                    allSent = false;
                 }
             }
 
@@ -213,12 +235,19 @@ namespace VFP.Forms.Technical.Calibration
                     CurrentScaleFactorNumUpDown.Font = new System.Drawing.Font(CurrentScaleFactorNumUpDown.Font, System.Drawing.FontStyle.Regular);
                     currentCurrentScaleFactor = (int)CurrentScaleFactorNumUpDown.Value;
                 }
+                else
+                {
+                    allSent = false;
+                }
             }
 
-            // The destination is recorded even when some setters failed, so a later Send with the
-            // same destination retries only the values that still differ from their fields.
-            currentDestination = (ushort)DestinationComboBox.SelectedIndex;
-            DestinationComboBox.Font = new System.Drawing.Font(DestinationComboBox.Font, System.Drawing.FontStyle.Regular);
+            // The destination is recorded only when every attempted setter returned zero. A later
+            // Send with the same destination then retries only the values that still differ.
+            if (allSent)
+            {
+                currentDestination = (ushort)DestinationComboBox.SelectedIndex;
+                DestinationComboBox.Font = new System.Drawing.Font(DestinationComboBox.Font, System.Drawing.FontStyle.Regular);
+            }
             CheckUpdatedValues();
         }
 
