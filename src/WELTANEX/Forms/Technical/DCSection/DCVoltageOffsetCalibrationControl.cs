@@ -104,7 +104,11 @@ namespace VFP.Forms.Technical.DCSection
 			}
 
 			int status = 0;
-			float offset = Convert.ToSingle(VoltageOffsetTextBox.Text);
+			float offset;
+			if (!float.TryParse(VoltageOffsetTextBox.Text, out offset))
+			{
+				return;
+			}
 
 			// Nothing is written unless the offset, destination or source differs from the
 			// baseline. A source-only change still writes to the selected destination.
