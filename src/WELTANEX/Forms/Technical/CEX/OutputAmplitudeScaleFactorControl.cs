@@ -53,14 +53,16 @@ namespace VFP.Forms.Technical.CEX
             // The box is limited to 0..65535, so the ushort cast cannot overflow. Only a result of
             // 0 clears the bold marks and moves the baseline, so a failed write keeps the edits
             // marked unsent.
-            if (device.SetCEXOutputAmplitudeScaleFactor((ushort)DestinationComboBox.SelectedIndex, (ushort)ScaleFactorNumUpDown.Value) == 0)
+            ushort scaleFactor = (ushort)Math.Round(ScaleFactorNumUpDown.Value, MidpointRounding.AwayFromZero);
+            if (device.SetCEXOutputAmplitudeScaleFactor((ushort)DestinationComboBox.SelectedIndex, scaleFactor) == 0)
             {
                 SendButton.Font = new System.Drawing.Font(SendButton.Font, System.Drawing.FontStyle.Regular);
                 ScaleFactorNumUpDown.Font = new System.Drawing.Font(ScaleFactorNumUpDown.Font, System.Drawing.FontStyle.Regular);
                 DestinationComboBox.Font = new System.Drawing.Font(DestinationComboBox.Font, System.Drawing.FontStyle.Regular);
 
-                currentScaleFactor = (ushort)ScaleFactorNumUpDown.Value;
+                currentScaleFactor = scaleFactor;
                 currentDestination = (ushort)DestinationComboBox.SelectedIndex;
+                ScaleFactorNumUpDown.Value = scaleFactor;
             }
         }
 

@@ -51,14 +51,16 @@ namespace VFP.Forms.Technical.CEX
 
             // The designer caps the box at 65535, which fits a ushort. On a non-zero result the
             // bold marks and baseline stay as they were, so the unsent edit remains visible.
-            if (device.SetCEXOutputPhaseCalibrationValue((ushort)DestinationComboBox.SelectedIndex, (ushort)CalibrationValueNumUpDown.Value) == 0)
+            ushort calibrationValue = (ushort)Math.Round(CalibrationValueNumUpDown.Value, MidpointRounding.AwayFromZero);
+            if (device.SetCEXOutputPhaseCalibrationValue((ushort)DestinationComboBox.SelectedIndex, calibrationValue) == 0)
             {
                 SendButton.Font = new System.Drawing.Font(SendButton.Font, System.Drawing.FontStyle.Regular);
                 CalibrationValueNumUpDown.Font = new System.Drawing.Font(CalibrationValueNumUpDown.Font, System.Drawing.FontStyle.Regular);
                 DestinationComboBox.Font = new System.Drawing.Font(DestinationComboBox.Font, System.Drawing.FontStyle.Regular);
 
-                currentCalibrationValue = (ushort)CalibrationValueNumUpDown.Value;
+                currentCalibrationValue = calibrationValue;
                 currentDestination = (ushort)DestinationComboBox.SelectedIndex;
+                CalibrationValueNumUpDown.Value = calibrationValue;
             }
         }
 
