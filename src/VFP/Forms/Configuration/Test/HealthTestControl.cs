@@ -187,6 +187,7 @@ namespace VFP.Forms.Configuration.Test
             }
             else
             {
+                SaveTestButton.Enabled = false;
                 TestBGWorker.RunWorkerAsync();
                 StartTestButton.Text = "Stop Test";
             }
