@@ -226,7 +226,7 @@ namespace VFP.Forms.Technical.Measurement
                 if (currentRealK11 != RealK11NumUpDown.Value || currentRealK12 != RealK12NumUpDown.Value || currentRealK21 != RealK21NumUpDown.Value ||
                      currentRealK22 != RealK22NumUpDown.Value || currentReacK11 != ReacK11NumUpDown.Value || currentReacK12 != ReacK12NumUpDown.Value ||
                      currentReacK21 != ReacK21NumUpDown.Value || currentReacK22 != ReacK22NumUpDown.Value || currentDestination != DestinationComboBox.SelectedIndex ||
-                     currentMatrix != matrixIndex)
+                     currentMatrix != MatrixComboBox.SelectedIndex)
                 {
                     // The casts to short are exact because the designer limits every factor field
                     // to -32767 to 32767, with no decimals.
@@ -292,7 +292,7 @@ namespace VFP.Forms.Technical.Measurement
             if (DestinationComboBox.SelectedIndex >= 0 && MatrixComboBox.SelectedIndex >= 0 && (currentRealK11 != RealK11NumUpDown.Value || currentRealK12 != RealK12NumUpDown.Value ||
                 currentRealK21 != RealK21NumUpDown.Value || currentRealK22 != RealK22NumUpDown.Value || currentReacK11 != ReacK11NumUpDown.Value ||
                 currentReacK12 != ReacK12NumUpDown.Value || currentReacK21 != ReacK21NumUpDown.Value || currentReacK22 != ReacK22NumUpDown.Value ||
-                currentDestination != DestinationComboBox.SelectedIndex || currentMatrix != MatrixToIndex[MatrixComboBox.SelectedIndex]))
+                currentDestination != DestinationComboBox.SelectedIndex || currentMatrix != MatrixComboBox.SelectedIndex))
             {
                 SendButton.Font = new Font(SendButton.Font, FontStyle.Bold);
             }
@@ -464,7 +464,7 @@ namespace VFP.Forms.Technical.Measurement
             if (MatrixComboBox.SelectedIndex < 0)
                 return;
 
-            if (currentMatrix != MatrixToIndex[MatrixComboBox.SelectedIndex])
+            if (currentMatrix != MatrixComboBox.SelectedIndex)
             {
                 MatrixComboBox.Font = new Font(MatrixComboBox.Font, FontStyle.Bold);
             }
