@@ -187,6 +187,7 @@ namespace VFP.Forms.Technical.Measurement
 
                 currentSource = (byte)SourceComboBox.SelectedIndex;
                 currentMatrix = (byte)MatrixComboBox.SelectedIndex;
+                currentDestination = currentSource;
 
                 ReadButton.Font = new Font(ReadButton.Font, FontStyle.Regular);
                 SourceComboBox.Font = new Font(SourceComboBox.Font, FontStyle.Regular);

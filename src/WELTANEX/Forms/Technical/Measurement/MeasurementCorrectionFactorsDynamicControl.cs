@@ -38,8 +38,9 @@ namespace VFP.Forms.Technical.Measurement
         /// </summary>
         protected byte currentSource;
         /// <summary>
-        /// Destination of the last successful Send. Until then it keeps its default of zero, which
-        /// matches combo index 0.
+        /// Destination of the last successful Send, or the source of the last successful Read, whose
+        /// values the fields then hold. Until then it keeps its default of zero, which matches combo
+        /// index 0.
         /// </summary>
         protected byte currentDestination;
         protected byte currentMatrix;
@@ -142,6 +143,7 @@ namespace VFP.Forms.Technical.Measurement
                 // button bold against the previous state.
                 currentSource = (byte)SourceComboBox.SelectedIndex;
                 currentMatrix = (byte)MatrixComboBox.SelectedIndex;
+                currentDestination = currentSource;
                 ReadButton.Font = new Font(ReadButton.Font, FontStyle.Regular);
                 SourceComboBox.Font = new Font(SourceComboBox.Font, FontStyle.Regular);
                 MatrixComboBox.Font = new Font(MatrixComboBox.Font, FontStyle.Regular);
