@@ -105,8 +105,8 @@ namespace VFP.Forms.Technical.PIN
 
         protected string oldText { get; set; } = "";
         /// <summary>
-        /// Any edit that leaves a position unfilled is replaced by the last complete text, which is
-        /// empty before the first one. Write stays disabled until the box is full again.
+        /// Any edit that leaves a position unfilled is replaced by the last complete text, if there
+        /// is one. Write stays disabled until the box is full again.
         /// </summary>
         protected virtual void PINMaskedTextBox_TextChanged(object sender, EventArgs e)
         {
@@ -118,7 +118,8 @@ namespace VFP.Forms.Technical.PIN
             else
             {
                 WriteButton.Enabled = false;
-                PINMaskedTextBox.Text = oldText;
+                if (oldText.Length > 0)
+                    PINMaskedTextBox.Text = oldText;
             }
         }
 
