@@ -214,6 +214,7 @@ namespace VFP.Forms.Technical.PIN
 			WriteButton.Name = "WriteButton";
 			WriteButton.Size = new System.Drawing.Size(79, 23);
 			WriteButton.TabIndex = 4;
+			WriteButton.Enabled = false;
 			WriteButton.Text = "Write PIN";
 			WriteButton.UseVisualStyleBackColor = false;
 			WriteButton.Click += new System.EventHandler(WriteButton_Click);

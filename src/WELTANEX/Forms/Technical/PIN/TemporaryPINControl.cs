@@ -216,6 +216,7 @@ namespace VFP.Forms.Technical.PIN
             this.WriteButton.Name = "WriteButton";
             this.WriteButton.Size = new System.Drawing.Size(79, 23);
             this.WriteButton.TabIndex = 4;
+            this.WriteButton.Enabled = false;
             this.WriteButton.Text = "Write PIN";
             this.WriteButton.UseVisualStyleBackColor = false;
             this.WriteButton.Click += new System.EventHandler(this.WriteButton_Click);
