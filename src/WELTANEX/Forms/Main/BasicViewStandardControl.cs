@@ -289,7 +289,7 @@ namespace VFP.Forms.Main
                 // The raw value is shown divided by 1000 with three decimals beside the MHz label,
                 // so 13560 reads "13.560".
                 int Frequency = BitConverter.ToInt32(temp, 0);
-                FrequencyPanelMeter.Value = Frequency;
+                FrequencyPanelMeter.Value = Frequency / 1000;
                 FrequencyLabel.Text = $"{Frequency / 1000.0:N3}";
             }
         }
