@@ -514,6 +514,7 @@ namespace VFP.Forms.Main.Readout
             device = _device;
             device.MaxCurrentLimitChanged += Device_MaxCurrentLimitChanged;
             device.RegulationModeChanged += Device_RegulationModeChanged;
+            device.MaxPowerLimitChanged += Device_MaxPowerLimitChanged;
 
             SetupBounds();
         }
@@ -631,6 +632,7 @@ namespace VFP.Forms.Main.Readout
         {
             if (device != null)
             {
+                device.MaxPowerLimitChanged -= Device_MaxPowerLimitChanged;
                 device.MaxCurrentLimitChanged -= Device_MaxCurrentLimitChanged;
                 device.RegulationModeChanged -= Device_RegulationModeChanged;
             }
