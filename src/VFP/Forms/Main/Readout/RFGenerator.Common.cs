@@ -319,6 +319,7 @@ namespace VFP.Forms.Main.Readout
         /// this one.
         /// </summary>
         private IPowerReadoutDualPulsingDeliveredOnlyCurrentRegulation164 device;
+        private int boundsState = -1;
         private System.ComponentModel.IContainer components;
         protected Decimal SetpointMultiplier { get; set; } = Decimal.One;
         public PowerReadoutDualPulsingDeliveredOnlyCurrentRegulation164Control()
@@ -339,12 +340,13 @@ namespace VFP.Forms.Main.Readout
         }
 
         /// <summary>
-        /// Uses the State0 regulation mode only when State is 0. Because of this, changing State
-        /// later does not update the units until the next call to SetupBounds.
+        /// Uses the State0 regulation mode only when State is 0. UpdateControl calls it again when
+        /// State has changed since the last call.
         /// </summary>
         protected override void SetupBounds()
         {
             Byte mode;
+            boundsState = State;
             if (State == 0)
             {
                 mode = device.State0RegulationMode;
@@ -395,6 +397,18 @@ namespace VFP.Forms.Main.Readout
             byte[] tmp;
             Decimal deliveredPower = 0;
             Decimal setpoint = 0;
+
+            if (State != boundsState)
+            {
+                if (this.InvokeRequired == true)
+                {
+                    BeginInvoke(new MethodInvoker(() => { SetupBounds(); }));
+                }
+                else
+                {
+                    SetupBounds();
+                }
+            }
 
             if (State == 0)
             {

@@ -17,10 +17,21 @@ namespace VFP.Forms.Main.Input
 
 		private System.ComponentModel.IContainer components;
 
+		private int state = -1;
+
 		/// <summary>
-		/// Gets/sets which pulse state the control is controlling
+		/// Gets/sets which pulse state the control is controlling; the bounds follow that state's
+		/// regulation mode.
 		/// </summary>
-		public int State { get; set; } = -1;
+		public int State
+		{
+			get { return state; }
+			set
+			{
+				state = value;
+				SetupBounds();
+			}
+		}
 
 		/// <summary>
 		/// Parameterless constructor; with no device, SetupBounds is skipped.
