@@ -186,7 +186,7 @@ namespace VFP.Forms.Communication
         /// <returns>True if parameters were read, false otherwise</returns>
         public virtual bool GetParameters(CommunicationParams commParams)
         {
-            commParams.Gateway.GatewayName = IPAddrTextBox.Text;
+            commParams.Gateway.GatewayName = IPAddrTextBox.WatermarkActive ? "" : IPAddrTextBox.Text;
             // The saved mode depends only on Remote; any other state is stored as local.
             commParams.Gateway.RemoteComputer = (RemoteComputerRadioButton.Checked) ? true : false;
             commParams.Gateway.Comport = CommPortComboBox.Text;
