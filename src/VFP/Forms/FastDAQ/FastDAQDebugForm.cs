@@ -413,7 +413,7 @@ namespace VFP.Forms.FastDAQ
                         if (enabledDataTypes[i] == typeof(float))
                         {
                             float f = BitConverter.ToSingle(enabledData[i], dataIndex);
-                            nextSample.Append(string.Format(",{0}", f));
+                            nextSample.Append(string.Format(System.Globalization.CultureInfo.InvariantCulture, ",{0}", f));
                         }
                     }
                 }

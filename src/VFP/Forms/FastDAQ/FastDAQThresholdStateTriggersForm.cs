@@ -181,7 +181,7 @@ namespace VFP.Forms.FastDAQ
                         if (enabledDataTypes[i] == typeof(float))
                         {
                             float f = BitConverter.ToSingle(enabledData[i], dataIndex);
-                            nextSample.Append(string.Format(",{0}", f));
+                            nextSample.Append(string.Format(System.Globalization.CultureInfo.InvariantCulture, ",{0}", f));
                         }
                     }
                 }
@@ -352,7 +352,7 @@ namespace VFP.Forms.FastDAQ
                             FastDAQVariable readVariable = readVariables[i];
                             if (readVariable.DataType == typeof(float))
                             {
-                                if (!float.TryParse(row[i], out float value))
+                                if (!float.TryParse(row[i], System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out float value))
                                 {
                                     AEMessageBox.Show("Failed to parse string: \"" + row[i] + "\" to float", MessageButtons.OK, MessageBoxIcon.None);
                                     DisplayLock.ReleaseMutex();

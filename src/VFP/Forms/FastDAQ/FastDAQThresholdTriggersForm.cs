@@ -223,7 +223,7 @@ namespace VFP.Forms.FastDAQ
                         if (variableDataType[i] == typeof(float))
                         {
                             float colVal = BitConverter.ToSingle(selectedData[i], index);
-                            nextLine.Append(string.Format(",{0}", colVal));
+                            nextLine.Append(string.Format(System.Globalization.CultureInfo.InvariantCulture, ",{0}", colVal));
                         }
                     }
                 }
@@ -374,7 +374,7 @@ namespace VFP.Forms.FastDAQ
                             if (variable.DataType == typeof(float))
                             {
                                 float colVal;
-                                if (!float.TryParse(elements[i], out colVal))
+                                if (!float.TryParse(elements[i], System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out colVal))
                                 {
                                     AEMessageBox.Show(string.Concat("Failed to parse string: \"", elements[i], "\" to float"), MessageButtons.OK, System.Windows.Forms.MessageBoxIcon.None);
                                     DisplayLock.ReleaseMutex();

@@ -348,11 +348,11 @@ namespace VFP.Forms.FastDAQ
                                 tempData[0] = (byte)(tempData[0] & ~1);
 
                                 float variable = BitConverter.ToSingle(tempData, 0);
-                                temptext.Append(String.Format(",{0},{1}", variable, flag));
+                                temptext.Append(String.Format(System.Globalization.CultureInfo.InvariantCulture, ",{0},{1}", variable, flag));
                             }
                             else {
                                 float variable = BitConverter.ToSingle(Data[j], 4 * Position);
-                                temptext.Append(String.Format(",{0}", variable));
+                                temptext.Append(String.Format(System.Globalization.CultureInfo.InvariantCulture, ",{0}", variable));
                             }
                         }
                     }

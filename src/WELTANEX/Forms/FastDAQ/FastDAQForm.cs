@@ -1676,7 +1676,7 @@ namespace VFP.Forms.FastDAQ
                         if (variableTypes[i] == typeof(float))
                         {
                             float value = BitConverter.ToSingle(fileBytes[i], index * 4);
-                            line.Append($",{value}");
+                            line.Append($",{value.ToString(System.Globalization.CultureInfo.InvariantCulture)}");
                         }
                     }
                 }
@@ -1799,7 +1799,7 @@ namespace VFP.Forms.FastDAQ
                             FastDAQVariable variable = variableIndeces[i];
                             if (variable.DataType == typeof(float))
                             {
-                                if(!float.TryParse(valuesString[i], out float floatValue))
+                                if(!float.TryParse(valuesString[i], System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out float floatValue))
                                 {
                                     AEMessageBox.Show("Failed to parse string: \"" + valuesString[i] + "\" to float", MessageButtons.OK, MessageBoxIcon.None);
                                     // The mutex is released on every early return, or the display

@@ -140,7 +140,7 @@ namespace VFP.Forms.FastDAQ
                         if (paramTypes[j] == typeof(float))
                         {
                             float val = BitConverter.ToSingle(dataList[j], i);
-                            fastDAQdata.Append(string.Format(",{0}", val));
+                            fastDAQdata.Append(string.Format(CultureInfo.InvariantCulture, ",{0}", val));
                         }
                     }
                 }
@@ -283,7 +283,7 @@ namespace VFP.Forms.FastDAQ
                                 float val;
                                 // A cell that fails to parse aborts the load with the buffers
                                 // partly filled; earlier rows stay loaded.
-                                if (!float.TryParse(words[i], out val))
+                                if (!float.TryParse(words[i], NumberStyles.Float, CultureInfo.InvariantCulture, out val))
                                 {
                                     AEMessageBox.Show("Failed to parse string: \"" + words[i] + "\" to float");
                                     DisplayLock.ReleaseMutex();

@@ -363,7 +363,7 @@ namespace VFP.Forms.FastDAQ
                         if (DataTypes[j] == typeof(float))
                         {
                             float variable = BitConverter.ToSingle(Data[j], 4 * Position);
-                            temptext.Append(string.Format(",{0}", variable));
+                            temptext.Append(string.Format(System.Globalization.CultureInfo.InvariantCulture, ",{0}", variable));
                         }
                     }
                 }
