@@ -371,7 +371,7 @@ namespace VFP.Forms.FastDAQ
 
             foreach (var variable in variables.Values)
             {
-                if (currentData[variable.Name].Count > 0)
+                if (currentData.ContainsKey(variable.Name) && currentData[variable.Name].Count > 0)
                 {
                     stringToWrite.Append("," + variable.Name);
                     enabledData.Add(currentData[variable.Name].ToArray());

@@ -132,7 +132,7 @@ namespace VFP.Forms.FastDAQ
             // variables.Values, and loading maps columns back by their header name.
             foreach (var variable in variables.Values)
             {
-                if (currentData[variable.Name].Count > 0)
+                if (currentData.ContainsKey(variable.Name) && currentData[variable.Name].Count > 0)
                 {
                     stringToWrite.Append("," + variable.Name);
                     enabledData.Add(currentData[variable.Name].ToArray());

@@ -176,7 +176,7 @@ namespace VFP.Forms.FastDAQ
             List<Type> variableDataType = new List<Type>();
             foreach (FastDAQVariable variable in variables.Values)
             {
-                if (currentData[variable.Name].Count > 0)
+                if (currentData.ContainsKey(variable.Name) && currentData[variable.Name].Count > 0)
                 {
                     firstLine.Append("," + variable.Name);
                     selectedData.Add(currentData[variable.Name].ToArray());

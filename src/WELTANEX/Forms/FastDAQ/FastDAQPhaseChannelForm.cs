@@ -92,7 +92,7 @@ namespace VFP.Forms.FastDAQ
             // variables.Values and must match the data lists built alongside.
             foreach (FastDAQVariable variable in variables.Values)
             {
-                if (currentData[variable.Name].Count > 0) // data exists for this variable
+                if (currentData.ContainsKey(variable.Name) && currentData[variable.Name].Count > 0) // data exists for this variable
                 {
                     dataColumns.Append("," + variable.Name); // enabled variable dataList to the header row
                     dataList.Add(currentData[variable.Name].ToArray()); // add the data

@@ -132,7 +132,7 @@ namespace VFP.Forms.FastDAQ
             {
                 // Variables with no captured data are left out, so columns hold only channels that
                 // have samples.
-                if (currentData[var.Name].Count > 0)
+                if (currentData.ContainsKey(var.Name) && currentData[var.Name].Count > 0)
                 {
                     header.Append($",{var.Name}");
                     CSVData.Add(currentData[var.Name].ToArray());

@@ -323,7 +323,7 @@ namespace VFP.Forms.FastDAQ
 
             foreach (FastDAQVariable variable in variables.Values)
             {
-                if (currentData[variable.Name].Count > 0)
+                if (currentData.ContainsKey(variable.Name) && currentData[variable.Name].Count > 0)
                 {
                     format.Append("," + variable.Name);
                     Data.Add(currentData[variable.Name].ToArray());
