@@ -1708,6 +1708,8 @@ namespace VFP.Forms.FastDAQ
 
             Dictionary<int, FastDAQVariable> variableIndeces = new Dictionary<int, FastDAQVariable>();
             DisplayLock.WaitOne();
+            try
+            {
 
             // Prepare the buffers for the new data
             foreach (FastDAQVariable variable in variables.Values)
@@ -1842,6 +1844,12 @@ namespace VFP.Forms.FastDAQ
             MaxNanoSeconds = (ulong)lineIndex * interval;
             UpdateScrollbar();
             ChartUpdateFlag = true;
+            }
+            catch
+            {
+                DisplayLock.ReleaseMutex();
+                throw;
+            }
             DisplayLock.ReleaseMutex();
         }
         protected virtual void AutoSaveCSV()
