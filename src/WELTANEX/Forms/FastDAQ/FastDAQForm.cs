@@ -2130,7 +2130,7 @@ namespace VFP.Forms.FastDAQ
             {
                 currentSampleRate = period;
             }
-            else
+            else if (currentSampleRate != 0)
             {
                 SampleIntervalNumUpDown.Value = 1000000000 / currentSampleRate;
             }
