@@ -36,9 +36,11 @@ namespace VFP.Forms.FastDAQ
 
         protected override void TriggerMemoryModeComboBox_SelectedIndexChanged(object sender, EventArgs e)
         {
-            // SelectedIndex is -1 when nothing is selected, and this lookup runs before the guard
-            // below checks for that. The handler therefore relies on triggerSourceIndeces
-            // resolving -1.
+            // SelectedIndex is -1 when nothing is selected, which has no entry in
+            // triggerSourceIndeces.
+            if (TriggerSourceComboBox.SelectedIndex < 0)
+                return;
+
             ushort triggerSourceIndex = triggerSourceIndeces[TriggerSourceComboBox.SelectedIndex];
 
             // A state trigger and a threshold trigger share one numeric control. Only the label

@@ -135,11 +135,10 @@ namespace VFP.Forms.FastDAQ
 
         protected virtual void TriggerThresholdNumUpDown_ValueChanged(object sender, EventArgs e)
         {
-            if (ReadFlag)
+            if (ReadFlag || TriggerSourceComboBox.SelectedIndex < 0)
                 return;
 
-            // Uses whatever source is selected now. This assumes the combo box has a valid
-            // selection whenever the threshold can be edited.
+            // Uses whatever source is selected now.
             ushort selection = triggerSourceIndeces[TriggerSourceComboBox.SelectedIndex];
 
             if (device.SetFastDAQThresholdTriggerSource(selection, (ushort)TriggerThresholdNumUpDown.Value) == 0)
