@@ -17,6 +17,12 @@ namespace VFP.Forms.FastDAQ
         /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
         protected override void Dispose(bool disposing)
         {
+            if (disposing && device != null)
+            {
+                foreach (FastDAQVariable variable in device.FastDAQVariables)
+                    if (variable is IRawFastDAQVar)
+                        (variable as IRawFastDAQVar).GetRawDataChanged -= Variable_GetRawDataChanged;
+            }
             if (disposing && (components != null))
             {
                 components.Dispose();
