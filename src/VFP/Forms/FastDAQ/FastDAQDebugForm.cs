@@ -349,7 +349,7 @@ namespace VFP.Forms.FastDAQ
             int sample = 0;
             List<string> csvList = new List<string>();
             int triggerIndex = triggerSourceIndeces[LastRunTrigger];
-            csvList.Add(string.Format("Date,{0:MM/dd/yyyy hh:mm:ss}", LastRunTimestamp));
+            csvList.Add(string.Format("Date,{0:MM/dd/yyyy HH:mm:ss}", LastRunTimestamp));
             csvList.Add(string.Format("Trigger Source,{0}", TriggerSourceComboBox.Items[triggerIndex]));
             csvList.Add(string.Format("Sample Interval,{0}", LastRunSampleInterval));
             csvList.Add(string.Format("Trigger Position,{0}", LastRunTriggerPosition));

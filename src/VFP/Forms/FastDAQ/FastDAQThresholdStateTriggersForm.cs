@@ -108,7 +108,7 @@ namespace VFP.Forms.FastDAQ
             // The header records the combo box text of the trigger, not its numeric key. Loading
             // matches that text against the combo items.
             int triggerIndex = triggerSourceIndeces[LastRunTrigger];
-            csvList.Add(string.Format("Date,{0:MM/dd/yyyy hh:mm:ss}", LastRunTimestamp));
+            csvList.Add(string.Format("Date,{0:MM/dd/yyyy HH:mm:ss}", LastRunTimestamp));
             csvList.Add(string.Format("Trigger Source,{0}", TriggerSourceComboBox.Items[triggerIndex]));
             csvList.Add(string.Format("Sample Interval,{0}", LastRunSampleInterval));
             csvList.Add(string.Format("Trigger Position,{0}", LastRunTriggerPosition));
@@ -263,7 +263,7 @@ namespace VFP.Forms.FastDAQ
                     // will not split into exactly two fields and is ignored.
                     if (date.Length == 2)
                     {
-                        if (DateTime.TryParseExact(date[1], "MM/dd/yyyy hh:mm:ss", null, System.Globalization.DateTimeStyles.None, out DateTime timestamp))
+                        if (DateTime.TryParseExact(date[1], "MM/dd/yyyy HH:mm:ss", null, System.Globalization.DateTimeStyles.None, out DateTime timestamp))
                         {
                             LastRunTimestamp = timestamp;
                         }

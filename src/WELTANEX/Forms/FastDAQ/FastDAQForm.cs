@@ -1620,9 +1620,8 @@ namespace VFP.Forms.FastDAQ
 
             // Setup headers
             int triggerSourceIndex = triggerSourceIndeces[LastRunTrigger];
-            // The date uses a 12-hour clock with no AM/PM, in the same format that LoadCSVFile
-            // parses.
-            fileLines.Add($"Date,{LastRunTimestamp:MM/dd/yyyy hh:mm:ss}");
+            // The date uses a 24-hour clock, in the same format that LoadCSVFile parses.
+            fileLines.Add($"Date,{LastRunTimestamp:MM/dd/yyyy HH:mm:ss}");
             fileLines.Add($"Trigger Source,{TriggerSourceComboBox.Items[triggerSourceIndex]}");
             fileLines.Add($"Sample Interval,{LastRunSampleInterval}");
             fileLines.Add($"Trigger Position,{LastRunTriggerPosition}");
@@ -1738,7 +1737,7 @@ namespace VFP.Forms.FastDAQ
                     if (dateString.Length == 2)
                     {
                         DateTime date;
-                        if (DateTime.TryParseExact(dateString[1], "MM/dd/yyyy hh:mm:ss", null, System.Globalization.DateTimeStyles.None, out date))
+                        if (DateTime.TryParseExact(dateString[1], "MM/dd/yyyy HH:mm:ss", null, System.Globalization.DateTimeStyles.None, out date))
                         {
                             LastRunTimestamp = date;
                         }

@@ -104,9 +104,9 @@ namespace VFP.Forms.FastDAQ
             // The combo position of the last run's trigger is looked up so the saved text matches
             // what LoadCSVFile searches for.
             int count = triggerSourceIndeces[LastRunTrigger]; // save the metadata
-            // LoadCSVFile parses this exact 12-hour format, with no AM/PM, so a changed format
-            // stops the date from loading.
-            CSVLines.Add(String.Format("Date,{0:MM/dd/yyyy hh:mm:ss}", LastRunTimestamp));
+            // LoadCSVFile parses this exact 24-hour format, so a changed format stops the date
+            // from loading.
+            CSVLines.Add(String.Format("Date,{0:MM/dd/yyyy HH:mm:ss}", LastRunTimestamp));
             CSVLines.Add(String.Format("Trigger Source,{0}", TriggerSourceComboBox.Items[count]));
             CSVLines.Add(String.Format("Sample Interval,{0}", LastRunSampleInterval));
             CSVLines.Add(String.Format("Trigger Position,{0}", LastRunTriggerPosition));
@@ -253,7 +253,7 @@ namespace VFP.Forms.FastDAQ
                 if (line.Contains("Date"))
                 {
                     string[] strings = line.Split(',');
-                    if (strings.Length == 2 && DateTime.TryParseExact(strings[1], "MM/dd/yyyy hh:mm:ss", null, DateTimeStyles.None, out DateTime result))
+                    if (strings.Length == 2 && DateTime.TryParseExact(strings[1], "MM/dd/yyyy HH:mm:ss", null, DateTimeStyles.None, out DateTime result))
                     {
                         LastRunTimestamp = result;
                     }

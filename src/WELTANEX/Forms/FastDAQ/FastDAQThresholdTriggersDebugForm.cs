@@ -300,7 +300,7 @@ namespace VFP.Forms.FastDAQ
 
             int triggerSourceIndex = triggerSourceIndeces[LastRunTrigger];
 
-            csvList.Add(String.Format("Date,{0:MM/dd/yyyy hh:mm:ss}", LastRunTimestamp));
+            csvList.Add(String.Format("Date,{0:MM/dd/yyyy HH:mm:ss}", LastRunTimestamp));
             csvList.Add(String.Format("Trigger Source,{0}", TriggerSourceComboBox.Items[triggerSourceIndex]));
             csvList.Add(String.Format("Sample Interval,{0}", LastRunSampleInterval));
             csvList.Add(String.Format("Trigger Position,{0}", LastRunTriggerPosition));
