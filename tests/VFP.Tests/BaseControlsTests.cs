@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
 using VFP.Forms.BaseControls;
 using VFP.Forms.Common;
@@ -133,6 +134,29 @@ namespace VFP.Tests
                 Assert.True(checkBox.Checked);
                 Assert.Equal(40, scrollBar.Value);
                 Assert.Equal(new[] { uiThread, uiThread, uiThread }, eventThreads.ToArray());
+            }
+        }
+
+        [Fact]
+        public void LightSwitchedOnFromWorkerThreadShowsItsColour()
+        {
+            // The front panel's indicator lights are switched by the timed update thread.
+            using (Form form = new Form())
+            {
+                AELED light = new AELED { Color = LEDColor.Green };
+                form.Controls.Add(light);
+                form.Show();
+
+                System.Threading.Tasks.Task.Run(() => light.On = true).Wait();
+                for (int i = 0; i < 10; i++)
+                {
+                    Application.DoEvents();
+                }
+
+                System.Drawing.Bitmap shown = (System.Drawing.Bitmap)light.Controls.OfType<PictureBox>().Single().BackgroundImage;
+                System.Drawing.Bitmap green = VFP.Properties.Resources.LED_Green;
+                Assert.True(light.On);
+                Assert.Equal(green.GetPixel(green.Width / 2, green.Height / 2), shown.GetPixel(shown.Width / 2, shown.Height / 2));
             }
         }
 

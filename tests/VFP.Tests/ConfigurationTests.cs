@@ -221,6 +221,32 @@ namespace VFP.Tests
         }
 
         [Fact]
+        public void RecipeEditorOpensOnTheHighestActiveRecipe()
+        {
+            // The unit reports recipe 15 as active (set by 28, read by 189).
+            unit.Answer(28, new byte[] { 15, 0 });
+            using (EditRecipeDualPulsingForm editor = new EditRecipeDualPulsingForm((IEditRecipeDualPulsing)device))
+            {
+                editor.Show();
+
+                Assert.Equal((byte)15, Find<ComboBox>(editor, "RecipeNumberComboBox").SelectedItem);
+            }
+        }
+
+        [Fact]
+        public void FastIgnitionStartDelayAbove65535IsSentWhole()
+        {
+            using (FastIgnitionTuningControl page = new FastIgnitionTuningControl((IFastIgnitionTuning)device))
+            {
+                Find<NumericUpDown>(page, "StartDelayNumUpDown").Value = 70000;
+                page.Send();
+
+                byte[] data = Last(118);
+                Assert.Equal(BitConverter.GetBytes(70000u), data.Skip(data.Length - 4));
+            }
+        }
+
+        [Fact]
         public void ChamberTestModeIsSentAndEveryPointIsReadByIndex()
         {
             SimulationComm chamberUnit = new SimulationComm { FirmwareNumber = "7436029", RevisionNumber = "A00" };

@@ -79,6 +79,31 @@ namespace VFP.Tests
         }
 
         [Fact]
+        public void DualLevelPulsingSetpointTypedInIsSentWithinTheUnitsMaximumPower()
+        {
+            AEDevice dualLevel = GeneratorClassesTests.Create("7434752", "A00");
+            List<AEBusCmdData> written = new List<AEBusCmdData>();
+            dualLevel.Comm.CommandExecuted += (s, e) => { lock (written) written.Add(e.CommandData); };
+            try
+            {
+                using (MainVFPForm panel = dualLevel.GetMainForm())
+                {
+                    panel.Show();
+                    SetpointDualLevelPulsingCurrentRegulationControl setpoint = Find<SetpointDualLevelPulsingCurrentRegulationControl>(panel);
+                    Find<AENumericUpDown>(setpoint).Value = 500;
+
+                    // State 1 selector, then 500 W as a 32-bit value.
+                    lock (written)
+                        Assert.Equal(new byte[] { 2, 0xF4, 1, 0, 0 }, written.Last(c => c.Command == 8).SendData);
+                }
+            }
+            finally
+            {
+                dualLevel.Comm.Close();
+            }
+        }
+
+        [Fact]
         public void PowerButtonsAndModeMenusReachTheUnit()
         {
             using (MainVFPForm panel = device.GetMainForm())
@@ -98,6 +123,45 @@ namespace VFP.Tests
                 host.PerformClick();
                 Assert.Equal(new[] { (byte)host.Tag }, Last(14));
             }
+        }
+
+        /// <summary>
+        /// The setpoint typed into the basic view of a HALO unit (PIN index 20), with the panel
+        /// built as the program builds it, and the data of the last command 8 that reached the unit.
+        /// </summary>
+        private static byte[] BasicViewSetpointSent<T>(string pin, decimal typed) where T : Control
+        {
+            AEDevice halo = GeneratorClassesTests.Create("7434721", "A00", pin);
+            List<AEBusCmdData> commands = new List<AEBusCmdData>();
+            ((SimulationComm)halo.Comm).CommandExecuted += (s, e) => { lock (commands) commands.Add(e.CommandData); };
+            try
+            {
+                using (MainVFPForm panel = halo.GetMainForm())
+                {
+                    panel.Show();
+                    T basicView = Find<T>(panel);
+                    basicView.Controls.Find("SetpointNumUpDown", true).Cast<AENumericUpDown>().Single().Value = typed;
+                    lock (commands)
+                        return commands.Last(c => c.Command == 8).SendData;
+                }
+            }
+            finally
+            {
+                halo.Comm.Close();
+            }
+        }
+
+        [Fact]
+        public void BasicViewSendsTheSetpointInTenthsOfAWatt()
+        {
+            Assert.Equal(new byte[] { 125, 0 }, BasicViewSetpointSent<BasicViewStandardControl>("0000000000000000000010000000000", 12.5m));
+        }
+
+        [Fact]
+        public void DualPulsingBasicViewKeepsAFractionalSetpoint()
+        {
+            // Index 14 '2' is dual pulsing; state 1 is addressed as 2.
+            Assert.Equal(new byte[] { 2, 125, 0, 0, 0 }, BasicViewSetpointSent<BasicViewDualPulsingControl>("0000000000000020000010000000000", 12.5m));
         }
 
         [Fact]

@@ -274,6 +274,23 @@ namespace VFP.Tests
         }
 
         [Fact]
+        public void FastDAQSavesACSVBeforeAnyCaptureAndReadsLastDataWithoutASampleRate()
+        {
+            using (FastDAQForm form = ToolFormOf7434665<FastDAQForm>())
+            using (DialogAnswerer answerer = new DialogAnswerer(f => DialogResult.OK))
+            {
+                // The unit reports no sample rate, and no capture or file has filled the buffers.
+                string file = Path.Combine(folder, "empty.csv");
+                Call(form, "SaveCSVFile", file);
+                Assert.Equal("Time (ms),Time (µs),Time (ns)", File.ReadAllLines(file).Last());
+
+                Get<Button>(form, "ReadLastCollectedDataButton").PerformClick();
+                Assert.Equal(new[] { "No FastDAQ Data Available" }, answerer.Messages);
+                form.Close();
+            }
+        }
+
+        [Fact]
         public void MonitorAddsAPointPerUpdateForEachShownVariable()
         {
             using (MonitorForm form = new MonitorForm((IMonitor)device))
@@ -290,6 +307,25 @@ namespace VFP.Tests
                 Assert.All(shown, s => Assert.True(s.Points[0].XValue < s.Points[1].XValue && s.Points[1].XValue == 10));
                 Assert.All(series.Where(p => !p.Key.Enabled), p => Assert.Empty(p.Value.Points));
             }
+        }
+
+        [Fact]
+        public void MonitorMLPOffersEachPulseStateTheUnitReportedBeforeItOpened()
+        {
+            AEDevice mlp = GeneratorClassesTests.Create("7436018", "A00");
+            // The snapshots of states 0 and 1 report a count of 2, read before the window is built.
+            Put(mlp.Comm, 219, new byte[] { 0, 0, 0, 0, 0, 0 }, new byte[] { 0, 0, 2, 0 });
+            Put(mlp.Comm, 219, new byte[] { 0, 0, 1, 0, 0, 0 }, new byte[] { 0, 0, 2, 0 });
+            mlp.Update();
+            Assert.Equal(2, ((IMonitorMLP)mlp).PulseStateCount);
+
+            using (MonitorMLPForm form = new MonitorMLPForm((IMonitorMLP)mlp))
+            {
+                form.Show();
+                ContextMenuStrip menu = Get<ContextMenuStrip>(form, "StateContextMenuStrip");
+                Assert.Equal(new[] { "State 0", "State 1" }, menu.Items.Cast<ToolStripItem>().Select(i => i.Text));
+            }
+            mlp.Comm.Close();
         }
 
         [Theory]
@@ -422,6 +458,22 @@ namespace VFP.Tests
             Assert.Equal(0f, float.Parse(again.Entries[3].ValueString));
         }
 
+        [Fact]
+        public void EEPROMTabFileTakesAHexDataSizeAndKeepsTheByteOrderOfAnEightByteNumber()
+        {
+            string tab = Path.Combine(folder, "wide.tab");
+            File.WriteAllLines(tab, new[]
+            {
+                "#Module ID", "ADDR 0x00", "VALUE 1 0x14",
+                "#Block Offset", "ADDR 0x01", "VALUE 1 0",
+                "#Actual Data Size", "ADDR 0x02", "VALUE 2 0x0010",
+                "#Hours", "ADDR 0x04", "VALUE 8 258",
+            });
+            TabFile file = new TabFile { Endian = Endian.Big };
+            Assert.Equal(0, file.ParseTabFile(tab));
+            Assert.Equal(new byte[] { 0, 0, 0, 0, 0, 0, 1, 2 }, file.GetDataArray().Skip(4).Take(8));
+        }
+
         [Theory]
         [InlineData("missing.tab")]
         [InlineData("notatab.txt")]
@@ -473,6 +525,36 @@ namespace VFP.Tests
                 DataGridView grid = Named<DataGridView>(form, "SweepLogDataGridView");
                 Assert.Equal(1, grid.Rows.Count);
                 Assert.Equal(new object[] { 0, 99000000L, "0.5000", (ushort)7 }, grid.Rows[0].Cells.Cast<DataGridViewCell>().Select(c => c.Value));
+            }
+        }
+
+        [Fact]
+        public void SweepLogKeepsAPointInTheGammaWhereTheDecimalSeparatorIsAComma()
+        {
+            byte[] page = new byte[14];
+            BitConverter.GetBytes((ushort)8).CopyTo(page, 4);
+            BitConverter.GetBytes(1u << 30).CopyTo(page, 6);
+            BitConverter.GetBytes((short)16384).CopyTo(page, 10);
+            BitConverter.GetBytes((ushort)7).CopyTo(page, 12);
+            Put(unit, 207, new byte[] { 27, 0, 0, 0 }, page);
+
+            System.Globalization.CultureInfo culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+            try
+            {
+                using (SweepLogForm form = (SweepLogForm)Call(device, "GetSweepLogForm"))
+                {
+                    form.Show();
+                    Named<Button>(form, "ReadButton").PerformClick();
+
+                    // The saved line is the cells joined by commas, so the gamma holds none.
+                    DataGridView grid = Named<DataGridView>(form, "SweepLogDataGridView");
+                    Assert.Equal("0.5000", grid.Rows[0].Cells[2].Value);
+                }
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
             }
         }
 

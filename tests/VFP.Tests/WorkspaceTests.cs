@@ -195,7 +195,7 @@ namespace VFP.Tests
         }
 
         [Fact]
-        public void EmptyNameInTheSettingsDialogShowsAMessageAndTheDialogStillCloses()
+        public void EmptyNameInTheSettingsDialogShowsAMessageAndKeepsTheDialogOpen()
         {
             DeviceInfo device = Workspace("Device1").DeviceCollection[0];
             TestSettingsForm dialog = new TestSettingsForm(device);
@@ -205,7 +205,7 @@ namespace VFP.Tests
                 Assert.Single(answerer.Messages);
             }
 
-            Assert.Equal(DialogResult.OK, dialog.DialogResult);
+            Assert.NotEqual(DialogResult.OK, dialog.DialogResult);
             Assert.Equal("Device1", device.Name);
         }
 
@@ -301,6 +301,26 @@ namespace VFP.Tests
 
             Assert.Equal(ConnectionStatus.ConnectionFailed, device.ConnectionStatus);
             Assert.False(device.IsConnected);
+        }
+
+        [Fact]
+        public void Version1WorkspaceFileLoadsItsDevices()
+        {
+            string file = folder + "old.aew";
+            File.WriteAllText(file, "<?xml version=\"1.0\"?><Workspace><Workspace_Ver>1.0</Workspace_Ver><Group_Manager><Workgroup><Name>Group1</Name>"
+                + "<DeviceManager><Device><Name>Bench</Name><DeviceFirmware><FirmwarePartNo>7432048</FirmwarePartNo><FirmwareRevision>A00</FirmwareRevision></DeviceFirmware>"
+                + "<FirmwareMapping><IsMappedPartNo>False</IsMappedPartNo><MappedPartNo></MappedPartNo><MappedRevNo></MappedRevNo></FirmwareMapping>"
+                + "<Communication_Settings><Mode>Serial</Mode><Ethernet><NetworkID>Type IP address</NetworkID><ModbusList></ModbusList><GatewayMode>Local</GatewayMode></Ethernet>"
+                + "<Serial><Comm>COM4</Comm><BaudRate>19200</BaudRate><AEBusAddress>7</AEBusAddress><AEBusTimeout>800</AEBusTimeout></Serial></Communication_Settings>"
+                + "</Device></DeviceManager></Workgroup></Group_Manager></Workspace>");
+            WorkspaceManager2 workspace = new WorkspaceManager2();
+
+            workspace.ReadWorkspaceInfo(file);
+
+            Assert.Equal(new[] { "Bench" }, workspace.DeviceCollection.Select(d => d.Name));
+            CommunicationParams p = workspace.DeviceCollection[0].CommParams;
+            Assert.Equal(CommunicationMode.Serial, p.CommMode);
+            Assert.Equal(new object[] { "COM4", 19200, (byte)7, 800 }, new object[] { p.Serial.Comport, p.Serial.BaudRate, p.Serial.AEBusAddr, p.Serial.AEBusTimeout });
         }
 
         [Fact]
