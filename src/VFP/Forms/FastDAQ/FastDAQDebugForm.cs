@@ -247,7 +247,7 @@ namespace VFP.Forms.FastDAQ
                         }
                     }
 
-                    StatusLabel.Text = variable.Name + String.Format(" Page {0}", page);
+                    SetStatusText(variable.Name + String.Format(" Page {0}", page));
                     // maxpages comes from the device and ends the outer loop. Pages run from 0 to
                     // maxpages inclusive.
                     status = variable.GetDataFunction(page, ref data, ref maxpages);
@@ -260,7 +260,7 @@ namespace VFP.Forms.FastDAQ
                     currentData[variable.Name].AddRange(data);
                     if (maxpages != 0)
                     {
-                        FastDAQProgressBar.Value = Math.Min(100, (100 * page) / maxpages);
+                        SetProgressValue(Math.Min(100, (100 * page) / maxpages));
                     }
                     // The stop flag is honoured only when this runs off the UI thread.
                     if (!FastDAQRunFlag && InvokeRequired)
@@ -278,7 +278,7 @@ namespace VFP.Forms.FastDAQ
                 page++;
             } while (page <= maxpages && status == 0);
 
-            StatusLabel.Text = statusText;
+            SetStatusText(statusText);
 
             foreach (var data2 in currentData.Values)
             {
@@ -314,12 +314,42 @@ namespace VFP.Forms.FastDAQ
             DisplayLock.ReleaseMutex();
         }
 
+        private void SetStatusText(string text)
+        {
+            if (InvokeRequired)
+            {
+                BeginInvoke((MethodInvoker)delegate
+                {
+                    StatusLabel.Text = text;
+                });
+            }
+            else
+            {
+                StatusLabel.Text = text;
+            }
+        }
+
+        private void SetProgressValue(int value)
+        {
+            if (InvokeRequired)
+            {
+                BeginInvoke((MethodInvoker)delegate
+                {
+                    FastDAQProgressBar.Value = value;
+                });
+            }
+            else
+            {
+                FastDAQProgressBar.Value = value;
+            }
+        }
+
         protected override void SaveCSVFile(string fileName)
         {
             int sample = 0;
             List<string> csvList = new List<string>();
             int triggerIndex = triggerSourceIndeces[LastRunTrigger];
-            csvList.Add(string.Format("Date,{0:MM/dd/yyyy hh:mm:ss}", LastRunTimestamp));
+            csvList.Add(string.Format("Date,{0:MM/dd/yyyy HH:mm:ss}", LastRunTimestamp));
             csvList.Add(string.Format("Trigger Source,{0}", TriggerSourceComboBox.Items[triggerIndex]));
             csvList.Add(string.Format("Sample Interval,{0}", LastRunSampleInterval));
             csvList.Add(string.Format("Trigger Position,{0}", LastRunTriggerPosition));
@@ -341,7 +371,7 @@ namespace VFP.Forms.FastDAQ
 
             foreach (var variable in variables.Values)
             {
-                if (currentData[variable.Name].Count > 0)
+                if (currentData.ContainsKey(variable.Name) && currentData[variable.Name].Count > 0)
                 {
                     stringToWrite.Append("," + variable.Name);
                     enabledData.Add(currentData[variable.Name].ToArray());
@@ -383,7 +413,7 @@ namespace VFP.Forms.FastDAQ
                         if (enabledDataTypes[i] == typeof(float))
                         {
                             float f = BitConverter.ToSingle(enabledData[i], dataIndex);
-                            nextSample.Append(string.Format(",{0}", f));
+                            nextSample.Append(string.Format(System.Globalization.CultureInfo.InvariantCulture, ",{0}", f));
                         }
                     }
                 }

@@ -36,9 +36,11 @@ namespace VFP.Forms.FastDAQ
 
         protected override void TriggerMemoryModeComboBox_SelectedIndexChanged(object sender, EventArgs e)
         {
-            // SelectedIndex is -1 when nothing is selected, and this lookup runs before the guard
-            // below checks for that. The handler therefore relies on triggerSourceIndeces
-            // resolving -1.
+            // SelectedIndex is -1 when nothing is selected, which has no entry in
+            // triggerSourceIndeces.
+            if (TriggerSourceComboBox.SelectedIndex < 0)
+                return;
+
             ushort triggerSourceIndex = triggerSourceIndeces[TriggerSourceComboBox.SelectedIndex];
 
             // A state trigger and a threshold trigger share one numeric control. Only the label
@@ -106,7 +108,7 @@ namespace VFP.Forms.FastDAQ
             // The header records the combo box text of the trigger, not its numeric key. Loading
             // matches that text against the combo items.
             int triggerIndex = triggerSourceIndeces[LastRunTrigger];
-            csvList.Add(string.Format("Date,{0:MM/dd/yyyy hh:mm:ss}", LastRunTimestamp));
+            csvList.Add(string.Format("Date,{0:MM/dd/yyyy HH:mm:ss}", LastRunTimestamp));
             csvList.Add(string.Format("Trigger Source,{0}", TriggerSourceComboBox.Items[triggerIndex]));
             csvList.Add(string.Format("Sample Interval,{0}", LastRunSampleInterval));
             csvList.Add(string.Format("Trigger Position,{0}", LastRunTriggerPosition));
@@ -132,7 +134,7 @@ namespace VFP.Forms.FastDAQ
             // variables.Values, and loading maps columns back by their header name.
             foreach (var variable in variables.Values)
             {
-                if (currentData[variable.Name].Count > 0)
+                if (currentData.ContainsKey(variable.Name) && currentData[variable.Name].Count > 0)
                 {
                     stringToWrite.Append("," + variable.Name);
                     enabledData.Add(currentData[variable.Name].ToArray());
@@ -181,7 +183,7 @@ namespace VFP.Forms.FastDAQ
                         if (enabledDataTypes[i] == typeof(float))
                         {
                             float f = BitConverter.ToSingle(enabledData[i], dataIndex);
-                            nextSample.Append(string.Format(",{0}", f));
+                            nextSample.Append(string.Format(System.Globalization.CultureInfo.InvariantCulture, ",{0}", f));
                         }
                     }
                 }
@@ -233,6 +235,8 @@ namespace VFP.Forms.FastDAQ
             // Holds the display mutex while the buffers are replaced. Every early return below
             // must release it first.
             DisplayLock.WaitOne();
+            try
+            {
             foreach (var variable in variables.Values)
             {
                 if (currentData.Keys.Contains(variable.Name))
@@ -259,7 +263,7 @@ namespace VFP.Forms.FastDAQ
                     // will not split into exactly two fields and is ignored.
                     if (date.Length == 2)
                     {
-                        if (DateTime.TryParseExact(date[1], "MM/dd/yyyy hh:mm:ss", null, System.Globalization.DateTimeStyles.None, out DateTime timestamp))
+                        if (DateTime.TryParseExact(date[1], "MM/dd/yyyy HH:mm:ss", null, System.Globalization.DateTimeStyles.None, out DateTime timestamp))
                         {
                             LastRunTimestamp = timestamp;
                         }
@@ -350,7 +354,7 @@ namespace VFP.Forms.FastDAQ
                             FastDAQVariable readVariable = readVariables[i];
                             if (readVariable.DataType == typeof(float))
                             {
-                                if (!float.TryParse(row[i], out float value))
+                                if (!float.TryParse(row[i], System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out float value))
                                 {
                                     AEMessageBox.Show("Failed to parse string: \"" + row[i] + "\" to float", MessageButtons.OK, MessageBoxIcon.None);
                                     DisplayLock.ReleaseMutex();
@@ -394,6 +398,12 @@ namespace VFP.Forms.FastDAQ
             MaxNanoSeconds = (ulong)max_samples * sampleRate;
             UpdateScrollbar();
             ChartUpdateFlag = true;
+            }
+            catch
+            {
+                DisplayLock.ReleaseMutex();
+                throw;
+            }
             DisplayLock.ReleaseMutex();
 
         }

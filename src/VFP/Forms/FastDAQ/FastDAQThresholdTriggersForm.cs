@@ -51,8 +51,11 @@ namespace VFP.Forms.FastDAQ
 
         protected override void TriggerSourceComboBox_SelectedIndexChanged(object sender, EventArgs e)
         {
-            // Runs before the ReadFlag and negative-index check. A SelectedIndex of -1, as Read
-            // sets for an unknown source, reaches this lookup first.
+            // Runs before the ReadFlag check. A SelectedIndex of -1, as Read sets for an unknown
+            // source, returns before this lookup.
+            if (TriggerSourceComboBox.SelectedIndex < 0)
+                return;
+
             ushort selection = triggerSourceIndeces[TriggerSourceComboBox.SelectedIndex];
 
             if (thresholdTriggers.Contains(selection))
@@ -132,11 +135,10 @@ namespace VFP.Forms.FastDAQ
 
         protected virtual void TriggerThresholdNumUpDown_ValueChanged(object sender, EventArgs e)
         {
-            if (ReadFlag)
+            if (ReadFlag || TriggerSourceComboBox.SelectedIndex < 0)
                 return;
 
-            // Uses whatever source is selected now. This assumes the combo box has a valid
-            // selection whenever the threshold can be edited.
+            // Uses whatever source is selected now.
             ushort selection = triggerSourceIndeces[TriggerSourceComboBox.SelectedIndex];
 
             if (device.SetFastDAQThresholdTriggerSource(selection, (ushort)TriggerThresholdNumUpDown.Value) == 0)
@@ -156,8 +158,8 @@ namespace VFP.Forms.FastDAQ
 
             int lastRunTriggerIndex = triggerSourceIndeces[LastRunTrigger];
 
-            // Uses 12-hour "hh" with no AM/PM marker, which LoadCSVFile matches exactly.
-            outputLines.Add(string.Format("Date,{0:MM/dd/yyyy hh:mm:ss}", LastRunTimestamp));
+            // Uses 24-hour "HH", which LoadCSVFile matches exactly.
+            outputLines.Add(string.Format("Date,{0:MM/dd/yyyy HH:mm:ss}", LastRunTimestamp));
             outputLines.Add(string.Format("Trigger Source,{0}", TriggerSourceComboBox.Items[lastRunTriggerIndex]));
             outputLines.Add(string.Format("Sample Interval,{0}", LastRunSampleInterval));
             outputLines.Add(string.Format("Trigger Position,{0}", LastRunTriggerPosition));
@@ -173,7 +175,7 @@ namespace VFP.Forms.FastDAQ
             List<Type> variableDataType = new List<Type>();
             foreach (FastDAQVariable variable in variables.Values)
             {
-                if (currentData[variable.Name].Count > 0)
+                if (currentData.ContainsKey(variable.Name) && currentData[variable.Name].Count > 0)
                 {
                     firstLine.Append("," + variable.Name);
                     selectedData.Add(currentData[variable.Name].ToArray());
@@ -220,7 +222,7 @@ namespace VFP.Forms.FastDAQ
                         if (variableDataType[i] == typeof(float))
                         {
                             float colVal = BitConverter.ToSingle(selectedData[i], index);
-                            nextLine.Append(string.Format(",{0}", colVal));
+                            nextLine.Append(string.Format(System.Globalization.CultureInfo.InvariantCulture, ",{0}", colVal));
                         }
                     }
                 }
@@ -272,6 +274,8 @@ namespace VFP.Forms.FastDAQ
             // Held while currentData is cleared and refilled. Every early return below must
             // release it first.
             DisplayLock.WaitOne();
+            try
+            {
 
             foreach (FastDAQVariable variable in variables.Values)
             {
@@ -292,7 +296,7 @@ namespace VFP.Forms.FastDAQ
                     string[] elements = line.Split(',');
 
                     DateTime newDateTime;
-                    if (elements.Length == 2 && DateTime.TryParseExact(elements[1], "MM/dd/yyyy hh:mm:ss", null, System.Globalization.DateTimeStyles.None, out newDateTime))
+                    if (elements.Length == 2 && DateTime.TryParseExact(elements[1], "MM/dd/yyyy HH:mm:ss", null, System.Globalization.DateTimeStyles.None, out newDateTime))
                         LastRunTimestamp = newDateTime;
                 }
                 else if (line.Contains("Trigger Source"))
@@ -369,7 +373,7 @@ namespace VFP.Forms.FastDAQ
                             if (variable.DataType == typeof(float))
                             {
                                 float colVal;
-                                if (!float.TryParse(elements[i], out colVal))
+                                if (!float.TryParse(elements[i], System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out colVal))
                                 {
                                     AEMessageBox.Show(string.Concat("Failed to parse string: \"", elements[i], "\" to float"), MessageButtons.OK, System.Windows.Forms.MessageBoxIcon.None);
                                     DisplayLock.ReleaseMutex();
@@ -419,6 +423,12 @@ namespace VFP.Forms.FastDAQ
             ChartUpdateFlag = true;
 
             DisplayLock.ReleaseMutex();
+            }
+            catch
+            {
+                DisplayLock.ReleaseMutex();
+                throw;
+            }
         }
 
         protected override void Dispose(bool disposing)

@@ -266,7 +266,7 @@ namespace VFP.Forms.FastDAQ
             // The index lookup throws if LastRunTrigger has no entry in triggerSourceIndeces.
             int triggerSourceIndex = triggerSourceIndeces[LastRunTrigger];
 
-            csvList.Add(String.Format("Date,{0:MM/dd/yyyy hh:mm:ss}", LastRunTimestamp));
+            csvList.Add(String.Format("Date,{0:MM/dd/yyyy HH:mm:ss}", LastRunTimestamp));
             csvList.Add(String.Format("Trigger Source,{0}", TriggerSourceComboBox.Items[triggerSourceIndex]));
             csvList.Add(String.Format("Sample Interval,{0}", LastRunSampleInterval));
             csvList.Add(String.Format("Trigger Position,{0}", LastRunTriggerPosition));
@@ -284,7 +284,7 @@ namespace VFP.Forms.FastDAQ
 
             foreach (FastDAQVariable variable in variables.Values)
             {
-                if (currentData[variable.Name].Count <= 0)
+                if (!currentData.ContainsKey(variable.Name) || currentData[variable.Name].Count <= 0)
                     continue;
 
                 format.Append("," + variable.Name);
@@ -348,11 +348,11 @@ namespace VFP.Forms.FastDAQ
                                 tempData[0] = (byte)(tempData[0] & ~1);
 
                                 float variable = BitConverter.ToSingle(tempData, 0);
-                                temptext.Append(String.Format(",{0},{1}", variable, flag));
+                                temptext.Append(String.Format(System.Globalization.CultureInfo.InvariantCulture, ",{0},{1}", variable, flag));
                             }
                             else {
                                 float variable = BitConverter.ToSingle(Data[j], 4 * Position);
-                                temptext.Append(String.Format(",{0}", variable));
+                                temptext.Append(String.Format(System.Globalization.CultureInfo.InvariantCulture, ",{0}", variable));
                             }
                         }
                     }

@@ -804,8 +804,8 @@ namespace VFP.Forms.FastDAQ
             if(device.SetFastDAQControl(true, false, false) != 0) {
                 return;
             }
-            RunStopButton.Text = "Stop";
-            StatusLabel.Text = "Unarmed";
+            RunStopButton.BeginInvoke((MethodInvoker)delegate () { RunStopButton.Text = "Stop"; });
+            StatusLabel.BeginInvoke((MethodInvoker)delegate () { StatusLabel.Text = "Unarmed"; });
             // The Enabled changes on these controls are posted with BeginInvoke, so they take
             // effect on the UI thread.
             ForceTriggerButton.BeginInvoke((MethodInvoker)delegate () {
@@ -845,12 +845,12 @@ namespace VFP.Forms.FastDAQ
                 if (triggerPositionReached && !armedSet)
                 {
                     armedSet = true;
-                    StatusLabel.Text = "Armed";
+                    StatusLabel.BeginInvoke((MethodInvoker)delegate () { StatusLabel.Text = "Armed"; });
                 }
                 if (triggerDetected && !triggeredSet)
                 {
                     triggeredSet = true;
-                    StatusLabel.Text = "Triggered";
+                    StatusLabel.BeginInvoke((MethodInvoker)delegate () { StatusLabel.Text = "Triggered"; });
                 }
                 if (dataCollected)
                 {
@@ -864,14 +864,14 @@ namespace VFP.Forms.FastDAQ
                         break;
                     }
                     else{
-                        StatusLabel.Text = "Armed";
+                        StatusLabel.BeginInvoke((MethodInvoker)delegate () { StatusLabel.Text = "Armed"; });
                     }
                 }
             } while (FastDAQRunFlag);
             // The device is always sent the stop control when the loop ends, whether it ends by a
             // stop request, a single capture, or a failed re-arm.
             device.SetFastDAQControl(false, false, true);
-            RunStopButton.Text = "Run";
+            RunStopButton.BeginInvoke((MethodInvoker)delegate () { RunStopButton.Text = "Run"; });
             ForceTriggerButton.BeginInvoke((MethodInvoker)delegate () {
                 ForceTriggerButton.Enabled = false;
             });
@@ -899,7 +899,7 @@ namespace VFP.Forms.FastDAQ
             SaveCSVButton.BeginInvoke((MethodInvoker)delegate () {
                 SaveCSVButton.Enabled = true;
             });
-            StatusLabel.Text = "Stopped";
+            StatusLabel.BeginInvoke((MethodInvoker)delegate () { StatusLabel.Text = "Stopped"; });
             // FastDAQRunFlag is cleared here as well as by StopFastDAQ, so RunStopButton_Click
             // sees the stopped state after a single capture ends on its own.
             FastDAQRunFlag = false;
@@ -960,7 +960,8 @@ namespace VFP.Forms.FastDAQ
                     // capture.
                     if (CollectHiddenDataCheckBox.Checked || variable.Enabled)
                     {
-                        StatusLabel.Text = variable.Name + string.Format(" Page {0}", page);
+                        string pageText = variable.Name + string.Format(" Page {0}", page);
+                        StatusLabel.BeginInvoke((MethodInvoker)delegate () { StatusLabel.Text = pageText; });
                         status = variable.GetDataFunction(page, ref pageData, ref pagesAvailable);
                         // A failed read ends the pass over the variables. The nonzero status then
                         // ends the page loop as well, and the status label shows Error.
@@ -975,7 +976,8 @@ namespace VFP.Forms.FastDAQ
                             // The progress value is capped at 100 because the last page index can
                             // equal the page count, and 100 × page / pages would then reach 100 or
                             // more.
-                            FastDAQProgressBar.Value = Math.Min(100, 100 * page / pagesAvailable);
+                            int progress = Math.Min(100, 100 * page / pagesAvailable);
+                            FastDAQProgressBar.BeginInvoke((MethodInvoker)delegate () { FastDAQProgressBar.Value = progress; });
                         }
                         if (!FastDAQRunFlag && InvokeRequired) // For some reason, the FastDAQ UI appears to survive as a instance of InfoDialog, without containing it. 
                                                                // by checking for InvokeRequired (which returns false for this instance of the UI, we can detect if the
@@ -995,7 +997,7 @@ namespace VFP.Forms.FastDAQ
                 }
                 page++;
             } while (page <= pagesAvailable && status == 0);
-            StatusLabel.Text = statusText;
+            StatusLabel.BeginInvoke((MethodInvoker)delegate () { StatusLabel.Text = statusText; });
 
             // Compute total time of collected data
             foreach (List<byte> data in currentData.Values)
@@ -1618,9 +1620,8 @@ namespace VFP.Forms.FastDAQ
 
             // Setup headers
             int triggerSourceIndex = triggerSourceIndeces[LastRunTrigger];
-            // The date uses a 12-hour clock with no AM/PM, in the same format that LoadCSVFile
-            // parses.
-            fileLines.Add($"Date,{LastRunTimestamp:MM/dd/yyyy hh:mm:ss}");
+            // The date uses a 24-hour clock, in the same format that LoadCSVFile parses.
+            fileLines.Add($"Date,{LastRunTimestamp:MM/dd/yyyy HH:mm:ss}");
             fileLines.Add($"Trigger Source,{TriggerSourceComboBox.Items[triggerSourceIndex]}");
             fileLines.Add($"Sample Interval,{LastRunSampleInterval}");
             fileLines.Add($"Trigger Position,{LastRunTriggerPosition}");
@@ -1632,7 +1633,7 @@ namespace VFP.Forms.FastDAQ
             List<Type> variableTypes = new List<Type>();
             foreach (FastDAQVariable variable in variables.Values)
             {
-                if(currentData[variable.Name].Count > 0)
+                if(currentData.ContainsKey(variable.Name) && currentData[variable.Name].Count > 0)
                 {
                     title.Append($",{variable.Name}");
                     fileBytes.Add(currentData[variable.Name].ToArray());
@@ -1674,7 +1675,7 @@ namespace VFP.Forms.FastDAQ
                         if (variableTypes[i] == typeof(float))
                         {
                             float value = BitConverter.ToSingle(fileBytes[i], index * 4);
-                            line.Append($",{value}");
+                            line.Append($",{value.ToString(System.Globalization.CultureInfo.InvariantCulture)}");
                         }
                     }
                 }
@@ -1706,6 +1707,8 @@ namespace VFP.Forms.FastDAQ
 
             Dictionary<int, FastDAQVariable> variableIndeces = new Dictionary<int, FastDAQVariable>();
             DisplayLock.WaitOne();
+            try
+            {
 
             // Prepare the buffers for the new data
             foreach (FastDAQVariable variable in variables.Values)
@@ -1734,7 +1737,7 @@ namespace VFP.Forms.FastDAQ
                     if (dateString.Length == 2)
                     {
                         DateTime date;
-                        if (DateTime.TryParseExact(dateString[1], "MM/dd/yyyy hh:mm:ss", null, System.Globalization.DateTimeStyles.None, out date))
+                        if (DateTime.TryParseExact(dateString[1], "MM/dd/yyyy HH:mm:ss", null, System.Globalization.DateTimeStyles.None, out date))
                         {
                             LastRunTimestamp = date;
                         }
@@ -1797,7 +1800,7 @@ namespace VFP.Forms.FastDAQ
                             FastDAQVariable variable = variableIndeces[i];
                             if (variable.DataType == typeof(float))
                             {
-                                if(!float.TryParse(valuesString[i], out float floatValue))
+                                if(!float.TryParse(valuesString[i], System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out float floatValue))
                                 {
                                     AEMessageBox.Show("Failed to parse string: \"" + valuesString[i] + "\" to float", MessageButtons.OK, MessageBoxIcon.None);
                                     // The mutex is released on every early return, or the display
@@ -1840,6 +1843,12 @@ namespace VFP.Forms.FastDAQ
             MaxNanoSeconds = (ulong)lineIndex * interval;
             UpdateScrollbar();
             ChartUpdateFlag = true;
+            }
+            catch
+            {
+                DisplayLock.ReleaseMutex();
+                throw;
+            }
             DisplayLock.ReleaseMutex();
         }
         protected virtual void AutoSaveCSV()
@@ -2120,7 +2129,7 @@ namespace VFP.Forms.FastDAQ
             {
                 currentSampleRate = period;
             }
-            else
+            else if (currentSampleRate != 0)
             {
                 SampleIntervalNumUpDown.Value = 1000000000 / currentSampleRate;
             }
@@ -2479,12 +2488,12 @@ namespace VFP.Forms.FastDAQ
                 GraphDragFlag = true;
                 GraphDragCurrentX = FastDAQChart.ChartAreas["XAxisChartArea"].AxisX.PixelPositionToValue(e.X);
                 // The y anchor uses the selected variable on the active side.
-                if (ManipulatingAxis == AxisName.Y)
+                if (ManipulatingAxis == AxisName.Y && LeftSelectedVariable != null)
                 {
                     ChartArea area = FastDAQChart.ChartAreas[LeftSelectedVariable.Name];
                     GraphDragCurrentY = area.AxisY.PixelPositionToValue(e.Y);
                 }
-                else if (ManipulatingAxis == AxisName.Y2)
+                else if (ManipulatingAxis == AxisName.Y2 && RightSelectedVariable != null)
                 {
                     ChartArea area = FastDAQChart.ChartAreas[RightSelectedVariable.Name];
                     GraphDragCurrentY = area.AxisY2.PixelPositionToValue(e.Y);
@@ -2502,7 +2511,10 @@ namespace VFP.Forms.FastDAQ
         protected virtual void ReadLastCollectedDataButton_Click(object sender, EventArgs e)
         {
             // In case just data being read then resend info
-            LastRunSampleInterval = 1000000000u / currentSampleRate;
+            if (currentSampleRate != 0)
+            {
+                LastRunSampleInterval = 1000000000u / currentSampleRate;
+            }
             // Check for data
             bool preDataCollected = false;
             bool triggerPositionReached = false;
@@ -2522,11 +2534,11 @@ namespace VFP.Forms.FastDAQ
                 return;
             }
             Thread t = new Thread(() => {
-                RunStopButton.Text = "Stop";
+                RunStopButton.BeginInvoke((MethodInvoker)delegate () { RunStopButton.Text = "Stop"; });
                 FastDAQRunFlag = true;
                 ReadFastDAQData();
                 FastDAQRunFlag = false;
-                RunStopButton.Text = "Run";
+                RunStopButton.BeginInvoke((MethodInvoker)delegate () { RunStopButton.Text = "Run"; });
             });
             t.Start();
         }

@@ -75,7 +75,7 @@ namespace VFP.Forms.FastDAQ
             // LastRunTrigger is a device trigger value; triggerSourceIndeces maps it to the combo
             // box position whose text goes in the file.
             int triggerIndex = triggerSourceIndeces[LastRunTrigger];
-            lines.Add(string.Format("Date,{0:MM/dd/yyyy hh:mm:ss}", LastRunTimestamp));
+            lines.Add(string.Format("Date,{0:MM/dd/yyyy HH:mm:ss}", LastRunTimestamp));
             lines.Add(string.Format("Trigger Source,{0}", TriggerSourceComboBox.Items[triggerIndex]));
             lines.Add(string.Format("Sample Interval,{0}", LastRunSampleInterval));
             lines.Add(string.Format("Trigger Position,{0}", LastRunTriggerPosition));
@@ -92,7 +92,7 @@ namespace VFP.Forms.FastDAQ
             // variables.Values and must match the data lists built alongside.
             foreach (FastDAQVariable variable in variables.Values)
             {
-                if (currentData[variable.Name].Count > 0) // data exists for this variable
+                if (currentData.ContainsKey(variable.Name) && currentData[variable.Name].Count > 0) // data exists for this variable
                 {
                     dataColumns.Append("," + variable.Name); // enabled variable dataList to the header row
                     dataList.Add(currentData[variable.Name].ToArray()); // add the data
@@ -140,7 +140,7 @@ namespace VFP.Forms.FastDAQ
                         if (paramTypes[j] == typeof(float))
                         {
                             float val = BitConverter.ToSingle(dataList[j], i);
-                            fastDAQdata.Append(string.Format(",{0}", val));
+                            fastDAQdata.Append(string.Format(CultureInfo.InvariantCulture, ",{0}", val));
                         }
                     }
                 }
@@ -181,6 +181,8 @@ namespace VFP.Forms.FastDAQ
             // The display mutex is held while the data buffers are rebuilt; each early return
             // below must release it.
             DisplayLock.WaitOne();
+            try
+            {
             DateTime t0;
             foreach (FastDAQVariable variable in variables.Values)
             {
@@ -202,7 +204,7 @@ namespace VFP.Forms.FastDAQ
                     // Only a line with exactly two fields is accepted; the date format must match
                     // what SaveCSVFile writes.
                     var param = line.Split(',');
-                    if (param.Length == 2 && DateTime.TryParseExact(param[1], "MM/dd/yyyy hh:mm:ss", null
+                    if (param.Length == 2 && DateTime.TryParseExact(param[1], new[] { "MM/dd/yyyy HH:mm:ss", "MM/dd/yyyy hh:mm:ss" }, null
                         , DateTimeStyles.None, out t0))
                         LastRunTimestamp = t0;
                 }
@@ -281,7 +283,7 @@ namespace VFP.Forms.FastDAQ
                                 float val;
                                 // A cell that fails to parse aborts the load with the buffers
                                 // partly filled; earlier rows stay loaded.
-                                if (!float.TryParse(words[i], out val))
+                                if (!float.TryParse(words[i], NumberStyles.Float, CultureInfo.InvariantCulture, out val))
                                 {
                                     AEMessageBox.Show("Failed to parse string: \"" + words[i] + "\" to float");
                                     DisplayLock.ReleaseMutex();
@@ -315,6 +317,12 @@ namespace VFP.Forms.FastDAQ
                     }
                     n++;
                 }
+            }
+            }
+            catch
+            {
+                DisplayLock.ReleaseMutex();
+                throw;
             }
             // Duration is the row count times the interval; 1000 rows at 5 gives 5000 ns.
             MaxNanoSeconds = (ulong)n * sampleInterval;

@@ -33,6 +33,12 @@ namespace VFP.Forms.FastDAQ
         }
         protected override void TriggerSourceComboBox_SelectedIndexChanged(object sender, EventArgs e)
         {
+            if (TriggerSourceComboBox.SelectedIndex < 0)
+            {
+                TriggerThresholdNumUpDown.Hide();
+                TriggerThresholdLabel.Hide();
+                return;
+            }
             ushort index = triggerSourceIndeces[TriggerSourceComboBox.SelectedIndex];
 
             // State and threshold triggers share the same numeric box; only the label changes.
@@ -98,9 +104,9 @@ namespace VFP.Forms.FastDAQ
             // The combo position of the last run's trigger is looked up so the saved text matches
             // what LoadCSVFile searches for.
             int count = triggerSourceIndeces[LastRunTrigger]; // save the metadata
-            // LoadCSVFile parses this exact 12-hour format, with no AM/PM, so a changed format
-            // stops the date from loading.
-            CSVLines.Add(String.Format("Date,{0:MM/dd/yyyy hh:mm:ss}", LastRunTimestamp));
+            // LoadCSVFile parses this exact 24-hour format, so a changed format stops the date
+            // from loading.
+            CSVLines.Add(String.Format("Date,{0:MM/dd/yyyy HH:mm:ss}", LastRunTimestamp));
             CSVLines.Add(String.Format("Trigger Source,{0}", TriggerSourceComboBox.Items[count]));
             CSVLines.Add(String.Format("Sample Interval,{0}", LastRunSampleInterval));
             CSVLines.Add(String.Format("Trigger Position,{0}", LastRunTriggerPosition));
@@ -126,7 +132,7 @@ namespace VFP.Forms.FastDAQ
             {
                 // Variables with no captured data are left out, so columns hold only channels that
                 // have samples.
-                if (currentData[var.Name].Count > 0)
+                if (currentData.ContainsKey(var.Name) && currentData[var.Name].Count > 0)
                 {
                     header.Append($",{var.Name}");
                     CSVData.Add(currentData[var.Name].ToArray());
@@ -172,7 +178,7 @@ namespace VFP.Forms.FastDAQ
                         if (CSVTypes[i] == typeof(float))
                         {
                             float val = BitConverter.ToSingle(CSVData[i], byteIndex);
-                            lineString.Append($",{val}");
+                            lineString.Append($",{val.ToString(CultureInfo.InvariantCulture)}");
                         }
                     }
                 }
@@ -222,6 +228,8 @@ namespace VFP.Forms.FastDAQ
             // every return after this point has to release the mutex.
             DisplayLock.WaitOne(); // if thread is writing to currentData, block it
                                        // delete old data
+            try
+            {
 
             foreach (var var in this.variables.Values)
             {
@@ -245,7 +253,7 @@ namespace VFP.Forms.FastDAQ
                 if (line.Contains("Date"))
                 {
                     string[] strings = line.Split(',');
-                    if (strings.Length == 2 && DateTime.TryParseExact(strings[1], "MM/dd/yyyy hh:mm:ss", null, DateTimeStyles.None, out DateTime result))
+                    if (strings.Length == 2 && DateTime.TryParseExact(strings[1], "MM/dd/yyyy HH:mm:ss", null, DateTimeStyles.None, out DateTime result))
                     {
                         LastRunTimestamp = result;
                     }
@@ -320,7 +328,7 @@ namespace VFP.Forms.FastDAQ
                             // SaveCSVFile reads from.
                             if (var.DataType == typeof(float))
                             {
-                                if (float.TryParse(strings[i], out float value) == false)
+                                if (float.TryParse(strings[i], NumberStyles.Float, CultureInfo.InvariantCulture, out float value) == false)
                                 {
                                     AEMessageBox.Show($"Failed to parse string: \"{strings[i]}\" to float", MessageButtons.OK, MessageBoxIcon.None);
                                     DisplayLock.ReleaseMutex();
@@ -360,6 +368,12 @@ namespace VFP.Forms.FastDAQ
             UpdateScrollbar();
             // The chart is redrawn by whatever polls this flag, not here.
             ChartUpdateFlag = true; // setting flag triggers chart update!
+            }
+            catch
+            {
+                DisplayLock.ReleaseMutex();
+                throw;
+            }
             DisplayLock.ReleaseMutex();
         }
         #region Windows Form Designer generated code

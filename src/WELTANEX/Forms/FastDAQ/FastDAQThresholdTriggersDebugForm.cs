@@ -170,7 +170,8 @@ namespace VFP.Forms.FastDAQ
                         }
                     }
 
-                    StatusLabel.Text = variable.Name + string.Format(" Page {0}", page);
+                    string pageText = variable.Name + string.Format(" Page {0}", page);
+                    StatusLabel.BeginInvoke((MethodInvoker)delegate () { StatusLabel.Text = pageText; });
 
                     // Pages are read round-robin across variables: page N of every variable, then
                     // page N+1. dataPages reports the last page index, so pages 0 through
@@ -186,7 +187,10 @@ namespace VFP.Forms.FastDAQ
                     currentData[variable.Name].AddRange(tempData);
 
                     if (dataPages != 0)
-                        FastDAQProgressBar.Value = Math.Min(100, (100 * (int)page / (int)dataPages));
+                    {
+                        int progress = Math.Min(100, (100 * (int)page / (int)dataPages));
+                        FastDAQProgressBar.BeginInvoke((MethodInvoker)delegate () { FastDAQProgressBar.Value = progress; });
+                    }
 
                     // Cancellation is honoured only when running off the UI thread; a call on the
                     // UI thread always reads to completion.
@@ -205,7 +209,7 @@ namespace VFP.Forms.FastDAQ
                     break;
             }
 
-            StatusLabel.Text = status;
+            StatusLabel.BeginInvoke((MethodInvoker)delegate () { StatusLabel.Text = status; });
 
             foreach (List<byte> varData in currentData.Values)
             {
@@ -296,7 +300,7 @@ namespace VFP.Forms.FastDAQ
 
             int triggerSourceIndex = triggerSourceIndeces[LastRunTrigger];
 
-            csvList.Add(String.Format("Date,{0:MM/dd/yyyy hh:mm:ss}", LastRunTimestamp));
+            csvList.Add(String.Format("Date,{0:MM/dd/yyyy HH:mm:ss}", LastRunTimestamp));
             csvList.Add(String.Format("Trigger Source,{0}", TriggerSourceComboBox.Items[triggerSourceIndex]));
             csvList.Add(String.Format("Sample Interval,{0}", LastRunSampleInterval));
             csvList.Add(String.Format("Trigger Position,{0}", LastRunTriggerPosition));
@@ -319,7 +323,7 @@ namespace VFP.Forms.FastDAQ
 
             foreach (FastDAQVariable variable in variables.Values)
             {
-                if (currentData[variable.Name].Count > 0)
+                if (currentData.ContainsKey(variable.Name) && currentData[variable.Name].Count > 0)
                 {
                     format.Append("," + variable.Name);
                     Data.Add(currentData[variable.Name].ToArray());
@@ -359,7 +363,7 @@ namespace VFP.Forms.FastDAQ
                         if (DataTypes[j] == typeof(float))
                         {
                             float variable = BitConverter.ToSingle(Data[j], 4 * Position);
-                            temptext.Append(string.Format(",{0}", variable));
+                            temptext.Append(string.Format(System.Globalization.CultureInfo.InvariantCulture, ",{0}", variable));
                         }
                     }
                 }

@@ -319,6 +319,7 @@ namespace VFP.Forms.Main.Readout
         /// this one.
         /// </summary>
         private IPowerReadoutDualPulsingDeliveredOnlyCurrentRegulation164 device;
+        private int boundsState = -1;
         private System.ComponentModel.IContainer components;
         protected Decimal SetpointMultiplier { get; set; } = Decimal.One;
         public PowerReadoutDualPulsingDeliveredOnlyCurrentRegulation164Control()
@@ -333,17 +334,19 @@ namespace VFP.Forms.Main.Readout
             device = _device;
             device.MaxCurrentLimitChanged += Device_MaxCurrentLimitChanged;
             device.RegulationModeChanged += Device_RegulationModeChanged;
+            device.MaxPowerLimitChanged += Device_MaxPowerLimitChanged;
 
             SetupBounds();
         }
 
         /// <summary>
-        /// Uses the State0 regulation mode only when State is 0. Because of this, changing State
-        /// later does not update the units until the next call to SetupBounds.
+        /// Uses the State0 regulation mode only when State is 0. UpdateControl calls it again when
+        /// State has changed since the last call.
         /// </summary>
         protected override void SetupBounds()
         {
             Byte mode;
+            boundsState = State;
             if (State == 0)
             {
                 mode = device.State0RegulationMode;
@@ -394,6 +397,18 @@ namespace VFP.Forms.Main.Readout
             byte[] tmp;
             Decimal deliveredPower = 0;
             Decimal setpoint = 0;
+
+            if (State != boundsState)
+            {
+                if (this.InvokeRequired == true)
+                {
+                    BeginInvoke(new MethodInvoker(() => { SetupBounds(); }));
+                }
+                else
+                {
+                    SetupBounds();
+                }
+            }
 
             if (State == 0)
             {
@@ -451,6 +466,7 @@ namespace VFP.Forms.Main.Readout
         {
             if (device != null)
             {
+                device.MaxPowerLimitChanged -= Device_MaxPowerLimitChanged;
                 device.MaxCurrentLimitChanged -= Device_MaxCurrentLimitChanged;
                 device.RegulationModeChanged -= Device_RegulationModeChanged;
             }
@@ -497,6 +513,7 @@ namespace VFP.Forms.Main.Readout
     public class PowerReadoutDualPulsingDeliveredOnlyCurrentRegulationControl : PowerReadoutDualPulsingDeliveredOnlyControl
     {
         private IPowerReadoutDualPulsingDeliveredOnlyCurrentRegulation device;
+        private int boundsState = -1;
         private System.ComponentModel.IContainer components;
         protected Decimal SetpointMultiplier { get; set; } = Decimal.One;
         public PowerReadoutDualPulsingDeliveredOnlyCurrentRegulationControl()
@@ -511,6 +528,7 @@ namespace VFP.Forms.Main.Readout
             device = _device;
             device.MaxCurrentLimitChanged += Device_MaxCurrentLimitChanged;
             device.RegulationModeChanged += Device_RegulationModeChanged;
+            device.MaxPowerLimitChanged += Device_MaxPowerLimitChanged;
 
             SetupBounds();
         }
@@ -518,6 +536,7 @@ namespace VFP.Forms.Main.Readout
         protected override void SetupBounds()
         {
             Byte mode;
+            boundsState = State;
             if(State == 0)
             {
                 mode = device.State0RegulationMode;
@@ -561,6 +580,20 @@ namespace VFP.Forms.Main.Readout
             byte[] tmp;
             Decimal deliveredPower = 0;
             Decimal setpoint = 0;
+
+            // UpdateControl runs on the timed update thread; SetupBounds changes labels and bars,
+            // so it is posted to the control's thread, as in Device_RegulationModeChanged.
+            if (State != boundsState)
+            {
+                if (this.InvokeRequired == true)
+                {
+                    BeginInvoke(new MethodInvoker(() => { SetupBounds(); }));
+                }
+                else
+                {
+                    SetupBounds();
+                }
+            }
 
             if (State == 0)
             {
@@ -613,6 +646,7 @@ namespace VFP.Forms.Main.Readout
         {
             if (device != null)
             {
+                device.MaxPowerLimitChanged -= Device_MaxPowerLimitChanged;
                 device.MaxCurrentLimitChanged -= Device_MaxCurrentLimitChanged;
                 device.RegulationModeChanged -= Device_RegulationModeChanged;
             }

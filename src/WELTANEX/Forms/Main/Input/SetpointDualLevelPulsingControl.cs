@@ -17,10 +17,21 @@ namespace VFP.Forms.Main.Input
 
 		private System.ComponentModel.IContainer components;
 
+		private int state = -1;
+
 		/// <summary>
-		/// Gets/sets which pulse state the control is controlling
+		/// Gets/sets which pulse state the control is controlling; the bounds follow that state's
+		/// regulation mode.
 		/// </summary>
-		public int State { get; set; } = -1;
+		public int State
+		{
+			get { return state; }
+			set
+			{
+				state = value;
+				SetupBounds();
+			}
+		}
 
 		/// <summary>
 		/// Parameterless constructor; with no device, SetupBounds is skipped.
@@ -56,17 +67,18 @@ namespace VFP.Forms.Main.Input
 			}
 
 			// Make sure we're addressing the right one
+			bool externalRegulation;
 			if (State == 0)
 			{
-				_ = device.State0RegulationMode;
+				externalRegulation = device.State0RegulationMode == 8;
 			}
 			else
 			{
-				_ = device.RegulationMode;
+				externalRegulation = device.RegulationMode == 8;
 			}
 
 			// External setpoint regulation
-			if (device.RegulationMode == 8)
+			if (externalRegulation)
 			{
 				SetpointUnitLabel.Text = "Volts";
 				// Volts map one to one: the scrollbar value equals the displayed value.

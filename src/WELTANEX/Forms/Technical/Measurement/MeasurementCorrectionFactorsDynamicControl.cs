@@ -38,8 +38,9 @@ namespace VFP.Forms.Technical.Measurement
         /// </summary>
         protected byte currentSource;
         /// <summary>
-        /// Destination of the last successful Send. Until then it keeps its default of zero, which
-        /// matches combo index 0.
+        /// Destination of the last successful Send, or the source of the last successful Read, whose
+        /// values the fields then hold. Until then it keeps its default of zero, which matches combo
+        /// index 0.
         /// </summary>
         protected byte currentDestination;
         protected byte currentMatrix;
@@ -142,6 +143,7 @@ namespace VFP.Forms.Technical.Measurement
                 // button bold against the previous state.
                 currentSource = (byte)SourceComboBox.SelectedIndex;
                 currentMatrix = (byte)MatrixComboBox.SelectedIndex;
+                currentDestination = currentSource;
                 ReadButton.Font = new Font(ReadButton.Font, FontStyle.Regular);
                 SourceComboBox.Font = new Font(SourceComboBox.Font, FontStyle.Regular);
                 MatrixComboBox.Font = new Font(MatrixComboBox.Font, FontStyle.Regular);
@@ -180,7 +182,7 @@ namespace VFP.Forms.Technical.Measurement
                     currentReacK21 != ReacK21NumUpDown.Value ||
                     currentReacK22 != ReacK22NumUpDown.Value ||
                     currentDestination != DestinationComboBox.SelectedIndex ||
-                    currentMatrix != matrixIndex)
+                    currentMatrix != MatrixComboBox.SelectedIndex)
                 {
                     // The decimal-to-Int16 casts cannot overflow, because every NumericUpDown is
                     // limited to -32767..32767 in InitializeComponent.
@@ -249,7 +251,7 @@ namespace VFP.Forms.Technical.Measurement
                     currentReacK21 != ReacK21NumUpDown.Value ||
                     currentReacK22 != ReacK22NumUpDown.Value ||
                     currentDestination != DestinationComboBox.SelectedIndex ||
-                    currentMatrix != MatrixToIndex[MatrixComboBox.SelectedIndex])
+                    currentMatrix != MatrixComboBox.SelectedIndex)
                 {
                     SendButton.Font = new Font(SendButton.Font, FontStyle.Bold);
                 }
@@ -367,7 +369,7 @@ namespace VFP.Forms.Technical.Measurement
         {
             if (MatrixComboBox.SelectedIndex < 0)
                 return;
-            if (currentMatrix != MatrixToIndex[MatrixComboBox.SelectedIndex])
+            if (currentMatrix != MatrixComboBox.SelectedIndex)
                 MatrixComboBox.Font = new Font(MatrixComboBox.Font, FontStyle.Bold);
             else MatrixComboBox.Font = new Font(MatrixComboBox.Font, FontStyle.Regular);
             Settings.SetValue("Matrix", MatrixComboBox.SelectedIndex.ToString(), -1);

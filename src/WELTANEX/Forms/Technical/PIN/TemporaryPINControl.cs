@@ -77,14 +77,15 @@ namespace VFP.Forms.Technical.PIN
 
         protected virtual void PopulateButton_Click(object sender, EventArgs e)
         {
-            // Each position is overwritten in place, one character at a time. Every assignment
-            // raises TextChanged.
+            // All positions are gathered first and written in a single assignment, which
+            // raises TextChanged once.
+            char[] chars = new char[EntryControls.Count];
             for (int i = 0; i < EntryControls.Count; i++)
             {
                 char temp = EntryControls[i].SelectedValue;
-                PINMaskedTextBox.Select(i, 1);
-                PINMaskedTextBox.SelectedText = temp.ToString(); ;
+                chars[i] = temp;
             }            
+            PINMaskedTextBox.Text = new string(chars);
         }
 
         protected virtual void ReadButton_Click(object sender, EventArgs e)
@@ -104,8 +105,8 @@ namespace VFP.Forms.Technical.PIN
 
         protected string oldText { get; set; } = "";
         /// <summary>
-        /// Any edit that leaves a position unfilled is replaced by the last complete text, which is
-        /// empty before the first one. Write stays disabled until the box is full again.
+        /// Any edit that leaves a position unfilled is replaced by the last complete text, if there
+        /// is one. Write stays disabled until the box is full again.
         /// </summary>
         protected virtual void PINMaskedTextBox_TextChanged(object sender, EventArgs e)
         {
@@ -117,7 +118,8 @@ namespace VFP.Forms.Technical.PIN
             else
             {
                 WriteButton.Enabled = false;
-                PINMaskedTextBox.Text = oldText;
+                if (oldText.Length > 0)
+                    PINMaskedTextBox.Text = oldText;
             }
         }
 
@@ -214,6 +216,7 @@ namespace VFP.Forms.Technical.PIN
             this.WriteButton.Name = "WriteButton";
             this.WriteButton.Size = new System.Drawing.Size(79, 23);
             this.WriteButton.TabIndex = 4;
+            this.WriteButton.Enabled = false;
             this.WriteButton.Text = "Write PIN";
             this.WriteButton.UseVisualStyleBackColor = false;
             this.WriteButton.Click += new System.EventHandler(this.WriteButton_Click);
