@@ -1,80 +1,135 @@
 using System;
-
-using VFP;
-using VFP.Forms;
-using VFP.Forms.Common;
-
+using System.ComponentModel;
+using System.Windows.Forms;
 
 namespace VFP.Forms.Technical.Pulsing
 {
-    /// <summary>
-    /// Edits the dual-pulsing measurement delay registers. The Boolean array passed to the base has
-    /// five flags, one per register, in the order they are created below, and only the first one is
-    /// true.
-    /// </summary>
-    public class MeasurementDelayTimeDualPulsingControl : RegisterControlBase
-    {
-        RegisterControlBase trTMeasTime;
-        RegisterControlBase trTMeasTResolution;
-        RegisterControlBase tfgtTHold;
-        RegisterControlBase tfgtResolution;
-        RegisterControlBase stepnumStepNum;     
+	public class MeasurementDelayTimeDualPulsingControl : UserControl, ITechnicalPageControl
+	{
+		private IMeasurementDelayTimeDualPulsing device;
 
-        public MeasurementDelayTimeDualPulsingControl(IMeasurementDelayTimeDualPulsing aIControl)
-            : base(aIControl, "Measurement Delay Time", "Measurement Delay Time", new Boolean[] { true, false, false, false, false })
-        {
-            // The time registers all share the range 0 to 252000. The two measure and hold values
-            // step by 1, and their resolution registers step by 4.
-            trTMeasTime = getARegisterControl(new AccessCapabilityUInt32Register<UInt32>(iControl.trTMeasTime, "trTMeasTime")
-            {
-                DescriptionLabelText = "trTMeasTime",
-                Unit = "Time",
-                Resolution = 1,
-                Minimum = 0,
-                Maximum = 252000
-            });
-            // With a step of 4, an entered value is presumably rounded by the base register
-            // control, so 10 would not be an exact multiple. Keep the maximum a multiple of the
-            // step (252000 / 4 = 63000).
-            trTMeasTResolution = getARegisterControl(new AccessCapabilityUInt32Register<UInt32>(iControl.trTMeasTResolution, "trTMeasTResolution")
-            {
-                DescriptionLabelText = "trTMeasTResolution",
-                Unit = "Time",
-                Resolution = 4,
-                Minimum = 0,
-                Maximum = 252000
-            });
-            tfgtTHold = getARegisterControl(new AccessCapabilityUInt32Register<UInt32>(iControl.tfgtTHold, "tfgtTHold")
-            {
-                DescriptionLabelText = "tfgtTHold",
-                Unit = "Time",
-                Resolution = 1,
-                Minimum = 0,
-                Maximum = 252000
-            });
-            tfgtResolution = getARegisterControl(new AccessCapabilityUInt32Register<UInt32>(iControl.tfgtResolution, "tfgtResolution")
-            {
-                DescriptionLabelText = "tfgtResolution",
-                Unit = "Time",
-                Resolution = 4,
-                Minimum = 0,
-                Maximum = 252000
-            });
-            // The step count is 16-bit and ranges from 1 to 25, so zero steps is never allowed.
-            stepnumStepNum = getARegisterControl(new AccessCapabilityUInt16Register<UInt16>(iControl.stepnumStepNum, "stepnumStepNum")
-            {
-                DescriptionLabelText = "stepnumStepNum",
-                Resolution = 1,
-                Minimum = 1,
-                Maximum = 25
-            });
+		private IContainer components;
 
-        }
+		protected BaseControls.AEGroupBox BuckThermistorGroupBox;
 
-        new public IMeasurementDelayTimeDualPulsing iControl
-        {
-            get { return (IMeasurementDelayTimeDualPulsing)base.iControl; }
-        }
+		protected BaseControls.AETextBox State1OnDelayTimeTextBox;
 
-    }
+		protected BaseControls.AELabel State1OnDelayTimeLabel;
+
+		protected BaseControls.AETextBox State0OnDelayTimeTextBox;
+
+		protected BaseControls.AELabel State0OnDelayTimeLabel;
+
+		protected BaseControls.AEButton ReadButton;
+
+		public MeasurementDelayTimeDualPulsingControl()
+		{
+			InitializeComponent();
+		}
+
+		public MeasurementDelayTimeDualPulsingControl(IMeasurementDelayTimeDualPulsing _device)
+		{
+			InitializeComponent();
+			device = _device;
+		}
+
+		/// <summary>
+		/// Reads state 1 first, then state 0. A nonzero status leaves that box showing its previous
+		/// text.
+		/// </summary>
+		public void Read()
+		{
+			uint uDelayTime = 0u;
+			if (device.GetActualMeasurementDelayTime(1, ref uDelayTime) == 0)
+			{
+				// The raw value is in tenths of a microsecond, as the μs labels imply, so a raw
+				// 125 shows as 12.5.
+				State1OnDelayTimeTextBox.Text = ((decimal)uDelayTime / 10m).ToString();
+			}
+			if (device.GetActualMeasurementDelayTime(0, ref uDelayTime) == 0)
+			{
+				State0OnDelayTimeTextBox.Text = ((decimal)uDelayTime / 10m).ToString();
+			}
+		}
+
+		private void ReadButton_Click(object sender, EventArgs e)
+		{
+			Read();
+		}
+
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing && components != null)
+			{
+				components.Dispose();
+			}
+			base.Dispose(disposing);
+		}
+
+		private void InitializeComponent()
+		{
+			BuckThermistorGroupBox = new VFP.Forms.BaseControls.AEGroupBox();
+			ReadButton = new VFP.Forms.BaseControls.AEButton();
+			State0OnDelayTimeTextBox = new VFP.Forms.BaseControls.AETextBox();
+			State0OnDelayTimeLabel = new VFP.Forms.BaseControls.AELabel();
+			State1OnDelayTimeTextBox = new VFP.Forms.BaseControls.AETextBox();
+			State1OnDelayTimeLabel = new VFP.Forms.BaseControls.AELabel();
+			BuckThermistorGroupBox.SuspendLayout();
+			SuspendLayout();
+			BuckThermistorGroupBox.Controls.Add(ReadButton);
+			BuckThermistorGroupBox.Controls.Add(State0OnDelayTimeTextBox);
+			BuckThermistorGroupBox.Controls.Add(State0OnDelayTimeLabel);
+			BuckThermistorGroupBox.Controls.Add(State1OnDelayTimeTextBox);
+			BuckThermistorGroupBox.Controls.Add(State1OnDelayTimeLabel);
+			BuckThermistorGroupBox.Dock = DockStyle.Fill;
+			BuckThermistorGroupBox.Location = new System.Drawing.Point(0, 0);
+			BuckThermistorGroupBox.Name = "BuckThermistorGroupBox";
+			BuckThermistorGroupBox.Size = new System.Drawing.Size(337, 107);
+			BuckThermistorGroupBox.TabIndex = 0;
+			BuckThermistorGroupBox.TabStop = false;
+			BuckThermistorGroupBox.Text = "Measurement Delay Time";
+			ReadButton.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
+			ReadButton.Location = new System.Drawing.Point(256, 78);
+			ReadButton.MonitorModeDependent = false;
+			ReadButton.Name = "ReadButton";
+			ReadButton.Size = new System.Drawing.Size(75, 23);
+			ReadButton.TabIndex = 1;
+			ReadButton.Text = "Read";
+			ReadButton.UseVisualStyleBackColor = false;
+			ReadButton.Click += ReadButton_Click;
+			State0OnDelayTimeTextBox.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+			State0OnDelayTimeTextBox.Location = new System.Drawing.Point(231, 51);
+			State0OnDelayTimeTextBox.MonitorModeDependent = false;
+			State0OnDelayTimeTextBox.Name = "State0OnDelayTimeTextBox";
+			State0OnDelayTimeTextBox.ReadOnly = true;
+			State0OnDelayTimeTextBox.Size = new System.Drawing.Size(100, 20);
+			State0OnDelayTimeTextBox.TabIndex = 3;
+			State0OnDelayTimeLabel.AutoSize = true;
+			State0OnDelayTimeLabel.Location = new System.Drawing.Point(10, 54);
+			State0OnDelayTimeLabel.Name = "State0OnDelayTimeLabel";
+			State0OnDelayTimeLabel.Size = new System.Drawing.Size(167, 13);
+			State0OnDelayTimeLabel.TabIndex = 2;
+			State0OnDelayTimeLabel.Text = "Actual State 0 On Delay Time (μs)";
+			State1OnDelayTimeTextBox.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+			State1OnDelayTimeTextBox.Location = new System.Drawing.Point(231, 25);
+			State1OnDelayTimeTextBox.MonitorModeDependent = false;
+			State1OnDelayTimeTextBox.Name = "State1OnDelayTimeTextBox";
+			State1OnDelayTimeTextBox.ReadOnly = true;
+			State1OnDelayTimeTextBox.Size = new System.Drawing.Size(100, 20);
+			State1OnDelayTimeTextBox.TabIndex = 1;
+			State1OnDelayTimeLabel.AutoSize = true;
+			State1OnDelayTimeLabel.Location = new System.Drawing.Point(10, 28);
+			State1OnDelayTimeLabel.Name = "State1OnDelayTimeLabel";
+			State1OnDelayTimeLabel.Size = new System.Drawing.Size(167, 13);
+			State1OnDelayTimeLabel.TabIndex = 0;
+			State1OnDelayTimeLabel.Text = "Actual State 1 On Delay Time (μs)";
+			base.AutoScaleDimensions = new System.Drawing.SizeF(6f, 13f);
+			base.Controls.Add(BuckThermistorGroupBox);
+			base.Name = "MeasurementDelayTimeDualPulsingControl";
+			base.Size = new System.Drawing.Size(337, 107);
+			BuckThermistorGroupBox.ResumeLayout(false);
+			BuckThermistorGroupBox.PerformLayout();
+			ResumeLayout(false);
+		}
+	}
 }
