@@ -21,7 +21,7 @@ namespace VFP.Devices
     internal partial class Device_7434741_A00 : AEDevice,
                                         VFP.Forms.Main.Input.IPowerOnOff,
                                         VFP.Forms.Main.Input.IControlMode,
-                                        VFP.Forms.Main.Input.IRegulationModeMultiLevelPulsing,    //v1.2.10.6 : Bug#1010 sub#6
+                                        VFP.Forms.Main.Input.IRegulationModeMultiLevelPulsing,
                                         VFP.Forms.Main.Input.IRegulationMode,
                                         VFP.Forms.Main.Input.ISetpointDualLevelPulsing,
                                         VFP.Forms.Main.Input.ISetpoint,
@@ -173,7 +173,6 @@ namespace VFP.Devices
                                         VFP.Forms.EasyButton.IEasyButtonConfigFile,
                                         VFP.Forms.EasyButton.IEasyButton
     {
-        //v1.2.10.6 : Q-12772
         #region IWarningStats Members
         public virtual int GetWarningStats(ref List<Tuple<ushort, uint>> warningStats)
         {

@@ -273,7 +273,7 @@ namespace VFP.Devices
             }
             return status;
         }
-        //35.00228 Use this custom method instead of generic method because the response has an extra byte in it
+        //Use this custom method instead of generic method because the response has an extra byte in it
         public virtual int GetFastDAQMemoryType(ref UInt16 type)
         {
             AEBusCmdData cmdData = new AEBusCmdData((byte)FunctionNumber.MEMORY_MAP_COMMAND_FUNC_DEC);//command function number
@@ -389,8 +389,8 @@ namespace VFP.Devices
             }
             return status;
         }
-        //21.00220 EDMNDS-87 FastDAQ debug modes to improve trigger on-target performance
-        //21.00220 EDMNDS-89 FastDAQ threshold triggers added
+        //FastDAQ debug modes to improve trigger on-target performance
+        //FastDAQ threshold triggers added
         public virtual int GetFastDAQDebugMode(ref int mode)
         {
             return 0;
@@ -402,13 +402,13 @@ namespace VFP.Devices
             state1Time = 0;
             state0Time = 0;
             AEBusCmdData cmdData = new AEBusCmdData((byte)FunctionNumber.MEMORY_MAP_COMMAND_FUNC_DEC);//command function number
-            //55.00266 Implement command 0x3A custom because the reading also has the command in the response 
+            //Implement command 0x3A custom because the reading also has the command in the response 
             cmdData.SubCommand = 0x3A;
             // Takes a one-byte argument, unlike the 16-bit word most reads in this file send.
             // State 1's time is at bytes 0 to 1 and state 0's at bytes 2 to 3.
             cmdData.WriteByte(1);
             int status = Comm.Execute(cmdData, true);//write command to device and wait for response
-            //57.00268 Changes to support old hardware that does not return all data
+            //Changes to support old hardware that does not return all data
             if (status == (int)ResponseCode.NONE)//if no communications errors
             {
                 state1Time = BitConverter.ToUInt16(cmdData.ReceivedData, 0);//response contaionts the bytes 00 24 MSB first
@@ -426,7 +426,7 @@ namespace VFP.Devices
             int status = Comm.Execute(cmdData, true);//write command to device and wait for response
             if (status == (int)ResponseCode.NONE)//if no communications errors
             {
-                //92.01298 VFP-294 only use the data returned from the target
+                //only use the data returned from the target
                 if (data.Length != cmdData.ReceivedDataLength)
                     data = new byte[cmdData.ReceivedDataLength];
                 // The copy length is data.Length, which equals the reply length, because a buffer
@@ -435,7 +435,7 @@ namespace VFP.Devices
             }
             return status;
         }
-        //69.00309 Implement fast ignition sweep time and fast ignition ramp time read and write function
+        //Implement fast ignition sweep time and fast ignition ramp time read and write function
         public virtual int GetFastIgnitionSweepTime(ref UInt16 CurrentSweepTime)
         {
             AEBusCmdData cmdData = new AEBusCmdData((byte)FunctionNumber.MEMORY_MAP_COMMAND_FUNC_DEC);//command function number
@@ -447,7 +447,7 @@ namespace VFP.Devices
             }
             return status;
         }
-        //70.00312 Implement new sweep time in ms for fast ignition and get it for state 0 sweep time
+        //Implement new sweep time in ms for fast ignition and get it for state 0 sweep time
         public virtual int GetFastIgnitionSweepTime(int state, ref UInt16 CurrentSweepTime)
         {
             AEBusCmdData cmdData = new AEBusCmdData((byte)FunctionNumber.MEMORY_MAP_COMMAND_FUNC_DEC);//command function number
@@ -483,7 +483,7 @@ namespace VFP.Devices
             }
             return status;
         }
-        //70.00312 Implement new ramp time in ms for fast ignition and get it for state 0 ramp time
+        //Implement new ramp time in ms for fast ignition and get it for state 0 ramp time
         public virtual int GetFastIgnitionRampTime(int state, ref UInt16 CurrentSweepTime)
         {
             AEBusCmdData cmdData = new AEBusCmdData((byte)FunctionNumber.MEMORY_MAP_COMMAND_FUNC_DEC);//command function number
@@ -504,7 +504,7 @@ namespace VFP.Devices
             return status;
         }
 
-        //71.00316 Implement the dual level frequency frequency edges (ramping)
+        //Implement the dual level frequency frequency edges (ramping)
         public virtual int GetFrequencyEdgeRampTime(out UInt16 state1Time, out UInt16 state0Time)
         {
             state1Time = 0;
@@ -513,7 +513,7 @@ namespace VFP.Devices
             cmdData.SubCommand = 0x40;
             cmdData.WriteByte(1);
             int status = Comm.Execute(cmdData, true);//write command to device and wait for response
-            //57.00268 Changes to support old hardware that does not return all data
+            //Changes to support old hardware that does not return all data
             if (status == (int)ResponseCode.NONE)//if no communications errors
             {
                 state1Time = BitConverter.ToUInt16(cmdData.ReceivedData, 0);//response contaionts the bytes 00 24 MSB first
@@ -521,7 +521,7 @@ namespace VFP.Devices
             }
             return status;
         }
-        //73.00322 Implement the measered PSync In, RF Output pulsing parameters
+        //Implement the measered PSync In, RF Output pulsing parameters
         public virtual int GetMeasuredPulsingParametersPSyncIn(out UInt32 frequency, out UInt16 dutyCycle)
         {
             frequency = 0;
@@ -609,7 +609,7 @@ namespace VFP.Devices
             }
             return status;
         }
-        //81.00367 As a tech I should be able to see the reflected power threshold
+        //As a tech I should be able to see the reflected power threshold
         public virtual int GetReflectedFaultThreshold(out UInt16 FaultThreshold)
         {
             FaultThreshold = 0;
@@ -688,7 +688,7 @@ namespace VFP.Devices
             }
             return status;
         }
-        //81.00367 As a tech I should be able to see the if the sweep auto frequency mode is on or off
+        //As a tech I should be able to see the if the sweep auto frequency mode is on or off
         public virtual int GetSweepAutoFrequencyMode(ref UInt16 mode)
         {
             AEBusCmdData cmdData = new AEBusCmdData((byte)FunctionNumber.MEMORY_MAP_COMMAND_FUNC_DEC);//command function number
@@ -700,7 +700,7 @@ namespace VFP.Devices
             }
             return status;
         }
-        //82.00368 Implement the pulsing measurement thresholds
+        //Implement the pulsing measurement thresholds
         public virtual int GetPulseFrequencyWarningThreshold(out UInt16 threshold)
         {
             threshold = 0;

@@ -112,7 +112,7 @@ namespace VFP.Devices
             // End Single Line Add vs Dual
 
             MainFormSubTabControl subTabControl = new MainFormSubTabControl();
-            // VFP-1433 Right Align Sub Tab Control Headers
+            // Right Align Sub Tab Control Headers
             subTabControl.Alignment = TabAlignment.Right;
             subTabControl.AddTab("Unit Info", deviceInfoBaseControl, false);
 
@@ -309,7 +309,6 @@ namespace VFP.Devices
             List<ElvoZo> baseFormList = new List<ElvoZo>();
             baseFormList.Add(GetAEBusCmdForm());
             baseFormList.Add(GetAEBusLogForm());
-            // FER #1233
             baseFormList.Add(GetConfigurationForm());
             baseFormList.Add(GetLoggingForm());
             baseFormList.Add(GetSmithChartForm());
