@@ -169,7 +169,7 @@ namespace VFP.Tests
             string logFile;
             using (LoggingForm form = new LoggingForm((ILogging)device))
             {
-                form.SetSimpleMonitor(new SimpleDeviceMonitor { Device = (ISimpleDeviceMonitor)device });
+                form.SetSimpleMonitor(new SimpleDeviceMonitor { Device = device });
                 form.Show();
                 Get<TextBox>(form, "PathTextBox").Text = folder;
                 TextBox baseName = Get<TextBox>(form, "BaseFileNameTextBox");
@@ -352,7 +352,7 @@ namespace VFP.Tests
         [Fact]
         public void AEBusCommandSendsTheTypedCommandAndShowsTheReply()
         {
-            using (AEBusCmdForm form = new AEBusCmdForm((IAEBusCmd)device))
+            using (AEBusCmdForm form = new AEBusCmdForm(device))
             {
                 TextBox command = Get<TextBox>(form, "CommandTextBox");
                 command.Text = "0x82";
@@ -370,7 +370,7 @@ namespace VFP.Tests
         [Fact]
         public void AEBusLogListsTheExecutedPackets()
         {
-            using (AEBusLogForm form = new AEBusLogForm((IAEBusLog)device))
+            using (AEBusLogForm form = new AEBusLogForm(device))
             {
                 form.Show();
                 AEBusCmdData data = new AEBusCmdData(8);

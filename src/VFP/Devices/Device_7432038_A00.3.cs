@@ -476,7 +476,7 @@ namespace VFP.Devices
 			if (ret == 0)
 			{
 				// The accepted user power limit also becomes the MaxPower cached for the UI.
-				MaxPower = (ushort)limit;
+				MaxPower = limit;
 			}
 
 			return ret;
@@ -491,7 +491,7 @@ namespace VFP.Devices
 
 			if (ret == 0)
 			{
-				ReflectedPowerLimit = (ushort)limit;
+				ReflectedPowerLimit = limit;
 			}
 
 			return ret;

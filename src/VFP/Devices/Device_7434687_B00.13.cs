@@ -971,8 +971,8 @@ namespace VFP.Devices
                 data = new byte[DeviceData.ReceivedDataLength];
             }
 
-            Array.Copy(DeviceData.ReceivedData, data, (int)DeviceData.ReceivedDataLength);
-            Array.Clear(data, (int)DeviceData.ReceivedDataLength, data.Length - (int)DeviceData.ReceivedDataLength);
+            Array.Copy(DeviceData.ReceivedData, data, DeviceData.ReceivedDataLength);
+            Array.Clear(data, DeviceData.ReceivedDataLength, data.Length - DeviceData.ReceivedDataLength);
 
             return readResult;
         }

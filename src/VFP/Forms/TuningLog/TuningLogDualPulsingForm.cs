@@ -83,12 +83,12 @@ namespace VFP.Forms.TuningLog
         {
             // Both states share this variable. A failed read leaves its text box unchanged.
             uint TuneTimeMS = 0;
-            if (device.GetTuneTime(1, ref TuneTimeMS) == (int)0)
+            if (device.GetTuneTime(1, ref TuneTimeMS) == 0)
             {
                 TuneTimeTextBox.Text = TuneTimeMS.ToString();
             }
 
-            if (device.GetTuneTime(0, ref TuneTimeMS) == (int)0)
+            if (device.GetTuneTime(0, ref TuneTimeMS) == 0)
             {
                 State0TuneTimeTextBox.Text = TuneTimeMS.ToString();
             }
