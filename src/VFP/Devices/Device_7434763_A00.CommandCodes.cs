@@ -395,9 +395,9 @@ namespace VFP.Devices
         }
 
         /// <summary>
-        /// AE Bus codes of this device that its methods name as PulsingSate.
+        /// AE Bus codes of this device that its methods name as PulsingState.
         /// </summary>
-        internal static class PulsingSate
+        internal static class PulsingState
         {
             internal const int PULSE_HIGH = 1;
             internal const int PULSE_LOW = 2;

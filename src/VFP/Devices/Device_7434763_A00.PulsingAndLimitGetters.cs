@@ -183,15 +183,15 @@ namespace VFP.Devices
             // becomes part of the request.
             if (state == 0)
             {
-                bus.WriteByte((byte)PulsingSate.PULSE_LOW);
+                bus.WriteByte((byte)PulsingState.PULSE_LOW);
             }
             else if (state == 1)
             {
-                bus.WriteByte((byte)PulsingSate.PULSE_HIGH);
+                bus.WriteByte((byte)PulsingState.PULSE_HIGH);
             }
             else
             {
-                bus.WriteByte((byte)PulsingSate.UNSPECIFIED);
+                bus.WriteByte((byte)PulsingState.UNSPECIFIED);
             }
 
             int result = Comm.Execute(bus, true);
@@ -273,11 +273,11 @@ namespace VFP.Devices
             // empty payload, the same request the device receives when no state is given.
             if (state == 0)
             {
-                bus.WriteByte((byte)PulsingSate.PULSE_LOW);
+                bus.WriteByte((byte)PulsingState.PULSE_LOW);
             }
             else if (state == 1)
             {
-                bus.WriteByte((byte)PulsingSate.PULSE_HIGH);
+                bus.WriteByte((byte)PulsingState.PULSE_HIGH);
             }
 
             int result = Comm.Execute(bus, true);
