@@ -64,7 +64,7 @@ namespace VFP.Devices
 
             // Placed before the flow break so the ramp control sits in the first group with the
             // other half-width pulsing controls.
-            fl.AddControl(new PulsingRprileDor(this), Common.WidthAdjust.HalfWidth);
+            fl.AddControl(new PulsingRampControl(this), Common.WidthAdjust.HalfWidth);
 
             // Forces the slave and output controls to start a new column or row instead of
             // wrapping wherever space runs out.

@@ -114,7 +114,7 @@ namespace VFP.Devices
 			SyncDelayDualPulsingControl syncDelay = new SyncDelayDualPulsingControl(this);
 			pulsingTab.AddControl(syncDelay, WidthAdjust.HalfWidth);
 
-			pulsingTab.AddControl(new PulsingRprileDor(this), WidthAdjust.HalfWidth);
+			pulsingTab.AddControl(new PulsingRampControl(this), WidthAdjust.HalfWidth);
 
 			// The slave and output controls begin a new column.
 			pulsingTab.AddFlowBreakDummy();

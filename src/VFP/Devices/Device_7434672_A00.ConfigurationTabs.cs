@@ -89,8 +89,8 @@ namespace VFP.Devices {
             flpPulsingConfiguration.AddControl(pulsingParametersSimultaneousSendControl, WidthAdjust.HalfWidth);
             SyncDelayDualPulsingControl syncDelayDualPulsingControl = new SyncDelayDualPulsingControl(this);
             flpPulsingConfiguration.AddControl(syncDelayDualPulsingControl, WidthAdjust.HalfWidth);
-            PulsingRprileDor pulsingRprileDor = new PulsingRprileDor(this);
-            flpPulsingConfiguration.AddControl(pulsingRprileDor, WidthAdjust.HalfWidth);
+            PulsingRampControl pulsingRampControl = new PulsingRampControl(this);
+            flpPulsingConfiguration.AddControl(pulsingRampControl, WidthAdjust.HalfWidth);
             // Splits the page after the ramp control, so the slave, output and measurement-delay
             // boxes form the second group.
             flpPulsingConfiguration.AddFlowBreakDummy();

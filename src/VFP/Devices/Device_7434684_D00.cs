@@ -64,7 +64,7 @@ namespace VFP.Devices
             SyncDelayDualPulsingControl syncDelay = new SyncDelayDualPulsingControl(this);
             subTabSection.AddControl(syncDelay, Common.WidthAdjust.HalfWidth);
 
-            PulsingRprileDor pulseRamp = new PulsingRprileDor(this);
+            PulsingRampControl pulseRamp = new PulsingRampControl(this);
             subTabSection.AddControl(pulseRamp, Common.WidthAdjust.HalfWidth);
 
             // Forces a column break so the slave, output and delay controls start a new column.

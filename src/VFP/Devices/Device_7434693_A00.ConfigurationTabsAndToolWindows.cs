@@ -241,8 +241,8 @@ namespace VFP.Devices
 			SyncDelayDualPulsingControl tSyncDelayDualPulsingControl = new SyncDelayDualPulsingControl(this);
 			pc.AddControl(tSyncDelayDualPulsingControl, WidthAdjust.HalfWidth);
 
-			PulsingRprileDor tPulsingRprileDor = new PulsingRprileDor(this);
-			pc.AddControl(tPulsingRprileDor, WidthAdjust.HalfWidth);
+			PulsingRampControl tPulsingRampControl = new PulsingRampControl(this);
+			pc.AddControl(tPulsingRampControl, WidthAdjust.HalfWidth);
 
 			// Starts a new column, so the slave, output, measurement-delay and sync-delay controls
 			// are grouped apart from the mode, parameter, sync-delay and ramp controls above.

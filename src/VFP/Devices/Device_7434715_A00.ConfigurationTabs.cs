@@ -418,7 +418,7 @@ namespace VFP.Devices
             layout.AddControl(pulsingParam, Forms.Common.WidthAdjust.HalfWidth);
             SyncDelayDualPulsingControl syncDelay = new SyncDelayDualPulsingControl(this);
             layout.AddControl(syncDelay, Forms.Common.WidthAdjust.HalfWidth);
-            PulsingRprileDor pulsingRamp = new PulsingRprileDor(this);
+            PulsingRampControl pulsingRamp = new PulsingRampControl(this);
             layout.AddControl(pulsingRamp, Forms.Common.WidthAdjust.HalfWidth);
             // The break ends the first column of the top-down flow after the ramp panel. The
             // slave, output, measurement delay and sync delay panels then start a second column.

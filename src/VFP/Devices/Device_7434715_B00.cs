@@ -137,7 +137,7 @@ namespace VFP.Devices
             SyncDelayDualPulsingControl sd = new SyncDelayDualPulsingControl(this);
             flp.AddControl(sd, Forms.Common.WidthAdjust.HalfWidth);
 
-            PulsingRprileDor rc = new PulsingRprileDor(this);
+            PulsingRampControl rc = new PulsingRampControl(this);
             flp.AddControl(rc, Forms.Common.WidthAdjust.HalfWidth);
 
             // Forces the controls that follow into a new column of the top-down flow.

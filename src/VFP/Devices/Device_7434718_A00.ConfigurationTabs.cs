@@ -225,7 +225,7 @@ namespace VFP.Devices {
 
             container.AddControl(new PulsingModeControl(this), WidthAdjust.HalfWidth);
             container.AddControl(new PulsingParametersSimultaneousSendControl(this), WidthAdjust.HalfWidth);
-            container.AddControl(new PulsingRprileDor(this), WidthAdjust.HalfWidth);
+            container.AddControl(new PulsingRampControl(this), WidthAdjust.HalfWidth);
             container.AddFlowBreakDummy();
             container.AddControl(new SyncDelayDualPulsingControl(this), WidthAdjust.HalfWidth);
             container.AddControl(new SlaveDualPulsingControl(this), WidthAdjust.HalfWidth);

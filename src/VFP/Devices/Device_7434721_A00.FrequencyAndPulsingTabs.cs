@@ -452,7 +452,7 @@ namespace VFP.Devices
                 SyncDelayDualPulsingControl syncDelayDualPulsing = new SyncDelayDualPulsingControl(this);
                 configurationPage.AddControl(syncDelayDualPulsing, WidthAdjust.HalfWidth);
 
-                PulsingRprileDor pulsingRamp = new PulsingRprileDor(this);
+                PulsingRampControl pulsingRamp = new PulsingRampControl(this);
                 configurationPage.AddControl(pulsingRamp, WidthAdjust.HalfWidth);
 
                 // The flow break starts a new column, so the slave, output and delay controls are

@@ -515,7 +515,7 @@ namespace VFP.Devices
 
             flow.AddControl(syncDelayControl, Forms.Common.WidthAdjust.HalfWidth);
 
-            VFP.Forms.Configuration.Pulsing.PulsingRprileDor control3 = new VFP.Forms.Configuration.Pulsing.PulsingRprileDor(this);
+            VFP.Forms.Configuration.Pulsing.PulsingRampControl control3 = new VFP.Forms.Configuration.Pulsing.PulsingRampControl(this);
             flow.AddControl(control3, Forms.Common.WidthAdjust.HalfWidth);
 
             // Forces a break in the top-down flow, so the controls added after this call start a

@@ -282,7 +282,7 @@ namespace VFP.Devices
             PulsingOutputControl pulsingOutput = new PulsingOutputControl(this);
             pulsingConfiguration.AddControl(pulsingOutput, Common.WidthAdjust.HalfWidth);
 
-            PulsingRprileDor pulsingRamp = new PulsingRprileDor(this);
+            PulsingRampControl pulsingRamp = new PulsingRampControl(this);
             pulsingConfiguration.AddControl(pulsingRamp, Common.WidthAdjust.HalfWidth);
 
             return pulsingConfiguration;

@@ -300,8 +300,8 @@ namespace VFP.Devices
             SyncDelayDualPulsingControl syncDelayDualPulsingControl = new SyncDelayDualPulsingControl(this);
             flowLayout.AddControl(syncDelayDualPulsingControl, WidthAdjust.HalfWidth);
 
-            PulsingRprileDor pulsingRprileDor = new PulsingRprileDor(this);
-            flowLayout.AddControl(pulsingRprileDor, WidthAdjust.HalfWidth);
+            PulsingRampControl pulsingRampControl = new PulsingRampControl(this);
+            flowLayout.AddControl(pulsingRampControl, WidthAdjust.HalfWidth);
 
             // The dummy breaks the top-down flow so the next controls start a new column. Moving
             // it changes which panels share a column.

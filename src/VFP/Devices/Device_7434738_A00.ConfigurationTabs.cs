@@ -413,7 +413,7 @@ namespace VFP.Devices
             flow.AddControl(control2, Forms.Common.WidthAdjust.HalfWidth);
             SyncDelayDualPulsingControl control3 = new SyncDelayDualPulsingControl(this);
             flow.AddControl(control3, Forms.Common.WidthAdjust.HalfWidth);
-            PulsingRprileDor control4 = new PulsingRprileDor(this);
+            PulsingRampControl control4 = new PulsingRampControl(this);
             flow.AddControl(control4, Forms.Common.WidthAdjust.HalfWidth);
             flow.AddFlowBreakDummy();
             SlaveDualPulsingControl control5 = new SlaveDualPulsingControl(this);

@@ -521,7 +521,7 @@ namespace VFP.Devices
             page.AddControl(syncDelay, VFP.Forms.Common.WidthAdjust.HalfWidth);
 
             // Pulsing Ramp
-            var pulsingRamp = new PulsingRprileDor(this);
+            var pulsingRamp = new PulsingRampControl(this);
             page.AddControl(pulsingRamp, VFP.Forms.Common.WidthAdjust.HalfWidth);
 
             // Splits the page into two TopDown columns. Mode, parameters, sync delay and ramp come

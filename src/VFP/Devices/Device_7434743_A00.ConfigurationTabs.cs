@@ -283,7 +283,7 @@ namespace VFP.Devices
             SyncDelayDualPulsingControl sdc = new SyncDelayDualPulsingControl(this);
             pl.AddControl(sdc, WidthAdjust.HalfWidth);
 
-            PulsingRprileDor prc = new PulsingRprileDor(this);
+            PulsingRampControl prc = new PulsingRampControl(this);
             pl.AddControl(prc, WidthAdjust.HalfWidth);
 
             SlaveDualPulsingControl sdpc = new SlaveDualPulsingControl(this);

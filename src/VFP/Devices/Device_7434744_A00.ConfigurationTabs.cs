@@ -111,7 +111,7 @@ namespace VFP.Devices
             var pulsingParametersSimultaneousSend = new Forms.Configuration.Pulsing.PulsingParametersSimultaneousSendControl(this);
             tabLayout.AddControl(pulsingParametersSimultaneousSend, Forms.Common.WidthAdjust.HalfWidth);
 
-            var pulsingRamp = new Forms.Configuration.Pulsing.PulsingRprileDor(this);
+            var pulsingRamp = new Forms.Configuration.Pulsing.PulsingRampControl(this);
             tabLayout.AddControl(pulsingRamp, Forms.Common.WidthAdjust.HalfWidth);
 
             // Forces a new column in the top-down flow: mode, simultaneous send and ramp come

@@ -59,8 +59,8 @@ namespace VFP.Devices
             SyncDelayDualPulsingControl syncDelayControl = new SyncDelayDualPulsingControl(this);
             controlLayout.AddControl(syncDelayControl, WidthAdjust.HalfWidth);
 
-            PulsingRprileDor pulsingRprileDor = new PulsingRprileDor(this);
-            controlLayout.AddControl(pulsingRprileDor, WidthAdjust.HalfWidth);
+            PulsingRampControl pulsingRampControl = new PulsingRampControl(this);
+            controlLayout.AddControl(pulsingRampControl, WidthAdjust.HalfWidth);
 
             // Forces a new column, so the slave, output, measurement delay and sync output delay
             // controls start a fresh column instead of following on below the ramp control.

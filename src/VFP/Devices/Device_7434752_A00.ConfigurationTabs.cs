@@ -363,8 +363,8 @@ namespace VFP.Devices
 			panel.AddControl(pulsingParamControl, WidthAdjust.HalfWidth);
 			SyncDelayDualPulsingControl syncDelayControl = new SyncDelayDualPulsingControl(this);
 			panel.AddControl(syncDelayControl, WidthAdjust.HalfWidth);
-			PulsingRprileDor pulsingRprileDor = new PulsingRprileDor(this);
-			panel.AddControl(pulsingRprileDor, WidthAdjust.HalfWidth);
+			PulsingRampControl pulsingRampControl = new PulsingRampControl(this);
+			panel.AddControl(pulsingRampControl, WidthAdjust.HalfWidth);
             
             panel.AddFlowBreakDummy();
 

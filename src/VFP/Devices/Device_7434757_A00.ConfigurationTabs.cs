@@ -147,7 +147,7 @@ namespace VFP.Devices
 			PulsingParametersSimultaneousSendControl ctrl_pr = new PulsingParametersSimultaneousSendControl(this);
 			ctrl_page.AddControl(ctrl_pr, WidthAdjust.HalfWidth);
 
-			ctrl_page.AddControl(new PulsingRprileDor(this), WidthAdjust.HalfWidth);
+			ctrl_page.AddControl(new PulsingRampControl(this), WidthAdjust.HalfWidth);
 
 			// Ends the first column in the top-down flow, so the sync, slave, output and
 			// measurement delay panels start a second column.

@@ -374,7 +374,7 @@ namespace VFP.Devices
             ret.AddControl(paramCont, WidthAdjust.HalfWidth);
             var delayCont = new SyncDelayDualPulsingControl(this);
             ret.AddControl(delayCont, WidthAdjust.HalfWidth);
-            var rampCont = new PulsingRprileDor(this);
+            var rampCont = new PulsingRampControl(this);
             ret.AddControl(rampCont, WidthAdjust.HalfWidth);
             var slaveCont = new SlaveDualPulsingControl(this);
             ret.AddControl(slaveCont, WidthAdjust.HalfWidth);

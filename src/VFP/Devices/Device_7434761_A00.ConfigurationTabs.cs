@@ -336,7 +336,7 @@ namespace VFP.Devices
             SyncDelayDualPulsingControl syncDelay = new SyncDelayDualPulsingControl(this);
             pulsingConfiguration.AddControl(syncDelay, WidthAdjust.HalfWidth);
 
-            PulsingRprileDor pulsingRamp = new PulsingRprileDor(this);
+            PulsingRampControl pulsingRamp = new PulsingRampControl(this);
             pulsingConfiguration.AddControl(pulsingRamp, WidthAdjust.HalfWidth);
 
             // The flow break starts a new top-down column. Mode, parameters, sync delay and ramp

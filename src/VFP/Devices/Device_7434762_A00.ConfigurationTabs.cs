@@ -101,8 +101,8 @@ namespace VFP.Devices
             SyncDelayDualPulsingControl syncDelayDualPulsingControl = new SyncDelayDualPulsingControl(this);
             flowLayout.AddControl(syncDelayDualPulsingControl, WA);
 
-            PulsingRprileDor pulsingRprileDor = new PulsingRprileDor(this);
-            flowLayout.AddControl(pulsingRprileDor, WA);
+            PulsingRampControl pulsingRampControl = new PulsingRampControl(this);
+            flowLayout.AddControl(pulsingRampControl, WA);
 
             // The flow break ends the first column here. Mode, parameters, sync delay and ramp
             // stay together, and the slave, output, measurement-delay and sync-output-delay

@@ -362,7 +362,7 @@ namespace VFP.Devices
             VFP.Forms.Configuration.Pulsing.SyncDelayDualPulsingControl controlSyncDelayDualPulsing = new VFP.Forms.Configuration.Pulsing.SyncDelayDualPulsingControl(this);
             panel.AddControl(controlSyncDelayDualPulsing, VFP.Forms.Common.WidthAdjust.HalfWidth);
 
-            VFP.Forms.Configuration.Pulsing.PulsingRprileDor controlPulsingRamp = new VFP.Forms.Configuration.Pulsing.PulsingRprileDor(this);
+            VFP.Forms.Configuration.Pulsing.PulsingRampControl controlPulsingRamp = new VFP.Forms.Configuration.Pulsing.PulsingRampControl(this);
             panel.AddControl(controlPulsingRamp, VFP.Forms.Common.WidthAdjust.HalfWidth);
             panel.AddFlowBreakDummy();
 

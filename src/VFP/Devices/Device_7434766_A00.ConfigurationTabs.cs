@@ -285,8 +285,8 @@ namespace VFP.Devices
             SyncDelayDualPulsingControl syncDelayDualPulsingControl = new SyncDelayDualPulsingControl(this);
             panel.AddControl(syncDelayDualPulsingControl, Forms.Common.WidthAdjust.HalfWidth);
 
-            PulsingRprileDor pulsingRprileDor = new PulsingRprileDor(this);
-            panel.AddControl(pulsingRprileDor, Forms.Common.WidthAdjust.HalfWidth);
+            PulsingRampControl pulsingRampControl = new PulsingRampControl(this);
+            panel.AddControl(pulsingRampControl, Forms.Common.WidthAdjust.HalfWidth);
 
             // Forces a break in the top-down flow, so the controls added after it start a new
             // column instead of continuing the first.

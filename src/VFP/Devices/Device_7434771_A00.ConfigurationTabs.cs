@@ -294,7 +294,7 @@ namespace VFP.Devices
 				new PulsingParametersSimultaneousSendControl((IPulsingParametersSimultaneousSend)this);
 			lPulsingParams.AddControl(lPulsingParametersSimultaneousSend, WidthAdjust.HalfWidth);
 
-			PulsingRprileDor lPulsingRamp = new PulsingRprileDor((IPulsingRamp)this);
+			PulsingRampControl lPulsingRamp = new PulsingRampControl((IPulsingRamp)this);
 			lPulsingParams.AddControl(lPulsingRamp, WidthAdjust.HalfWidth);
 			// The flow break ends the first top-down column after mode, simultaneous send and
 			// ramp; the dual pulsing sync, slave, output and measurement delay panels start the

@@ -451,7 +451,7 @@ namespace VFP.Devices
             SyncDelaySinglePulsingControl syncDelaySinglePulsingControl = new SyncDelaySinglePulsingControl(this);
             content.AddControl(syncDelaySinglePulsingControl, WidthAdjust.HalfWidth);
 
-            content.AddControl(new PulsingRprileDor(this), WidthAdjust.HalfWidth);
+            content.AddControl(new PulsingRampControl(this), WidthAdjust.HalfWidth);
 
             content.AddFlowBreakDummy();
             SlaveSinglePulsingControl slaveSinglePulsingControl = new SlaveSinglePulsingControl(this);

@@ -282,8 +282,8 @@ namespace VFP.Devices
             Forms.Configuration.Pulsing.SyncDelayDualPulsingControl syncDelayControl = new Forms.Configuration.Pulsing.SyncDelayDualPulsingControl(this);
             pulsingConfigurationSubTabControlLayout.AddControl(syncDelayControl, Forms.Common.WidthAdjust.HalfWidth);
 
-            Forms.Configuration.Pulsing.PulsingRprileDor pulsingRprileDor = new Forms.Configuration.Pulsing.PulsingRprileDor(this);
-            pulsingConfigurationSubTabControlLayout.AddControl(pulsingRprileDor, Forms.Common.WidthAdjust.HalfWidth);
+            Forms.Configuration.Pulsing.PulsingRampControl pulsingRampControl = new Forms.Configuration.Pulsing.PulsingRampControl(this);
+            pulsingConfigurationSubTabControlLayout.AddControl(pulsingRampControl, Forms.Common.WidthAdjust.HalfWidth);
 
             // Controls above this break form the first group and those below form the second. Keep
             // this in mind when moving or adding controls.

@@ -485,7 +485,7 @@ namespace VFP.Devices
 
             SyncDelaySinglePulsingControl syncDelayControl = new SyncDelaySinglePulsingControl(this);
             layout.AddControl(syncDelayControl, WidthAdjust.HalfWidth);
-            layout.AddControl(new PulsingRprileDor(this), WidthAdjust.HalfWidth);
+            layout.AddControl(new PulsingRampControl(this), WidthAdjust.HalfWidth);
 
             // The break starts a new column, so the slave, output and delay boxes are grouped
             // apart from mode, parameters, sync delay and ramp.

@@ -91,7 +91,7 @@ namespace VFP.Devices
                 groupLayout.AddControl(groupControl, Forms.Common.WidthAdjust.HalfWidth);
             }
             {
-                var groupControl = new Forms.Configuration.Pulsing.PulsingRprileDor(this);
+                var groupControl = new Forms.Configuration.Pulsing.PulsingRampControl(this);
                 groupLayout.AddControl(groupControl, Forms.Common.WidthAdjust.HalfWidth);
             }
             // Forces the controls after this point into a new column of the top down flow.

@@ -264,7 +264,7 @@ namespace VFP.Forms.Configuration.Pulsing
                 State1MaxOnTimeNumUpDown.Enabled = false;
                 State0MaxOnTimeNumUpDown.Enabled = false;
                 // This branch raises no ValuesUpdated, unlike the disabled branch of
-                // PulsingRprileDor.
+                // PulsingRampControl.
                 SlaveDutyCycleNumUpDown.Enabled = false;
             }
         }

@@ -7,7 +7,7 @@ namespace VFP.Forms.Configuration.Pulsing
     /// <summary>
     /// A control for setting the pulsing ramp time on pulsing capable NKGs
     /// </summary>
-    public class PulsingRprileDor : UserControl, IConfigurationPageControl
+    public class PulsingRampControl : UserControl, IConfigurationPageControl
     {
         /// <summary>
         /// Set only by the constructor that takes a device; after the parameterless constructor it
@@ -58,16 +58,16 @@ namespace VFP.Forms.Configuration.Pulsing
         /// <summary>
         /// Main constructor, internally calls <see cref="InitializeComponent"/>
         /// </summary>
-        public PulsingRprileDor()
+        public PulsingRampControl()
         {
             InitializeComponent();
         }
 
         /// <summary>
-        /// Initializes a new instance of <see cref="PulsingRprileDor"/> and attaches the NKG or VFG hosting the control.
+        /// Initializes a new instance of <see cref="PulsingRampControl"/> and attaches the NKG or VFG hosting the control.
         /// </summary>
         /// <param name="_device">The NKG VFG hosting the configuration page using this control.</param>
-        public PulsingRprileDor(IPulsingRamp _device)
+        public PulsingRampControl(IPulsingRamp _device)
         {
             InitializeComponent();
             device = _device;
@@ -268,10 +268,10 @@ namespace VFP.Forms.Configuration.Pulsing
             RampTimeLabel.TabIndex = 1;
             RampTimeLabel.Text = "Ramp Time (ms)";
             // 
-            // PulsingRprileDor
+            // PulsingRampControl
             // 
             Controls.Add(PulsingRampGroupBox);
-            Name = "PulsingRprileDor";
+            Name = "PulsingRampControl";
             Size = new System.Drawing.Size(325, 48);
             PulsingRampGroupBox.ResumeLayout(false);
             PulsingRampGroupBox.PerformLayout();
