@@ -65,12 +65,12 @@ namespace VFP.Devices
                 var layout = new ConfigurationDualPulseStateDependentFlowLayoutBase();
                 layout.Flow = FlowDirection.LeftToRight;
 
-                var memoryRprileDor = new FrequencyBasicMemoryAndRampTimeMultiLevelPulsingControl(this);
-                memoryRprileDor.State = 1;
-                var memoryRprileDor1 = new FrequencyBasicMemoryAndRampTimeMultiLevelPulsingControl(this);
-                memoryRprileDor1.State = 0;
-                layout.AddControl(memoryRprileDor, WidthAdjust.HalfWidth);
-                layout.AddControl(memoryRprileDor1, WidthAdjust.HalfWidth);
+                var memoryRampControl = new FrequencyBasicMemoryAndRampTimeMultiLevelPulsingControl(this);
+                memoryRampControl.State = 1;
+                var memoryRampControl1 = new FrequencyBasicMemoryAndRampTimeMultiLevelPulsingControl(this);
+                memoryRampControl1.State = 0;
+                layout.AddControl(memoryRampControl, WidthAdjust.HalfWidth);
+                layout.AddControl(memoryRampControl1, WidthAdjust.HalfWidth);
 
                 if (Features.Tuning)
                 {
@@ -85,9 +85,9 @@ namespace VFP.Devices
            
                 var frequencyLayout = new ConfigurationPageFlowLayout();
             
-                FrequencyBasicMemoryAndRampTimeMultiLevelPulsingControl memoryRprileDor2 = new FrequencyBasicMemoryAndRampTimeMultiLevelPulsingControl(this);
-            memoryRprileDor2.State = 1;
-            frequencyLayout.AddControl(memoryRprileDor2, WidthAdjust.HalfWidth);
+                FrequencyBasicMemoryAndRampTimeMultiLevelPulsingControl memoryRampControl2 = new FrequencyBasicMemoryAndRampTimeMultiLevelPulsingControl(this);
+            memoryRampControl2.State = 1;
+            frequencyLayout.AddControl(memoryRampControl2, WidthAdjust.HalfWidth);
 
             if (Features.Tuning)
             {

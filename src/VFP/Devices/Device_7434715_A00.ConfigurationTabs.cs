@@ -511,15 +511,15 @@ namespace VFP.Devices
                 // in the pulsing status sub-tab does.
                 ConfigurationDualPulseStateDependentFlowLayoutBase layout = new ConfigurationDualPulseStateDependentFlowLayoutBase();
                 layout.Flow = FlowDirection.LeftToRight;
-                FrequencyBasicMemoryAndRampTimeMultiLevelPulsingControl freq1BasicMemRprileDor = new FrequencyBasicMemoryAndRampTimeMultiLevelPulsingControl(this);
+                FrequencyBasicMemoryAndRampTimeMultiLevelPulsingControl freq1BasicMemRampControl = new FrequencyBasicMemoryAndRampTimeMultiLevelPulsingControl(this);
                 // The two panels differ only in State. State 1 is added first, so on the
                 // left-to-right flow it sits left of State 0. The frequency basic page in the else
                 // branch builds only the State 1 panel.
-                freq1BasicMemRprileDor.State = 1;
-                FrequencyBasicMemoryAndRampTimeMultiLevelPulsingControl freq2BasicMemRprileDor = new FrequencyBasicMemoryAndRampTimeMultiLevelPulsingControl(this);
-                freq2BasicMemRprileDor.State = 0;
-                layout.AddControl(freq1BasicMemRprileDor, Forms.Common.WidthAdjust.HalfWidth);
-                layout.AddControl(freq2BasicMemRprileDor, Forms.Common.WidthAdjust.HalfWidth);
+                freq1BasicMemRampControl.State = 1;
+                FrequencyBasicMemoryAndRampTimeMultiLevelPulsingControl freq2BasicMemRampControl = new FrequencyBasicMemoryAndRampTimeMultiLevelPulsingControl(this);
+                freq2BasicMemRampControl.State = 0;
+                layout.AddControl(freq1BasicMemRampControl, Forms.Common.WidthAdjust.HalfWidth);
+                layout.AddControl(freq2BasicMemRampControl, Forms.Common.WidthAdjust.HalfWidth);
                 if (Features.Tuning)
                 {
                     // On this path the tuning panels appear only when Tuning is enabled. The same
@@ -537,8 +537,8 @@ namespace VFP.Devices
                 // FlowDirection is not set here, so this page keeps the layout's default flow. The
                 // setpoint ramping and pulse shaping pages set LeftToRight explicitly.
                 ConfigurationPageFlowLayout layout = new ConfigurationPageFlowLayout();
-                FrequencyBasicMemoryAndRampTimeMultiLevelPulsingControl freq1BasicMemRprileDor = new FrequencyBasicMemoryAndRampTimeMultiLevelPulsingControl(this);
-                layout.AddControl(freq1BasicMemRprileDor, Forms.Common.WidthAdjust.HalfWidth);
+                FrequencyBasicMemoryAndRampTimeMultiLevelPulsingControl freq1BasicMemRampControl = new FrequencyBasicMemoryAndRampTimeMultiLevelPulsingControl(this);
+                layout.AddControl(freq1BasicMemRampControl, Forms.Common.WidthAdjust.HalfWidth);
                 if (Features.Tuning)
                 {
                     // The break starts the tuning panels on a fresh flow line below the single

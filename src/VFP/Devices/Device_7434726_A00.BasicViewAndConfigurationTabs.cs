@@ -409,21 +409,21 @@ namespace VFP.Devices
         {
             ConfigurationPageFlowLayout control = new ConfigurationPageFlowLayout { FlowDirection = FlowDirection.LeftToRight };
 
-            VFP.Forms.Configuration.SetpointRamping.SetPointRampingMultiLevelPulsingControl rprileDor1 =
+            VFP.Forms.Configuration.SetpointRamping.SetPointRampingMultiLevelPulsingControl rampControl1 =
                        new VFP.Forms.Configuration.SetpointRamping.SetPointRampingMultiLevelPulsingControl(this);
 
 
             // State 1 is added first, so its ramping panel is always the leftmost. The state-0
             // panel follows only on dual pulsing devices.
-            rprileDor1.State = 1;
-            control.AddControl(rprileDor1, Forms.Common.WidthAdjust.HalfWidth);
+            rampControl1.State = 1;
+            control.AddControl(rampControl1, Forms.Common.WidthAdjust.HalfWidth);
              #region "WES"
             if (Features.DualPulsing)
             {
-                VFP.Forms.Configuration.SetpointRamping.SetPointRampingMultiLevelPulsingControl rprileDor0 =
+                VFP.Forms.Configuration.SetpointRamping.SetPointRampingMultiLevelPulsingControl rampControl0 =
                        new VFP.Forms.Configuration.SetpointRamping.SetPointRampingMultiLevelPulsingControl(this);
-                rprileDor0.State = 0;
-                control.AddControl(rprileDor0, Forms.Common.WidthAdjust.HalfWidth);
+                rampControl0.State = 0;
+                control.AddControl(rampControl0, Forms.Common.WidthAdjust.HalfWidth);
             }
             #endregion
             // Added after the per-state panels, so on dual pulsing devices it ends up after both

@@ -493,9 +493,9 @@ namespace VFP.Devices
 
         protected virtual System.Windows.Forms.Control GetSetpointRampingTabControl()
         {
-            Forms.Configuration.SetpointRamping.SetPointRampingMultiLevelPulsingControl setpointRprileDor =
+            Forms.Configuration.SetpointRamping.SetPointRampingMultiLevelPulsingControl setpointRampControl =
                 new Forms.Configuration.SetpointRamping.SetPointRampingMultiLevelPulsingControl(this);
-            return setpointRprileDor;
+            return setpointRampControl;
         }
 
         protected override System.Windows.Forms.Control GetSerialPortTabControl()
