@@ -712,7 +712,7 @@ namespace VFP.Devices
             return retVal;
         }
 
-        public virtual int GetTriveTrackReferenceMode(out ushort enabled)
+        public virtual int GetDriveTrackReferenceMode(out ushort enabled)
         {
             enabled = 0;
             var CmdData = new AEBusCmdData(248);

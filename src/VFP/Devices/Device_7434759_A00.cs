@@ -831,7 +831,7 @@ namespace VFP.Devices
 		/// Reads the value written by SetDriveTrackReferenceMode. The codes are listed in
 		/// DriveTrackReferenceModes.
 		/// </summary>
-		public virtual int GetTriveTrackReferenceMode(out ushort enabled)
+		public virtual int GetDriveTrackReferenceMode(out ushort enabled)
 		{
 			enabled = 0;
 			AEBusCmdData cmd = new AEBusCmdData((byte)0xF8);

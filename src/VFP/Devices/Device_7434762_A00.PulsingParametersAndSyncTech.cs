@@ -931,7 +931,7 @@ namespace VFP.Devices
             return retVal;
         }
 
-        public virtual int GetTriveTrackReferenceMode(out ushort enabled)
+        public virtual int GetDriveTrackReferenceMode(out ushort enabled)
         {
             enabled = 0;
             AEBusCmdData cmd = new AEBusCmdData((byte)AECommandSet.GET_PARAMETERS);

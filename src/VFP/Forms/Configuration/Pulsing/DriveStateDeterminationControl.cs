@@ -42,7 +42,7 @@ namespace VFP.Forms.Configuration.Pulsing
         public virtual void Read()
         {
             // On a non-zero return the last device value is kept.
-            if (Device.GetTriveTrackReferenceMode(out ushort mode) == 0)
+            if (Device.GetDriveTrackReferenceMode(out ushort mode) == 0)
             {
                 DriveTrackReferenceMode.DeviceValueConverted = mode;
             }

@@ -13,6 +13,6 @@ namespace VFP.Forms.Configuration.Pulsing
 		/// <summary>
 		/// Reads the value written by SetDriveTrackReferenceMode.
 		/// </summary>
-		int GetTriveTrackReferenceMode(out ushort enabled);
+		int GetDriveTrackReferenceMode(out ushort enabled);
 	}
 }

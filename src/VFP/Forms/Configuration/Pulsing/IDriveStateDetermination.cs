@@ -10,6 +10,6 @@ namespace VFP.Forms.Configuration.Pulsing
         Tuple<ushort, string>[] DriveTrackReferenceModes { get; }
 
         int SetDriveTrackReferenceMode(ushort mode);
-        int GetTriveTrackReferenceMode(out ushort mode);
+        int GetDriveTrackReferenceMode(out ushort mode);
     }
 }
