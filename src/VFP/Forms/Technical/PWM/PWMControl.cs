@@ -27,7 +27,7 @@ namespace VFP.Forms.Technical.PWM
 
         private IContainer components;
 
-        protected VFP.Forms.BaseControls.AEGroupBox BuckThermistorGroupBox;
+        protected VFP.Forms.BaseControls.AEGroupBox PWMGroupBox;
 
         protected VFP.Forms.BaseControls.AETextBox ActualPWMPeriodTextBox;
 
@@ -200,7 +200,7 @@ namespace VFP.Forms.Technical.PWM
 
         private void InitializeComponent()
         {
-            BuckThermistorGroupBox = new VFP.Forms.BaseControls.AEGroupBox();
+            PWMGroupBox = new VFP.Forms.BaseControls.AEGroupBox();
             ReadButton = new VFP.Forms.BaseControls.AEButton();
             ActualPWMPulseWidthTextBox = new VFP.Forms.BaseControls.AETextBox();
             PWMPulseWidthLabel = new VFP.Forms.BaseControls.AELabel();
@@ -211,28 +211,28 @@ namespace VFP.Forms.Technical.PWM
             PWMPeriodNumUpDown = new VFP.Forms.BaseControls.AENumericUpDown();
             PWMPulseWidthNumUpDown = new VFP.Forms.BaseControls.AENumericUpDown();
             PWMEnabledComboBox = new VFP.Forms.BaseControls.AEComboBox();
-            BuckThermistorGroupBox.SuspendLayout();
+            PWMGroupBox.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)PWMPeriodNumUpDown).BeginInit();
             ((System.ComponentModel.ISupportInitialize)PWMPulseWidthNumUpDown).BeginInit();
             base.SuspendLayout();
-            BuckThermistorGroupBox.BorderWidth = 1f;
-            BuckThermistorGroupBox.Controls.Add(PWMEnabledComboBox);
-            BuckThermistorGroupBox.Controls.Add(PWMPulseWidthNumUpDown);
-            BuckThermistorGroupBox.Controls.Add(PWMPeriodNumUpDown);
-            BuckThermistorGroupBox.Controls.Add(ActualLabel);
-            BuckThermistorGroupBox.Controls.Add(SendButton);
-            BuckThermistorGroupBox.Controls.Add(ReadButton);
-            BuckThermistorGroupBox.Controls.Add(ActualPWMPulseWidthTextBox);
-            BuckThermistorGroupBox.Controls.Add(PWMPulseWidthLabel);
-            BuckThermistorGroupBox.Controls.Add(ActualPWMPeriodTextBox);
-            BuckThermistorGroupBox.Controls.Add(PWMPeriodLabel);
-            BuckThermistorGroupBox.Dock = System.Windows.Forms.DockStyle.Fill;
-            BuckThermistorGroupBox.Location = new System.Drawing.Point(0, 0);
-            BuckThermistorGroupBox.Name = "BuckThermistorGroupBox";
-            BuckThermistorGroupBox.Size = new System.Drawing.Size(418, 172);
-            BuckThermistorGroupBox.TabIndex = 0;
-            BuckThermistorGroupBox.TabStop = false;
-            BuckThermistorGroupBox.Text = "PWM";
+            PWMGroupBox.BorderWidth = 1f;
+            PWMGroupBox.Controls.Add(PWMEnabledComboBox);
+            PWMGroupBox.Controls.Add(PWMPulseWidthNumUpDown);
+            PWMGroupBox.Controls.Add(PWMPeriodNumUpDown);
+            PWMGroupBox.Controls.Add(ActualLabel);
+            PWMGroupBox.Controls.Add(SendButton);
+            PWMGroupBox.Controls.Add(ReadButton);
+            PWMGroupBox.Controls.Add(ActualPWMPulseWidthTextBox);
+            PWMGroupBox.Controls.Add(PWMPulseWidthLabel);
+            PWMGroupBox.Controls.Add(ActualPWMPeriodTextBox);
+            PWMGroupBox.Controls.Add(PWMPeriodLabel);
+            PWMGroupBox.Dock = System.Windows.Forms.DockStyle.Fill;
+            PWMGroupBox.Location = new System.Drawing.Point(0, 0);
+            PWMGroupBox.Name = "PWMGroupBox";
+            PWMGroupBox.Size = new System.Drawing.Size(418, 172);
+            PWMGroupBox.TabIndex = 0;
+            PWMGroupBox.TabStop = false;
+            PWMGroupBox.Text = "PWM";
             ReadButton.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right;
             ReadButton.Location = new System.Drawing.Point(337, 143);
             ReadButton.Name = "ReadButton";
@@ -319,11 +319,11 @@ namespace VFP.Forms.Technical.PWM
             PWMEnabledComboBox.Size = new System.Drawing.Size(112, 21);
             PWMEnabledComboBox.TabIndex = 9;
             PWMEnabledComboBox.SelectedIndexChanged += new System.EventHandler(PWMEnabledComboBox_SelectedIndexChanged);
-            base.Controls.Add(BuckThermistorGroupBox);
+            base.Controls.Add(PWMGroupBox);
             base.Name = "PWMControl";
             base.Size = new System.Drawing.Size(418, 172);
-            BuckThermistorGroupBox.ResumeLayout(false);
-            BuckThermistorGroupBox.PerformLayout();
+            PWMGroupBox.ResumeLayout(false);
+            PWMGroupBox.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)PWMPeriodNumUpDown).EndInit();
             ((System.ComponentModel.ISupportInitialize)PWMPulseWidthNumUpDown).EndInit();
             base.ResumeLayout(false);

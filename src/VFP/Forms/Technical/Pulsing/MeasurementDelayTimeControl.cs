@@ -20,7 +20,7 @@ namespace VFP.Forms.Technical.Pulsing
 
         protected VFP.Forms.BaseControls.AEButton ReadButton;
 
-        protected VFP.Forms.BaseControls.AEGroupBox BuckThermistorGroupBox;
+        protected VFP.Forms.BaseControls.AEGroupBox MeasurementDelayTimeGroupBox;
 
         public MeasurementDelayTimeControl()
         {
@@ -63,8 +63,8 @@ namespace VFP.Forms.Technical.Pulsing
             State1OnDelayTimeLabel = new VFP.Forms.BaseControls.AELabel();
             State1OnDelayTimeTextBox = new VFP.Forms.BaseControls.AETextBox();
             ReadButton = new VFP.Forms.BaseControls.AEButton();
-            BuckThermistorGroupBox = new VFP.Forms.BaseControls.AEGroupBox();
-            BuckThermistorGroupBox.SuspendLayout();
+            MeasurementDelayTimeGroupBox = new VFP.Forms.BaseControls.AEGroupBox();
+            MeasurementDelayTimeGroupBox.SuspendLayout();
             base.SuspendLayout();
             State1OnDelayTimeLabel.AutoSize = true;
             State1OnDelayTimeLabel.Location = new System.Drawing.Point(10, 41);
@@ -88,22 +88,22 @@ namespace VFP.Forms.Technical.Pulsing
             ReadButton.Text = "Read";
             ReadButton.UseVisualStyleBackColor = false;
             ReadButton.Click += new System.EventHandler(ReadButton_Click);
-            BuckThermistorGroupBox.Controls.Add(ReadButton);
-            BuckThermistorGroupBox.Controls.Add(State1OnDelayTimeTextBox);
-            BuckThermistorGroupBox.Controls.Add(State1OnDelayTimeLabel);
-            BuckThermistorGroupBox.Dock = System.Windows.Forms.DockStyle.Fill;
-            BuckThermistorGroupBox.Location = new System.Drawing.Point(0, 0);
-            BuckThermistorGroupBox.Name = "BuckThermistorGroupBox";
-            BuckThermistorGroupBox.Size = new System.Drawing.Size(337, 107);
-            BuckThermistorGroupBox.TabIndex = 0;
-            BuckThermistorGroupBox.TabStop = false;
-            BuckThermistorGroupBox.Text = "Measurement Delay Time";
+            MeasurementDelayTimeGroupBox.Controls.Add(ReadButton);
+            MeasurementDelayTimeGroupBox.Controls.Add(State1OnDelayTimeTextBox);
+            MeasurementDelayTimeGroupBox.Controls.Add(State1OnDelayTimeLabel);
+            MeasurementDelayTimeGroupBox.Dock = System.Windows.Forms.DockStyle.Fill;
+            MeasurementDelayTimeGroupBox.Location = new System.Drawing.Point(0, 0);
+            MeasurementDelayTimeGroupBox.Name = "MeasurementDelayTimeGroupBox";
+            MeasurementDelayTimeGroupBox.Size = new System.Drawing.Size(337, 107);
+            MeasurementDelayTimeGroupBox.TabIndex = 0;
+            MeasurementDelayTimeGroupBox.TabStop = false;
+            MeasurementDelayTimeGroupBox.Text = "Measurement Delay Time";
             base.AutoScaleDimensions = new System.Drawing.SizeF(6f, 13f);
-            base.Controls.Add(BuckThermistorGroupBox);
+            base.Controls.Add(MeasurementDelayTimeGroupBox);
             base.Name = "MeasurementDelayTimeControl";
             base.Size = new System.Drawing.Size(337, 107);
-            BuckThermistorGroupBox.ResumeLayout(false);
-            BuckThermistorGroupBox.PerformLayout();
+            MeasurementDelayTimeGroupBox.ResumeLayout(false);
+            MeasurementDelayTimeGroupBox.PerformLayout();
             base.ResumeLayout(false);
         }
     }

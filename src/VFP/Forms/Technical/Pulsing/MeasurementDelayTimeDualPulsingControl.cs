@@ -10,7 +10,7 @@ namespace VFP.Forms.Technical.Pulsing
 
 		private IContainer components;
 
-		protected BaseControls.AEGroupBox BuckThermistorGroupBox;
+		protected BaseControls.AEGroupBox MeasurementDelayTimeGroupBox;
 
 		protected BaseControls.AETextBox State1OnDelayTimeTextBox;
 
@@ -68,26 +68,26 @@ namespace VFP.Forms.Technical.Pulsing
 
 		private void InitializeComponent()
 		{
-			BuckThermistorGroupBox = new VFP.Forms.BaseControls.AEGroupBox();
+			MeasurementDelayTimeGroupBox = new VFP.Forms.BaseControls.AEGroupBox();
 			ReadButton = new VFP.Forms.BaseControls.AEButton();
 			State0OnDelayTimeTextBox = new VFP.Forms.BaseControls.AETextBox();
 			State0OnDelayTimeLabel = new VFP.Forms.BaseControls.AELabel();
 			State1OnDelayTimeTextBox = new VFP.Forms.BaseControls.AETextBox();
 			State1OnDelayTimeLabel = new VFP.Forms.BaseControls.AELabel();
-			BuckThermistorGroupBox.SuspendLayout();
+			MeasurementDelayTimeGroupBox.SuspendLayout();
 			SuspendLayout();
-			BuckThermistorGroupBox.Controls.Add(ReadButton);
-			BuckThermistorGroupBox.Controls.Add(State0OnDelayTimeTextBox);
-			BuckThermistorGroupBox.Controls.Add(State0OnDelayTimeLabel);
-			BuckThermistorGroupBox.Controls.Add(State1OnDelayTimeTextBox);
-			BuckThermistorGroupBox.Controls.Add(State1OnDelayTimeLabel);
-			BuckThermistorGroupBox.Dock = DockStyle.Fill;
-			BuckThermistorGroupBox.Location = new System.Drawing.Point(0, 0);
-			BuckThermistorGroupBox.Name = "BuckThermistorGroupBox";
-			BuckThermistorGroupBox.Size = new System.Drawing.Size(337, 107);
-			BuckThermistorGroupBox.TabIndex = 0;
-			BuckThermistorGroupBox.TabStop = false;
-			BuckThermistorGroupBox.Text = "Measurement Delay Time";
+			MeasurementDelayTimeGroupBox.Controls.Add(ReadButton);
+			MeasurementDelayTimeGroupBox.Controls.Add(State0OnDelayTimeTextBox);
+			MeasurementDelayTimeGroupBox.Controls.Add(State0OnDelayTimeLabel);
+			MeasurementDelayTimeGroupBox.Controls.Add(State1OnDelayTimeTextBox);
+			MeasurementDelayTimeGroupBox.Controls.Add(State1OnDelayTimeLabel);
+			MeasurementDelayTimeGroupBox.Dock = DockStyle.Fill;
+			MeasurementDelayTimeGroupBox.Location = new System.Drawing.Point(0, 0);
+			MeasurementDelayTimeGroupBox.Name = "MeasurementDelayTimeGroupBox";
+			MeasurementDelayTimeGroupBox.Size = new System.Drawing.Size(337, 107);
+			MeasurementDelayTimeGroupBox.TabIndex = 0;
+			MeasurementDelayTimeGroupBox.TabStop = false;
+			MeasurementDelayTimeGroupBox.Text = "Measurement Delay Time";
 			ReadButton.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
 			ReadButton.Location = new System.Drawing.Point(256, 78);
 			ReadButton.MonitorModeDependent = false;
@@ -124,11 +124,11 @@ namespace VFP.Forms.Technical.Pulsing
 			State1OnDelayTimeLabel.TabIndex = 0;
 			State1OnDelayTimeLabel.Text = "Actual State 1 On Delay Time (μs)";
 			base.AutoScaleDimensions = new System.Drawing.SizeF(6f, 13f);
-			base.Controls.Add(BuckThermistorGroupBox);
+			base.Controls.Add(MeasurementDelayTimeGroupBox);
 			base.Name = "MeasurementDelayTimeDualPulsingControl";
 			base.Size = new System.Drawing.Size(337, 107);
-			BuckThermistorGroupBox.ResumeLayout(false);
-			BuckThermistorGroupBox.PerformLayout();
+			MeasurementDelayTimeGroupBox.ResumeLayout(false);
+			MeasurementDelayTimeGroupBox.PerformLayout();
 			ResumeLayout(false);
 		}
 	}
