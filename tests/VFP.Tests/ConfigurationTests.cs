@@ -246,6 +246,34 @@ namespace VFP.Tests
             }
         }
 
+        [Theory]
+        [InlineData("7432038", "A00")]
+        [InlineData("7432048", "A00")]
+        [InlineData("7434648", "A00")]
+        [InlineData("7434649", "G00")]
+        [InlineData("7434652", "B00")]
+        [InlineData("7434660", "A00")]
+        [InlineData("7434676", "A00")]
+        [InlineData("7434753", "A00")]
+        [InlineData("7436007", "A00")]
+        [InlineData("7436025", "A00")]
+        public void GammaThresholdsHighAndLowAreEachSentAndReadBack(string firmware, string revision)
+        {
+            AEDevice gammaDevice = GeneratorClassesTests.Create(firmware, revision);
+            using (GammaThresholdControl page = new GammaThresholdControl((IGammaThreshold)gammaDevice))
+            {
+                page.Read();
+                Find<NumericUpDown>(page, "HighTuningNumUpDown").Value = 900;
+                Find<NumericUpDown>(page, "LowTuningNumUpDown").Value = 300;
+                page.Send();
+                page.Read();
+
+                Assert.Equal(900, Find<NumericUpDown>(page, "HighTuningNumUpDown").Value);
+                Assert.Equal(300, Find<NumericUpDown>(page, "LowTuningNumUpDown").Value);
+            }
+            gammaDevice.Comm.Close();
+        }
+
         [Fact]
         public void ChamberTestModeIsSentAndEveryPointIsReadByIndex()
         {

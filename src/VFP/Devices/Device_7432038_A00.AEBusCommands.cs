@@ -595,7 +595,7 @@ namespace VFP.Devices
         public virtual int SetGammaThresholdLow(ushort threshold)
         {
             AEBusCmdData cmd = new AEBusCmdData(0x76);
-            cmd.SubCommand = 6;
+            cmd.SubCommand = 7;
             cmd.WriteUShort(threshold);
             return Comm.Execute(cmd, true);
         }

@@ -802,7 +802,7 @@ namespace VFP.Devices
         {
             AECommLibrary.AEBusCmdData cmd = new AECommLibrary.AEBusCmdData(118);
 
-            cmd.SubCommand = 6;
+            cmd.SubCommand = 7;
 
             cmd.WriteUShort(threshold);
 

@@ -776,7 +776,7 @@ namespace VFP.Devices
         public virtual int SetGammaThresholdLow(UInt16 threshold)
         {
             AEBusCmdData cmd = new AEBusCmdData(0x76);
-            cmd.SubCommand = 0x06;
+            cmd.SubCommand = 0x07;
             cmd.WriteUShort(threshold);
             return Comm.Execute(cmd, true);
         }

@@ -981,8 +981,6 @@ namespace VFP.Devices
         #endregion 
 
         #region IGammaThreshold
-        // The high and low thresholds both send subcommand 6 with the same payload, so the device
-        // cannot tell these two calls apart.
         public virtual int SetGammaThresholdHigh(ushort threshold)
         {
             AECommLibrary.AEBusCmdData aBus_in = new AECommLibrary.AEBusCmdData((byte)AECommLibrary.Command.BUS_WRFTS);
@@ -994,7 +992,7 @@ namespace VFP.Devices
         public virtual int SetGammaThresholdLow(ushort threshold)
         {
             AECommLibrary.AEBusCmdData aBus_in = new AECommLibrary.AEBusCmdData((byte)AECommLibrary.Command.BUS_WRFTS);
-            aBus_in.SubCommand = 6;
+            aBus_in.SubCommand = 7;
             aBus_in.WriteUShort(threshold);          
             return Comm.Execute(aBus_in, true);
         }

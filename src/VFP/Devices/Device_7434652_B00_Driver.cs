@@ -863,8 +863,6 @@ namespace VFP.Devices
             return (Comm.Execute(cmd, true));
         }
 
-        // This uses subcommand 6, the same value as SetGammaThresholdLow, so both methods send an
-        // identical frame.
         public virtual int SetGammaThresholdHigh(UInt16 threshold)
         {
             AEBusCmdData cmd = new AEBusCmdData(0x76);
@@ -872,12 +870,10 @@ namespace VFP.Devices
             cmd.WriteUShort(threshold);
             return (Comm.Execute(cmd, true));
         }
-        // Same subcommand 6 as SetGammaThresholdHigh; the two calls are indistinguishable on the
-        // wire.
         public virtual int SetGammaThresholdLow(UInt16 threshold)
         {
             AEBusCmdData cmd = new AEBusCmdData(0x76); //RF CommandID
-            cmd.SubCommand = 6; //Set Gamma Threshold Low
+            cmd.SubCommand = 7; //Set Gamma Threshold Low
             cmd.WriteUShort(threshold);
             return (Comm.Execute(cmd, true));
         }

@@ -339,8 +339,6 @@ namespace VFP.Devices
         public virtual int SetGammaThresholdHigh(ushort threshold)
         {
             AEBusCmdData cmdData = new AEBusCmdData((byte)118);
-            // SetGammaThresholdHigh and SetGammaThresholdLow both send subcommand 6 with a single
-            // 16-bit value, so on the wire the two calls cannot be told apart.
             cmdData.SubCommand = 6; 
             cmdData.WriteUShort(threshold);
             return this.Comm.Execute(cmdData, true);
@@ -354,7 +352,7 @@ namespace VFP.Devices
         public virtual int SetGammaThresholdLow(ushort threshold)
         {
             AEBusCmdData cmdData = new AEBusCmdData((byte)118);
-            cmdData.SubCommand = 6; 
+            cmdData.SubCommand = 7; 
             cmdData.WriteUShort(threshold);
             return this.Comm.Execute(cmdData, true);
         }

@@ -381,9 +381,7 @@ namespace VFP.Devices
         public virtual int SetGammaThresholdLow(ushort threshold)
         {
             AEBusCmdData commandObject = new AEBusCmdData((byte)0x76);
-            // This sends the same subcommand, 0x06, as SetGammaThresholdHigh, with an identical
-            // payload.
-            commandObject.SubCommand = 0x06;
+            commandObject.SubCommand = 0x07;
             commandObject.WriteUShort(threshold);
 
             return Comm.Execute(commandObject, true);

@@ -324,7 +324,7 @@ return Comm.Execute(busCommand, true);
 public virtual int SetGammaThresholdLow(ushort threshold)
 {
 AECommLibrary.AEBusCmdData busCommand = new AECommLibrary.AEBusCmdData((byte)0x76);
-busCommand.SubCommand = 0x6;
+busCommand.SubCommand = 0x7;
 busCommand.WriteUShort(threshold);
 return Comm.Execute(busCommand, true);
 }

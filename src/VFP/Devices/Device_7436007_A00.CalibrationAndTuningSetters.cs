@@ -589,7 +589,7 @@ namespace VFP.Devices
     {
       // Create the transmission command and send it to the generator.
       AEBusCmdData cmd = new AEBusCmdData(0x76);
-      cmd.SubCommand = 0x06;
+      cmd.SubCommand = 0x07;
       cmd.WriteUShort(threshold);
       return Comm.Execute(cmd, true);
     }

@@ -482,7 +482,7 @@ namespace VFP.Devices
 		{
 			AEBusCmdData aEBusCmdData = new AEBusCmdData(118)
 			{
-				SubCommand = 6
+				SubCommand = 7
 			};
 			aEBusCmdData.WriteUShort(threshold);
 			return Comm.Execute(aEBusCmdData, true);
