@@ -313,11 +313,15 @@ namespace VFP.Tests
         public void MonitorMLPOffersEachPulseStateTheUnitReportedBeforeItOpened()
         {
             AEDevice mlp = GeneratorClassesTests.Create("7436018", "A00");
-            // The snapshots of states 0 and 1 report a count of 2, read before the window is built.
-            Put(mlp.Comm, 219, new byte[] { 0, 0, 0, 0, 0, 0 }, new byte[] { 0, 0, 2, 0 });
+            // The snapshots of states 0 and 1 report a count of 2, read before the window is built,
+            // and state 0 a real impedance of 50.12 ohms, in hundredths at offset 20.
+            Put(mlp.Comm, 219, new byte[] { 0, 0, 0, 0, 0, 0 }, new byte[] { 0, 0, 2, 0 }.Concat(new byte[16]).Concat(BitConverter.GetBytes(5012)).ToArray());
             Put(mlp.Comm, 219, new byte[] { 0, 0, 1, 0, 0, 0 }, new byte[] { 0, 0, 2, 0 });
             mlp.Update();
             Assert.Equal(2, ((IMonitorMLP)mlp).PulseStateCount);
+            float realImpedance = 0;
+            Assert.Equal(0, ((IMonitorMLP)mlp).MonitorVariables.Single(v => v.Name == "Real Imp").GetValue(ref realImpedance));
+            Assert.Equal(50.12f, realImpedance);
 
             using (MonitorMLPForm form = new MonitorMLPForm((IMonitorMLP)mlp))
             {

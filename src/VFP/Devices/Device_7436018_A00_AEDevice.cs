@@ -371,9 +371,8 @@ namespace VFP.Devices
 
             if (GetStateSnapshotValue(state, SnapshotVars.RealImpedance, out OP))
             {
-                // Impedance is left raw in hundredths of an ohm. The 0.01 scale factor in
-                // SetupMonitorVariables converts it to ohms.
-                value = BitConverter.ToInt32(OP, 0);
+                // Impedance is sent in hundredths of an ohm.
+                value = BitConverter.ToInt32(OP, 0) / 100f;
 
                 return 0;
             }
@@ -387,9 +386,8 @@ namespace VFP.Devices
 
             if (GetStateSnapshotValue(state, SnapshotVars.ReactiveImpedance, out OP))
             {
-                value = BitConverter.ToInt32(OP, 0);
+                value = BitConverter.ToInt32(OP, 0) / 100f;
 
-                // Dont divide by 100 here, will be handled by scale factor
                 return 0;
             }
 

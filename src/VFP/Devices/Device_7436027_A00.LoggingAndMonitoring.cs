@@ -436,9 +436,8 @@ namespace VFP.Devices
             byte[] data = new byte[0];
             if (GetStateSnapshotValue(state, SnapshotVars.Frequency, out data))
             {
-                // Frequency and impedance are passed through unscaled. The impedance variables
-                // declare a 0.01 multiplier in their monitor setup, and the scaling is applied
-                // there.
+                // Frequency is passed through unscaled. Impedance is read in hundredths of an
+                // ohm, so its getters below divide by 100.
                 value = System.BitConverter.ToUInt16(data, 0);
                 return 0;
             }
@@ -453,7 +452,7 @@ namespace VFP.Devices
             byte[] data = new byte[0];
             if (GetStateSnapshotValue(state, SnapshotVars.RealImpedance, out data))
             {
-                value = System.BitConverter.ToInt32(data, 0);
+                value = System.BitConverter.ToInt32(data, 0) / 100f;
                 return 0;
             }
             else
@@ -467,7 +466,7 @@ namespace VFP.Devices
             byte[] data = new byte[0];
             if (GetStateSnapshotValue(state, SnapshotVars.ReactiveImpedance, out data))
             {
-                value = System.BitConverter.ToInt32(data, 0);
+                value = System.BitConverter.ToInt32(data, 0) / 100f;
                 return 0;
             }
             else

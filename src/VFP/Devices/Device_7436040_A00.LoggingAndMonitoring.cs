@@ -416,9 +416,8 @@ namespace VFP.Devices
             }
             return -1;
         }
-        // Frequency, real impedance and reactive impedance are passed through raw, with no HALO
-        // scaling. The impedance channels apply their 0.01 scale through the variable definition
-        // instead.
+        // Frequency, real impedance and reactive impedance get no HALO scaling. Impedance is read
+        // in hundredths of an ohm and divided by 100.
         public virtual int MonitorGetFrequency(int state, ref float value)
         {
             byte[] returnVar = new byte[0];
@@ -434,7 +433,7 @@ namespace VFP.Devices
             byte[] returnVar = new byte[0];
             if (GetStateSnapshotValue(state, SnapshotVars.RealImpedance, out returnVar))
             {
-                value = BitConverter.ToInt32(returnVar, 0);
+                value = BitConverter.ToInt32(returnVar, 0) / 100f;
                 return 0;
             }
             return -1;
@@ -444,7 +443,7 @@ namespace VFP.Devices
             byte[] returnVar = new byte[0];
             if (GetStateSnapshotValue(state, SnapshotVars.ReactiveImpedance, out returnVar))
             {
-                value = BitConverter.ToInt32(returnVar, 0);
+                value = BitConverter.ToInt32(returnVar, 0) / 100f;
                 return 0;
             }
             return -1;
