@@ -274,6 +274,39 @@ namespace VFP.Tests
             gammaDevice.Comm.Close();
         }
 
+        [Theory]
+        [InlineData("7432011")]
+        [InlineData("7432048")]
+        public void ArcReflectionCoefficientIsReadFromTheUnit(string firmware)
+        {
+            AEDevice arcDevice = GeneratorClassesTests.Create(firmware, "B00");
+            // The unit's window, 25, as command 0xC7 sub-command 0x0B reports it.
+            ((SimulationComm)arcDevice.Comm).Answer(0xC7, new byte[] { 0x0B, 25, 0 });
+            using (UserControl page = firmware == "7432011"
+                ? new ArcConfigurationMinusGammaControl((IArcConfigurationMinusGamma)arcDevice)
+                : (UserControl)new ArcConfigurationMinusGammaMinimalControl((IArcConfigurationMinusGammaMinimal)arcDevice))
+            {
+                ((IConfigurationPageControl)page).Read();
+                Assert.Equal(25, Find<NumericUpDown>(page, "ReflectionCoefficientNumUpDown").Value);
+            }
+            arcDevice.Comm.Close();
+        }
+
+        [Fact]
+        public void MultiLevelPulsingPageOpensOnAUnitAlreadyInMultiLevelMode()
+        {
+            AEDevice mlp = GeneratorClassesTests.Create("7434721", "A00", "0000000000000030000000000000000");
+            // The unit reports multi-level mode, 4 (0xAC parameter 8), and the device has read it.
+            ((SimulationComm)mlp.Comm).Answer(0xAC, new byte[] { 8, 0, 4, 0 });
+            ((IPulsingParametersMultiLevelConsolidated)mlp).GetPulseArcManagementMode(out ushort mode);
+            using (PulsingParametersMultiLevelConsolidatedControl page = new PulsingParametersMultiLevelConsolidatedControl((IPulsingParametersMultiLevelConsolidated)mlp))
+            {
+                Assert.Equal(1, Find<ComboBox>(page, "PulsingModeComboBox").SelectedIndex);
+                Assert.True(Find<ComboBox>(page, "MemoryModeComboBox").Enabled);
+            }
+            mlp.Comm.Close();
+        }
+
         [Fact]
         public void ChamberTestModeIsSentAndEveryPointIsReadByIndex()
         {

@@ -165,6 +165,29 @@ namespace VFP.Tests
         }
 
         [Fact]
+        public void ToolWindowsHiddenWithTheFrontPanelShowAgainWithIt()
+        {
+            DeviceFormsManager manager = new DeviceFormsManager("unit");
+            try
+            {
+                manager.InitializeForms(device);
+                MainVFPForm panel = Application.OpenForms.OfType<MainVFPForm>().Single();
+                var toolForms = (Dictionary<string, ElvoZo>)typeof(DeviceFormsManager).GetProperty("toolForms", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(manager);
+                ElvoZo tool = toolForms.Values.First();
+                tool.Show();
+
+                panel.Hide();
+                Assert.False(tool.Visible);
+                panel.Show();
+                Assert.True(tool.Visible);
+            }
+            finally
+            {
+                manager.CloseAll();
+            }
+        }
+
+        [Fact]
         public void TimedUpdateReadsTheUnitUntilItIsTurnedOff()
         {
             DeviceFormsManager manager = new DeviceFormsManager("unit");

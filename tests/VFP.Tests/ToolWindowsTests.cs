@@ -248,6 +248,49 @@ namespace VFP.Tests
         }
 
         [Fact]
+        public void StatisticsPulseMaskPercentAboveATenthOfTheRangeIsSent()
+        {
+            AEDevice percentDevice = GeneratorClassesTests.Create("7434660", "F00");
+            List<byte[]> writes = new List<byte[]>();
+            percentDevice.Comm.CommandExecuted += (s, e) => { if (e.CommandData.Command == 118) lock (writes) writes.Add(e.CommandData.SendData); };
+            using (StatisticsSamplePulseMaskAcquisitionPercentModeControl parameters = new StatisticsSamplePulseMaskAcquisitionPercentModeControl((IStatisticsSamplePulseMaskAcquisitionPercentMode)percentDevice))
+            {
+                Get<ComboBox>(parameters, "PulseMaskModeComboBox").SelectedIndex = 1;
+                Get<NumericUpDown>(parameters, "RequestedPulseMaskNumUpDown").Value = 7000;
+                Get<Button>(parameters, "SendButton").PerformClick();
+
+                lock (writes)
+                    Assert.Equal(BitConverter.GetBytes((ushort)7000), writes.Last().Skip(writes.Last().Length - 2));
+            }
+            percentDevice.Comm.Close();
+        }
+
+        [Fact]
+        public void SmithChartShowsAPointAtItsEdgeAndKeepsTheTrajectoryPastAPointOffIt()
+        {
+            float real = 50, imaginary = 0;
+            SmithChartPlot plot = new SmithChartPlot("Load", System.Drawing.Color.Red, (ref float r, ref float x) => { r = real; x = imaginary; return 0; });
+            using (VFP.Forms.SmithChart.Controls.SmithChartControl chart = new VFP.Forms.SmithChart.Controls.SmithChartControl())
+            {
+                chart.AddPlot(plot);
+                plot.DrawMode = SmithChartPlotDrawMode.Trajectory;
+                chart.UpdateChart();
+                // Gamma 0.5j, 250 px above the centre (550,550), then -1.22, left of the chart.
+                real = 30; imaginary = 40;
+                chart.UpdateChart();
+                real = -5; imaginary = 0;
+                chart.UpdateChart();
+                System.Drawing.Bitmap image = (System.Drawing.Bitmap)chart.BackgroundImage;
+                Assert.Equal(System.Drawing.Color.Red.ToArgb(), image.GetPixel(550, 420).ToArgb());
+
+                // Gamma 0.95: the marker's left edge is at x = 1015.
+                real = 1950;
+                chart.UpdateChart();
+                Assert.Equal(System.Drawing.Color.Red.ToArgb(), image.GetPixel(1015, 545).ToArgb());
+            }
+        }
+
+        [Fact]
         public void FastDAQRefusesAZeroSampleIntervalAndDrawsEverySampleRead()
         {
             using (FastDAQForm form = ToolFormOf7434665<FastDAQForm>())

@@ -502,9 +502,8 @@ namespace VFP.Forms
                 {
                     form.Show();
                 }
+                restoreForms.Clear();
             }
-
-            restoreForms.Clear();
         }
         private void MainVFPForm_Resize(object sender, EventArgs e)
         {

@@ -118,8 +118,8 @@ namespace VFP.Forms.Statistics
             }
 
             // pulse mask time
-            UInt16 tempCurrentReqMaskTime = (UInt16)(RequestedPulseMaskNumUpDown.Value * 10);
-            // The comparison always uses the control value times 10, even in percent mode.
+            // Tenths in time mode, the whole percent in percent mode, as Read caches it.
+            UInt16 tempCurrentReqMaskTime = (UInt16)(RequestedPulseMaskNumUpDown.Value * (PulseMaskModeComboBox.SelectedIndex == 0 ? 10 : 1));
             if (currentReqMaskTime != tempCurrentReqMaskTime)
             {
                 // Time mode sends tenths of a microsecond. Percent mode sends the whole-number

@@ -272,8 +272,7 @@ namespace VFP.Forms.Configuration.ArcManagement
 
         /// <summary>
         /// Each getter that does not return OK leaves its field's previous device value in place,
-        /// so one failed read does not clear the others. ReflectionCoefficient is never read here
-        /// and keeps whatever value it already holds.
+        /// so one failed read does not clear the others.
         /// </summary>
         public virtual void Read()
         {
@@ -289,6 +288,8 @@ namespace VFP.Forms.Configuration.ArcManagement
                 SetpointDelayTime.DeviceValueConverted = setpointDelay;
             if (Device.GetArcReflectedPowerDetectionMode(out ushort detectMode) == (int)VFPStatus.SUCCESS)
                 ReflectedPowerDetectMode.DeviceValueConverted = detectMode;
+            if (Device.GetArcReflectionCoefficientWindow(out ushort reflectionCoefficient) == (int)VFPStatus.SUCCESS)
+                ReflectionCoefficient.DeviceValueConverted = reflectionCoefficient;
             if (Device.GetArcExternalInputMode(out ushort inputMode) == (int)VFPStatus.SUCCESS)
                 ExternalArcInputMode.DeviceValueConverted = inputMode;
             if (Device.GetArcRFPowerLatchState(out ushort latchState) == (int)VFPStatus.SUCCESS)

@@ -354,6 +354,10 @@ namespace VFP.Forms.Configuration.ArcManagement
 			{
 				ReflectedPowerDetectMode.DeviceValueConverted = detectMode;
 			}
+			if (Device.GetArcReflectionCoefficientWindow(out var reflectionCoefficient) == 0)
+			{
+				ReflectionCoefficient.DeviceValueConverted = reflectionCoefficient;
+			}
 			if (Device.GetArcExternalInputMode(out var inputMode) == 0)
 			{
 				ExternalArcInputMode.DeviceValueConverted = inputMode;

@@ -57,31 +57,28 @@ namespace VFP.Forms.Configuration.Pulsing
             Device = _device;
             Device.PulseArcModeChanged += Device_PulseArcModeChanged;
 
-            // This becomes index 2 when present. The PulseMode conversion below accepts only
-            // indices 0 and 1.
+            // This becomes index 2 when present.
             if (Device.Features.DualPulsing)
                 PulsingModeComboBox.Items.Add(@"Dual Pulsing");
-
-            // This runs once so the dependent combo boxes start with the right enabled state. If
-            // the mode is already 4, it also reads the device, and that happens before the
-            // callbacks below are assigned.
-            Device_PulseArcModeChanged(this, EventArgs.Empty);
 
             PulseMode.DeviceValueUpdatedAction = (value) => PulsingModeComboBox.SelectedIndex = value;
             PulseMode.UserValueChangedAction = (value) => OnValuesUpdated();
             PulseMode.DifferenceCheckedAction = (different) => PulsingModeComboBox.Font = different ? new System.Drawing.Font(PulsingModeComboBox.Font, System.Drawing.FontStyle.Bold) : new System.Drawing.Font(PulsingModeComboBox.Font, System.Drawing.FontStyle.Regular);
-            // Index 0 maps to device value 0 and index 1 maps to 4. Any other index throws.
+            // Index 0 maps to device value 0, index 1 to 4 and index 2 (Dual Pulsing) to 3. Any
+            // other index throws.
             PulseMode.Conversion = (value) => 
             {
                 switch (value)
                 {
                     case 0: return (ushort)0;
                     case 1: return (ushort)4;
+                    case 2: return (ushort)3;
                     default: throw new Exception();
                 }
             };
-            // Device value 4 shows as index 1, and every other device value shows as index 0.
-            PulseMode.ReverseConversion = (value) => value == 4 ? 1 : 0;
+            // Device value 4 shows as index 1, 3 as index 2, and every other device value as
+            // index 0.
+            PulseMode.ReverseConversion = (value) => value == 4 ? 1 : value == 3 ? 2 : 0;
 
             MemoryMode.DeviceValueUpdatedAction = (value) => MemoryModeComboBox.SelectedIndex = value;
             MemoryMode.UserValueChangedAction = (value) => OnValuesUpdated();
@@ -102,6 +99,10 @@ namespace VFP.Forms.Configuration.Pulsing
             PulseSyncOutput.DifferenceCheckedAction = (different) => PulseSyncOutputComboBox.Font = different ? new System.Drawing.Font(PulseSyncOutputComboBox.Font, System.Drawing.FontStyle.Bold) : new System.Drawing.Font(PulseSyncOutputComboBox.Font, System.Drawing.FontStyle.Regular);
             PulseSyncOutput.Conversion = (value) => Convert.ToUInt16(value);
             PulseSyncOutput.ReverseConversion = (value) => value;
+
+            // This runs once so the dependent combo boxes start with the right enabled state. If
+            // the mode is already 4, it also reads the device.
+            Device_PulseArcModeChanged(this, EventArgs.Empty);
         }
 
         /// <summary>

@@ -717,7 +717,7 @@ namespace VFP.Forms.Configuration.DualPulsing
         int GetScopeMemoryMode(byte state, out byte writable, out byte mode);
 
         // ignition
-        int SetScopeIgnitionParameters(IGNITION_PARAMETERS param, TUNING_PARAMETERS param1, PARAMETER param2);
+        int SetScopeIgnitionParameters(byte state, IGNITION_PARAMETERS param, TUNING_PARAMETERS param1, PARAMETER param2);
         int GetScopeIgnitionParameters(byte state, out IGNITION_PARAMETERS param, out TUNING_PARAMETERS param1, out PARAMETER param2);
 
         // gamma

@@ -117,15 +117,16 @@ namespace VFP.Forms.SmithChart.Controls
 
                 gCombined.DrawImage(this.smithChartBase, this.imageBorder, this.imageBorder);
 
-                Brush textBrush = new SolidBrush(Color.DarkGray);
+                using Brush textBrush = new SolidBrush(Color.DarkGray);
+                using Font textFont = new Font(FontFamily.GenericSansSerif, 40, FontStyle.Regular, GraphicsUnit.Pixel);
                 //X=0 line
-                gCombined.DrawString($"{Center.Imaginary}j", new Font(FontFamily.GenericSansSerif, 40, FontStyle.Regular, GraphicsUnit.Pixel), textBrush, 0, this.imageRadius + this.imageBorder - 20);
+                gCombined.DrawString($"{Center.Imaginary}j", textFont, textBrush, 0, this.imageRadius + this.imageBorder - 20);
                 //Top of the chart
-                gCombined.DrawString($"{Center.Imaginary + Center.Real}j", new Font(FontFamily.GenericSansSerif, 40, FontStyle.Regular, GraphicsUnit.Pixel), textBrush, this.imageRadius + this.imageBorder - 30, 0);
+                gCombined.DrawString($"{Center.Imaginary + Center.Real}j", textFont, textBrush, this.imageRadius + this.imageBorder - 30, 0);
                 //Bottom of the chart
-                gCombined.DrawString($"{Center.Imaginary - Center.Real}j", new Font(FontFamily.GenericSansSerif, 40, FontStyle.Regular, GraphicsUnit.Pixel), textBrush, this.imageRadius + this.imageBorder - 30, this.imageBorder + 2 * this.imageRadius);
+                gCombined.DrawString($"{Center.Imaginary - Center.Real}j", textFont, textBrush, this.imageRadius + this.imageBorder - 30, this.imageBorder + 2 * this.imageRadius);
                 //X=1 line
-                gCombined.DrawString($"{Center.Real}", new Font(FontFamily.GenericSansSerif, 40, FontStyle.Regular, GraphicsUnit.Pixel), textBrush, this.imageRadius + this.imageBorder + 10, this.imageRadius + this.imageBorder - 40);
+                gCombined.DrawString($"{Center.Real}", textFont, textBrush, this.imageRadius + this.imageBorder + 10, this.imageRadius + this.imageBorder - 40);
 
 
                 foreach (var plot in this.plotImages.Keys)
@@ -135,7 +136,7 @@ namespace VFP.Forms.SmithChart.Controls
 
 
                     Bitmap imageAbove = plotImages[plot].Item1;
-                    Graphics gTop = Graphics.FromImage(imageAbove);
+                    using Graphics gTop = Graphics.FromImage(imageAbove);
                     gTop.Clear(Color.Transparent); //Redraw
 
                     // This must be read before plot.Update(), because it is the start point of
@@ -144,12 +145,16 @@ namespace VFP.Forms.SmithChart.Controls
                     plot.Update(); //Update all the values
                     Point currentGamma = GammaToPixel(plot.Gamma);
 
-                    Pen pen = new Pen(plot.PlotColor, 5);
+                    using Pen pen = new Pen(plot.PlotColor, 5);
 
                     // Such a point draws nothing this pass, and its marker layer is already
-                    // cleared. Gamma = 1 maps to x = 1050 and is skipped.
-                    if (currentGamma.X < 10 || currentGamma.X > 1000 || currentGamma.Y < 10 || currentGamma.Y > 1000)
+                    // cleared; the kept trajectory is still shown. Gamma = 1 maps to x = 1050.
+                    if (currentGamma.X < 10 || currentGamma.X > 1090 || currentGamma.Y < 10 || currentGamma.Y > 1090)
+                    {
+                        if (plot.DrawMode == SmithChartPlotDrawMode.Trajectory)
+                            gCombined.DrawImage(plotImages[plot].Item2, 0, 0);
                         continue;
+                    }
 
                     gTop.DrawRectangle(pen, currentGamma.X - 10, currentGamma.Y - 10, 20, 20);
 
@@ -161,7 +166,7 @@ namespace VFP.Forms.SmithChart.Controls
                     {
                         //Add Line from Last to new point on second plane (this one is permanent unless cleared)
                         Bitmap imageBelow = plotImages[plot].Item2;
-                        Graphics gBelow = Graphics.FromImage(imageBelow);
+                        using Graphics gBelow = Graphics.FromImage(imageBelow);
                         gBelow.DrawLine(pen, lastGamma, currentGamma);
                         gCombined.DrawImage(imageBelow, 0, 0);
                     }
@@ -169,6 +174,7 @@ namespace VFP.Forms.SmithChart.Controls
 
                 }
                 this.BackgroundImage = this.smithChartDrawn;
+                gCombined.Dispose();
 
                 // UpdateChart may run off the UI thread. BeginInvoke queues the repaint without
                 // waiting, so the lock is released before it runs.
@@ -187,6 +193,16 @@ namespace VFP.Forms.SmithChart.Controls
                 }
 
             }
+        }
+
+        /// <summary>
+        /// Paints under the same lock as UpdateChart, which may draw into the background image
+        /// from another thread.
+        /// </summary>
+        protected override void OnPaintBackground(PaintEventArgs pevent)
+        {
+            lock (updateLockOpject)
+                base.OnPaintBackground(pevent);
         }
 
         /// <summary>

@@ -100,9 +100,16 @@ namespace VFP.Forms.Technical.ControlLoop
 
         protected virtual void LockInvertersCheckBox_CheckedChanged(object sender, EventArgs e)
         {
-            // Locking takes channel 2 out of the user's hands. Unlocking gives it back.
-            DAC2NumUpDown.Enabled = !LockInvertersCheckBox.Checked;
-            DAC2ScrollBar.Enabled = !LockInvertersCheckBox.Checked;
+            // Locking takes channel 2 out of the user's hands. Unlocking gives it back, unless the
+            // loop is closed.
+            DAC2NumUpDown.Enabled = !LockInvertersCheckBox.Checked && !LoopClosed;
+            DAC2ScrollBar.Enabled = !LockInvertersCheckBox.Checked && !LoopClosed;
+        }
+
+        public override void AdjustLoopControlMode(ushort mode)
+        {
+            base.AdjustLoopControlMode(mode);
+            LockInvertersCheckBox_CheckedChanged(this, EventArgs.Empty);
         }
 
         protected override void Dispose(bool disposing)

@@ -33,6 +33,7 @@ namespace VFP.Forms.Technical.DMA
         public ZynqFPGARegisterSectionControl()
         {
             this.InitializeComponent();
+            this.CheckFields();
         }
 
         public ZynqFPGARegisterSectionControl(IZynqRegisterSection _device)
