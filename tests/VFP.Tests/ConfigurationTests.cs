@@ -298,7 +298,7 @@ namespace VFP.Tests
             AEDevice mlp = GeneratorClassesTests.Create("7434721", "A00", "0000000000000030000000000000000");
             // The unit reports multi-level mode, 4 (0xAC parameter 8), and the device has read it.
             ((SimulationComm)mlp.Comm).Answer(0xAC, new byte[] { 8, 0, 4, 0 });
-            ((IPulsingParametersMultiLevelConsolidated)mlp).GetPulseArcManagementMode(out ushort mode);
+            ((IPulsingParametersMultiLevelConsolidated)mlp).GetPulseArcManagementMode(out _);
             using (PulsingParametersMultiLevelConsolidatedControl page = new PulsingParametersMultiLevelConsolidatedControl((IPulsingParametersMultiLevelConsolidated)mlp))
             {
                 Assert.Equal(1, Find<ComboBox>(page, "PulsingModeComboBox").SelectedIndex);
